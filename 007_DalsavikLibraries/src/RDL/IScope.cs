@@ -1,0 +1,12 @@
+namespace Dalsavik.Libraries.RDL
+{
+    /// <summary>
+    /// A named scope.
+    /// </summary>
+    public interface IScope
+    {
+        string Name {
+            get;
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace Dalsavik.Libraries.RDL
+{
+    public enum TextDecoration
+    {
+        /// <summary>
+        /// Text decoration lines.
+        /// </summary>
+        None,
+        Underline,
+        Overline,
+        LineThrough
+    }
+}

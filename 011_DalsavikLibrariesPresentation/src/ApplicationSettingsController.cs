@@ -1,0 +1,18 @@
+using System.Windows.Forms; // For DialogResult
+
+using Dalsavik.Libraries.DataFlow;
+using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.Translation;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.Libraries.Permissions;
+using Dalsavik.Libraries.XAF.Database.Layout;
+using Context = Dalsavik.Libraries.Translation.Key;
+using Dalsavik.Libraries.XAF.Database.Service;
+using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Collections;
+using Dalsavik.Libraries.Application;
+
+#pragma warning disable 219	// Variable assigned but never used
+namespace Dalsavik.Libraries.Presentation {
+}

@@ -1,0 +1,5 @@
+using System.Drawing.Printing;
+
+namespace Dalsavik.Libraries.XAF.UI {
+	public delegate void PrintingBeginNotification(PrinterSettings printerSettings);
+}

@@ -1,0 +1,25 @@
+using Dalsavik.Libraries.Translation;	// For KB.K
+
+namespace Dalsavik.Libraries.XAF.UI.MSWindows
+	{
+	using System.Windows.Forms;			// base types and enumerations.
+
+	/// <summary>
+	/// Used by controls that must never have children: any Add or AddRange throws.
+	/// </summary>
+	internal class EmptyControlCollection : Control.ControlCollection
+		{
+		public EmptyControlCollection(Control theControl)
+			: base(theControl)
+			{
+			}
+		public override void Add(Control child)
+			{
+			throw new Dalsavik.Libraries.GeneralException(KB.K("EmptyControlCollection cannot have children."));
+			}
+		public override void AddRange(Control[] children)
+			{
+			throw new Dalsavik.Libraries.GeneralException(KB.K("EmptyControlCollection cannot have children."));
+			}
+		}
+	}

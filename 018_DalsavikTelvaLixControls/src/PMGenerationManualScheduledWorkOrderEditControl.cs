@@ -1,0 +1,32 @@
+using System.Collections.Generic;
+
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.Libraries.DBAccess;
+
+namespace Dalsavik.TelvaLix.Controls
+{
+	public class PMGenerationManualScheduledWorkOrderEditControl : EditControl
+	{
+        public PMGenerationManualScheduledWorkOrderEditControl(XAFClient db, TblBase tbl, EdtMode mode, object[][] rowIDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists)
+            : base(db, tbl, mode, rowIDs, subsequentModeRestrictions, initLists) {
+        }
+        /// <summary>
+        /// In New mode every close asks first, whether or not anything was entered.
+        /// </summary>
+        public override void OnEditControlClosing(System.ComponentModel.CancelEventArgs e) {
+            if (EditMode == EdtMode.New) {
+                switch (Ask.Question(KB.K("You have not created the work order. Are you sure you want to quit?").Translate())) {
+                    case Ask.Result.Yes:
+                        // A Yes answer closes without running the base closing handling.
+                        return;
+                    case Ask.Result.No:
+                        e.Cancel = true;
+                        return;
+                }
+            }
+            base.OnEditControlClosing(e);
+        }
+    }
+}

@@ -1,0 +1,141 @@
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using T=Dalsavik.TelvaLix.Database.T;
+using dsMB = Dalsavik.TelvaLix.Database.dsMB;
+using Dalsavik.Libraries.Translation;
+
+namespace Dalsavik.TelvaLix.Controls {
+	public partial class TIGeneralMB3 {
+
+		#region Tbl SessionTables
+		/// <summary>
+		/// Creates a Tbl of the Session table
+		/// </summary>
+		public Tbl SessionTables()
+		{
+			dsMB.SchemaClass.DBI_Session table = dsMB.Schema.T.Session;
+			const TId subformTId = TId.Session;
+			// Sessions have only a browse attribute and no ETbl, so they are listed but get no
+			// editor.
+			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
+				SessionsGroup,
+				new BTbl(dsMB.Path.T.Session.F.ClientName.ListColumn(),
+				dsMB.Path.T.Session.F.Creation.ListColumn())
+			};
+			TblLayoutNodeArray basicLayout = new TblLayoutNodeArray(
+				dsMB.Path.T.Session.F.ApplicationID.New(DCol.Normal),
+				dsMB.Path.T.Session.F.ClientName.New(DCol.Normal),
+				dsMB.Path.T.Session.F.Creation.New(DCol.Normal)
+			);
+
+			// An empty action node array means the session browser offers no extra actions beyond
+			// what the group and BTbl attributes provide.
+			return new Tbl(table, subformTId, tblAttrs, basicLayout, new TblActionNode[0]);
+		}
+		#endregion
+
+		#region Tbl ExternalTagTable
+		/// <summary>
+		/// Creates a Tbl of the ExternalTag table
+		/// </summary>
+		public Tbl ExternalTagTable()
+		{
+			dsMB.SchemaClass.DBI_ExternalTag table = dsMB.Schema.T.ExternalTag;
+			const TId subformTId = TId.ExternalTag;
+			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[] {
+				WorkOrdersGroup | RequestsGroup | PurchasingGroup | UnitsDependentGroup | PurchasingAssignmentsGroup | RequestsAssignmentsGroup | WorkOrdersAssignmentsGroup,
+				new BTbl(dsMB.Path.T.ExternalTag.F.ExternalTag.ListColumn())
+			};
+			// Each view is recognized by which linkage field holds a valid value, so a tag row
+			// opens in the editor for the request, work order, purchase order, item location, unit
+			// or storeroom it points at.
+			CompositeView[] basicLayout = new CompositeView[] {
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.RequestID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.WorkOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.PurchaseOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.UnitID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.PermanentStorageID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false))               
+																  };		
+			// No primary editing view is given here; every row is routed through one of the
+			// composite views above.
+			return new CompositeTbl(table, subformTId, tblAttrs,null, basicLayout);
+		}
+		#endregion
+
+		#region Tbl GetLocationTbl
+
+		public Tbl GetLocationTbl()
+		{
+			dsMB.SchemaClass.DBI_RelativeLocation table = dsMB.Schema.T.RelativeLocation;
+			const TId subformTId = TId.SubLocation;
+			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
+				LocationGroup,
+				new BTbl(dsMB.Path.T.RelativeLocation.F.Code.ListColumn(),
+				dsMB.Path.T.RelativeLocation.F.LocationID.F.Desc.ListColumn(NonPerViewColumn)),
+				new ETbl()
+			};
+			// The fixed record type node comes first so the record type is shown above the code
+			// and location fields.
+			TblLayoutNodeArray basicLayout = new TblLayoutNodeArray(
+				TblFixedRecordTypeNode.New(),
+				dsMB.Path.T.RelativeLocation.F.Code.New(DCol.Normal),
+				dsMB.Path.T.RelativeLocation.F.LocationID.F.Desc.New(DCol.Normal),
+				dsMB.Path.T.RelativeLocation.F.LocationID.F.Comment.New(DCol.Normal),
+				dsMB.Path.T.RelativeLocation.F.LocationID.F.Code.New(DCol.Normal),
+				dsMB.Path.T.RelativeLocation.F.LocationID.F.GISLocation.New(DCol.Normal, ECol.Normal)
+			);
+			return new Tbl(table, subformTId, tblAttrs, basicLayout, new TblActionNode[0]);
+		}
+		#endregion
+
+		#region PostalAddressTable
+		private Tbl EditablePostalAddressTable()
+		{
+			dsMB.SchemaClass.DBI_PostalAddress table = dsMB.Schema.T.PostalAddress;
+			const TId subformTId = TId.PostalAddress;
+			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
+				LocationGroup,
+				new BTbl(dsMB.Path.T.PostalAddress.F.Code.ListColumn(),
+						dsMB.Path.T.PostalAddress.F.LocationID.F.Desc.ListColumn(NonPerViewColumn)),
+				new ETbl(ETbl.UseNewConcurrency(true),
+						ETbl.CustomCommand((EditLogic editorLogic) => {
+							// The command set is built on each call, so every editor instance gets
+							// its own ShowOnMapCommand bound to that editor's logic.
+							EditLogic.CommandDeclaration cd = new EditLogic.CommandDeclaration(KB.K("Show on map"),new ShowOnMapCommand(editorLogic));
+							// A mutually exclusive set with a single declaration means the editor
+							// shows this one command with no alternatives to switch between.
+							EditLogic.MutuallyExclusiveCommandSetDeclaration mecs = new EditLogic.MutuallyExclusiveCommandSetDeclaration();
+							mecs.Add(cd);
+							return mecs;
+						}
+													)
+				)
+			};
+			TblLayoutNodeArray basicLayout = new TblLayoutNodeArray(
+				DetailsTabNode.New(
+					TblFixedRecordTypeNode.New(),
+					dsMB.Path.T.PostalAddress.F.Code.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.LocationID.F.Desc.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.Address1.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.Address2.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.City.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.Territory.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.Country.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.PostalCode.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.LocationID.F.GISLocation.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.PostalAddress.F.LocationID.F.Comment.New(DCol.Normal, ECol.Normal)
+				),
+				BrowsetteTabNode.New(TId.Contact, TId.PostalAddress, TblColumnNode.NewBrowsette(dsMB.Path.T.PostalAddress.F.LocationID, dsMB.Path.T.Contact.F.LocationID, DCol.Normal, ECol.Normal)),
+				BrowsetteTabNode.New(TId.Unit, TId.PostalAddress, TblColumnNode.NewBrowsette(dsMB.Path.T.PostalAddress.F.LocationID, dsMB.Path.T.Unit.F.RelativeLocationID.F.ContainingLocationID, DCol.Normal, ECol.Normal)),
+				BrowsetteTabNode.New(TId.Storeroom, TId.PostalAddress, TblColumnNode.NewBrowsette(dsMB.Path.T.PostalAddress.F.LocationID, dsMB.Path.T.PermanentStorage.F.RelativeLocationID.F.ContainingLocationID, DCol.Normal, ECol.Normal)),
+				BrowsetteTabNode.New(TId.TemporaryStorageAndItem, TId.PostalAddress, TblColumnNode.NewBrowsette(dsMB.Path.T.PostalAddress.F.LocationID, dsMB.Path.T.ActiveTemporaryStorageWithItemAssignments.F.ContainingLocationID, DCol.Normal, ECol.Normal))
+			);
+			return new Tbl(table, subformTId, tblAttrs, basicLayout, new TblActionNode[0]);
+		}
+
+
+		#endregion PostalAddressTable
+	}
+}

@@ -1,0 +1,86 @@
+using System.Diagnostics.CodeAnalysis;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Translation;
+namespace Dalsavik.TelvaLix.Database
+{
+	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet
+	{
+
+
+		public partial class SchemaClass : Dalsavik.Libraries.DBILibrary.DBI_Database
+		{
+
+			/// <summary>
+			/// Schema for a tree view of purchase orders linked to a work order, shaped as filter,
+			/// display and primary-flag columns.
+			/// </summary>
+			public class DBI_WorkOrderLinkedPurchaseOrdersTreeview : Dalsavik.Libraries.DBILibrary.DBI_Table
+			{
+				public FAccessor F;
+				private Dalsavik.Libraries.DBILibrary.DBI_Column __Id;
+				private Dalsavik.Libraries.DBILibrary.DBI_Column __FilterID;
+				private Dalsavik.Libraries.DBILibrary.DBI_Column __DisplayID;
+				private Dalsavik.Libraries.DBILibrary.DBI_Column __IsPrimary;
+				internal DBI_WorkOrderLinkedPurchaseOrdersTreeview() : base("WorkOrderLinkedPurchaseOrdersTreeview", delegate(Dalsavik.Libraries.DBILibrary.DBI_Table tableSchema, Dalsavik.Libraries.DBILibrary.IServer s) { return new dsMB.WorkOrderLinkedPurchaseOrdersTreeviewDataTable(tableSchema, s); }) {}
+                /// <summary>
+                /// Fields are filled from the stored column names, then F is built over them.
+                /// </summary>
+                public override void SetupVariables()
+				{
+					__Id = Columns["Id"];
+					__FilterID = Columns["FilterID"];
+					__DisplayID = Columns["DisplayID"];
+					__IsPrimary = Columns["IsPrimary"];
+					F = new FAccessor(this);
+				}
+			
+
+				[Invariant]
+				public struct FAccessor
+				{
+					private DBI_WorkOrderLinkedPurchaseOrdersTreeview this_table;
+					public FAccessor(DBI_WorkOrderLinkedPurchaseOrdersTreeview this_table)
+					{
+						this.this_table = this_table;
+					}
+					public Dalsavik.Libraries.DBILibrary.DBI_Column Id
+					{
+						get
+						{
+							return this_table.__Id;
+						}
+					}
+					/// <summary>
+					/// Selects which rows belong under a given parent in the tree.
+					/// </summary>
+					public Dalsavik.Libraries.DBILibrary.DBI_Column FilterID
+					{
+						get
+						{
+							return this_table.__FilterID;
+						}
+					}
+					public Dalsavik.Libraries.DBILibrary.DBI_Column DisplayID
+					{
+						get
+						{
+							return this_table.__DisplayID;
+						}
+					}
+					/// <summary>
+					/// Marks rows that directly match the filter rather than ones shown only to
+					/// give context.
+					/// </summary>
+					public Dalsavik.Libraries.DBILibrary.DBI_Column IsPrimary
+					{
+						get
+						{
+							return this_table.__IsPrimary;
+						}
+					}
+				}
+			}
+		}
+	}
+}
