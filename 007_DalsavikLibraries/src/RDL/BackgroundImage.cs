@@ -1,5 +1,7 @@
 using System;
 using System.Xml;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
+using EmbeddedImage = Dalsavik.Libraries.RDL2010.EmbeddedImage;
 
 namespace Dalsavik.Libraries.RDL {
 	/// <summary>

@@ -2,6 +2,7 @@ using System.Xml;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
 
 namespace Dalsavik.Libraries.RDL {
 	public class ConnectionProperties : RdlBase {

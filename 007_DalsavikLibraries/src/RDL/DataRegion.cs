@@ -1,4 +1,5 @@
 using System.Xml;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
 
 #pragma warning disable 1591	// No XML comment for public members
 

@@ -1,6 +1,7 @@
 namespace Dalsavik.Libraries.RDL {
 	using System.Collections.Generic;
 	using System.Xml;
+	using Size = Dalsavik.Libraries.RDL2010.Size;
 
 	///<summary>
 	///Basic structure ready for reporting

@@ -1,3 +1,5 @@
+using Size = Dalsavik.Libraries.RDL2010.Size;
+
 namespace Dalsavik.Libraries.RDL
 {
     /// <summary>

@@ -1,4 +1,6 @@
 using System.Xml;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
+using EmbeddedImage = Dalsavik.Libraries.RDL2010.EmbeddedImage;
 
 namespace Dalsavik.Libraries.RDL {
     public class Image : ImageBase {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Xml;
 using Dalsavik.Libraries.Translation;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
 
 #pragma warning disable 1591	// No XML comment for public members
 

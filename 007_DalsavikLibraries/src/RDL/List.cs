@@ -1,6 +1,8 @@
 using System.Collections.Generic;
 using System.Xml;
 using System.ComponentModel;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
+using Size = Dalsavik.Libraries.RDL2010.Size;
 
 #pragma warning disable 1591	// No XML comment for public members
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
+using Size = Dalsavik.Libraries.RDL2010.Size;
 
 namespace Dalsavik.Libraries.RDL {
 	public class Matrix : DataRegion {

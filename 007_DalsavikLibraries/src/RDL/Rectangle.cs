@@ -2,6 +2,9 @@ namespace Dalsavik.Libraries.RDL {
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Xml;
+	using Expression = Dalsavik.Libraries.RDL2010.Expression;
+	using Size = Dalsavik.Libraries.RDL2010.Size;
+	using EmbeddedImage = Dalsavik.Libraries.RDL2010.EmbeddedImage;
 
 	/// <summary>
 	/// Rectangle, used for borders around single items or groups of items
@@ -208,7 +211,7 @@ namespace Dalsavik.Libraries.RDL {
 		public ImageBase(Report r, EmbeddedImage.MIME Type, string ImageData){
 			// An embedded image is registered with the report. The expression returned by the
 			// report becomes this image's Value.
-			pSource = Source.Embedded;
+			pSource = RDL.Source.Embedded;
 			pValue = r.EmbeddedImage(Type,ImageData);
 		}
 

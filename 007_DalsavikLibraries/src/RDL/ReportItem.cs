@@ -1,4 +1,6 @@
 using System.Xml;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
+using Size = Dalsavik.Libraries.RDL2010.Size;
 
 #pragma warning disable 1591	// No XML comment for public members
 

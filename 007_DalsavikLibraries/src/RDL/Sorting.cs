@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Xml;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
 
 #pragma warning disable 1591	// No XML comment for public members
 

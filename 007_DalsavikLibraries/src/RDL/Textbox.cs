@@ -1,5 +1,6 @@
 namespace Dalsavik.Libraries.RDL {
 	using System.Xml;
+	using Expression = Dalsavik.Libraries.RDL2010.Expression;
 
 	///<summary>
 	///Displays a single data field or a combination of text and data fields.

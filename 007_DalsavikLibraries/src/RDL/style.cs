@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using T = Dalsavik.Libraries.Translation.GeneralKeyBuilder;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
 
 namespace Dalsavik.Libraries.RDL
 {

@@ -2,6 +2,8 @@ using System;
 using System.Linq;
 using System.Xml;
 using Dalsavik.Libraries.TypeInfo;
+using Expression = Dalsavik.Libraries.RDL2010.Expression;
+using Size = Dalsavik.Libraries.RDL2010.Size;
 
 namespace Dalsavik.Libraries.RDL {
 	/// <summary>

@@ -766,7 +766,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 			Helpers.AddProperty(Cardinality.Optional, node, "DataElementName", pDataElementName);
 			Helpers.AddProperty(Cardinality.Optional, node, "DataElementOutput", pDataElementOutput);
 			Helpers.AddProperty(Cardinality.Optional, node, pChartItemInLegend);
-			Helpers.AddProperties(Cardinality.Any, node, "CustomProperties", pCustomProperties);
+			Helpers.AddNestedProperties(Cardinality.Any, node, "CustomProperties", pCustomProperties);
 		}
 
 		/// <summary>

@@ -28,6 +28,16 @@ namespace Dalsavik.Libraries.RDL2010 {
 		Default,
 		Opposite
 	}
+	public enum BackgroundGradientType {
+		None,
+		LeftRight,
+		TopBottom,
+		Center,
+		DiagonalLeft,
+		DiagonalRight,
+		HorizontalCenter,
+		VerticalCenter
+	}
 	public enum BackgroundHatchType {
 		Default,
 		None,
@@ -127,10 +137,56 @@ namespace Dalsavik.Libraries.RDL2010 {
 		Multiple,
 		Any
 	}
+	public enum ChartBorderSkinType {
+		None,
+		Emboss,
+		Raised,
+		Sunken,
+		FrameThin1,
+		FrameThin2,
+		FrameThin3,
+		FrameThin4,
+		FrameThin5,
+		FrameThin6,
+		FrameTitle1,
+		FrameTitle2,
+		FrameTitle3,
+		FrameTitle4,
+		FrameTitle5,
+		FrameTitle6,
+		FrameTitle7,
+		FrameTitle8
+	}
 	public enum ChartEnabled {
 		Auto,
 		True,
 		False
+	}
+	public enum ChartIntervals {
+		Default,
+		Auto,
+		Number,
+		Years,
+		Months,
+		Weeks,
+		Days,
+		Hours,
+		Minutes,
+		Seconds,
+		Milliseconds
+	}
+	public enum ChartMarkerType {
+		None,
+		Square,
+		Circle,
+		Diamond,
+		Triangle,
+		Cross,
+		Star4,
+		Star5,
+		Star6,
+		Star10,
+		Auto
 	}
 	public enum ChartSubtype {
 		Plain,
@@ -281,6 +337,16 @@ namespace Dalsavik.Libraries.RDL2010 {
 		Row,
 		WideTable,
 		TallTable
+	}
+	public enum LineSeparator {
+		None,
+		Line,
+		ThickLine,
+		DoubleLine,
+		DashLine,
+		DotLine,
+		GradientLine,
+		ThickGradientLine
 	}
 	public enum ListStyle {
 		None,

@@ -9,7 +9,10 @@ namespace Dalsavik.Libraries.RDL2010 {
 		public enum Units {
 			Inches,
 			Cm,
-			Points
+			Points,
+			Inch = Inches,
+			Centimeters = Cm,
+			Point = Points
 		}
 
 		/// <summary>
