@@ -47,7 +47,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 		public bool IsConstant => pText == null;
 		public object ConstantValue => pConstant;
 		/// <summary>
-		/// The element text of a constant, e.g. "true", "Red", "10pt", "2010-01-31T00:00:00".
+		/// The element text of a constant, e.g. "true", "Red", "2010-01-31T00:00:00".
 		/// </summary>
 		string ConstantText {
 			get {
@@ -322,7 +322,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 		}
 		public LongExpr(long v)
 			: base(v) {
-			needQuoting = false;
 		}
 		public LongExpr([Invariant] string f, params object[] args)
 			: base(f, args) {
@@ -349,7 +348,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 		}
 		public DoubleExpr(double v)
 			: base(v) {
-			needQuoting = false;
 		}
 		public DoubleExpr([Invariant] string f, params object[] args)
 			: base(f, args) {
@@ -405,7 +403,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 		}
 		public DateTimeExpr(DateTime v)
 			: base(v) {
-			needQuoting = false;
 		}
 		public DateTimeExpr([Invariant] string f, params object[] args)
 			: base(f, args) {

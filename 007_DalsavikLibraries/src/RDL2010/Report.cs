@@ -342,7 +342,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 		/// </summary>
 		private EmbeddedImage EmbeddedImage(EmbeddedImage image) {
 			if (pEmbeddedImages != null) {
-				EmbeddedImage r = pEmbeddedImages.FirstOrDefault(o => image == o);
+				EmbeddedImage r = pEmbeddedImages.FirstOrDefault(o => image.Equals(o));
 				if (r != null)
 					return r;
 			}
