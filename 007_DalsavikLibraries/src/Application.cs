@@ -924,4 +924,17 @@ namespace Dalsavik.Libraries {
 			}
 		}
 	}
+	/// <summary>
+	/// The group of the services of an <see cref="Application"/>.
+	/// </summary>
+	public interface IApplicationInterfaceGroup : InterfaceGroup<IApplicationInterfaceGroup> {
+	}
+	/// <summary>
+	/// The service that sets up, runs and tears down an application.
+	/// </summary>
+	public interface IApplicationExecution : IApplicationInterfaceGroup {
+		void SetupApplicationExecution();
+		void TeardownApplicationExecution(Application nextApplication);
+		Application.RunApplicationDelegate GetRunApplicationDelegate { get; }
+	}
 }

@@ -195,4 +195,18 @@ namespace Dalsavik.Libraries
 				throw Exception.AddContext(new GeneralException(new AggregateException(aggregateExceptions), messageToUseForAggregateException), context);
 		}
 	}
+	/// <summary>
+	/// Additional information attached to an exception, shown as a phrase after its message.
+	/// </summary>
+	public interface IExceptionContext
+	{
+		string? GetPhrase();
+	}
+	/// <summary>
+	/// An exception that can refer the user to a help page.
+	/// </summary>
+	public interface IExceptionHelpLink
+	{
+		string GetHelpLink();
+	}
 }

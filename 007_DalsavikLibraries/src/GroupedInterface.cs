@@ -95,4 +95,10 @@ namespace Dalsavik.Libraries
 			return Providers.GetInterface<SI>();
 		}
 	}
+	/// <summary>
+	/// The interfaces of a group of services, all offered by <see cref="GroupedInterface{BI}"/> objects sharing one set of providers.
+	/// </summary>
+	public interface InterfaceGroup<BI> where BI : InterfaceGroup<BI>
+	{
+	}
 }

@@ -1870,4 +1870,29 @@ namespace Dalsavik.Libraries
 		private static IFormatGlobalize defaultTranslator;
 		private static IFormatProvider defaultProvider;
 	}
+	/// <summary>
+	/// Maps an argument (tagged or not) to another object to be formatted instead, or returns null if it does not apply.
+	/// </summary>
+	public interface IFormatMap {
+		object FormatMap([Invariant] string tag, object argument);
+	}
+	/// <summary>
+	/// Formats an argument for a (possibly tagged) formatting item, or returns null if it does not apply.
+	/// </summary>
+	public interface IFormatArgument {
+		string FormatArgument(IFormatProvider provider, [Invariant] string tag, object argument, int width, [Invariant] string form);
+	}
+	/// <summary>
+	/// An argument that formats the argument following it.
+	/// </summary>
+	public interface IFormatNext {
+		string FormatNext(IFormatProvider provider, [Invariant] string tag, object next, int width, [Invariant] string form);
+	}
+	/// <summary>
+	/// Translates a format string before it is used.
+	/// </summary>
+	public interface IFormatGlobalize {
+		string FormatGlobalize(string format);
+	}
 }
+

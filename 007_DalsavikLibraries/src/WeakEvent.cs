@@ -27,6 +27,12 @@ namespace Dalsavik.Libraries
 	public partial class WeakEvent<HandlerType>
 	{
 		public delegate void Action (HandlerType h);
+		/// <summary>
+		/// A subscription; the subscriber must hold it, since the event only refers to it weakly.
+		/// </summary>
+		public abstract class Handler
+		{
+		}
 
 		public static Handler MakeHandler (HandlerType handler)
 		{

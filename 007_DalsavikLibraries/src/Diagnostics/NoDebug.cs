@@ -26,4 +26,13 @@ namespace Dalsavik.Libraries.Diagnostics {
 		public bool ShowDebug { get { return false; } set {} }
 		public void AddStatus(string s) {}
 	}
+	/// <summary>
+	/// The application's debugging output service.
+	/// </summary>
+	public interface IDebugOutput : IApplicationInterfaceGroup {
+		/// <summary>
+		/// Define a category of debugging output, initially suppressed or not; returns false if nothing is output.
+		/// </summary>
+		bool DefineOutputCategory(string category, bool initialSuppress = true);
+	}
 }

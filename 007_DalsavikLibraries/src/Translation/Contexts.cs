@@ -105,17 +105,17 @@ namespace Dalsavik.Libraries.Translation {
 	}
 	/// <summary>Context is an attribute that you can apply to method fields and local variables to create context key translators.</summary>
 	[AttributeUsage(AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.ReturnValue, AllowMultiple=true)]
-	public class Context : ContextReference {
+	public class ContextAttribute : ContextReference {
 		///<summary>The default Constructor for the Context attribute is for use when class methods need keytranslators with the same context as their
 		///			enclosing class.</summary>
-		public Context() : base() {}
+		public ContextAttribute() : base() {}
 		///<summary>This Constructor should be used for creating useful context attributes with only a suffix.
 		/// Ex. "Solid.Keys" is the suffix "Keys"</summary>
-		public Context(string? suffix) : base(suffix){}
+		public ContextAttribute(string? suffix) : base(suffix){}
 	}
 	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
-	public class Invariant : Attribute {
-		public Invariant() : base() {}
+	public class InvariantAttribute : Attribute {
+		public InvariantAttribute() : base() {}
 	}
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public class Translated : Attribute {
@@ -134,4 +134,19 @@ namespace Dalsavik.Libraries.Translation {
 		/// Ex. "Solid" is the suffix for union context "Solid"</summary>
 		public UnionContext(string? suffix) : base(suffix){}
 	}
+	/// <summary>Marks text that is to be translated.</summary>
+	public class XlatAttribute : Attribute {
+	}
+	/// <summary>Marks generated code that uses translation; GenerateInvariantAttribute asks for its invariant strings to be marked.</summary>
+	public class UsesTranslationAttribute : Attribute {
+		public bool GenerateInvariantAttribute { get; set; }
+	}
+	/// <summary>A context, applied to a <see cref="KeyComposer"/> class, whose key texts are composed from several parts.</summary>
+	[AttributeUsage(AttributeTargets.Class)]
+	public abstract class ComposedContext : ContextReference {
+		protected ComposedContext(string? suffix) : base(suffix) {}
+		/// <summary>The text of the key composed of the given parts.</summary>
+		public abstract string ComposeKeyText(params string[] keyParts);
+	}
 }
+

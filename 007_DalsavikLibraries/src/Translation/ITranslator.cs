@@ -5,13 +5,14 @@ namespace Dalsavik.Libraries.Translation {
 	using System.Globalization;
 	using System.Reflection;
 	using System.Resources;
+	using Dalsavik.Libraries.Collections;
 
 	/// <summary>
 	/// Provide facilities for translating strings according to context.
 	/// This interface is only used by custom translations.
 	/// </summary>
 	/// <remarks>Exceptions are not allowed to be thrown from Lookup.</remarks>
-	public interface ITranslator {
+	public abstract class ITranslator {
 		/// <summary>
 		/// Provide the mechanism for the Translator class to ask the translator for a translated string.
 		/// </summary>
@@ -20,14 +21,37 @@ namespace Dalsavik.Libraries.Translation {
 		/// <param name="culture">Culture to search (e.g. ja-JP)</param>
 		/// <param name="translatedString">Output from translating</param>
 		/// <returns>false if no translation is found</returns>
-		bool Lookup(string context, string localKey, CultureInfo culture, out string translatedString);
+		public virtual bool Lookup(string context, string localKey, CultureInfo culture, out string translatedString) {
+			int penalty = int.MaxValue;
+			translatedString = Translate(context, localKey, culture, null, ref penalty, new Set<string>());
+			return translatedString != null;
+		}
 
 		/// <summary>
 		/// Provide a list of translated contexts that may be available from this translator. Contexts
 		/// not returned by GetContexts may also be translatable, so a query to this class for translations
 		/// in a context that has not been advertised may still be successful.
 		/// </summary>
-		StringCollection GetContexts(CultureInfo cultureInfo);
+		public virtual StringCollection GetContexts(CultureInfo cultureInfo) {
+			return new StringCollection();
+		}
+
+		/// <summary>
+		/// The best translation (lowest penalty, below the one passed) of the key in the context, or null (and penalty int.MaxValue) if there is none.
+		/// </summary>
+		public abstract string Translate(string context, string localKey, CultureInfo culture, string[] implicitTags, ref int penalty, Set<string> qualifiers);
+
+		/// <summary>
+		/// All the translations of the key in the context, for <see cref="Key.AllTranslations"/>.
+		/// </summary>
+		public abstract Key.ITranslationEnumerator AllTranslations(string context, string localKey, CultureInfo culture, Set<string> qualifiers);
+
+		/// <summary>
+		/// The culture whose translations are used when the given one has none, or null after the invariant culture.
+		/// </summary>
+		protected static CultureInfo GetFallbackCultureInfo(CultureInfo culture) {
+			return culture.Equals(CultureInfo.InvariantCulture) ? null : culture.Parent;
+		}
 	}
 
 	/// <summary>
@@ -51,21 +75,22 @@ namespace Dalsavik.Libraries.Translation {
 
 		#region ITranslator Members
 
-		public bool Lookup(string context, string localKey, CultureInfo culture, out string translatedString) {
+		public override bool Lookup(string context, string localKey, CultureInfo culture, out string translatedString) {
 			// Resource keys have the form context + "§" + localKey. For example, context "Menu"
 			// and key "Open" give "Menu§Open".
 			string resourceKey = StringContextWithKey(context, localKey);
 			try {
 				translatedString = rm.GetString(resourceKey, culture);
 			}
-			catch (MissingManifestResourceException e) {
-				translatedString = e.Message;
+			catch (MissingManifestResourceException) {
+				// An assembly without translation resources translates nothing.
+				translatedString = null;
 			}
 			// A missing key makes GetString return null, so Lookup reports false.
 			return translatedString != null;
 		}
 
-		public StringCollection GetContexts(CultureInfo cultureInfo) {
+		public override StringCollection GetContexts(CultureInfo cultureInfo) {
 			StringCollection ContextList = new StringCollection();
 			ResourceSet rs = null;
 			// createIfNotExists and tryParents are both true, so a resource set from a parent
@@ -89,6 +114,22 @@ namespace Dalsavik.Libraries.Translation {
 			return ContextList;
 		}
 
+		public override string Translate(string context, string localKey, CultureInfo culture, string[] implicitTags, ref int penalty, Set<string> qualifiers) {
+			string result;
+			if (Lookup(context, localKey, culture, out result) && 0 < penalty) {
+				penalty = 0;
+				return result;
+			}
+			penalty = int.MaxValue;
+			return null;
+		}
+
+		public override Key.ITranslationEnumerator AllTranslations(string context, string localKey, CultureInfo culture, Set<string> qualifiers) {
+			string result;
+			if (Lookup(context, localKey, culture, out result))
+				return new Key.SingleTranslationEnumerable(new Key.Translation(result, 0));
+			return new Key.EmptyTranslationEnumerable();
+		}
 		#endregion ITranslator Members
 
 		#region Class data
@@ -173,7 +214,7 @@ namespace Dalsavik.Libraries.Translation {
 		///<remarks>Cannot throw exceptions</remarks>
 		public static string Translate(string context, string localKey) {
 			// Lock the translators set from being changed out from under us by other threads.
-			CultureInfo culture = Application.UserCultureInfo;
+			CultureInfo culture = Application.InstanceMessageCultureInfo;
 			Dictionary<string, List<ITranslator>> contextTranslators;
 			// Double-checked: the first TryGetValue runs without the lock, and the second runs
 			// under it, so a culture is indexed only once.

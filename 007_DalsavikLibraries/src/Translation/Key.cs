@@ -430,6 +430,12 @@ namespace Dalsavik.Libraries.Translation {
 		#endregion
 
 		/// <summary>
+		/// Mark a string as invariant (see <see cref="GeneralKeyBuilder.I"/>).
+		/// </summary>
+		public static string I([Invariant] string s) {
+			return GeneralKeyBuilder.I(s);
+		}
+		/// <summary>
 		/// Returns a string that identifies this instance (in a read-only manner).
 		/// </summary>
 		public abstract string IdentifyingName { get;}
