@@ -6,6 +6,7 @@ using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Dalsavik.Libraries.Translation;
+using Dalsavik.Libraries.TypeInfo;
 
 /// <summary>Helper class to format and unformat dates using a format specifier text string.</summary>
 public class DateTimeFormatter : DateTimeFormatterInsertion {

@@ -4,7 +4,6 @@ using System.Linq;
 
 using System.Drawing;
 
-using Dalsavik.Libraries.Presentation;
 
 using Dalsavik.Libraries.Translation;
 using System.Collections;

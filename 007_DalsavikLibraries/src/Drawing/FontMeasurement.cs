@@ -6,6 +6,10 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.Drawing {
+	/// <summary>
+	/// Measures text in a font; the UI layer supplies it because it owns the Graphics to measure with.
+	/// </summary>
+	public delegate SizeF MeasureSizeF(string toMeasure, Font font);
 	public static class DrawingHelper {
 		/// <summary>
 		/// Convert the specified width of sample text to the number of characters of the font of the sample text it represents.

@@ -3,7 +3,6 @@
 // GeoPoint to SqlGeometry and comment the SqlGeometry constructor using GeoPoint.ToString(). Permissions and
 // security attributes need to be commented out as well for this point to hold.
 using System;
-using Dalsavik.Libraries.Exceptions;
 using System.Security;
 using System.Security.Permissions;
 

@@ -1,5 +1,4 @@
 using System;
-using Dalsavik.Libraries.Exceptions;
 using System.Security;
 using System.Security.Permissions;
 using Dalsavik.Libraries;

@@ -388,7 +388,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="to_test">Supposed member element of this <see cref="ObjectTypeInfo"/>.</param>
 		/// <returns><c>null</c> if the element is valid/member, an exception describing the error otherwise.</returns>
-		public override Exception   CheckMembership(object to_test) {
+		public override System.Exception   CheckMembership(object to_test) {
 			// Null is checked by the base class, so its acceptance depends only on this type's
 			// allow-null setting.
 			if (to_test == null)

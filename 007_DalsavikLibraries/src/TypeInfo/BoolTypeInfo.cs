@@ -295,7 +295,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="to_test">Supposed member element of this <see cref="ObjectTypeInfo"/>.</param>
 		/// <returns><c>null</c> if the element is valid/member, an exception describing the error otherwise.</returns>
-		public override Exception   CheckMembership(object to_test) {
+		public override System.Exception   CheckMembership(object to_test) {
 			// Null goes to the base check, which applies the allow-null setting.
 			if (to_test == null)
 				return base.CheckMembership(to_test);

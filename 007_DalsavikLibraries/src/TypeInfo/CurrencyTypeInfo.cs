@@ -3,10 +3,8 @@ using System.Drawing;
 using System.Globalization;
 using System.Text;
 
-using Dalsavik.Libraries.Diagnostic;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.Libraries.TypeInfo {
 	/// <summary>

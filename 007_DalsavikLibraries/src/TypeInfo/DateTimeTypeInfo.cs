@@ -391,7 +391,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			return new DateTime(val);
 		}
 
-		protected override Exception CheckUnconstrainedMembership(object val) {
+		protected override System.Exception CheckUnconstrainedMembership(object val) {
 			// Null membership is decided by the base rules. Any non-null value is only checked for
 			// being a DateTime.
 			if (val == null)

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Text;
 
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.Language;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.TypeInfo {

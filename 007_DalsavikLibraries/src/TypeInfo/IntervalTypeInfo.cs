@@ -411,7 +411,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <summary>
 		/// Implement the MemberValidatableTypeInfo interface by calling our own CheckMembership.
 		/// </summary>
-		protected override Exception CheckUnconstrainedMembership(object val) {
+		protected override System.Exception CheckUnconstrainedMembership(object val) {
 			// Null membership is left to the base, which applies the allow-null rule.
 			if (val == null)
 				return base.CheckMembership(val);

@@ -2,7 +2,6 @@ using System;
 using System.Globalization;
 using Dalsavik.Libraries.ValueTypes;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.ComponentTypeInfo;
 using System.Drawing;
 
 namespace Dalsavik.Libraries.TypeInfo {
@@ -330,7 +329,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// Tests if the argument is acceptable for this type, but only as described by the max/min parameters, and without testing for epsilon validity.
 		/// </summary>
 		/// <param name="val">The object to test.</param>
-		protected override Exception CheckUnconstrainedMembership(object val) {
+		protected override System.Exception CheckUnconstrainedMembership(object val) {
 			// Null is judged by the base class, which applies this type's allow-null setting.
 			if (val == null)
 				return base.CheckMembership(val);

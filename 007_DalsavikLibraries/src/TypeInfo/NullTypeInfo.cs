@@ -1,7 +1,6 @@
 using System;
 using System.Globalization;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.ComponentTypeInfo;
 
 namespace Dalsavik.Libraries.TypeInfo {
 	/// <summary>
@@ -170,7 +169,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <summary>
 		/// Carries out the membership test described for CheckMember, but just for the NullType case.
 		/// </summary>
-		public override Exception CheckMembership(object to_test) {
+		public override System.Exception CheckMembership(object to_test) {
 			// Null's membership depends on the allow-null setting, which the base class checks;
 			// any other value is never a member.
 			if (to_test == null)

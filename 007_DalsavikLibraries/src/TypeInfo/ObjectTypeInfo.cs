@@ -230,7 +230,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// the flexilibility of many of the TypeInfo methods (for example, an ObjectTypeInfo has the ability
 		/// to hold any kind of object).
 		/// </remarks>
-		public virtual Exception CheckMembership(object to_test) {
+		public virtual System.Exception CheckMembership(object to_test) {
 			// The object universe holds every non-null value, so nullability is the only thing
 			// that can fail; the returned exception is a shared instance, not a new one.
 			if (to_test == null) {
@@ -250,7 +250,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// the flexilibility of many of the TypeInfo methods (for example, an ObjectTypeInfo has the ability
 		/// to hold any kind of object).
 		/// </remarks>
-		public virtual Exception CheckClosestMembership(object to_test) {
+		public virtual System.Exception CheckClosestMembership(object to_test) {
 			return CheckMembership(to_test);
 		}
 		/// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 
-using Dalsavik.Libraries.Data;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.TypeInfo {
@@ -34,7 +33,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="val">The value to check</param>
 		/// <returns>null if the value is acceptable, otherwise an Exception describing why it is not</returns>
-		protected abstract Exception CheckUnconstrainedMembership(object val);
+		protected abstract System.Exception CheckUnconstrainedMembership(object val);
 		/// <summary>
 		/// Subclass should implement this to make a copy of this object where the epsilon type/value are changed (and possibly null value and min/max).
 		/// </summary>
@@ -141,7 +140,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				return divisionsType;
 			return null;
 		}
-		public override Exception CheckMembership(object to_test) {
+		public override System.Exception CheckMembership(object to_test) {
 			Exception e = base.CheckMembership(to_test);
 			if (e != null) {
 				return e;
@@ -168,7 +167,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <returns>
 		/// null if to_test and ClosestValueTo(to_test) are equal, otherwise an Exception describing why to_test is non-member
 		/// </returns>
-		public override Exception CheckClosestMembership(object to_test) {
+		public override System.Exception CheckClosestMembership(object to_test) {
 			// The closest value is computed only for a value the subclass accepts, so
 			// ClosestValueTo never sees a value of the wrong kind.
 			Exception e=CheckUnconstrainedMembership(to_test);

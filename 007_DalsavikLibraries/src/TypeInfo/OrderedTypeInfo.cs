@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 
-using Dalsavik.Libraries.Data;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.TypeInfo {
@@ -74,7 +73,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="to_test"></param>
 		/// <returns></returns>
-		public override Exception CheckMembership(object to_test) {
+		public override System.Exception CheckMembership(object to_test) {
 			if (to_test==null)
 				return base.CheckMembership(to_test);
 			// A null limit is passed to GenericGreaterThan unchanged, so an absent maximum or

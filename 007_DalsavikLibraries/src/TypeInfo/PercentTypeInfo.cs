@@ -4,10 +4,8 @@ using System.Globalization;
 using System.Drawing;
 using System.Text;
 
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Presentation.Drawing;
 using Dalsavik.Libraries.Style;
 
 namespace Dalsavik.Libraries.TypeInfo {
@@ -297,7 +295,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <summary>
 		/// Only null and the type check are done here. Limits and precision are checked elsewhere.
 		/// </summary>
-		protected override Exception CheckUnconstrainedMembership(object val) {
+		protected override System.Exception CheckUnconstrainedMembership(object val) {
 			// We cannot test for Widen-to-decimal through the Widen function since it throws a more specific exception for
 			// this failure results; decimals are not allowed for generic objects of this TypeInfo.
 			if (val == null)

@@ -2,10 +2,8 @@ using System;
 using System.Drawing;
 using System.Globalization;
 
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.GIS;
-using Dalsavik.Libraries.Presentation.Drawing;
 
 namespace Dalsavik.Libraries.TypeInfo {
 	/// <summary>

@@ -502,7 +502,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="to_test">The value to test for membership in this type.</param>
 		/// <returns>Exception or null as returned by base.</returns>
-		public override Exception CheckMembership(object to_test) {
+		public override System.Exception CheckMembership(object to_test) {
 			if (to_test == null)
 				return base.CheckMembership(to_test);
 			try {
@@ -537,7 +537,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="to_test"></param>
 		/// <returns></returns>
-		public override Exception CheckClosestMembership(object to_test) {
+		public override System.Exception CheckClosestMembership(object to_test) {
 			if (to_test == null)
 				return base.CheckMembership(to_test);
 			try {

@@ -191,7 +191,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="to_test"></param>
 		/// <returns>An appropriate exception if some test failed, else null.</returns>
-		public override Exception CheckMembership(object to_test) {
+		public override System.Exception CheckMembership(object to_test) {
 			if (to_test == null)
 				return base.CheckMembership(null);
 			// A non-null value that is not a Key returns the InvalidCastException instead of

@@ -71,7 +71,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		// If this TypeInfo is nullable (did not qualify for "NOT NULL"), this test always returns null. Otherwise
 		// it returns null iff the member was not null.
 		// toTest may be either a raw .NET type of this class or a string that can be translated into that format.
-		Exception			CheckMembership(object toTest);
+		System.Exception			CheckMembership(object toTest);
 		/// <summary>
 		/// When true, CheckMembership always returns null, even for a null argument.
 		/// </summary>
@@ -80,7 +80,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// Parallels CheckMembership and returns null on success or an Exception describing the
 		/// failure.
 		/// </summary>
-		Exception			CheckClosestMembership(object toTest);
+		System.Exception			CheckClosestMembership(object toTest);
 		bool				SubtypeOf(TypeInfo possibleSupertype);
 		TypeInfo			IntersectCompatible(TypeInfo with);
 		TypeInfo			IntersectCompatibleWithClosestLimits(TypeInfo with);
