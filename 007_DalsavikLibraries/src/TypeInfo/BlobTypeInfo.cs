@@ -56,7 +56,7 @@ namespace Dalsavik.Libraries.TypeInfo {
         private static byte[]	Widen(Object to_convert) {
 			// This throws the exception that TryWiden prepared. A null input returns null without
 			// an exception.
-			Exception ex;
+			System.Exception ex;
 			var	b = TryWiden(to_convert, out ex);
 			if (ex != null)
 				throw ex;
@@ -69,7 +69,7 @@ namespace Dalsavik.Libraries.TypeInfo {
         /// <param name="to_convert">The natural type to convert to <c>byte[]</c>.</param>
         /// <param name="ex">On return contains <c>null</c> if the conversion is successful, otherwise an exception object representing the inability to convert <paramref name="to_convert"/>. If an exception is returned <c>null</c> is returned as well. This value is always initialized on entry.</param>
         /// <returns><c>null</c> if <paramref name="to_convert"/> is <c>null</c> or the result of converting <paramref name="to_convert"/> otherwise. If <paramref name="to_convert"/> is not <c>null</c> and the result is <c>null</c> there was an exception during the attempted conversion. In this case <paramref name="ex"/> will be set to a non-<c>null</c> value.</returns>
-        private static byte[] TryWiden(Object to_convert, out Exception ex) {
+        private static byte[] TryWiden(Object to_convert, out System.Exception ex) {
 			ex = null;
 			if (to_convert == null)
 				return null;
@@ -393,7 +393,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			// allow-null setting.
 			if (to_test == null)
 				return base.CheckMembership(to_test);
-			Exception   m;
+			System.Exception   m;
 			var maybe = TryWiden(to_test, out m);
 			if (m != null)
 				return m;

@@ -38,7 +38,7 @@ namespace Dalsavik.Libraries.TypeInfo {
         private static Nullable<bool>   Widen(Object to_convert) {
 			// This throws the prepared InvalidCastException for non-bool input. A null input
 			// returns null without an exception.
-			Exception ex;
+			System.Exception ex;
 			var result = TryWiden(to_convert, out ex);
 			if (ex != null)
 				throw ex;
@@ -50,7 +50,7 @@ namespace Dalsavik.Libraries.TypeInfo {
         /// <param name="to_convert">The natural type to convert to <c>bool</c>.</param>
         /// <param name="ex">On return contains <c>null</c> if the conversion is successful, otherwise an exception object representing the inability to convert <paramref name="to_convert"/>. If an exception is returned <c>null</c> is returned as well. This value is always initialized on entry.</param>
         /// <returns><c>null</c> if <paramref name="to_convert"/> is <c>null</c> or the result of converting <paramref name="to_convert"/> otherwise. If <paramref name="to_convert"/> is not <c>null</c> and the result is <c>null</c> there was an exception during the attempted conversion. In this case <paramref name="ex"/> will be set to a non-<c>null</c> value.</returns>
-        private static bool? TryWiden(Object to_convert, out Exception ex) {
+        private static bool? TryWiden(Object to_convert, out System.Exception ex) {
 			ex = null;
 			if (to_convert == null)
 				return null;
@@ -299,7 +299,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			// Null goes to the base check, which applies the allow-null setting.
 			if (to_test == null)
 				return base.CheckMembership(to_test);
-			Exception m;
+			System.Exception m;
 			// Any non-null bool is a member, so the only possible failure is the wrong-type
 			// exception from TryWiden.
 			TryWiden(to_test, out m);

@@ -322,10 +322,10 @@ namespace Dalsavik.Libraries.TypeInfo {
 			DateTime result;
 			// Strict parsing is tried first; its error is the one reported if lax parsing also
 			// fails.
-			Exception strict = FormatterCachedObjects.UnformattingParser.TryUnformat(str, out result);
+			System.Exception strict = FormatterCachedObjects.UnformattingParser.TryUnformat(str, out result);
 			if (strict == null)
 				return result - BasisDate;
-			Exception lax = FormatterCachedObjects.LaxUnformattingParser.TryUnformat(str, out result);
+			System.Exception lax = FormatterCachedObjects.LaxUnformattingParser.TryUnformat(str, out result);
 			if (lax == null)
 				return result - BasisDate;
 			throw strict;

@@ -104,7 +104,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			PatternDHMSF = new Regex(Strings.IFormat(@"^(?<d>[0-9]+){1}(?<h>((|[01])[0-9]|2[0123])){0}(?<m>[0-5][0-9]){0}(?<s>[0-5][0-9])(|{1}(?<f>[0-9]*))$", esep, erad));
 			PatternDHM = new Regex(Strings.IFormat(@"^(?<d>[0-9]+){1}(?<h>((|[01])[0-9]|2[0123])){0}(?<m>[0-5][0-9])$", esep, erad));
 		}
-		protected DateTimeFormatterInsertion.FieldIndex CalculateActualPrecisionIndex(long ticks, bool sane) {
+		protected DateTimeFormatterInsertion.FieldIndex CalculateActualPrecisionIndex(long ticks, bool sane = false) {
 			DateTimeFormatterInsertion.FieldIndex index = sane ? SaneMaxPrecisionIndex : MaxPrecisionIndex;
 			// Drops trailing fields that are zero. For example, at most 7 decimals, 90 seconds
 			// exactly gives 900000000 ticks, divisible by TicksPerSecond, so the fraction stops,

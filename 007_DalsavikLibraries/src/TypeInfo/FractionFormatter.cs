@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Globalization;
 using Dalsavik.Libraries.Translation;
+using static Dalsavik.Libraries.Translation.GeneralKeyBuilder;
 
 namespace Dalsavik.Libraries.TypeInfo {
 	/// <summary>

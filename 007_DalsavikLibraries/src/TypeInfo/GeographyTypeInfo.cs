@@ -33,7 +33,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		public static object AsNativeType(object to_convert, Type convert_to) {
 			if (convert_to == typeof(Dalsavik.Libraries.GIS.GeoGeography)) 
 				return (Dalsavik.Libraries.GIS.GeoGeography)to_convert;
-			throw new InvalidCastException(Translation.Strings.Format(KB.K("Type '{0}' cannot be returned by GeographyTypeInfo.AsNativeType"), convert_to));
+			throw new InvalidCastException(Strings.Format(KB.K("Type '{0}' cannot be returned by GeographyTypeInfo.AsNativeType"), convert_to));
 		}
 		public override bool GenericEquals(object first, object second) {
 			return GeometryTypeInfo.Equals(first, second);

@@ -22,7 +22,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				if (val != null)
 					return val;
 				else
-					throw new InvalidCastException(Translation.Strings.Format(KB.K("Type '{0}' is not acceptable to GeometryTypeInfo methods"), to_convert.GetType()));
+					throw new InvalidCastException(Strings.Format(KB.K("Type '{0}' is not acceptable to GeometryTypeInfo methods"), to_convert.GetType()));
 			}
 		}
 		public static bool Equals(object first, object second) {

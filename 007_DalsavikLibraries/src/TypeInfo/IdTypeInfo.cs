@@ -28,7 +28,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				Guid val = (Guid)to_convert;
 				return val;
 			}
-			ex = new InvalidCastException(Translation.Strings.Format(KB.K("Type '{0}' is not acceptable to IdTypeInfo methods"), to_convert.GetType()));
+			ex = new InvalidCastException(Strings.Format(KB.K("Type '{0}' is not acceptable to IdTypeInfo methods"), to_convert.GetType()));
 			return null;
 		}
 		#region ObjectTypeInfo members.
@@ -53,7 +53,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				return null;
 			if (convert_to == typeof(object) || convert_to == typeof(Guid) || convert_to == typeof(Guid?))
 				return to_convert;
-			throw new InvalidCastException(Translation.Strings.Format(KB.K("Type '{0}' cannot be returned by IdTypeInfo.AsNativeType"), convert_to));
+			throw new InvalidCastException(Strings.Format(KB.K("Type '{0}' cannot be returned by IdTypeInfo.AsNativeType"), convert_to));
 		}
 		public override bool GenericEquals(object first, object second) {
 			return Equals(first, second);

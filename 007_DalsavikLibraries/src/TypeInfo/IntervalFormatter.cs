@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Globalization;
 using Dalsavik.Libraries.Translation;
+using static Dalsavik.Libraries.Translation.GeneralKeyBuilder;
 using FieldIndex = Dalsavik.Libraries.TypeInfo.DateTimeFormatterInsertion.FieldIndex;
 
 namespace Dalsavik.Libraries.TypeInfo {

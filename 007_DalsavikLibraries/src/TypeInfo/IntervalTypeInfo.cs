@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Translation;
+using static Dalsavik.Libraries.Translation.GeneralKeyBuilder;
 using System.Globalization;
 
 

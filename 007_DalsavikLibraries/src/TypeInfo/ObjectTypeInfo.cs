@@ -543,6 +543,11 @@ namespace Dalsavik.Libraries.TypeInfo {
 			/// The prototype the finished object is copied from.
 			/// </summary>
 			protected ObjectTypeInfo ep;
+			protected ObjectTypeInfo Prototype {
+				get {
+					return ep;
+				}
+			}
 			/// <summary>
 			/// The TypeInfoBuilder that is creating context.
 			/// </summary>

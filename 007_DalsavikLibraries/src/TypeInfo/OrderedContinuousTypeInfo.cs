@@ -141,7 +141,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			return null;
 		}
 		public override System.Exception CheckMembership(object to_test) {
-			Exception e = base.CheckMembership(to_test);
+			System.Exception e = base.CheckMembership(to_test);
 			if (e != null) {
 				return e;
 			}
@@ -170,7 +170,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		public override System.Exception CheckClosestMembership(object to_test) {
 			// The closest value is computed only for a value the subclass accepts, so
 			// ClosestValueTo never sees a value of the wrong kind.
-			Exception e=CheckUnconstrainedMembership(to_test);
+			System.Exception e=CheckUnconstrainedMembership(to_test);
 			return e ?? CheckMembership(ClosestValueTo(to_test));
 		}
 		protected override TypeInfo GenerateCopy(bool allowNull, object min, object max) {
@@ -586,7 +586,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				if ((keyWordValue = TypeInfoBuilder.KeywordParam(param, "by")) != null) {
 					object tmpEpsilon=null;
 					TypeInfo finalEpsType=null;
-					Exception mostInterestingFailure = null;
+					System.Exception mostInterestingFailure = null;
 					int n=EpsilonTypes.Length;
 					// Tries the epsilon types from last to first and stops at the first that
 					// parses and accepts the text. A parse failure is caught, so the next type is

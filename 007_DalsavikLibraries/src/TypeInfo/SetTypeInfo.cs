@@ -521,7 +521,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				return e;
 			}
 
-			Exception exception;
+			System.Exception exception;
 			var set = (IEnumerable)to_test;    // Since we can have secondary native types, think of these as ICollection
 			foreach (var e in set) {
 				if ((exception = pElementType.CheckMembership(e)) != null) {

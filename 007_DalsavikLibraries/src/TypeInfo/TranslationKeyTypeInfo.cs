@@ -64,7 +64,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <param name="to_convert"></param>
 		/// <returns></returns>
 		private static Key Widen(object to_convert) {
-			Exception x;
+			System.Exception x;
 			Key res = TryWiden(to_convert, out x);
 			if (x != null)
 				throw x;
@@ -77,7 +77,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <param name="to_convert"></param>
 		/// <param name="ex"></param>
 		/// <returns></returns>
-		private static Key TryWiden(object to_convert, out Exception ex) {
+		private static Key TryWiden(object to_convert, out System.Exception ex) {
 			ex = null;
 			if (to_convert == null)
 				return null;
@@ -196,7 +196,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				return base.CheckMembership(null);
 			// A non-null value that is not a Key returns the InvalidCastException instead of
 			// throwing it.
-			Key k = TryWiden(to_test, out Exception ex);
+			Key k = TryWiden(to_test, out System.Exception ex);
 			if (ex != null)
 				return ex;
 			if (MaxKeyLength != null) {
