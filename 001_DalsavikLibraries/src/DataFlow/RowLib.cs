@@ -119,7 +119,7 @@ namespace Dalsavik.Libraries.DataFlow {
 				if (IsIncludedRow(row))
 					RegisterRow(row);
 			}
-			// No row is current after a fill; listeners to ChangedAll must reposition if they need
+			// No row is current after a fill; listeners to Reset must reposition if they need
 			// one.
 			_CurrentPosition = null;
 		}
@@ -171,13 +171,13 @@ namespace Dalsavik.Libraries.DataFlow {
 				RowDeleted(node);
 				RowAdded(row);
 			} else if (Changed != null)
-				Changed(DataChangedEvent.ChangedItem, node);
+				Changed(DataChangedEvent.Changed, node);
 		}
 
 		protected void RowAdded(DataRow row) {
 			Node n = RegisterRow(row);
 			if (Changed != null)
-				Changed(DataChangedEvent.AddedItem, n);
+				Changed(DataChangedEvent.Added, n);
 		}
 
 		protected void RowDeleted(Node node) {
@@ -189,7 +189,7 @@ namespace Dalsavik.Libraries.DataFlow {
 				IdIndex.Remove(node.Id);
 			RowIndex.Remove(node.Row);
 			if (Changed != null)
-				Changed(DataChangedEvent.DeletedItem, node);
+				Changed(DataChangedEvent.Deleted, node);
 			// Remove sequence pointers AFTER informing others - their handler may need the previous.
 			node.Remove();
 		}
@@ -207,7 +207,7 @@ namespace Dalsavik.Libraries.DataFlow {
 			_RowSequence = 1;
 			FillRows();
 			if (Changed != null)
-				Changed(DataChangedEvent.ChangedAll, null);
+				Changed(DataChangedEvent.Reset, null);
 		}
 
 		private Dictionary<DataColumn, Source>	ReturnedSources = new Dictionary<DataColumn, Source>();
@@ -439,7 +439,7 @@ namespace Dalsavik.Libraries.DataFlow {
 		public PositionClientDataAccessor<T> CreateClientData<T> () {
 			// Each accessor gets its own slot index into the nodes' ClientData arrays, counting up
 			// from 0 per positioner.
-			return new PositionClientDataAccessorImpl<T>(this, NextClientDataIndex++);
+			return new PositionClientDataAccessorImpl<T>(NextClientDataIndex++);
 		}
 		#endregion
 	}
