@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 
-using Dalsavik.Libraries.Data;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.TypeInfo {
@@ -34,7 +33,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="val">The value to check</param>
 		/// <returns>null if the value is acceptable, otherwise an Exception describing why it is not</returns>
-		protected abstract Exception CheckUnconstrainedMembership(object val);
+		protected abstract System.Exception CheckUnconstrainedMembership(object val);
 		/// <summary>
 		/// Subclass should implement this to make a copy of this object where the epsilon type/value are changed (and possibly null value and min/max).
 		/// </summary>
@@ -141,8 +140,8 @@ namespace Dalsavik.Libraries.TypeInfo {
 				return divisionsType;
 			return null;
 		}
-		public override Exception CheckMembership(object to_test) {
-			Exception e = base.CheckMembership(to_test);
+		public override System.Exception CheckMembership(object to_test) {
+			System.Exception e = base.CheckMembership(to_test);
 			if (e != null) {
 				return e;
 			}
@@ -168,10 +167,10 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <returns>
 		/// null if to_test and ClosestValueTo(to_test) are equal, otherwise an Exception describing why to_test is non-member
 		/// </returns>
-		public override Exception CheckClosestMembership(object to_test) {
+		public override System.Exception CheckClosestMembership(object to_test) {
 			// The closest value is computed only for a value the subclass accepts, so
 			// ClosestValueTo never sees a value of the wrong kind.
-			Exception e=CheckUnconstrainedMembership(to_test);
+			System.Exception e=CheckUnconstrainedMembership(to_test);
 			return e ?? CheckMembership(ClosestValueTo(to_test));
 		}
 		protected override TypeInfo GenerateCopy(bool allowNull, object min, object max) {
@@ -587,7 +586,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				if ((keyWordValue = TypeInfoBuilder.KeywordParam(param, "by")) != null) {
 					object tmpEpsilon=null;
 					TypeInfo finalEpsType=null;
-					Exception mostInterestingFailure = null;
+					System.Exception mostInterestingFailure = null;
 					int n=EpsilonTypes.Length;
 					// Tries the epsilon types from last to first and stops at the first that
 					// parses and accepts the text. A parse failure is caught, so the next type is
