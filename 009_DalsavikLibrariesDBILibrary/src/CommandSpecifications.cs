@@ -11,6 +11,12 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 namespace Dalsavik.Libraries.DBILibrary
 {
 	/// <summary>
+	/// A command the unparser of a server turns into its command text: select, insert, update, delete, a sequence or a literal.
+	/// </summary>
+	public interface CommandSpecification
+	{
+	}
+	/// <summary>
 	/// Constructing a parameter registers it under its name in the owner's Parameters, so a
 	/// duplicate name within one batch fails at construction.
 	/// </summary>

@@ -113,7 +113,7 @@ namespace Dalsavik.Libraries.DBILibrary
                 if (prefix != null)
                 {
                     // See if this is also the unique identifier
-                    UniqueConstraint uk = UConstrainedBy;
+                    var uk = UConstrainedBy;
                     // The prefixed key is used only if the unique constraint covers exactly the
                     // external-id columns. Otherwise the base label key is used.
                     if (uk != null && uk.Unique && uk.ConstrainedFields.Count == ei.Length)

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Reflection;
 using System.Xml;
 
-using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
@@ -403,6 +402,9 @@ namespace Dalsavik.Libraries.DBILibrary {
 			}
 			public void Add(DBI_Table t) {
 				InnerCollection.Add(t);
+			}
+			public DBI_Table Reference([Invariant] string name) {
+				return (DBI_Table)InnerCollection.Reference(name);
 			}
 			public IEnumerator GetEnumerator() {
 				return ((IEnumerable)InnerCollection).GetEnumerator();

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary.Security;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Xml;

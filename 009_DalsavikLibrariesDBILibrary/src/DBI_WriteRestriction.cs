@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Translation;
 

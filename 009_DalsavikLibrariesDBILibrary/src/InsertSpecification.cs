@@ -1,7 +1,6 @@
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 
 namespace Dalsavik.Libraries.DBILibrary {

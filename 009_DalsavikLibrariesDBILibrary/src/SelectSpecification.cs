@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 
