@@ -1,0 +1,406 @@
+// SQL Server stand-in: a session (one client connection). It parses T-SQL with ScriptDom, runs the procedural part
+// (variables, IF, EXEC, functions and procedures kept in the database) itself and hands each query to SQLite through
+// Translator. Database-level objects SQLite lacks are kept in the table __StandIn (name, kind, definition):
+// user types (TYPE), PRIMARY KEY/UNIQUE constraints (PK/UQ, held as unique indexes), foreign keys (F, held as
+// triggers), functions (FN) and procedures (P).
+using System.Collections.Concurrent;
+using Microsoft.Data.Sqlite;
+using Microsoft.SqlServer.TransactSql.ScriptDom;
+
+namespace SqlServerStandIn;
+
+public class Session : IDisposable {
+	public readonly Server Server;
+	public readonly string User;
+	public string Database { get; private set; }
+	public SqliteConnection Db;
+	public long TransactionId;
+	public bool LastEndWasCommit;
+	int TranCount;
+	bool NoCount;
+	static long NextTransactionId;
+	public readonly int Spid;
+	static int NextSpid = 51;
+	public Dictionary<string, (object Value, string Type)> Vars = new(StringComparer.OrdinalIgnoreCase);
+	public TdsConnection.ResultWriter Out;
+	readonly Dictionary<string, List<(string Name, string Type)>> Catalog = new(StringComparer.OrdinalIgnoreCase);
+	static readonly ConcurrentDictionary<string, TSqlFragment> ParsedRoutines = new();
+
+	public Session(Server server, string user, string password, string database) {
+		Server = server; User = user; Spid = Interlocked.Increment(ref NextSpid);
+		Open(database, 4060);
+		server.Sessions[this] = 0;
+	}
+
+	void Open(string database, int errorNumber) {
+		var path = Server.PathOf(database);
+		if (!File.Exists(path)) throw errorNumber == 4060
+			? new SqlError(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.", 11)
+			: new SqlError(911, $"Database '{database}' does not exist. Make sure that the name is entered correctly.");
+		Db?.Dispose();
+		Db = Server.Connect(path);
+		Database = Server.NameOf(path);
+		Catalog.Clear();
+		Db.CreateFunction("_getdate", () => Values.FormatDateTime(DateTime.Now));
+		Db.CreateFunction("_getutcdate", () => Values.FormatDateTime(DateTime.UtcNow));
+		Db.CreateFunction("_newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
+		Db.CreateFunction("_cast", (object v, string type, string from, long style) => Values.Cast(v, type, from, style));
+		Db.CreateFunction("_dateadd", (object p, object n, object d) => Values.DateAdd(p, n, d));
+		Db.CreateFunction("_datediff", (object p, object a, object b) => Values.DateDiff(p, a, b));
+		Db.CreateFunction("_datepart", (object p, object d) => Values.DatePart(p, d));
+		Db.CreateFunction("_str", (object[] a) => Values.Str(a[0], a.Length > 1 ? a[1] : null, a.Length > 2 ? a[2] : null));
+		Db.CreateFunction("_space", (long n) => new string(' ', (int)Math.Max(0, n)));
+		Db.CreateFunction("_replicate", (string s, long n) => s == null ? null : string.Concat(Enumerable.Repeat(s, (int)Math.Max(0, n))));
+		Db.CreateFunction("_stuff", (object s, object a, object b, object w) => Values.Stuff(s, a, b, w));
+		Db.CreateFunction("_floor", (double? x) => x == null ? null : (double?)Math.Floor(x.Value));
+		Db.CreateFunction("_ceiling", (double? x) => x == null ? null : (double?)Math.Ceiling(x.Value));
+		Db.CreateFunction("_power", (double? x, double? y) => x == null || y == null ? null : (double?)Math.Pow(x.Value, y.Value));
+		Db.CreateFunction("_serverproperty", (string p) => Server.Property(p));
+		Db.CreateFunction("_object_id", (object[] a) => ObjectId((string)a[0], a.Length > 1 ? (string)a[1] : null));
+		Db.CreateFunction("_db_id", (object[] a) => Server.DatabaseId(a.Length > 0 ? (string)a[0] : Database));
+		Sql("CREATE TABLE IF NOT EXISTS __StandIn (name TEXT COLLATE NOCASE PRIMARY KEY, kind TEXT, definition TEXT)");
+		foreach (var (name, _) in Meta("FN")) RegisterFunction(name);
+	}
+
+	public void Dispose() { Server.Sessions.TryRemove(this, out _); Db?.Dispose(); Db = null; }
+
+	#region Transactions
+	public void Begin() {
+		if (TranCount++ == 0) { Sql("BEGIN"); TransactionId = Interlocked.Increment(ref NextTransactionId); }
+	}
+	public void Commit() {
+		if (TranCount == 0) throw new SqlError(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+		if (--TranCount == 0) { Sql("COMMIT"); TransactionId = 0; LastEndWasCommit = true; }
+	}
+	public void Rollback() {
+		if (TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
+		TranCount = 0; TransactionId = 0; LastEndWasCommit = false;
+		Sql("ROLLBACK");
+	}
+	#endregion
+
+	#region Running SQL on SQLite
+	public SqliteCommand Command(string sql) {
+		var c = Db.CreateCommand();
+		c.CommandText = sql;
+		foreach (var (name, v) in Vars) c.Parameters.AddWithValue(name.ToLowerInvariant(), Values.ToStorage(v.Value) ?? DBNull.Value);
+		return c;
+	}
+
+	public int Sql(string sql) { using var c = Command(sql); return Guard(() => c.ExecuteNonQuery()); }
+
+	public object Scalar(string sql) { using var c = Command(sql); return Guard(() => Clean(c.ExecuteScalar())); }
+
+	static object Clean(object v) => v is DBNull ? null : v;
+
+	public List<object[]> Rows(string sql) {
+		using var c = Command(sql);
+		return Guard(() => {
+			var rows = new List<object[]>();
+			using var r = c.ExecuteReader();
+			while (r.Read()) { var row = new object[r.FieldCount]; for (int i = 0; i < row.Length; i++) row[i] = Clean(r.GetValue(i)); rows.Add(row); }
+			return rows;
+		});
+	}
+
+	/// <summary>Turns SQLite's errors into SQL Server's.</summary>
+	T Guard<T>(Func<T> f) {
+		try {
+			return f();
+		} catch (SqliteException e) {
+			var m = e.Message.Replace("SQLite Error " + e.SqliteErrorCode + ": ", "").Trim('\'', ' ', '.');
+			switch (e.SqliteExtendedErrorCode) {
+				case 2067: case 1555: { // UNIQUE, PRIMARY KEY
+					var cols = m[(m.IndexOf(':') + 1)..].Split(',').Select(x => x.Trim()).ToArray();
+					var table = cols[0].Split('.')[0];
+					var index = IndexOn(table, cols.Select(x => x.Split('.')[1]).ToArray());
+					var kind = MetaKind(index);
+					if (kind == null) throw Error(2601, "dbo." + table, index, "(?)");
+					throw Error(2627, kind == "PK" ? "PRIMARY KEY" : "UNIQUE KEY", index, "dbo." + table, "(?)");
+				}
+				case 1299: { // NOT NULL
+					var col = m[(m.IndexOf(':') + 1)..].Trim().Split('.');
+					throw Error(515, col[1], $"{Database}.dbo.{col[0]}", "INSERT");
+				}
+				case 1811 when m.StartsWith("FK|"): { // a RAISE of the foreign key triggers
+					var p = m.Split('|');
+					throw Error(547, p[1], p[1] == "DELETE" ? "REFERENCE" : "FOREIGN KEY", p[2], Database, "dbo." + p[3], ", column '", p[4], "'");
+				}
+			}
+			if (e.SqliteErrorCode is 5 or 6) { // BUSY, LOCKED: SQL Server would have chosen a deadlock victim
+				if (TranCount > 0) try { Rollback(); } catch (SqlError) { }
+				throw Error(1205, Spid);
+			}
+			if (m.StartsWith("no such table:")) throw Error(208, m[15..]);
+			if (m.StartsWith("no such column:")) throw Error(207, m[16..]);
+			if (m.StartsWith("no such function:")) throw Error(195, m[18..], "built-in function name");
+			if (m.StartsWith("table") && m.EndsWith("already exists")) throw Error(2714, m.Split(' ')[1].Trim('"'));
+			if (m.StartsWith("RAISE|")) throw new SqlError(50000, m[6..]);
+			throw new SqlError(50000 + e.SqliteErrorCode, "SQLite: " + m);
+		}
+	}
+
+	public static readonly Dictionary<int, string> Messages = new() {
+		[207] = "Invalid column name '%.*ls'.",
+		[208] = "Invalid object name '%.*ls'.",
+		[195] = "'%.*ls' is not a recognized %ls.",
+		[515] = "Cannot insert the value NULL into column '%.*ls', table '%.*ls'; column does not allow nulls. %ls fails.",
+		[547] = "The %ls statement conflicted with the %ls constraint \"%.*ls\". The conflict occurred in database \"%.*ls\", table \"%.*ls\"%ls%.*ls%ls.",
+		[1205] = "Transaction (Process ID %d) was deadlocked on lock resources with another process and has been chosen as the deadlock victim. Rerun the transaction.",
+		[2601] = "Cannot insert duplicate key row in object '%.*ls' with unique index '%.*ls'. The duplicate key value is %ls.",
+		[2627] = "Violation of %ls constraint '%.*ls'. Cannot insert duplicate key in object '%.*ls'. The duplicate key value is %ls.",
+		[2714] = "There is already an object named '%.*ls' in the database.",
+		[1801] = "Database '%.*ls' already exists. Choose a different database name.",
+		[3701] = "Cannot drop the %S_MSG '%.*ls', because it does not exist or you do not have permission.",
+		[3702] = "Cannot drop database \"%.*ls\" because it is currently in use.",
+		[3201] = "Cannot open backup device '%ls'. Operating system error %ls.",
+		[2812] = "Could not find stored procedure '%.*ls'.",
+		[137] = "Must declare the scalar variable \"%.*ls\".",
+		[40517] = "Keyword or statement option '%.*ls' is not supported in this version of SQL Server.",
+	};
+
+	public static SqlError Error(int number, params object[] args) {
+		int i = 0;
+		var text = System.Text.RegularExpressions.Regex.Replace(Messages[number], @"%(\.\*)?(ls|d|S_MSG)", _ => i < args.Length ? Convert.ToString(args[i++]) : "");
+		return new SqlError(number, text, number == 1205 ? 13 : 16);
+	}
+	#endregion
+
+	#region The catalog
+	public List<(string Name, string Type)> Columns(string table) {
+		if (!Catalog.TryGetValue(table, out var cols)) {
+			cols = Rows($"SELECT name, type FROM pragma_table_info({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
+			if (cols.Count == 0) cols = Rows($"SELECT name, type FROM temp.pragma_table_info({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
+			if (cols.Count > 0) Catalog[table] = cols;
+		}
+		return cols;
+	}
+
+	public List<(string Name, string Definition)> Meta(string kind) =>
+		Rows($"SELECT name, definition FROM __StandIn WHERE kind = {Translator.Str(kind)}").Select(r => ((string)r[0], (string)r[1])).ToList();
+	public string MetaKind(string name) => (string)Scalar($"SELECT kind FROM __StandIn WHERE name = {Translator.Str(name)}");
+	public string MetaDefinition(string name, string kind) => (string)Scalar($"SELECT definition FROM __StandIn WHERE name = {Translator.Str(name)} AND kind = {Translator.Str(kind)}");
+	public void SetMeta(string name, string kind, string definition) {
+		if (MetaKind(name) != null) throw Error(2714, name);
+		Sql($"INSERT INTO __StandIn VALUES ({Translator.Str(name)}, {Translator.Str(kind)}, {Translator.Str(definition)})");
+	}
+
+	string IndexOn(string table, string[] columns) => Rows($"SELECT name FROM pragma_index_list({Translator.Str(table)})").Select(r => (string)r[0])
+		.FirstOrDefault(ix => Rows($"SELECT name FROM pragma_index_info({Translator.Str(ix)})").Select(r => (string)r[0]).SequenceEqual(columns, StringComparer.OrdinalIgnoreCase)) ?? table;
+
+	object ObjectId(string name, string type) {
+		name = name?.Split('.').Last().Trim('[', ']', '"');
+		var kind = MetaKind(name) ?? (string)Scalar($"SELECT CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' END FROM sqlite_master WHERE name = {Translator.Str(name)} AND type IN ('table', 'view')");
+		if (kind == "PK" || kind == "UQ") kind = "K";
+		if (kind == null || type != null && !(type.Trim().ToUpperInvariant() == kind || kind == "FN" && type.Trim().ToUpperInvariant() is "IF" or "TF")) return null;
+		return (long)(name.ToUpperInvariant().GetHashCode() & 0x7FFFFFFF);
+	}
+	#endregion
+
+	#region Batches and statements
+	/// <summary>Runs a batch (GO is not T-SQL: the client splits scripts) with the given parameters.</summary>
+	public void Run(string sql, Dictionary<string, object> parameters, Dictionary<string, string> types, TdsConnection.ResultWriter writer) {
+		Out = writer;
+		Vars = new(StringComparer.OrdinalIgnoreCase);
+		if (parameters != null) foreach (var (k, v) in parameters) Vars[k] = (Values.ToStorage(v), types[k]);
+		foreach (var s in Parse(sql)) Exec(s);
+	}
+
+	public static IList<TSqlStatement> Parse(string sql) {
+		var f = new TSql160Parser(true).Parse(new StringReader(sql), out var errors);
+		if (errors.Count > 0) throw new SqlError(errors[0].Number is 46010 or 46005 ? 102 : errors[0].Number, errors[0].Message, 15);
+		return ((TSqlScript)f).Batches.SelectMany(b => b.Statements).ToList();
+	}
+
+	static string Text(TSqlFragment f) => string.Concat(Enumerable.Range(f.FirstTokenIndex, f.LastTokenIndex - f.FirstTokenIndex + 1).Select(i => f.ScriptTokenStream[i].Text));
+
+	void Count(int curCmd, long n) { if (!NoCount || n < 0) Out?.Count(curCmd, NoCount ? -1 : n); }
+
+	/// <summary>Runs one statement; a RETURN gives (true, its value).</summary>
+	(bool Returned, object Value) Exec(TSqlStatement s) {
+		var t = new Translator(this);
+		switch (s) {
+			case SelectStatement sel when sel.Into != null: throw Error(40517, "SELECT INTO");
+			case SelectStatement sel: {
+				var sql = t.Select(sel.QueryExpression, out var cols);
+				var rows = Rows(sql);
+				var assigned = cols.Select(c => c.Variable).ToList();
+				if (assigned.Any(v => v != null)) {
+					foreach (var row in rows) for (int i = 0; i < row.Length; i++) Vars[assigned[i]] = (row[i], Vars.TryGetValue(assigned[i], out var o) ? o.Type : null);
+					break;
+				}
+				Out?.Rows(cols.Select((c, i) => FinalType(c.Column, rows, i)).ToList(), rows.Select(r => r.Select((v, i) => v).ToArray()));
+				break;
+			}
+			case InsertStatement ins: { int n = Sql(t.Insert(ins.InsertSpecification)); Count(0xC3, n); break; }
+			case UpdateStatement up: { int n = Sql(t.Update(up.UpdateSpecification)); Count(0xC5, n); break; }
+			case DeleteStatement del: { int n = Sql(t.Delete(del.DeleteSpecification)); Count(0xC4, n); break; }
+			case DeclareVariableStatement d:
+				foreach (var e in d.Declarations) Vars[e.VariableName.Value] = (e.Value == null ? null : Eval(e.Value), Translator.TypeName(this, e.DataType));
+				break;
+			case SetVariableStatement sv: {
+				if (!Vars.TryGetValue(sv.Variable.Name, out var old)) throw Error(137, sv.Variable.Name);
+				var v = Eval(sv.AssignmentKind == AssignmentKind.Equals ? sv.Expression : new BinaryExpression { FirstExpression = sv.Variable, SecondExpression = sv.Expression, BinaryExpressionType = sv.AssignmentKind == AssignmentKind.AddEquals ? BinaryExpressionType.Add : BinaryExpressionType.Subtract });
+				Vars[sv.Variable.Name] = (old.Type == null ? v : Values.Cast(v, old.Type, null, 0), old.Type);
+				break;
+			}
+			case IfStatement i:
+				if (Truth(i.Predicate)) return Exec(i.ThenStatement);
+				if (i.ElseStatement != null) return Exec(i.ElseStatement);
+				break;
+			case WhileStatement w:
+				for (int guard = 0; Truth(w.Predicate); guard++) { var r = Exec(w.Statement); if (r.Returned) return r; }
+				break;
+			case BeginEndBlockStatement b:
+				foreach (var x in b.StatementList.Statements) { var r = Exec(x); if (r.Returned) return r; }
+				break;
+			case ReturnStatement r: return (true, r.Expression == null ? null : Eval(r.Expression));
+			case PrintStatement p: Out?.Info(Convert.ToString(Eval(p.Expression))); break;
+			case RaiseErrorStatement re: {
+				var msg = Convert.ToString(Eval(re.FirstParameter));
+				var args = re.OptionalParameters.Select(Eval).ToArray();
+				int k = 0;
+				msg = System.Text.RegularExpressions.Regex.Replace(msg, @"%[-+ 0#]*\d*(\.\d+)?[dislu]", m => k < args.Length ? Convert.ToString(args[k++]) : m.Value);
+				int cls = Convert.ToInt32(Eval(re.SecondParameter));
+				if (cls <= 10) { Out?.Info(msg); break; }
+				throw new SqlError(50000, msg, cls, Convert.ToInt32(Eval(re.ThirdParameter)));
+			}
+			case ThrowStatement th: throw new SqlError(Convert.ToInt32(Eval(th.ErrorNumber)), Convert.ToString(Eval(th.Message)), 16, Convert.ToInt32(Eval(th.State)));
+			case BeginTransactionStatement: Begin(); break;
+			case CommitTransactionStatement: Commit(); break;
+			case RollbackTransactionStatement: Rollback(); break;
+			case PredicateSetStatement ps:
+				if (ps.Options.HasFlag(SetOptions.NoCount)) NoCount = ps.IsOn;
+				break;
+			case SetTransactionIsolationLevelStatement: break; // SQLite's transactions are serializable
+			case UseStatement u: {
+				var old = Database;
+				Open(u.DatabaseName.Value, 911);
+				Out?.DatabaseChanged(old, Database);
+				break;
+			}
+			case ExecuteStatement e: return Execute(e.ExecuteSpecification);
+			default: Ddl(s, t); break;
+		}
+		return (false, null);
+	}
+
+	/// <summary>The result column's type: the one the query says, else the one its values have.</summary>
+	static Column FinalType(Column c, List<object[]> rows, int i) {
+		if (c.Type != null) return c;
+		var vals = rows.Select(r => r[i]).Where(v => v != null).ToList();
+		string type = vals.Count == 0 ? "INT" : vals.All(v => v is long l && l is >= int.MinValue and <= int.MaxValue) ? "INT" : vals.All(v => v is long) ? "BIGINT"
+			: vals.All(v => v is long or double) ? "FLOAT" : vals.All(v => v is byte[]) ? "VARBINARY" : "NVARCHAR";
+		return c with { Type = type };
+	}
+
+	public object Eval(ScalarExpression e) => Scalar("SELECT " + new Translator(this).Expr(e));
+	bool Truth(BooleanExpression b) => Scalar($"SELECT CASE WHEN {new Translator(this).Bool(b)} THEN 1 ELSE 0 END") is long l && l == 1;
+
+	(bool, object) Execute(ExecuteSpecification spec) {
+		if (spec.ExecutableEntity is ExecutableStringList sl) {
+			foreach (var st in Parse(string.Concat(sl.Strings.Select(x => Convert.ToString(Eval(x)))))) Exec(st);
+			return (false, null);
+		}
+		var pr = ((ExecutableProcedureReference)spec.ExecutableEntity);
+		var name = pr.ProcedureReference.ProcedureReference.Name.BaseIdentifier.Value;
+		var ps = pr.Parameters;
+		switch (name.ToLowerInvariant()) {
+			case "sp_executesql": {
+				var saved = Vars;
+				var args = ps.Skip(2).Select((p, i) => (Name: p.Variable?.Name, Value: Eval(p.ParameterValue))).ToList();
+				var sql = Convert.ToString(Eval(ps[0].ParameterValue));
+				var decl = ps.Count > 1 ? Convert.ToString(Eval(ps[1].ParameterValue)) : "";
+				var names = decl.Split(',').Select(d => d.Trim().Split(' ')[0]).Where(n => n != "").ToList();
+				Vars = new(StringComparer.OrdinalIgnoreCase);
+				for (int i = 0; i < args.Count; i++) Vars[args[i].Name ?? names[i]] = (args[i].Value, null);
+				try { foreach (var st in Parse(sql)) Exec(st); } finally { Vars = saved; }
+				return (false, null);
+			}
+			case "sp_updatestats": Sql("ANALYZE"); Out?.Info("Statistics for all tables have been updated."); return (false, null);
+			case "sp_addrolemember": case "sp_droprolemember": return (false, null); // every login of the stand-in has every right
+			case "xp_regread": case "xp_instance_regread": // there is no registry: every value reads as NULL
+				foreach (var p in ps.Where(p => p.IsOutput)) Vars[((VariableReference)p.ParameterValue).Name] = (null, Vars[((VariableReference)p.ParameterValue).Name].Type);
+				return (false, null);
+		}
+		var routine = Routine(name, "P") as ProcedureStatementBody ?? throw Error(2812, name);
+		var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+		for (int i = 0; i < ps.Count; i++) values[ps[i].Variable?.Name ?? routine.Parameters[i].VariableName.Value] = Eval(ps[i].ParameterValue);
+		var frame = Frame(routine.Parameters, p => values.TryGetValue(p.VariableName.Value, out var v) ? (true, v) : (false, null));
+		var result = Call(frame, routine.StatementList);
+		foreach (var p in ps.Where(p => p.IsOutput)) Vars[((VariableReference)p.ParameterValue).Name] = (frame[p.Variable.Name].Item1, Vars[((VariableReference)p.ParameterValue).Name].Type);
+		return (false, null);
+	}
+
+	Dictionary<string, (object, string)> Frame(IList<ProcedureParameter> parameters, Func<ProcedureParameter, (bool, object)> value) {
+		var frame = new Dictionary<string, (object, string)>(StringComparer.OrdinalIgnoreCase);
+		foreach (var p in parameters) {
+			var (given, v) = value(p);
+			var type = Translator.TypeName(this, p.DataType);
+			frame[p.VariableName.Value] = (Values.Cast(given ? v : p.Value == null ? null : Eval(p.Value), type, null, 0), type);
+		}
+		return frame;
+	}
+
+	object Call(Dictionary<string, (object, string)> frame, StatementList body) {
+		var (saved, savedOut) = (Vars, Out);
+		Vars = frame;
+		if (body.Statements.Count > 0 && body.Statements[0] is not BeginEndBlockStatement) Out = null; // a function returns no results
+		try {
+			foreach (var st in body.Statements) { var r = Exec(st); if (r.Returned) return r.Value; }
+			return null;
+		} finally { Vars = saved; Out = savedOut; }
+	}
+
+	TSqlFragment Routine(string name, string kind) {
+		var text = MetaDefinition(name, kind);
+		return text == null ? null : ParsedRoutines.GetOrAdd(text, x => Parse(x)[0]);
+	}
+
+	void RegisterFunction(string name) => Db.CreateFunction(name, (object[] args) => {
+		var f = (FunctionStatementBody)Routine(name, "FN");
+		var frame = Frame(f.Parameters, p => { int i = f.Parameters.IndexOf(p); return i < args.Length ? (true, args[i]) : (false, null); });
+		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
+	}, isDeterministic: false);
+
+	void Ddl(TSqlStatement s, Translator t) {
+		switch (s) {
+			case FunctionStatementBody f when f.ReturnType is ScalarFunctionReturnType: {
+				var name = f.Name.BaseIdentifier.Value;
+				if (s is AlterFunctionStatement or CreateOrAlterFunctionStatement) Sql($"DELETE FROM __StandIn WHERE name = {Translator.Str(name)}");
+				SetMeta(name, "FN", Text(s));
+				RegisterFunction(name);
+				break;
+			}
+			case ProcedureStatementBody p: {
+				var name = p.ProcedureReference.Name.BaseIdentifier.Value;
+				if (s is AlterProcedureStatement or CreateOrAlterProcedureStatement) Sql($"DELETE FROM __StandIn WHERE name = {Translator.Str(name)}");
+				SetMeta(name, "P", Text(s));
+				break;
+			}
+			case DropFunctionStatement or DropProcedureStatement:
+				foreach (var o in ((DropObjectsStatement)s).Objects) {
+					if (MetaKind(o.BaseIdentifier.Value) == null && !((DropObjectsStatement)s).IsIfExists) throw Error(3701, s is DropFunctionStatement ? "function" : "procedure", o.BaseIdentifier.Value);
+					Sql($"DELETE FROM __StandIn WHERE name = {Translator.Str(o.BaseIdentifier.Value)}");
+				}
+				break;
+			case CreateTypeUddtStatement ct: SetMeta(ct.Name.BaseIdentifier.Value, "TYPE", Translator.TypeName(this, ct.DataType)); break;
+			case CreateDatabaseStatement cd: Server.CreateDatabase(cd.DatabaseName.Value); break;
+			case DropDatabaseStatement dd: foreach (var d in dd.Databases) Server.DropDatabase(d.Value, dd.IsIfExists); break;
+			case AlterDatabaseStatement ad: // compatibility level, user access, statistics options: SQLite has none of them
+				foreach (var access in new[] { "SINGLE_USER", "RESTRICTED_USER", "MULTI_USER" }) if (Text(s).Contains(access, StringComparison.OrdinalIgnoreCase)) Server.UserAccess[ad.DatabaseName.Value] = access;
+				break;
+			case BackupDatabaseStatement b: Server.Backup(this, b); break;
+			case RestoreStatement r: Server.Restore(this, r); break;
+			case CreateUserStatement or CreateLoginStatement or DropUserStatement or DropLoginStatement or AlterRoleStatement or CreateRoleStatement or AlterLoginStatement or AlterUserStatement:
+				break; // every login of the stand-in has every right; users, logins and roles are not kept
+			case CreateTriggerStatement or EnableDisableTriggerStatement: throw Error(40517, s is CreateTriggerStatement ? "CREATE TRIGGER" : "ENABLE/DISABLE TRIGGER");
+			default:
+				foreach (var sql in t.Ddl(s)) Sql(sql);
+				break;
+		}
+		Catalog.Clear();
+		Count(0, -1);
+	}
+	#endregion
+}
