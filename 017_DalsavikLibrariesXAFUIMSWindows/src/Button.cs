@@ -18,7 +18,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// </summary>
 	[System.ComponentModel.DesignerCategory("Code")]
 	[SuppressMessage("Microsoft.Design", "CA1065:DoNotRaiseExceptionsInUnexpectedLocations")]
-	internal class Button :
+	internal partial class Button :
 		System.Windows.Forms.Button,
 		IRawUIObject,
 		IFocusControl,
@@ -220,7 +220,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 
 		#region Rendition
-		private class Rendition {
+		private partial class Rendition {
 			public readonly string CaptionText;
 			public readonly string AccessibleText;
 			public readonly System.Drawing.Image CaptionImage;

@@ -14,7 +14,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[DesignerCategory("Code")]
-	internal class Chart : System.Windows.Forms.DataVisualization.Charting.Chart, IRawUIObject, IContainable, IFilledControl, IListComboControl, UIChart {
+	internal partial class Chart : System.Windows.Forms.DataVisualization.Charting.Chart, IRawUIObject, IContainable, IFilledControl, IListComboControl, UIChart {
 		/// <summary>
 		/// One Column instance exists for each column passed to AddColumn(), EXCEPT the Column of variable 'AbscissaColumn'.
 		/// For all columns in this list we manipulate a Series. At most one of these columns can be time-based.
@@ -314,7 +314,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// Type Integer, DateTime or String), and all others being a common numeric type.
 		/// We look at the configured type of the column to create a compatible Chart column.
 		/// </summary>
-		private class Column : IListColumn, IListSortColumn {
+		private partial class Column : IListColumn, IListSortColumn {
 			private readonly Chart Owner;
 			/// <summary>
 			/// -1 if this is the column that is not manipulated in the Point.XValue, otherwise the column being manipulated in Point.YValues[ColumnIndex]
@@ -451,7 +451,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		#endregion
 
-		private class Row : FastArrayList.Node {
+		private partial class Row : FastArrayList.Node {
 			public readonly object Id;
 			public object XValue;
 			public Row(object id) {
@@ -463,7 +463,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// The MSWindows-specific Arranger for a MSWindowsChart
 		/// </summary>
-		public class ChartArranger : MSWindowsHelper {
+		public partial class ChartArranger : MSWindowsHelper {
 			public ChartArranger(Chart c) : base(c) {
 			}
 			protected override ArrangerInformation CalculateArrangerInformation() {

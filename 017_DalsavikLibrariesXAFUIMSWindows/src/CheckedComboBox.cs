@@ -10,7 +10,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Implement a combo box using a fixed-size list box located below the combo box when opened and
 	/// which supports multiple selection.
 	/// </summary>
-	internal class CheckedComboBox : ComboBoxBase, IControlWithSelection {
+	internal partial class CheckedComboBox : ComboBoxBase, IControlWithSelection {
 		/// <summary>
 		/// Construct by calling the standard means
 		/// </summary>
@@ -47,7 +47,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			return slave;
 		}
 
-		protected class OpenComboList : CheckedListBox, IOpenComboList {
+		protected partial class OpenComboList : CheckedListBox, IOpenComboList {
 			/// <summary>
 			/// This is the CheckedComboBox control for which we are the dropdown list.
 			/// </summary>

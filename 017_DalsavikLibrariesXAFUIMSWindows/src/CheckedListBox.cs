@@ -12,8 +12,8 @@ using Dalsavik.Libraries.Style;
 using KB = Dalsavik.Libraries.Translation.KeyBundle;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-	internal class CheckedListBox : ListBox, IContextMenuContributor, IControlWithSelection, IListComboDataControlWithExplicitMultipleRowValue {
-		public class ListData : ListBox.ListData {
+	internal partial class CheckedListBox : ListBox, IContextMenuContributor, IControlWithSelection, IListComboDataControlWithExplicitMultipleRowValue {
+		public partial class ListData : ListBox.ListData {
 			public ListData(TypeInfo.TypeInfo tinfo, CheckedListBox owner)
 				: base(tinfo, owner) {
 				// Rows that are disabled get no check box when they are excluded from the value,
@@ -61,7 +61,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				if (clearedChecked)
 					OwnerList.HandleListChanged();
 			}
-			public class Row : ListBox.ListData.Row {
+			public partial class Row : ListBox.ListData.Row {
 				public Row(object id, ListData rows, int columnCount)
 					: base(id, rows, columnCount) {
 				}

@@ -6,7 +6,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-	internal class ChoiceDisplay : Label, UIChoiceDisplay, IDisablerProperties {
+	internal partial class ChoiceDisplay : Label, UIChoiceDisplay, IDisablerProperties {
 		#region Initialization
 		public ChoiceDisplay(Dalsavik.Libraries.TypeInfo.TypeInfo t, params object[/*Tuple<Key,Key,object>*/] CaptionTipValueTuples) {
 			pTypeInfo = t;
@@ -51,7 +51,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		#region UIArrangementControl Members
 
 		#region ChoiceDisplayArranger
-		public class ChoiceDisplayArranger : MSWindowsHelper {
+		public partial class ChoiceDisplayArranger : MSWindowsHelper {
 			public ChoiceDisplayArranger(ChoiceDisplay c) : base(c) {}
 			private ChoiceDisplay Arranged { get { return (ChoiceDisplay)Control; } }
 			protected override ArrangerInformation CalculateArrangerInformation() {

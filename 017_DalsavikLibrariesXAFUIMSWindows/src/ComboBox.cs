@@ -13,8 +13,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// ComboBox control which is a text field with a data arrow to pull of a dropped list, thus creating a drop down box.
 	/// </summary>
-	internal class ComboBox : ComboBoxBase {
-		protected class OpenComboList : SingleSelectionListBox, IOpenComboList {
+	internal partial class ComboBox : ComboBoxBase {
+		protected partial class OpenComboList : SingleSelectionListBox, IOpenComboList {
 			/// <summary>
 			/// Constructor.
 			/// </summary>

@@ -23,7 +23,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// A base for control classes that both dropdown and display type data based on lines
 	/// of text with columns (ListBox included for typing leniency sake).
 	/// </summary>
-	internal abstract class ComboBoxBase : GeneralizedPopup, ISortSpecifyingControl, IListComboDataControl, ITreeStructuredListComboControl, IInputControl {
+	internal abstract partial class ComboBoxBase : GeneralizedPopup, ISortSpecifyingControl, IListComboDataControl, ITreeStructuredListComboControl, IInputControl {
 		/// <summary>
 		/// The interface the dropdown list created by CreateOpenComboList must implement.
 		/// </summary>
@@ -52,7 +52,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// A bit of a cheat to make the Slave large enough to hold the ListControl Control.
 		/// </summary>
-		private class OpenComboStrut : Placeholder {
+		private partial class OpenComboStrut : Placeholder {
 			public OpenComboStrut(ComboBoxBase master)
 				: base(Size.Empty) {
 				Combo = master;
@@ -78,7 +78,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// A display of the selected row shown while the list is closed; its background
 		/// color reflects whether changes are enabled.
 		/// </summary>
-		protected class ClosedComboDisplay : MultipleSelectionListLineDisplay, IContextMenuContributor, UIForegroundColour {
+		protected partial class ClosedComboDisplay : MultipleSelectionListLineDisplay, IContextMenuContributor, UIForegroundColour {
 			/// <remarks>
 			/// ClosedComboDisplay is a create-time child of the ComboBoxControl and uses disablers to determine
 			/// whether to show itself as enabled.
@@ -226,7 +226,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// Holds a pair of column classes to implement the sum of their interfaces
 		/// </summary>
-		internal class Column : IListColumn {
+		internal partial class Column : IListColumn {
 			/// <summary>
 			/// Construct an instance from the dropped list plus the closed display column objects
 			/// </summary>

@@ -28,7 +28,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// c) Adding any new features to any controls in one place.
 	/// </summary>
 	[System.ComponentModel.DesignerCategory("Code")]
-	abstract internal class Control : System.Windows.Forms.Control, ITopLevelControl, IStyledObject, IArrangeableProvider {
+	abstract internal partial class Control : System.Windows.Forms.Control, ITopLevelControl, IStyledObject, IArrangeableProvider {
 		/// <summary>
 		/// Colour that system bitmaps are assumed to use for blank areas; trimming and transparency
 		/// both key off it.
@@ -207,7 +207,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// Helper that builds dotted property keys: new pIndex("A") + "B" yields "A.B".
 		/// </summary>
-		private class pIndex {
+		private partial class pIndex {
 			public pIndex([Invariant] string root) {
 				this.root = root + ".";
 			}
@@ -396,7 +396,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			return newImage;
 		}
 		// Structure we will use as key for our ImageCache request lists.
-		private struct GetSystemBitmapArgumentKey {
+		private partial struct GetSystemBitmapArgumentKey {
 			public GetSystemBitmapArgumentKey(int bitmapIdentifier, TrimStyle trimStyle, int nColumns, int nRows, int colNum, int rowNum) {
 				this.BitmapIdentifier = bitmapIdentifier;
 				this.TrimStyle = trimStyle;

@@ -35,14 +35,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// This implements a list that has selectable rows with a particular object as the 'Id' of the selected row
 	/// </summary>
-	internal abstract class SelectionBasedListBox : ListBox {
+	internal abstract partial class SelectionBasedListBox : ListBox {
 		protected const int NoRowHitArea = -6;
 		protected SelectionBasedListBox(Dalsavik.Libraries.TypeInfo.TypeInfo valueType, IDisablerProperties disabler, IDisablerProperties changeDisabler, bool hasHeaders, object initialValue, bool excludeDisabledRowsFromValue)
 			: base(valueType, disabler, changeDisabler, hasHeaders, initialValue, excludeDisabledRowsFromValue) {
 		}
 		protected virtual void NullIdRowAdded(Row row) {
 		}
-		public new class ListData : ListBox.ListData
+		public new partial class ListData : ListBox.ListData
 		{
 			public ListData(Dalsavik.Libraries.TypeInfo.TypeInfo tinfo, SelectionBasedListBox owner)
 				: base(tinfo, owner) {
@@ -78,7 +78,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// This implements a single selectable list whose value is a data row Id. The selection may be empty (allows editing where it is only necessary to select something from the list)
 	/// </summary>
-	internal class SingleSelectionListBox : SelectionBasedListBox, IContextMenuContributor {
+	internal partial class SingleSelectionListBox : SelectionBasedListBox, IContextMenuContributor {
 		public SingleSelectionListBox(Dalsavik.Libraries.TypeInfo.TypeInfo valueType, IDisablerProperties disabler, IDisablerProperties changeDisabler, bool hasHeaders = false, bool excludeDisabledRowsFromValue = false)
 			: base(valueType, disabler, changeDisabler, hasHeaders, null, excludeDisabledRowsFromValue) {
 			List.SelectionMode=System.Windows.Forms.SelectionMode.One;
@@ -182,7 +182,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// This implements a multiple selectable list whose value is a Set of data row Id. The selection may be empty (allows editing where it is only necessary to select something from the list)
 	/// </summary>
-	internal class MultipleSelectionListBox : SelectionBasedListBox, IContextMenuContributor {
+	internal partial class MultipleSelectionListBox : SelectionBasedListBox, IContextMenuContributor {
 		const uint LB_GETCOUNT = 0x018B;
 		const uint LB_SETCARETINDEX = 0x019E;
 		const uint LB_GETCARETINDEX = 0x019F;

@@ -8,7 +8,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-	internal class DateTimeComboPicker : GeneralizedPopup, IInputControl , IControlWithValueSuggestion {
+	internal partial class DateTimeComboPicker : GeneralizedPopup, IInputControl , IControlWithValueSuggestion {
 		// Pressing Up or Down while closed opens the popup.
 		static readonly List<RoutingRule> pKeyRouting = new List<RoutingRule> {
 						// Show the popup (pressing a "down" key the first time)
@@ -28,7 +28,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		protected override IEnumerable<RoutingRule> KeyRouting => pChangeEnabler != null && !pChangeEnabler.Enabled ? pReadonlyKeyRouting : TypeInfo. AllowNull ? pNullableKeyRouting : pKeyRouting;
 
-		private class PopupContents : Panel {
+		private partial class PopupContents : Panel {
 			public PopupContents(Dalsavik.Libraries.TypeInfo.DateTimeTypeInfo tinfo, IDisablerProperties changeEnabler, DateTimeComboPicker owner) {
 				Owner = owner;
 

@@ -13,7 +13,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
     /// It has a calendar to pick the date and, when the precision of the value is finer than a day,
     /// controls to pick the time.
     /// </summary>
-    internal class DateTimePicker : Panel, IInputControl {
+    internal partial class DateTimePicker : Panel, IInputControl {
         private MonthCalendar DatePicker;
         private ChoiceControl HourPicker;
         private IntegralTypeInfo HourTInfo;

@@ -12,7 +12,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[System.ComponentModel.DesignerCategory("Code")]
 	[SuppressMessage("Microsoft.Design", "CA1065:DoNotRaiseExceptionsInUnexpectedLocations")]
-	internal class DropDownButton : Panel,
+	internal partial class DropDownButton : Panel,
 		 IFocusControl,
 		 UIDropDownButton,
 		 IStyledObject,
@@ -85,7 +85,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 			WantSeparator = true;
 		}
-		private sealed class MyButton : Button {
+		private sealed partial class MyButton : Button {
 			private readonly DropDownButton Owner;
 			/// <summary>
 			/// Each change of the current command is mirrored as the menu's default item.

@@ -13,7 +13,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Text box followed by a drop-down pick button; every pick action added to the button is also
 	/// offered on the text box's context menu, in the same order.
 	/// </summary>
-	internal class TextEditWithPickButton : Panel, UIInputControl, IInputControl, UISavedSetting {
+	internal partial class TextEditWithPickButton : Panel, UIInputControl, IInputControl, UISavedSetting {
 		public event ControlNotification? Notify;
 		protected readonly TextEdit TextEdit;
 		private readonly DropDownButton btnPick;
@@ -59,7 +59,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// Wraps the text box so a right-click on it gets the owner's pick commands added to its
 		/// context menu.
 		/// </summary>
-		private class ContextMenuPanel : Panel, IContextMenuContributor {
+		private partial class ContextMenuPanel : Panel, IContextMenuContributor {
 			private TextEditWithPickButton Owner;
 			public ContextMenuPanel(TextEditWithPickButton owner) {
 				this.Owner = owner;
@@ -119,7 +119,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 	}
 
-	internal class StringEditControlWithPickButton : TextEditWithPickButton {
+	internal partial class StringEditControlWithPickButton : TextEditWithPickButton {
 		/// <summary>
 		/// The action is wrapped in a fresh lambda, so the base class always receives a non-null
 		/// delegate even when action is null.

@@ -10,7 +10,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[DesignerCategory("Code")] // Hides this from user controls toolbox.
-	internal class FeedbackProviderWrapper : Panel, UIFeedbackProviderWrapper {
+	internal partial class FeedbackProviderWrapper : Panel, UIFeedbackProviderWrapper {
 		/// <summary>
 		/// Throws a null reference for callers when no valueControl was supplied, since no provider
 		/// is then created.

@@ -5,7 +5,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-    internal class FileOpenButton : ButtonYieldingValue {
+    internal partial class FileOpenButton : ButtonYieldingValue {
         /// <summary>
         /// This is the simple constructor that doesn't allow a filter to be set.
         /// </summary>

@@ -5,7 +5,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-    internal class FileSaveButton : ButtonYieldingValue {
+    internal partial class FileSaveButton : ButtonYieldingValue {
         /// <summary>
         /// This is the simple constructor that doesn't allow a filter to be set.
         /// </summary>

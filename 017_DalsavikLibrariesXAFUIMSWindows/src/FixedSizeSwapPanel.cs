@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-	/// <summary>
+partial 	/// <summary>
 	/// Swapping children only toggles their visibility, so every registered child stays in the
 	/// panel and keeps its size and place.
 	/// </summary>

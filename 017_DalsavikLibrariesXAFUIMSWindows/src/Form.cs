@@ -13,7 +13,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
     /// Summary description for Form.
     /// </summary>
     [System.ComponentModel.DesignerCategory("Code")]
-    internal class Form : System.Windows.Forms.Form, IStyledObject, ITopLevelControl, IArrangeableProvider, ISingleContainer, IContainer, UIForm, IRawUIObject
+    internal partial class Form : System.Windows.Forms.Form, IStyledObject, ITopLevelControl, IArrangeableProvider, ISingleContainer, IContainer, UIForm, IRawUIObject
     {
         /// <summary>
         /// Static so one tooltip window and timer pair serves every form.
@@ -487,7 +487,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
         /// the Disabler in used most commonly is used that way. But we don't use that hook here since we don't
         /// want it to pop out of our Controls.
         /// </remarks>
-        internal class DisablerLiner : Panel
+        internal partial class DisablerLiner : Panel
         {
             /// <summary>
             /// The liner's disabler is enabled only while this form has no modal child. While it is
@@ -515,7 +515,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
                     ((DisablerClass)DisablerProperties).Enabled = value;
                 }
             }
-            class DisablerClass : IDisablerProperties
+partial             class DisablerClass : IDisablerProperties
             {
                 private readonly Form OwnerForm;
                 public DisablerClass(Form ownerForm)
@@ -1007,7 +1007,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
             get { return Size; }
         }
         #region Tips handling
-        public class TipDisplay : System.Windows.Forms.Control
+        public partial class TipDisplay : System.Windows.Forms.Control
         {
             // This constructor should be called in the UI (main) thread.
             public TipDisplay()
@@ -1111,7 +1111,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
             private static nint maxTipLength = new IntPtr(300);
         }
 
-        public class TipManager : IMessageFilter, IDisposable
+        public partial class TipManager : IMessageFilter, IDisposable
         {
             /// <summary>
             /// Observes mouse moves and leaves for windows this application owns. Returning false
@@ -1368,7 +1368,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
         }
         #endregion Tips handling
         #region Context menu handling
-        public class ContextMenuManager : IMessageFilter, IDisposable
+        public partial class ContextMenuManager : IMessageFilter, IDisposable
         {
             public ContextMenuManager()
             {
@@ -1511,7 +1511,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
             }
         }
         #endregion Context menu handling
-        private class MouseWheelRedirector : IMessageFilter, IDisposable
+        private partial class MouseWheelRedirector : IMessageFilter, IDisposable
         {
             public MouseWheelRedirector()
             {

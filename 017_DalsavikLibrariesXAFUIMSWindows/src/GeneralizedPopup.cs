@@ -9,7 +9,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-	internal abstract class GeneralizedPopup : ContainerChildControl, IMessageFilter, IContextMenuContributor, UIForegroundColour {
+	internal abstract partial class GeneralizedPopup : ContainerChildControl, IMessageFilter, IContextMenuContributor, UIForegroundColour {
 		#region Behaviour masks
 		public enum PopupBehaviours {
 			PreferInactivePopup,// = 0
@@ -20,7 +20,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// A non-focusable popup that hide's its focus when there is another <see cref="Form.ActiveForm"/>.
 		/// </summary>
-		private abstract class SlaveContainerClass : Form, IContextMenuContributor {
+		private abstract partial class SlaveContainerClass : Form, IContextMenuContributor {
 			// In most cases the NetStyle is the same as Master's, so we just want to forward the calls (see the NetStyle property).
 			// But we also allow for the fact that the master might give us a new style
 			IStyle pNetStyle;
@@ -173,7 +173,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// A non-focusable popup that hide's its focus when there is another <see cref="Form.ActiveForm"/>.
 		/// </summary>
-		private class PreferInactiveSlaveContainerClass : SlaveContainerClass {
+		private partial class PreferInactiveSlaveContainerClass : SlaveContainerClass {
 			public PreferInactiveSlaveContainerClass(GeneralizedPopup master, IContainable slaveControl)
 				: base(master, slaveControl) {
 			}
@@ -209,7 +209,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// A popup that may or may not be focusable.
 		/// </summary>
-		private class RequireActiveSlaveContainerClass : SlaveContainerClass {
+		private partial class RequireActiveSlaveContainerClass : SlaveContainerClass {
 			public RequireActiveSlaveContainerClass(GeneralizedPopup master, IContainable slaveControl)
 				: base(master, slaveControl) {
 			}
@@ -242,7 +242,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		SlaveContainerClass SlaveContainer;
 		readonly Image ArrowButtonGlyph;
 		#endregion Behaviour masks
-		protected class PopupButton : Button {
+		protected partial class PopupButton : Button {
 			GeneralizedPopup Owner;
 			public MultiCommandIfAllEnabled Command;
 			public PopupButton(GeneralizedPopup owner, Image arrowGlyph = null) {
@@ -294,7 +294,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected abstract IEnumerable<RoutingRule> KeyRouting {
 			get;
 		}
-		protected abstract class RoutingTest {
+		protected abstract partial class RoutingTest {
 			internal readonly Object Role;
 			public abstract RoutingTest Retarget(Object newRole);
 			protected RoutingTest(Object role) {
@@ -316,7 +316,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return Role.GetHashCode();
 			}
 		}
-		protected class RoutingKeyDown : RoutingTest {
+		protected partial class RoutingKeyDown : RoutingTest {
 			internal readonly Keys StrippedKeystroke, Keystroke;
 			internal readonly Keys ModifiersToIgnore;
 			public RoutingKeyDown(Object role, Keys keystroke, Keys modifiersToIgnore = Keys.None)
@@ -343,7 +343,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return base.GetHashCode() ^ StrippedKeystroke.GetHashCode();
 			}
 		}
-		protected class RoutingChar : RoutingTest {
+		protected partial class RoutingChar : RoutingTest {
 			internal readonly char MinCh, MaxCh;
 			public RoutingChar(Object role, char ch)
 				: base(role) {
@@ -366,7 +366,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return base.GetHashCode() ^ MinCh.GetHashCode() ^ MaxCh.GetHashCode();
 			}
 		}
-		protected class RoutingAction {
+		protected partial class RoutingAction {
 			public enum Actions {
 				Open, Close, Cancel, None,
 			}
@@ -383,7 +383,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		protected static readonly Object DiscardActionRole = MasterKeyRole;
 		protected static readonly Object OriginalActionRole = PopupKeyRole;
-		protected struct RoutingRule {
+		protected partial struct RoutingRule {
 			internal RoutingTest Key;
 			internal RoutingAction Action;
 			internal bool WhenOpen, WhenClosed;

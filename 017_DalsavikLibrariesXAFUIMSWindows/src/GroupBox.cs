@@ -16,7 +16,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// child elements).
 	/// </remarks>
 	[DesignerCategory("Code")]
-	internal class GroupBox : System.Windows.Forms.GroupBox, IRawUIObject, IControl, ITopLevelControl, IStyledObject, IArrangeableProvider, ISingleContainer {
+	internal partial class GroupBox : System.Windows.Forms.GroupBox, IRawUIObject, IControl, ITopLevelControl, IStyledObject, IArrangeableProvider, ISingleContainer {
 		/// <summary>
 		/// Construct a GroupBox with the specified contents.
 		/// </summary>

@@ -20,7 +20,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <remarks>
 	/// A Header has NO leading or trailing borders (it is expected to butt up against the display of the table data it describes).
 	/// </remarks>
-	internal class Header : ChildControl, IMessageFilter, UIHeader {
+	internal partial class Header : ChildControl, IMessageFilter, UIHeader {
 		protected List<Header.Column> Columns;
 		protected List<Header.Column> HwndColumns;
 		private readonly bool AutoArrangeColumns;
@@ -535,7 +535,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// A single column of the Header.
 		/// </summary>
-		public class Column : Arrangeable, UIHeaderColumn, UIHorizontalAlignment, IListSortColumn, IArrangeableProvider {
+		public partial class Column : Arrangeable, UIHeaderColumn, UIHorizontalAlignment, IListSortColumn, IArrangeableProvider {
 			private HDITEM.Format pAlignment;
 			internal Header Owner;
 			internal string Caption;

@@ -9,7 +9,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Summary description for a Panel that is intended to take the place of an UIParkingArea object (that has no Presentation/Widget implementation).
 	/// </summary>
 	[DesignerCategory("Code")]
-	internal class HiddenParkingPanel : System.Windows.Forms.Panel, UIParkingArea {
+	internal partial class HiddenParkingPanel : System.Windows.Forms.Panel, UIParkingArea {
 		/// <summary>
 		/// The disabler argument is ignored and DisablerProperties always returns null.
 		/// </summary>
@@ -24,7 +24,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// Reports a zero size in both dimensions, so parked children never make the parent layout
 		/// grow.
 		/// </summary>
-		private class OpaqueArranger : MSWindowsContainerHelper {
+		private partial class OpaqueArranger : MSWindowsContainerHelper {
 			public OpaqueArranger(HiddenParkingPanel owner)
 				: base(owner) {
 				// We are pretending to be a Panel with a single Arranger to arrange our children...
@@ -41,7 +41,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			public override void InvalidateArrangerInformation() {
 				// Nothing, static object.
 			}
-			private class OpaqueEngine : IContainerArrangerEngine {
+			private partial class OpaqueEngine : IContainerArrangerEngine {
 				public ArrangerInformation CalculateArrangerInformation() {
 					return new ArrangerInformation(System.Drawing.Size.Empty);
 				}

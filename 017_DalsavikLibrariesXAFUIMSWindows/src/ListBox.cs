@@ -15,7 +15,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-	internal abstract class ListBox : ContainerChildControl, IInputControl, IFocusControl, IControl, ITopLevelControl, Dalsavik.Libraries.Style.IStyledObject, IArrangeableProvider, IContainable, IBasicInputControl, IBasicDataControl, IDataControl, ITreeStructuredListComboControl, IListComboDataControl, IListComboControl, IFilledControl, IFilledDataControl, UIBorder, ISortSpecifyingControl, IPositionDependentTipProvider, UIForegroundColour, UISavedSetting {
+	internal abstract partial class ListBox : ContainerChildControl, IInputControl, IFocusControl, IControl, ITopLevelControl, Dalsavik.Libraries.Style.IStyledObject, IArrangeableProvider, IContainable, IBasicInputControl, IBasicDataControl, IDataControl, ITreeStructuredListComboControl, IListComboDataControl, IListComboControl, IFilledControl, IFilledDataControl, UIBorder, ISortSpecifyingControl, IPositionDependentTipProvider, UIForegroundColour, UISavedSetting {
 		private JustifyingOneDimensionalArranger pColumnHorizontalArranger;
 		/// <summary>
 		/// Boolean indicating if the last ListColumn(regarding Index) when added is to have column growth infinity property.
@@ -575,7 +575,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			OnSortKeyChanged();
 		}
 
-		public class ListData : global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData {
+		public partial class ListData : global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData {
 			/// <summary>
 			/// A private class used to preserve the scroll position of the list during a batch update.
 			/// </summary>
@@ -886,7 +886,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// This Row Class extends the Row class of ListData as follows (besides tracking which Rows are currently visible):
 			/// <LI/>. A Row may present an accessibility object that doesn't seem to be maintained except in response to queries.
 			/// </summary>
-			public class Row : global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Row {
+			public partial class Row : global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Row {
 				public readonly VisibleRow VisibleRow;
 
 				/// <summary>
@@ -1103,7 +1103,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// <summary>
 			/// This class contains the Column knowlege of the specialized data.
 			/// </summary>
-			public class Column : global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Column {
+			public partial class Column : global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Column {
 				/// <summary>
 				/// An instance of this is associated with each column displayed in the list, and provides the link between this control and the column's contents.
 				/// </summary>
@@ -1162,7 +1162,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// This ListBox type class implements all the unique behaviour for a ListBox.
 		/// </summary>
-		protected class HelperList : System.Windows.Forms.ListBox, IArrangeableProvider {
+		protected partial class HelperList : System.Windows.Forms.ListBox, IArrangeableProvider {
 			private StringBuilder SearchString;
 			private bool LastSearchFailed;
 			private DateTime LastSearchCharTime = DateTime.MinValue;
@@ -1558,7 +1558,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// <summary>
 			/// The arranger for the inner list.
 			/// </summary>
-			private class InnerListArranger : MSWindowsHelper {
+			private partial class InnerListArranger : MSWindowsHelper {
 				protected override ArrangerInformation CalculateArrangerInformation() {
 					// No minimum or preferred size, and an unlimited maximum.
 					return new ArrangerInformation(Size.Empty, Size.Empty, new Size(int.MaxValue, int.MaxValue));
@@ -1573,7 +1573,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// A Matrix layout arranger with the header (if displayed) in the first row and the list contents in the last row, and one column per list column.
 		/// </summary>
-		protected class ListArranger : MSWindowsContainerHelper {
+		protected partial class ListArranger : MSWindowsContainerHelper {
 			public ListArranger(ListBox owner)
 				: base(owner) {
 				ListEngine le = new ListEngine(this);
@@ -1600,7 +1600,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// The basic layout is a matrix arranger with a header row (if any) and a list row and N columns, with no spacing between the rows.
 		/// The vertical sizes are extended by the line counts.
 		/// </summary>
-		internal class ListEngine : MatrixLayoutArranger {
+		internal partial class ListEngine : MatrixLayoutArranger {
 			/// <summary>
 			/// The child index of the inner list in the container.
 			/// </summary>

@@ -16,7 +16,7 @@ using Dalsavik.Libraries.XAF.UI.MSWindows;
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	using TypeInfo = Dalsavik.Libraries.TypeInfo.TypeInfo;
 
-	abstract class ListLineDisplayBase : ContainerChildControl, IListComboDataControl, IListComboControl, IFilledControl, IControl, ITopLevelControl, Dalsavik.Libraries.Style.IStyledObject, Dalsavik.Libraries.XAF.UI.Arranger.IArrangeableProvider, IContainable, IFilledDataControl, IFocusControl, IDataControl, IBasicDataControl, UIBorder {
+	abstract partial class ListLineDisplayBase : ContainerChildControl, IListComboDataControl, IListComboControl, IFilledControl, IControl, ITopLevelControl, Dalsavik.Libraries.Style.IStyledObject, Dalsavik.Libraries.XAF.UI.Arranger.IArrangeableProvider, IContainable, IFilledDataControl, IFocusControl, IDataControl, IBasicDataControl, UIBorder {
 		bool pSuspendValueMembershipCheck;
 		bool pValueChangedWhileSuspended;
 		protected ListData bs;
@@ -78,7 +78,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 		}
 		#endregion
-		protected class ListData : Dalsavik.Libraries.XAF.UI.MSWindows.ListData {
+		protected partial class ListData : Dalsavik.Libraries.XAF.UI.MSWindows.ListData {
 
 			public ListData(TypeInfo tinfo, ListLineDisplayBase owner)
 				: base(tinfo, owner, false) {
@@ -89,7 +89,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			protected override Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Row CreateRow(object id) {
 				return new Row(id, this, Columns.Count);
 			}
-			public new class Row : Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Row {
+			public new partial class Row : Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Row {
 				public Row(object id, ListData rows, int columnCount)
 					: base(id, rows, columnCount) {
 				}
@@ -420,7 +420,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		#endregion
 	}
-	class ListLineDisplay : ListLineDisplayBase {
+partial 	class ListLineDisplay : ListLineDisplayBase {
 		ListData.Row SelectedRow;
 		public ListLineDisplay(TypeInfo tinfo, IDisablerProperties disabler)
 			: base(tinfo, disabler, null) {
@@ -472,7 +472,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				Invalidate();
 		}
 	}
-	class MultipleSelectionListLineDisplay : ListLineDisplayBase {
+partial 	class MultipleSelectionListLineDisplay : ListLineDisplayBase {
 		int PaintedSelectionCount;
 		ListData.Row PaintedSelectedRow;
 		public MultipleSelectionListLineDisplay(TypeInfo tinfo, IDisablerProperties disabler)
@@ -523,7 +523,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return (ListData)bs;
 			}
 		}
-		protected class ListData : ListLineDisplayBase.ListData {
+		protected partial class ListData : ListLineDisplayBase.ListData {
 			// Drawing state only, used while a paint operation is going on
 			public static readonly StringFormat DrawStringFormat;
 			static ListData() {
@@ -555,7 +555,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			public new System.Drawing.Font GetFontByIndex(int index) {
 				return base.GetFontByIndex(index);
 			}
-			public new class Row : ListLineDisplayBase.ListData.Row {
+			public new partial class Row : ListLineDisplayBase.ListData.Row {
 				public bool Selected;
 				public Row(object id, ListData rows, int columnCount)
 					: base(id, rows, columnCount) {

@@ -12,7 +12,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Implement a combo box using a fixed-size list box located below the combo box when opened and
 	/// which supports multiple selection.
 	/// </summary>
-	internal class MultipleSelectionComboBox : ComboBoxBase {
+	internal partial class MultipleSelectionComboBox : ComboBoxBase {
 		/// <summary>
 		/// Construct by calling the base constructor as described in its documentation.
 		/// </summary>
@@ -32,7 +32,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			slave.LastColumnInfiniteGrowth = true;
 			return slave;
 		}
-		protected class OpenComboList : MultipleSelectionListBox, IOpenComboList {
+		protected partial class OpenComboList : MultipleSelectionListBox, IOpenComboList {
 			public OpenComboList(MultipleSelectionComboBox owner, TypeInfo.TypeInfo ti, IDisablerProperties changeDisabler, bool hasHeaders, bool excludeDisabledRowsFromValue)
 				: base(ti, null, changeDisabler, hasHeaders, excludeDisabledRowsFromValue) {
 				BorderStyle = BorderStyle.None;

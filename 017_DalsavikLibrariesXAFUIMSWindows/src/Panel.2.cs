@@ -12,215 +12,15 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// A MSWindows UI component providing a container for arbitrary other controls (such as other Panels), e.g. to manage layout.
 	/// </summary>
-	[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "CA1724:TypeNamesShouldNotMatchNamespaces")]
-	[System.ComponentModel.DesignerCategory("Code")]
-	public partial class Panel : System.Windows.Forms.Panel, IControl, ITopLevelControl, IMultiContainer, Arranger.IArrangeableProvider {
+	internal partial class Panel {
+
 		#region Constructors
-		/// <summary>
-		/// Construct a <c>Panel</c> with null DisablerProperties, causing it always to be Enabled.
-		/// </summary>
-		public Panel()
-			: this(null) {
-		}
-		/// <summary>
-		/// Construct a <c>Panel</c> whose Enabled state follows the given DisablerProperties.
-		/// </summary>
-		/// <param name="dp">The DisablerProperties object to control the Enabled state of the Panel, or null to preset it to Enabled.</param>
-		public Panel(IDisablerProperties dp) {
-			// This lets BackColor be set to Color.Transparent. Without it, WinForms throws when a
-			// transparent back colour is assigned.
-			this.SetStyle(ControlStyles.SupportsTransparentBackColor, true);
-			pDisablerProperties = dp;
-			if (pDisablerProperties == null)
-				this.Enabled = true;
-			else {
-				// Copy the current state first, because the handler below fires only on later
-				// changes.
-				this.Enabled = pDisablerProperties.Enabled;
-				// The handler re-reads pDisablerProperties.Enabled each time instead of relying on
-				// event data. The panel keeps following the source for as long as this
-				// subscription stays attached.
-				pDisablerProperties.EnabledChanged += delegate() {
-					this.Enabled = pDisablerProperties.Enabled;
-				};
-			}
-		}
 		#endregion Constructors
 		#region Methods and Properties implementing IContainer
-		// Implement IContainer Members
-		/// <summary>
-		/// Accounce the creation of our ArrangedControlCollection object to the Winforms Control class.
-		/// </summary>
-		/// <returns></returns>
-		protected override ControlCollection CreateControlsInstance() {
-			// WinForms calls CreateControlsInstance from the base Control constructor, before this
-			// class's constructor body runs. The collection therefore receives a panel whose
-			// fields, including pDisablerProperties, are not yet assigned.
-			return new Panel.ArrangedControlCollection(this);
-		}
-		/// <summary>
-		/// Add a child to this container.
-		/// </summary>
-		/// <param name="child">The child to add.</param>
-		public void Add(IContainable child) {
-			// The cast throws InvalidCastException if the child is not a WinForms Control.
-			Controls.Add((System.Windows.Forms.Control)child);
-		}
-		/// <summary>
-		/// Add a child to this container.
-		/// </summary>
-		/// <param name="child">The child to add.</param>
-		public void Add(Arranger.Arrangeable child) {
-			((ArrangingContainer)Arranger).Add(child);
-		}
-		/// <summary>
-		/// Remove a child from this container.
-		/// </summary>
-		/// <param name="child">The child to remove.</param>
-		public void Remove(IContainable child) {
-			// This has the same cast rule as Add. A control that is not in the collection is
-			// ignored by WinForms.
-			Controls.Remove((System.Windows.Forms.Control)child);
-		}
-		/// <summary>
-		/// Remove a child from this container.
-		/// </summary>
-		/// <param name="child">The child to remove.</param>
-		public void Remove(Arranger.Arrangeable child) {
-			((ArrangingContainer)Arranger).Remove(child);
-		}
-		/// <summary>
-		/// Remove all children from this container.
-		/// </summary>
-		public void Clear() {
-			// Both the WinForms children and the arranger's own children are cleared, so neither
-			// list keeps entries the other has dropped.
-			Controls.Clear();
-			((ArrangingContainer)Arranger).Clear();
-		}
-		/// <summary>
-		/// Provide a value for Parent to give a consistent method and return type for the WindowsForms class which also needed to obtain it.
-		/// </summary>
-		/// <remarks>
-		/// As inherited from the WindowsForms Control class, the Type is always a Control or null. This differs from the return type of the IContainer interface
-		/// (derived from IContainerImp) -just- enough that Panel and IContainer cannot share a consistent interface and return type for Parent.
-		/// This does not appear to be a limitation with the .NET Framework per se: if <c>CanBeParent(IContainer)</c> in IContainable had
-		/// been defined to take a type of Control rather than IContaier, there would have been no problem.
-		/// </remarks>
-		public IContainer Parent {
-			// This returns null both when there is no parent and when the parent is a WinForms
-			// control that does not implement IContainer.
-			get { return base.Parent as IContainer; }
-		}
-		/// <summary>
-		/// Apply the given visitor to all children of the base Container.
-		/// </summary>
-		/// <typeparam name="T">The type of the visitor requested.</typeparam>
-		/// <param name="visitor">that visits the children for which <c>t.GetType()</c> is requested.</param>
-		public void VisitChildren<T>(VisitDelegate<T> visitor) where T : class {
-			// The walk is depth-first and pre-order. A control that is both a T and an IContainer
-			// is visited first, and then its descendants are visited.
-			for (int i = 0; i < this.Controls.Count; i++) {
-				System.Windows.Forms.Control ctl = this.Controls[i];
-				T v = ctl as T;
-				if (v != null)
-					visitor.Invoke(v);
-				// Only children implementing IContainer are descended into. A plain WinForms
-				// container is visited itself, but its contents are not.
-				IContainer c = ctl as IContainer;
-				if (c != null)
-					c.VisitChildren(visitor);
-			}
-		}
 		#endregion
-
 		#region IArrangeableProvider Access
-		/// <summary>
-		/// Obtain the <c>ArrangingContainer</c> that manages this <c>Arrangeable</c>.
-		/// </summary>
-		public Arrangeable Arranger {
-			get {
-				// The helper is created on first access. The Setup methods, Add(Arrangeable) and
-				// the ArrangerData wrappers all reach the same instance through this getter.
-				if (this.arranger == null)
-					this.arranger = new MSWindowsContainerHelper(this);
-				return this.arranger;
-			}
-		}
 		#endregion
 		#region IControl
-		/// <summary>
-		/// Only children that implement IControl are told to re-resolve. Each of them then repeats
-		/// this step for its own children, so the change walks down the tree.
-		/// </summary>
-		private void OnNetStyleChanged() {
-			foreach (object c in this.Controls)
-				if (c is IControl)
-					((IControl)c).OnParentStyleChanged();
-		}
-		/// <summary>
-		/// Forward 'Parent Control Changed' event to Winforms.
-		/// </summary>
-		/// <param name="e">Standard Event data</param>
-		protected override void OnParentChanged(EventArgs e) {
-			// The base call runs first so that Parent already refers to the new parent when the
-			// net style is recomputed.
-			base.OnParentChanged(e);
-			ResolveNetStyle();
-		}
-		/// <summary>
-		/// Respond to a change in the value or presence of the NetStyle.
-		/// </summary>
-		public void OnParentStyleChanged() {
-			ResolveNetStyle();
-		}
-		/// <summary>
-		///Provide read-only access to the net-style bound to the control instance itself.
-		/// </summary>
-		public IStyle NetStyle {
-			get {
-				return this.netStyle;
-			}
-		}
-		/// <summary>
-		/// Gain read-write access to the style embedded in the control. Altering the Style may change the NetStyle of descendant objects.
-		/// </summary>
-		public IStyle Style {
-			get {
-				return this.localStyle;
-			}
-			set {
-				// Assigning a style re-resolves at once. That may notify every descendant, so
-				// assigning the same value again costs little because nothing changes.
-				this.localStyle = value;
-				this.ResolveNetStyle();
-			}
-		}
-		/// <summary>
-		/// Children are notified only when the resolved style differs by reference from the
-		/// previous one. This stops a style change from cascading into subtrees whose net style did
-		/// not change.
-		/// </summary>
-		private void ResolveNetStyle() {
-			IStyle oldStyle = this.netStyle;
-			// The net style is recomputed from this panel's own Style and its current Parent, so
-			// it must run again whenever either of them changes.
-			this.netStyle = Control.CalculateNetStyle(this);
-			if (this.netStyle != oldStyle)
-				this.OnNetStyleChanged();
-		}
-		/// <summary>
-		/// Provide the name of a facet of a style that this system understands.
-		/// </summary>
-		/// <remarks>This allows controls missing explicit styles to "pick one out of the air" knowing that its value will not conflict with the ones defined by descendant controls.</remarks>
-		public virtual string StyleFacet {
-			[return: Invariant]
-			get {
-				// Subclasses override this fixed facet name. It is marked invariant, so it is not
-				// a candidate for translation.
-				return "Control";
-			}
-		}
 		#endregion IControl
 
 		#region Support for CreateColumnPanel
@@ -416,30 +216,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			result.SetupMatrixPanel();
 			return result;
 		}
+
 		#endregion
 		#region IControl Members
-		/// <summary>
-		/// Return the IDisablerProperties object provided in the contructor.
-		/// </summary>
-		public Dalsavik.Libraries.Presentation.IDisablerProperties DisablerProperties {
-			get {
-				// This stays null when the panel was built with the parameterless constructor or
-				// with null.
-				return this.pDisablerProperties;
-			}
-		}
-
-		/// <summary>
-		/// The debug name of the control, if specified.
-		/// </summary>
-		public string DebugName {
-			// The debug name is stored in the WinForms Name property. Setting it therefore also
-			// changes Name.
-			[param: Invariant]
-			set {
-				this.Name = value;
-			}
-		}
 		#endregion IControl
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Summary description for MSWindowsPanel.
 	/// </summary>
 	[DesignerCategory("Code")]
-	internal class Panel : System.Windows.Forms.Panel, IRawUIObject, IControl, ITopLevelControl, IStyledObject, IArrangeableProvider, UIPanel {
+	internal partial class Panel : System.Windows.Forms.Panel, IRawUIObject, IControl, ITopLevelControl, IStyledObject, IArrangeableProvider, UIPanel {
 		/// <summary>
 		/// The Panel widget that is the widget/arranger for this Panel object.
 		/// </summary>
@@ -370,7 +370,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// A draggable bar separating the panes of a splitter panel.
 	/// </summary>
 	[DesignerCategory("Code")]
-	internal class Splitbar : System.Windows.Forms.Control, IMessageFilter, IArrangeableProvider {
+	internal partial class Splitbar : System.Windows.Forms.Control, IMessageFilter, IArrangeableProvider {
 
 		#region Scanners for handling End/Tracking Events
 		public delegate void StartTrackingEventHandler(object sender, StartTrackingEventArgs eventArgs);
@@ -392,11 +392,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			EndTracking?.Invoke(this, eventArgs);
 		}
 
-		public class StartTrackingEventArgs : EventArgs {
+		public partial class StartTrackingEventArgs : EventArgs {
 			public StartTrackingEventArgs() {
 			}
 		}
-		public class TrackingEventArgs : EventArgs {
+		public partial class TrackingEventArgs : EventArgs {
 			public TrackingEventArgs(int x, int y) {
 				this.x = x;
 				this.y = y;
@@ -417,7 +417,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			private int x;
 			private int y;
 		}
-		public class EndTrackingEventArgs : EventArgs {
+		public partial class EndTrackingEventArgs : EventArgs {
 			public EndTrackingEventArgs(bool cancelled) {
 				pCancelled = cancelled;
 			}
@@ -458,7 +458,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		#region Portable Arranger implementation
 		private SplitbarArranger arranger;
-		private class SplitbarArranger : MSWindowsHelper {
+		private partial class SplitbarArranger : MSWindowsHelper {
 			public SplitbarArranger(Splitbar c) : base(c) {
 			}
 			protected override ArrangerInformation CalculateArrangerInformation() {

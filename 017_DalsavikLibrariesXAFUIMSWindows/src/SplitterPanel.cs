@@ -8,8 +8,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Summary description for a Splitter panel with all the common elements (e.g. it contains a Splitbar).
 	/// </summary>
 	[DesignerCategory("Code")]
-	internal abstract class SplitterPanel : Panel {
-		private class SplitterPanelControlCollection : ArrangedControlCollection {
+	internal abstract partial class SplitterPanel : Panel {
+		private partial class SplitterPanelControlCollection : ArrangedControlCollection {
 			private SplitterPanel splitPanelOwner;
 			public SplitterPanelControlCollection(SplitterPanel owner)
 				: base(owner) {
@@ -68,7 +68,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected VirtualArray<JustifyingOneDimensionalArranger.Justifications> Justification { get; }
 		protected SplitterPanelOneDimensionalArranger splitterArranger;
 		#region SplitArranger implementation
-		protected class ArrangingSplitbar : Splitbar {
+		protected partial class ArrangingSplitbar : Splitbar {
 			private SplitterPanelOneDimensionalArranger PanelArranger;
 			#region Arranger Initialization
 			public ArrangingSplitbar(Boolean horizontal, SplitterPanelOneDimensionalArranger arranger)
@@ -94,7 +94,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		#endregion
 	}
-	internal class SplitterRowPanel : SplitterPanel {
+	internal partial class SplitterRowPanel : SplitterPanel {
 		public SplitterRowPanel() {
 			var thisParent = (ArrangingContainer)Arranger;
 
@@ -109,7 +109,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			return new ArrangingSplitbar(true, splitterArranger);
 		}
 	}
-	internal class SplitterColumnPanel : SplitterPanel {
+	internal partial class SplitterColumnPanel : SplitterPanel {
 		public SplitterColumnPanel() {
 			var thisParent = (ArrangingContainer)Arranger;
 

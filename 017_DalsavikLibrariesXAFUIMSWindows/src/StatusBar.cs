@@ -7,7 +7,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
     /// <summary>
     /// The <c>StatusBar</c> implements the <see cref="Dalsavik.Libraries.XAF.UI.UIStatusBar"/> component for the GUI framework.
     /// </summary>
-    internal class StatusBar : Panel, UIStatusBar {
+    internal partial class StatusBar : Panel, UIStatusBar {
 		#region DATA ELEMENT DEFINITIONS
 		/// <summary>
 		/// The Help-Icon

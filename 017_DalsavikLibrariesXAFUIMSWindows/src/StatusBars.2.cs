@@ -59,23 +59,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 	}
 	#region SWapPanel
-	public partial class SwapPanel : SwapPanelBase {
-		public SwapPanel() {
-			ParkingPanel = new HiddenParkingPanel();
-			// Every child not on show lives in the parking panel, so it is kept in this panel's
-			// tree but not displayed.
-			Add(ParkingPanel);
-		}
-		protected override void ShowChild(IContainable child) {
-			// Move the child from the hidden parking panel into this panel.
-			ParkingPanel.Remove(child);
-			Add(child);
-		}
-		protected override void HideChild(IContainable child) {
-			Remove(child);
-			// Park the child in the hidden panel.
-			ParkingPanel.Add(child);
-		}
+	internal partial class SwapPanel {
 	}
 	#endregion
 } // namespace Dalsavik.Libraries.XAF.UI.MSWindows

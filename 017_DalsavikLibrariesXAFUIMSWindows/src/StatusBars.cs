@@ -11,58 +11,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// This class provides all the primitives for a status bar.
 	/// </summary>
-	[System.ComponentModel.DesignerCategory("Code")]
-	public partial class StatusBar : System.Windows.Forms.StatusBar, IContainable, Arranger.IArrangeableProvider {
+	internal partial class StatusBar {
 		private const uint SB_GETBORDERS = 0x407;
 		private const int WM_NCHITTEST = 0x84;
 		private const int WM_NCMOUSEMOVE = 0xA0;
 		private const int WM_NCXBUTTONDBLCLK = 0xAD;
 		private const int HTCLIENT = 1;
 		private const int SizingGripWidth = 16;
-
-		public StatusBar() {
-			// Controls that are arranged by their a Parent's arrange logic
-			// must have DockStyle.None (that's how the .NET designer will display snap-to guides...)
-			Dock = DockStyle.None;
-
-			// By default, show the panels. The Designer does not let us set ShowPanels when newly creating a StatusBar
-			ShowPanels = true;
-
-			// Get the container helper that works for the Arranger property
-			MSWindowsContainerHelper cont = (MSWindowsContainerHelper)Arranger;
-
-			/* A StatusBar is arranged by one-dimensional arranging along the vertical direction, covering the entire
-			 * width of the client area.
-			 */
-			Arranger.VirtualArrayGapProvider gutters = new Arranger.VirtualArrayGapProvider(cont.ChildCount);
-			// Width is shared among the panels and gaps while height is set separately, so the two
-			// dimensions never constrain each other.
-			cont.Engine = new Dalsavik.Libraries.XAF.UI.Arranger.IndependentDimensionArranger(cont,
-				// The horizontal component of the Arranger assigns all the available width to the children
-				new ApportioningOneDimensionalArranger {
-					Portions = new Arranger.VirtualArrayUIntChildAndGapProvider(cont.ChildCount, 1, 1),
-					PortionOrders = new Arranger.VirtualArrayUIntChildAndGapProvider(cont.ChildCount, 1, 2),
-					Gutters = gutters
-				},
-				// The vertical component of the Arranger justifies all children so that each is given their min height
-				new JustifyingOneDimensionalArranger {
-					Justification = new Arranger.VirtualArrayJustificationsProvider(cont.ChildCount, JustifyingOneDimensionalArranger.Justifications.EachToMinimum)
-				}
-			);
-
-			// The gaps around and between the panels come from the status bar's own border metrics
-			int[] winMetrics = new int[3];
-			// Sending SB_GETBORDERS reads Handle, which creates the window during construction so
-			// the border metrics are available before any panel is arranged.
-			WinUser.SendMessage(Handle, SB_GETBORDERS, 0, winMetrics);
-			gutters[0] = new Arranger.OneDimensionalArrangerInformation((uint)winMetrics[0]);
-			// The right-hand gap adds room for the sizing grip only when it is shown, so the last
-			// panel never runs under it.
-			gutters[-1] = new Arranger.OneDimensionalArrangerInformation((uint)((SizingGrip ? SizingGripWidth : 0) + winMetrics[0]), true);
-			// Gaps between panels use the third border metric; the first is the outer horizontal
-			// border.
-			gutters.DefaultValue = new OneDimensionalArrangerInformation((uint)winMetrics[2]);
-		}
 		protected override void WndProc(ref Message m) {
 			// This range covers all non-client mouse messages, from WM_NCMOUSEMOVE up to
 			// WM_NCXBUTTONDBLCLK; they go to the top-level window, which handles sizing and

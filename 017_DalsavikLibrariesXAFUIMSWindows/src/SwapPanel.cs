@@ -3,7 +3,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Children are never destroyed when hidden; they move into a hidden parking panel that is
 	/// itself one of this panel's children.
 	/// </summary>
-	internal class SwapPanel : SwapPanelBase {
+	internal partial class SwapPanel : SwapPanelBase {
 		private readonly UIParkingArea ParkingPanel;
 		public SwapPanel() : base() {
 			ParkingPanel = new HiddenParkingPanel(null);

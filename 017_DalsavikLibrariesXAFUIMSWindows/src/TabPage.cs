@@ -9,7 +9,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[DesignerCategory("Code")]
-	internal class TabPage : System.Windows.Forms.TabPage, IRawUIObject, IControl, ITopLevelControl, IStyledObject, IArrangeableProvider, IContainable, ISingleContainer, IContainer {
+	internal partial class TabPage : System.Windows.Forms.TabPage, IRawUIObject, IControl, ITopLevelControl, IStyledObject, IArrangeableProvider, IContainable, ISingleContainer, IContainer {
 		#region Construction
 		public TabPage(Key caption) : this(caption, null, null) {
 		}
@@ -218,7 +218,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Buttons whose value is a typed result. Each value is coerced to the type and checked against
 	/// it.
 	/// </summary>
-	internal abstract class ButtonYieldingValue : Button, IInputControl {
+	internal abstract partial class ButtonYieldingValue : Button, IInputControl {
 		#region Construction
 
 		/// <summary>

@@ -10,7 +10,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Wrap a Button to provide a UIPushButtonMenu interface whose behaviour alternates with each invokation between commands supplied for the "true" and "false" states xof the boolean value.
 	/// </summary>
 	[DesignerCategory("Code")]  // Hides ToggleButton from user controls toolbox.
-	internal class TogglePushButton : Button, UIInputControl, IInputControl, UISavedSetting {
+	internal partial class TogglePushButton : Button, UIInputControl, IInputControl, UISavedSetting {
 		/// <summary>
 		/// Make a toggle button for a bool value, using the text/tool-tip from either trueCaption/trueTip or falseCaption/falseTip to represent the "true" state, depending on the caller's information.
 		/// </summary>

@@ -44,7 +44,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// Edit control with an associated pick button for selecting a value to appear in the edit control
 	/// </summary>
-	public class StringEditControlWithPickButton : TypedTextEditWithPickButton<string, StringTypeInfo> {
+	internal partial class StringEditControlWithPickButton {
 		#region Accessors
 		/// <summary>
 		/// Controls the value of the control. Looks the same as the base class but is not virtual in the base class.
