@@ -370,6 +370,23 @@ namespace Dalsavik.Libraries.XAF.UI {
 	/// <summary>
 	/// An element of the UI that can give feedback to the user (Confirm, Error, Warning, Info).
 	/// </summary>
+	public interface UIButton : IFocusControl {
+	}
+	public interface UICheckBoxMenu : IContainableMenuItem, UISavedSetting {
+		object Value { get; set; }
+		event ControlNotification Notify;
+	}
+	public interface UIChoiceControl : IInputControl, UIHasChoices, UIForegroundColour {
+	}
+	public interface UIChoiceDisplay : IDataControl, UIHasChoices {
+	}
+	/// <summary>
+	/// The system clipboard seen as a value of type T: reading gives its contents (default when it holds no T), setting puts the
+	/// value there.
+	/// </summary>
+	public interface UIClipboard<T> {
+		T Value { get; set; }
+	}
 	public interface UIFeedbackProvider {
 		/// <summary>
 		/// Each call sets a classified message (Confirm, Error, Warning or Info), and ClearFeedback
@@ -608,10 +625,37 @@ namespace Dalsavik.Libraries.XAF.UI {
 		/// </summary>
 		CenterClipped = 3,
 		CenterZoomed = 4,
+		Centered = CenterClipped,
+		Center = CenterClipped,
 	}
 	/// <summary>
 	/// A link display. ClickLink performs the same activation as a user click.
 	/// </summary>
+	public interface UIImageDisplay : IDataControl, UIImagePositioning {
+	}
+	public interface UIInputControl : IInputControl, UISavedSetting, UIHorizontalAlignment {
+	}
+	/// <summary>
+	/// Keystrokes: the key code in the low bits and the modifier flags above, with the values System.Windows.Forms.Keys has.
+	/// </summary>
+	[Flags]
+	public enum UIKeys {
+		None = 0,
+		Enter = 0x0D,
+		/// <summary>
+		/// The application (context menu) key.
+		/// </summary>
+		ShowMenu = 0x5D,
+		F = 0x46,
+		F2 = 0x71,
+		F3 = 0x72,
+		F5 = 0x74,
+		Shift = 0x10000,
+		Control = 0x20000,
+		Alt = 0x40000
+	}
+	public interface UILabel : IControl, UICaptionedControl, UIVerticalAlignment, UIBorder {
+	}
 	public interface UILinkDisplay : IDataControl, UICaptionedControl, UICommonText, UIForegroundColour, UIBackgroundColour, UIHorizontalAlignment, UIVerticalAlignment {
 		void ClickLink();
 		/// <summary>
@@ -663,7 +707,19 @@ namespace Dalsavik.Libraries.XAF.UI {
 		/// 0x8 bit. A new option flag must be added to this exclusion, or it will be counted as
 		/// presentation.
 		/// </summary>
-		PresentationMask = ~(ValueChoiceMask | ShowColumnNames | ExcludeDisabledRowsFromValue)	// all bits not used by the value choice and the list options
+		PresentationMask = ~(ValueChoiceMask | ShowColumnNames | ExcludeDisabledRowsFromValue),	// all bits not used by the value choice and the list options
+
+		// The names the MSWindows factory picks its controls by
+		Line = ListPresentation,
+		Showing = ComboPresentation,
+		DisplaySingleSelect = SingleRowValue,
+		DisplayMultiSelect = MultipleRowValue,
+		DisplayMultiValues = ExplicitMultipleRowValue,
+		VerticalBars = ChartStackedColumn,
+		HorizontalBars = ChartStackedBar,
+		ChangesChoicesColumn = 0x400,
+		DisplayFitHeight = 0x800,	// the list is as high as its rows need
+		DisplayIncludeExtraBlankLines = 0x1000
 	}
 	public interface UIMultiRenderingButton : UIButton {
 		/// <summary>
@@ -733,6 +789,14 @@ namespace Dalsavik.Libraries.XAF.UI {
 		/// code testing against the mask will not see the new command.
 		/// </summary>
 		CommandsMask = 0x8,	// updated when another command is added - set to highest/last class value
+
+		/// <summary>
+		/// Picking an existing file by its path and opening it.
+		/// </summary>
+		FileOptions = ClassExistingFile | FormatFilePath | CommandsOpenDocument,
+		FolderNameOnly = 0x10,
+		AllowNewFolderNames = 0x20,
+		FolderOptions = FolderNameOnly | AllowNewFolderNames,
 	}
 	/// <summary>
 	/// This interface is intended to be used for simple panels that need to exhibit a background color.
@@ -772,6 +836,11 @@ namespace Dalsavik.Libraries.XAF.UI {
 	/// A report preview. PageSettingsChanged is raised so the caller can adjust margins and page
 	/// size before printing.
 	/// </summary>
+	/// <summary>
+	/// A hidden container where controls are kept while they are not shown.
+	/// </summary>
+	public interface UIParkingArea : IMultiContainer, IContainable {
+	}
 	public interface UIReportViewer : IContainable {
 		/// <summary>
 		/// Notification that the report page settings must be applied.  This gives the caller a chance to
@@ -842,6 +911,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 	/// </summary>
 	public enum UIScollbarVisibility {
 		Never,
+		None = Never,
 		/// <summary>
 		/// If the content exceeds the available screen area, provide the scrollbar, otherwise not.
 		/// </summary>
@@ -935,6 +1005,8 @@ namespace Dalsavik.Libraries.XAF.UI {
 	/// <summary>
 	/// Vertical alignment uses StringAlignment, so Near means top and Far means bottom.
 	/// </summary>
+	public interface UITextDisplay : IDataControl, UICommonText, UIHorizontalAlignment, UIBorder {
+	}
 	public interface UIVerticalAlignment {
 		/// <summary>
 		/// Applies to setting of vertical alignment as a StringAlignment" property.

@@ -107,6 +107,11 @@ namespace Dalsavik.Libraries.XAF.UI {
 		}
 		event ControlNotification SortKeyChanged;
 	}
+	/// <summary>
+	/// A column a sort key can name (<see cref="ISortSpecifyingControl.SortKey"/>).
+	/// </summary>
+	public interface IListSortColumn {
+	}
 	public interface IListColumn : IListSortColumn {
 		Dalsavik.Libraries.TypeInfo.TypeInfo TypeInfo { get; }
 		void SetValue(object val);
@@ -203,6 +208,18 @@ namespace Dalsavik.Libraries.XAF.UI {
 		bool SuppressNotification { get; set; }
 		event ControlNotification Notify;
 	}
+	/// <summary>
+	/// A data control that the user can change; SuppressNotification keeps the Notify event quiet while the program sets the Value.
+	/// </summary>
+	public interface IBasicInputControl : IBasicDataControl {
+	}
+	/// <summary>
+	/// A data control that is also a containable control.
+	/// </summary>
+	public interface IDataControl : IBasicDataControl, IControl {
+	}
+	public interface IInputControl : IDataControl, IBasicInputControl, IFocusControl {
+	}
 	public interface IControlUsingOriginalValue : IBasicDataControl {
 		/// <summary>
 		/// The "original" value can be set (once or multiple times depending on the value of the constant used)
@@ -219,6 +236,11 @@ namespace Dalsavik.Libraries.XAF.UI {
 	}
 	public interface IControlWithValueSuggestion {
 		object ValueSuggestion { set; }
+	}
+	/// <summary>
+	/// A list or combo control whose Value is the id (or ids) of the selected row(s).
+	/// </summary>
+	public interface IListComboDataControl : IListComboControl, IFilledDataControl, IFocusControl, IDataControl, UIBorder {
 	}
 	public interface IListComboControl : IFilledControl, IControl {
 		/// <summary>
@@ -443,6 +465,38 @@ namespace Dalsavik.Libraries.XAF.UI {
 	}
 	#endregion
 
+	/// <summary>
+	/// The toolkit's own object behind an <see cref="IContainable"/> (the control itself in the MSWindows implementation).
+	/// </summary>
+	public interface IRawUIObject {
+	}
+	/// <summary>
+	/// A menu item that holds other menu items.
+	/// </summary>
+	public interface ISubMenu : IContainableMenuItem, IMenuItemContainer {
+	}
+	/// <summary>
+	/// Work deferred until the UI is idle. A callback scheduled again under the same identity before it has run replaces the earlier
+	/// one, so it runs once.
+	/// </summary>
+	public interface IIdleCallback : IApplicationInterfaceGroup {
+		void ScheduleIdleCallback(object identity, Action callback);
+		/// <summary>
+		/// Runs the scheduled callbacks now.
+		/// </summary>
+		void ProcessCallbacks();
+	}
+	/// <summary>
+	/// Marks a class whose instances a view model must use as they are rather than replace with its own.
+	/// </summary>
+	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface, Inherited = false)]
+	public sealed class SuppressViewModelReplacementAttribute : Attribute {
+	}
+	/// <summary>
+	/// Thrown where the program reaches a path that is not written.
+	/// </summary>
+	public class NotImplementedProgramErrorException : NotImplementedException {
+	}
 	public interface IContainer : IArrangeableProvider {
 		void VisitChildren<T>(VisitDelegate<T> visitor) where T : class;
 	}
@@ -508,7 +562,14 @@ namespace Dalsavik.Libraries.XAF.UI {
 		Plus = Open,
 		Close = 2,
 		VisibleChildren = Close,
-		Minus = Close
+		Minus = Close,
+		Openable = Open,
+		Closed = Open,
+		Hidden = Open,
+		Right = Open,
+		Closeable = Close,
+		Visible = Close,
+		Down = Close
 	}
 	#endregion
 
@@ -538,7 +599,13 @@ namespace Dalsavik.Libraries.XAF.UI {
 		Normal = -1,
 		None = 0,
 		Solid = 1,
-		Inset = 2
+		Inset = 2,
+		Default = Normal,
+		NoBorder = None,
+		/// <summary>
+		/// The line a status bar draws to set itself off (a single line, as the toolkit has no border on one edge only).
+		/// </summary>
+		TopBorder = Solid
 	}
 	public interface UICommonText : UIForegroundColour, UIBackgroundColour {
 		FontStyle FontStyle {
@@ -606,7 +673,12 @@ namespace Dalsavik.Libraries.XAF.UI {
 		/// <summary>
 		/// None is the first member, so it is the default value of this type.
 		/// </summary>
-		None, OK, Cancel, Abort, Retry, Ignore, Yes, No
+		None, OK, Cancel, Abort, Retry, Ignore, Yes, No,
+		Undefined = None,
+		/// <summary>
+		/// The form closed itself when its work was done.
+		/// </summary>
+		Close = OK
 	}
 
 	public delegate T InvokeDelegateAsync<T,P>(IProgress<P> progressIndicator, System.Threading.CancellationToken cancellationToken, params object[] p);

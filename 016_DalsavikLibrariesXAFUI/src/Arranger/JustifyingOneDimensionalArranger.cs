@@ -342,6 +342,11 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 		/// <summary>
 		/// Typesafe enumeration values for use with the Justification array
 		/// </summary>
+		/// <summary>
+		/// Gives the justification of each child.
+		/// </summary>
+		public interface IJustificationProvider : IArrayElementProvider<Justifications> {
+		}
 		public enum Justifications {
 			JustifyToStart,
 			JustifyToEnd,
