@@ -10,7 +10,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	///    the dialog does not open.
 	/// If the user doesn't actually choose a regular-style font, neither TypedValue nor NetValue is changed.
 	/// </summary>
-	public partial class FontPickButton : ButtonYieldingValue {
+	internal partial class FontPickButton : ButtonYieldingValue {
 		/// <summary>
 		/// Create a new Button that, when activated, opens a Font chooser for a *TYPEFACE*.
 		/// </summary>
