@@ -258,7 +258,7 @@ namespace Dalsavik.Libraries {
 		/// Create an IDebugProvider group to override the existing one. When no IDebugOutput service is found, we use the NoDebug implementation.
 		/// Diagnostics are important, so we want one to exist even when none is installed (though it does nothing).
 		/// </summary>
-		public IDebugOutput DebugProvider {
+		public virtual IDebugOutput DebugProvider {
 			get {
 				IDebugOutput result = Instance.QueryInterface<IDebugOutput>();
 				if (result != null)
@@ -278,7 +278,7 @@ namespace Dalsavik.Libraries {
 		///<param name="heading">The unformatted heading.</param>
 		/// <param name="options">Question options to present (such as yes,no,cancel buttons)</param>
 		///<returns>The <see cref="Ask.Result"/> value.</returns>
-		public Ask.Result AskQuestion([Translated] string m, [Translated] string heading, Ask.Questions options) {
+		public virtual Ask.Result AskQuestion([Translated] string m, [Translated] string heading, Ask.Questions options) {
 			// GetInterface is used instead of QueryInterface, so an application without an
 			// IUserInterface service cannot ask questions or show messages.
 			return GetInterface<IUserInterface>().AskQuestion(m, heading, options);
@@ -288,7 +288,7 @@ namespace Dalsavik.Libraries {
 		/// Displays an error to the user.
 		/// </summary>
 		///<param name="m">the exception</param>
-		public void DisplayError(System.Exception m) {
+		public virtual void DisplayError(System.Exception m) {
 			GetInterface<IUserInterface>().DisplayError(m);
 		}
 
@@ -296,14 +296,14 @@ namespace Dalsavik.Libraries {
 		/// Display an error to the user with the application name prepending to the string.
 		/// </summary>
 		///<param name="m">the message</param>
-		public void DisplayError([Translated] string m) {
+		public virtual void DisplayError([Translated] string m) {
 			GetInterface<IUserInterface>().DisplayError(m);
 		}
 		/// <summary>
 		/// Displays an information to the user.
 		/// </summary>
 		///<param name="m">the exception</param>
-		public void DisplayInfo(System.Exception m) {
+		public virtual void DisplayInfo(System.Exception m) {
 			GetInterface<IUserInterface>().DisplayInfo(m);
 		}
 
@@ -311,7 +311,7 @@ namespace Dalsavik.Libraries {
 		/// Display an information to the user with the application name prepending to the string.
 		/// </summary>
 		///<param name="m">the message</param>
-		public void DisplayInfo([Translated] string m) {
+		public virtual void DisplayInfo([Translated] string m) {
 			GetInterface<IUserInterface>().DisplayInfo(m);
 		}
 
@@ -319,7 +319,7 @@ namespace Dalsavik.Libraries {
 		/// Display a warning with the application name prepending to the string.
 		/// </summary>
 		///<param name="m">the message</param>
-		public void DisplayWarning([Translated] string m) {
+		public virtual void DisplayWarning([Translated] string m) {
 			GetInterface<IUserInterface>().DisplayWarning(m);
 		}
 
@@ -327,7 +327,7 @@ namespace Dalsavik.Libraries {
 		/// Display the given string.
 		/// </summary>
 		///<param name="m">the message</param>
-		public void DisplayMessage([Translated] string m) {
+		public virtual void DisplayMessage([Translated] string m) {
 			GetInterface<IUserInterface>().DisplayMessage(m);
 		}
 		#endregion

@@ -136,4 +136,14 @@ namespace Dalsavik.Libraries {
 		}
 	}
 
+	/// <summary>
+	/// The state saved by a checkpoint of an <see cref="ICheckpointedObject"/>.
+	/// </summary>
+	public interface ICheckpointData {
+	}
+	/// <summary>
+	/// An object whose state can be checkpointed and rolled back.
+	/// </summary>
+	public interface ICheckpointedObject {
+	}
 }

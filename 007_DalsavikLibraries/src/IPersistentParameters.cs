@@ -22,4 +22,25 @@ namespace Dalsavik.Libraries {
 		bool Exist { get; }
 
 	}
+	/// <summary>
+	/// Parameters kept as the values of a registry key (none exist if the key could not be opened).
+	/// </summary>
+	public class RegistryPersistentParameters : IPersistentParameters
+	{
+		readonly Microsoft.Win32.RegistryKey Key;
+		public RegistryPersistentParameters(Microsoft.Win32.RegistryKey key)
+		{
+			Key = key;
+		}
+		public void SetValue([Dalsavik.Libraries.Translation.Invariant]string name, object v)
+		{
+			Key.SetValue(name, v);
+		}
+		public object GetValue([Dalsavik.Libraries.Translation.Invariant]string name)
+		{
+			return Key.GetValue(name);
+		}
+		public bool Exist { get { return Key != null; } }
+	}
 }
+

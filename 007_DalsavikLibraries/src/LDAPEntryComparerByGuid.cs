@@ -32,4 +32,15 @@ namespace Dalsavik.Libraries
 			return e.Guid.GetHashCode();
 		}
 	}
+	/// <summary>
+	/// An entry of an LDAP directory, identified by its Guid.
+	/// </summary>
+	public class LDAPEntry
+	{
+		public readonly Guid Guid;
+		public LDAPEntry(DirectoryEntry entry)
+		{
+			Guid = entry.Guid;
+		}
+	}
 }

@@ -21,8 +21,10 @@ namespace Dalsavik.Libraries.Installer {
 		/// <summary>
 		/// Messages go to the console because no user interface is available in this context.
 		/// </summary>
-		protected override void DisplayMessage(string m) {
-			Console.WriteLine(m);
+		public override void DisplayMessage(string m) {
+			System.Console.WriteLine(m);
+		}
+		protected override void CreateUIFactory() {
 		}
 		public override Ask.Result AskQuestion(string m, string heading, Ask.Questions options) {
 			throw new NotSupportedException();

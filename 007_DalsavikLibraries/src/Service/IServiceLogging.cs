@@ -9,6 +9,15 @@ namespace Dalsavik.Libraries.Service {
 	/// </summary>
 	public interface IServiceLogging : IDisposable {
 		/// <summary>
+		/// The kinds of entries a service logs.
+		/// </summary>
+		enum LogType {
+			Error,
+			Warning,
+			Information,
+			Activity
+		}
+		/// <summary>
 		/// LogFailure and LogFailureTime expose the last logging failure so callers can check them
 		/// instead of the log methods throwing.
 		/// </summary>

@@ -10,6 +10,7 @@ using Dalsavik.Libraries;
 
 namespace Dalsavik.Libraries.Service
 {
+	using Exception = System.Exception;
 	/// <summary>
 	/// This class is the abstraction of a WindowsServiceController. It will manage the interactions between the
 	/// service being controled and all parties interested in the status of the service.
