@@ -327,7 +327,7 @@ namespace Dalsavik.Libraries {
 		/// Display the given string.
 		/// </summary>
 		///<param name="m">the message</param>
-		public virtual void DisplayMessage([Translated] string m) {
+		protected virtual void DisplayMessage([Translated] string m) {
 			GetInterface<IUserInterface>().DisplayMessage(m);
 		}
 		#endregion

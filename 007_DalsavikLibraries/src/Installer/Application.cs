@@ -21,7 +21,7 @@ namespace Dalsavik.Libraries.Installer {
 		/// <summary>
 		/// Messages go to the console because no user interface is available in this context.
 		/// </summary>
-		public override void DisplayMessage(string m) {
+		protected override void DisplayMessage(string m) {
 			System.Console.WriteLine(m);
 		}
 		protected override void CreateUIFactory() {
