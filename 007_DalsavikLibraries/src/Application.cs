@@ -255,6 +255,10 @@ namespace Dalsavik.Libraries {
 
 		#region DebugProvider stuff...
 		/// <summary>
+		/// The prefix of the names of the libraries' debugging output categories.
+		/// </summary>
+		public const string DiagnosticsCategory = "Dalsavik.Libraries";
+		/// <summary>
 		/// Create an IDebugProvider group to override the existing one. When no IDebugOutput service is found, we use the NoDebug implementation.
 		/// Diagnostics are important, so we want one to exist even when none is installed (though it does nothing).
 		/// </summary>

@@ -113,9 +113,11 @@ namespace Dalsavik.Libraries.Translation {
 		/// Ex. "Solid.Keys" is the suffix "Keys"</summary>
 		public ContextAttribute(string? suffix) : base(suffix){}
 	}
-	[AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct | AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
+	[AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
 	public class InvariantAttribute : Attribute {
 		public InvariantAttribute() : base() {}
+		///<summary>The reason the marked strings are invariant.</summary>
+		public InvariantAttribute(string reason) : base() {}
 	}
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public class Translated : Attribute {
