@@ -209,4 +209,15 @@ namespace Dalsavik.Libraries
 	{
 		string GetHelpLink();
 	}
+	/// <summary>
+	/// <see cref="Exception.FullMessage"/> as a method of any exception.
+	/// </summary>
+	public static class ExceptionExtensions
+	{
+		public static string FullMessage(this System.Exception ex, bool includeHelpLink = false)
+		{
+			return Exception.FullMessage(ex, includeHelpLink);
+		}
+	}
 }
+

@@ -126,4 +126,12 @@ namespace Dalsavik.Libraries.Licensing
 			FeatureEnabler();
 		}
     }
+	/// <summary>
+	/// A feature that the license manager enables when the licenses it requires are present.
+	/// </summary>
+	public interface ILicenseEnabledFeature
+	{
+		LicenseRequirement[] RequiredLicenses { get; }
+		void EnableFeature();
+	}
 }
