@@ -87,9 +87,12 @@ namespace Dalsavik.Libraries.Translation {
 		}
 		/// <summary>
 		/// Register the translation resources of an assembly; their namespace is the context of <paramref name="contextKey"/>.
+		/// An assembly that holds no such resource provides no translations, and is not asked for any.
 		/// </summary>
 		protected static void DeclareAssemblyProvidesTranslationsUsingResource(Key contextKey, Assembly a) {
-			RegisteredTranslators.Register(new ResourceManagerTranslationSet(((SimpleKey)contextKey).StringContext, a));
+			string ns = ((SimpleKey)contextKey).StringContext;
+			if (a.GetManifestResourceInfo(ns + I(".TranslationResources.messages.resources")) != null)
+				RegisteredTranslators.Register(new ResourceManagerTranslationSet(ns, a));
 		}
 	}
 }
