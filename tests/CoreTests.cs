@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
 using Dalsavik.Libraries.CommandLineParsing;
+using Dalsavik.Libraries.Licensing;
 using Dalsavik.Libraries.Translation;
 using Xunit;
 
@@ -103,6 +104,44 @@ namespace Dalsavik.Tests
 			Assert.Equal("'/ContactCode:jsmith' not allowed with 'ClearEventLog' verb", e.Message);
 			e = Assert.Throws<Exception>(() => Tool(out _).Parse("Frobnicate"));
 			Assert.Equal("'Frobnicate' is not a recognized verb", e.Message);
+		}
+	}
+
+	public class LicensingTests
+	{
+		static readonly LicenseDefinition Requests = new LicenseDefinition(1, "Requests", GeneralKeyBuilder.T("The Requests license"), GeneralKeyBuilder.T("requestors"));
+		static readonly LicenseDefinition Inventory = new LicenseDefinition(2, "Inventory", GeneralKeyBuilder.T("The Inventory license"), GeneralKeyBuilder.T("items"));
+
+		static License Subscription(int application, int days)
+		{
+			return new License(application, System.DateTime.Today.AddDays(days), License.ExpiryModels.Subscription, 0, License.LicenseModels.Standard, 7);
+		}
+
+		static bool[] Enabled(params License[] licenses)
+		{
+			var enabled = new bool[2];
+			var messages = new System.Text.StringBuilder();
+			LicenseManager.CheckLicensesAndEnableFeatures(new LicenseRequirement[0][],
+				new ILicenseEnabledFeature[] {
+					new LicenseEnabledFeature(Requests, () => enabled[0] = true),
+					new LicenseEnabledFeature(Inventory, () => enabled[1] = true) },
+				null, licenses, 7, 30, messages);
+			return enabled;
+		}
+
+		[Fact]
+		public void FeaturesAreEnabledOnlyByValidLicenses()
+		{
+			Assert.Equal(new[] { true, false }, Enabled(Subscription(1, 100)));
+			Assert.Equal(new[] { false, true }, Enabled(Subscription(1, -1), Subscription(2, 0)));
+			Assert.Throws<NoLicenseException>(() => LicenseManager.CheckLicensesAndEnableFeatures(
+				new[] { new[] { new LicenseRequirement(Inventory) } }, new ILicenseEnabledFeature[0], null, new[] { Subscription(1, 100) }, null, 30, new System.Text.StringBuilder()));
+		}
+
+		[Fact]
+		public void LicenseKeysAreNotAccepted()
+		{
+			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => new License("LICENSE-KEY-PLACEHOLDER-1"));
 		}
 	}
 }
