@@ -58,6 +58,14 @@ namespace Dalsavik.Libraries.MSWindows {
 		public const Int32 HDS_FILTERBAR = unchecked((Int32)0x0100);
 		public const Int32 HDS_FLAT = unchecked((Int32)0x0200);
 		/// <summary>
+		/// The header styles, messages, notifications and hit-test flags above grouped by prefix, for callers that name them as HDS.BUTTONS etc.
+		/// </summary>
+		public enum HDS { BUTTONS = HDS_BUTTONS }
+		public enum HDM { DELETEITEM = HDM_DELETEITEM, SETITEMA = HDM_SETITEMA, LAYOUT = HDM_LAYOUT, HITTEST = HDM_HITTEST, INSERTITEMW = HDM_INSERTITEMW, SETITEMW = HDM_SETITEMW }
+		public enum MSGF { HDM_SETITEMW = CommCtrl.HDM_SETITEMW }
+		public enum HDN : uint { ITEMCLICKA = HDN_ITEMCLICKA, ITEMCLICKW = HDN_ITEMCLICKW }
+		public enum HDHITTEST : uint { ONDIVIDER = HHT_ONDIVIDER }
+		/// <summary>
 		/// 0x1000 is the list-view message base, so this asks a list view for its header control
 		/// handle.
 		/// </summary>
