@@ -13,6 +13,27 @@ namespace Dalsavik.Tests
 		static readonly CultureInfo US = CultureInfo.GetCultureInfo("en-US");
 
 		[Fact]
+		public void DateTimeEditTextRoundTrips()
+		{
+			var ti = new DateTimeTypeInfo(new TimeSpan(0, 1, 0), null, null, false);
+			TypeEditTextHandler h = ti.GetTypeEditTextHandler(US);
+			var when = new DateTime(2024, 3, 15, 14, 30, 0);
+			string text = h.FormatForEdit(when);
+			Assert.Equal("Friday, March 15, 2024 2:30 PM", text);
+			Assert.Equal(when, h.ParseEditText(text));
+			Assert.Equal(text, ((TypeTextConversionProvider)ti).GetTypeFormatter(US).Format(when));
+		}
+
+		[Fact]
+		public void DayPrecisionDateHasNoTimeAndReadsTypedDatesInCultureOrder()
+		{
+			TypeEditTextHandler h = DateTimeTypeInfo.NonNullableOneDayEpsilon.GetTypeEditTextHandler(US);
+			Assert.Equal("Friday, March 15, 2024", h.FormatForEdit(new DateTime(2024, 3, 15)));
+			Assert.Equal(new DateTime(2024, 3, 4), h.ParseEditText("3/4/2024"));
+			Assert.Equal(new DateTime(2024, 4, 3), DateTimeTypeInfo.NonNullableOneDayEpsilon.GetTypeEditTextHandler(CultureInfo.GetCultureInfo("en-GB")).ParseEditText("3/4/2024"));
+		}
+
+		[Fact]
 		public void DurationEditTextRoundTripsAndReadsHoursMinutes()
 		{
 			var ti = new IntervalTypeInfo(new TimeSpan(0, 0, 1), null, null, false);
@@ -27,6 +48,8 @@ namespace Dalsavik.Tests
 		[Fact]
 		public void UnreadableTextIsRejected()
 		{
+			var date = new DateTimeTypeInfo(new TimeSpan(0, 1, 0), null, null, false).GetTypeEditTextHandler(US);
+			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => date.ParseEditText("no such day"));
 			var duration = new IntervalTypeInfo(new TimeSpan(0, 0, 1), null, null, false).GetTypeEditTextHandler(US);
 			Assert.Throws<FormatException>(() => duration.ParseEditText("soon"));
 		}
