@@ -54,7 +54,7 @@ namespace Dalsavik.Libraries.DataFlow {
 	/// </summary>
 	public class FormattingSource<T> : ConvertingSource<T, string> {
 		public FormattingSource(Source source, ulong maxLen, bool padLeft = false)
-			: base(source, new TypeInfo.StringTypeInfo(0, maxLen), MakeConverter(source,maxLen, padLeft)) {
+			: base(source, new TypeInfo.StringTypeInfo(0, maxLen, 0, true, false, false), MakeConverter(source,maxLen, padLeft)) {
 		}
 		private static ConvertingSource<T, string>.ConverterDelegate MakeConverter(Source source, ulong maxLen, bool padLeft) {
 			// The formatter is chosen once at construction, so a later change to
