@@ -4,6 +4,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 
 namespace Dalsavik.Libraries.Sql {
+	using Exception = System.Exception;	// not Dalsavik.Libraries.Exception, which takes translation keys
 	/// <summary>
 	/// Hands out names made of a fixed prefix followed by a counter, so that each generator
 	/// produces a distinct sequence of names until it is reset.

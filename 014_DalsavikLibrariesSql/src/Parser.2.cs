@@ -2,6 +2,7 @@ using System;
 using Dalsavik.Libraries.TypeInfo;
 
 namespace Dalsavik.Libraries.Sql {
+	using Exception = System.Exception;	// not Dalsavik.Libraries.Exception, which takes translation keys
 	public partial class Parser {
 		/// <summary>
 		/// Table-driven LR parse loop. Returns 0 on accept, 1 on an unrecoverable syntax error and
@@ -192,8 +193,8 @@ namespace Dalsavik.Libraries.Sql {
 							{ var	t=CurrentScope.LookupTableReference(yystack[yys-2].Value.ID);
                           var	sn=CurrentScope.LookupColumnReference(yystack[yys-2].Value.ID,t,yystack[yys].Value.ID);
                           if (sn==null) {
-							if (t is ExplicitTableNode) {
-								var	x=(ExplicitTableNode)t;
+							if (t.Source is ExplicitTableNode) {
+								var	x=(ExplicitTableNode)t.Source;
 								throw new UndeclaredFieldException(x.TableObject,yystack[yys].Value.ID);
 							} else
 								throw new Exception("Referenced column '"+yystack[yys-2].Value.ID+"."+yystack[yys].Value.ID+"' not found");

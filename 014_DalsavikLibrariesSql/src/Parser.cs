@@ -8,6 +8,98 @@ namespace Dalsavik.Libraries.Sql {
 	/// Parse a query string generating a parse tree.
 	/// </summary>
 	public partial class Parser {
+		#region Parser state
+		public ParseTreeGenerator Generator;
+		/// <summary>
+		/// The name scope that column and table references are resolved in; callers may set it up before parsing.
+		/// </summary>
+		public ExposingTableNode CurrentScope;
+		public QuerySpecificationNode CurrentQuery;
+		/// <summary>
+		/// The table an ORDER BY clause applies to.
+		/// </summary>
+		public TableNode CurrentTable;
+		public TableNode TableResult;
+		public ScalarNode ScalarResult;
+		static readonly System.Collections.Generic.Dictionary<string, yyToken> KeywordTable = new System.Collections.Generic.Dictionary<string, yyToken>();
+		static readonly System.Collections.Generic.Dictionary<yyToken, string> ReverseKeywordTable = new System.Collections.Generic.Dictionary<yyToken, string>();
+		string stringToParse;
+		int stringLength;
+		LexState state;
+		LexState prevState;
+		SemanticValue yylval;
+		SemanticValue yyval;
+		yyToken yychar;
+		int yyerrflag;
+		int yynerrs;
+		const int yysincr = 0;			// the parser stack doubles when full...
+		const int yymaxdepth = 10000;	// ...up to this depth
+		/// <summary>
+		/// Words of the SQL-92 block of yyToken (K_ABSOLUTE to K_ZONE) that the grammar takes as keywords; the
+		/// others (e.g. integer, date, value) stay identifiers, as in Transact-SQL.
+		/// </summary>
+		static readonly yyToken[] Sql92Keywords = { yyToken.K_CAST, yyToken.K_TRUE, yyToken.K_FALSE, yyToken.K_NATURAL, yyToken.K_USING, yyToken.K_CORRESPONDING,
+			yyToken.K_LEADING, yyToken.K_TRAILING, yyToken.K_BOTH, yyToken.K_YEAR, yyToken.K_MONTH, yyToken.K_DAY, yyToken.K_HOUR, yyToken.K_MINUTE, yyToken.K_SECOND };
+		/// <summary>
+		/// The Transact-SQL reserved words, the function and other words after K_ZONE, and Sql92Keywords are keywords;
+		/// the compound and operator tokens only get their text.
+		/// </summary>
+		static Parser() {
+			foreach (yyToken t in Enum.GetValues(typeof(yyToken)))
+				if (t.ToString().StartsWith("K_") && (t < yyToken.K_UNION_JOIN || t > yyToken.K_ZONE || Array.IndexOf(Sql92Keywords, t) >= 0))
+					AddKeyword(t.ToString().Substring(2), t);
+			AddNonliteralToken("union join", yyToken.K_UNION_JOIN);
+			AddNonliteralToken("not like", yyToken.K_NOT_LIKE);
+			AddNonliteralToken("<=", yyToken.LE);
+			AddNonliteralToken(">=", yyToken.GE);
+			AddNonliteralToken("<>", yyToken.NE);
+		}
+		public Parser(ParseTreeGenerator generator) {
+			Generator = generator;
+		}
+		/// <summary>
+		/// Parse a scalar expression, resolving names in CurrentScope.
+		/// </summary>
+		/// <param name="text">The expression</param>
+		/// <param name="firstLine">The line number error messages give the first line of text</param>
+		public ScalarNode ParseScalarExpression(string text, int firstLine) {
+			stringToParse = text;
+			stringLength = text.Length;
+			state = new LexState { Line = firstLine, PushbackToken = yyToken.STEER_scalar_expression, Context = new LexContextNode(LexContext.Arithmetic) };
+			prevState.Invalidate();
+			yyparse();
+			return ScalarResult;
+		}
+		#endregion
+		#region Parser tracing (when yydebug is set) and checks
+		public static bool yydebug;
+		static void YYPDSTRING(string s) {
+			Console.Error.Write(s);
+		}
+		static void YYPDNUMBER(int n) {
+			YYPDSTRING(n.ToString());
+		}
+		static void YYPDUINUM(int userNumber, int internalNumber) {
+			YYPDSTRING(userNumber.ToString() + "(" + internalNumber.ToString() + ")");
+		}
+		static void YYPD_state(int s, yyToken t) { if (yydebug) yypd_state(s, t); }
+		static void YYPD_read(yyToken t) { if (yydebug) yypd_read(t); }
+		static void YYPD_reduce(int s, int rule) { if (yydebug) yypd_reduce(s, rule); }
+		static void YYPD_select(int rule) { if (yydebug) yypd_select(rule); }
+		static void YYPD_catch() { if (yydebug) yypd_catch(); }
+		static void YYPD_char(yyToken oldt, yyToken t) { if (yydebug) yypd_char(oldt, t); }
+		static void YYPD_estart() { if (yydebug) yypd_estart(); }
+		static void YYPD_elook(int s, yyToken t) { if (yydebug) yypd_elook(s, t); }
+		static void YYPD_efound() { if (yydebug) yypd_efound(); }
+		static void YYPD_discard(yyToken t) { if (yydebug) yypd_discard(t); }
+		void YYSERROR(string s) {
+			yyerror(s);
+		}
+		static void yyassert(bool ok, string what, int n) {
+			if (!ok)
+				error("Parser table error: " + what + n.ToString());
+		}
+		#endregion
 		#region Pattern matching rules for lexical analysis
 
 
@@ -410,27 +502,27 @@ namespace Dalsavik.Libraries.Sql {
 								break;
 							// Compound symbols, but two-character same as 2-char C++ operators
 							case '!':
-								// "!<" means not-less, returned as K_GE; "!>" is returned as K_LE.
+								// "!<" means not-less, returned as GE; "!>" is returned as LE.
 								switch(stringToParse[state.Position++]) {
 								case '<':
-									return yylval.Token = yyToken.K_GE;
+									return yylval.Token = yyToken.GE;
 								case '>':
-									return yylval.Token = yyToken.K_LE;
+									return yylval.Token = yyToken.LE;
 								case '=':
-									return yylval.Token = yyToken.K_NE;
+									return yylval.Token = yyToken.NE;
 								}
 								break;
 							case '<':
 								switch(ch2 = stringToParse[state.Position++]) {
 								case '=':
-									return (yylval.Token = yyToken.K_LE);
+									return (yylval.Token = yyToken.LE);
 								case '>':
-									return (yylval.Token = yyToken.K_NE);
+									return (yylval.Token = yyToken.NE);
 								}
 								break;
 							case '>':
 								if ((ch2 = stringToParse[state.Position++]) == '=')
-									return (yylval.Token = yyToken.K_GE);
+									return (yylval.Token = yyToken.GE);
 								break;
 
 							// Unrecognized single character token (also C++ operators) - fall through to single-char detection

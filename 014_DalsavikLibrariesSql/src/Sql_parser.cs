@@ -940,7 +940,9 @@ namespace	Dalsavik.Libraries.Sql
                 STEER_table_reference,
                 STEER_displaced_select_clause,
                 STEER_scalar_expression,
-                STEER_query_expression
+                STEER_query_expression,
+                // A close paren of a table paren-group reported before arithmetic or AS (see yylex).
+                BetweenArithmeticStuff
 		}
     }
     /// <summary>

@@ -2,6 +2,7 @@ using Dalsavik.Libraries.Translation;
 using System;
 
 namespace Dalsavik.Libraries.Sql {
+	using Exception = System.Exception;	// not Dalsavik.Libraries.Exception, which takes translation keys
 	#region table nodes
 
 	#region base classes and joined tables
