@@ -6,9 +6,7 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Sql;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.MonitoredAction;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.TimeSpan;
 
 namespace Dalsavik.Libraries.XAF.Database.Layout {
 	/// <summary>

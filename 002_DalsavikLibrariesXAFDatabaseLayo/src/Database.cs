@@ -407,8 +407,8 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 				if (csq == null)
 					throw new GeneralException(KB.K("Table '{0}' element <complex_type> is not a <sequence>"), telem.Name);
 				Table tbl = Tables.Add(telem.Name);
-				tbl.Defaults = BoolOption.Yes;
-				tbl.Log = BoolOption.No;
+				tbl.Defaults = BoolOption.True;
+				tbl.Log = BoolOption.False;
 				foreach (XmlSchemaObject eo2 in csq.Items) {
 					XmlSchemaElement felem = (XmlSchemaElement)eo2;
 					Field f = tbl.Fields.Add(felem.Name);
@@ -487,7 +487,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 					continue;
 				ForeignConstraint fc;
 				string name = scons.Name;
-				Xml.BoolOption linktype = BoolOption.Yes;
+				Xml.BoolOption linktype = BoolOption.True;
 				if (scons.UnhandledAttributes != null)
 					for (int i = scons.UnhandledAttributes.Length - 1; i >= 0; --i) {
 						XmlAttribute xatt = scons.UnhandledAttributes[i];
@@ -500,9 +500,9 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 										throw new GeneralException(KB.K("Cannot handle UpdateRule '{0}' on <keyref>"), xatt.Value);
 							} else if (xatt.LocalName == "DeleteRule") {
 									if (xatt.Value == "None")
-										linktype = BoolOption.No;
+										linktype = BoolOption.False;
 									else if (xatt.Value == "Cascade")
-										linktype = BoolOption.Yes;
+										linktype = BoolOption.True;
 									else
 										throw new GeneralException(KB.K("Cannot handle DeleteRule '{0}' on <keyref>"), xatt.Value);
 							} else if (xatt.LocalName == "AcceptRejectRule") {
@@ -835,6 +835,33 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 			FromXml(node, GetInitialInputContext(res));
 		}
 		/// <summary>
+		/// Add the features described by an XML database definition node to this database within an inclusion context. A &lt;merge uri="..."/&gt;
+		/// element merges in the database found at its uri, and a &lt;complete/&gt; element completes the layout built so far.
+		/// </summary>
+		protected void FromXml(XmlNode node, XmlInputContext context) {
+			if (node.Attributes["name"] is XmlAttribute name)
+				Name = name.Value;
+			if (node.Attributes["labelcontext"] is XmlAttribute labelContext)
+				LabelContext = labelContext.Value;
+			XmlNodeList nodes = node.ChildNodes;
+			for (int i = 0; ; ++i) {
+				FromXmlMainLoop(ref i, nodes, context);
+				if (i >= nodes.Count)
+					break;
+				XmlElement e = (XmlElement)nodes[i];
+				try {
+					if (e.Name == "merge") {
+						Database included = GetIncludedDatabase(e, context);
+						if (included != null)
+							MergeFrom(included);
+					} else
+						FinalizeLayoutChanges();
+				} catch (System.Exception ex) {
+					throw Exception.AddContext(ex, e);
+				}
+			}
+		}
+		/// <summary>
 		/// Called when a new database in a hierarchy of defined databases is being accumulated to create an XmlInputContext object that is passed
 		/// through the rest of the context of this database population operation.
 		/// </summary>
@@ -996,9 +1023,9 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 				ExtensionObjects[i].FinalizeLayoutChanges();
 			foreach (Table t in Tables) {
 				if (t.Defaults == BoolOption.Unspecified)
-					t.Defaults = BoolOption.No;
+					t.Defaults = BoolOption.False;
 				if (t.Log == BoolOption.Unspecified)
-					t.Log = BoolOption.No;
+					t.Log = BoolOption.False;
 				if (t.Scope == Table.ScopeValue.Unspecified)
 					t.Scope = Table.ScopeValue.Global;
 			}
@@ -1007,7 +1034,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 					ForeignConstraint fl = l as ForeignConstraint;
 					if (fl != null) {
 						if (fl.Cascade == BoolOption.Unspecified)
-							fl.Cascade = BoolOption.No;
+							fl.Cascade = BoolOption.False;
 						UniqueConstraint rl = fl.Target;
 						if (!rl.Unique)
 							throw new GeneralException(KB.K("foreign link must refer to unique key"));
@@ -2325,9 +2352,9 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 				} else if (node.Name == "ExternalId")
 						throw new GeneralException(KB.K("<ExternalId> test not supported yet"));
 				else if (node.Name == "HasDefaults")
-					return ((Table)refobj).Defaults == BoolOption.Yes;
+					return ((Table)refobj).Defaults == BoolOption.True;
 				else if (node.Name == "HasLog")
-					return ((Table)refobj).Log == BoolOption.Yes;
+					return ((Table)refobj).Log == BoolOption.True;
 				else if (node.Name == "HasTableDoc")
 					return ((Table)refobj).Doc != null;
 				else if (node.Name == "HasSessionScope")

@@ -47,7 +47,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				try {
 					_ = child.Name == "extension";
 				} catch (System.Exception e) {
-					throw Layout.Exception.AddContext(e, child);
+					throw Exception.AddContext(e, child);
 				}
 			}
 			// Extension elements are dispatched here by name, so a derived class that doesn't

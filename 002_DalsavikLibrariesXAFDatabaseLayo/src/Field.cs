@@ -66,7 +66,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				// Defaults only exist for fields of a table that declares Defaults as Defined.
 				if (!(Container.Owner is Table))
 					throw new System.InvalidOperationException("Cannot obtain default type for '" + FullName + "' since it is not a field in a table");
-				if (((Table)Container.Owner).Defaults != Dalsavik.Libraries.Xml.BoolOption.Defined)
+				if (((Table)Container.Owner).Defaults != Dalsavik.Libraries.Xml.BoolOption.True)
 					throw new System.InvalidOperationException("Cannot obtain default field type since table '" + ((Table)Container.Owner).FullName + "' does not support default values");
 				// Force the NULL value to the union since we must be able to encode any value.
 				return pDefaultTypeInfo ??= EffectiveType.UnionCompatible(NullTypeInfo.Universe);
@@ -84,7 +84,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 		internal void FromXml(XmlElement node) {
 			base.FromXml(node);
 			XmlAttribute? att1, att2, att3, att4;
-			BoolOption unique = node.GetBoolAttr("unique");
+			BoolOption unique = Statics.GetBoolAttr(node, "unique");
 			att1 = node.Attributes["base"];
 			att2 = node.Attributes["uname"];
 			att3 = node.Attributes["derived"];
@@ -125,7 +125,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				} else
 					throw new GeneralException(KB.K("'base' attribute must be of the form 'tablename' or 'tablename.fieldname'"));
 				// Base links always cascade.
-				lck.Cascade = BoolOption.Defined;
+				lck.Cascade = BoolOption.True;
 				// att2 is reused here to hold the link name, since uname has already been applied.
 				att2 = node.Attributes["lname"];
 				if (att2 != null)
@@ -158,7 +158,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				} else
 					throw new GeneralException(KB.K("'derived' attribute must be of the form 'tablename' or 'tablename.fieldname'"));
 				// Derived links never cascade.
-				lck.Cascade = BoolOption.Undefined;
+				lck.Cascade = BoolOption.False;
 				att2 = node.Attributes["lname"];
 				if (att2 != null)
 					lck.Name = att2.Value;
@@ -173,7 +173,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 					al.Add(this);
 					// unique="false" still adds a constraint, with its Unique flag false; 'where'
 					// supplies an optional filter.
-					UniqueConstraint top = table.Constraints.AddUnique(unique == BoolOption.Defined, att4 != null ? att4.Value : null, al);
+					UniqueConstraint top = table.Constraints.AddUnique(unique == BoolOption.True, att4 != null ? att4.Value : null, al);
 					if (att2 != null)
 						top.Name = att2.Value;
 				} else if (att2 != null)
@@ -198,7 +198,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 						lck.Name = att2.Value;
 					// Only a plain link takes cascade from the XML; left unspecified when the
 					// attribute is absent.
-					lck.Cascade = node.GetBoolAttr("cascade");
+					lck.Cascade = Statics.GetBoolAttr(node, "cascade");
 				} else {
 					if (att2 != null)
 						throw new GeneralException(KB.K("Cannot use attribute 'lname' on <field> without using attribute 'link'"));
@@ -234,7 +234,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				// Cascade is written only for plain links, because Base and Derived fix it on
 				// reading.
 				if (FConstrainedBy.LinkageType == ForeignConstraint.LinkageTypes.Unrelated) {
-					s = FConstrainedBy.Cascade.GetBoolAttrText();
+					s = Statics.GetBoolAttrText(FConstrainedBy.Cascade);
 					if (s != null)
 						el.SetAttribute("cascade", s);
 				}

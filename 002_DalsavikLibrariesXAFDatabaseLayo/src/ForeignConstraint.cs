@@ -96,7 +96,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 		internal override void FinalizeLayoutChanges() {
 			// An unset cascade becomes False once the layout is final, so later XML shows an
 			// explicit value.
-			if (this.Cascade == Dalsavik.Libraries.Xml.BoolOption.Neither)
+			if (this.Cascade == Dalsavik.Libraries.Xml.BoolOption.Unspecified)
 				this.Cascade = Dalsavik.Libraries.Xml.BoolOption.False;
 			UniqueConstraint uc = Target;
 			if (!uc.Unique)
@@ -126,8 +126,8 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 			}
 			// Neither counts as unset: a set value fills an unset one, and two different set
 			// values conflict.
-			if (from.Cascade != Dalsavik.Libraries.Xml.BoolOption.Neither && this.Cascade != from.Cascade) {
-				if (this.Cascade == Dalsavik.Libraries.Xml.BoolOption.Neither) {
+			if (from.Cascade != Dalsavik.Libraries.Xml.BoolOption.Unspecified && this.Cascade != from.Cascade) {
+				if (this.Cascade == Dalsavik.Libraries.Xml.BoolOption.Unspecified) {
 					this.Cascade = from.Cascade;
 				}
 				else {

@@ -75,7 +75,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				catch (System.Exception e) {
 					// The field name is added to the exception and the same exception is rethrown,
 					// keeping its original stack.
-					XAF.Database.Layout.Exception.AddContext(e, new MessageExceptionContext(KB.K("on field '{0}'"), new object[] { f.FullName }));
+					Exception.AddContext(e, new MessageExceptionContext(KB.K("on field '{0}'"), new object[] { f.FullName }));
 					throw;
 				}
 			}
@@ -86,7 +86,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				catch (System.Exception e) {
 					// Only the first constrained field is named in the context, which is why the
 					// message says "and possibly other fields".
-					XAF.Database.Layout.Exception.AddContext(e, new MessageExceptionContext(KB.K("on constraint on field '{0}' (and possibly other fields)"), new object[] { c.ConstrainedFields[0].FullName }));
+					Exception.AddContext(e, new MessageExceptionContext(KB.K("on constraint on field '{0}' (and possibly other fields)"), new object[] { c.ConstrainedFields[0].FullName }));
 					throw;
 				}
 		}
@@ -469,7 +469,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 					}
 				}
 				catch (System.Exception e) {
-					throw XAF.Database.Layout.Exception.AddContext(e, child);
+					throw Exception.AddContext(e, child);
 				}
 				// The cast assumes every sibling is an element. A comment or text node between
 				// children would make it throw.

@@ -183,6 +183,15 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 	#endregion
 
 	/// <summary>
+	/// Converts values of one type (UnEncoded) to and from the values of the type they are stored as (Encoded).
+	/// </summary>
+	public interface IValueEncoder {
+		object Encode(object trueValue);
+		object UnEncode(object encodedValue);
+		Dalsavik.Libraries.TypeInfo.TypeInfo Encoded { get; }
+		Dalsavik.Libraries.TypeInfo.TypeInfo UnEncoded { get; }
+	}
+	/// <summary>
 	/// An instance of an object that provides IValueEncoder instances usable within a database instance.
 	/// </summary>
 	public interface IValueEncoderProvider {

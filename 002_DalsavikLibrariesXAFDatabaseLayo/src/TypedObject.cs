@@ -5,7 +5,6 @@ using System.Text;
 using System.Xml;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.XAF.Database.Service;
 
 namespace Dalsavik.Libraries.XAF.Database.Layout {
 	/// <summary>
