@@ -384,7 +384,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 			if (pEffectiveType == null)
 				return;
 			InvalidateTypeLocal();
-			foreach (var entity in TransitiveTypeDependents) {
+			foreach (TypedObject entity in TransitiveTypeDependents) {
 				entity.InvalidateTypeLocal();
 			}
 		}
@@ -411,7 +411,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 			// Every object upstream of this one has a cached dependent closure that should now
 			// include 'other', so those caches are dropped. They are rebuilt the next time they
 			// are read.
-			foreach (var e in this.TransitiveValueAntecedents) {
+			foreach (TypedObject e in this.TransitiveValueAntecedents) {
 				e.InvalidateTransitiveValueDependents();
 			}
 		}
@@ -425,7 +425,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				pDirectValueAntecedents = new DependencySet();
 			pDirectValueAntecedents.Add(other);
 			pTransitiveValueAntecedents = null;
-			foreach (var e in this.TransitiveValueDependents) {
+			foreach (TypedObject e in this.TransitiveValueDependents) {
 				e.InvalidateTransitiveValueAntecedents();
 			}
 		}
@@ -446,7 +446,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				pDirectTypeDependents = new DependencySet();
 			pDirectTypeDependents.Add(other);
 			pTransitiveTypeDependents = null;
-			foreach (var e in this.TransitiveTypeAntecedents) {
+			foreach (TypedObject e in this.TransitiveTypeAntecedents) {
 				e.InvalidateTransitiveTypeDependents();
 			}
 		}
@@ -460,7 +460,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				pDirectTypeAntecedents = new DependencySet();
 			pDirectTypeAntecedents.Add(other);
 			pTransitiveTypeAntecedents = null;
-			foreach (var e in this.TransitiveTypeDependents) {
+			foreach (TypedObject e in this.TransitiveTypeDependents) {
 				e.InvalidateTransitiveTypeAntecedents();
 			}
 		}
@@ -481,7 +481,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				// This can only occur in the face of a data definition written by a developer
 				if (newData.Contains(this))
 					throw new GeneralException(KB.K("Loop found in Value dependencies"));
-				foreach (var d in newData) {
+				foreach (TypedObject d in newData) {
 					// Union into 'direct' mutates the set it starts as, which is the
 					// pDirectValueDependents field itself, so after this loop the direct set also
 					// holds every transitive member.
@@ -500,7 +500,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				// This can only occur in the face of a data definition written by a developer
 				if (newData.Contains(this))
 					throw new GeneralException(KB.K("Loop found in Value antecedents"));
-				foreach (var d in newData) {
+				foreach (TypedObject d in newData) {
 					direct.Union(d.DirectValueAntecedents);
 				}
 				pTransitiveValueAntecedents.Union(newData);
@@ -516,7 +516,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				// This can only occur in the face of a data definition written by a developer
 				if (newData.Contains(this))
 					throw new GeneralException(KB.K("Loop found in Type dependencies"));
-				foreach (var d in newData) {
+				foreach (TypedObject d in newData) {
 					direct.Union(d.DirectTypeDependents);
 				}
 				pTransitiveTypeDependents.Union(newData);
@@ -532,7 +532,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				// This can only occur in the face of a data definition written by a developer
 				if (newData.Contains(this))
 					throw new GeneralException(KB.K("Loop found in Type antecedents"));
-				foreach (var d in newData) {
+				foreach (TypedObject d in newData) {
 					direct.Union(d.DirectTypeAntecedents);
 				}
 				pTransitiveTypeAntecedents.Union(newData);
@@ -591,7 +591,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 		private void InvalidateDerivedTypes() {
 			this.pEffectiveType = null;
 			if (this.Parameters != null) {
-				foreach (var p in this.Parameters) {
+				foreach (TypedObject p in this.Parameters) {
 					p.InvalidateDerivedTypes();
 				}
 			}
@@ -662,7 +662,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				}
 			}
 			if (Parameters != null) {
-				foreach (var param in Parameters) {
+				foreach (Field param in Parameters) {
 					result.AppendChild(param.ToXml(GeneralKeyBuilder.I("parameter"), root, flags));
 				}
 			}
