@@ -9,6 +9,9 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.Style;
 
+// Makes "link(...)" type specifications build a LinkedTypeInfo.
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.LinkedTypeInfo")]
+
 namespace Dalsavik.Libraries.TypeInfo {
 	/// <summary>
 	/// A type whose values refer to a row through a target field; every value operation delegates
