@@ -74,7 +74,7 @@ namespace Dalsavik.Libraries.Sql {
 		#region Parser tracing (when yydebug is set) and checks
 		public static bool yydebug;
 		static void YYPDSTRING(string s) {
-			Console.Error.Write(s);
+			System.Console.Error.Write(s);
 		}
 		static void YYPDNUMBER(int n) {
 			YYPDSTRING(n.ToString());
