@@ -8,6 +8,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.Style;
+using KB = Dalsavik.Libraries.XAF.Database.Layout.KB;
 
 // Makes "link(...)" type specifications build a LinkedTypeInfo.
 [assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.LinkedTypeInfo")]
