@@ -45,6 +45,7 @@ public class Session : IDisposable {
 		Db.CreateFunction("_getutcdate", () => Values.FormatDateTime(DateTime.UtcNow));
 		Db.CreateFunction("_newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
 		Db.CreateFunction("_cast", (object v, string type, string from, long style) => Values.Cast(v, type, from, style));
+		Db.CreateFunction("_decop", (string op, object a, object b) => Values.DecOp(op, a, b));
 		Db.CreateFunction("_dateadd", (object p, object n, object d) => Values.DateAdd(p, n, d));
 		Db.CreateFunction("_datediff", (object p, object a, object b) => Values.DateDiff(p, a, b));
 		Db.CreateFunction("_datepart", (object p, object d) => Values.DatePart(p, d));

@@ -405,6 +405,10 @@ public class Translator {
 			case BinaryExpression b: {
 				string l = Expr(b.FirstExpression), r = Expr(b.SecondExpression), lt = TypeOf(b.FirstExpression), rt = TypeOf(b.SecondExpression);
 				if (b.BinaryExpressionType == BinaryExpressionType.Add && (IsText(lt) || IsText(rt))) return $"({l} || {r})";
+				if (Base(lt) is "DECIMAL" or "NUMERIC" || Base(rt) is "DECIMAL" or "NUMERIC") {
+					var op = b.BinaryExpressionType switch { BinaryExpressionType.Add => "+", BinaryExpressionType.Subtract => "-", BinaryExpressionType.Multiply => "*", BinaryExpressionType.Divide => "/", BinaryExpressionType.Modulo => "%", _ => throw Unsupported(b) };
+					return $"_decop('{op}', {l}, {r})";
+				}
 				if (Base(lt) == "DATETIME" && b.BinaryExpressionType is BinaryExpressionType.Add or BinaryExpressionType.Subtract) return $"_dateadd('day', {(b.BinaryExpressionType == BinaryExpressionType.Add ? "" : "-")}({r}), {l})";
 				return $"({l} {b.BinaryExpressionType switch { BinaryExpressionType.Add => "+", BinaryExpressionType.Subtract => "-", BinaryExpressionType.Multiply => "*", BinaryExpressionType.Divide => "/", BinaryExpressionType.Modulo => "%", BinaryExpressionType.BitwiseAnd => "&", BinaryExpressionType.BitwiseOr => "|", _ => throw Unsupported(b) }} {r})";
 			}

@@ -60,6 +60,23 @@ public static class Values {
 		_ => throw ConversionError(v, type),
 	};
 
+	/// <summary>An exact number: DECIMAL arithmetic runs here, since SQLite's numbers are 64-bit integers or doubles.</summary>
+	public static decimal Dec(object v) => v switch {
+		long l => l, double d => (decimal)d, decimal m => m,
+		string s when decimal.TryParse(s.Trim(), NumberStyles.Float, I, out var m) => m,
+		_ => (decimal)Number(v, "DECIMAL"),
+	};
+
+	/// <summary>Long where the value is whole and fits, else the exact text (for a further DECIMAL operation) or a double.</summary>
+	public static object FromDec(decimal m) => m == Math.Truncate(m) && m is >= long.MinValue and <= long.MaxValue ? (long)m : Math.Abs(m) >= 1e15m ? m.ToString(I) : (double)m;
+
+	public static object DecOp(string op, object a, object b) {
+		if (a == null || b == null) return null;
+		decimal x = Dec(a), y = Dec(b);
+		if (y == 0 && op is "/" or "%") throw new SqlError(8134, "Divide by zero error encountered.");
+		return FromDec(op switch { "+" => x + y, "-" => x - y, "*" => x * y, "/" => x / y, _ => x % y });
+	}
+
 	static int Size(string type) => type switch { "TINYINT" => 1, "SMALLINT" => 2, "INT" => 4, "BIT" => 1, _ => 8 };
 
 	/// <summary>The CLR value of a stored value for the given SQL Server type (long, double, decimal, Guid, DateTime, byte[] or string).</summary>
@@ -72,7 +89,7 @@ public static class Values {
 				return (long)Math.Truncate(n);
 			case "BIT": return v is string bs && bool.TryParse(bs, out bool bv) ? (bv ? 1L : 0L) : Number(v, type) != 0 ? 1L : 0L;
 			case "FLOAT": case "REAL": return Number(v, type);
-			case "MONEY": case "SMALLMONEY": case "DECIMAL": case "NUMERIC": return Math.Round((decimal)Number(v, type), type is "MONEY" or "SMALLMONEY" ? 4 : Math.Min(scale, 28));
+			case "MONEY": case "SMALLMONEY": case "DECIMAL": case "NUMERIC": return Math.Round(v is byte[] ? (decimal)Number(v, type) : Dec(v), type is "MONEY" or "SMALLMONEY" ? 4 : Math.Min(scale, 28));
 			case "UNIQUEIDENTIFIER":
 				if (v is byte[] gb && gb.Length == 16) return new Guid(gb);
 				if (v is string gs && Guid.TryParse(gs, out var g)) return g;
@@ -113,9 +130,10 @@ public static class Values {
 		if (baseType is "DECIMAL" or "NUMERIC") {
 			var parts = type.Split('(', ',', ')');
 			int scale = parts.Length > 2 && int.TryParse(parts[2], out int sc) ? sc : 0;
-			return (double)Math.Round((decimal)Number(v is byte[] b ? To(b, "BIGINT") : v, baseType), scale, MidpointRounding.AwayFromZero);
+			return FromDec(Math.Round(Dec(v is byte[] b ? To(b, "BIGINT") : v), scale, MidpointRounding.AwayFromZero));
 		}
-		if (baseType is "INT" or "BIGINT" or "SMALLINT" or "TINYINT" && v is double dbl) return (long)Math.Truncate(dbl);
+		if (baseType is "INT" or "BIGINT" or "SMALLINT" or "TINYINT" && v is double or string && !(v is string ns && from is "DATETIME" or "DATE")) return FromDec(Math.Truncate(Dec(v)));
+		if (baseType == "DATE") return ParseDateTime(v).ToString("yyyy-MM-dd", I);
 		return ToStorage(To(v, baseType switch { "INTEGER" => "INT", _ => baseType }, 4));
 	}
 
