@@ -2,8 +2,8 @@
 // It listens on 127.0.0.1 (port from the command line, default 1433), speaks TDS 7.4 (no encryption) to
 // System.Data.SqlClient, parses T-SQL with Microsoft.SqlServer.TransactSql.ScriptDom and runs it on SQLite, one file
 // <name>.sqlite per database in the data folder. It carries only what the project's code sends (see
-// shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Every login is accepted and has every
-// right (like a sysadmin); logins, users and roles are not kept. Triggers are not supported.
+// shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Every login has every
+// right (like a sysadmin): 'sa' with any password, or a login made by CREATE LOGIN. Triggers are not supported.
 //   usage: dotnet SqlServerStandIn.dll [port] [data folder]
 using System.Collections.Concurrent;
 using System.Net;
@@ -65,6 +65,37 @@ public class Server {
 		"collation" => "SQL_Latin1_General_CP1_CI_AS",
 		_ => null,
 	};
+
+	/// <summary>The logins are kept in master's __StandIn: type (S, U or E) and, for S, the password.</summary>
+	public string Login(string name) {
+		using var c = Connect(PathOf("master"));
+		using var cmd = c.CreateCommand();
+		cmd.CommandText = "CREATE TABLE IF NOT EXISTS __StandIn (name TEXT COLLATE NOCASE PRIMARY KEY, kind TEXT, definition TEXT); SELECT definition FROM __StandIn WHERE kind = 'LOGIN' AND name = $n";
+		cmd.Parameters.AddWithValue("$n", name);
+		return cmd.ExecuteScalar() as string;
+	}
+
+	public List<(string Name, string Type)> Logins() {
+		using var c = Connect(PathOf("master"));
+		using var cmd = c.CreateCommand();
+		cmd.CommandText = "CREATE TABLE IF NOT EXISTS __StandIn (name TEXT COLLATE NOCASE PRIMARY KEY, kind TEXT, definition TEXT); SELECT name, definition FROM __StandIn WHERE kind = 'LOGIN'";
+		using var r = cmd.ExecuteReader();
+		var list = new List<(string, string)> { ("sa", "S") };
+		while (r.Read()) list.Add((r.GetString(0), r.GetString(1).Split('|')[0]));
+		return list;
+	}
+
+	public void SetLogin(string name, string definition) {
+		lock (FileLock) {
+			if ((Login(name) != null || name.Equals("sa", StringComparison.OrdinalIgnoreCase)) == (definition != null))
+				throw definition != null ? new SqlError(15025, $"The server principal '{name}' already exists.") : new SqlError(15151, $"Cannot drop the login '{name}', because it does not exist or you do not have permission.");
+			using var c = Connect(PathOf("master"));
+			using var cmd = c.CreateCommand();
+			cmd.CommandText = definition == null ? "DELETE FROM __StandIn WHERE name = $n" : "INSERT INTO __StandIn VALUES ($n, 'LOGIN', $d)";
+			cmd.Parameters.AddWithValue("$n", name); cmd.Parameters.AddWithValue("$d", (object)definition ?? DBNull.Value);
+			cmd.ExecuteNonQuery();
+		}
+	}
 
 	static void Delete(string path) { foreach (var x in new[] { "", "-wal", "-shm" }) File.Delete(path + x); }
 

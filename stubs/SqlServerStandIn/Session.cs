@@ -28,6 +28,9 @@ public class Session : IDisposable {
 
 	public Session(Server server, string user, string password, string database) {
 		Server = server; User = user; Spid = Interlocked.Increment(ref NextSpid);
+		var login = server.Login(user);
+		if (!user.Equals("sa", StringComparison.OrdinalIgnoreCase) && (login == null || login.StartsWith("S|") && login[2..] != password))
+			throw new SqlError(18456, $"Login failed for user '{user}'.", 14);
 		Open(database, 4060);
 		server.Sessions[this] = 0;
 	}
@@ -319,7 +322,11 @@ public class Session : IDisposable {
 				return (false, null);
 			}
 			case "sp_updatestats": Sql("ANALYZE"); Out?.Info("Statistics for all tables have been updated."); return (false, null);
-			case "sp_addrolemember": case "sp_droprolemember": return (false, null); // every login of the stand-in has every right
+			case "sp_addrolemember": case "sp_droprolemember": {
+				var args = ps.Select((p, i) => (Name: p.Variable?.Name ?? (i == 0 ? "@rolename" : "@membername"), Value: p.ParameterValue is ColumnReferenceExpression c ? c.MultiPartIdentifier.Identifiers[^1].Value : p.ParameterValue is IdentifierLiteral il ? il.Value : Convert.ToString(Eval(p.ParameterValue)))).ToDictionary(a => a.Name, a => a.Value, StringComparer.OrdinalIgnoreCase);
+				RoleMember(args["@rolename"], args["@membername"], name.Equals("sp_addrolemember", StringComparison.OrdinalIgnoreCase));
+				return (false, null);
+			}
 			case "xp_regread": case "xp_instance_regread": // there is no registry: every value reads as NULL
 				foreach (var p in ps.Where(p => p.IsOutput)) Vars[((VariableReference)p.ParameterValue).Name] = (null, Vars[((VariableReference)p.ParameterValue).Name].Type);
 				return (false, null);
@@ -364,6 +371,15 @@ public class Session : IDisposable {
 		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
 	}, isDeterministic: false);
 
+	public static readonly string[] FixedRoles = { "public", "db_owner", "db_accessadmin", "db_securityadmin", "db_ddladmin", "db_datareader", "db_datawriter" };
+
+	void RoleMember(string role, string member, bool add) {
+		if (!FixedRoles.Contains(role, StringComparer.OrdinalIgnoreCase) && MetaKind(role) != "ROLE") throw new SqlError(15151, $"Cannot alter the role '{role}', because it does not exist or you do not have permission.");
+		if (MetaKind(member) != "USER") throw new SqlError(15151, $"Cannot add the principal '{member}', because it does not exist or you do not have permission.");
+		Sql($"DELETE FROM __StandIn WHERE name = {Translator.Str(role + "|" + member)}");
+		if (add) SetMeta(role + "|" + member, "MEMBER", role);
+	}
+
 	void Ddl(TSqlStatement s, Translator t) {
 		switch (s) {
 			case FunctionStatementBody f when f.ReturnType is ScalarFunctionReturnType: {
@@ -393,8 +409,15 @@ public class Session : IDisposable {
 				break;
 			case BackupDatabaseStatement b: Server.Backup(this, b); break;
 			case RestoreStatement r: Server.Restore(this, r); break;
-			case CreateUserStatement or CreateLoginStatement or DropUserStatement or DropLoginStatement or AlterRoleStatement or CreateRoleStatement or AlterLoginStatement or AlterUserStatement:
-				break; // every login of the stand-in has every right; users, logins and roles are not kept
+			case CreateLoginStatement cl: Server.SetLogin(cl.Name.Value, cl.Source is PasswordCreateLoginSource pw ? "S|" + Convert.ToString(Eval(pw.Password)) : cl.Source is WindowsCreateLoginSource ? "U|" : "E|"); break;
+			case DropLoginStatement dl: Server.SetLogin(dl.Name.Value, null); break;
+			case CreateUserStatement cu:
+				SetMeta(cu.Name.Value, "USER", cu.UserLoginOption?.UserLoginOptionType switch { UserLoginOptionType.Login => (Server.Login(cu.UserLoginOption.Identifier.Value)?.Split('|')[0] ?? throw new SqlError(15007, $"'{cu.UserLoginOption.Identifier.Value}' is not a valid login or you do not have permission.")) + "|" + cu.UserLoginOption.Identifier.Value, UserLoginOptionType.External => "E|", _ => "S|" });
+				break;
+			case DropUserStatement du: if (MetaKind(du.Name.Value) != "USER") throw new SqlError(15151, $"Cannot drop the user '{du.Name.Value}', because it does not exist or you do not have permission."); Sql($"DELETE FROM __StandIn WHERE name = {Translator.Str(du.Name.Value)} OR name LIKE {Translator.Str("%|" + du.Name.Value)}"); break;
+			case CreateRoleStatement cr: SetMeta(cr.Name.Value, "ROLE", ""); break;
+			case AlterRoleStatement { Action: AddMemberAlterRoleAction add } ar: RoleMember(ar.Name.Value, add.Member.Value, true); break;
+			case AlterRoleStatement { Action: DropMemberAlterRoleAction drop } ar: RoleMember(ar.Name.Value, drop.Member.Value, false); break;
 			case CreateTriggerStatement or EnableDisableTriggerStatement: throw Error(40517, s is CreateTriggerStatement ? "CREATE TRIGGER" : "ENABLE/DISABLE TRIGGER");
 			default:
 				foreach (var sql in t.Ddl(s)) Sql(sql);

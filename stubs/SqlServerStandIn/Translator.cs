@@ -58,11 +58,36 @@ public class Translator {
 		["sys.dm_server_services"] = s => (new[] { "servicename NVARCHAR", "service_account NVARCHAR" }, new[] { new object[] { "SQL Server (MSSQLSERVER)", Environment.UserName } }),
 		["fn_my_permissions"] = s => (new[] { "entity_name NVARCHAR", "subentity_name NVARCHAR", "permission_name NVARCHAR" },
 			new[] { "CONTROL", "ALTER ANY USER", "ALTER ANY LOGIN", "ALTER ANY DATABASE", "VIEW DATABASE STATE", "VIEW SERVER STATE" }.Select(p => new object[] { "", "", p })),
+		["sys.server_principals"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "is_disabled BIT" },
+			s.Server.Logins().Select((l, i) => new object[] { i + 1L, l.Name, l.Name, l.Type, LoginType(l.Type), 0L })),
+		["sys.sql_logins"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "is_disabled BIT" },
+			s.Server.Logins().Select((l, i) => new object[] { i + 1L, l.Name, l.Name, l.Type, LoginType(l.Type), 0L }).Where(r => (string)r[3] == "S")),
+		["sys.syslogins"] = s => (new[] { "sid NVARCHAR", "name NVARCHAR", "loginname NVARCHAR", "sysadmin INT", "securityadmin INT", "hasaccess INT", "isntname INT" },
+			s.Server.Logins().Select(l => new object[] { l.Name, l.Name, l.Name, 1L, 1L, 1L, l.Type == "U" ? 1L : 0L })),
+		["sys.database_principals"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "default_schema_name NVARCHAR" }, Principals(s)),
+		["sys.sysusers"] = s => (new[] { "uid SMALLINT", "sid NVARCHAR", "name NVARCHAR", "hasdbaccess INT", "islogin INT", "issqlrole INT" },
+			Principals(s).Select(p => new object[] { p[0], p[1], p[2], (string)p[3] == "R" ? 0L : 1L, (string)p[3] == "R" ? 0L : 1L, (string)p[3] == "R" ? 1L : 0L })),
+		["sys.database_role_members"] = s => (new[] { "role_principal_id INT", "member_principal_id INT" }, RoleMembers(s)),
 		["information_schema.constraint_column_usage"] = s => (new[] { "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "COLUMN_NAME NVARCHAR", "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR" },
 			s.Rows("SELECT m.tbl_name, i.name, m.name FROM sqlite_master m, pragma_index_info(m.name) i JOIN __StandIn c ON c.name = m.name WHERE m.type = 'index'")
 				.Concat(s.Meta("F").SelectMany(f => { var p = f.Definition.Split('|'); return p[1].Split(',').Select(c => new object[] { p[0], c, f.Name }); }))
 				.Select(r => new object[] { s.Database, "dbo", r[0], r[1], s.Database, "dbo", r[2] })),
 	};
+
+	static string LoginType(string t) => t switch { "S" => "SQL_LOGIN", "U" => "WINDOWS_LOGIN", _ => "EXTERNAL_LOGIN" };
+
+	/// <summary>dbo (the owner, for sa), the fixed roles, and the users and roles kept in __StandIn.</summary>
+	static List<object[]> Principals(Session s) {
+		var list = new List<object[]> { new object[] { 1L, "sa", "dbo", "S", "SQL_USER", "dbo" } };
+		list.AddRange(Session.FixedRoles.Select((r, i) => new object[] { i == 0 ? 0L : 16383L + i, null, r, "R", "DATABASE_ROLE", null }));
+		list.AddRange(s.Meta("USER").Concat(s.Meta("ROLE")).Select((u, i) => { var d = u.Definition.Split('|'); return new object[] { 5L + i, d.Length > 1 && d[1] != "" ? d[1] : u.Name, u.Name, d[0] == "" ? "R" : d[0], d[0] switch { "" => "DATABASE_ROLE", "S" => "SQL_USER", "U" => "WINDOWS_USER", _ => "EXTERNAL_USER" }, d[0] == "" ? null : "dbo" }; }));
+		return list;
+	}
+
+	static IEnumerable<object[]> RoleMembers(Session s) {
+		var ids = Principals(s).ToDictionary(p => (string)p[2], p => p[0], StringComparer.OrdinalIgnoreCase);
+		return s.Meta("MEMBER").Select(m => m.Name.Split('|')).Where(m => ids.ContainsKey(m[0]) && ids.ContainsKey(m[1])).Select(m => new[] { ids[m[0]], ids[m[1]] }).Append(new[] { ids["db_owner"], 1L });
+	}
 
 	Dictionary<string, List<(string Name, string Type)>> Scope => Scopes[^1];
 
@@ -397,6 +422,7 @@ public class Translator {
 			case StringLiteral s: return Str(NormalGuidLiteral(s.Value));
 			case BinaryLiteral b: return "X'" + b.Value[2..] + (b.Value.Length % 2 == 1 ? "0" : "") + "'";
 			case NullLiteral: return "NULL";
+			case IdentifierLiteral il: return Str(il.Value);
 			case IntegerLiteral or NumericLiteral or RealLiteral or MoneyLiteral: return ((Literal)e).Value;
 			case VariableReference v: if (!S.Vars.ContainsKey(v.Name)) throw Session.Error(137, v.Name); return v.Name.ToLowerInvariant();
 			case GlobalVariableExpression g: return g.Name.ToUpperInvariant() switch { "@@SPID" => S.Spid.ToString(), "@@TRANCOUNT" => S.TransactionId != 0 ? "1" : "0", "@@ERROR" => "0", "@@SERVERNAME" => Str(Environment.MachineName), "@@VERSION" => Str("Microsoft SQL Server 2008 R2 (SQL Server stand-in on SQLite)"), _ => throw Unsupported(e) };
