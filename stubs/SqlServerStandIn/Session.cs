@@ -197,7 +197,7 @@ public class Session : IDisposable {
 		var kind = MetaKind(name) ?? (string)Scalar($"SELECT CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' END FROM sqlite_master WHERE name = {Translator.Str(name)} AND type IN ('table', 'view')");
 		if (kind == "PK" || kind == "UQ") kind = "K";
 		if (kind == null || type != null && !(type.Trim().ToUpperInvariant() == kind || kind == "FN" && type.Trim().ToUpperInvariant() is "IF" or "TF")) return null;
-		return (long)(name.ToUpperInvariant().GetHashCode() & 0x7FFFFFFF);
+		return Translator.Oid(name);
 	}
 	#endregion
 

@@ -68,11 +68,39 @@ public class Translator {
 		["sys.sysusers"] = s => (new[] { "uid SMALLINT", "sid NVARCHAR", "name NVARCHAR", "hasdbaccess INT", "islogin INT", "issqlrole INT" },
 			Principals(s).Select(p => new object[] { p[0], p[1], p[2], (string)p[3] == "R" ? 0L : 1L, (string)p[3] == "R" ? 0L : 1L, (string)p[3] == "R" ? 1L : 0L })),
 		["sys.database_role_members"] = s => (new[] { "role_principal_id INT", "member_principal_id INT" }, RoleMembers(s)),
+		["sys.schemas"] = s => (new[] { "schema_id INT", "name NVARCHAR" }, new[] { new object[] { 1L, "dbo" } }),
+		["sys.objects"] = s => (new[] { "object_id INT", "name NVARCHAR", "schema_id INT", "type CHAR" }, Tables(s).Select(t => new object[] { Oid(t.Name), t.Name, 1L, t.Type })),
+		["sys.tables"] = s => (new[] { "object_id INT", "name NVARCHAR", "schema_id INT" }, Tables(s).Where(t => t.Type == "U").Select(t => new object[] { Oid(t.Name), t.Name, 1L })),
+		["sys.columns"] = s => (new[] { "object_id INT", "column_id INT", "name NVARCHAR" }, Tables(s).SelectMany(t => s.Columns(t.Name).Select((c, i) => new object[] { Oid(t.Name), i + 1L, c.Name }))),
+		["sys.indexes"] = s => (new[] { "object_id INT", "index_id INT", "name NVARCHAR", "is_unique BIT", "is_primary_key BIT", "is_unique_constraint BIT", "has_filter BIT" },
+			Indexes(s).Select(i => new object[] { Oid(i.Table), i.Id, i.Name, i.Unique ? 1L : 0L, s.MetaKind(i.Name) == "PK" ? 1L : 0L, s.MetaKind(i.Name) == "UQ" ? 1L : 0L, i.Filtered ? 1L : 0L })),
+		["sys.index_columns"] = s => (new[] { "object_id INT", "index_id INT", "column_id INT", "key_ordinal INT" },
+			Indexes(s).SelectMany(i => s.Rows($"SELECT cid + 1, seqno + 1 FROM pragma_index_info({Str(i.Name)})").Select(r => new object[] { Oid(i.Table), i.Id, r[0], r[1] }))),
+		["information_schema.table_constraints"] = s => (new[] { "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR", "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "CONSTRAINT_TYPE NVARCHAR" },
+			Constraints(s).Select(c => new object[] { s.Database, "dbo", c.Name, s.Database, "dbo", c.Table, c.Kind switch { "PK" => "PRIMARY KEY", "UQ" => "UNIQUE", _ => "FOREIGN KEY" } })),
+		["information_schema.key_column_usage"] = s => (new[] { "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR", "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "COLUMN_NAME NVARCHAR", "ORDINAL_POSITION INT" },
+			Constraints(s).SelectMany(c => c.Columns.Select((col, i) => new object[] { s.Database, "dbo", c.Name, s.Database, "dbo", c.Table, col, i + 1L }))),
+		["information_schema.constraint_table_usage"] = s => (new[] { "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR" },
+			Constraints(s).Select(c => new object[] { s.Database, "dbo", c.Table, s.Database, "dbo", c.Name })),
+		["information_schema.referential_constraints"] = s => (new[] { "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR", "UNIQUE_CONSTRAINT_CATALOG NVARCHAR", "UNIQUE_CONSTRAINT_SCHEMA NVARCHAR", "UNIQUE_CONSTRAINT_NAME NVARCHAR", "DELETE_RULE NVARCHAR" },
+			Constraints(s).Where(c => c.Kind == "F").Select(c => new object[] { s.Database, "dbo", c.Name, s.Database, "dbo",
+				Constraints(s).FirstOrDefault(u => u.Kind != "F" && u.Table.Equals(c.Parent, StringComparison.OrdinalIgnoreCase) && u.Columns.SequenceEqual(c.Keys, StringComparer.OrdinalIgnoreCase)).Name, "NO ACTION" })),
 		["information_schema.constraint_column_usage"] = s => (new[] { "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "COLUMN_NAME NVARCHAR", "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR" },
-			s.Rows("SELECT m.tbl_name, i.name, m.name FROM sqlite_master m, pragma_index_info(m.name) i JOIN __StandIn c ON c.name = m.name WHERE m.type = 'index'")
-				.Concat(s.Meta("F").SelectMany(f => { var p = f.Definition.Split('|'); return p[1].Split(',').Select(c => new object[] { p[0], c, f.Name }); }))
-				.Select(r => new object[] { s.Database, "dbo", r[0], r[1], s.Database, "dbo", r[2] })),
+			Constraints(s).SelectMany(c => c.Columns.Select(col => new object[] { s.Database, "dbo", c.Table, col, s.Database, "dbo", c.Name }))),
 	};
+
+	public static long Oid(string name) => name.ToUpperInvariant().GetHashCode() & 0x7FFFFFFF;
+
+	static IEnumerable<(string Name, string Type)> Tables(Session s) =>
+		s.Rows("SELECT name, CASE type WHEN 'table' THEN 'U' ELSE 'V' END FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite%' AND name <> '__StandIn'").Select(r => ((string)r[0], (string)r[1]));
+
+	static IEnumerable<(string Table, long Id, string Name, bool Unique, bool Filtered)> Indexes(Session s) =>
+		s.Rows("SELECT m.tbl_name, m.name, l.\"unique\", l.partial FROM sqlite_master m JOIN pragma_index_list(m.tbl_name) l ON l.name = m.name WHERE m.type = 'index' AND m.name NOT LIKE 'sqlite%' AND m.tbl_name <> '__StandIn'")
+			.GroupBy(r => (string)r[0]).SelectMany(g => g.Select((r, i) => ((string)r[0], i + 2L, (string)r[1], (long)r[2] != 0, (long)r[3] != 0)));
+
+	/// <summary>The PRIMARY KEY, UNIQUE and FOREIGN KEY constraints kept in __StandIn (table|columns[|parent|keys]).</summary>
+	static IEnumerable<(string Name, string Kind, string Table, string[] Columns, string Parent, string[] Keys)> Constraints(Session s) =>
+		new[] { "PK", "UQ", "F" }.SelectMany(k => s.Meta(k).Select(m => { var p = m.Definition.Split('|'); return (m.Name, k, p[0], p[1].Split(','), p.Length > 2 ? p[2] : null, p.Length > 3 ? p[3].Split(',') : null); }));
 
 	static string LoginType(string t) => t switch { "S" => "SQL_LOGIN", "U" => "WINDOWS_LOGIN", _ => "EXTERNAL_LOGIN" };
 
@@ -102,12 +130,12 @@ public class Translator {
 				var name = Table(n.SchemaObject);
 				var alias = n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value;
 				Scope[alias] = S.Columns(name.StartsWith("temp.") ? name[6..^1] : n.SchemaObject.BaseIdentifier.Value);
-				return name + (n.Alias != null ? " AS " + Id(n.Alias.Value) : "");
+				return name + " AS " + Id(alias);
 			}
 			case SchemaObjectFunctionTableReference f: {
 				var name = Table(f.SchemaObject);
 				Scope[f.Alias?.Value ?? f.SchemaObject.BaseIdentifier.Value] = S.Columns(name[6..^1]);
-				return name + (f.Alias != null ? " AS " + Id(f.Alias.Value) : "");
+				return name + " AS " + Id(f.Alias?.Value ?? f.SchemaObject.BaseIdentifier.Value);
 			}
 			case QualifiedJoin j:
 				return $"{TableRef(j.FirstTableReference)} {j.QualifiedJoinType switch { QualifiedJoinType.Inner => "JOIN", QualifiedJoinType.LeftOuter => "LEFT JOIN", QualifiedJoinType.RightOuter => "RIGHT JOIN", _ => "FULL JOIN" }} {TableRef(j.SecondTableReference)} ON {Bool(j.SearchCondition)}";
@@ -148,6 +176,15 @@ public class Translator {
 	}
 
 	string Spec(QuerySpecification q, out List<OutCol> cols, string[] targetTypes) {
+		if (q.ForClause is XmlForClause x && x.Options.Count > 0 && x.Options[0].OptionKind == XmlForClauseOptions.Path && (x.Options[0].Value == null || x.Options[0].Value.Value == "")
+			&& q.SelectElements.Count == 1 && q.SelectElements[0] is SelectScalarExpression xe) {
+			// FOR XML PATH(''): the rows' texts joined (with TYPE and .value('.', ...) as here, unescaped)
+			(q.ForClause, xe.ColumnName) = (null, new IdentifierOrValueExpression { Identifier = new Identifier { Value = "__xml" } });
+			var inner = Spec(q, out cols, null);
+			(q.ForClause, xe.ColumnName) = (x, null);
+			cols = new() { new(new Column("", "NVARCHAR"), null) };
+			return $"SELECT group_concat(\"__xml\", '') FROM ({inner})";
+		}
 		if (q.ForClause != null || q.OffsetClause != null) throw Unsupported(q.ForClause ?? (TSqlFragment)q.OffsetClause);
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase));
 		try {
@@ -464,6 +501,7 @@ public class Translator {
 		var name = f.FunctionName.Value.ToUpperInvariant();
 		var a = f.Parameters.Select(p => p).ToList();
 		string Args() => (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", a.Select(Expr));
+		if (f.CallTarget is ExpressionCallTarget et && name == "VALUE" && et.Expression is ScalarSubquery) return Expr(et.Expression); // (... FOR XML PATH(''), TYPE).value('.', ...)
 		if (f.CallTarget != null || f.OverClause != null) {
 			if (f.CallTarget is MultiPartIdentifierCallTarget && S.MetaKind(f.FunctionName.Value) == "FN") return $"{Id(f.FunctionName.Value)}({Args()})";
 			throw Session.Error(195, f.FunctionName.Value, "function name");
