@@ -44,24 +44,25 @@ public class Session : IDisposable {
 		Db = Server.Connect(path);
 		Database = Server.NameOf(path);
 		Catalog.Clear();
-		Db.CreateFunction("_getdate", () => Values.FormatDateTime(DateTime.Now));
-		Db.CreateFunction("_getutcdate", () => Values.FormatDateTime(DateTime.UtcNow));
-		Db.CreateFunction("_newid", () => Guid.NewGuid().ToString().ToUpperInvariant());
-		Db.CreateFunction("_cast", (object v, string type, string from, long style) => Values.Cast(v, type, from, style));
-		Db.CreateFunction("_decop", (string op, object a, object b) => Values.DecOp(op, a, b));
-		Db.CreateFunction("_dateadd", (object p, object n, object d) => Values.DateAdd(p, n, d));
-		Db.CreateFunction("_datediff", (object p, object a, object b) => Values.DateDiff(p, a, b));
-		Db.CreateFunction("_datepart", (object p, object d) => Values.DatePart(p, d));
-		Db.CreateFunction("_str", (object[] a) => Values.Str(a[0], a.Length > 1 ? a[1] : null, a.Length > 2 ? a[2] : null));
-		Db.CreateFunction("_space", (long n) => new string(' ', (int)Math.Max(0, n)));
-		Db.CreateFunction("_replicate", (string s, long n) => s == null ? null : string.Concat(Enumerable.Repeat(s, (int)Math.Max(0, n))));
-		Db.CreateFunction("_stuff", (object s, object a, object b, object w) => Values.Stuff(s, a, b, w));
-		Db.CreateFunction("_floor", (double? x) => x == null ? null : (double?)Math.Floor(x.Value));
-		Db.CreateFunction("_ceiling", (double? x) => x == null ? null : (double?)Math.Ceiling(x.Value));
-		Db.CreateFunction("_power", (double? x, double? y) => x == null || y == null ? null : (double?)Math.Pow(x.Value, y.Value));
-		Db.CreateFunction("_serverproperty", (string p) => Server.Property(p));
-		Db.CreateFunction("_object_id", (object[] a) => ObjectId((string)a[0], a.Length > 1 ? (string)a[1] : null));
-		Db.CreateFunction("_db_id", (object[] a) => Server.DatabaseId(a.Length > 0 ? (string)a[0] : Database));
+		Fn("_getdate", a => Values.FormatDateTime(DateTime.Now), false);
+		Fn("_getutcdate", a => Values.FormatDateTime(DateTime.UtcNow), false);
+		Fn("_newid", a => Guid.NewGuid().ToString().ToUpperInvariant(), false);
+		Fn("_cast", a => Values.Cast(a[0], (string)a[1], (string)a[2], (long)a[3]));
+		Fn("_decop", a => Values.DecOp((string)a[0], a[1], a[2]));
+		Fn("_nz", a => a[0] is long l && l == 0 || a[0] is double d && d == 0 ? throw new SqlError(8134, "Divide by zero error encountered.") : a[0]);
+		Fn("_dateadd", a => Values.DateAdd(a[0], a[1], a[2]));
+		Fn("_datediff", a => Values.DateDiff(a[0], a[1], a[2]));
+		Fn("_datepart", a => Values.DatePart(a[0], a[1]));
+		Fn("_str", a => Values.Str(a[0], a.Length > 1 ? a[1] : null, a.Length > 2 ? a[2] : null));
+		Fn("_space", a => a[0] == null ? null : new string(' ', (int)Math.Max(0, Convert.ToInt64(a[0]))));
+		Fn("_replicate", a => a[0] == null || a[1] == null ? null : string.Concat(Enumerable.Repeat(Convert.ToString(a[0]), (int)Math.Max(0, Convert.ToInt64(a[1])))));
+		Fn("_stuff", a => Values.Stuff(a[0], a[1], a[2], a[3]));
+		Fn("_floor", a => a[0] == null ? null : Math.Floor(Convert.ToDouble(a[0])));
+		Fn("_ceiling", a => a[0] == null ? null : Math.Ceiling(Convert.ToDouble(a[0])));
+		Fn("_power", a => a[0] == null || a[1] == null ? null : Math.Pow(Convert.ToDouble(a[0]), Convert.ToDouble(a[1])));
+		Fn("_serverproperty", a => Server.Property(a[0] as string), false);
+		Fn("_object_id", a => ObjectId((string)a[0], a.Length > 1 ? (string)a[1] : null), false);
+		Fn("_db_id", a => Server.DatabaseId(a.Length > 0 ? (string)a[0] : Database), false);
 		Sql("CREATE TABLE IF NOT EXISTS __StandIn (name TEXT COLLATE NOCASE PRIMARY KEY, kind TEXT, definition TEXT)");
 		foreach (var (name, _) in Meta("FN")) RegisterFunction(name);
 	}
@@ -112,6 +113,7 @@ public class Session : IDisposable {
 		try {
 			return f();
 		} catch (SqliteException e) {
+			if (FunctionError is { } fe) { FunctionError = null; throw fe; }
 			var m = e.Message.Replace("SQLite Error " + e.SqliteErrorCode + ": ", "").Trim('\'', ' ', '.');
 			switch (e.SqliteExtendedErrorCode) {
 				case 2067: case 1555: { // UNIQUE, PRIMARY KEY
@@ -172,9 +174,10 @@ public class Session : IDisposable {
 
 	#region The catalog
 	public List<(string Name, string Type)> Columns(string table) {
-		if (!Catalog.TryGetValue(table, out var cols)) {
-			cols = Rows($"SELECT name, type FROM pragma_table_info({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
-			if (cols.Count == 0) cols = Rows($"SELECT name, type FROM temp.pragma_table_info({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
+		if (!Catalog.TryGetValue(table, out var cols) && MetaDefinition(table, "V") is string view) Catalog[table] = cols = view.Split('|').Select(c => (c.Split(' ')[0], c.Split(' ')[1] == "" ? null : c.Split(' ')[1])).ToList();
+		if (cols == null) {
+			cols = Rows($"SELECT name, nullif(type, '') FROM pragma_table_xinfo({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
+			if (cols.Count == 0) cols = Rows($"SELECT name, nullif(type, '') FROM temp.pragma_table_xinfo({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
 			if (cols.Count > 0) Catalog[table] = cols;
 		}
 		return cols;
@@ -365,11 +368,17 @@ public class Session : IDisposable {
 		return text == null ? null : ParsedRoutines.GetOrAdd(text, x => Parse(x)[0]);
 	}
 
-	void RegisterFunction(string name) => Db.CreateFunction(name, (object[] args) => {
+	/// <summary>A function SQLite calls back; a SqlError in it is kept, since SQLite passes on only the text.</summary>
+	void Fn(string name, Func<object[], object> f, bool deterministic = true) => Db.CreateFunction(name, (object[] a) => {
+		try { return f(a.Select(x => x is DBNull ? null : x).ToArray()) ?? DBNull.Value; } catch (SqlError e) { FunctionError = e; throw; }
+	}, deterministic);
+	[ThreadStatic] static SqlError FunctionError;
+
+	void RegisterFunction(string name) => Fn(name, args => {
 		var f = (FunctionStatementBody)Routine(name, "FN");
 		var frame = Frame(f.Parameters, p => { int i = f.Parameters.IndexOf(p); return i < args.Length ? (true, args[i]) : (false, null); });
 		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
-	}, isDeterministic: false);
+	}, Text((TSqlFragment)Routine(name, "FN")).Contains("SCHEMABINDING", StringComparison.OrdinalIgnoreCase));
 
 	public static readonly string[] FixedRoles = { "public", "db_owner", "db_accessadmin", "db_securityadmin", "db_ddladmin", "db_datareader", "db_datawriter" };
 
@@ -418,6 +427,7 @@ public class Session : IDisposable {
 			case CreateRoleStatement cr: SetMeta(cr.Name.Value, "ROLE", ""); break;
 			case AlterRoleStatement { Action: AddMemberAlterRoleAction add } ar: RoleMember(ar.Name.Value, add.Member.Value, true); break;
 			case AlterRoleStatement { Action: DropMemberAlterRoleAction drop } ar: RoleMember(ar.Name.Value, drop.Member.Value, false); break;
+			case EnableDisableTriggerStatement { All: true }: break; // the stand-in keeps no triggers, so there are none to switch
 			case CreateTriggerStatement or EnableDisableTriggerStatement: throw Error(40517, s is CreateTriggerStatement ? "CREATE TRIGGER" : "ENABLE/DISABLE TRIGGER");
 			default:
 				foreach (var sql in t.Ddl(s)) Sql(sql);

@@ -227,8 +227,10 @@ public class TdsConnection {
 		public void Rows(IList<Column> columns, IEnumerable<object[]> rows) {
 			C.B(0x81); C.U16(columns.Count);
 			foreach (var col in columns) { C.I32(0); C.U16(0x09); C.TypeInfo(col); C.BVarChar(col.Name); }
+			// converted before anything is written, so that a conversion error cannot cut a row in two
+			var converted = rows.Select(r => r.Select((v, i) => v == null || columns[i].Type == "SQL_VARIANT" ? v : Values.To(v, columns[i].Type, columns[i].Scale)).ToArray()).ToList();
 			long n = 0;
-			foreach (var row in rows) {
+			foreach (var row in converted) {
 				C.B(0xD1);
 				for (int i = 0; i < columns.Count; i++) C.Value(columns[i], row[i]);
 				n++;
@@ -269,7 +271,7 @@ public class TdsConnection {
 			var data = Out.ToArray(); Out.SetLength(0); Bytes(save); I32(data.Length); Bytes(data);
 			return;
 		}
-		var x = Values.To(v, c.Type, c.Scale);
+		var x = v;
 		switch (c.Type) {
 			case "TINYINT": B(1); B((int)(long)x); break;
 			case "SMALLINT": B(2); U16((int)(long)x); break;

@@ -228,6 +228,8 @@ public class Translator {
 
 	string OrderBy(OrderByClause o) => o == null ? "" : " ORDER BY " + string.Join(", ", o.OrderByElements.Select(e => Expr(e.Expression) + (e.SortOrder == SortOrder.Descending ? " DESC" : "")));
 
+	static string TypeText(Column c) => c.Type is "DECIMAL" or "NUMERIC" ? $"DECIMAL({c.Precision},{c.Scale})" : c.Type ?? "";
+
 	static Column ToColumn(string name, string type) {
 		var b = Base(type);
 		if (b is "DECIMAL" or "NUMERIC") {
@@ -239,7 +241,7 @@ public class Translator {
 
 	/// <summary>A value assigned to a column of the given type, converted as SQL Server converts implicitly.</summary>
 	string Assign(string sql, string from, string to) =>
-		to == null || Base(from) == Base(to) || !(Base(to) is "DATETIME" or "DATE" or "UNIQUEIDENTIFIER" or "BIT" or "SMALLDATETIME") || sql == "NULL" ? sql : $"_cast({sql}, {Str(Base(to))}, {Str(Base(from))}, 0)";
+		to == null || Base(from) == Base(to) || !(Base(to) is "DATETIME" or "DATE" or "UNIQUEIDENTIFIER" or "BIT" or "SMALLDATETIME") || sql == "NULL" ? sql : $"_cast({sql}, {Str(Base(to))}, {Str(from?.ToUpperInvariant())}, 0)";
 	#endregion
 
 	#region Data changes
@@ -349,7 +351,8 @@ public class Translator {
 				foreach (var c in di.DropIndexClauses) yield return $"DROP INDEX {(di.IsIfExists ? "IF EXISTS " : "")}{Id(((DropIndexClause)c).Index.Value)}";
 				break;
 			case CreateViewStatement cv: {
-				var sql = Select(cv.SelectStatement.QueryExpression, out _);
+				var sql = Select(cv.SelectStatement.QueryExpression, out var vcols);
+				S.SetMeta(cv.SchemaObjectName.BaseIdentifier.Value, "V", string.Join("|", vcols.Select((c, i) => (cv.Columns.Count > i ? cv.Columns[i].Value : c.Column.Name).Replace(" ", "_").Replace("|", "_") + " " + TypeText(c.Column))));
 				yield return $"CREATE VIEW {Id(cv.SchemaObjectName.BaseIdentifier.Value)}{(cv.Columns.Count > 0 ? " (" + string.Join(", ", cv.Columns.Select(c => Id(c.Value))) + ")" : "")} AS {sql}";
 				break;
 			}
@@ -363,6 +366,7 @@ public class Translator {
 							foreach (var x in DropConstraint(f.Name)) yield return x;
 						foreach (var ix in S.Rows($"SELECT name FROM pragma_index_list({Str(name)})")) yield return $"DELETE FROM __StandIn WHERE name = {Str((string)ix[0])}";
 					}
+					if (s is DropViewStatement) yield return $"DELETE FROM __StandIn WHERE name = {Str(name)} AND kind = 'V'";
 					yield return $"DROP {(s is DropTableStatement ? "TABLE" : "VIEW")} {(d.IsIfExists ? "IF EXISTS " : "")}{Id(name)}";
 				}
 				break;
@@ -473,6 +477,7 @@ public class Translator {
 					return $"_decop('{op}', {l}, {r})";
 				}
 				if (Base(lt) == "DATETIME" && b.BinaryExpressionType is BinaryExpressionType.Add or BinaryExpressionType.Subtract) return $"_dateadd('day', {(b.BinaryExpressionType == BinaryExpressionType.Add ? "" : "-")}({r}), {l})";
+				if (b.BinaryExpressionType is BinaryExpressionType.Divide or BinaryExpressionType.Modulo) r = $"_nz({r})";
 				return $"({l} {b.BinaryExpressionType switch { BinaryExpressionType.Add => "+", BinaryExpressionType.Subtract => "-", BinaryExpressionType.Multiply => "*", BinaryExpressionType.Divide => "/", BinaryExpressionType.Modulo => "%", BinaryExpressionType.BitwiseAnd => "&", BinaryExpressionType.BitwiseOr => "|", _ => throw Unsupported(b) }} {r})";
 			}
 			case CastCall c: return Cast(c.Parameter, c.DataType, null);
@@ -494,7 +499,7 @@ public class Translator {
 	string Cast(ScalarExpression value, DataTypeReference type, ScalarExpression style) {
 		var to = TypeName(S, type);
 		var from = TypeOf(value);
-		return Base(from) == Base(to) && !IsText(to) ? Expr(value) : $"_cast({Expr(value)}, {Str(to)}, {Str(Base(from))}, {(style != null ? Expr(style) : "0")})";
+		return Base(from) == Base(to) && !IsText(to) ? Expr(value) : $"_cast({Expr(value)}, {Str(to)}, {Str(from?.ToUpperInvariant())}, {(style != null ? Expr(style) : "0")})";
 	}
 
 	string Call(FunctionCall f) {

@@ -118,11 +118,13 @@ public static class Values {
 	public static object Cast(object v, string type, string from, long style) {
 		if (v == null) return null;
 		type = type.ToUpperInvariant();
-		string baseType = type.Split('(')[0].Trim();
+		string baseType = type.Split('(')[0].Trim(), fromType = from;
+		from = from?.Split('(')[0].Trim();
 		if (baseType is "VARBINARY" or "BINARY" && v is not byte[]) return ToBinary(v, from);
 		if (baseType is "NVARCHAR" or "VARCHAR" or "NCHAR" or "CHAR" && !(v is byte[])) {
 			if (from is "DATETIME" or "DATE" && v is string ds) { var d = ParseDateTime(ds); return style is 126 or 127 ? d.ToString(from == "DATE" ? "yyyy-MM-dd" : "yyyy-MM-ddTHH:mm:ss.fff", I) : style == 112 ? d.ToString("yyyyMMdd", I) : d.ToString(from == "DATE" ? "yyyy-MM-dd" : "MMM d yyyy h:mmtt", I); }
-			if (from is "MONEY" or "SMALLMONEY" && v is double m) return m.ToString("0.00", I);
+			if (from is "MONEY" or "SMALLMONEY" && v is long or double) return Convert.ToDouble(v).ToString("0.00", I);
+			if (from is "DECIMAL" or "NUMERIC" && fromType.Split('(', ',', ')') is { Length: > 2 } p && int.TryParse(p[2], out int sc)) return Dec(v).ToString("F" + sc, I);
 			var s = v is string str ? str : To(v, "NVARCHAR") as string;
 			var len = type.Contains('(') && int.TryParse(type.Split('(', ')')[1], out int l) && l > 0 ? l : type.Contains('(') ? int.MaxValue : 30;
 			return s.Length > len ? s[..len] : s;
