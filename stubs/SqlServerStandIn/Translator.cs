@@ -58,11 +58,64 @@ public class Translator {
 		["sys.dm_server_services"] = s => (new[] { "servicename NVARCHAR", "service_account NVARCHAR" }, new[] { new object[] { "SQL Server (MSSQLSERVER)", Environment.UserName } }),
 		["fn_my_permissions"] = s => (new[] { "entity_name NVARCHAR", "subentity_name NVARCHAR", "permission_name NVARCHAR" },
 			new[] { "CONTROL", "ALTER ANY USER", "ALTER ANY LOGIN", "ALTER ANY DATABASE", "VIEW DATABASE STATE", "VIEW SERVER STATE" }.Select(p => new object[] { "", "", p })),
+		["sys.server_principals"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "is_disabled BIT" },
+			s.Server.Logins().Select((l, i) => new object[] { i + 1L, l.Name, l.Name, l.Type, LoginType(l.Type), 0L })),
+		["sys.sql_logins"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "is_disabled BIT" },
+			s.Server.Logins().Select((l, i) => new object[] { i + 1L, l.Name, l.Name, l.Type, LoginType(l.Type), 0L }).Where(r => (string)r[3] == "S")),
+		["sys.syslogins"] = s => (new[] { "sid NVARCHAR", "name NVARCHAR", "loginname NVARCHAR", "sysadmin INT", "securityadmin INT", "hasaccess INT", "isntname INT" },
+			s.Server.Logins().Select(l => new object[] { l.Name, l.Name, l.Name, 1L, 1L, 1L, l.Type == "U" ? 1L : 0L })),
+		["sys.database_principals"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "default_schema_name NVARCHAR" }, Principals(s)),
+		["sys.sysusers"] = s => (new[] { "uid SMALLINT", "sid NVARCHAR", "name NVARCHAR", "hasdbaccess INT", "islogin INT", "issqlrole INT" },
+			Principals(s).Select(p => new object[] { p[0], p[1], p[2], (string)p[3] == "R" ? 0L : 1L, (string)p[3] == "R" ? 0L : 1L, (string)p[3] == "R" ? 1L : 0L })),
+		["sys.database_role_members"] = s => (new[] { "role_principal_id INT", "member_principal_id INT" }, RoleMembers(s)),
+		["sys.schemas"] = s => (new[] { "schema_id INT", "name NVARCHAR" }, new[] { new object[] { 1L, "dbo" } }),
+		["sys.objects"] = s => (new[] { "object_id INT", "name NVARCHAR", "schema_id INT", "type CHAR" }, Tables(s).Select(t => new object[] { Oid(t.Name), t.Name, 1L, t.Type })),
+		["sys.tables"] = s => (new[] { "object_id INT", "name NVARCHAR", "schema_id INT" }, Tables(s).Where(t => t.Type == "U").Select(t => new object[] { Oid(t.Name), t.Name, 1L })),
+		["sys.columns"] = s => (new[] { "object_id INT", "column_id INT", "name NVARCHAR" }, Tables(s).SelectMany(t => s.Columns(t.Name).Select((c, i) => new object[] { Oid(t.Name), i + 1L, c.Name }))),
+		["sys.indexes"] = s => (new[] { "object_id INT", "index_id INT", "name NVARCHAR", "is_unique BIT", "is_primary_key BIT", "is_unique_constraint BIT", "has_filter BIT" },
+			Indexes(s).Select(i => new object[] { Oid(i.Table), i.Id, i.Name, i.Unique ? 1L : 0L, s.MetaKind(i.Name) == "PK" ? 1L : 0L, s.MetaKind(i.Name) == "UQ" ? 1L : 0L, i.Filtered ? 1L : 0L })),
+		["sys.index_columns"] = s => (new[] { "object_id INT", "index_id INT", "column_id INT", "key_ordinal INT" },
+			Indexes(s).SelectMany(i => s.Rows($"SELECT cid + 1, seqno + 1 FROM pragma_index_info({Str(i.Name)})").Select(r => new object[] { Oid(i.Table), i.Id, r[0], r[1] }))),
+		["information_schema.table_constraints"] = s => (new[] { "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR", "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "CONSTRAINT_TYPE NVARCHAR" },
+			Constraints(s).Select(c => new object[] { s.Database, "dbo", c.Name, s.Database, "dbo", c.Table, c.Kind switch { "PK" => "PRIMARY KEY", "UQ" => "UNIQUE", _ => "FOREIGN KEY" } })),
+		["information_schema.key_column_usage"] = s => (new[] { "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR", "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "COLUMN_NAME NVARCHAR", "ORDINAL_POSITION INT" },
+			Constraints(s).SelectMany(c => c.Columns.Select((col, i) => new object[] { s.Database, "dbo", c.Name, s.Database, "dbo", c.Table, col, i + 1L }))),
+		["information_schema.constraint_table_usage"] = s => (new[] { "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR" },
+			Constraints(s).Select(c => new object[] { s.Database, "dbo", c.Table, s.Database, "dbo", c.Name })),
+		["information_schema.referential_constraints"] = s => (new[] { "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR", "UNIQUE_CONSTRAINT_CATALOG NVARCHAR", "UNIQUE_CONSTRAINT_SCHEMA NVARCHAR", "UNIQUE_CONSTRAINT_NAME NVARCHAR", "DELETE_RULE NVARCHAR" },
+			Constraints(s).Where(c => c.Kind == "F").Select(c => new object[] { s.Database, "dbo", c.Name, s.Database, "dbo",
+				Constraints(s).FirstOrDefault(u => u.Kind != "F" && u.Table.Equals(c.Parent, StringComparison.OrdinalIgnoreCase) && u.Columns.SequenceEqual(c.Keys, StringComparer.OrdinalIgnoreCase)).Name, "NO ACTION" })),
 		["information_schema.constraint_column_usage"] = s => (new[] { "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "COLUMN_NAME NVARCHAR", "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR" },
-			s.Rows("SELECT m.tbl_name, i.name, m.name FROM sqlite_master m, pragma_index_info(m.name) i JOIN __StandIn c ON c.name = m.name WHERE m.type = 'index'")
-				.Concat(s.Meta("F").SelectMany(f => { var p = f.Definition.Split('|'); return p[1].Split(',').Select(c => new object[] { p[0], c, f.Name }); }))
-				.Select(r => new object[] { s.Database, "dbo", r[0], r[1], s.Database, "dbo", r[2] })),
+			Constraints(s).SelectMany(c => c.Columns.Select(col => new object[] { s.Database, "dbo", c.Table, col, s.Database, "dbo", c.Name }))),
 	};
+
+	public static long Oid(string name) => name.ToUpperInvariant().GetHashCode() & 0x7FFFFFFF;
+
+	static IEnumerable<(string Name, string Type)> Tables(Session s) =>
+		s.Rows("SELECT name, CASE type WHEN 'table' THEN 'U' ELSE 'V' END FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT LIKE 'sqlite%' AND name <> '__StandIn'").Select(r => ((string)r[0], (string)r[1]));
+
+	static IEnumerable<(string Table, long Id, string Name, bool Unique, bool Filtered)> Indexes(Session s) =>
+		s.Rows("SELECT m.tbl_name, m.name, l.\"unique\", l.partial FROM sqlite_master m JOIN pragma_index_list(m.tbl_name) l ON l.name = m.name WHERE m.type = 'index' AND m.name NOT LIKE 'sqlite%' AND m.tbl_name <> '__StandIn'")
+			.GroupBy(r => (string)r[0]).SelectMany(g => g.Select((r, i) => ((string)r[0], i + 2L, (string)r[1], (long)r[2] != 0, (long)r[3] != 0)));
+
+	/// <summary>The PRIMARY KEY, UNIQUE and FOREIGN KEY constraints kept in __StandIn (table|columns[|parent|keys]).</summary>
+	static IEnumerable<(string Name, string Kind, string Table, string[] Columns, string Parent, string[] Keys)> Constraints(Session s) =>
+		new[] { "PK", "UQ", "F" }.SelectMany(k => s.Meta(k).Select(m => { var p = m.Definition.Split('|'); return (m.Name, k, p[0], p[1].Split(','), p.Length > 2 ? p[2] : null, p.Length > 3 ? p[3].Split(',') : null); }));
+
+	static string LoginType(string t) => t switch { "S" => "SQL_LOGIN", "U" => "WINDOWS_LOGIN", _ => "EXTERNAL_LOGIN" };
+
+	/// <summary>dbo (the owner, for sa), the fixed roles, and the users and roles kept in __StandIn.</summary>
+	static List<object[]> Principals(Session s) {
+		var list = new List<object[]> { new object[] { 1L, "sa", "dbo", "S", "SQL_USER", "dbo" } };
+		list.AddRange(Session.FixedRoles.Select((r, i) => new object[] { i == 0 ? 0L : 16383L + i, null, r, "R", "DATABASE_ROLE", null }));
+		list.AddRange(s.Meta("USER").Concat(s.Meta("ROLE")).Select((u, i) => { var d = u.Definition.Split('|'); return new object[] { 5L + i, d.Length > 1 && d[1] != "" ? d[1] : u.Name, u.Name, d[0] == "" ? "R" : d[0], d[0] switch { "" => "DATABASE_ROLE", "S" => "SQL_USER", "U" => "WINDOWS_USER", _ => "EXTERNAL_USER" }, d[0] == "" ? null : "dbo" }; }));
+		return list;
+	}
+
+	static IEnumerable<object[]> RoleMembers(Session s) {
+		var ids = Principals(s).ToDictionary(p => (string)p[2], p => p[0], StringComparer.OrdinalIgnoreCase);
+		return s.Meta("MEMBER").Select(m => m.Name.Split('|')).Where(m => ids.ContainsKey(m[0]) && ids.ContainsKey(m[1])).Select(m => new[] { ids[m[0]], ids[m[1]] }).Append(new[] { ids["db_owner"], 1L });
+	}
 
 	Dictionary<string, List<(string Name, string Type)>> Scope => Scopes[^1];
 
@@ -77,12 +130,12 @@ public class Translator {
 				var name = Table(n.SchemaObject);
 				var alias = n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value;
 				Scope[alias] = S.Columns(name.StartsWith("temp.") ? name[6..^1] : n.SchemaObject.BaseIdentifier.Value);
-				return name + (n.Alias != null ? " AS " + Id(n.Alias.Value) : "");
+				return name + " AS " + Id(alias);
 			}
 			case SchemaObjectFunctionTableReference f: {
 				var name = Table(f.SchemaObject);
 				Scope[f.Alias?.Value ?? f.SchemaObject.BaseIdentifier.Value] = S.Columns(name[6..^1]);
-				return name + (f.Alias != null ? " AS " + Id(f.Alias.Value) : "");
+				return name + " AS " + Id(f.Alias?.Value ?? f.SchemaObject.BaseIdentifier.Value);
 			}
 			case QualifiedJoin j:
 				return $"{TableRef(j.FirstTableReference)} {j.QualifiedJoinType switch { QualifiedJoinType.Inner => "JOIN", QualifiedJoinType.LeftOuter => "LEFT JOIN", QualifiedJoinType.RightOuter => "RIGHT JOIN", _ => "FULL JOIN" }} {TableRef(j.SecondTableReference)} ON {Bool(j.SearchCondition)}";
@@ -123,6 +176,15 @@ public class Translator {
 	}
 
 	string Spec(QuerySpecification q, out List<OutCol> cols, string[] targetTypes) {
+		if (q.ForClause is XmlForClause x && x.Options.Count > 0 && x.Options[0].OptionKind == XmlForClauseOptions.Path && (x.Options[0].Value == null || x.Options[0].Value.Value == "")
+			&& q.SelectElements.Count == 1 && q.SelectElements[0] is SelectScalarExpression xe) {
+			// FOR XML PATH(''): the rows' texts joined (with TYPE and .value('.', ...) as here, unescaped)
+			(q.ForClause, xe.ColumnName) = (null, new IdentifierOrValueExpression { Identifier = new Identifier { Value = "__xml" } });
+			var inner = Spec(q, out cols, null);
+			(q.ForClause, xe.ColumnName) = (x, null);
+			cols = new() { new(new Column("", "NVARCHAR"), null) };
+			return $"SELECT group_concat(\"__xml\", '') FROM ({inner})";
+		}
 		if (q.ForClause != null || q.OffsetClause != null) throw Unsupported(q.ForClause ?? (TSqlFragment)q.OffsetClause);
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase));
 		try {
@@ -166,6 +228,8 @@ public class Translator {
 
 	string OrderBy(OrderByClause o) => o == null ? "" : " ORDER BY " + string.Join(", ", o.OrderByElements.Select(e => Expr(e.Expression) + (e.SortOrder == SortOrder.Descending ? " DESC" : "")));
 
+	static string TypeText(Column c) => c.Type is "DECIMAL" or "NUMERIC" ? $"DECIMAL({c.Precision},{c.Scale})" : c.Type ?? "";
+
 	static Column ToColumn(string name, string type) {
 		var b = Base(type);
 		if (b is "DECIMAL" or "NUMERIC") {
@@ -177,7 +241,7 @@ public class Translator {
 
 	/// <summary>A value assigned to a column of the given type, converted as SQL Server converts implicitly.</summary>
 	string Assign(string sql, string from, string to) =>
-		to == null || Base(from) == Base(to) || !(Base(to) is "DATETIME" or "DATE" or "UNIQUEIDENTIFIER" or "BIT" or "SMALLDATETIME") || sql == "NULL" ? sql : $"_cast({sql}, {Str(Base(to))}, {Str(Base(from))}, 0)";
+		to == null || Base(from) == Base(to) || !(Base(to) is "DATETIME" or "DATE" or "UNIQUEIDENTIFIER" or "BIT" or "SMALLDATETIME") || sql == "NULL" ? sql : $"_cast({sql}, {Str(Base(to))}, {Str(from?.ToUpperInvariant())}, 0)";
 	#endregion
 
 	#region Data changes
@@ -287,7 +351,8 @@ public class Translator {
 				foreach (var c in di.DropIndexClauses) yield return $"DROP INDEX {(di.IsIfExists ? "IF EXISTS " : "")}{Id(((DropIndexClause)c).Index.Value)}";
 				break;
 			case CreateViewStatement cv: {
-				var sql = Select(cv.SelectStatement.QueryExpression, out _);
+				var sql = Select(cv.SelectStatement.QueryExpression, out var vcols);
+				S.SetMeta(cv.SchemaObjectName.BaseIdentifier.Value, "V", string.Join("|", vcols.Select((c, i) => (cv.Columns.Count > i ? cv.Columns[i].Value : c.Column.Name).Replace(" ", "_").Replace("|", "_") + " " + TypeText(c.Column))));
 				yield return $"CREATE VIEW {Id(cv.SchemaObjectName.BaseIdentifier.Value)}{(cv.Columns.Count > 0 ? " (" + string.Join(", ", cv.Columns.Select(c => Id(c.Value))) + ")" : "")} AS {sql}";
 				break;
 			}
@@ -301,6 +366,7 @@ public class Translator {
 							foreach (var x in DropConstraint(f.Name)) yield return x;
 						foreach (var ix in S.Rows($"SELECT name FROM pragma_index_list({Str(name)})")) yield return $"DELETE FROM __StandIn WHERE name = {Str((string)ix[0])}";
 					}
+					if (s is DropViewStatement) yield return $"DELETE FROM __StandIn WHERE name = {Str(name)} AND kind = 'V'";
 					yield return $"DROP {(s is DropTableStatement ? "TABLE" : "VIEW")} {(d.IsIfExists ? "IF EXISTS " : "")}{Id(name)}";
 				}
 				break;
@@ -397,6 +463,7 @@ public class Translator {
 			case StringLiteral s: return Str(NormalGuidLiteral(s.Value));
 			case BinaryLiteral b: return "X'" + b.Value[2..] + (b.Value.Length % 2 == 1 ? "0" : "") + "'";
 			case NullLiteral: return "NULL";
+			case IdentifierLiteral il: return Str(il.Value);
 			case IntegerLiteral or NumericLiteral or RealLiteral or MoneyLiteral: return ((Literal)e).Value;
 			case VariableReference v: if (!S.Vars.ContainsKey(v.Name)) throw Session.Error(137, v.Name); return v.Name.ToLowerInvariant();
 			case GlobalVariableExpression g: return g.Name.ToUpperInvariant() switch { "@@SPID" => S.Spid.ToString(), "@@TRANCOUNT" => S.TransactionId != 0 ? "1" : "0", "@@ERROR" => "0", "@@SERVERNAME" => Str(Environment.MachineName), "@@VERSION" => Str("Microsoft SQL Server 2008 R2 (SQL Server stand-in on SQLite)"), _ => throw Unsupported(e) };
@@ -405,7 +472,12 @@ public class Translator {
 			case BinaryExpression b: {
 				string l = Expr(b.FirstExpression), r = Expr(b.SecondExpression), lt = TypeOf(b.FirstExpression), rt = TypeOf(b.SecondExpression);
 				if (b.BinaryExpressionType == BinaryExpressionType.Add && (IsText(lt) || IsText(rt))) return $"({l} || {r})";
+				if (Base(lt) is "DECIMAL" or "NUMERIC" || Base(rt) is "DECIMAL" or "NUMERIC") {
+					var op = b.BinaryExpressionType switch { BinaryExpressionType.Add => "+", BinaryExpressionType.Subtract => "-", BinaryExpressionType.Multiply => "*", BinaryExpressionType.Divide => "/", BinaryExpressionType.Modulo => "%", _ => throw Unsupported(b) };
+					return $"_decop('{op}', {l}, {r})";
+				}
 				if (Base(lt) == "DATETIME" && b.BinaryExpressionType is BinaryExpressionType.Add or BinaryExpressionType.Subtract) return $"_dateadd('day', {(b.BinaryExpressionType == BinaryExpressionType.Add ? "" : "-")}({r}), {l})";
+				if (b.BinaryExpressionType is BinaryExpressionType.Divide or BinaryExpressionType.Modulo) r = $"_nz({r})";
 				return $"({l} {b.BinaryExpressionType switch { BinaryExpressionType.Add => "+", BinaryExpressionType.Subtract => "-", BinaryExpressionType.Multiply => "*", BinaryExpressionType.Divide => "/", BinaryExpressionType.Modulo => "%", BinaryExpressionType.BitwiseAnd => "&", BinaryExpressionType.BitwiseOr => "|", _ => throw Unsupported(b) }} {r})";
 			}
 			case CastCall c: return Cast(c.Parameter, c.DataType, null);
@@ -427,13 +499,14 @@ public class Translator {
 	string Cast(ScalarExpression value, DataTypeReference type, ScalarExpression style) {
 		var to = TypeName(S, type);
 		var from = TypeOf(value);
-		return Base(from) == Base(to) && !IsText(to) ? Expr(value) : $"_cast({Expr(value)}, {Str(to)}, {Str(Base(from))}, {(style != null ? Expr(style) : "0")})";
+		return Base(from) == Base(to) && !IsText(to) ? Expr(value) : $"_cast({Expr(value)}, {Str(to)}, {Str(from?.ToUpperInvariant())}, {(style != null ? Expr(style) : "0")})";
 	}
 
 	string Call(FunctionCall f) {
 		var name = f.FunctionName.Value.ToUpperInvariant();
 		var a = f.Parameters.Select(p => p).ToList();
 		string Args() => (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", a.Select(Expr));
+		if (f.CallTarget is ExpressionCallTarget et && name == "VALUE" && et.Expression is ScalarSubquery) return Expr(et.Expression); // (... FOR XML PATH(''), TYPE).value('.', ...)
 		if (f.CallTarget != null || f.OverClause != null) {
 			if (f.CallTarget is MultiPartIdentifierCallTarget && S.MetaKind(f.FunctionName.Value) == "FN") return $"{Id(f.FunctionName.Value)}({Args()})";
 			throw Session.Error(195, f.FunctionName.Value, "function name");
