@@ -631,7 +631,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 	/// <summary>
 	/// A link display. ClickLink performs the same activation as a user click.
 	/// </summary>
-	public interface UIImageDisplay : IDataControl, UIImagePositioning {
+	public interface UIImageDisplay : IDataControl, UIImagePositioning, UIClick {
 	}
 	public interface UIInputControl : IInputControl, UISavedSetting, UIHorizontalAlignment {
 	}

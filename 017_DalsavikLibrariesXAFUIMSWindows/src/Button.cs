@@ -25,7 +25,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		UIMultiRenderingButton,
 		IStyledObject,
 		IArrangeableProvider,
-		IContainable
+		IContainable,
+		IClickTarget
 	{
 		private List<Rendition> Renditions;
 		private Rendition CurrentRendition;

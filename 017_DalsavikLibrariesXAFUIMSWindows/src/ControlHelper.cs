@@ -9,6 +9,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Control because it must subclass DataGridViewColumn because DataGridView's column collection only allows subclasses of that type to be
 	/// contained.
 	/// </summary>
+	/// <summary>
+	/// Implemented by the controls a ControlHelper serves: it hands them the messages it does not handle itself.
+	/// </summary>
+	interface IControlHelperCallback {
+		void WndProc(ref Message msg);
+	}
 	class ControlHelper {
 		public ControlHelper(IControlHelperCallback helpee) {
 			Callbacks = helpee;

@@ -5,7 +5,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.XAF.UI.MSWindows.ListData;
+using static Dalsavik.Libraries.XAF.UI.MSWindows.ListData;
 using TKey = Dalsavik.Libraries.Translation.Key;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {

@@ -18,7 +18,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		 IStyledObject,
 		 IArrangeableProvider,
 		 IContainable,
-		 IContextMenuContributor
+		 IContextMenuContributor,
+		 IClickTarget
 	{
 		/// <summary>
 		/// autoSelectCommand is passed to the main button so that it shows the first enabled

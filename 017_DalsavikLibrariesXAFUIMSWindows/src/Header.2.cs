@@ -23,26 +23,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		public Column AddColumn(Key caption) {
 			return new Column(this, caption);
 		}
-		public delegate void StartTrackingEventHandler(ControlChildControl control, StartTrackingEventArgs eventArgs);
-		public partial class StartTrackingEventArgs : EventArgs {
-			public StartTrackingEventArgs(int columnIndex) {
-				ColumnIndex = columnIndex;
-			}
-		}
-		public delegate void TrackingEventHandler(ControlChildControl control, TrackingEventArgs eventArgs);
-		public partial class TrackingEventArgs : EventArgs {
-			public TrackingEventArgs(int columnIndex, int x) {
-				X = x;
-				ColumnIndex = columnIndex;
-			}
-		}
-		public delegate void EndTrackingEventHandler(ControlChildControl control, EndTrackingEventArgs eventArgs);
-		public partial class EndTrackingEventArgs : EventArgs {
-			public EndTrackingEventArgs(int columnIndex, bool cancelled) {
-				Cancelled = cancelled;
-				ColumnIndex = columnIndex;
-			}
-		}
 
 		#region IMessageFilter Members
 

@@ -468,10 +468,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			relPoint = List.PointToClient(PointToScreen(relPoint));
 			int rowPart;
 			ListData.Row row = List.HitTest(ref relPoint, out rowPart);
-			if (rowPart == (int)RowParts.TextId) {
+			if (rowPart == (int)ListData.Row.HitTestResult.ColumnData) {
 				return row.Enabler?.Tip;
 			}
-			if (rowPart == (int)RowParts.ImageId) {
+			if (rowPart == (int)ListData.Row.HitTestResult.Image) {
 				return row.ImageTip;
 			}
 			return null;
@@ -1230,7 +1230,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					// Hit one of the tree bars
 					Owner.OnTreeShowClose(new TreeShowChangeEventArgs(r.Id, r.Bars.Count - i - 1));
 				}
-				else if (i == (int)RowParts.ImageId || i == (int)RowParts.TextId) {
+				else if (i == (int)ListData.Row.HitTestResult.Image || i == (int)ListData.Row.HitTestResult.ColumnData) {
 					if (Owner.DoubleClick != null && Owner.DoubleClick.Enabled) {
 						Command.InvokeCommandWithErrorDisplay(Owner.DoubleClick);
 					}
@@ -1240,8 +1240,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				Point p = new Point((int)m.LParam);
 				int i;
 				ListData.Row r = HitTest(ref p, out i);
-				RowParts rp = (RowParts)i;
-				if (rp == RowParts.TreeWideGlyphId) {
+				var rp = (ListData.Row.HitTestResult)i;
+				if (rp == ListData.Row.HitTestResult.Glyph) {
 					if (r.Glyph == TreeChildVisibility.Openable) {
 						Owner.OnTreeShowOpen(new TreeShowChangeEventArgs(r.Id));
 					}
@@ -1249,11 +1249,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 						Owner.OnTreeShowClose(new TreeShowChangeEventArgs(r.Id));
 					}
 				}
-				else if (rp == RowParts.ImageId || rp == RowParts.TextId) {
+				else if (rp == ListData.Row.HitTestResult.Image || rp == ListData.Row.HitTestResult.ColumnData) {
 					// Allow default processing of single left click on image and text, with the intent being to select the row.
 					base.WndProc(ref m);
 				}
-				else if (rp == RowParts.CheckBoxId) {
+				else if (rp == ListData.Row.HitTestResult.Check) {
 					// Only Indeterminate, Unchecked and Checked toggle; any other state leaves the
 					// click unhandled and unselected.
 					switch (r.CheckState) {
@@ -1287,11 +1287,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					ListData.Row r = ((ListData.VisibleRow)Owner.Data.VisibleRows[index]).GeneralRow;
 					// The point is made relative to the row's own rectangle before the row
 					// classifies it; a non-negative part is a tree bar index, negative parts are
-					// RowParts codes.
+					// HitTestResult codes.
 					rowPart = r.TreeHitTest(pt);
 					return r;
 				}
-				rowPart = (int)RowParts.AfterEndOfRow;
+				rowPart = (int)ListData.Row.HitTestResult.Nowhere;
 				return null;
 			}
 			protected override void OnKeyDown(KeyEventArgs e) {

@@ -11,7 +11,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// The MSWindows-specific presentation of the UIDropDownButton control.
 	/// </summary>
 	[DesignerCategory("Code")]
-	internal class ToolStripDropDownButton : Panel, IFocusControl, IContainable, IContextMenuContributor, UIDropDownButton, UIButton, UICommonText, UIForegroundColour, UIBackgroundColour, UIVerticalAlignment, UIHorizontalAlignment, UICommonImage {
+	internal class ToolStripDropDownButton : Panel, IFocusControl, IContainable, IContextMenuContributor, UIDropDownButton, UIButton, UICommonText, UIForegroundColour, UIBackgroundColour, UIVerticalAlignment, UIHorizontalAlignment {
 		private bool WantSeparator;
 		private MyButton MainButton;
 		private Button ArrowButton;
