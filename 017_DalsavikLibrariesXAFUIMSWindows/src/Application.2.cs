@@ -2,17 +2,8 @@ using System;
 using System.Windows.Forms;
 using CD=System.Drawing;
 using System.ComponentModel.Design;
-using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.Presentation.GladePresentation;
-using Dalsavik.Libraries.Presentation.MSWindowsForms;
-using Dalsavik.Libraries.XAF.UI.Glade;
-using Dalsavik.Libraries.Exceptions;
-using Dalsavik.Libraries.XAF.UI.Style;
 using Dalsavik.Libraries.Translation;
 
-#if DEBUG
-using Dalsavik.Libraries.XAF.UI.Test;
-#endif
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
@@ -23,7 +14,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// This flavor of <see cref="Dalsavik.Libraries.Application.ApplicationExecution"/> uses a delegate to create the main form.
 		/// </summary>
-		public partial class ApplicationExecutionWithMainFormCreatorDelegate : Dalsavik.Libraries.Application.ApplicationExecution {
+		public partial class ApplicationExecutionWithMainFormCreatorDelegate : ApplicationExecution {
 			/// <summary>
 			/// Construct an object with the specifed value for <see cref="Dalsavik.Libraries.Application.ApplicationExecution.OldWay"/>.
 			/// </summary>

@@ -628,9 +628,9 @@ partial             class DisablerClass : IDisablerProperties
         {
             base.OnVisibleChanged(e);
             if (Visible)
-                ApplicationExecution.AddVisibleForm(this);
+                Application.ApplicationExecution.AddVisibleForm(this);
             else
-                ApplicationExecution.RemoveVisibleForm(this);
+                Application.ApplicationExecution.RemoveVisibleForm(this);
         }
         private string formName()
         {
@@ -819,7 +819,7 @@ partial             class DisablerClass : IDisablerProperties
                 // our ModalChildForm yet which means the modalChildForm->
                 // modalParentForm linkage won't be turned off by that event, so we clean it here.
                 modalChildForm = null;
-            ApplicationExecution.RemoveVisibleForm(this);
+            Application.ApplicationExecution.RemoveVisibleForm(this);
             Closed?.Invoke();
         }
         protected override void OnLoad(EventArgs e)
