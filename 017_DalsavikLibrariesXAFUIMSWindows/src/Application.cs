@@ -1,8 +1,42 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Dalsavik.Libraries;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	public abstract partial class Application {
+		protected Application() {
+			new IdleCallback(this);
+		}
+		/// <summary>
+		/// Runs the scheduled callbacks when the message loop of the thread that scheduled them next goes idle.
+		/// </summary>
+		private class IdleCallback : GroupedInterface<IApplicationInterfaceGroup>, IIdleCallback {
+			public IdleCallback(GroupedInterface<IApplicationInterfaceGroup> attachTo)
+				: base(attachTo) {
+				RegisterService<IIdleCallback>(this);
+			}
+			// Identities are compared by reference, so equal but distinct objects get a callback each.
+			private readonly Dictionary<object, Action> Pending = new Dictionary<object, Action>(ObjectByReferenceEqualityComparer<object>.Instance);
+			public void ScheduleIdleCallback(object identity, Action callback) {
+				if (Pending.Count == 0)
+					System.Windows.Forms.Application.Idle += OnIdle;
+				Pending[identity] = callback;
+			}
+			private void OnIdle(object sender, EventArgs e) {
+				ProcessCallbacks();
+			}
+			public void ProcessCallbacks() {
+				System.Windows.Forms.Application.Idle -= OnIdle;
+				// Each callback is removed before it runs, as it may schedule another.
+				while (Pending.Count > 0) {
+					var next = Pending.First();
+					Pending.Remove(next.Key);
+					next.Value();
+				}
+			}
+		}
 		/// <summary>
 		/// The Windows Forms message loop runs the user-interface application; a subclass provides the CreateMainForm method
 		/// that creates the application's main form.
