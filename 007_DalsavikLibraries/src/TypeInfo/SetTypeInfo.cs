@@ -502,7 +502,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="to_test">The value to test for membership in this type.</param>
 		/// <returns>Exception or null as returned by base.</returns>
-		public override Exception CheckMembership(object to_test) {
+		public override System.Exception CheckMembership(object to_test) {
 			if (to_test == null)
 				return base.CheckMembership(to_test);
 			try {
@@ -521,7 +521,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				return e;
 			}
 
-			Exception exception;
+			System.Exception exception;
 			var set = (IEnumerable)to_test;    // Since we can have secondary native types, think of these as ICollection
 			foreach (var e in set) {
 				if ((exception = pElementType.CheckMembership(e)) != null) {
@@ -537,7 +537,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <param name="to_test"></param>
 		/// <returns></returns>
-		public override Exception CheckClosestMembership(object to_test) {
+		public override System.Exception CheckClosestMembership(object to_test) {
 			if (to_test == null)
 				return base.CheckMembership(to_test);
 			try {
