@@ -1,7 +1,6 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Threading;
 using System.Threading.Tasks;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.XAF.UI {

@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.TypeInfo;

@@ -4,7 +4,6 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.Drawing;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Dalsavik.Libraries.MSWindows;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.MSWindows;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;

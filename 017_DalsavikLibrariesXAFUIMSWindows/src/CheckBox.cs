@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 

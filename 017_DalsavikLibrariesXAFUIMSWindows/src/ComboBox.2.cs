@@ -5,7 +5,6 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.Presentation;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	internal partial class ComboBox {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.MSWindows;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 

@@ -6,12 +6,9 @@ using System.Windows.Forms;
 
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.MSWindows;
-using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.M;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
-using Dalsavik.Libraries.XAF.UI.Table;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Style;
 

@@ -1,7 +1,5 @@
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.Tools;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
@@ -15,7 +13,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Collections;
 using Dalsavik.Libraries.MSWindows;
-using Dalsavik.Libraries.XAF.UI.MSWindows.Drawing;
 using System.Diagnostics.CodeAnalysis;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {

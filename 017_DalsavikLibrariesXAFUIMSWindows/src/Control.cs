@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Permissions;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;

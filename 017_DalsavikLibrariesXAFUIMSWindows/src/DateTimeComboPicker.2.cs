@@ -5,7 +5,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
-using Dalsavik.Libraries.XAF.Appearance.Default;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;

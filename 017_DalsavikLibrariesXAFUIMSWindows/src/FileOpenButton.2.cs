@@ -2,8 +2,6 @@ using CD=System.Drawing;
 using System.Windows.Forms;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.MSWindowsForms;
 using Dalsavik.Libraries.TypeInfo;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {

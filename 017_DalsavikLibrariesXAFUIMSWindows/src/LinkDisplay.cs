@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Windows.Input;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 

@@ -6,11 +6,9 @@ using System.Windows.Forms;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Drawing;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
-using Dalsavik.Libraries.XAF.UI.Export;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {

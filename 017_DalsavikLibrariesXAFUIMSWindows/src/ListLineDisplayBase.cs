@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.MSWindows;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.XAF.UI.Icons;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	abstract partial class ListLineDisplayBase {

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 
-using Dalsavik.Libraries.Presentation;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows
 {

@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Collections;
 

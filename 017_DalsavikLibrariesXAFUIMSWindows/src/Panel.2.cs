@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;

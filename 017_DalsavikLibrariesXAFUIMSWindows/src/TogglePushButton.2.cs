@@ -3,17 +3,12 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CD = System.Drawing;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.XAF.UI.Glade;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.Presentation.GladePresentation;
-using Dalsavik.Libraries.Presentation.MSWindowsForms;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.UI.Style;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>

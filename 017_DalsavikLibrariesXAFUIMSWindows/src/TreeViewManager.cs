@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.UI;
 using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
