@@ -171,7 +171,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 			/// <summary>
 			/// The command executed by this node
 			/// </summary>
-			public readonly Dalsavik.Libraries.ICommand Command;
+			public readonly ICommand Command;
 			// so we can contribute menu items back at ContributeMenuItems() call time.
 			private readonly IContextMenuContributor ContextMenuContributor;
 			// Placeholder nodes are used to display a section until it is supported

@@ -199,9 +199,9 @@ namespace Dalsavik.Libraries.XAF.UI {
 	}
 	public interface IBasicDataControl {
 		object Value { get; set; }
-		Exception ValueWarning { get; }
+		System.Exception ValueWarning { get; }
 		Dalsavik.Libraries.TypeInfo.TypeInfo TypeInfo { get; }
-		Exception ValueStatus {
+		System.Exception ValueStatus {
 			get;
 		}
 		bool SuppressNotification { get; set; }
@@ -248,20 +248,20 @@ namespace Dalsavik.Libraries.XAF.UI {
 		/// <param name="tf">A formatter used to determine the visible text for each list value.</param>
 		/// <param name="caption">Text to be used to label the column when headers are shown.</param>
 		/// <param name="sortable">True if the column can be used for sorting. <note>this needs to be generalized to allow various sorting cases.</note></param>
-		IListColumn AddColumn(Libraries.XAF.UI.TypeFormatter tf, Key caption = null, bool sortable = false);
+		IListColumn AddColumn(TypeFormatter tf, Key caption = null, bool sortable = false);
 		/// <summary>
 		/// Request that a column of the same data be added to the dropped appearance of a ListComboControl (it does not appear in the closed style).
 		/// </summary>
 		/// <param name="tf">A formatter used to determine the visible text for each list value.</param>
 		/// <param name="caption">Text to be used to label the column when headers are shown.</param>
 		/// <param name="sortable">True if the column can be used for sorting. <note>this needs to be generalized to allow various sorting cases.</note></param>
-		IListColumn AddDroppedColumn(Libraries.XAF.UI.TypeFormatter tf, Key caption = null, bool sortable = false);
+		IListColumn AddDroppedColumn(TypeFormatter tf, Key caption = null, bool sortable = false);
 		/// <summary>
 		/// Request that a column of the same data be added to the closed appearance of a ListComboControl (it does not appear in the dropped style).
 		/// </summary>
 		/// <param name="tf">A formatter used to determine the visible text for each list value.</param>
 		/// <returns>The VirtualListClosedColumnDefinition added to the style.</returns>
-		IListColumn AddClosedColumn(Libraries.XAF.UI.TypeFormatter tf);
+		IListColumn AddClosedColumn(TypeFormatter tf);
 		/// <summary>
 		/// The (new) default action for use of the control. Use this instead of any of the obsolete techniques.
 		/// </summary>

@@ -190,7 +190,7 @@ namespace Dalsavik.Libraries.DataFlow {
 	/// </summary>
 	public class NotifyingValueControl : IBasicDataControl {
 		private NotifyingValue pNotifyingValue;
-		private Exception pValueStatus;
+		private System.Exception pValueStatus;
 		private bool pSuppressNotification;
 		/// <summary>
 		/// Initialize the instance with the NotifyingValue 'nValue' that it will wrap to
@@ -223,7 +223,7 @@ namespace Dalsavik.Libraries.DataFlow {
 					pValueStatus = TypeInfo.CheckMembership(closestValue);
 					pNotifyingValue.SetValue(closestValue);
 				}
-				catch (Exception e) {
+				catch (System.Exception e) {
 					pValueStatus = e;
 				}
 				// Notification fires after every assignment, including failed ones, unless
@@ -243,7 +243,7 @@ namespace Dalsavik.Libraries.DataFlow {
 		/// <summary>
 		/// The current semantic warning condition associated with this instance's Value.
 		/// </summary>
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			// The status is surfaced by throwing it, so this getter either throws or returns null.
 			get {
 				if (ValueStatus != null)
@@ -255,7 +255,7 @@ namespace Dalsavik.Libraries.DataFlow {
 		/// <summary>
 		/// Return the being-assigned non-semantic value.
 		/// </summary>
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return pValueStatus;
 			}
