@@ -34,31 +34,31 @@ namespace Dalsavik.Libraries.XAF.UI {
 			/// <summary>
 			/// The Justications we will apportion space in our Column constraint.
 			/// </summary>
-			public VirtualArray<JustifyingOneDimensionalArranger.Justifications> HorizontalJustification { get { return HorizontalArranger.Justification; } }
+			public VirtualArray<JustifyingOneDimensionalArranger.Justifications> HorizontalJustification { get { return (VirtualArray<JustifyingOneDimensionalArranger.Justifications>)HorizontalArranger.Justification; } }
 			/// <summary>
 			/// Provides the flags that will include or not include individual children in our Column constraint
 			/// </summary>
-			public VirtualArray<bool> HorizontalInclusion { get { if (HorizontalArranger.CrossInclusion == null) { HorizontalArranger.CrossInclusion = new VirtualArray<bool>(((ArrangingContainer)provider.Arranger).ChildCount, true); } return HorizontalArranger.CrossInclusion; } }
+			public VirtualArray<bool> HorizontalInclusion { get { if (HorizontalArranger.CrossInclusion == null) { HorizontalArranger.CrossInclusion = new VirtualArray<bool>(((ArrangingContainer)provider.Arranger).ChildCount, true); } return (VirtualArray<bool>)HorizontalArranger.CrossInclusion; } }
 			/// <summary>
 			/// The portion order for individual children in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<uint> VerticalChildPortionOrders { get { return VerticalArranger.ChildPortionOrders; } }
+			public VirtualArray<uint> VerticalChildPortionOrders { get { return (VirtualArray<uint>)VerticalArranger.ChildPortionOrders; } }
 			/// <summary>
 			/// The portion order for gaps in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<uint> VerticalGapPortionOrders { get { return VerticalArranger.GapPortionOrders; } }
+			public VirtualArray<uint> VerticalGapPortionOrders { get { return (VirtualArray<uint>)VerticalArranger.GapPortionOrders; } }
 			/// <summary>
 			/// The portions of all children in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<uint> VerticalChildPortions { get { return VerticalArranger.ChildPortions; } }
+			public VirtualArray<uint> VerticalChildPortions { get { return (VirtualArray<uint>)VerticalArranger.ChildPortions; } }
 			/// <summary>
 			/// The portions of all gaps in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<uint> VerticalGapPortions { get { return VerticalArranger.GapPortions; } }
+			public VirtualArray<uint> VerticalGapPortions { get { return (VirtualArray<uint>)VerticalArranger.GapPortions; } }
 			/// <summary>
 			/// The required gaps in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<OneDimensionalArrangerInformation> VerticalGutters { get { return VerticalArranger.Gutters; } }
+			public VirtualArray<OneDimensionalArrangerInformation> VerticalGutters { get { return (VirtualArray<OneDimensionalArrangerInformation>)VerticalArranger.Gutters; } }
 			/// <summary>
 			/// The engine for this panel.
 			/// </summary>
@@ -92,11 +92,11 @@ namespace Dalsavik.Libraries.XAF.UI {
 			/// <summary>
 			/// The Justications we will apportion space in our Row constraint.
 			/// </summary>
-			public VirtualArray<JustifyingOneDimensionalArranger.Justifications> VerticalJustification { get { return VerticalArranger.Justification; } }
+			public VirtualArray<JustifyingOneDimensionalArranger.Justifications> VerticalJustification { get { return (VirtualArray<JustifyingOneDimensionalArranger.Justifications>)VerticalArranger.Justification; } }
 			/// <summary>
 			/// Provides the flags that will include or not include individual children in our Row constraint
 			/// </summary>
-			public VirtualArray<bool> VerticalInclusion { get { if (VerticalArranger.CrossInclusion == null) { VerticalArranger.CrossInclusion = new VirtualArray<bool>(((ArrangingContainer)provider.Arranger).ChildCount, true); } return VerticalArranger.CrossInclusion; } }
+			public VirtualArray<bool> VerticalInclusion { get { if (VerticalArranger.CrossInclusion == null) { VerticalArranger.CrossInclusion = new VirtualArray<bool>(((ArrangingContainer)provider.Arranger).ChildCount, true); } return (VirtualArray<bool>)VerticalArranger.CrossInclusion; } }
 			/// <summary>
 			/// The engine for this panel.
 			/// </summary>
@@ -104,23 +104,23 @@ namespace Dalsavik.Libraries.XAF.UI {
 			/// <summary>
 			/// The portion order for individual children in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<uint> HorizontalChildPortionOrders { get { return HorizontalArranger.ChildPortionOrders; } }
+			public VirtualArray<uint> HorizontalChildPortionOrders { get { return (VirtualArray<uint>)HorizontalArranger.ChildPortionOrders; } }
 			/// <summary>
 			/// The portion order for gaps in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<uint> HorizontalGapPortionOrders { get { return HorizontalArranger.GapPortionOrders; } }
+			public VirtualArray<uint> HorizontalGapPortionOrders { get { return (VirtualArray<uint>)HorizontalArranger.GapPortionOrders; } }
 			/// <summary>
 			/// The portions of all children in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<uint> HorizontalChildPortions { get { return HorizontalArranger.ChildPortions; } }
+			public VirtualArray<uint> HorizontalChildPortions { get { return (VirtualArray<uint>)HorizontalArranger.ChildPortions; } }
 			/// <summary>
 			/// The portions of all gaps in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<uint> HorizontalGapPortions { get { return HorizontalArranger.GapPortions; } }
+			public VirtualArray<uint> HorizontalGapPortions { get { return (VirtualArray<uint>)HorizontalArranger.GapPortions; } }
 			/// <summary>
 			/// The required gaps in our child-stacking constraint
 			/// </summary>
-			public VirtualArray<OneDimensionalArrangerInformation> HorizontalGutters { get { return HorizontalArranger.Gutters; } }
+			public VirtualArray<OneDimensionalArrangerInformation> HorizontalGutters { get { return (VirtualArray<OneDimensionalArrangerInformation>)HorizontalArranger.Gutters; } }
 			/// <summary>
 			/// The <see cref="ArrangingContainer"/> we target.
 			/// </summary>
@@ -150,19 +150,19 @@ namespace Dalsavik.Libraries.XAF.UI {
 			/// <summary>
 			/// The Justications we will apportion space in our Column constraint.
 			/// </summary>
-			public VirtualArray<JustifyingOneDimensionalArranger.Justifications> HorizontalJustification { get { return HorizontalArranger.Justification; } }
+			public VirtualArray<JustifyingOneDimensionalArranger.Justifications> HorizontalJustification { get { return (VirtualArray<JustifyingOneDimensionalArranger.Justifications>)HorizontalArranger.Justification; } }
 			/// <summary>
 			/// Provides the flags that will include or not include individual children in our Column constraint
 			/// </summary>
-			public VirtualArray<bool> HorizontalInclusion { get { if (HorizontalArranger.CrossInclusion == null) { HorizontalArranger.CrossInclusion = new VirtualArray<bool>(((ArrangingContainer)provider.Arranger).ChildCount, true); } return HorizontalArranger.CrossInclusion; } }
+			public VirtualArray<bool> HorizontalInclusion { get { if (HorizontalArranger.CrossInclusion == null) { HorizontalArranger.CrossInclusion = new VirtualArray<bool>(((ArrangingContainer)provider.Arranger).ChildCount, true); } return (VirtualArray<bool>)HorizontalArranger.CrossInclusion; } }
 			/// <summary>
 			/// The Justications we will apportion space in our Row constraint.
 			/// </summary>
-			public VirtualArray<JustifyingOneDimensionalArranger.Justifications> VerticalJustification { get { return VerticalArranger.Justification; } }
+			public VirtualArray<JustifyingOneDimensionalArranger.Justifications> VerticalJustification { get { return (VirtualArray<JustifyingOneDimensionalArranger.Justifications>)VerticalArranger.Justification; } }
 			/// <summary>
 			/// Provides the flags that will include or not include individual children in our Row constraint
 			/// </summary>
-			public VirtualArray<bool> VerticalInclusion { get { if (VerticalArranger.CrossInclusion == null) { VerticalArranger.CrossInclusion = new VirtualArray<bool>(((ArrangingContainer)provider.Arranger).ChildCount, true); } return VerticalArranger.CrossInclusion; } }
+			public VirtualArray<bool> VerticalInclusion { get { if (VerticalArranger.CrossInclusion == null) { VerticalArranger.CrossInclusion = new VirtualArray<bool>(((ArrangingContainer)provider.Arranger).ChildCount, true); } return (VirtualArray<bool>)VerticalArranger.CrossInclusion; } }
 			/// <summary>
 			/// The engine for this panel.
 			/// </summary>
@@ -192,11 +192,11 @@ namespace Dalsavik.Libraries.XAF.UI {
 			/// <summary>
 			/// The gaps allocated between columns in the implicit grid.
 			/// </summary>
-			public VirtualArray<OneDimensionalArrangerInformation> ColumnGapProvider { get { return Engine.ApportioningColumnArranger.Gutters; } }
+			public VirtualArray<OneDimensionalArrangerInformation> ColumnGapProvider { get { return (VirtualArray<OneDimensionalArrangerInformation>)Engine.ApportioningColumnArranger.Gutters; } }
 			/// <summary>
 			/// The gaps allocated between rows in the implicit grid.
 			/// </summary>
-			public VirtualArray<OneDimensionalArrangerInformation> RowGapProvider { get { return Engine.RowArranger.Gutters; } }
+			public VirtualArray<OneDimensionalArrangerInformation> RowGapProvider { get { return (VirtualArray<OneDimensionalArrangerInformation>)Engine.RowArranger.Gutters; } }
 			/// <summary>
 			/// The <see cref="ArrangingContainer"/> we target.
 			/// </summary>

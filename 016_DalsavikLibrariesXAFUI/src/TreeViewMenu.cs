@@ -27,7 +27,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 			SetupCenterOverlayPanel();
 			// The list's values are the Node objects themselves, so no distinct id dictionary is
 			// needed.
-			List = uiFactory.CreateList(Dalsavik.Libraries.TypeInfo.ObjectTypeInfo.NonNullUniverse, null, UIListStyles.SingleRowValue | UIListStyles.ListPresentation, null);
+			List = (ITreeStructuredListComboControl)uiFactory.CreateList(Dalsavik.Libraries.TypeInfo.ObjectTypeInfo.NonNullUniverse, null, UIListStyles.SingleRowValue | UIListStyles.ListPresentation, null);
 			List.Border = UIBorders.Normal;
 			List.FontList = getFontList(List.DefaultFont);
 			Add(List);
@@ -37,7 +37,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 				// Only a valid, non-null selection runs its command; the value must be a
 				// TreeViewMenu.Node.
 				if (List.ValueStatus == null && List.Value != null)
-					Dalsavik.Libraries.Command.InvokeCommandWithErrorDisplay(((Node)List.Value).Command);
+					Dalsavik.Libraries.XAF.UI.Command.InvokeCommandWithErrorDisplay(((Node)List.Value).Command);
 			};
 		}
 

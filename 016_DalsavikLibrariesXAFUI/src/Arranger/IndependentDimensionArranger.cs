@@ -102,8 +102,8 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 			}
 			// Each engine returns two positions per child, start then end, so child k occupies
 			// entries 2k and 2k+1 of each array.
-			Dalsavik.Libraries.Drawing.Position[] NewXen = Horizontal.CalculateChildArrangement(Dalsavik.Libraries.Drawing.Distance.FromHorizontal(nRoomIs), HList);
-			Dalsavik.Libraries.Drawing.Position[] NewYen = Vertical.CalculateChildArrangement(Dalsavik.Libraries.Drawing.Distance.FromVertical(nRoomIs), VList);
+			Position[] NewXen = Horizontal.CalculateChildArrangement(Distance.FromHorizontal(nRoomIs), HList);
+			Position[] NewYen = Vertical.CalculateChildArrangement(Distance.FromVertical(nRoomIs), VList);
 			// Set each child's bounding rectangle
 			n = ArrangedContainer.Children.Count * 2 - 2;
 			for (; n >= 0; n -= 2)

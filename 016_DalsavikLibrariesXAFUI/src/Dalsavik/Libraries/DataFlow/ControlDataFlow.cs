@@ -4,6 +4,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Key = Dalsavik.Libraries.Translation.Key;
+using KB = Dalsavik.Libraries.XAF.UI.KB;
 
 namespace Dalsavik.Libraries.DataFlow {
 	/// <summary>
@@ -487,7 +488,7 @@ namespace Dalsavik.Libraries.DataFlow {
 				return;
 			}
 			switch (whatHappened) {
-			case DataChangedEvent.Add: {
+			case DataChangedEvent.Added: {
 					Position savedPosition = Data.CurrentPosition;
 					try {
 						Data.CurrentPosition = positionOfAffectedRecord;
@@ -508,8 +509,8 @@ namespace Dalsavik.Libraries.DataFlow {
 					}
 					break;
 				}
-			case DataChangedEvent.InsertBeforeCommit:
-			case DataChangedEvent.InsertAfterCommit: {
+			case DataChangedEvent.Moved:
+			case DataChangedEvent.MovedAndChanged: {
 					var savedPosition = Data.CurrentPosition;
 					try {
 						Data.CurrentPosition = positionOfAffectedRecord;
@@ -519,9 +520,9 @@ namespace Dalsavik.Libraries.DataFlow {
 							Control.Insert(positionOfAffectedRecord.Id, nextId);
 						else
 							Control.Append(positionOfAffectedRecord.Id);
-						// Before commit the row is only placed; its column values are transferred
-						// only once the insert is committed.
-						if (whatHappened == DataChangedEvent.InsertAfterCommit)
+						// A moved row is only placed; its column values are transferred only when
+						// it has changed as well.
+						if (whatHappened == DataChangedEvent.MovedAndChanged)
 							Channel.Transfer();
 					}
 					finally {
@@ -529,7 +530,7 @@ namespace Dalsavik.Libraries.DataFlow {
 					}
 					break;
 				}
-			case DataChangedEvent.Change:
+			case DataChangedEvent.Changed:
 				// Don't Remove and Re-Add here since that can change the head of the list (or the row selected in mulrow listbox views) in weird ways such as reflected in bug 26293
 				{
 					Position savedPosition = Data.CurrentPosition;
@@ -544,12 +545,12 @@ namespace Dalsavik.Libraries.DataFlow {
 					}
 					break;
 				}
-			case DataChangedEvent.Delete:
+			case DataChangedEvent.Deleted:
 				// The row is removed by id without moving the cursor, since no column values need
 				// to be sent.
 				Control.Remove(positionOfAffectedRecord.Id);
 				break;
-			case DataChangedEvent.Regenerated:
+			case DataChangedEvent.Reset:
 				FillFromScratch();
 				break;
 			}
@@ -869,9 +870,9 @@ namespace Dalsavik.Libraries.DataFlow {
 			object newParentId = null, idOfAffectedRecord = null;
 			Position savedPosition = BasisData.CurrentPosition;
 			try {
-				// Regenerated carries no single record, so the parent id stays null and only the
+				// Reset carries no single record, so the parent id stays null and only the
 				// full refill runs.
-				if (whatHappened != DataChangedEvent.Regenerated) {
+				if (whatHappened != DataChangedEvent.Reset) {
 					Data.CurrentPosition = positionOfAffectedRecord;
 					newParentId = ParentIdSource.GetValue();
 					idOfAffectedRecord = positionOfAffectedRecord.Id;
@@ -880,11 +881,11 @@ namespace Dalsavik.Libraries.DataFlow {
 				// ResiteNode and AddIfNotOrphaned.
 				Node targetParentNode = (Node)NodeFromListId(newParentId);
 				switch (whatHappened) {
-				case DataChangedEvent.Add:
+				case DataChangedEvent.Added:
 					AddIfNotOrphaned(newParentId, targetParentNode, idOfAffectedRecord);
 					break;
-				case DataChangedEvent.InsertBeforeCommit:
-				case DataChangedEvent.InsertAfterCommit: {
+				case DataChangedEvent.Moved:
+				case DataChangedEvent.MovedAndChanged: {
 						Node affectedNode = (Node)NodeFromListId(idOfAffectedRecord);
 						if (affectedNode == null)
 							AddIfNotOrphaned(newParentId, targetParentNode, idOfAffectedRecord);	// Add it someplace proper
@@ -894,7 +895,7 @@ namespace Dalsavik.Libraries.DataFlow {
 						}
 						break;
 					}
-				case DataChangedEvent.Change: {
+				case DataChangedEvent.Changed: {
 						Node affectedNode = (Node)NodeFromListId(idOfAffectedRecord);
 						if (affectedNode == null)
 							AddIfNotOrphaned(newParentId, targetParentNode, idOfAffectedRecord);	// It is not yet in the list
@@ -911,13 +912,13 @@ namespace Dalsavik.Libraries.DataFlow {
 						}
 						break;
 					}
-				case DataChangedEvent.Delete: {
+				case DataChangedEvent.Deleted: {
 						Node affectedNode = (Node)NodeFromListId(idOfAffectedRecord);
 						if (affectedNode != null)
 							affectedNode.Parent.Remove(affectedNode);
 						break;
 					}
-				case DataChangedEvent.Regenerated:
+				case DataChangedEvent.Reset:
 					FillFromScratch();
 					break;
 				}
