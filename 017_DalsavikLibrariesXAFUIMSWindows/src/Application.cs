@@ -56,13 +56,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					return CanSimplyReplaceApplication;
 				}
 			}
-			protected abstract Form CreateMainForm();
+			protected abstract System.Windows.Forms.Form CreateMainForm();
 		}
 		/// <summary>
 		/// An ApplicationExecution whose main form is created by a delegate supplied at construction.
 		/// </summary>
 		public partial class ApplicationExecutionWithMainFormCreatorDelegate {
-			public delegate Form CreateMainFormDelegate();
+			public delegate System.Windows.Forms.Form CreateMainFormDelegate();
 
 			readonly CreateMainFormDelegate CMFDelegate;
 		}

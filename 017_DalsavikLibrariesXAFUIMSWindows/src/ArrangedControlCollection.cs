@@ -14,7 +14,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
             // cast throws.
             pArranger = (Arranger.ArrangingContainer)((Arranger.IArrangeableProvider)theControl).Arranger;
         }
-        public override void Add(Control child) {
+        public override void Add(System.Windows.Forms.Control child) {
             // WinForms UI doesn't allow ActiveX controls to be added with the right Z order,
             // so back up and get it done right here with the SetWindowPos API below.
             if (child.IsHandleCreated) {
@@ -26,7 +26,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			base.Add(child);
             pArranger.Add(child);
 		}
-		public override void Remove(Control child) {
+		public override void Remove(System.Windows.Forms.Control child) {
 			// The arranger drops the child first, so it never holds a control the collection has
 			// already released.
 			pArranger.Remove(child);

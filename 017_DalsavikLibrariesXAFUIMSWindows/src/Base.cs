@@ -43,7 +43,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	}
     internal abstract partial class ChildControl {
 	}
-	public class ContainerChildControl : ChildControl, IContainer, IArrangeableProvider {
+	internal class ContainerChildControl : ChildControl, IContainer, IArrangeableProvider {
 		public ContainerChildControl(IDisablerProperties disablerProperties)
 			: base(disablerProperties) {
 			SetStyle(ControlStyles.Selectable, false);

@@ -23,14 +23,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// An object which contains a set of displayed rows and associated informtion as needed by the control.
 		/// </summary>
 		public partial class ListData {
-			protected override void RemoveAt(object id, int index) {
-				// Read the check state before removal, since the row is gone from this index
-				// afterwards. Only removing a checked row changes the value.
-				bool wasChecked = (this[index].CheckState == ListData.Row.CheckStateValue.Checked);
-				base.RemoveAt(id, index);
-				if (wasChecked)
-					OwnerList.HandleListChanged();
-			}
 			/// <summary>
 			/// A row of the checked list, which reports changes of its check state to the owning list.
 			/// </summary>

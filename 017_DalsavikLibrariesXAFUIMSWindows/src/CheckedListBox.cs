@@ -9,7 +9,6 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.Style;
 
-using KB = Dalsavik.Libraries.Translation.KeyBundle;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	internal partial class CheckedListBox : ListBox, IContextMenuContributor, IControlWithSelection, IListComboDataControlWithExplicitMultipleRowValue {

@@ -312,7 +312,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// <summary>
 			/// The current pValue, but in exceptional situtions.
 			/// </summary>
-			public Exception ValueStatus {
+			public System.Exception ValueStatus {
 				get {
 					return this.pValueStatus;
 				}
@@ -651,7 +651,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// The status of the current Value.
 		/// </summary>
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return this.pValueStatus;
 			}

@@ -23,7 +23,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// usually false for dropdowns and true for independent lists (it causes mouse actions to double as sort specifiers,
 			/// for example.</param>
 			/// <param name="changeDisabler">A <see cref="IDisablerProperties"/> we obey to possibly set the background of our slave.</param>
-			public OpenComboList(ComboBox owner, TypeInfo ti, IDisablerProperties changeDisabler, bool hasHeaders, bool excludeDisabledRowsFromValue)
+			public OpenComboList(ComboBox owner, TypeInfo.TypeInfo ti, IDisablerProperties changeDisabler, bool hasHeaders, bool excludeDisabledRowsFromValue)
 				: base(ti, null, changeDisabler, hasHeaders, excludeDisabledRowsFromValue) {
 				// The list cannot be selected on its own, and its role is registered so that key
 				// routing to ListRole reaches it.
@@ -79,7 +79,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// <summary>
 			/// <see cref="ComboBoxBase.IOpenComboList.ClosedTypeInfo"/>
 			/// </summary>
-			public TypeInfo ClosedTypeInfo {
+			public TypeInfo.TypeInfo ClosedTypeInfo {
 				get {
 					// The closed display shows a set, so the list's type is wrapped in a set type.
 					return new SetTypeInfo(false, TypeInfo, 0);
@@ -108,10 +108,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// A ValueControl has a read-only TypeInfo, a writable Value and CanSet members
 		/// to allow the program to read/write/check the control's state.
 		/// </summary>
-		public ComboBox(TypeInfo typeInfo, IDisablerProperties dp, IDisablerProperties changeDisabler, bool hasHeaders = false, bool excludeDisabledRowsFromValue = false)
+		public ComboBox(TypeInfo.TypeInfo typeInfo, IDisablerProperties dp, IDisablerProperties changeDisabler, bool hasHeaders = false, bool excludeDisabledRowsFromValue = false)
 			: base(typeInfo, dp, changeDisabler, hasHeaders, null, excludeDisabledRowsFromValue) {
 		}
-		protected override IOpenComboList CreateOpenComboList(TypeInfo ti, IDisablerProperties changeDisabler, bool hasHeaders, bool excludeDisabledRowsFromValue) {
+		protected override IOpenComboList CreateOpenComboList(TypeInfo.TypeInfo ti, IDisablerProperties changeDisabler, bool hasHeaders, bool excludeDisabledRowsFromValue) {
 			var newList = new OpenComboList(this, ti, changeDisabler, hasHeaders, excludeDisabledRowsFromValue);
 			// The last dropped column is marked to grow without limit.
 			newList.LastColumnInfiniteGrowth = true;

@@ -39,7 +39,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// <summary>
 			/// Create a suitable TypeInfo to display the value of the ClosedList (which may just be the set of the ValueList.TypeInfo)
 			/// </summary>
-			TypeInfo ClosedTypeInfo { get; }
+			TypeInfo.TypeInfo ClosedTypeInfo { get; }
 			/// <summary>
 			/// Update the Value in the closed display and set its TypeInfo from the result of ClosedTypeInfo and TypeFormatter
 			/// </summary>
@@ -85,7 +85,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			public ClosedComboDisplay(ComboBoxBase owner, IDisablerProperties disabler)
 				: this(owner, owner.List.ClosedTypeInfo, disabler) {
 			}
-			private ClosedComboDisplay(ComboBoxBase owner, TypeInfo tinfo, IDisablerProperties disabler)
+			private ClosedComboDisplay(ComboBoxBase owner, TypeInfo.TypeInfo tinfo, IDisablerProperties disabler)
 				: base(tinfo, disabler) {
 				Owner = owner;
 				if (disabler != null) {
@@ -168,7 +168,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// A ValueControl has a read-only TypeInfo, a writable Value and CanSet members
 		/// to allow the program to read/write/check the control's state.
 		/// </summary>
-		protected ComboBoxBase(TypeInfo typeInfo, IDisablerProperties dp, IDisablerProperties changeDisabler, bool hasHeaders, Image arrowButtonGlyph, bool excludeDisabledRowsFromValue)
+		protected ComboBoxBase(TypeInfo.TypeInfo typeInfo, IDisablerProperties dp, IDisablerProperties changeDisabler, bool hasHeaders, Image arrowButtonGlyph, bool excludeDisabledRowsFromValue)
 			: base(PopupBehaviours.PreferInactivePopup, dp, arrowButtonGlyph) {
 			// When there is no change disabler the control is never read-only, and the closed
 			// display and list are created with no disabler to colour them.
@@ -200,7 +200,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// <see cref="Dalsavik.Libraries.XAF.UI.MSWindows.IListComboControl.AddColumn"/>
 		/// </summary>
-		public IListColumn AddColumn(TypeFormatter tf, [T.Localizable(false)]Dalsavik.Libraries.Translation.Key caption = null, bool sortable = false) {
+		public IListColumn AddColumn(TypeFormatter tf, [System.ComponentModel.Localizable(false)]Dalsavik.Libraries.Translation.Key caption = null, bool sortable = false) {
 			// Each combined column keeps its dropped and closed halves together; the map is keyed
 			// by the dropped half so that sort keys reported by the list can be turned back into
 			// combined columns.
@@ -211,7 +211,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// <see cref="Dalsavik.Libraries.XAF.UI.MSWindows.IListComboControl.AddColumn"/>
 		/// </summary>
-		public IListColumn AddDroppedColumn(TypeFormatter tf, [T.Localizable(false)]Dalsavik.Libraries.Translation.Key caption = null, bool sortable = false) {
+		public IListColumn AddDroppedColumn(TypeFormatter tf, [System.ComponentModel.Localizable(false)]Dalsavik.Libraries.Translation.Key caption = null, bool sortable = false) {
 			return ((IListComboControl)List).AddColumn(tf, caption, sortable);
 		}
 		/// <summary>
@@ -237,7 +237,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// <summary>
 			/// See <see cref="IListColumn.TypeInfo"/>
 			/// </summary>
-			public TypeInfo TypeInfo {
+			public TypeInfo.TypeInfo TypeInfo {
 				get {
 					return Dropped.TypeInfo;
 				}
@@ -326,7 +326,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		private Dictionary<object, Column> ComboColumnsByListColumn;
 
-		protected abstract IOpenComboList CreateOpenComboList(TypeInfo ti, IDisablerProperties changeDisabler, bool hasHeaders, bool excludeDisabledRowsFromValue);
+		protected abstract IOpenComboList CreateOpenComboList(TypeInfo.TypeInfo ti, IDisablerProperties changeDisabler, bool hasHeaders, bool excludeDisabledRowsFromValue);
 		/// <summary>
 		/// The sort key, expressed in terms of the combined columns; setting it passes the
 		/// corresponding dropped columns on to the list.
@@ -651,7 +651,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// <see cref="Dalsavik.Libraries.XAF.UI.MSWindows.IBasicDataControl.TypeInfo"/>
 		/// </summary>
-		public TypeInfo TypeInfo {
+		public TypeInfo.TypeInfo TypeInfo {
 			get {
 				return List.TypeInfo;
 			}

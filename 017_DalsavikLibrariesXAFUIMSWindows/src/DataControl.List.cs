@@ -48,14 +48,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				: base(tinfo, owner) {
 			}
 			SelectionBasedListBox OwnerList { get { return (SelectionBasedListBox)OwnerControl; } }
-			protected override void AddNewRowAtPosition(Row r, int newIndex) {
+			protected override void AddNewRowAtPosition(global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Row r, int newIndex) {
 				base.AddNewRowAtPosition(r, newIndex);
 				// A row with a null Id gives the derived list a chance to show null as a row
 				// selection rather than as no selection.
 				if (r.Id == null)
 					OwnerList.NullIdRowAdded(r);
 			}
-			protected override void RemoveAt(Row removed, int index) {
+			protected override void RemoveAt(global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Row removed, int index) {
 				// Whether the removed row was selected must be read before base.RemoveAt, because
 				// afterwards its visible index no longer refers to it. The value is only re-read
 				// when a selected row goes, since removing an unselected row cannot change the

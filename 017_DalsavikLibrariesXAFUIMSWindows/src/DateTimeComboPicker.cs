@@ -162,7 +162,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 		}
 
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				// Since we do not allow the input of non-legal values as eventual argument to Notify above, this
 				// field is moot and we will just have to live with the fact that we cannot catch the string-to-value
@@ -173,7 +173,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 		}
 
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return Closed.ValueStatus;
 			}

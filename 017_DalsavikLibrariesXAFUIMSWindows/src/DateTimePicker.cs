@@ -373,7 +373,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
         private readonly TypeInfo.TypeInfo pTypeInfo;
         public TypeInfo.TypeInfo TypeInfo { get { return pTypeInfo; } }
-        public Exception ValueWarning {
+        public System.Exception ValueWarning {
             get {
                 if (ValueStatus != null)
                     throw ValueStatus;
@@ -381,8 +381,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
             }
         }
 
-        private Exception pValueStatus;
-        public Exception ValueStatus { get { return pValueStatus; } }
+        private System.Exception pValueStatus;
+        public System.Exception ValueStatus { get { return pValueStatus; } }
 
         private object pValue;
         private bool pSuppressNotification;

@@ -101,9 +101,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		public object Value { get { return TextEdit.Value; } set { TextEdit.Value = value; } }
 
-		public Exception ValueWarning { get { return TextEdit.ValueWarning; } }
+		public System.Exception ValueWarning { get { return TextEdit.ValueWarning; } }
 
-		public Exception ValueStatus { get { return TextEdit.ValueStatus; } }
+		public System.Exception ValueStatus { get { return TextEdit.ValueStatus; } }
 
 		public Key? Caption { get; set; }
 

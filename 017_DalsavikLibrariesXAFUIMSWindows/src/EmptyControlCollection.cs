@@ -13,11 +13,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 			: base(theControl)
 			{
 			}
-		public override void Add(Control child)
+		public override void Add(System.Windows.Forms.Control child)
 			{
 			throw new Dalsavik.Libraries.GeneralException(KB.K("EmptyControlCollection cannot have children."));
 			}
-		public override void AddRange(Control[] children)
+		public override void AddRange(System.Windows.Forms.Control[] children)
 			{
 			throw new Dalsavik.Libraries.GeneralException(KB.K("EmptyControlCollection cannot have children."));
 			}

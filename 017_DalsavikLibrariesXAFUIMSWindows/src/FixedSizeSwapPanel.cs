@@ -1,10 +1,10 @@
 using System.Windows.Forms;
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-partial 	/// <summary>
+	/// <summary>
 	/// Swapping children only toggles their visibility, so every registered child stays in the
 	/// panel and keeps its size and place.
 	/// </summary>
-	class FixedSizeSwapPanel : SwapPanelBase {
+	partial class FixedSizeSwapPanel : SwapPanelBase {
 		public FixedSizeSwapPanel() {
 		}
 		protected override void ShowChild(IContainable child) {

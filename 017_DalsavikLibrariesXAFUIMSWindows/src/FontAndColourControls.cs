@@ -66,12 +66,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return ObjectTypeInfo.Universe;
 			}
 		}
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				return null;
 			}
 		}
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return pValueStatus;
 			}
@@ -85,7 +85,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		private readonly IDisablerProperties pDisablerProperties;
 		private object pValue;
-		private Exception pValueStatus;
+		private System.Exception pValueStatus;
 	}
 	/// <summary>
 	/// Shows a Font as its name and size, written in that font.

@@ -98,7 +98,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					return cp;
 				}
 			}
-			protected override void OnFormClosing(FormClosingEventArgs e) {
+			protected override void OnFormClosing(System.Windows.Forms.FormClosingEventArgs e) {
 				base.OnFormClosing(e);
 				// User-interface controls to close this should instead
 				// use ForcedCloseSlave.

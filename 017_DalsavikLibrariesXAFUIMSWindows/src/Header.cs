@@ -10,8 +10,8 @@ using static Dalsavik.Libraries.MSWindows.CommCtrl;
 using static Dalsavik.Libraries.MSWindows.WinUser;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.Translation;
-using Distance = Dalsavik.Libraries.Drawing.Distance;
-using Position = Dalsavik.Libraries.Drawing.Position;
+using Distance = Dalsavik.Libraries.XAF.UI.Arranger.Distance;
+using Position = Dalsavik.Libraries.XAF.UI.Arranger.Position;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>

@@ -34,7 +34,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			get { return StringTypeInfo.Universe; }
 		}
 		public event ControlNotification Notify;
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				if (ValueStatus != null)
 					throw ValueStatus;
@@ -42,8 +42,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					return null;
 			}
 		}
-		private Exception pValueStatus;
-		public Exception ValueStatus {
+		private System.Exception pValueStatus;
+		public System.Exception ValueStatus {
 			get { return pValueStatus; }
 		}
 		private bool pSuppressNotification;

@@ -137,7 +137,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public event ControlNotification Notify;
 
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				if (ValueStatus != null)
 					throw ValueStatus;
@@ -145,7 +145,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					return null;
 			}
 		}
-		public Exception ValueStatus { get { return pValueStatus; } }
+		public System.Exception ValueStatus { get { return pValueStatus; } }
 		public bool SuppressNotification {
 			get { return pSuppressNotification; }
 			set { pSuppressNotification = value; }
@@ -157,7 +157,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private TypeInfo.TypeInfo pTypeInfo;
 		public TypeInfo.TypeInfo TypeInfo { get { return pTypeInfo; } }
 		private Object pValue;
-		private Exception pValueStatus;
+		private System.Exception pValueStatus;
 		private bool pSuppressNotification;
 
 		#region UICommonText

@@ -1,6 +1,6 @@
 using System;
 using System.ComponentModel;
-using Dalsavik.Libraries.Application;
+using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.MSWindows;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.Translation;

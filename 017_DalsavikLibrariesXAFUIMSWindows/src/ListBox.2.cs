@@ -134,19 +134,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 				return col;
 			}
 
-			protected override void RemoveAt(object id, int index) {
-				base.RemoveAt(id, index);
-				// The caret index is read before the item is removed so it can be shifted to keep
-				// pointing at the same row.
-				int caretIndex = (int)WinUser.SendMessage(OwnerList.List.Handle, LB_GETCARETINDEX, IntPtr.Zero, IntPtr.Zero);
-				OwnerList.List.Items.RemoveAt(index);
-				// When the removed row is at or above the caret, the caret moves up by one.
-				// Removing row 0 while the caret is at 0 gives -1.
-				if (index <= caretIndex)
-					caretIndex--;
-				WinUser.SendMessage(OwnerList.List.Handle, LB_SETCARETINDEX, new IntPtr(caretIndex), IntPtr.Zero);
-			}
-
 			#region Specific to ListBox "data" resetting
 			#endregion
 
@@ -203,12 +190,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 			}
 
 			#region Resizing Column Support
-			protected override void OnStartTracking(Header.StartTrackingEventArgs eventArgs) {
+			protected override void OnStartTracking(StartTrackingEventArgs eventArgs) {
 				base.OnStartTracking(eventArgs);
 				((ListEngine)((ArrangingContainer)((ListBox)Parent).Arranger).Engine).SplitterColumnArranger.StartTracking(HwndColumns[eventArgs.ColumnIndex].Index);
 			}
 			
-			protected override void OnTracking(Header.TrackingEventArgs eventArgs) {
+			protected override void OnTracking(TrackingEventArgs eventArgs) {
 				base.OnTracking(eventArgs);
 				int x = 0;
 				// The widths of the columns up to and including the tracked column are added up,
@@ -219,7 +206,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 				((ListEngine)((ArrangingContainer)((ListBox)Parent).Arranger).Engine).SplitterColumnArranger.Tracking(eventArgs.X - x);
 			}
 			
-			protected override void OnEndTracking(Header.EndTrackingEventArgs eventArgs) {
+			protected override void OnEndTracking(EndTrackingEventArgs eventArgs) {
 				base.OnEndTracking(eventArgs);
 				((ListEngine)((ArrangingContainer)((ListBox)Parent).Arranger).Engine).SplitterColumnArranger.EndTracking(eventArgs.Cancelled);
 			}

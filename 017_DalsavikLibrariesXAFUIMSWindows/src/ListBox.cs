@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.Drawing;
 using Dalsavik.Libraries.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
@@ -33,7 +32,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private Dalsavik.Libraries.TypeInfo.TypeInfo pTypeInfo;
 		private object pValue;
 		private bool InSetValue;
-		private Exception pValueStatus;
+		private System.Exception pValueStatus;
 		private bool pMixedRowHeights;
 		private SortKey<IListSortColumn>[] pSortKey;
 		private bool ConvertChangedHeaderSortKey;
@@ -256,7 +255,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				HandleListChanged();
 			}
 		}
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				if (ValueStatus != null) {
 					throw ValueStatus;
@@ -264,7 +263,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return null;
 			}
 		}
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return pValueStatus;
 			}

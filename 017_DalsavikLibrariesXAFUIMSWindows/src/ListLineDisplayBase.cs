@@ -35,13 +35,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		#region Internal Classes
 		protected partial class ListData {
-			protected override void RemoveAt(object id, int index) {
-				// The row is fetched before removal, because the index no longer refers to it
-				// afterwards.
-				ListData.Row r = (Row)this[index];
-				base.RemoveAt(id, index);
-				OwnerList.RowRemoved(r);
-			}
 
 			#region Row
 			public new partial class Row {

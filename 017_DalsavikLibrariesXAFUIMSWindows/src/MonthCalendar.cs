@@ -135,7 +135,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// If <see cref="ValueStatus"/> is null then this is the non-null status value, indicating that the Value
 		/// is inappropriate in context but not in isolation.
 		/// </summary>
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				if (ValueStatus != null)
 					throw ValueStatus;
@@ -143,12 +143,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					return null;
 			}
 		}
-		public Exception ValueStatus { get { return pValueStatus; } }
+		public System.Exception ValueStatus { get { return pValueStatus; } }
 
 		private bool pSuppressNotification;
 		private bool InSetValue;
 		private bool InWM_TIMER;
-		private Exception pValueStatus;
+		private System.Exception pValueStatus;
 		private Object pValue;
 		private DateTimeTypeInfo pTypeInfo;
 		public TypeInfo.TypeInfo TypeInfo { get { return pTypeInfo; } }

@@ -200,7 +200,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return pTypeInfo;
 			}
 		}
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				Exception vs = ValueStatus;
 				if (vs != null)
@@ -210,7 +210,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 		}
 
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return pValueStatus;
 			}

@@ -19,18 +19,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// This class extends ListData to know how to handle the null row
 		/// </summary>
 		public new partial class ListData {
-			protected override void RemoveAt(object id, int index) {
-				// The selected state must be read before the base removal, because afterwards the
-				// index no longer refers to this row.
-				bool wasSelected = OwnerList.List.GetSelected(index);
-				base.RemoveAt(id, index);
-				// If the deleted thing was selected, fake a selection change event
-				if (wasSelected) {
-					// Removing a selected row changes the selection, so the owner is told to
-					// recompute its value from the list.
-					OwnerList.HandleListChanged();
-				}
-			}
 		}
 	}
 }

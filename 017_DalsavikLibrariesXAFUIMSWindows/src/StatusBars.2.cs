@@ -6,7 +6,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// Common supertype of SwapPanel and TabPanel
 	/// </summary>
-	public abstract partial class SwapPanelBase : Panel {
+	internal abstract partial class SwapPanelBase : Panel {
 		public SwapPanelBase() {
 			// We need these to be non-null because of some early Addition events that influence rendering.
 			OrderedControls = new List<IContainable>();

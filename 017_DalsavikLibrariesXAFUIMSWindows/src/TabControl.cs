@@ -612,14 +612,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return IntegralTypeInfo.Universe;
 			}
 		}
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				if (ValueStatus != null)
 					throw ValueStatus;
 				return null;
 			}
 		}
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				// SelectedIndex is always valid from the moment processing leaves the native code.
 				return null;

@@ -288,14 +288,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return pTypeInfo;
 			}
 		}
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				if (ValueStatus != null)
 					throw ValueStatus;
 				return null;
 			}
 		}
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return pValueStatus;
 			}
@@ -320,7 +320,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private readonly IDisablerProperties pChangeEnabler;
 		private object pValue;
 		private TypeInfo.TypeInfo pTypeInfo;
-		private Exception pValueStatus;
+		private System.Exception pValueStatus;
 		private bool pSuppressNotification;
 		#endregion
 	}

@@ -165,7 +165,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// <see cref="UIReadonly.ValueStatus"/>
 		/// </summary>
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				if (ValueStatus != null) {
 					throw ValueStatus;
@@ -176,7 +176,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// <see cref="UIReadonly.ValueStatus"/>
 		/// </summary>
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return null;
 			}
