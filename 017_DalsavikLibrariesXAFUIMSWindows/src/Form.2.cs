@@ -31,23 +31,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		#region Arranger-related Methods
 		#endregion Arranger-related Methods
 		#region MenuTip-Related Methods
-		// This object, if set, receives the text passed to ShowMenuTip() and RestoreMenuTipOriginalContents().
-		public StatusBar.Panel MenuTipPanel {
-			set {
-				pMenuTipPanel = value;
-				// Only a panel holding strings can take translated tips; any other panel is
-				// dropped and tips are not shown.
-				if (pMenuTipPanel != null && !(pMenuTipPanel.TypeInfo is StringTypeInfo))
-					pMenuTipPanel = null;
-			}
-		}
-		internal virtual bool ShowMenuTip(Key tip) {
-			if (pMenuTipPanel != null) {
-				pMenuTipPanel.SetValue(tip == null ? null : tip.Translate());
-				return true;
-			}
-			return false;
-		}
 
 		#endregion MenuTip-Related Methods
 

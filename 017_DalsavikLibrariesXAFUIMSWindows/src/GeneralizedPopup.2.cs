@@ -65,11 +65,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		#endregion
 		private abstract partial class SlaveContainerClass {
-			internal override bool ShowMenuTip(Key tip) {
-				if (base.ShowMenuTip(tip))
-					return true;
-				return Control.ShowMenuTip(Master, tip);
-			}
 			#region IContextMenuContributor Members
 
 			public void ContributeMenuItems(Point point, Menu.MenuItemCollection menuitems) {

@@ -10,7 +10,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 #endif
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-	public partial class RadioButtonSet : Panel, IInputControl, IContextMenuContributor {
+	internal partial class RadioButtonSet : Panel, IInputControl, IContextMenuContributor {
 		public RadioButtonSet(TypeInfo.TypeInfo t, IDisablerProperties enabler, IDisablerProperties changeEnabler, params object[] CaptionTipValueTuples)
 			: this(t, enabler, changeEnabler, 1, CaptionTipValueTuples) {
 		}
@@ -202,7 +202,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		public System.Exception ValueWarning {
 			get {
-				Exception vs = ValueStatus;
+				System.Exception vs = ValueStatus;
 				if (vs != null)
 					throw vs;
 				else

@@ -71,7 +71,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected partial class ArrangingSplitbar : Splitbar {
 			private SplitterPanelOneDimensionalArranger PanelArranger;
 			#region Arranger Initialization
-			public ArrangingSplitbar(Boolean horizontal, SplitterPanelOneDimensionalArranger arranger)
+			public ArrangingSplitbar(bool horizontal, SplitterPanelOneDimensionalArranger arranger)
 				: base(horizontal) {
 				PanelArranger = arranger;
 			}

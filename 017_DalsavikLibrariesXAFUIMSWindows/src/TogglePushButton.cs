@@ -96,11 +96,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// If the Value property does not represent an acceptable value then ValueWarning returns the Exception that describes what is wrong. It is obtained by calling Object.ToString() on that Exception.
 		/// </summary>
-		public Exception? ValueWarning { get { if (this.ValueStatus != null) throw this.ValueStatus; return null; } }
+		public System.Exception? ValueWarning { get { if (this.ValueStatus != null) throw this.ValueStatus; return null; } }
 		/// <summary>
 		/// Similar to ValueWarning except that it is a status - a successful storage of the value will actually modify the control to change it to an acceptable storable value.
 		/// </summary>
-		public Exception? ValueStatus { get { return null; } }
+		public System.Exception? ValueStatus { get { return null; } }
 		/// <summary>
 		/// Controls whether the factory generates a Notify event when the Value property is set.
 		/// </summary>

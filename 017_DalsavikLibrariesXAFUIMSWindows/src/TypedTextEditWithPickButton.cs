@@ -10,7 +10,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// </summary>
 	/// <typeparam name="DT">The Native type used for GET/SET methods</typeparam>
 	/// <typeparam name="TT">The type information class used to create the instance (and permit its retrieval later)</typeparam>
-	public class TypedTextEditWithPickButton<DT, TT> : TextEditWithPickButton where TT : Dalsavik.Libraries.TypeInfo.TypeInfo {
+	internal class TypedTextEditWithPickButton<DT, TT> : TextEditWithPickButton where TT : Dalsavik.Libraries.TypeInfo.TypeInfo {
 		/// <summary>
 		///  Build an instance
 		/// </summary>
@@ -51,7 +51,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public new string Value {
 			get {
-				return base.Value;
+				return (string)base.Value;
 			}
 			set {
 				base.Value = value;
