@@ -27,7 +27,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 			SetupCenterOverlayPanel();
 			// The list's values are the Node objects themselves, so no distinct id dictionary is
 			// needed.
-			List = uiFactory.CreateList(Dalsavik.Libraries.TypeInfo.ObjectTypeInfo.NonNullUniverse, null, UIListStyles.SingleRowValue | UIListStyles.ListPresentation, null);
+			List = (ITreeStructuredListComboControl)uiFactory.CreateList(Dalsavik.Libraries.TypeInfo.ObjectTypeInfo.NonNullUniverse, null, UIListStyles.SingleRowValue | UIListStyles.ListPresentation, null);
 			List.Border = UIBorders.Normal;
 			List.FontList = getFontList(List.DefaultFont);
 			Add(List);
@@ -37,7 +37,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 				// Only a valid, non-null selection runs its command; the value must be a
 				// TreeViewMenu.Node.
 				if (List.ValueStatus == null && List.Value != null)
-					Dalsavik.Libraries.Command.InvokeCommandWithErrorDisplay(((Node)List.Value).Command);
+					Dalsavik.Libraries.XAF.UI.Command.InvokeCommandWithErrorDisplay(((Node)List.Value).Command);
 			};
 		}
 
@@ -171,7 +171,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 			/// <summary>
 			/// The command executed by this node
 			/// </summary>
-			public readonly Dalsavik.Libraries.ICommand Command;
+			public readonly ICommand Command;
 			// so we can contribute menu items back at ContributeMenuItems() call time.
 			private readonly IContextMenuContributor ContextMenuContributor;
 			// Placeholder nodes are used to display a section until it is supported

@@ -7,7 +7,6 @@ using System.Drawing.Printing;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.TypeInfo;
@@ -631,7 +630,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 	/// <summary>
 	/// A link display. ClickLink performs the same activation as a user click.
 	/// </summary>
-	public interface UIImageDisplay : IDataControl, UIImagePositioning {
+	public interface UIImageDisplay : IDataControl, UIImagePositioning, UIClick {
 	}
 	public interface UIInputControl : IInputControl, UISavedSetting, UIHorizontalAlignment {
 	}

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
@@ -102,9 +101,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		public object Value { get { return TextEdit.Value; } set { TextEdit.Value = value; } }
 
-		public Exception ValueWarning { get { return TextEdit.ValueWarning; } }
+		public System.Exception ValueWarning { get { return TextEdit.ValueWarning; } }
 
-		public Exception ValueStatus { get { return TextEdit.ValueStatus; } }
+		public System.Exception ValueStatus { get { return TextEdit.ValueStatus; } }
 
 		public Key? Caption { get; set; }
 
