@@ -465,6 +465,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// "blob" is the name this type has in typespec strings, and it must match the name the
 		/// TypeInfoBuilder uses to find this builder.
 		/// </summary>
+		[Invariant]
 		private const string	TypeSpecName = "blob";
 
 		/// <summary>

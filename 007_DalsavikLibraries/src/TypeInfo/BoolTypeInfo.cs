@@ -347,6 +347,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <summary>
 		/// "bool" is the name this type has in typespec strings.
 		/// </summary>
+		[Invariant]
 		private const string	TypeSpecName = "bool";
 
 		/// <summary>
