@@ -1,6 +1,6 @@
 namespace Dalsavik.Libraries.Extensions {
 	/// <summary>
-	/// TimeSpan values the libraries name, such as the one-day epsilon of date-only types.
+	/// Commonly used time spans.
 	/// </summary>
 	public static class TimeSpan {
 		public static readonly System.TimeSpan OneDay = new System.TimeSpan(1, 0, 0, 0);
