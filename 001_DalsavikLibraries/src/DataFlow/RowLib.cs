@@ -221,7 +221,7 @@ namespace Dalsavik.Libraries.DataFlow {
 				// Every column served this way must carry a TypeInfo under the "Type" extended
 				// property; any other column throws here.
 				if ((pTypeInfo = col.ExtendedProperties[Translation.GeneralKeyBuilder.I("Type")] as TypeInfo.TypeInfo) == null)
-					throw new Exception(Translation.GeneralKeyBuilder.I("TODO: Create a TypeInfo for native C# type"));
+					throw new System.Exception(Translation.GeneralKeyBuilder.I("TODO: Create a TypeInfo for native C# type"));
 				pFromConverter = col.ExtendedProperties[Translation.GeneralKeyBuilder.I("FromDSType")] as FromDSType;
 			}
 			#endregion
@@ -271,7 +271,7 @@ namespace Dalsavik.Libraries.DataFlow {
 			#endregion
 			public void SetValue(object val) {
 				if (Row == null)
-					throw new Exception(Translation.GeneralKeyBuilder.I("Dalsavik.Libraries.DataFlow.DataTablePositioner.DataColumnValue: Cannot store a value without a current row"));
+					throw new System.Exception(Translation.GeneralKeyBuilder.I("Dalsavik.Libraries.DataFlow.DataTablePositioner.DataColumnValue: Cannot store a value without a current row"));
 				// Never reject an invalid value, but for typesafety don't pass it on to the DataRow
 				// without converting it.
 				val = this.TypeInfo.ClosestValueTo(val);
@@ -613,7 +613,7 @@ namespace Dalsavik.Libraries.DataFlow {
 			#endregion
 			public void SetValue(object val) {
 				if (Row == null)
-					throw new Exception(Translation.GeneralKeyBuilder.I("Dalsavik.Libraries.DataFlow.DataTablePositioner.DataColumnValue: Cannot store a value without a current row"));
+					throw new System.Exception(Translation.GeneralKeyBuilder.I("Dalsavik.Libraries.DataFlow.DataTablePositioner.DataColumnValue: Cannot store a value without a current row"));
 				// Never reject an invalid value, but for typesafety don't pass it on to the DataRow
 				// without converting it.
 				val = this.TypeInfo.ClosestValueTo(val);
