@@ -71,7 +71,10 @@ public class Session : IDisposable {
 
 	#region Transactions
 	public void Begin() {
-		if (TranCount++ == 0) { Sql("BEGIN"); TransactionId = Interlocked.Increment(ref NextTransactionId); }
+		// IMMEDIATE takes SQLite's write lock at once: transactions wait for each other (up to the busy timeout) as
+		// SQL Server's locks make them, instead of failing later when a reader turns writer
+		if (TranCount == 0) { Sql("BEGIN IMMEDIATE"); TransactionId = Interlocked.Increment(ref NextTransactionId); }
+		TranCount++;
 	}
 	public void Commit() {
 		if (TranCount == 0) throw new SqlError(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
@@ -133,10 +136,7 @@ public class Session : IDisposable {
 					throw Error(547, p[1], p[1] == "DELETE" ? "REFERENCE" : "FOREIGN KEY", p[2], Database, "dbo." + p[3], ", column '", p[4], "'");
 				}
 			}
-			if (e.SqliteErrorCode is 5 or 6) { // BUSY, LOCKED: SQL Server would have chosen a deadlock victim
-				if (TranCount > 0) try { Rollback(); } catch (SqlError) { }
-				throw Error(1205, Spid);
-			}
+			if (e.SqliteErrorCode is 5 or 6) throw Error(1222); // BUSY, LOCKED after the busy timeout
 			if (m.StartsWith("no such table:")) throw Error(208, m[15..]);
 			if (m.StartsWith("no such column:")) throw Error(207, m[16..]);
 			if (m.StartsWith("no such function:")) throw Error(195, m[18..], "built-in function name");
@@ -152,7 +152,7 @@ public class Session : IDisposable {
 		[195] = "'%.*ls' is not a recognized %ls.",
 		[515] = "Cannot insert the value NULL into column '%.*ls', table '%.*ls'; column does not allow nulls. %ls fails.",
 		[547] = "The %ls statement conflicted with the %ls constraint \"%.*ls\". The conflict occurred in database \"%.*ls\", table \"%.*ls\"%ls%.*ls%ls.",
-		[1205] = "Transaction (Process ID %d) was deadlocked on lock resources with another process and has been chosen as the deadlock victim. Rerun the transaction.",
+		[1222] = "Lock request time out period exceeded.",
 		[2601] = "Cannot insert duplicate key row in object '%.*ls' with unique index '%.*ls'. The duplicate key value is %ls.",
 		[2627] = "Violation of %ls constraint '%.*ls'. Cannot insert duplicate key in object '%.*ls'. The duplicate key value is %ls.",
 		[2714] = "There is already an object named '%.*ls' in the database.",
@@ -168,7 +168,7 @@ public class Session : IDisposable {
 	public static SqlError Error(int number, params object[] args) {
 		int i = 0;
 		var text = System.Text.RegularExpressions.Regex.Replace(Messages[number], @"%(\.\*)?(ls|d|S_MSG)", _ => i < args.Length ? Convert.ToString(args[i++]) : "");
-		return new SqlError(number, text, number == 1205 ? 13 : 16);
+		return new SqlError(number, text);
 	}
 	#endregion
 
