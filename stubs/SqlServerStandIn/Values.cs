@@ -82,6 +82,10 @@ public static class Values {
 	/// <summary>The CLR value of a stored value for the given SQL Server type (long, double, decimal, Guid, DateTime, byte[] or string).</summary>
 	public static object To(object v, string type, int scale = 0) {
 		if (v == null) return null;
+		if (type is "DECIMAL" or "NUMERIC" && v is byte[] db && db.Length >= 8) { // precision, scale, 0, sign, magnitude (little-endian)
+			var m = (decimal)new System.Numerics.BigInteger(db.AsSpan(4), isUnsigned: true) / (decimal)Math.Pow(10, db[1]);
+			return Math.Round(db[3] == 0 ? -m : m, Math.Min(scale, 28));
+		}
 		switch (type) {
 			case "TINYINT": case "SMALLINT": case "INT": case "BIGINT":
 				if (v is byte[] ib) return BigEndian(ib, Size(type));
@@ -120,7 +124,7 @@ public static class Values {
 		type = type.ToUpperInvariant();
 		string baseType = type.Split('(')[0].Trim(), fromType = from;
 		from = from?.Split('(')[0].Trim();
-		if (baseType is "VARBINARY" or "BINARY" && v is not byte[]) return ToBinary(v, from);
+		if (baseType is "VARBINARY" or "BINARY" && v is not byte[]) return ToBinary(v, from, fromType);
 		if (baseType is "NVARCHAR" or "VARCHAR" or "NCHAR" or "CHAR" && !(v is byte[])) {
 			if (from is "DATETIME" or "DATE" && v is string ds) { var d = ParseDateTime(ds); return style is 126 or 127 ? d.ToString(from == "DATE" ? "yyyy-MM-dd" : "yyyy-MM-ddTHH:mm:ss.fff", I) : style == 112 ? d.ToString("yyyyMMdd", I) : d.ToString(from == "DATE" ? "yyyy-MM-dd" : "MMM d yyyy h:mmtt", I); }
 			if (from is "MONEY" or "SMALLMONEY" && v is long or double) return Convert.ToDouble(v).ToString("0.00", I);
@@ -132,14 +136,22 @@ public static class Values {
 		if (baseType is "DECIMAL" or "NUMERIC") {
 			var parts = type.Split('(', ',', ')');
 			int scale = parts.Length > 2 && int.TryParse(parts[2], out int sc) ? sc : 0;
-			return FromDec(Math.Round(Dec(v is byte[] b ? To(b, "BIGINT") : v), scale, MidpointRounding.AwayFromZero));
+			return FromDec(Math.Round(Dec(v is byte[] b ? To(b, "DECIMAL", 28) : v), scale, MidpointRounding.AwayFromZero));
 		}
 		if (baseType is "INT" or "BIGINT" or "SMALLINT" or "TINYINT" && v is double or string && !(v is string ns && from is "DATETIME" or "DATE")) return FromDec(Math.Truncate(Dec(v)));
 		if (baseType == "DATE") return ParseDateTime(v).ToString("yyyy-MM-dd", I);
 		return ToStorage(To(v, baseType switch { "INTEGER" => "INT", _ => baseType }, 4));
 	}
 
-	static byte[] ToBinary(object v, string from) {
+	static byte[] ToBinary(object v, string from, string fromType) {
+		if (from is "DECIMAL" or "NUMERIC" && v is long or double or string) {
+			var p = fromType.Split('(', ',', ')');
+			byte precision = p.Length > 1 ? byte.Parse(p[1]) : (byte)18, scale = p.Length > 2 ? byte.Parse(p[2]) : (byte)0;
+			var d = Math.Round(Dec(v), scale, MidpointRounding.AwayFromZero);
+			var mag = new byte[precision <= 9 ? 4 : precision <= 19 ? 8 : precision <= 28 ? 12 : 16];
+			((System.Numerics.BigInteger)(Math.Abs(d) * (decimal)Math.Pow(10, scale))).TryWriteBytes(mag, out _, isUnsigned: true);
+			return new byte[] { precision, scale, 0, (byte)(d < 0 ? 0 : 1) }.Concat(mag).ToArray();
+		}
 		switch (v) {
 			case long l:
 				int size = from != null ? Size(from) : l is >= int.MinValue and <= int.MaxValue ? 4 : 8;
