@@ -1,0 +1,76 @@
+using System.Xml;
+using Dalsavik.Libraries.RDL2010;
+using Xunit;
+
+namespace Dalsavik.Tests
+{
+	public class RdlTests
+	{
+		class Scope : IScope
+		{
+			public string Name => "Group1";
+		}
+
+		static XmlNamespaceManager Ns(XmlDocument d)
+		{
+			var ns = new XmlNamespaceManager(d.NameTable);
+			ns.AddNamespace("r", Report.XmlNamespace);
+			return ns;
+		}
+
+		[Fact]
+		public void ReportWritesItsDefinition()
+		{
+			var r = new Report();
+			var show = new ReportParameter<bool>(r, "ShowCode");
+			new ReportParameter<long>(r, "Unused");
+			var t = new Textbox(Expression.Field<StringExpr>("Code"), Expression.Concat("Qty: ", Expression.Sum(Expression.Field<LongExpr>("Qty"))));
+			t.Visibility.Hidden = !Expression.Parameter(show);
+			r.AddSection().Body.AddReportItem(t);
+
+			XmlDocument d = r.ValueAsXmlDocument;
+			var ns = Ns(d);
+			XmlNode box = d.SelectSingleNode("/r:Report/r:ReportSections/r:ReportSection/r:Body/r:ReportItems/r:Textbox", ns);
+			Assert.NotNull(box);
+			XmlNodeList values = box.SelectNodes("r:Paragraphs/r:Paragraph/r:TextRuns/r:TextRun/r:Value", ns);
+			Assert.Equal("=Fields!Code.Value", values[0].InnerText);
+			Assert.Equal("=(\"Qty: \" & Sum(Fields!Qty.Value))", values[1].InnerText);
+			Assert.Equal("=(Not Parameters!ShowCode.Value)", box.SelectSingleNode("r:Visibility/r:Hidden", ns).InnerText);
+			// Optional parts left unset are not written; only the parameter the report uses is declared.
+			Assert.Null(box.SelectSingleNode("r:Style", ns));
+			XmlNodeList parameters = d.SelectNodes("/r:Report/r:ReportParameters/r:ReportParameter", ns);
+			Assert.Single(parameters);
+			Assert.Equal("ShowCode", ((XmlElement)parameters[0]).GetAttribute("Name"));
+			Assert.Equal("Boolean", parameters[0].SelectSingleNode("r:DataType", ns).InnerText);
+		}
+
+		[Fact]
+		public void ExpressionsWriteFunctionsAndOperators()
+		{
+			var category = Expression.Field<LongExpr>("Category");
+			Assert.Equal("=IIf((CountRows() <= 1), \"one\", \"many\")", (Expression.CountRows() <= 1).Query<StringExpr>("one", "many").RDLText);
+			Assert.Equal("=IIf(IsNothing(Fields!Category.Value), Nothing, IIf(Fields!Category.Value = 1, \"Item\", IIf(Fields!Category.Value = 2, \"Labor\", \"\")))",
+				Expression.Switch<StringExpr>(category, "", Expression.Pair(1L, "Item"), Expression.Pair(2L, "Labor")).RDLText);
+			Assert.Equal("=Count(Fields!Category.Value, \"Group1\")", Expression.Func(Expression.Function.Count, category, new Scope()).RDLText);
+			Assert.Equal("=(Fields!Category.Value \\ 3)", category.IntegerDivide(3).RDLText);
+			Assert.Equal("=Format(Fields!Category.Value, \"0.##\")", category.Format("0.##").RDLText);
+		}
+
+		[Fact]
+		public void ConstantsFoldAndEscape()
+		{
+			var flag = Expression.Field<BoolExpr>("Flag");
+			Assert.True((new BoolExpr(true) | flag).IsConstantTrue);
+			Assert.Same(flag, (new BoolExpr(true) & flag));
+			Assert.Equal("=(Fields!Flag.Value AndAlso Fields!Flag.Value)", (flag & flag).RDLText);
+			Assert.Equal("yes", new BoolExpr(false).Query<StringExpr>("no", "yes").RDLText);
+			Assert.Equal("7", (new LongExpr(3) + 4L).RDLText);
+			// Text that starts with '=' would read as an expression; a quote inside a string literal is doubled.
+			Assert.Equal("=\"=x\"", new StringExpr("=x").RDLText);
+			Assert.Equal("=(\"a\"\"b\" & Fields!Flag.Value)", Expression.Concat("a\"b", flag).RDLText);
+			// A number in a Variant property is written as an expression so it stays a number.
+			Assert.Equal("=5", Expression.Constant(5).RDLVariantText);
+			Assert.Equal("true", new BoolExpr(true).RDLText);
+		}
+	}
+}
