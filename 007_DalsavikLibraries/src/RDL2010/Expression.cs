@@ -30,6 +30,10 @@ namespace Dalsavik.Libraries.RDL2010 {
 		protected Expression([Invariant] string format, object[] args) {
 			pText = string.Format(CultureInfo.InvariantCulture, format, args.Select(a => a is string ? a : a == null ? "Nothing" : AsExpression(a).Local).ToArray());
 		}
+		protected void SetConstant(object constant) {
+			pText = null;
+			pConstant = constant;
+		}
 		protected static T Make<T>([Invariant] string text) where T : Expression, new() {
 			T r = new T();
 			r.pText = text;
@@ -45,7 +49,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 
 		#region Text
 		public bool IsConstant => pText == null;
-		public object ConstantValue => pConstant;
+		protected object ConstantValue => pConstant;
 		/// <summary>
 		/// The element text of a constant, e.g. "true", "Red", "2010-01-31T00:00:00".
 		/// </summary>
@@ -168,10 +172,8 @@ namespace Dalsavik.Libraries.RDL2010 {
 			}
 		}
 		public static BoolExpr Parameter(ReportParameter<bool> p) => ParameterValue<BoolExpr>(p);
-		public static LongExpr Parameter(ReportParameter<long> p) => ParameterValue<LongExpr>(p);
 		public static DoubleExpr Parameter(ReportParameter<double> p) => ParameterValue<DoubleExpr>(p);
 		public static StringExpr Parameter(ReportParameter<string> p) => ParameterValue<StringExpr>(p);
-		public static DateTimeExpr Parameter(ReportParameter<DateTime> p) => ParameterValue<DateTimeExpr>(p);
 		public static TimeSpanExpr Parameter(ReportParameter<TimeSpan> p) => ParameterValue<TimeSpanExpr>(p);
 		/// <summary>
 		/// A reference to a parameter marks it used, so the report writes its definition.
@@ -232,7 +234,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 		public static implicit operator Expression(string s) => new StringExpr(s);
 		public static implicit operator Expression(Key k) => new KeyExpr(k);
 		public static implicit operator Expression(long v) => new LongExpr(v);
-		public static implicit operator Expression(double v) => new DoubleExpr(v);
 		public static implicit operator Expression(bool v) => new BoolExpr(v);
 		public static implicit operator Expression(TimeSpan v) => new TimeSpanExpr(v);
 		#endregion
@@ -297,9 +298,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 		public StringExpr(string v)
 			: base(v) {
 		}
-		public StringExpr([Invariant] string f, params object[] args)
-			: base(f, args) {
-		}
 		public BoolExpr IsNullOrEmpty => IsConstant ? new BoolExpr(string.IsNullOrEmpty(TypedValue)) : new BoolExpr("String.IsNullOrEmpty({0})", this);
 		public static implicit operator StringExpr(string v) => new StringExpr(v);
 		public static implicit operator StringExpr(Key k) => new KeyExpr(k);
@@ -309,8 +307,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 	/// A translatable text constant.
 	/// </summary>
 	public class KeyExpr : StringExpr {
-		public KeyExpr() {
-		}
 		public KeyExpr(Key k)
 			: base(k?.Translate()) {
 		}
@@ -329,8 +325,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 		static LongExpr Op(LongExpr l, [Invariant] string op, LongExpr r, Func<long, long, long> fold)
 			=> l.IsConstant && r.IsConstant && l.TypedValue.HasValue && r.TypedValue.HasValue ? new LongExpr(fold(l.TypedValue.Value, r.TypedValue.Value)) : new LongExpr("({0} {1} {2})", l, op, r);
 		public static LongExpr operator +(LongExpr l, LongExpr r) => Op(l, "+", r, (a, b) => a + b);
-		public static LongExpr operator -(LongExpr l, LongExpr r) => Op(l, "-", r, (a, b) => a - b);
-		public static LongExpr operator *(LongExpr l, LongExpr r) => Op(l, "*", r, (a, b) => a * b);
 		/// <summary>
 		/// Integer division (VB "\"), so the result stays a whole number.
 		/// </summary>
@@ -357,10 +351,8 @@ namespace Dalsavik.Libraries.RDL2010 {
 		public static DoubleExpr operator +(DoubleExpr l, DoubleExpr r) => Op(l, "+", r, (a, b) => a + b);
 		public static DoubleExpr operator -(DoubleExpr l, DoubleExpr r) => Op(l, "-", r, (a, b) => a - b);
 		public static DoubleExpr operator *(DoubleExpr l, DoubleExpr r) => Op(l, "*", r, (a, b) => a * b);
-		public static DoubleExpr operator /(DoubleExpr l, DoubleExpr r) => Op(l, "/", r, (a, b) => a / b);
 		public DoubleExpr Abs() => IsConstant && TypedValue.HasValue ? new DoubleExpr(Math.Abs(TypedValue.Value)) : new DoubleExpr("Math.Abs({0})", this);
 		public DoubleExpr Power(Expression exponent) => new DoubleExpr("({0} ^ {1})", this, exponent);
-		protected override Expression Zero => new DoubleExpr(0);
 		public static implicit operator DoubleExpr(double v) => new DoubleExpr(v);
 		public static explicit operator DoubleExpr(LongExpr e) => e.IsConstant ? (e.TypedValue.HasValue ? new DoubleExpr(e.TypedValue.Value) : new DoubleExpr()) : new DoubleExpr("CDbl({0})", e);
 	}
@@ -371,18 +363,14 @@ namespace Dalsavik.Libraries.RDL2010 {
 		public SizeExpr(Size v)
 			: base(v) {
 		}
-		public SizeExpr(TypedExpr<Size> e)
-			: this(e.TypedValue) {
-		}
-		public SizeExpr([Invariant] string f, params object[] args)
-			: base(f, args) {
-		}
 		/// <summary>
-		/// Sizes are only computed from constants; the renderer has no size arithmetic.
+		/// A size from a number of inches.
 		/// </summary>
-		public static SizeExpr operator +(SizeExpr l, SizeExpr r) => new SizeExpr(l.TypedValue + r.TypedValue);
-		public static SizeExpr operator -(SizeExpr l, SizeExpr r) => new SizeExpr(l.TypedValue - r.TypedValue);
-		protected override Expression Zero => new SizeExpr(Size.Zero);
+		public SizeExpr(DoubleExpr inches)
+			: base("(CStr({0}) & \"in\")", inches) {
+			if (inches.IsConstant && inches.TypedValue.HasValue)
+				SetConstant(new Size(inches.TypedValue.Value, Size.Units.Inches));
+		}
 		public static implicit operator SizeExpr(Size v) => new SizeExpr(v);
 	}
 
@@ -392,9 +380,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 		public ColorExpr(System.Drawing.Color v)
 			: base(v) {
 		}
-		public ColorExpr([Invariant] string f, params object[] args)
-			: base(f, args) {
-		}
 		public static implicit operator ColorExpr(System.Drawing.Color v) => new ColorExpr(v);
 	}
 
@@ -403,9 +388,6 @@ namespace Dalsavik.Libraries.RDL2010 {
 		}
 		public DateTimeExpr(DateTime v)
 			: base(v) {
-		}
-		public DateTimeExpr([Invariant] string f, params object[] args)
-			: base(f, args) {
 		}
 		public static TimeSpanExpr operator -(DateTimeExpr l, DateTimeExpr r)
 			=> l.IsConstant && r.IsConstant && l.TypedValue.HasValue && r.TypedValue.HasValue ? new TimeSpanExpr(l.TypedValue.Value - r.TypedValue.Value) : new TimeSpanExpr("({0} - {1})", l, r);

@@ -5,7 +5,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 	/// <summary>
 	/// The report item shown in a Tablix cell, header or corner, and the number of columns and rows it spans.
 	/// </summary>
-	public class CellContents : RdlBase, IRdlStyle, IRdlVisibility {
+	public class CellContents : RdlBase, IRdlStyle {
 		public CellContents(ReportItem item, int? colSpan = null, int? rowSpan = null) {
 			ReportItem = item;
 			ColSpan = colSpan;
@@ -18,10 +18,9 @@ namespace Dalsavik.Libraries.RDL2010 {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public int? RowSpan { get; set; }
 		/// <summary>
-		/// The style and visibility of a cell are those of its report item.
+		/// The style of a cell is that of its report item.
 		/// </summary>
 		public Style Style { get { return ReportItem.Style; } set { ReportItem.Style = value; } }
-		public Visibility Visibility { get { return ReportItem.Visibility; } set { ReportItem.Visibility = value; } }
 		protected override void AddProperties(XmlElement node) {
 			Helpers.AddProperty(Cardinality.Required, node, ReportItem);
 			Helpers.AddProperty(Cardinality.Optional, node, "ColSpan", ColSpan);
@@ -53,7 +52,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 		public Textbox Textbox => CellContents?.ReportItem as Textbox;
 		public Size? Height => CellContents?.ReportItem?.Height;
 		public Style Style { get { return CellContents.Style; } set { CellContents.Style = value; } }
-		public Visibility Visibility { get { return CellContents.Visibility; } set { CellContents.Visibility = value; } }
+		public Visibility Visibility { get { return CellContents.ReportItem.Visibility; } set { CellContents.ReportItem.Visibility = value; } }
 		public Expression ToolTip { get { return CellContents.ReportItem.ToolTip; } set { CellContents.ReportItem.ToolTip = value; } }
 		public Expression BookMark { get { return CellContents.ReportItem.BookMark; } set { CellContents.ReportItem.BookMark = value; } }
 		public ActionInfo ActionInfo { get { return CellContents.ReportItem.ActionInfo; } set { CellContents.ReportItem.ActionInfo = value; } }
