@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;
@@ -18,7 +17,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		 IStyledObject,
 		 IArrangeableProvider,
 		 IContainable,
-		 IContextMenuContributor
+		 IContextMenuContributor,
+		 IClickTarget
 	{
 		/// <summary>
 		/// autoSelectCommand is passed to the main button so that it shows the first enabled
