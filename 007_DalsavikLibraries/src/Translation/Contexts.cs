@@ -150,5 +150,10 @@ namespace Dalsavik.Libraries.Translation {
 		/// <summary>The text of the key composed of the given parts.</summary>
 		public abstract string ComposeKeyText(params string[] keyParts);
 	}
+	/// <summary>Named values of <see cref="ContextReference.Level"/>.</summary>
+	public static class ContextLevelType {
+		/// <summary>The level of a key built by a KB's K method: its context is the namespace of the KB class.</summary>
+		public const int Key = 1;
+	}
 }
 
