@@ -43,4 +43,3 @@ namespace Dalsavik.Libraries {
 		public bool Exist { get { return Key != null; } }
 	}
 }
-

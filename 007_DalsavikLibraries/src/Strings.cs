@@ -1895,4 +1895,3 @@ namespace Dalsavik.Libraries
 		string FormatGlobalize(string format);
 	}
 }
-

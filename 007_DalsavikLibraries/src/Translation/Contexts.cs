@@ -156,4 +156,3 @@ namespace Dalsavik.Libraries.Translation {
 		public const int Key = 1;
 	}
 }
-
