@@ -29,6 +29,28 @@ namespace Dalsavik.Libraries.Service
 		public virtual void LogLoggingParameters()
 		{
 		}
+		/// <summary>
+		/// The levels of detail of logged messages, least detailed first.
+		/// </summary>
+		public enum MsgLevel
+		{
+			Error,
+			Log,
+			Verbose
+		}
+		/// <summary>
+		/// Messages more detailed than this are not logged.
+		/// </summary>
+		public MsgLevel LoggingLevel { get; set; } = MsgLevel.Log;
+		public void log(MsgLevel level, [Translation.Translated]string s)
+		{
+			if (level > LoggingLevel)
+				return;
+			if (level == MsgLevel.Error)
+				LogError(s);
+			else
+				LogActivity(s);
+		}
 
 		public Service.Application Service { get; private set; }
 
