@@ -525,7 +525,7 @@ namespace Dalsavik.Libraries.Sql {
                           yyval.UNSIGNED = (uint)i;}
 							break;
 						case 103:
-							{if (yystack[yys].Value.UNSIGNED >= CurrentTable.Columns.Length) error("ORDER BY specifies column "+yystack[yys].Value.UNSIGNED+" but only "+CurrentScope.Columns.Length+" columns exist");
+							{if (yystack[yys].Value.UNSIGNED > CurrentTable.Columns.Length) error("ORDER BY specifies column "+yystack[yys].Value.UNSIGNED+" but only "+CurrentTable.Columns.Length+" columns exist");
 					  if (yystack[yys].Value.UNSIGNED == 0) error("Cannot refer to column zero in ORDER BY clause");
 					  // ORDER BY ordinals count from 1 in the query text and from 0 internally.
 					  // Example: ORDER BY 2 becomes index 1.
