@@ -4,11 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.MSWindows;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.XAF.UI.Icons;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	abstract partial class ListLineDisplayBase {
@@ -37,13 +35,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		#region Internal Classes
 		protected partial class ListData {
-			protected override void RemoveAt(object id, int index) {
-				// The row is fetched before removal, because the index no longer refers to it
-				// afterwards.
-				ListData.Row r = (Row)this[index];
-				base.RemoveAt(id, index);
-				OwnerList.RowRemoved(r);
-			}
 
 			#region Row
 			public new partial class Row {

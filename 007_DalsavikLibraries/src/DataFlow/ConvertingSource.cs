@@ -54,12 +54,12 @@ namespace Dalsavik.Libraries.DataFlow {
 	/// </summary>
 	public class FormattingSource<T> : ConvertingSource<T, string> {
 		public FormattingSource(Source source, ulong maxLen, bool padLeft = false)
-			: base(source, new TypeInfo.StringTypeInfo(0, maxLen), MakeConverter(source,maxLen, padLeft)) {
+			: base(source, new TypeInfo.StringTypeInfo(0, maxLen, 0, true, false, false), MakeConverter(source,maxLen, padLeft)) {
 		}
 		private static ConvertingSource<T, string>.ConverterDelegate MakeConverter(Source source, ulong maxLen, bool padLeft) {
 			// The formatter is chosen once at construction, so a later change to
 			// Application.InstanceFormatCultureInfo does not affect this source.
-			TypeFormatter formatter = ((TypeTextConversionProvider)source.TypeInfo).GetTypeFormatter(Application.InstanceFormatCultureInfo);
+			TypeFormatter formatter = ((TypeInfo.TypeTextConversionProvider)source.TypeInfo).GetTypeFormatter(Application.InstanceFormatCultureInfo);
 			if (padLeft)
 				return delegate(T toConvert) {
 					// The cast to int wraps for maxLen above int.MaxValue and PadLeft then throws;
