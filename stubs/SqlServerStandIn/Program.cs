@@ -3,7 +3,8 @@
 // System.Data.SqlClient, parses T-SQL with Microsoft.SqlServer.TransactSql.ScriptDom and runs it on SQLite, one file
 // <name>.sqlite per database in the data folder. It carries only what the project's code sends (see
 // shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Every login has every
-// right (like a sysadmin): 'sa' with any password, or a login made by CREATE LOGIN. Triggers are not supported.
+// right (like a sysadmin): 'sa' with any password, or a login made by CREATE LOGIN. Triggers run
+// after their statement; INSTEAD OF triggers are not supported.
 //   usage: dotnet SqlServerStandIn.dll [port] [data folder]
 using System.Collections.Concurrent;
 using System.Net;

@@ -239,9 +239,9 @@ public class Session : IDisposable {
 				Out?.Rows(cols.Select((c, i) => FinalType(c.Column, rows, i)).ToList(), rows.Select(r => r.Select((v, i) => v).ToArray()));
 				break;
 			}
-			case InsertStatement ins: { int n = Sql(t.Insert(ins.InsertSpecification)); Count(0xC3, n); break; }
-			case UpdateStatement up: { int n = Sql(t.Update(up.UpdateSpecification)); Count(0xC5, n); break; }
-			case DeleteStatement del: { int n = Sql(t.Delete(del.DeleteSpecification)); Count(0xC4, n); break; }
+			case InsertStatement ins: { var sql = t.Insert(ins.InsertSpecification, out var table); Count(0xC3, Change(sql, table, TriggerActionType.Insert, null, null)); break; }
+			case UpdateStatement up: { var sql = t.Update(up.UpdateSpecification, out var table, out var rows, out var cols); Count(0xC5, Change(sql, table, TriggerActionType.Update, rows, cols)); break; }
+			case DeleteStatement del: { var sql = t.Delete(del.DeleteSpecification, out var table, out var rows); Count(0xC4, Change(sql, table, TriggerActionType.Delete, rows, null)); break; }
 			case DeclareVariableStatement d:
 				foreach (var e in d.Declarations) Vars[e.VariableName.Value] = (e.Value == null ? null : Eval(e.Value), Translator.TypeName(this, e.DataType));
 				break;
@@ -343,6 +343,37 @@ public class Session : IDisposable {
 		return (false, null);
 	}
 
+	public List<string> UpdatedColumns;
+
+	TriggerStatementBody Trigger(string name) => (TriggerStatementBody)(Routine(name, "TR") ?? Routine(name, "TR-"));
+
+	/// <summary>Runs an INSERT, UPDATE or DELETE, then its table's enabled AFTER triggers (one firing per statement,
+	/// with the rows in the temporary tables inserted and deleted).</summary>
+	int Change(string sql, string table, TriggerActionType action, string rowsSql, List<string> columns) {
+		var triggers = Meta("TR").Select(tr => Trigger(tr.Name)).Where(tr => tr.TriggerObject.Name.BaseIdentifier.Value.Equals(table, StringComparison.OrdinalIgnoreCase)
+			&& tr.TriggerActions.Any(a => a.TriggerActionType == action)).ToList();
+		if (triggers.Count == 0) return Sql(sql);
+		bool began = TranCount == 0;
+		if (began) Begin();
+		try {
+			var ids = rowsSql == null ? null : "rowid IN (" + string.Join(", ", Rows(rowsSql).Select(r => r[0])) + ")";
+			var max = Scalar($"SELECT ifnull(max(rowid), 0) FROM {Translator.Id(table)}");
+			void Pseudo(string name, string where) {
+				Sql($"DROP TABLE IF EXISTS temp.{name}; CREATE TEMP TABLE {name} AS SELECT * FROM {Translator.Id(table)} WHERE {where}");
+				Catalog[name] = Columns(table);
+			}
+			Pseudo("deleted", action == TriggerActionType.Insert ? "0" : ids);
+			int n = Sql(sql);
+			Pseudo("inserted", action == TriggerActionType.Delete ? "0" : action == TriggerActionType.Insert ? $"rowid > {max}" : ids);
+			var (saved, savedOut, savedColumns, savedNoCount) = (Vars, Out, UpdatedColumns, NoCount);
+			(Vars, Out, UpdatedColumns) = (new(StringComparer.OrdinalIgnoreCase), null, columns); // a trigger's own results and counts are not sent
+			try { foreach (var tr in triggers) foreach (var st in tr.StatementList.Statements) if (Exec(st).Returned) break; } finally { (Vars, Out, UpdatedColumns, NoCount) = (saved, savedOut, savedColumns, savedNoCount); }
+			if (TranCount == 0) throw new SqlError(3609, "The transaction ended in the trigger. The batch has been aborted.");
+			if (began) Commit();
+			return n;
+		} catch when (began && TranCount > 0) { Rollback(); throw; }
+	}
+
 	Dictionary<string, (object, string)> Frame(IList<ProcedureParameter> parameters, Func<ProcedureParameter, (bool, object)> value) {
 		var frame = new Dictionary<string, (object, string)>(StringComparer.OrdinalIgnoreCase);
 		foreach (var p in parameters) {
@@ -354,13 +385,13 @@ public class Session : IDisposable {
 	}
 
 	object Call(Dictionary<string, (object, string)> frame, StatementList body) {
-		var (saved, savedOut) = (Vars, Out);
+		var (saved, savedOut, savedNoCount) = (Vars, Out, NoCount);
 		Vars = frame;
 		if (body.Statements.Count > 0 && body.Statements[0] is not BeginEndBlockStatement) Out = null; // a function returns no results
 		try {
 			foreach (var st in body.Statements) { var r = Exec(st); if (r.Returned) return r.Value; }
 			return null;
-		} finally { Vars = saved; Out = savedOut; }
+		} finally { (Vars, Out, NoCount) = (saved, savedOut, savedNoCount); }
 	}
 
 	TSqlFragment Routine(string name, string kind) {
@@ -427,8 +458,21 @@ public class Session : IDisposable {
 			case CreateRoleStatement cr: SetMeta(cr.Name.Value, "ROLE", ""); break;
 			case AlterRoleStatement { Action: AddMemberAlterRoleAction add } ar: RoleMember(ar.Name.Value, add.Member.Value, true); break;
 			case AlterRoleStatement { Action: DropMemberAlterRoleAction drop } ar: RoleMember(ar.Name.Value, drop.Member.Value, false); break;
-			case EnableDisableTriggerStatement { All: true }: break; // the stand-in keeps no triggers, so there are none to switch
-			case CreateTriggerStatement or EnableDisableTriggerStatement: throw Error(40517, s is CreateTriggerStatement ? "CREATE TRIGGER" : "ENABLE/DISABLE TRIGGER");
+			case CreateTriggerStatement ct:
+				if (ct.TriggerType == TriggerType.InsteadOf || ct.TriggerObject.TriggerScope != TriggerScope.Normal) throw Error(40517, "INSTEAD OF or DDL TRIGGER");
+				SetMeta(ct.Name.BaseIdentifier.Value, "TR", Text(s));
+				break;
+			case DropTriggerStatement dt:
+				foreach (var o in dt.Objects) {
+					if (MetaKind(o.BaseIdentifier.Value) is not ("TR" or "TR-") && !dt.IsIfExists) throw Error(3701, "trigger", o.BaseIdentifier.Value);
+					Sql($"DELETE FROM __StandIn WHERE name = {Translator.Str(o.BaseIdentifier.Value)}");
+				}
+				break;
+			case EnableDisableTriggerStatement ed:
+				foreach (var (name, _) in Meta("TR").Concat(Meta("TR-")).Where(tr => Trigger(tr.Name).TriggerObject.Name.BaseIdentifier.Value.Equals(ed.TriggerObject.Name.BaseIdentifier.Value, StringComparison.OrdinalIgnoreCase)
+						&& (ed.All || ed.TriggerNames.Any(n => n.BaseIdentifier.Value.Equals(tr.Name, StringComparison.OrdinalIgnoreCase)))))
+					Sql($"UPDATE __StandIn SET kind = {Translator.Str(ed.TriggerEnforcement == TriggerEnforcement.Enable ? "TR" : "TR-")} WHERE name = {Translator.Str(name)}");
+				break;
 			default:
 				foreach (var sql in t.Ddl(s)) Sql(sql);
 				break;

@@ -245,9 +245,9 @@ public class Translator {
 	#endregion
 
 	#region Data changes
-	public string Insert(InsertSpecification ins) {
+	public string Insert(InsertSpecification ins, out string table) {
 		var target = (NamedTableReference)ins.Target;
-		var table = target.SchemaObject.BaseIdentifier.Value;
+		table = target.SchemaObject.BaseIdentifier.Value;
 		var tcols = S.Columns(table);
 		if (tcols.Count == 0) throw Session.Error(208, table);
 		var names = ins.Columns.Count > 0 ? ins.Columns.Select(c => c.MultiPartIdentifier.Identifiers[^1].Value).ToList() : tcols.Select(c => c.Name).ToList();
@@ -285,24 +285,34 @@ public class Translator {
 		return $" WHERE rowid IN (SELECT {Id(alias)}.rowid {string.Join(" ", parts)})";
 	}
 
-	public string Update(UpdateSpecification u) {
-		var (table, alias) = Target(u.Target, u.FromClause);
+	/// <summary>An UPDATE; <paramref name="rows"/> selects the rowids of the rows it changes (for triggers).</summary>
+	public string Update(UpdateSpecification u, out string table, out string rows, out List<string> columns) {
+		(table, var alias) = Target(u.Target, u.FromClause);
 		var tcols = S.Columns(table);
+		columns = u.SetClauses.OfType<AssignmentSetClause>().Select(a => a.Column?.MultiPartIdentifier.Identifiers[^1].Value).ToList();
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase) { [alias ?? table] = tcols });
 		try {
 			var sets = u.SetClauses.Select(c => c is AssignmentSetClause a && a.Column != null && a.AssignmentKind == AssignmentKind.Equals ? a : throw Unsupported(c)).Select(a => {
 				var col = a.Column.MultiPartIdentifier.Identifiers[^1].Value;
 				return Id(col) + " = " + Assign(Expr(a.NewValue), TypeOf(a.NewValue), tcols.FirstOrDefault(c => c.Name.Equals(col, StringComparison.OrdinalIgnoreCase)).Type ?? throw Session.Error(207, col));
 			}).ToList();
-			var rows = (Func<string>)(() => { Scopes.Add(new(StringComparer.OrdinalIgnoreCase)); try { return Rows(alias, u.FromClause, u.WhereClause); } finally { Scopes.RemoveAt(Scopes.Count - 1); } });
-			return $"UPDATE {Id(table)}{(alias != null ? " AS " + Id(alias) : "")} SET {string.Join(", ", sets)}{rows()}";
+			Scopes.Add(new(StringComparer.OrdinalIgnoreCase));
+			var where = Rows(alias, u.FromClause, u.WhereClause);
+			Scopes.RemoveAt(Scopes.Count - 1);
+			var target = Id(table) + (alias != null ? " AS " + Id(alias) : "");
+			rows = $"SELECT rowid FROM {target}{where}";
+			return $"UPDATE {target} SET {string.Join(", ", sets)}{where}";
 		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
 	}
 
-	public string Delete(DeleteSpecification d) {
-		var (table, alias) = Target(d.Target, d.FromClause);
+	public string Delete(DeleteSpecification d, out string table, out string rows) {
+		(table, var alias) = Target(d.Target, d.FromClause);
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase) { [table] = S.Columns(table) });
-		try { return $"DELETE FROM {Id(table)}{Rows(alias, d.FromClause, d.WhereClause)}"; } finally { Scopes.RemoveAt(Scopes.Count - 1); }
+		try {
+			var where = Rows(alias, d.FromClause, d.WhereClause);
+			rows = $"SELECT rowid FROM {Id(table)}{where}";
+			return $"DELETE FROM {Id(table)}{where}";
+		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
 	}
 	#endregion
 
@@ -447,6 +457,7 @@ public class Translator {
 			case LikePredicate l: return $"{Expr(l.FirstExpression)}{(l.NotDefined ? " NOT" : "")} LIKE {Expr(l.SecondExpression)}{(l.EscapeExpression != null ? " ESCAPE " + Expr(l.EscapeExpression) : "")}";
 			case InPredicate i: return $"{Expr(i.Expression)}{(i.NotDefined ? " NOT" : "")} IN ({(i.Subquery != null ? Select(i.Subquery.QueryExpression, out _) : string.Join(", ", i.Values.Select(Expr)))})";
 			case ExistsPredicate e: return $"EXISTS ({Select(e.Subquery.QueryExpression, out _)})";
+			case UpdateCall uc: return S.UpdatedColumns?.Contains(uc.Identifier.Value, StringComparer.OrdinalIgnoreCase) == true ? "1" : "0";
 			case BooleanTernaryExpression t: return $"{Expr(t.FirstExpression)}{(t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT" : "")} BETWEEN {Expr(t.SecondExpression)} AND {Expr(t.ThirdExpression)}";
 		}
 		throw Unsupported(b);
