@@ -229,7 +229,7 @@ public class Session : IDisposable {
 		switch (s) {
 			case SelectStatement sel when sel.Into != null: throw Error(40517, "SELECT INTO");
 			case SelectStatement sel: {
-				var sql = t.Select(sel.QueryExpression, out var cols);
+				var sql = t.Select(sel, out var cols);
 				var rows = Rows(sql);
 				var assigned = cols.Select(c => c.Variable).ToList();
 				if (assigned.Any(v => v != null)) {

@@ -126,6 +126,11 @@ public class Translator {
 
 	string TableRef(TableReference t) {
 		switch (t) {
+			case NamedTableReference n when n.SchemaObject.SchemaIdentifier == null && Ctes.TryGetValue(n.SchemaObject.BaseIdentifier.Value, out var cte): {
+				var alias = n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value;
+				Scope[alias] = cte;
+				return Id(n.SchemaObject.BaseIdentifier.Value) + " AS " + Id(alias);
+			}
 			case NamedTableReference n: {
 				var name = Table(n.SchemaObject);
 				var alias = n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value;
@@ -161,6 +166,21 @@ public class Translator {
 	#endregion
 
 	#region Queries
+	readonly Dictionary<string, List<(string Name, string Type)>> Ctes = new(StringComparer.OrdinalIgnoreCase);
+
+	/// <summary>A SELECT statement, with its common table expressions (WITH ...).</summary>
+	public string Select(SelectStatement s, out List<OutCol> cols) {
+		var with = new List<string>();
+		foreach (var c in s.WithCtesAndXmlNamespaces?.CommonTableExpressions ?? (IList<CommonTableExpression>)Array.Empty<CommonTableExpression>()) {
+			var name = c.ExpressionName.Value;
+			if (c.QueryExpression is BinaryQueryExpression b) { Select(b.FirstQueryExpression, out var anchor); Ctes[name] = anchor.Select((a, i) => (c.Columns.Count > i ? c.Columns[i].Value : a.Column.Name, a.Column.Type)).ToList(); } // a recursive one refers to itself
+			var sql = Select(c.QueryExpression, out var ccols);
+			Ctes[name] = ccols.Select((a, i) => (c.Columns.Count > i ? c.Columns[i].Value : a.Column.Name, a.Column.Type)).ToList();
+			with.Add($"{Id(name)}{(c.Columns.Count > 0 ? "(" + string.Join(", ", c.Columns.Select(x => Id(x.Value))) + ")" : "")} AS ({sql})");
+		}
+		return (with.Count > 0 ? "WITH RECURSIVE " + string.Join(", ", with) + " " : "") + Select(s.QueryExpression, out cols);
+	}
+
 	public string Select(QueryExpression q, out List<OutCol> cols, string[] targetTypes = null) {
 		switch (q) {
 			case QuerySpecification qs: return Spec(qs, out cols, targetTypes);
@@ -169,7 +189,9 @@ public class Translator {
 				var first = Select(b.FirstQueryExpression, out cols);
 				var second = Select(b.SecondQueryExpression, out _);
 				var op = b.BinaryQueryExpressionType switch { BinaryQueryExpressionType.Union => b.All ? "UNION ALL" : "UNION", BinaryQueryExpressionType.Except => "EXCEPT", _ => "INTERSECT" };
-				return $"SELECT * FROM ({first}) {op} SELECT * FROM ({second}){OrderBy(q.OrderByClause)}";
+				// SQLite takes ORDER BY and LIMIT in a compound's members only in a subquery (where a recursive CTE cannot refer to itself)
+				static string Member(QueryExpression m, string sql) => m.OrderByClause == null && (m as QuerySpecification)?.TopRowFilter == null && m is not QueryParenthesisExpression ? sql : $"SELECT * FROM ({sql})";
+				return $"{Member(b.FirstQueryExpression, first)} {op} {Member(b.SecondQueryExpression, second)}{OrderBy(q.OrderByClause)}";
 			}
 		}
 		throw Unsupported(q);
@@ -361,7 +383,7 @@ public class Translator {
 				foreach (var c in di.DropIndexClauses) yield return $"DROP INDEX {(di.IsIfExists ? "IF EXISTS " : "")}{Id(((DropIndexClause)c).Index.Value)}";
 				break;
 			case CreateViewStatement cv: {
-				var sql = Select(cv.SelectStatement.QueryExpression, out var vcols);
+				var sql = Select(cv.SelectStatement, out var vcols);
 				S.SetMeta(cv.SchemaObjectName.BaseIdentifier.Value, "V", string.Join("|", vcols.Select((c, i) => (cv.Columns.Count > i ? cv.Columns[i].Value : c.Column.Name).Replace(" ", "_").Replace("|", "_") + " " + TypeText(c.Column))));
 				yield return $"CREATE VIEW {Id(cv.SchemaObjectName.BaseIdentifier.Value)}{(cv.Columns.Count > 0 ? " (" + string.Join(", ", cv.Columns.Select(c => Id(c.Value))) + ")" : "")} AS {sql}";
 				break;
