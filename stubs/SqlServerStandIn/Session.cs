@@ -231,24 +231,21 @@ public class Session : IDisposable {
 			case SelectStatement sel: {
 				var sql = t.Select(sel, out var cols);
 				var rows = Rows(sql);
-				var assigned = cols.Select(c => c.Variable).ToList();
-				if (assigned.Any(v => v != null)) {
-					foreach (var row in rows) for (int i = 0; i < row.Length; i++) Vars[assigned[i]] = (row[i], Vars.TryGetValue(assigned[i], out var o) ? o.Type : null);
+				if (cols.Any(c => c.Variable != null)) { // SELECT @v = ...: the last row's values
+					foreach (var row in rows) for (int i = 0; i < row.Length; i++) Assign(cols[i].Variable, row[i]);
 					break;
 				}
-				Out?.Rows(cols.Select((c, i) => FinalType(c.Column, rows, i)).ToList(), rows.Select(r => r.Select((v, i) => v).ToArray()));
+				Out?.Rows(cols.Select((c, i) => FinalType(c.Column, rows, i)).ToList(), rows);
 				break;
 			}
 			case InsertStatement ins: { var sql = t.Insert(ins.InsertSpecification, out var table); Count(0xC3, Change(sql, table, TriggerActionType.Insert, null, null)); break; }
 			case UpdateStatement up: { var sql = t.Update(up.UpdateSpecification, out var table, out var rows, out var cols); Count(0xC5, Change(sql, table, TriggerActionType.Update, rows, cols)); break; }
 			case DeleteStatement del: { var sql = t.Delete(del.DeleteSpecification, out var table, out var rows); Count(0xC4, Change(sql, table, TriggerActionType.Delete, rows, null)); break; }
 			case DeclareVariableStatement d:
-				foreach (var e in d.Declarations) Vars[e.VariableName.Value] = (e.Value == null ? null : Eval(e.Value), Translator.TypeName(this, e.DataType));
+				foreach (var e in d.Declarations) { var type = Translator.TypeName(this, e.DataType); Vars[e.VariableName.Value] = (e.Value == null ? null : Values.Cast(Eval(e.Value), type, null, 0), type); }
 				break;
 			case SetVariableStatement sv: {
-				if (!Vars.TryGetValue(sv.Variable.Name, out var old)) throw Error(137, sv.Variable.Name);
-				var v = Eval(sv.AssignmentKind == AssignmentKind.Equals ? sv.Expression : new BinaryExpression { FirstExpression = sv.Variable, SecondExpression = sv.Expression, BinaryExpressionType = sv.AssignmentKind == AssignmentKind.AddEquals ? BinaryExpressionType.Add : BinaryExpressionType.Subtract });
-				Vars[sv.Variable.Name] = (old.Type == null ? v : Values.Cast(v, old.Type, null, 0), old.Type);
+				Assign(sv.Variable.Name, Eval(sv.AssignmentKind == AssignmentKind.Equals ? sv.Expression : new BinaryExpression { FirstExpression = sv.Variable, SecondExpression = sv.Expression, BinaryExpressionType = sv.AssignmentKind == AssignmentKind.AddEquals ? BinaryExpressionType.Add : BinaryExpressionType.Subtract }));
 				break;
 			}
 			case IfStatement i:
@@ -299,6 +296,11 @@ public class Session : IDisposable {
 		string type = vals.Count == 0 ? "INT" : vals.All(v => v is long l && l is >= int.MinValue and <= int.MaxValue) ? "INT" : vals.All(v => v is long) ? "BIGINT"
 			: vals.All(v => v is long or double) ? "FLOAT" : vals.All(v => v is byte[]) ? "VARBINARY" : "NVARCHAR";
 		return c with { Type = type };
+	}
+
+	void Assign(string name, object value) {
+		if (!Vars.TryGetValue(name, out var old)) throw Error(137, name);
+		Vars[name] = (old.Type == null ? value : Values.Cast(value, old.Type, null, 0), old.Type);
 	}
 
 	public object Eval(ScalarExpression e) => Scalar("SELECT " + new Translator(this).Expr(e));

@@ -40,7 +40,7 @@ public class TdsConnection {
 					default: throw new SqlError(0, "unsupported TDS packet type " + type);
 				}
 			}
-		} catch (IOException) { } catch (SocketException) { } finally { Session?.Dispose(); Net.Dispose(); }
+		} catch (IOException) { } catch (SocketException) { } catch (Exception e) { Console.Error.WriteLine(e); } finally { Session?.Dispose(); Net.Dispose(); }
 	}
 
 	bool ReadMessage(out byte type, out byte[] message) {
@@ -206,7 +206,8 @@ public class TdsConnection {
 		bool error = false;
 		try {
 			Session.Run(sql, parameters?.Values, parameters?.Types, new ResultWriter(this, doneToken));
-		} catch (SqlError e) {
+		} catch (Exception x) when (x is not IOException) {
+			var e = x as SqlError ?? new SqlError(50000, "SQL Server stand-in: " + x.GetType().Name + ": " + x.Message);
 			Message(0xAA, e.Number, e.State, e.Class, e.Message);
 			error = true;
 		}

@@ -120,7 +120,7 @@ public static class Values {
 
 	/// <summary>T-SQL CAST/CONVERT: the storage form of <paramref name="v"/> (of static type <paramref name="from"/>, if known) as <paramref name="type"/>.</summary>
 	public static object Cast(object v, string type, string from, long style) {
-		if (v == null) return null;
+		if (v == null || type.Equals("SQL_VARIANT", StringComparison.OrdinalIgnoreCase)) return v;
 		type = type.ToUpperInvariant();
 		string baseType = type.Split('(')[0].Trim(), fromType = from;
 		from = from?.Split('(')[0].Trim();
