@@ -44,8 +44,10 @@ public class Session : IDisposable {
 		Db = Server.Connect(path);
 		Database = Server.NameOf(path);
 		Catalog.Clear();
-		Fn("_getdate", a => Values.FormatDateTime(DateTime.Now), false);
-		Fn("_getutcdate", a => Values.FormatDateTime(DateTime.UtcNow), false);
+		// deterministic, for SQLite, means evaluated once per statement where it can: GETDATE() is such a constant in SQL Server,
+		// and SQLite takes only deterministic functions in computed columns, which SQL Server does not ask of them
+		Fn("_getdate", a => Values.FormatDateTime(DateTime.Now));
+		Fn("_getutcdate", a => Values.FormatDateTime(DateTime.UtcNow));
 		Fn("_newid", a => Guid.NewGuid().ToString().ToUpperInvariant(), false);
 		Fn("_cast", a => Values.Cast(a[0], (string)a[1], (string)a[2], (long)a[3]));
 		Fn("_decop", a => Values.DecOp((string)a[0], a[1], a[2]));
@@ -411,7 +413,7 @@ public class Session : IDisposable {
 		var f = (FunctionStatementBody)Routine(name, "FN");
 		var frame = Frame(f.Parameters, p => { int i = f.Parameters.IndexOf(p); return i < args.Length ? (true, args[i]) : (false, null); });
 		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
-	}, Text((TSqlFragment)Routine(name, "FN")).Contains("SCHEMABINDING", StringComparison.OrdinalIgnoreCase));
+	});
 
 	public static readonly string[] FixedRoles = { "public", "db_owner", "db_accessadmin", "db_securityadmin", "db_ddladmin", "db_datareader", "db_datawriter" };
 
