@@ -107,7 +107,7 @@ public class TdsConnection {
 
 	void PreLogin() {
 		// options VERSION, ENCRYPTION (2 = NOT_SUP), INSTOPT, THREADID, MARS, terminator
-		byte[][] values = { new byte[] { 10, 50, 0x06, 0x40, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, Array.Empty<byte>(), new byte[] { 0 } };
+		byte[][] values = { new byte[] { 10, 50, 0x17, 0x70, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, Array.Empty<byte>(), new byte[] { 0 } };
 		int offset = values.Length * 5 + 1;
 		for (int i = 0; i < values.Length; i++) { B(i); B(offset >> 8); B(offset); B(0); B(values[i].Length); offset += values[i].Length; }
 		B(0xFF);
@@ -136,7 +136,7 @@ public class TdsConnection {
 		EnvChange(1, () => { BVarChar(Session.Database); BVarChar("master"); });
 		EnvChange(7, () => { B(5); Bytes(Collation); B(0); });
 		EnvChange(4, () => { BVarChar(PacketSize.ToString()); BVarChar("4096"); });
-		Token(0xAD, () => { B(1); Bytes(new byte[] { 0x74, 0, 0, 4 }); BVarChar("Microsoft SQL Server"); Bytes(new byte[] { 10, 50, 0x06, 0x40 }); });
+		Token(0xAD, () => { B(1); Bytes(new byte[] { 0x74, 0, 0, 4 }); BVarChar("Microsoft SQL Server"); Bytes(new byte[] { 10, 50, 0x17, 0x70 }); });
 		Done(0xFD, 0, 0, 0);
 		Flush(4);
 		return true;

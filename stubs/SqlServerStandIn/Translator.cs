@@ -147,9 +147,14 @@ public class Translator {
 			case UnqualifiedJoin u when u.UnqualifiedJoinType == UnqualifiedJoinType.CrossJoin: return $"{TableRef(u.FirstTableReference)} CROSS JOIN {TableRef(u.SecondTableReference)}";
 			case JoinParenthesisTableReference p: return "(" + TableRef(p.Join) + ")";
 			case QueryDerivedTable d: {
+				// SQLite has no column list on a derived table: the names go on the select list instead
+				var named = d.Columns.Count == 0 ? null : d.QueryExpression is QuerySpecification qs && qs.SelectElements.All(e => e is SelectScalarExpression) ? qs.SelectElements.Cast<SelectScalarExpression>().ToList() : throw Unsupported(d);
+				var saved = named?.Select(e => e.ColumnName).ToList();
+				for (int i = 0; named != null && i < named.Count && i < d.Columns.Count; i++) named[i].ColumnName = new IdentifierOrValueExpression { Identifier = d.Columns[i] };
 				var sql = Select(d.QueryExpression, out var cols);
+				for (int i = 0; named != null && i < named.Count; i++) named[i].ColumnName = saved[i];
 				Scope[d.Alias.Value] = cols.Select((c, i) => (d.Columns.Count > i ? d.Columns[i].Value : c.Column.Name, c.Column.Type)).ToList();
-				return $"({sql}) AS {Id(d.Alias.Value)}" + (d.Columns.Count > 0 ? "" : "");
+				return $"({sql}) AS {Id(d.Alias.Value)}";
 			}
 		}
 		throw Unsupported(t);
@@ -537,7 +542,7 @@ public class Translator {
 
 	string Call(FunctionCall f) {
 		var name = f.FunctionName.Value.ToUpperInvariant();
-		var a = f.Parameters.Select(p => p).ToList();
+		var a = f.Parameters;
 		string Args() => (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", a.Select(Expr));
 		if (f.CallTarget is ExpressionCallTarget et && name == "VALUE" && et.Expression is ScalarSubquery) return Expr(et.Expression); // (... FOR XML PATH(''), TYPE).value('.', ...)
 		if (f.CallTarget != null || f.OverClause != null) {
