@@ -3,7 +3,6 @@
 // Translator. Database-level objects SQLite lacks are kept in the table __StandIn (name, kind, definition):
 // user types (TYPE), PRIMARY KEY/UNIQUE constraints (PK/UQ, held as unique indexes), foreign keys (F, held as
 // triggers), functions (FN) and procedures (P).
-using System.Collections.Concurrent;
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 
@@ -24,7 +23,7 @@ public class Session : IDisposable {
 	public Dictionary<string, (object Value, string Type)> Vars = new(StringComparer.OrdinalIgnoreCase);
 	public TdsConnection.ResultWriter Out;
 	readonly Dictionary<string, List<(string Name, string Type)>> Catalog = new(StringComparer.OrdinalIgnoreCase);
-	static readonly ConcurrentDictionary<string, TSqlFragment> ParsedRoutines = new();
+	readonly Dictionary<string, TSqlFragment> ParsedRoutines = new(); // per session: translating may set names on a tree for a while
 
 	public Session(Server server, string user, string password, string database) {
 		Server = server; User = user; Spid = Interlocked.Increment(ref NextSpid);
@@ -400,7 +399,8 @@ public class Session : IDisposable {
 
 	TSqlFragment Routine(string name, string kind) {
 		var text = MetaDefinition(name, kind);
-		return text == null ? null : ParsedRoutines.GetOrAdd(text, x => Parse(x)[0]);
+		if (text != null && !ParsedRoutines.ContainsKey(text)) ParsedRoutines[text] = Parse(text)[0];
+		return text == null ? null : ParsedRoutines[text];
 	}
 
 	/// <summary>A function SQLite calls back; a SqlError in it is kept, since SQLite passes on only the text.</summary>
