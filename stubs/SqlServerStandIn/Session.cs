@@ -54,6 +54,9 @@ public class Session : IDisposable {
 		Fn("_dateadd", a => Values.DateAdd(a[0], a[1], a[2]));
 		Fn("_datediff", a => Values.DateDiff(a[0], a[1], a[2]));
 		Fn("_datepart", a => Values.DatePart(a[0], a[1]));
+		// LIKE as T-SQL has it: [a-c] and [^a] sets, case-insensitive beyond ASCII (SQLite calls like(pattern, value[, escape]))
+		Db.CreateFunction("like", (string p, object v) => p == null || v == null || v is DBNull ? null : (long?)(Values.Like(p, null).IsMatch(Convert.ToString(v)) ? 1 : 0), true);
+		Db.CreateFunction("like", (string p, object v, string e) => p == null || v == null || v is DBNull ? null : (long?)(Values.Like(p, e).IsMatch(Convert.ToString(v)) ? 1 : 0), true);
 		Fn("_str", a => Values.Str(a[0], a.Length > 1 ? a[1] : null, a.Length > 2 ? a[2] : null));
 		Fn("_space", a => a[0] == null ? null : new string(' ', (int)Math.Max(0, Convert.ToInt64(a[0]))));
 		Fn("_replicate", a => a[0] == null || a[1] == null ? null : string.Concat(Enumerable.Repeat(Convert.ToString(a[0]), (int)Math.Max(0, Convert.ToInt64(a[1])))));

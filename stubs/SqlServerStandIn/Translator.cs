@@ -561,7 +561,7 @@ public class Translator {
 			case "LEN": return $"length(rtrim({Expr(a[0])}))";
 			case "DATALENGTH": return IsText(TypeOf(a[0])) && Base(TypeOf(a[0])).StartsWith('N') ? $"(length({Expr(a[0])}) * 2)" : $"length(CAST({Expr(a[0])} AS BLOB))";
 			case "SUBSTRING": return $"substr({Args()})";
-			case "CHARINDEX": return $"instr({Expr(a[1])}, {Expr(a[0])})";
+			case "CHARINDEX": return $"instr(lower({Expr(a[1])}), lower({Expr(a[0])}))";
 			case "LOWER": case "UPPER": case "LTRIM": case "RTRIM": case "REPLACE": case "ABS": case "ROUND": case "SIGN": case "SQRT":
 			case "COUNT": case "SUM": case "AVG": case "MIN": case "MAX": case "CHAR": case "UNICODE":
 				return $"{name}({Args()})";

@@ -172,6 +172,21 @@ public static class Values {
 	}
 
 	#region T-SQL functions that SQLite lacks
+	static readonly System.Collections.Concurrent.ConcurrentDictionary<(string, string), System.Text.RegularExpressions.Regex> LikeCache = new();
+
+	public static System.Text.RegularExpressions.Regex Like(string pattern, string escape) => LikeCache.GetOrAdd((pattern, escape), _ => {
+		var r = new StringBuilder("^");
+		for (int i = 0; i < pattern.Length; i++) {
+			char c = pattern[i];
+			if (escape != null && escape.Length > 0 && c == escape[0] && i + 1 < pattern.Length) r.Append(System.Text.RegularExpressions.Regex.Escape(pattern[++i].ToString()));
+			else if (c == '%') r.Append(".*");
+			else if (c == '_') r.Append('.');
+			else if (c == '[' && pattern.IndexOf(']', i + 1) is int end && end > i) { r.Append('[').Append(pattern[(i + 1)..end].Replace("\\", "\\\\")).Append(']'); i = end; }
+			else r.Append(System.Text.RegularExpressions.Regex.Escape(c.ToString()));
+		}
+		return new System.Text.RegularExpressions.Regex(r.Append('$').ToString(), System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.CultureInvariant);
+	});
+
 	static string Part(object p) => ((string)p).ToLowerInvariant() switch {
 		"yy" or "yyyy" or "year" => "year", "qq" or "q" or "quarter" => "quarter", "mm" or "m" or "month" => "month",
 		"dy" or "y" or "dayofyear" => "dayofyear", "dd" or "d" or "day" => "day", "wk" or "ww" or "week" => "week",
