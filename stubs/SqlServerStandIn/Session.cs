@@ -3,7 +3,6 @@
 // Translator. Database-level objects SQLite lacks are kept in the table __StandIn (name, kind, definition):
 // user types (TYPE), PRIMARY KEY/UNIQUE constraints (PK/UQ, held as unique indexes), foreign keys (F, held as
 // triggers), functions (FN) and procedures (P).
-using System.Collections.Concurrent;
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 
@@ -24,7 +23,7 @@ public class Session : IDisposable {
 	public Dictionary<string, (object Value, string Type)> Vars = new(StringComparer.OrdinalIgnoreCase);
 	public TdsConnection.ResultWriter Out;
 	readonly Dictionary<string, List<(string Name, string Type)>> Catalog = new(StringComparer.OrdinalIgnoreCase);
-	static readonly ConcurrentDictionary<string, TSqlFragment> ParsedRoutines = new();
+	readonly Dictionary<string, TSqlFragment> ParsedRoutines = new(); // per session: translating may set names on a tree for a while
 
 	public Session(Server server, string user, string password, string database) {
 		Server = server; User = user; Spid = Interlocked.Increment(ref NextSpid);
@@ -44,8 +43,10 @@ public class Session : IDisposable {
 		Db = Server.Connect(path);
 		Database = Server.NameOf(path);
 		Catalog.Clear();
-		Fn("_getdate", a => Values.FormatDateTime(DateTime.Now), false);
-		Fn("_getutcdate", a => Values.FormatDateTime(DateTime.UtcNow), false);
+		// deterministic, for SQLite, means evaluated once per statement where it can: GETDATE() is such a constant in SQL Server,
+		// and SQLite takes only deterministic functions in computed columns, which SQL Server does not ask of them
+		Fn("_getdate", a => Values.FormatDateTime(DateTime.Now));
+		Fn("_getutcdate", a => Values.FormatDateTime(DateTime.UtcNow));
 		Fn("_newid", a => Guid.NewGuid().ToString().ToUpperInvariant(), false);
 		Fn("_cast", a => Values.Cast(a[0], (string)a[1], (string)a[2], (long)a[3]));
 		Fn("_decop", a => Values.DecOp((string)a[0], a[1], a[2]));
@@ -53,6 +54,9 @@ public class Session : IDisposable {
 		Fn("_dateadd", a => Values.DateAdd(a[0], a[1], a[2]));
 		Fn("_datediff", a => Values.DateDiff(a[0], a[1], a[2]));
 		Fn("_datepart", a => Values.DatePart(a[0], a[1]));
+		// LIKE as T-SQL has it: [a-c] and [^a] sets, case-insensitive beyond ASCII (SQLite calls like(pattern, value[, escape]))
+		Db.CreateFunction("like", (string p, object v) => p == null || v == null || v is DBNull ? null : (long?)(Values.Like(p, null).IsMatch(Convert.ToString(v)) ? 1 : 0), true);
+		Db.CreateFunction("like", (string p, object v, string e) => p == null || v == null || v is DBNull ? null : (long?)(Values.Like(p, e).IsMatch(Convert.ToString(v)) ? 1 : 0), true);
 		Fn("_str", a => Values.Str(a[0], a.Length > 1 ? a[1] : null, a.Length > 2 ? a[2] : null));
 		Fn("_space", a => a[0] == null ? null : new string(' ', (int)Math.Max(0, Convert.ToInt64(a[0]))));
 		Fn("_replicate", a => a[0] == null || a[1] == null ? null : string.Concat(Enumerable.Repeat(Convert.ToString(a[0]), (int)Math.Max(0, Convert.ToInt64(a[1])))));
@@ -229,26 +233,23 @@ public class Session : IDisposable {
 		switch (s) {
 			case SelectStatement sel when sel.Into != null: throw Error(40517, "SELECT INTO");
 			case SelectStatement sel: {
-				var sql = t.Select(sel.QueryExpression, out var cols);
+				var sql = t.Select(sel, out var cols);
 				var rows = Rows(sql);
-				var assigned = cols.Select(c => c.Variable).ToList();
-				if (assigned.Any(v => v != null)) {
-					foreach (var row in rows) for (int i = 0; i < row.Length; i++) Vars[assigned[i]] = (row[i], Vars.TryGetValue(assigned[i], out var o) ? o.Type : null);
+				if (cols.Any(c => c.Variable != null)) { // SELECT @v = ...: the last row's values
+					foreach (var row in rows) for (int i = 0; i < row.Length; i++) Assign(cols[i].Variable, row[i]);
 					break;
 				}
-				Out?.Rows(cols.Select((c, i) => FinalType(c.Column, rows, i)).ToList(), rows.Select(r => r.Select((v, i) => v).ToArray()));
+				Out?.Rows(cols.Select((c, i) => FinalType(c.Column, rows, i)).ToList(), rows);
 				break;
 			}
-			case InsertStatement ins: { int n = Sql(t.Insert(ins.InsertSpecification)); Count(0xC3, n); break; }
-			case UpdateStatement up: { int n = Sql(t.Update(up.UpdateSpecification)); Count(0xC5, n); break; }
-			case DeleteStatement del: { int n = Sql(t.Delete(del.DeleteSpecification)); Count(0xC4, n); break; }
+			case InsertStatement ins: { var sql = t.Insert(ins.InsertSpecification, out var table); Count(0xC3, Change(sql, table, TriggerActionType.Insert, null, null)); break; }
+			case UpdateStatement up: { var sql = t.Update(up.UpdateSpecification, out var table, out var rows, out var cols); Count(0xC5, Change(sql, table, TriggerActionType.Update, rows, cols)); break; }
+			case DeleteStatement del: { var sql = t.Delete(del.DeleteSpecification, out var table, out var rows); Count(0xC4, Change(sql, table, TriggerActionType.Delete, rows, null)); break; }
 			case DeclareVariableStatement d:
-				foreach (var e in d.Declarations) Vars[e.VariableName.Value] = (e.Value == null ? null : Eval(e.Value), Translator.TypeName(this, e.DataType));
+				foreach (var e in d.Declarations) { var type = Translator.TypeName(this, e.DataType); Vars[e.VariableName.Value] = (e.Value == null ? null : Values.Cast(Eval(e.Value), type, null, 0), type); }
 				break;
 			case SetVariableStatement sv: {
-				if (!Vars.TryGetValue(sv.Variable.Name, out var old)) throw Error(137, sv.Variable.Name);
-				var v = Eval(sv.AssignmentKind == AssignmentKind.Equals ? sv.Expression : new BinaryExpression { FirstExpression = sv.Variable, SecondExpression = sv.Expression, BinaryExpressionType = sv.AssignmentKind == AssignmentKind.AddEquals ? BinaryExpressionType.Add : BinaryExpressionType.Subtract });
-				Vars[sv.Variable.Name] = (old.Type == null ? v : Values.Cast(v, old.Type, null, 0), old.Type);
+				Assign(sv.Variable.Name, Eval(sv.AssignmentKind == AssignmentKind.Equals ? sv.Expression : new BinaryExpression { FirstExpression = sv.Variable, SecondExpression = sv.Expression, BinaryExpressionType = sv.AssignmentKind == AssignmentKind.AddEquals ? BinaryExpressionType.Add : BinaryExpressionType.Subtract }));
 				break;
 			}
 			case IfStatement i:
@@ -301,6 +302,11 @@ public class Session : IDisposable {
 		return c with { Type = type };
 	}
 
+	void Assign(string name, object value) {
+		if (!Vars.TryGetValue(name, out var old)) throw Error(137, name);
+		Vars[name] = (old.Type == null ? value : Values.Cast(value, old.Type, null, 0), old.Type);
+	}
+
 	public object Eval(ScalarExpression e) => Scalar("SELECT " + new Translator(this).Expr(e));
 	bool Truth(BooleanExpression b) => Scalar($"SELECT CASE WHEN {new Translator(this).Bool(b)} THEN 1 ELSE 0 END") is long l && l == 1;
 
@@ -343,6 +349,37 @@ public class Session : IDisposable {
 		return (false, null);
 	}
 
+	public List<string> UpdatedColumns;
+
+	TriggerStatementBody Trigger(string name) => (TriggerStatementBody)(Routine(name, "TR") ?? Routine(name, "TR-"));
+
+	/// <summary>Runs an INSERT, UPDATE or DELETE, then its table's enabled AFTER triggers (one firing per statement,
+	/// with the rows in the temporary tables inserted and deleted).</summary>
+	int Change(string sql, string table, TriggerActionType action, string rowsSql, List<string> columns) {
+		var triggers = Meta("TR").Select(tr => Trigger(tr.Name)).Where(tr => tr.TriggerObject.Name.BaseIdentifier.Value.Equals(table, StringComparison.OrdinalIgnoreCase)
+			&& tr.TriggerActions.Any(a => a.TriggerActionType == action)).ToList();
+		if (triggers.Count == 0) return Sql(sql);
+		bool began = TranCount == 0;
+		if (began) Begin();
+		try {
+			var ids = rowsSql == null ? null : "rowid IN (" + string.Join(", ", Rows(rowsSql).Select(r => r[0])) + ")";
+			var max = Scalar($"SELECT ifnull(max(rowid), 0) FROM {Translator.Id(table)}");
+			void Pseudo(string name, string where) {
+				Sql($"DROP TABLE IF EXISTS temp.{name}; CREATE TEMP TABLE {name} AS SELECT * FROM {Translator.Id(table)} WHERE {where}");
+				Catalog[name] = Columns(table);
+			}
+			Pseudo("deleted", action == TriggerActionType.Insert ? "0" : ids);
+			int n = Sql(sql);
+			Pseudo("inserted", action == TriggerActionType.Delete ? "0" : action == TriggerActionType.Insert ? $"rowid > {max}" : ids);
+			var (saved, savedOut, savedColumns, savedNoCount) = (Vars, Out, UpdatedColumns, NoCount);
+			(Vars, Out, UpdatedColumns) = (new(StringComparer.OrdinalIgnoreCase), null, columns); // a trigger's own results and counts are not sent
+			try { foreach (var tr in triggers) foreach (var st in tr.StatementList.Statements) if (Exec(st).Returned) break; } finally { (Vars, Out, UpdatedColumns, NoCount) = (saved, savedOut, savedColumns, savedNoCount); }
+			if (TranCount == 0) throw new SqlError(3609, "The transaction ended in the trigger. The batch has been aborted.");
+			if (began) Commit();
+			return n;
+		} catch when (began && TranCount > 0) { Rollback(); throw; }
+	}
+
 	Dictionary<string, (object, string)> Frame(IList<ProcedureParameter> parameters, Func<ProcedureParameter, (bool, object)> value) {
 		var frame = new Dictionary<string, (object, string)>(StringComparer.OrdinalIgnoreCase);
 		foreach (var p in parameters) {
@@ -354,18 +391,19 @@ public class Session : IDisposable {
 	}
 
 	object Call(Dictionary<string, (object, string)> frame, StatementList body) {
-		var (saved, savedOut) = (Vars, Out);
+		var (saved, savedOut, savedNoCount) = (Vars, Out, NoCount);
 		Vars = frame;
 		if (body.Statements.Count > 0 && body.Statements[0] is not BeginEndBlockStatement) Out = null; // a function returns no results
 		try {
 			foreach (var st in body.Statements) { var r = Exec(st); if (r.Returned) return r.Value; }
 			return null;
-		} finally { Vars = saved; Out = savedOut; }
+		} finally { (Vars, Out, NoCount) = (saved, savedOut, savedNoCount); }
 	}
 
 	TSqlFragment Routine(string name, string kind) {
 		var text = MetaDefinition(name, kind);
-		return text == null ? null : ParsedRoutines.GetOrAdd(text, x => Parse(x)[0]);
+		if (text != null && !ParsedRoutines.ContainsKey(text)) ParsedRoutines[text] = Parse(text)[0];
+		return text == null ? null : ParsedRoutines[text];
 	}
 
 	/// <summary>A function SQLite calls back; a SqlError in it is kept, since SQLite passes on only the text.</summary>
@@ -378,7 +416,7 @@ public class Session : IDisposable {
 		var f = (FunctionStatementBody)Routine(name, "FN");
 		var frame = Frame(f.Parameters, p => { int i = f.Parameters.IndexOf(p); return i < args.Length ? (true, args[i]) : (false, null); });
 		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
-	}, Text((TSqlFragment)Routine(name, "FN")).Contains("SCHEMABINDING", StringComparison.OrdinalIgnoreCase));
+	});
 
 	public static readonly string[] FixedRoles = { "public", "db_owner", "db_accessadmin", "db_securityadmin", "db_ddladmin", "db_datareader", "db_datawriter" };
 
@@ -427,8 +465,21 @@ public class Session : IDisposable {
 			case CreateRoleStatement cr: SetMeta(cr.Name.Value, "ROLE", ""); break;
 			case AlterRoleStatement { Action: AddMemberAlterRoleAction add } ar: RoleMember(ar.Name.Value, add.Member.Value, true); break;
 			case AlterRoleStatement { Action: DropMemberAlterRoleAction drop } ar: RoleMember(ar.Name.Value, drop.Member.Value, false); break;
-			case EnableDisableTriggerStatement { All: true }: break; // the stand-in keeps no triggers, so there are none to switch
-			case CreateTriggerStatement or EnableDisableTriggerStatement: throw Error(40517, s is CreateTriggerStatement ? "CREATE TRIGGER" : "ENABLE/DISABLE TRIGGER");
+			case CreateTriggerStatement ct:
+				if (ct.TriggerType == TriggerType.InsteadOf || ct.TriggerObject.TriggerScope != TriggerScope.Normal) throw Error(40517, "INSTEAD OF or DDL TRIGGER");
+				SetMeta(ct.Name.BaseIdentifier.Value, "TR", Text(s));
+				break;
+			case DropTriggerStatement dt:
+				foreach (var o in dt.Objects) {
+					if (MetaKind(o.BaseIdentifier.Value) is not ("TR" or "TR-") && !dt.IsIfExists) throw Error(3701, "trigger", o.BaseIdentifier.Value);
+					Sql($"DELETE FROM __StandIn WHERE name = {Translator.Str(o.BaseIdentifier.Value)}");
+				}
+				break;
+			case EnableDisableTriggerStatement ed:
+				foreach (var (name, _) in Meta("TR").Concat(Meta("TR-")).Where(tr => Trigger(tr.Name).TriggerObject.Name.BaseIdentifier.Value.Equals(ed.TriggerObject.Name.BaseIdentifier.Value, StringComparison.OrdinalIgnoreCase)
+						&& (ed.All || ed.TriggerNames.Any(n => n.BaseIdentifier.Value.Equals(tr.Name, StringComparison.OrdinalIgnoreCase)))))
+					Sql($"UPDATE __StandIn SET kind = {Translator.Str(ed.TriggerEnforcement == TriggerEnforcement.Enable ? "TR" : "TR-")} WHERE name = {Translator.Str(name)}");
+				break;
 			default:
 				foreach (var sql in t.Ddl(s)) Sql(sql);
 				break;

@@ -126,6 +126,11 @@ public class Translator {
 
 	string TableRef(TableReference t) {
 		switch (t) {
+			case NamedTableReference n when n.SchemaObject.SchemaIdentifier == null && Ctes.TryGetValue(n.SchemaObject.BaseIdentifier.Value, out var cte): {
+				var alias = n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value;
+				Scope[alias] = cte;
+				return Id(n.SchemaObject.BaseIdentifier.Value) + " AS " + Id(alias);
+			}
 			case NamedTableReference n: {
 				var name = Table(n.SchemaObject);
 				var alias = n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value;
@@ -142,9 +147,14 @@ public class Translator {
 			case UnqualifiedJoin u when u.UnqualifiedJoinType == UnqualifiedJoinType.CrossJoin: return $"{TableRef(u.FirstTableReference)} CROSS JOIN {TableRef(u.SecondTableReference)}";
 			case JoinParenthesisTableReference p: return "(" + TableRef(p.Join) + ")";
 			case QueryDerivedTable d: {
+				// SQLite has no column list on a derived table: the names go on the select list instead
+				var named = d.Columns.Count == 0 ? null : d.QueryExpression is QuerySpecification qs && qs.SelectElements.All(e => e is SelectScalarExpression) ? qs.SelectElements.Cast<SelectScalarExpression>().ToList() : throw Unsupported(d);
+				var saved = named?.Select(e => e.ColumnName).ToList();
+				for (int i = 0; named != null && i < named.Count && i < d.Columns.Count; i++) named[i].ColumnName = new IdentifierOrValueExpression { Identifier = d.Columns[i] };
 				var sql = Select(d.QueryExpression, out var cols);
+				for (int i = 0; named != null && i < named.Count; i++) named[i].ColumnName = saved[i];
 				Scope[d.Alias.Value] = cols.Select((c, i) => (d.Columns.Count > i ? d.Columns[i].Value : c.Column.Name, c.Column.Type)).ToList();
-				return $"({sql}) AS {Id(d.Alias.Value)}" + (d.Columns.Count > 0 ? "" : "");
+				return $"({sql}) AS {Id(d.Alias.Value)}";
 			}
 		}
 		throw Unsupported(t);
@@ -161,6 +171,21 @@ public class Translator {
 	#endregion
 
 	#region Queries
+	readonly Dictionary<string, List<(string Name, string Type)>> Ctes = new(StringComparer.OrdinalIgnoreCase);
+
+	/// <summary>A SELECT statement, with its common table expressions (WITH ...).</summary>
+	public string Select(SelectStatement s, out List<OutCol> cols) {
+		var with = new List<string>();
+		foreach (var c in s.WithCtesAndXmlNamespaces?.CommonTableExpressions ?? (IList<CommonTableExpression>)Array.Empty<CommonTableExpression>()) {
+			var name = c.ExpressionName.Value;
+			if (c.QueryExpression is BinaryQueryExpression b) { Select(b.FirstQueryExpression, out var anchor); Ctes[name] = anchor.Select((a, i) => (c.Columns.Count > i ? c.Columns[i].Value : a.Column.Name, a.Column.Type)).ToList(); } // a recursive one refers to itself
+			var sql = Select(c.QueryExpression, out var ccols);
+			Ctes[name] = ccols.Select((a, i) => (c.Columns.Count > i ? c.Columns[i].Value : a.Column.Name, a.Column.Type)).ToList();
+			with.Add($"{Id(name)}{(c.Columns.Count > 0 ? "(" + string.Join(", ", c.Columns.Select(x => Id(x.Value))) + ")" : "")} AS ({sql})");
+		}
+		return (with.Count > 0 ? "WITH RECURSIVE " + string.Join(", ", with) + " " : "") + Select(s.QueryExpression, out cols);
+	}
+
 	public string Select(QueryExpression q, out List<OutCol> cols, string[] targetTypes = null) {
 		switch (q) {
 			case QuerySpecification qs: return Spec(qs, out cols, targetTypes);
@@ -169,7 +194,9 @@ public class Translator {
 				var first = Select(b.FirstQueryExpression, out cols);
 				var second = Select(b.SecondQueryExpression, out _);
 				var op = b.BinaryQueryExpressionType switch { BinaryQueryExpressionType.Union => b.All ? "UNION ALL" : "UNION", BinaryQueryExpressionType.Except => "EXCEPT", _ => "INTERSECT" };
-				return $"SELECT * FROM ({first}) {op} SELECT * FROM ({second}){OrderBy(q.OrderByClause)}";
+				// SQLite takes ORDER BY and LIMIT in a compound's members only in a subquery (where a recursive CTE cannot refer to itself)
+				static string Member(QueryExpression m, string sql) => m.OrderByClause == null && (m as QuerySpecification)?.TopRowFilter == null && m is not QueryParenthesisExpression ? sql : $"SELECT * FROM ({sql})";
+				return $"{Member(b.FirstQueryExpression, first)} {op} {Member(b.SecondQueryExpression, second)}{OrderBy(q.OrderByClause)}";
 			}
 		}
 		throw Unsupported(q);
@@ -245,9 +272,9 @@ public class Translator {
 	#endregion
 
 	#region Data changes
-	public string Insert(InsertSpecification ins) {
+	public string Insert(InsertSpecification ins, out string table) {
 		var target = (NamedTableReference)ins.Target;
-		var table = target.SchemaObject.BaseIdentifier.Value;
+		table = target.SchemaObject.BaseIdentifier.Value;
 		var tcols = S.Columns(table);
 		if (tcols.Count == 0) throw Session.Error(208, table);
 		var names = ins.Columns.Count > 0 ? ins.Columns.Select(c => c.MultiPartIdentifier.Identifiers[^1].Value).ToList() : tcols.Select(c => c.Name).ToList();
@@ -285,24 +312,34 @@ public class Translator {
 		return $" WHERE rowid IN (SELECT {Id(alias)}.rowid {string.Join(" ", parts)})";
 	}
 
-	public string Update(UpdateSpecification u) {
-		var (table, alias) = Target(u.Target, u.FromClause);
+	/// <summary>An UPDATE; <paramref name="rows"/> selects the rowids of the rows it changes (for triggers).</summary>
+	public string Update(UpdateSpecification u, out string table, out string rows, out List<string> columns) {
+		(table, var alias) = Target(u.Target, u.FromClause);
 		var tcols = S.Columns(table);
+		columns = u.SetClauses.OfType<AssignmentSetClause>().Select(a => a.Column?.MultiPartIdentifier.Identifiers[^1].Value).ToList();
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase) { [alias ?? table] = tcols });
 		try {
 			var sets = u.SetClauses.Select(c => c is AssignmentSetClause a && a.Column != null && a.AssignmentKind == AssignmentKind.Equals ? a : throw Unsupported(c)).Select(a => {
 				var col = a.Column.MultiPartIdentifier.Identifiers[^1].Value;
 				return Id(col) + " = " + Assign(Expr(a.NewValue), TypeOf(a.NewValue), tcols.FirstOrDefault(c => c.Name.Equals(col, StringComparison.OrdinalIgnoreCase)).Type ?? throw Session.Error(207, col));
 			}).ToList();
-			var rows = (Func<string>)(() => { Scopes.Add(new(StringComparer.OrdinalIgnoreCase)); try { return Rows(alias, u.FromClause, u.WhereClause); } finally { Scopes.RemoveAt(Scopes.Count - 1); } });
-			return $"UPDATE {Id(table)}{(alias != null ? " AS " + Id(alias) : "")} SET {string.Join(", ", sets)}{rows()}";
+			Scopes.Add(new(StringComparer.OrdinalIgnoreCase));
+			var where = Rows(alias, u.FromClause, u.WhereClause);
+			Scopes.RemoveAt(Scopes.Count - 1);
+			var target = Id(table) + (alias != null ? " AS " + Id(alias) : "");
+			rows = $"SELECT rowid FROM {target}{where}";
+			return $"UPDATE {target} SET {string.Join(", ", sets)}{where}";
 		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
 	}
 
-	public string Delete(DeleteSpecification d) {
-		var (table, alias) = Target(d.Target, d.FromClause);
+	public string Delete(DeleteSpecification d, out string table, out string rows) {
+		(table, var alias) = Target(d.Target, d.FromClause);
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase) { [table] = S.Columns(table) });
-		try { return $"DELETE FROM {Id(table)}{Rows(alias, d.FromClause, d.WhereClause)}"; } finally { Scopes.RemoveAt(Scopes.Count - 1); }
+		try {
+			var where = Rows(alias, d.FromClause, d.WhereClause);
+			rows = $"SELECT rowid FROM {Id(table)}{where}";
+			return $"DELETE FROM {Id(table)}{where}";
+		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
 	}
 	#endregion
 
@@ -351,7 +388,7 @@ public class Translator {
 				foreach (var c in di.DropIndexClauses) yield return $"DROP INDEX {(di.IsIfExists ? "IF EXISTS " : "")}{Id(((DropIndexClause)c).Index.Value)}";
 				break;
 			case CreateViewStatement cv: {
-				var sql = Select(cv.SelectStatement.QueryExpression, out var vcols);
+				var sql = Select(cv.SelectStatement, out var vcols);
 				S.SetMeta(cv.SchemaObjectName.BaseIdentifier.Value, "V", string.Join("|", vcols.Select((c, i) => (cv.Columns.Count > i ? cv.Columns[i].Value : c.Column.Name).Replace(" ", "_").Replace("|", "_") + " " + TypeText(c.Column))));
 				yield return $"CREATE VIEW {Id(cv.SchemaObjectName.BaseIdentifier.Value)}{(cv.Columns.Count > 0 ? " (" + string.Join(", ", cv.Columns.Select(c => Id(c.Value))) + ")" : "")} AS {sql}";
 				break;
@@ -447,6 +484,7 @@ public class Translator {
 			case LikePredicate l: return $"{Expr(l.FirstExpression)}{(l.NotDefined ? " NOT" : "")} LIKE {Expr(l.SecondExpression)}{(l.EscapeExpression != null ? " ESCAPE " + Expr(l.EscapeExpression) : "")}";
 			case InPredicate i: return $"{Expr(i.Expression)}{(i.NotDefined ? " NOT" : "")} IN ({(i.Subquery != null ? Select(i.Subquery.QueryExpression, out _) : string.Join(", ", i.Values.Select(Expr)))})";
 			case ExistsPredicate e: return $"EXISTS ({Select(e.Subquery.QueryExpression, out _)})";
+			case UpdateCall uc: return S.UpdatedColumns?.Contains(uc.Identifier.Value, StringComparer.OrdinalIgnoreCase) == true ? "1" : "0";
 			case BooleanTernaryExpression t: return $"{Expr(t.FirstExpression)}{(t.TernaryExpressionType == BooleanTernaryExpressionType.NotBetween ? " NOT" : "")} BETWEEN {Expr(t.SecondExpression)} AND {Expr(t.ThirdExpression)}";
 		}
 		throw Unsupported(b);
@@ -504,7 +542,7 @@ public class Translator {
 
 	string Call(FunctionCall f) {
 		var name = f.FunctionName.Value.ToUpperInvariant();
-		var a = f.Parameters.Select(p => p).ToList();
+		var a = f.Parameters;
 		string Args() => (f.UniqueRowFilter == UniqueRowFilter.Distinct ? "DISTINCT " : "") + string.Join(", ", a.Select(Expr));
 		if (f.CallTarget is ExpressionCallTarget et && name == "VALUE" && et.Expression is ScalarSubquery) return Expr(et.Expression); // (... FOR XML PATH(''), TYPE).value('.', ...)
 		if (f.CallTarget != null || f.OverClause != null) {
@@ -523,7 +561,7 @@ public class Translator {
 			case "LEN": return $"length(rtrim({Expr(a[0])}))";
 			case "DATALENGTH": return IsText(TypeOf(a[0])) && Base(TypeOf(a[0])).StartsWith('N') ? $"(length({Expr(a[0])}) * 2)" : $"length(CAST({Expr(a[0])} AS BLOB))";
 			case "SUBSTRING": return $"substr({Args()})";
-			case "CHARINDEX": return $"instr({Expr(a[1])}, {Expr(a[0])})";
+			case "CHARINDEX": return $"instr(lower({Expr(a[1])}), lower({Expr(a[0])}))";
 			case "LOWER": case "UPPER": case "LTRIM": case "RTRIM": case "REPLACE": case "ABS": case "ROUND": case "SIGN": case "SQRT":
 			case "COUNT": case "SUM": case "AVG": case "MIN": case "MAX": case "CHAR": case "UNICODE":
 				return $"{name}({Args()})";
