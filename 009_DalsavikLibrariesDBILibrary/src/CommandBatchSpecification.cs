@@ -10,10 +10,10 @@ namespace Dalsavik.Libraries.DBILibrary {
 	/// Parameters are keyed by name.
 	/// </summary>
 	public class CommandBatchSpecification : CommandSequenceSpecificationBase {
-		public NormalParameterSpecification CreateNormalParameter([Invariant] string paramName, TypeInfo typeInfo) {
+		public NormalParameterSpecification CreateNormalParameter([Invariant] string paramName, TypeInfo.TypeInfo typeInfo) {
 			return new NormalParameterSpecification(this, typeInfo, paramName);
 		}
-		public NormalParameterSpecification CreateNormalParameter(TypeInfo typeInfo) {
+		public NormalParameterSpecification CreateNormalParameter(TypeInfo.TypeInfo typeInfo) {
 			// The generated name comes from the current count. For example, with three parameters
 			// present the name is "_P3".
 			return CreateNormalParameter(Strings.IFormat("_P{0}", ParameterCount), typeInfo);

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using Dalsavik.Libraries.Application;
 using System.Data;
 
 using Dalsavik.Libraries.Translation;
@@ -46,7 +45,7 @@ namespace Dalsavik.Libraries.DBILibrary
 				pToDataColumnType = (ToDSType)ExtendedProperties[toDSTypeKey];
 			}
 		}
-		public TypeInfo TypeInfo => Schema.EffectiveType;
+		public Dalsavik.Libraries.TypeInfo.TypeInfo TypeInfo => Schema.EffectiveType;
 
 		internal DBIDataColumn(DBI_Column schema, IServer serverProperties, bool dbNullSetting)
 			: base(schema.Name, serverProperties.DataColumnType(schema.EffectiveType), null, MappingType.Element)

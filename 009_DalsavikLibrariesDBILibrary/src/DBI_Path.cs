@@ -8,7 +8,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
-using L = Dalsavik.Libraries.Language;
 using XLAT = Dalsavik.Libraries.Translation.XlatAttribute;
 
 namespace Dalsavik.Libraries.DBILibrary

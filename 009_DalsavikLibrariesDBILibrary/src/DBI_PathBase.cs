@@ -4,7 +4,6 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
-using L = Dalsavik.Libraries.Language;
 using XLAT = Dalsavik.Libraries.Translation.XlatAttribute;
 
 namespace Dalsavik.Libraries.DBILibrary

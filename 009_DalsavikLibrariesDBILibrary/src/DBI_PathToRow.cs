@@ -6,7 +6,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.Collections;
-using L = Dalsavik.Libraries.Language;
 using XLAT = Dalsavik.Libraries.Translation.XlatAttribute;
 
 namespace Dalsavik.Libraries.DBILibrary

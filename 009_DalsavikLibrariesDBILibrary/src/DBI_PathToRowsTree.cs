@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using L = Dalsavik.Libraries.Language;
 using XLAT = Dalsavik.Libraries.Translation.XlatAttribute;
 
 namespace Dalsavik.Libraries.DBILibrary

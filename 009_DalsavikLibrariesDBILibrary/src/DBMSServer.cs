@@ -8,6 +8,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.OperationHandling;
 using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
 

@@ -38,7 +38,7 @@ namespace Dalsavik.Libraries.DBILibrary
 		/// table, named parent_sub, leaving out the target's hidden column. Recursion continues
 		/// through further links. Mappings pair each source path with its output name.
 		/// </summary>
-		public void AddColumn(string outputColumnName, TypeInfo columnType, bool allowNull, DBI_Path prefix, List<KeyValuePair<DBI_Path, string>> mappings) {
+		public void AddColumn(string outputColumnName, TypeInfo.TypeInfo columnType, bool allowNull, DBI_Path prefix, List<KeyValuePair<DBI_Path, string>> mappings) {
 			outputColumnName = SimpleIdentifier(outputColumnName);
 			if (columnType is LinkedTypeInfo) {
 				// Recurse into the foreign table's external identifier columns, skipping the foreign table's hidden column.

@@ -143,7 +143,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		/// Unlike ClosestValueTo, membership demands the result type be a subtype with no
 		/// conversion, so CheckClosestMembership can reuse this test.
 		/// </summary>
-		public override Exception CheckMembership(object to_test) {
+		public override System.Exception CheckMembership(object to_test) {
 			//If it's not null, then it must be a supported type.
 			if (to_test == null)
 				return base.CheckMembership(to_test);
@@ -154,7 +154,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 				return new GeneralException(KB.K("Expression result type {0} is not the required type {1}"), e.ResultType.ToTypeSpecification(), ResultType.ToTypeSpecification());
 			return null;
 		}
-		public override Exception CheckClosestMembership(object to_test) {
+		public override System.Exception CheckClosestMembership(object to_test) {
 			return CheckMembership(to_test);
 		}
 		/// <summary>
