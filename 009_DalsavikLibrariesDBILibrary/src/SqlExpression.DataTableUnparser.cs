@@ -46,9 +46,9 @@ namespace Dalsavik.Libraries.DBILibrary {
 					output.Append("'");
 				} else if (expr.ResultType is StringTypeInfo) {
 					output.Append("'");
-					// Embedded quotes are backslash-escaped so the literal stays one string, e.g.
-					// O'Neil becomes 'O\'Neil'.
-					output.Append(((string)expr.ConstantVal).Replace("'", "\\'"));
+					// Embedded quotes are doubled so the literal stays one string, e.g.
+					// O'Neil becomes 'O''Neil'.
+					output.Append(((string)expr.ConstantVal).Replace("'", "''"));
 					output.Append("'");
 				} else if (expr.ResultType is BoolTypeInfo) {
 					// Booleans are written as 1 and 0.

@@ -492,9 +492,9 @@ namespace Dalsavik.Libraries.DBILibrary {
 			case OpName.IsNotNull:
 				return Left.Evaluate() != null;
 			case OpName.IsTrue:
-				return Left.Evaluate() is bool t && t;
+				return Left.Evaluate() is bool bt && bt;
 			case OpName.IsFalse:
-				return Left.Evaluate() is bool f && !f;
+				return Left.Evaluate() is bool bf && !bf;
 			case OpName.Not: {
 					var v = (bool?)Left.Evaluate();
 					return v.HasValue ? (object)!v.Value : null;
