@@ -47,14 +47,14 @@ namespace Dalsavik.Libraries.DBILibrary {
 			// On default tables, a plain reference becomes Property without any XML. A later
 			// linkage extension on it then fails as specified more than once.
 			if (((DBI_Table)container.Owner).IsDefaultTable) {
-				if (base.LinkageType == ForeignConstraint.LinkageTypes.None) {
+				if (base.LinkageType == ForeignConstraint.LinkageTypes.Unrelated) {
 					pLinkageType = LinkageTypes.Property;
 				}
 			}
 		}
 		public override void FromXmlExtension(string name, string content) {
 			if (name == I("linkage")) {
-				if (base.LinkageType != ForeignConstraint.LinkageTypes.None) {
+				if (base.LinkageType != ForeignConstraint.LinkageTypes.Unrelated) {
 					throw new Exception(I("Element <extension name=\"linkage\"> is not allowed on base-table or derived-table references"));
 				}
 				if (pLinkageType != LinkageTypes.Unspecified) {
@@ -86,7 +86,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 				}
 				// This is checked again after merging, because base.MergeFrom may have given this
 				// reference a base or derived linkage.
-				if (pLinkageType != LinkageTypes.Unspecified && base.LinkageType != ForeignConstraint.LinkageTypes.None) {
+				if (pLinkageType != LinkageTypes.Unspecified && base.LinkageType != ForeignConstraint.LinkageTypes.Unrelated) {
 					throw new Exception(I("Element <extension name=\"linkage\"> is not allowed on base-table or derived-table references"));
 				}
 			}

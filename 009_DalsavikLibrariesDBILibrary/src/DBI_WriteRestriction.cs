@@ -75,9 +75,9 @@ namespace Dalsavik.Libraries.DBILibrary {
 					DBI_Column c = currTable.Columns[icft];
 					switch (c.LinkageType) {
 					// Reaching break adds no restriction to these linkage types.
-					case DBI_Relation.LinkageTypes.ExprVariantMandatory:
-					case DBI_Relation.LinkageTypes.VariantBaseRecordID:
-					case DBI_Relation.LinkageTypes.ReadOnly:
+					case DBI_Relation.LinkageTypes.Derived:
+					case DBI_Relation.LinkageTypes.Base:
+					case DBI_Relation.LinkageTypes.Readonly:
 						// These are these only columns we "never allow" to be updated via any paths
 						break;
 					default:
