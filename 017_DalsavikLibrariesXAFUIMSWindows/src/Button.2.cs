@@ -34,33 +34,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// Create a Button with a single Rendition-Command pair.
 		/// </summary>
-		public Button(Key caption, DialogResult dlgres)
-			: this(caption, new CloseFormCommand(dlgres)) {
-			((CloseFormCommand)CurrentRendition.Command).ChildOfForm = this;
-		}
-		/// <summary>
-		/// Create a Button with a single Rendition-Command pair.
-		/// </summary>
 		public Button(Image image, XAF.UI.ICommand command)
 			: this() {
 			AddRendition(image, command);
-		}
-		/// <summary>
-		/// Create a Button with a single Rendition-Command pair.
-		/// </summary>
-		public Button(Image image, DialogResult dlgres)
-			: this(image, new CloseFormCommand(dlgres)) {
-			((CloseFormCommand)CurrentRendition.Command).ChildOfForm = this;
-		}
-		/// <summary>
-		/// Adds another rendition-command pair. The first one added becomes the default.
-		/// </summary>
-		public void AddRendition(Key caption, DialogResult dlgres) {
-			// ChildOfForm is set after AddRendition; the command is stored by reference, so the
-			// rendition still sees it.
-			CloseFormCommand ccmd = new CloseFormCommand(dlgres);
-			AddRendition(caption, ccmd);
-			ccmd.ChildOfForm = this;
 		}
 		/// <summary>
 		/// Adds another rendition-command pair. The first one added becomes the default.
@@ -72,14 +48,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// Make sure it is painted first time around
 			if (Renditions.Count == 1)
 				CurrentRenditionIndex = 0;
-		}
-		/// <summary>
-		/// Adds another rendition-command pair. The first one added becomes the default.
-		/// </summary>
-		public void AddRendition(Image image, DialogResult dlgres) {
-			CloseFormCommand ccmd = new CloseFormCommand(dlgres);
-			AddRendition(image, ccmd);
-			ccmd.ChildOfForm = this;
 		}
 
 		#region Internal Root Control Support

@@ -65,14 +65,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				#endregion dynamic key-routing support
 			#region Context menu generation
 			#region IContextMenuContributor Members
-			public void ContributeMenuItems(Point point, Menu.MenuItemCollection menuitems) {
-				ContributeMenuItems(menuitems);
-			}
 			#endregion
-			public void ContributeMenuItems(Menu.MenuItemCollection menuitems) {
-				if (Owner != null)
-					Owner.List.ContributeMenuItems(menuitems);
-			}
 			#endregion Context menu generation
 		}
 		#endregion ComboBoxDisplay class

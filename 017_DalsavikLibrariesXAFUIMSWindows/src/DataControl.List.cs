@@ -5,7 +5,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using static Dalsavik.Libraries.XAF.UI.MSWindows.ListData;
+using Row = Dalsavik.Libraries.XAF.UI.MSWindows.ListBox.ListData.Row;
 using TKey = Dalsavik.Libraries.Translation.Key;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {

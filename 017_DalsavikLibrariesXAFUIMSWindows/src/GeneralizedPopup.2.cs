@@ -65,21 +65,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		#endregion
 		private abstract partial class SlaveContainerClass {
+
 			#region IContextMenuContributor Members
-
-			public void ContributeMenuItems(Point point, Menu.MenuItemCollection menuitems) {
-				ContributeMenuItems(menuitems);
-			}
-
-			/// <summary>
-			/// The popup offers close and cancel only when the master defines those commands.
-			/// </summary>
-			public void ContributeMenuItems(Menu.MenuItemCollection menuitems) {
-				if (Master.CloseCommand != null)
-					menuitems.Add(new CommandMenuItem(KB.K("Close popup"), Master.CloseCommand));
-				if (Master.CancelCommand != null)
-					menuitems.Add(new CommandMenuItem(KB.K("Cancel popup"), Master.CancelCommand));
-			}
 
 			#endregion IContextMenuContributor Members
 		}
@@ -103,28 +90,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		#region Netstyle support
 		#endregion Netstyle support
 		#region Role Support
-
 		#endregion Role Support
 		#region Preprocessing Intercepts
-
 		#endregion Preprocessing Intercepts
-
 		#region IContextMenuContributor Members
-		public void ContributeMenuItems(Point point, Menu.MenuItemCollection menuitems) {
-			ContributeMenuItems(menuitems);
-		}
-		public void ContributeMenuItems(Menu.MenuItemCollection menuitems) {
-			// The menu offers close and cancel while the popup is open, and only "show" while it
-			// is closed.
-			if (SlaveContainer.Visible) {
-				if (CloseCommand != null)
-					menuitems.Add(new CommandMenuItem(KB.K("Close popup"), CloseCommand));
-				if (CancelCommand != null)
-					menuitems.Add(new CommandMenuItem(KB.K("Cancel popup"), CancelCommand));
-			} else {
-				menuitems.Add(new CommandMenuItem(KB.K("Show popup"), ArrowButton.Command));
-			}
-		}
 		#endregion IContextMenuContributor Members
 	}
 }

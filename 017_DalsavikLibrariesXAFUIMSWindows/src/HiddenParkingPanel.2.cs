@@ -40,56 +40,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		#region IMultiContainer Members
 		#endregion
 		#region IArrangeableProvider Members
-
 		#endregion
-
 		#region IControl Members
-
-		private void OnNetStyleChanged() {
-			// Only children implementing IControl are told to re-resolve their style; other
-			// controls are skipped.
-			foreach (System.Object o in Controls) {
-				if (o is IControl)
-					((IControl)o).OnParentStyleChanged();
-			}
-		}
-		protected override void OnParentChanged(EventArgs e) {
-			base.OnParentChanged(e);
-			ResolveNetStyle();
-		}
-		public void OnParentStyleChanged() {
-			ResolveNetStyle();
-		}
-		/// <summary>
-		/// Returns the resolved "Net" style for this control, as determined by STARTING with the last-notified style from our parent and then modifying them with our own local style, if defined. If the Net style object returned
-		/// is non-null and differs from the previously computed value, the notification of style-change is issued.
-		/// </summary>
-		public Dalsavik.Libraries.Style.IStyle NetStyle {
-			get {
-				return netStyle;
-			}
-		}
-		public Dalsavik.Libraries.Style.IStyle Style {
-			get {
-				return localStyle;
-			}
-			set {
-				localStyle = value;
-				ResolveNetStyle();
-			}
-		}
-		private void ResolveNetStyle() {
-			IStyle oldStyle = netStyle;
-			netStyle = Control.CalculateNetStyle(this);
-			if (netStyle != oldStyle)
-				OnNetStyleChanged();
-		}
-		public virtual string StyleFacet {
-			[return: Translation.Invariant]
-			get {
-				return "Control";
-			}
-		}
 
 		#endregion
 	}

@@ -52,54 +52,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 		#endregion Event ISortSpecifyingControl.SortKeyChanged
 		#endregion
 		#region IPositionDependentTipProvider Members
-
 		#endregion
 		#region Multi-select list commands
-
-		/// <summary>
-		/// This is a GUI by convention for the main ListBox command menu.
-		/// Add a command to add the row corresponding to the current context to the selection (note, not a toggle).
-		/// Add a command to select only the row corresponding to the current context.
-		/// </summary>
-		protected void AddUnselectedRowCommandsForMultiSelectList(ListData.Row row, Menu.MenuItemCollection menuitems) {
-			menuitems.Add(new CommandMenuItem(KB.K("Add to selection"), new CallDelegateCommand(KB.K("Add this list item to the selected items"), delegate { List.SetSelected(row.Index, true); })));
-			menuitems.Add(new CommandMenuItem(KB.K("Select"), new CallDelegateCommand(KB.K("Select only this list item"), delegate {
-																										List.SelectedItems.Clear();
-																										List.SetSelected(row.Index, true);
-																									})));
-			AddGlobalCommandsForMultiSelectList(menuitems);
-		}
-		/// <summary>
-		/// This is a GUI by convention for the main ListBox command menu.
-		/// Add a command to remove the current row from the selection.
-		/// </summary>
-		protected void AddSelectedRowCommandsForMultiSelectList(ListData.Row row, Menu.MenuItemCollection menuitems) {
-			menuitems.Add(new CommandMenuItem(KB.K("Deselect"), new CallDelegateCommand(KB.K("Remove this list item from the selected items"), delegate { List.SetSelected(row.Index, false); })));
-			AddGlobalCommandsForMultiSelectList(menuitems);
-		}
-
-		/// <summary>
-		/// This is a GUI by convention for the main ListBox command menu.
-		/// This adds the selection oriented commands that are always applicable no matter what the row.
-		/// </summary>
-		protected void AddSelectionCommandsForMultiSelectList(Menu.MenuItemCollection menuitems) {
-			AddGlobalCommandsForMultiSelectList(menuitems);
-		}
-		private void AddGlobalCommandsForMultiSelectList(Menu.MenuItemCollection menuitems) {
-			// Clearing the SelectedItems collection empties the selection.
-			menuitems.Add(new CommandMenuItem(KB.K("Clear selection"), new CallDelegateCommand(KB.K("Clear the list selection"), delegate { List.SelectedItems.Clear(); })));	// Looks odd, but it works
-			menuitems.Add(new CommandMenuItem(KB.K("Select all"), new CallDelegateCommand(KB.K("Select all list items"), delegate {
-					// Every row is selected, counting down from the last one.
-					for (int i = Data.Count; --i >= 0; )
-						List.SetSelected(i, true);
-				})));
-			menuitems.Add(new CommandMenuItem(KB.K("Invert selection"), new CallDelegateCommand(KB.K("Select only the list items not currently selected"), delegate {
-					// Each row's selection is flipped, so selected rows become unselected and the
-					// rest become selected.
-					for (int i = Data.Count; --i >= 0; )
-						List.SetSelected(i, !List.GetSelected(i));
-				})));
-		}
 		#endregion
 
 		#region List Data
