@@ -17,9 +17,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
         /// </summary>
         private static Dictionary<Libraries.Ask.Questions, System.Windows.Forms.MessageBoxButtons> questionMapping = new Dictionary<Libraries.Ask.Questions, System.Windows.Forms.MessageBoxButtons>()
             {
-                { Dalsavik.Libraries.Ask.Questions.YN, System.Windows.Forms.MessageBoxButtons.YesNo },
-                { Dalsavik.Libraries.Ask.Questions.YNC, System.Windows.Forms.MessageBoxButtons.YesNoCancel },
-                { Dalsavik.Libraries.Ask.Questions.ARI, System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore }
+                { Dalsavik.Libraries.Ask.Questions.YesNo, System.Windows.Forms.MessageBoxButtons.YesNo },
+                { Dalsavik.Libraries.Ask.Questions.YesNoCancel, System.Windows.Forms.MessageBoxButtons.YesNoCancel },
+                { Dalsavik.Libraries.Ask.Questions.AbortRetryIgnore, System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore }
             };
 
 

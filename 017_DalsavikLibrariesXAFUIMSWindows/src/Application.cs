@@ -57,6 +57,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				}
 			}
 			protected abstract System.Windows.Forms.Form CreateMainForm();
+			/// <summary>
+			/// The forms shown and not yet closed; the message loop ends when the last one closes.
+			/// </summary>
+			private readonly List<System.Windows.Forms.Form> VisibleForms;
 		}
 		/// <summary>
 		/// An ApplicationExecution whose main form is created by a delegate supplied at construction.

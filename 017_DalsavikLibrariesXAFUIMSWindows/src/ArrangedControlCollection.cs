@@ -8,7 +8,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Remove.
 	/// </summary>
 	internal class ArrangedControlCollection : Control.ControlCollection {
-		public ArrangedControlCollection(Control theControl)
+		public ArrangedControlCollection(System.Windows.Forms.Control theControl)
 			: base(theControl) {
             // The owning control must supply an arranger that is an ArrangingContainer, or the
             // cast throws.

@@ -13,22 +13,6 @@ using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	abstract internal partial class Control {
-
-		/// <summary>
-		/// Show a menu related tip
-		/// </summary>
-		/// <param name="menuOwner"></param>
-		/// <param name="tip"></param>
-		/// <returns></returns>
-		public static bool ShowMenuTip(ITopLevelControl menuOwner, Dalsavik.Libraries.Translation.Key tip) {
-            System.Windows.Forms.Control ctrl = menuOwner as System.Windows.Forms.Control;
-			if (ctrl == null)
-				return false;
-			Form form = ctrl.TopLevelControl as Form;
-			// Only a top-level Form of this library's Form type can show the tip. Otherwise false
-			// is returned.
-			return form != null && form.ShowMenuTip(tip);
-		}
 		private partial struct GetSystemBitmapArgumentKey {
 		}
 

@@ -53,14 +53,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// A row with a null Id gives the derived list a chance to show null as a row
 				// selection rather than as no selection.
 				if (r.Id == null)
-					OwnerList.NullIdRowAdded(r);
+					OwnerList.NullIdRowAdded((Row)r);
 			}
 			protected override void RemoveAt(global::Dalsavik.Libraries.XAF.UI.MSWindows.ListData.Row removed, int index) {
 				// Whether the removed row was selected must be read before base.RemoveAt, because
 				// afterwards its visible index no longer refers to it. The value is only re-read
 				// when a selected row goes, since removing an unselected row cannot change the
 				// value.
-				bool prerowRemovalValueChange = removed.RowVisible && (OwnerList.List.GetSelected(removed.VisibleRow.Index));
+				bool prerowRemovalValueChange = removed.RowVisible && (OwnerList.List.GetSelected(((Row)removed).VisibleRow.Index));
 				base.RemoveAt(removed, index);
 				if (prerowRemovalValueChange)
 					OwnerList.HandleListChanged();
@@ -91,7 +91,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			return List.SelectedIndex;
 		}
 		protected override void SetUpTreeDestination(int index) {
-			SetListFromValue(Data.VisibleRows[index].GeneralRow.Id);
+			SetListFromValue(((ListData.VisibleRow)Data.VisibleRows[index]).GeneralRow.Id);
 			OnListValueChanged();
 		}
 		protected override void NullIdRowAdded(Row row) {
@@ -106,7 +106,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			int sel = List.SelectedIndex;
 			// The selected index is an index into the visible rows, not into all rows. A value of
 			// -1 (no selection) maps to a null value.
-			return sel>=0 ? (Data.VisibleRows[sel]).GeneralRow.Id : null;
+			return sel>=0 ? ((ListData.VisibleRow)Data.VisibleRows[sel]).GeneralRow.Id : null;
 		}
 		/// <summary>
 		/// If ExcludeDisabledRowsFromValue and value selects a disabled row then return an exception for it, else return the same as the underlying GetStatusForValue() (which will typically return an out-of-membership Exception)
@@ -115,14 +115,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// The disabled-row check is skipped for null and while the membership check is
 			// suspended. A value that matches no row falls through to the base check.
 			if (value != null && ExcludeDisabledRowsFromValue && !SuspendValueMembershipCheck) {
-				Row sel = Data[value];
+				Row sel = (Row)Data[value];
 				if (sel != null && sel.Enabler != null && !sel.Enabler.Enabled)
 					return new GeneralException(sel.Enabler.Tip ?? KB.K("This is not a valid list selection"));
 			}
 			return base.GetStatusForValue(value);
 		}
 		protected override void PossiblyNotifyingSetListFromValue(object val) {
-			Row r = Data[val];
+			Row r = (Row)Data[val];
 			// A value whose row is missing or hidden cannot be shown, so the list shows no
 			// selection. This holds even when the value itself is not null.
 			if (r == null || !r.RowVisible) {
@@ -154,7 +154,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// The index is checked against the visible row count as well as against -1, so a stale
 			// SelectedIndex cannot index past the visible rows.
 			if (Visible && sel >= 0 && sel < Data.VisibleRows.Count) {
-				Row row = Data.VisibleRows[sel].GeneralRow;
+				Row row = ((ListData.VisibleRow)Data.VisibleRows[sel]).GeneralRow;
 				if (row.ContextMenuContributor != null)
 					row.ContextMenuContributor.ContributeMenuItems(menuitems);
 			}
@@ -226,7 +226,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected override void SetSearchDestination(int index) {
 			WinUser.SendMessage(List.Handle, LB_SETCARETINDEX, new IntPtr(index), IntPtr.Zero);
 			Set<object> newValue = NewEmptySetValue();
-			newValue.Add(Data.VisibleRows[index].GeneralRow.Id);
+			newValue.Add(((ListData.VisibleRow)Data.VisibleRows[index]).GeneralRow.Id);
 			Value=newValue;
 		}
 		void List_SelectedIndexTrulyChanged() {
@@ -246,7 +246,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			List.SelectedIndex = -1;
 			Set<object> v = (Set<object>)TypeInfo.GenericAsNativeType(val, typeof(Set<object>));
 			foreach (object o in v) {
-				Row r = Data[o];
+				Row r = (Row)Data[o];
 				if (r != null && r.RowVisible)
 					List.SetSelected(r.VisibleRow.Index, true);
 			}
@@ -259,7 +259,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			if (value != null) {
 				if (ExcludeDisabledRowsFromValue && !SuspendValueMembershipCheck) {
 					foreach (object o in (Set<object>)value) {
-						Row sel = Data[o];
+						Row sel = (Row)Data[o];
 						if (sel != null && sel.Enabler != null && !sel.Enabler.Enabled)
 							return new GeneralException(sel.Enabler.Tip ?? KB.K("This is not a valid list selection"));
 					}

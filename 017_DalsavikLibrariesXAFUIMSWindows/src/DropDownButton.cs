@@ -48,7 +48,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				MainButton.FlatStyle = this.pFlatStyle;
 				// Lets the row grow beyond its maximum only when it cannot shrink, so that both
 				// buttons can stretch vertically.
-				new PanelHelper.RowPanelArrangerData(this).VerticalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.OnNoPossibleShrink;
+				new PanelHelper.RowPanelArrangerData(this).VerticalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.IfAllChildren;
 			}
 			// The arrow button and the ShowMenu keystroke are added only when a second command
 			// arrives; a single command needs no menu.

@@ -9,7 +9,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 	/// </summary>
 	internal class EmptyControlCollection : Control.ControlCollection
 		{
-		public EmptyControlCollection(Control theControl)
+		public EmptyControlCollection(System.Windows.Forms.Control theControl)
 			: base(theControl)
 			{
 			}

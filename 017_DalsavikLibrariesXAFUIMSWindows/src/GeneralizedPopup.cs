@@ -40,9 +40,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				SetStyle(ControlStyles.Selectable, false);
 				MSWindowsContainerHelper arranger = (MSWindowsContainerHelper)Arranger;
 				JustifyingOneDimensionalArranger horizontalArranger = new JustifyingOneDimensionalArranger();
-				horizontalArranger.Justification = new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(arranger.ChildCount, JustifyingOneDimensionalArranger.Justifications.Near);
+				horizontalArranger.Justification = new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(arranger.ChildCount, JustifyingOneDimensionalArranger.Justifications.JustifyToStart);
 				JustifyingOneDimensionalArranger verticalArranger = new JustifyingOneDimensionalArranger();
-				verticalArranger.Justification = new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(arranger.ChildCount, JustifyingOneDimensionalArranger.Justifications.Near);
+				verticalArranger.Justification = new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(arranger.ChildCount, JustifyingOneDimensionalArranger.Justifications.JustifyToStart);
 				arranger.Engine = new IndependentDimensionArranger(arranger, verticalArranger, horizontalArranger); // Arrange horizontal first
 				// Font changes on the master only propagate while no font of our own has been set.
 				Master.FontChanged += (sender, e) => { if (pFont == null) OnParentFontChanged(e); };
@@ -113,7 +113,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			internal override bool ShowMenuTip(Key tip, Point screenPoint) {
 				if (base.ShowMenuTip(tip, screenPoint))
 					return true;
-				return ShowMenuTip(Master, tip, screenPoint);
+				return Control.ShowMenuTip(Master, tip, screenPoint);
 			}
 
 			internal abstract void ShowPopup();
@@ -412,11 +412,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			BorderStyle = BorderStyle.FixedSingle;
 			MSWindowsContainerHelper arranger = (MSWindowsContainerHelper)Arranger;
 			JustifyingOneDimensionalArranger horizontalArranger = new JustifyingOneDimensionalArranger();
-			horizontalArranger.Justification = new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(arranger.ChildCount, JustifyingOneDimensionalArranger.Justifications.Near);
+			horizontalArranger.Justification = new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(arranger.ChildCount, JustifyingOneDimensionalArranger.Justifications.JustifyToStart);
 			ApportioningOneDimensionalArranger verticalArranger = new ApportioningOneDimensionalArranger();
 			// The child and gap portions below split the height, and the gutter before the first
 			// child is zero.
-			verticalArranger.GrowBeyondMaximumAllowed = ApportioningOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.IfZeroPortion;
+			verticalArranger.GrowBeyondMaximumAllowed = ApportioningOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.IfAnyChild;
 			verticalArranger.ChildPortions = new VirtualArray<uint>(arranger.ChildCount, 1u);
 			verticalArranger.GapPortions = new VirtualArray<uint>(arranger.ChildCount, 1u, 1);
 			verticalArranger.ChildPortionOrders = new VirtualArray<uint>(arranger.ChildCount, 2u);
@@ -468,7 +468,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return SlaveContainer;
 			}
 		}
-		public void CheckMouseDrag(Control recipient, MouseEventArgs e) {
+		public void CheckMouseDrag(System.Windows.Forms.Control recipient, MouseEventArgs e) {
 			Point client = new Point(e.X, e.Y);
 			// Only moves that have left the recipient's bounds, which happens while mouse capture
 			// is held, count as drags.
@@ -526,7 +526,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// FromChildHandle finds the owning .NET control for a native child window. When it
 				// returns null, the click is outside any managed control and falls through to the
 				// close.
-				Control ctrl = Control.FromChildHandle(m.HWnd);
+				System.Windows.Forms.Control ctrl = Control.FromChildHandle(m.HWnd);
 				if (ctrl != null) {
 					if (SlaveContainer.Contains(ctrl) || SlaveContainer == ctrl)
 						break;
@@ -686,14 +686,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			SlaveContainer.ShowPopup();
 			// The filter stays registered only while the popup is shown, and HideSlave removes it.
 			// Without it, clicks outside the control would not close the popup.
-			Application.AddMessageFilter(this);
+			System.Windows.Forms.Application.AddMessageFilter(this);
 		}
 		/// <summary>
 		/// Hide a currently displayed non-focusable slave popup
 		/// </summary>
 		void HideSlave() {
 			// No need to watch events any more
-			Application.RemoveMessageFilter(this);
+			System.Windows.Forms.Application.RemoveMessageFilter(this);
 			SlaveContainer.Hide();
 		}
 		/// <summary>
@@ -727,7 +727,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		#endregion
 		#region Keystroke forwarding
-		protected void DefineRole(Object role, Control instance) {
+		protected void DefineRole(Object role, System.Windows.Forms.Control instance) {
 			RoleMapping[role] = instance;
 			ReevaluateKeyRouting();
 		}
@@ -770,7 +770,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				}
 			}
 		}
-		private RoutingAction GetCharRoutingAction(Control recipient, char ch) {
+		private RoutingAction GetCharRoutingAction(System.Windows.Forms.Control recipient, char ch) {
 			// While a keystroke is being re-sent to another control, routing is switched off so
 			// that the forwarded message is not routed again.
 			if (InKeystrokeForwarding)
@@ -789,7 +789,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 			return null;
 		}
-		private RoutingAction GetKeyDownRoutingAction(Control recipient, Keys keystroke) {
+		private RoutingAction GetKeyDownRoutingAction(System.Windows.Forms.Control recipient, Keys keystroke) {
 			if (InKeystrokeForwarding)
 				return null;
 			while (recipient != null) {
@@ -901,13 +901,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			else
 				return false;
 		}
-		bool IsPopupManagedKey(Control recipient, Keys keys) {
+		bool IsPopupManagedKey(System.Windows.Forms.Control recipient, Keys keys) {
 			RoutingAction routing = GetKeyDownRoutingAction(recipient, keys);
 			// A rule counts as managing the key if it triggers an action or sends the key to a
 			// third control. A plain None rule back to this control or to the popup does not.
 			return routing != null && (routing.Action != RoutingAction.Actions.None || routing.ReplacementTargetRole != this && routing.ReplacementTargetRole != SlaveContainer);
 		}
-		bool IsPopupManagedChar(Control recipient, char ch) {
+		bool IsPopupManagedChar(System.Windows.Forms.Control recipient, char ch) {
 			RoutingAction routing = GetCharRoutingAction(recipient, ch);
 			return routing != null && (routing.Action != RoutingAction.Actions.None || routing.ReplacementTargetRole != this && routing.ReplacementTargetRole != SlaveContainer);
 		}

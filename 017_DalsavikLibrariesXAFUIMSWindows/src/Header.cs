@@ -241,7 +241,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			this.UpdateColumn(this.CurrentSortGlyphColumn);
 		}
 
-		private static bool SupportsSortGlyphs { get { return Application.RenderWithVisualStyles; } }
+		private static bool SupportsSortGlyphs { get { return System.Windows.Forms.Application.RenderWithVisualStyles; } }
 
 		private void InitSortGlyphs() {
 			this.sortGlyphs = new SortGlyphs(this.ClientRectangle.Height - 4);
@@ -418,7 +418,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					//We set the permission of the UnmanagedCodePermission around these calls since Application.AddMessageFilter requires Unmanaged code permission
 					UnmanagedCodePermission.Assert();
 					try {
-						Application.AddMessageFilter(this);
+						System.Windows.Forms.Application.AddMessageFilter(this);
 					} finally {
 						CodeAccessPermission.RevertAssert();
 					}
@@ -484,7 +484,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// Tell the others that we're done
 			trackingMouse = -1;
 			// Remove the keyboard-sniffer
-			Application.RemoveMessageFilter(this);
+			System.Windows.Forms.Application.RemoveMessageFilter(this);
 			// Tell the owner that we're done
 			this.OnEndTracking(new EndTrackingEventArgs(-1, !accept));
 			// Here the user has either released the LBUTTON or hit ESC

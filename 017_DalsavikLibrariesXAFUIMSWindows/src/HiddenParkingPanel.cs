@@ -9,7 +9,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Summary description for a Panel that is intended to take the place of an UIParkingArea object (that has no Presentation/Widget implementation).
 	/// </summary>
 	[DesignerCategory("Code")]
-	internal partial class HiddenParkingPanel : System.Windows.Forms.Panel, UIParkingArea {
+	internal partial class HiddenParkingPanel : System.Windows.Forms.Panel, IRawUIObject, UIParkingArea {
 		/// <summary>
 		/// The disabler argument is ignored and DisablerProperties always returns null.
 		/// </summary>

@@ -6,7 +6,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[System.ComponentModel.DesignerCategory("Code")]
-	internal class LinkDisplay : System.Windows.Forms.LinkLabel, UILinkDisplay {
+	internal class LinkDisplay : System.Windows.Forms.LinkLabel, IRawUIObject, UILinkDisplay {
 		readonly TypeFormatter VariableTypeFormatter;
 
 		UrlConstructor pMakeUrl;

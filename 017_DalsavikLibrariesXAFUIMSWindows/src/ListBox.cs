@@ -79,7 +79,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			get {
 				if (pColumnHorizontalArranger == null) {
 					pColumnHorizontalArranger = new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(((ListEngine)((ArrangingContainer)Arranger).Engine).RowCountProvider, 0, 0));
-					pColumnHorizontalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Last;
+					pColumnHorizontalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.IfAtLeastOneChild;
 				}
 				return pColumnHorizontalArranger;
 			}

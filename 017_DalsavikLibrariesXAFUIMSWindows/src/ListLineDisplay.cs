@@ -152,7 +152,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// The default construction of the arrangement is such that we show exactly one (in effect) row of the ListDisplay,
 			// and align its right side with the right side of our control.
 			ArrangingContainer where = (ArrangingContainer)Arranger;
-			JustifyingOneDimensionalArranger justification = new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(@where.ChildCount, JustifyingOneDimensionalArranger.Justifications.Begin, 0));
+			JustifyingOneDimensionalArranger justification = new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(@where.ChildCount, JustifyingOneDimensionalArranger.Justifications.JustifyToStart, 0));
 			SplitterPanelOneDimensionalArranger horizontalOne = new SplitterPanelOneDimensionalArranger(@where, true, false);
 			@where.Engine = new IndependentDimensionArranger(@where, horizontalOne, justification);
 			pTypeInfo = tinfo;

@@ -522,7 +522,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// the add throws.
 				UnmanagedCodePermission.Assert();
 				try {
-					Application.AddMessageFilter(this);
+					System.Windows.Forms.Application.AddMessageFilter(this);
 				} finally {
 					System.Security.CodeAccessPermission.RevertAssert();
 				}
@@ -570,7 +570,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// Turn off capturing of mouse and keyboard events
 			BackColor = normalColor;
 			trackingMouse = false;
-			Application.RemoveMessageFilter(this);
+			System.Windows.Forms.Application.RemoveMessageFilter(this);
 			// Cancelled is the inverse of accept: Escape passes false, so listeners see Cancelled
 			// true.
 			OnEndTracking(new EndTrackingEventArgs(!accept));

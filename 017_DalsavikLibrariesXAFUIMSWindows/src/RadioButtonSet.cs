@@ -56,7 +56,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			NColumns = (int)ncolumns;
 			SetupMatrixPanel();
 			ArrangerAccessor = new MatrixPanelArrangerData(this);
-			ArrangerAccessor.Engine.CreateColumns(0, NColumns, new JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerAccessor.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Top)));
+			ArrangerAccessor.Engine.CreateColumns(0, NColumns, new JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerAccessor.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
 			pTypeInfo = t;
 			ValueToButton = new Dictionary<object, RadioButton>(t);
 			SetValueAndStatus();
@@ -71,7 +71,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			if (col == 0) {
 				if (row == 0)
 					// This is the first radio button, create the one row we need .
-					ArrangerAccessor.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerAccessor.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.Left)));
+					ArrangerAccessor.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerAccessor.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
 				else
 					// Create one row only since this is the first control in a row that has row-1's created already.
 					ArrangerAccessor.Engine.AppendRows(row - 1, 1);

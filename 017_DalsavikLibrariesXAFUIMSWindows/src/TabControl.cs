@@ -92,7 +92,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				widthProvider.Justification = new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ChildCount, 0);
 				childEngine.Vertical = widthProvider;
 				childEngine.Horizontal = widthProvider;
-				widthProvider.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Horizontal;
+				widthProvider.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Always;
 			}
 			/// <summary>
 			/// Only the width matters; height is 0 so the tabs never force a minimum height.

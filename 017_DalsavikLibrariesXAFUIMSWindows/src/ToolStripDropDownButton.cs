@@ -45,7 +45,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				Add(MainButton);
 				MainButton.FlatStyle = pFlatStyle;
 				var ourArrangerInfo = new PanelHelper.RowPanelArrangerData(this);
-				ourArrangerInfo.VerticalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Both;
+				ourArrangerInfo.VerticalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Always;
 			}
 			// The count is checked before the new item is added, so the arrow button appears only
 			// when a second command arrives; with a single command only the main button shows.
