@@ -17,7 +17,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				: base(tinfo, owner) {
 				// Rows that are disabled get no check box when they are excluded from the value,
 				// so the user cannot tick something that will not be counted.
-				ShowChecks = owner.ExcludeDisabledRowsFromValue ? ShowChecksStyle.OnlyEnabled : ShowChecksStyle.All;
+				ShowChecks = owner.ExcludeDisabledRowsFromValue ? ShowChecksStyle.EnabledRows : ShowChecksStyle.AllRows;
 			}
 			private CheckedListBox OwnerList {
 				get {
@@ -155,7 +155,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					r.CheckState = ListData.Row.CheckStateValue.Unchecked;
 			}
 		}
-		protected override Exception GetStatusForValue(object value) {
+		protected override System.Exception GetStatusForValue(object value) {
 			// A null value skips the cardinality check and goes to the base rule. For example,
 			// with MinimumCardinality 3 and 1 checked Id, the message reads "You have 1 entries
 			// selected but must select at least 3". Count is cast to ulong to match

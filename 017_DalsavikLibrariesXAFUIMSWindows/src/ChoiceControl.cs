@@ -466,7 +466,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// Each button gets its own command, which holds the tip and stays enabled. It is
 				// combined with the choice's own disabler, so the button is enabled only when both
 				// are.
-				ICommand myEnabler = new CallDelegateCommand(tip, null, delegate { }, true);
+				ICommand myEnabler = new CallDelegateCommand(tip, null, delegate () { }, true);
 				if (this.TypeInfo is SetTypeInfo)
 					button = new CheckBox(BoolTypeInfo.NonNullUniverse, new MultiDisablerIfAllEnabled(myEnabler, choiceDisabler), this.pChangeEnabler, caption);
 				else
@@ -737,7 +737,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private ICommand ClearCommand {
 			get {
 				if (this.pClearCommand == null) {
-					this.pClearCommand = new CallDelegateCommand(KB.K("Clear the value for this control"), KB.K("Value is already null"), delegate {
+					this.pClearCommand = new CallDelegateCommand(KB.K("Clear the value for this control"), KB.K("Value is already null"), delegate () {
 						this.Value = null;
 					}, this.pValue != null);
 				}

@@ -111,7 +111,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// If ExcludeDisabledRowsFromValue and value selects a disabled row then return an exception for it, else return the same as the underlying GetStatusForValue() (which will typically return an out-of-membership Exception)
 		/// </summary>
-		protected override Exception GetStatusForValue(object value) {
+		protected override System.Exception GetStatusForValue(object value) {
 			// The disabled-row check is skipped for null and while the membership check is
 			// suspended. A value that matches no row falls through to the base check.
 			if (value != null && ExcludeDisabledRowsFromValue && !SuspendValueMembershipCheck) {
@@ -255,7 +255,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// If ExcludeDisabledRowsFromValue and value selects a disabled row, or fewer entries than required are selected, then return an exception for it, else return the same as the underlying GetStatusForValue() (which will typically return an out-of-membership Exception)
 		/// </summary>
-		protected override Exception GetStatusForValue(object value) {
+		protected override System.Exception GetStatusForValue(object value) {
 			if (value != null) {
 				if (ExcludeDisabledRowsFromValue && !SuspendValueMembershipCheck) {
 					foreach (object o in (Set<object>)value) {

@@ -149,7 +149,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		void ShowMenu(object sender, EventArgs ea) {
 			this.SetFocus();
 			// The menu opens just below the control's bottom edge.
-			this.PopupMenu.Show(this, new Point(0, this.ClientSize.Height));
+			this.PopupMenu.Show((IControl)this, new Point(0, this.ClientSize.Height));
 		}
 		void RenderingChanged() {
 			this.PopupMenu.DefaultItemIndex = this.MainButton.CurrentRenditionIndex;

@@ -44,7 +44,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// The action is only dereferenced when the command runs, so a null action fails at click
 		/// time, not at construction.
 		/// </summary>
-		protected void AddPickAction(Key? caption, Image commandIcon, ControlWithPickButton? action) => this.AddPickAction(caption, commandIcon, new CallDelegateCommand(delegate {
+		protected void AddPickAction(Key? caption, Image commandIcon, ControlWithPickButton? action) => this.AddPickAction(caption, commandIcon, new CallDelegateCommand(delegate () {
 			action!.Invoke(this);
 		})
 		);

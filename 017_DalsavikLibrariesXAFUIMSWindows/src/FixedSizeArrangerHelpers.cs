@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Drawing.Text;
 using System.Windows.Forms;
+using Dalsavik.Libraries.Drawing;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 

@@ -61,7 +61,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
             get
             {
                 if (pContextHelpCommand == null)
-                    pContextHelpCommand = new CallDelegateCommand(KB.K("Help (F1)"), delegate
+                    pContextHelpCommand = new CallDelegateCommand(KB.K("Help (F1)"), delegate ()
                     {
                         try
                         {

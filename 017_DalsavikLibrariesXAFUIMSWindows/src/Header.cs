@@ -10,8 +10,8 @@ using static Dalsavik.Libraries.MSWindows.CommCtrl;
 using static Dalsavik.Libraries.MSWindows.WinUser;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.Translation;
-using Distance = Dalsavik.Libraries.XAF.UI.Arranger.Distance;
-using Position = Dalsavik.Libraries.XAF.UI.Arranger.Position;
+using Distance = Dalsavik.Libraries.Drawing.Distance;
+using Position = Dalsavik.Libraries.Drawing.Position;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
@@ -68,7 +68,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected virtual void AddCreatedColumn(Column col) {
 			this.Columns.Add(col);
 			if (this.AutoArrangeColumns) { //For auto-arranged columns (the usual), ensure the column knows how to arrange itself, and slot it into the AttachedArranger
-				((ArrangingContainer)this.Arranger).Add(col);
+				((ArrangingContainer)this.Arranger).Add((Arrangeable)col);
 			}
 		}
 

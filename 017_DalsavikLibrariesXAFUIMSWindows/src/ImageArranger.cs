@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
+using Dalsavik.Libraries.Drawing;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Dalsavik.Libraries.Collections;
+using Dalsavik.Libraries.Drawing;
 using Dalsavik.Libraries.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
@@ -37,6 +38,35 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private SortKey<IListSortColumn>[] pSortKey;
 		private bool ConvertChangedHeaderSortKey;
 
+		/// <summary>
+		/// The rows show in an inner WinForms list box, under a header when the list has one. The change disabler decides
+		/// whether the user may change the selection.
+		/// </summary>
+		protected ListBox(Dalsavik.Libraries.TypeInfo.TypeInfo valueType, IDisablerProperties disabler, IDisablerProperties changeDisabler, bool hasHeaders, object initialValue, bool excludeDisabledRowsFromValue)
+			: base(disabler) {
+			pTypeInfo = valueType;
+			pValue = initialValue;
+			ExcludeDisabledRowsFromValue = excludeDisabledRowsFromValue;
+			ConvertChangedHeaderSortKey = true;
+			// The header must exist before the arranger is made, as the arranger reserves a matrix row for it.
+			if (hasHeaders) {
+				Header = new InnerHeader();
+				Header.SortKeyChanged += HeaderSortKeyChanged;
+				Header.StartTracking += HeaderStartTracking;
+				Header.Tracking += HeaderTracking;
+				Header.EndTracking += HeaderEndTracking;
+			}
+			List = new HelperList(this);
+			Data = CreateListData();
+			ListArranger arranger = (ListArranger)Arranger;
+			if (Header != null)
+				arranger.AddHeader(Header);
+			arranger.AddInnerList(List);
+			if (changeDisabler != null) {
+				List.Enabled = changeDisabler.Enabled;
+				changeDisabler.EnabledChanged += () => { List.Enabled = changeDisabler.Enabled; };
+			}
+		}
 		protected abstract void PossiblyNotifyingSetListFromValue(object val);
 		protected abstract object GetUnderlyingListValue();
 		protected abstract int GetUpTreeOrigin();
@@ -149,7 +179,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		private void SynchronizeValueAfterSuspension() {
 			object oldValue = pValue;
-			Exception oldStatus = pValueStatus;
+			System.Exception oldStatus = pValueStatus;
 			// A value set during suspension is pushed into the list first, then read back so
 			// pValue reflects what the list could hold; a change that came only from the list
 			// needs just the read back.
@@ -247,7 +277,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			pValue = GetUnderlyingListValue();
 			pValueStatus = GetStatusForValue(pValue);
 		}
-		protected virtual Exception GetStatusForValue(object value) {
+		protected virtual System.Exception GetStatusForValue(object value) {
 			return pTypeInfo.CheckMembership(value);
 		}
 		protected void OnListValueChanged() {

@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Drawing;
-using Distance = Dalsavik.Libraries.XAF.UI.Arranger.Distance;
-using Position = Dalsavik.Libraries.XAF.UI.Arranger.Position;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Collections;
+using Dalsavik.Libraries.Drawing;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;

@@ -59,7 +59,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 				// Cancelling only signals the token; the work passed in as toRun has to watch the
 				// token for this to have any effect.
-				UIButton CancelButton = new Button (KB.K ("Cancel"), new CallDelegateCommand (KB.K ("Stop the current operation"), delegate { CancellationTokenSource.Cancel (); })) {  };
+				UIButton CancelButton = new Button (KB.K ("Cancel"), new CallDelegateCommand (KB.K ("Stop the current operation"), delegate () { CancellationTokenSource.Cancel (); })) {  };
 				gang3.Add (CancelButton);
 
 				// Add gang3 in the gang that is adding controls vertically

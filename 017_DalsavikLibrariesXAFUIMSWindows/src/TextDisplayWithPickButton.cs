@@ -87,7 +87,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		#endregion Constructor
 		protected abstract TypeFormatter GetTextFormatter();
 		protected void AddPickAction(Key caption, Image commandIcon, PickButtonClickedHandler action) {
-			this.AddPickAction(caption, commandIcon, new CallDelegateCommand(delegate {
+			this.AddPickAction(caption, commandIcon, new CallDelegateCommand(delegate () {
 				action(this);
 			}));
 		}

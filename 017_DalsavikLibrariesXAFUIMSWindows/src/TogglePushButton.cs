@@ -42,13 +42,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private TogglePushButton(Key trueTip, Key falseTip, IDisablerProperties? writeableDisabler, IDisablerProperties? enabler) {
 			// Each command is labelled with the tip of the state it is shown in: the set-false
 			// command appears while the value is true.
-			this.SetFalseCommand = new CallDelegateCommand(trueTip, delegate {
+			this.SetFalseCommand = new CallDelegateCommand(trueTip, delegate () {
 				Value = false;
 			});
 			// Wrapping means each command runs only while its own enablement and every added
 			// disabler are enabled together.
 			this.WrappedSetFalseCommand = new MultiCommandIfAllEnabled(this.SetFalseCommand);
-			this.SetTrueCommand = new CallDelegateCommand(falseTip, delegate {
+			this.SetTrueCommand = new CallDelegateCommand(falseTip, delegate () {
 				Value = true;
 			});
 			this.WrappedSetTrueCommand = new MultiCommandIfAllEnabled(this.SetTrueCommand);

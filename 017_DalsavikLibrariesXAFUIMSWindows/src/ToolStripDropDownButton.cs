@@ -131,7 +131,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private void ShowMenu(object sender, System.EventArgs ea) {
 			SetFocus();
 			// The menu opens at the lower-left corner of the panel, directly below the buttons.
-			PopupMenu.Show(this, new Point(0, ClientSize.Height));
+			PopupMenu.Show((IControl)this, new Point(0, ClientSize.Height));
 		}
 		/// <summary>
 		/// Called when a new new rendition is selected, copies selection to the popup menu as its default Item

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Dalsavik.Libraries.Drawing;
-using Distance = Dalsavik.Libraries.XAF.UI.Arranger.Distance;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;

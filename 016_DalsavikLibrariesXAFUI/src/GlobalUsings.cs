@@ -1,0 +1,2 @@
+// Distance, Position and Offset are the Drawing ones throughout the arrangers.
+global using Dalsavik.Libraries.Drawing;
