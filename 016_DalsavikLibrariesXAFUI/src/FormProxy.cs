@@ -17,7 +17,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 	/// </remarks>
 	/// <className>FormProxy</className>
 	[SuppressViewModelReplacement]
-	public class FormProxy : ITopLevelControl {
+	public class FormProxy : ITopLevelControl, System.IDisposable {
 		// ProxyTarget is the actual Form on which we are placing controls
 		readonly private UIForm/*!*/ ProxyTarget;
 

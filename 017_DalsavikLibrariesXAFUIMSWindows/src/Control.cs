@@ -506,12 +506,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			int status = GdipCreateBitmapFromResource(new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero), bitmapIdentifier, out IntPtr nativeBitmap);
 			// A non-zero GDI+ status is reported only as its number in the exception message.
 			if (status != 0)
-				throw new Exception(status.ToString());
+				throw new System.Exception(status.ToString());
 			IntPtr hbitmap = IntPtr.Zero;
 			// Go from native image structure to a Handle to it.
 			status = GdipCreateHBITMAPFromBitmap(new System.Runtime.InteropServices.HandleRef(null, nativeBitmap), out hbitmap, 0 /*Zero color is our actual "background", make sure background from the other functions doesn't change this*/);
 			if (status != 0)
-				throw new Exception(status.ToString());
+				throw new System.Exception(status.ToString());
 			// Convert the handle to a bitmap
 			return System.Drawing.Image.FromHbitmap(hbitmap);
 		}

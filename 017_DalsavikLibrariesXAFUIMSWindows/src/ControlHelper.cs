@@ -25,7 +25,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		public void WndProc(ref Message msg) {
 			switch (msg.Msg) {
-			case WinForms.WM.CONTEXTMENU:
+			case Dalsavik.Libraries.MSWindows.WinUser.WM_CONTEXTMENU:
 				WmContextMenu(ref msg);
 				break;
 			default:

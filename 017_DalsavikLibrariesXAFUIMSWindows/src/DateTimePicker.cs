@@ -83,7 +83,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                     DateTimeFormatter dtf = DateTimeFormatter.CreateFromMSFormat(Dalsavik.Libraries.Application.InstanceFormatCultureInfo, "t");
                     for (int i = 0; i < (int)count; ++i) {
                         long iVal = (i / (int)spread + i % (int)spread * (int)(count / spread)) * i64Precision;
-                        dtf.AppendFormatted(s, new DateTime(iVal), DateTimeFormatter.FieldIndex.BuiltinProvider);
+                        dtf.AppendFormatted(s, new DateTime(iVal), DateTimeFormatter.FieldIndex.DateTime);
                         HourPicker.AddChoice(GeneralKeyBuilder.T(s.ToString()), iVal, null, null);
                         s.Length = 0;
                     }
@@ -119,7 +119,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                     }
                     for (int i = 0; i < 24; ++i) {
                         long iVal = (i / 3 + i % 3 * 8) * TimeSpan.TicksPerHour;
-                        dtf.AppendFormatted(s, new DateTime(iVal), DateTimeFormatter.FieldIndex.BuiltinProvider);
+                        dtf.AppendFormatted(s, new DateTime(iVal), DateTimeFormatter.FieldIndex.DateTime);
                         HourPicker.AddChoice(GeneralKeyBuilder.T(s.ToString()), iVal, null, null);
                         s.Length = 0;
                     }
@@ -139,7 +139,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                     DateTimeFormatter dtf = DateTimeFormatter.CreateFromMSFormat(Dalsavik.Libraries.Application.InstanceFormatCultureInfo, i64Precision % TimeSpan.TicksPerMinute == 0 ? Dalsavik.Libraries.Translation.GeneralKeyBuilder.I(":mm") : Dalsavik.Libraries.Translation.GeneralKeyBuilder.I(""));
                     for (int i = 0; i < count; ++i) {
                         long iVal = (i / (int)spread + i % (int)spread * (int)(count / spread)) * i64Precision;
-                        dtf.AppendFormatted(s, new DateTime(iVal), DateTimeFormatter.FieldIndex.BuiltinProvider);
+                        dtf.AppendFormatted(s, new DateTime(iVal), DateTimeFormatter.FieldIndex.DateTime);
                         MinutePicker.AddChoice(GeneralKeyBuilder.T(s.ToString()), iVal, null, null);
                         s.Length = 0;
                     }
@@ -159,7 +159,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                         DateTimeFormatter dtf = DateTimeFormatter.CreateFromMSFormat(Dalsavik.Libraries.Application.InstanceFormatCultureInfo, Dalsavik.Libraries.Translation.GeneralKeyBuilder.I(":mm"));
                         for (int i = 0; i < (6 * 2); ++i) {
                             long iVal = (i / 2 + i % 2 * 6) * 5 * TimeSpan.TicksPerMinute;
-                            dtf.AppendFormatted(s, new DateTime(iVal), DateTimeFormatter.FieldIndex.BuiltinProvider);
+                            dtf.AppendFormatted(s, new DateTime(iVal), DateTimeFormatter.FieldIndex.DateTime);
                             MinutePicker.AddChoice(GeneralKeyBuilder.T(s.ToString()), iVal, null, null);
                             s.Length = 0;
                         }

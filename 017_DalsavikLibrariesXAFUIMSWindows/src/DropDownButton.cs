@@ -134,7 +134,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private FlatStyle pFlatStyle = FlatStyle.Standard;
 		#endregion
 		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData) {
-			if (msg.Msg == Win32.API.WM_KEYDOWN) {
+			if (msg.Msg == NativeMethods.WM_KEYDOWN) {
 				// Up and Down open the menu and are always consumed. PopupMenu must exist by now;
 				// with no commands this throws.
 				if (keyData == Keys.Up || keyData == Keys.Down) {

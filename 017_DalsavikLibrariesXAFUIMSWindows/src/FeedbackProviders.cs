@@ -87,7 +87,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					this.SetFeedback(FeedbackProviderClassifications.Warning, GeneralKeyBuilder.T(valueWarning.Message));
 				}
 			} else if (valueStatus is TypeInfo.NonnullValueRequiredException) {
-				this.SetFeedback(FeedbackProviderClassifications.RequiredValue, KB.K("A value is required here."));
+				this.SetFeedback(FeedbackProviderClassifications.Required, KB.K("A value is required here."));
 			} else {
 				this.SetFeedback(FeedbackProviderClassifications.Error, GeneralKeyBuilder.T(valueStatus.Message));
 			}

@@ -11,6 +11,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// If the user doesn't actually choose a regular-style font, neither TypedValue nor NetValue is changed.
 	/// </summary>
 	internal partial class FontPickButton : ButtonYieldingValue {
+		private readonly bool FixedFontOnly;
 		/// <summary>
 		/// Create a new Button that, when activated, opens a Font chooser for a *TYPEFACE*.
 		/// </summary>

@@ -49,30 +49,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		#region Window message handling
 		#endregion Window message handling
 		#region Modal Implementation
-		public void ShowForm(Form owner) {
-			Owner = owner;
-			Show();
-		}
-		public void ShowModal(Form owner) {
-			if (owner == null) {
-				this.ShowForm(null);
-				return;
-			}
-			try {
-				// The owner is linked before the form is shown; if showing fails the link is
-				// undone, otherwise the owner would stay disabled.
-				owner.modalChildForm = this;
-				previousWindowState = WindowState;
-				// Remembers a non-minimized state so ShowAndActivate can restore ancestors to it
-				// later.
-				unMinimizedWindowState = previousWindowState == FormWindowState.Minimized ? FormWindowState.Normal : previousWindowState;
-				ShowForm(owner);
-			}
-			catch {
-				owner.modalChildForm = null;
-				throw;
-			}
-		}
 		/// <summary>
 		/// Ensures that the parentmost window is visible
 		/// and then activates the childmost form.
@@ -112,18 +88,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			#region Position-Change Handler
 			#endregion Position-Change Handler
 			#region State-transition in response to other events
-			private void SetCurrentTool(IDisablerProperties currentTool, System.Windows.Forms.Form currentToolForm, Point screenCoords) {
-				StopAllTimers();
-				CurrentTool = currentTool;
-				CurrentToolForm = currentToolForm;
-				// The hover box is centred on the pointer, e.g. a 4x4 box around (100,200) spans x
-				// 98..101 and y 198..201; leaving it cancels a pending tip or expires a shown one.
-				HoverRectangle = new Rectangle(screenCoords.X - HoverBoxSize.Width / 2, screenCoords.Y - HoverBoxSize.Height / 2, HoverBoxSize.Width, HoverBoxSize.Height);
-				State = StateValues.HoverWaiting;
-				// Each (re)selected tool restarts the hover wait; the tip appears only if the
-				// pointer stays inside HoverRectangle until HoverTimer fires.
-				HoverTimer.Start();
-			}
 			#endregion State-transition in response to other events
 		}
 		#endregion Tip-support

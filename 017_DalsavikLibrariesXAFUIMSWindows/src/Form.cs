@@ -39,7 +39,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
             Controls.Add(new DisablerLiner(this));
             // The liner must already be in Controls before contents are placed in it.
             SetFormContents(initialContents);
-            IGUIApplicationIdentification idquery = Application.Instance.QueryInterface<IGUIApplicationIdentification>();
+            Application.IGUIApplicationIdentification idquery = Application.Instance.QueryInterface<Application.IGUIApplicationIdentification>();
             if (idquery != null)
                 Icon = idquery.DefaultFormIcon;
         }
@@ -784,7 +784,7 @@ partial             class DisablerClass : IDisablerProperties
                 e.Cancel = true;
             if (Closing != null)
             {
-                FormClosingEventArgs uie = new FormClosingEventArgs(e.Cancel, e.CloseReason == CloseReason.UserClosing ? FormClosingEventArgs.CloseReasons.UserClosing : FormClosingEventArgs.CloseReasons.Other);
+                FormClosingEventArgs uie = new FormClosingEventArgs(e.Cancel, e.CloseReason == CloseReason.UserClosing ? FormClosingEventArgs.CloseReasons.UserClose : FormClosingEventArgs.CloseReasons.Other);
                 Closing(uie);
                 // Listeners to Closing see the current Cancel value and may overturn it either
                 // way.

@@ -267,7 +267,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected static readonly Object MasterKeyRole = GeneralKeyBuilder.I("Master");
 		protected static readonly Object PopupKeyRole = GeneralKeyBuilder.I("Popup");
 		protected static readonly Object OverallKeyRole = GeneralKeyBuilder.I("Overall");
-		Dictionary<Object, Control> RoleMapping = new Dictionary<Object, Control>();
+		Dictionary<Object, System.Windows.Forms.Control> RoleMapping = new Dictionary<Object, System.Windows.Forms.Control>();
 		// Might be needed for setting PopupKeyRole andOverallKeyRole and key discarding. And DefaultAction rules
 		List<RoutingRule> pCompiledCharRoutingsWhenClosed, pCompiledCharRoutingsWhenOpen;
 		Dictionary<RoutingKeyDown, RoutingAction> pCompiledKeyDownRoutingsWhenClosed, pCompiledKeyDownRoutingsWhenOpen;
@@ -439,7 +439,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected void SetMasterAndSlave(IContainable master, IContainable slave) {
 			// The user provided a custom component on the left, fix it here.
 			pMaster = master;
-			Controls.Add(master.RawUIObject);
+			Controls.Add((System.Windows.Forms.Control)master.RawUIObject);
 			((IArrangeableProvider)master).Arranger.HorizontalInfiniteGrowth = true;
 			// Add the arrow button
 			ArrowButton = new PopupButton(this, ArrowButtonGlyph);
@@ -579,7 +579,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			allowHorizontalMovement = false;
 			allowVerticalMovement = false;
 			var clientPoint = new WinUser.POINT(master.Left, master.Bottom);
-			WinUser.ClientToScreen(master.Parent.Handle, ref clientPoint);
+			WinUser.ClientToScreen(((System.Windows.Forms.Control)master).Parent.Handle, ref clientPoint);
 			return new Rectangle(clientPoint.ToPoint(), popupSize);
 		}
 
@@ -587,14 +587,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			allowHorizontalMovement = true;
 			allowVerticalMovement = false;
 			var clientPoint = new WinUser.POINT(master.Left, master.Bottom);
-			WinUser.ClientToScreen(master.Parent.Handle, ref clientPoint);
+			WinUser.ClientToScreen(((System.Windows.Forms.Control)master).Parent.Handle, ref clientPoint);
 			return new Rectangle(clientPoint.ToPoint(), popupSize);
 		}
 		private static Rectangle PopupAboveExact(GeneralizedPopup master, Size popupSize, out bool allowHorizontalMovement, out bool allowVerticalMovement) {
 			allowHorizontalMovement = false;
 			allowVerticalMovement = false;
 			var clientPoint = new WinUser.POINT(master.Left, master.Top);
-			WinUser.ClientToScreen(master.Parent.Handle, ref clientPoint);
+			WinUser.ClientToScreen(((System.Windows.Forms.Control)master).Parent.Handle, ref clientPoint);
 			var r = new Rectangle(clientPoint.ToPoint(), popupSize);
 			r.Offset(0, -popupSize.Height);
 			return r;
@@ -603,7 +603,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			allowHorizontalMovement = true;
 			allowVerticalMovement = false;
 			var clientPoint = new WinUser.POINT(master.Left, master.Top);
-			WinUser.ClientToScreen(master.Parent.Handle, ref clientPoint);
+			WinUser.ClientToScreen(((System.Windows.Forms.Control)master).Parent.Handle, ref clientPoint);
 			var r = new Rectangle(clientPoint.ToPoint(), popupSize);
 			r.Offset(0, -popupSize.Height);
 			return r;
@@ -612,7 +612,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			allowHorizontalMovement = false;
 			allowVerticalMovement = true;
 			var clientPoint = new WinUser.POINT(master.Left, master.Top);
-			WinUser.ClientToScreen(master.Parent.Handle, ref clientPoint);
+			WinUser.ClientToScreen(((System.Windows.Forms.Control)master).Parent.Handle, ref clientPoint);
 			var r = new Rectangle(clientPoint.ToPoint(), popupSize);
 			r.Offset(-popupSize.Width, 0);
 			return r;
@@ -621,7 +621,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			allowHorizontalMovement = false;
 			allowVerticalMovement = true;
 			var clientPoint = new WinUser.POINT(master.Right, master.Top);
-			WinUser.ClientToScreen(master.Parent.Handle, ref clientPoint);
+			WinUser.ClientToScreen(((System.Windows.Forms.Control)master).Parent.Handle, ref clientPoint);
 			var r = new Rectangle(clientPoint.ToPoint(), popupSize);
 			return r;
 		}

@@ -52,9 +52,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					return;
 				}
 				CommCtrl.HDITEM hi = new CommCtrl.HDITEM();
-				hi.mask = (uint)CommCtrl.HDITEM.Mask.Width;
+				hi.mask = (uint)CommCtrl.HDITEM.Mask.HDI_WIDTH;
 				hi.cxy = (int)pWidth;
-				CommCtrl.SendMessage(Owner.Handle, (int)CommCtrl.MSGF.HDM_SETITEMW, HwndIndex, ref hi);
+				CommCtrl.SendMessage(Owner.Handle, (int)CommCtrl.HDM_SETITEMW, new IntPtr(HwndIndex), ref hi);
 			}
 		}
 		#endregion

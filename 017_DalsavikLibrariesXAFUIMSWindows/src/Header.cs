@@ -77,7 +77,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				CreateParams cp = base.CreateParams;
 				// MFC Uses SysHeader32 and doesn't include Tab Stop as a style
 				cp.ClassName = GeneralKeyBuilder.I("SysHeader32");
-				cp.Style |= (int) CommCtrl.HDS.BUTTONS;
+				cp.Style |= (int) CommCtrl.HDS_BUTTONS;
 				return cp;
 			}
 		}
@@ -139,7 +139,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 						System.Runtime.InteropServices.Marshal.StructureToPtr(rect, layout.prc, false);
 						// The RECT and WINDOWPOS buffers must stay allocated until PtrToStructure
 						// has copied the result; the finally block frees them only after that.
-						CommCtrl.SendMessage(Handle, (Int32) HDM.LAYOUT, IntPtr.Zero, ref layout);
+						CommCtrl.SendMessage(Handle, (Int32) HDM_LAYOUT, IntPtr.Zero, ref layout);
 						// Copy the output from the WINDOWPOS-structure-allocated memory into a structure we can use and are required to free with FreeHGlobal.
 						wpos = (WINDOWPOS) System.Runtime.InteropServices.Marshal.PtrToStructure(layout.pwpos, typeof(WINDOWPOS));
 					} finally {
@@ -162,20 +162,20 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		protected override void WndProc(ref Message m) {
 			switch (m.Msg) {
-			case (int) WM.NOTIFY + ReflectedMessageOffset:
+			case (int) WM_NOTIFY + ReflectedMessageOffset:
 				this.WmNotify(ref m);
 				return;
-			case (int) WM.LBUTTONDOWN:
+			case (int) WM_LBUTTONDOWN:
 				if (this.WmLButtonDown(ref m)) {
 					return;
 				}
 				break;
-			case (int) WM.LBUTTONUP:
+			case (int) WM_LBUTTONUP:
 				if (this.WmLButtonUp(ref m)) {
 					return;
 				}
 				break;
-			case (int) WM.MOUSEMOVE:
+			case (int) WM_MOUSEMOVE:
 				if (this.WmMouseMove(ref m)) {
 					return;
 				}
@@ -187,9 +187,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		protected virtual void WmNotify(ref Message m) {
 			NMHEADER nm = (NMHEADER) m.GetLParam(typeof(NMHEADER));
-			switch (nm.hdr.code) {
-			case unchecked((uint) HDN.ITEMCLICKA):
-			case unchecked((uint) HDN.ITEMCLICKW):
+			switch (unchecked((uint)nm.hdr.code)) {
+			case unchecked((uint) HDN_ITEMCLICKA):
+			case unchecked((uint) HDN_ITEMCLICKW):
 				// nm.iItem is a position in the native control, so it indexes HwndColumns, not
 				// Columns; hidden columns are absent there.
 				this.OnItemClick(this.HwndColumns[(int) nm.iItem]);
@@ -266,20 +266,20 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			if (c.HwndIndex < 0)
 				return;
 			HDITEM item = new HDITEM();
-			HDITEM.Mask mask = HDITEM.Mask.FORMAT;
+			HDITEM.Mask mask = HDITEM.Mask.HDI_FORMAT;
 			//We always need to do this part of the update, whether or not there are sort glyphs in the mix;
-			HDITEM.Format format = c.Alignment | HDITEM.Format.STRING;
+			HDITEM.Format format = c.Alignment | HDITEM.Format.HDF_STRING;
 			// Only the primary sort column shows a glyph. Every other column is reset with just
 			// its alignment and text flag.
 			if (this.pSortKey != null && this.pSortKey.Length != 0 && c == (Header.Column) this.pSortKey[0].Value) {
 				// Column is one where we have a sort-glyph
 				if (SupportsSortGlyphs) {
 					// XP controls have built-in (image-based) sorting glyphs
-					format |= this.pSortKey[0].Descending ? HDITEM.Format.SORT_DOWN : HDITEM.Format.SORT_UP;
+					format |= this.pSortKey[0].Descending ? HDITEM.Format.HDF_SORTDOWN : HDITEM.Format.HDF_SORTUP;
 				} else {
 					// On older controls the sort-glyph is drawn as a bitmap on the right of the column-header
-					mask |= HDITEM.Mask.BITMAP;
-					format |= HDITEM.Format.BITMAP | HDITEM.Format.BITMAP_ON_RIGHT;
+					mask |= HDITEM.Mask.HDI_BITMAP;
+					format |= HDITEM.Format.HDF_BITMAP | HDITEM.Format.HDF_BITMAP_ON_RIGHT;
 					// The glyph bitmaps are built lazily at the current client height less 4.
 					// ResetSortGlyphs drops them on resize so they are rebuilt at the new height.
 					item.hbm = this.pSortKey[0].Descending ? this.DownGlyphHBitmap : this.UpGlyphHBitmap;
@@ -290,14 +290,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				if (SupportsSortGlyphs) {
 					// With visual styles, the bitmap is cleared explicitly so a glyph left from
 					// the non-styled path does not remain.
-					mask |= HDITEM.Mask.BITMAP;
+					mask |= HDITEM.Mask.HDI_BITMAP;
 					item.hbm = IntPtr.Zero;
 				}
 				// otherwise no remnant of a previous sort glyph to remove
 			}
 			item.mask = (uint) mask;
 			item.fmt = (int) format;
-			CommCtrl.SendMessage(this.Handle, (Int32) HDM.SETITEMA, new IntPtr(c.HwndIndex), ref item);
+			CommCtrl.SendMessage(this.Handle, (Int32) HDM_SETITEMA, new IntPtr(c.HwndIndex), ref item);
 		}
 
 		protected override void OnSizeChanged(System.EventArgs e) {
@@ -393,8 +393,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			HDHITTESTINFO hdHitTestInfo = new HDHITTESTINFO();
 			hdHitTestInfo.pt.x = pt.X;
 			hdHitTestInfo.pt.y = pt.Y;
-			CommCtrl.SendMessage(this.Handle, (Int32) HDM.HITTEST, IntPtr.Zero, ref hdHitTestInfo);
-			if (hdHitTestInfo.flags == (uint) HDHITTEST.ONDIVIDER) {
+			CommCtrl.SendMessage(this.Handle, (Int32) HDM_HITTEST, IntPtr.Zero, ref hdHitTestInfo);
+			if (hdHitTestInfo.flags == (uint) HHT_ONDIVIDER) {
 				//What's on the splitter is at iItem
 				if (hdHitTestInfo.iItem < this.HwndColumns.Count - 1) {
 					return this.HwndColumns[(int) hdHitTestInfo.iItem].Index;
@@ -469,11 +469,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		public bool PreFilterMessage(ref Message msg) {
 			// Only WM_KEYFIRST through WM_UNICHAR are considered. All of them are swallowed while
 			// tracking, so keys never reach the focused control during a drag.
-			if (msg.Msg < (Int32) WM.KEYFIRST || msg.Msg > LastKeyboardMessage) {
+			if (msg.Msg < (Int32) WM_KEYFIRST || msg.Msg > LastKeyboardMessage) {
 				// We're only interested in keyboard messages
 				return false;
 			} else {
-				if ((msg.Msg == (Int32) WM.KEYDOWN) && ((Int32) msg.WParam == (Int32) Keys.Escape)) {
+				if ((msg.Msg == (Int32) WM_KEYDOWN) && ((Int32) msg.WParam == (Int32) Keys.Escape)) {
 					// We're interested in the ESC key
 					this.SplitbarEnd(false);
 				}
@@ -592,11 +592,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					this.Owner.HwndColumns[j].HwndIndex++;
 				this.Owner.HwndColumns.Insert(this.HwndIndex, this);
 				HDITEM item = new HDITEM();
-				item.mask = (uint) (HDITEM.Mask.WIDTH | HDITEM.Mask.TEXT | HDITEM.Mask.FORMAT);
+				item.mask = (uint) (HDITEM.Mask.HDI_WIDTH | HDITEM.Mask.HDI_TEXT | HDITEM.Mask.HDI_FORMAT);
 				item.cxy = (int) this.pWidth;
 				item.pszText = Helper.RemoveMnemonics(this.Caption);
-				item.fmt = (int) this.Alignment | (int) HDITEM.Format.STRING;
-				CommCtrl.SendMessage(this.Owner.Handle, (Int32) HDM.INSERTITEMW, new IntPtr(this.HwndIndex), ref item);
+				item.fmt = (int) this.Alignment | (int) HDITEM.Format.HDF_STRING;
+				CommCtrl.SendMessage(this.Owner.Handle, (Int32) HDM_INSERTITEMW, new IntPtr(this.HwndIndex), ref item);
 				if (this == this.Owner.CurrentSortGlyphColumn)
 					this.Owner.UpdateColumn(this);
 			}
@@ -606,7 +606,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			internal void RemoveFromHWnd() {
 				if (!this.Owner.IsHandleCreated)
 					return;
-				WinUser.SendMessage(this.Owner.Handle, (Int32) HDM.DELETEITEM, new IntPtr(this.HwndIndex), IntPtr.Zero);
+				WinUser.SendMessage(this.Owner.Handle, (Int32) HDM_DELETEITEM, new IntPtr(this.HwndIndex), IntPtr.Zero);
 				// Shift the native positions of the columns that follow us
 				int i = this.Owner.HwndColumns.Count;
 				// Only columns after the removed one shift down; the removed column ends at -1,
@@ -659,9 +659,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				if (!this.Owner.IsHandleCreated || this.HwndIndex < 0)
 					return;
 				HDITEM item = new HDITEM();
-				item.mask = (uint) HDITEM.Mask.WIDTH;
+				item.mask = (uint) HDITEM.Mask.HDI_WIDTH;
 				item.cxy = (int) this.pWidth;
-				CommCtrl.SendMessage(this.Owner.Handle, (Int32) HDM.SETITEMW, new IntPtr(this.HwndIndex), ref item);
+				CommCtrl.SendMessage(this.Owner.Handle, (Int32) HDM_SETITEMW, new IntPtr(this.HwndIndex), ref item);
 			}
 			public override Distance Width {
 				get { return this.pWidth; }
@@ -672,9 +672,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			public StringAlignment HorizontalAlignment {
 				get {
 					switch (this.Alignment) {
-					case HDITEM.Format.RIGHT:
+					case HDITEM.Format.HDF_RIGHT:
 						return StringAlignment.Far;
-					case HDITEM.Format.CENTER:
+					case HDITEM.Format.HDF_CENTER:
 						return StringAlignment.Center;
 					default:
 						return StringAlignment.Near;
@@ -683,13 +683,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				set {
 					switch (value) {
 					case StringAlignment.Near:
-						this.Alignment = HDITEM.Format.LEFT;
+						this.Alignment = HDITEM.Format.HDF_LEFT;
 						break;
 					case StringAlignment.Center:
-						this.Alignment = HDITEM.Format.CENTER;
+						this.Alignment = HDITEM.Format.HDF_CENTER;
 						break;
 					case StringAlignment.Far:
-						this.Alignment = HDITEM.Format.RIGHT;
+						this.Alignment = HDITEM.Format.HDF_RIGHT;
 						break;
 					default:
 						break;

@@ -52,7 +52,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			set { pSuppressNotification = value; }
 		}
 		private void SetValueAndStatus() {
-			pValueStatus = TypeInfo.CheckMembership(DocumentText);
+			pValueStatus = ((IBasicDataControl)this).TypeInfo.CheckMembership(DocumentText);
 		}
 	}
 }

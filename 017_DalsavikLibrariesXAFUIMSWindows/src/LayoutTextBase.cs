@@ -182,7 +182,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// On later reads the disabler is re-evaluated, because the selection may have
 				// changed since the command was built.
 				if (pCopyCommand == null)
-					pCopyCommand = new CallDelegateCommand(KB.K("Copy selected text to clipboard"), Copy).ToCommandIfAllEnabled(NoTextSelectedDisabler);
+					pCopyCommand = new MultiCommandIfAllEnabled(new CallDelegateCommand(KB.K("Copy selected text to clipboard"), Copy), NoTextSelectedDisabler);
 				else
 					NoTextSelectedDisabler.ReEvaluate();
 				return pCopyCommand;
@@ -191,7 +191,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected ICommand SelectAllCommand {
 			get {
 				if (pSelectAllCommand == null)
-					pSelectAllCommand = new CallDelegateCommand(KB.K("Select all of the text"), SelectAll).ToCommandIfAllEnabled(AllTextSelectedDisabler);
+					pSelectAllCommand = new MultiCommandIfAllEnabled(new CallDelegateCommand(KB.K("Select all of the text"), SelectAll), AllTextSelectedDisabler);
 				else
 					AllTextSelectedDisabler.ReEvaluate();
 				return pSelectAllCommand;

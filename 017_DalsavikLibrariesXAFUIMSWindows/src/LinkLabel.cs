@@ -10,7 +10,7 @@ using LinkC = System.Windows.Forms.LinkLabel; // Conflict with our usual definit
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[DesignerCategory("Code")]
-	internal partial class LinkLabel : LinkC, IRawUIObject, IContainable {
+	internal partial class LinkLabel : LinkC, IRawUIObject, ITopLevelControl, IContainable {
 		public string Url;
 		private FixedTextArranger arranger;
 		/// <summary>

@@ -144,26 +144,6 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 			}
 
 			#region Resizing Column Support
-			protected override void OnStartTracking(StartTrackingEventArgs eventArgs) {
-				base.OnStartTracking(eventArgs);
-				((ListEngine)((ArrangingContainer)((ListBox)Parent).Arranger).Engine).SplitterColumnArranger.StartTracking(HwndColumns[eventArgs.ColumnIndex].Index);
-			}
-			
-			protected override void OnTracking(TrackingEventArgs eventArgs) {
-				base.OnTracking(eventArgs);
-				int x = 0;
-				// The widths of the columns up to and including the tracked column are added up,
-				// so the value passed on is the offset from that column's right edge.
-				for (int i = eventArgs.ColumnIndex; i >= 0; i--) {
-					x += (int)HwndColumns[i].Width;
-				}
-				((ListEngine)((ArrangingContainer)((ListBox)Parent).Arranger).Engine).SplitterColumnArranger.Tracking(eventArgs.X - x);
-			}
-			
-			protected override void OnEndTracking(EndTrackingEventArgs eventArgs) {
-				base.OnEndTracking(eventArgs);
-				((ListEngine)((ArrangingContainer)((ListBox)Parent).Arranger).Engine).SplitterColumnArranger.EndTracking(eventArgs.Cancelled);
-			}
 			#endregion
 			internal Header.Column HeaderColumnFromListColumn(ListBox.ListData.Column col) {
 				return (Header.Column)Columns[col.Index];

@@ -246,7 +246,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					minWidth = (Distance)0;
 					maxWidth = (Distance)0;
 				}
-				OneDimensionalArrangerInformation widthInformation = new OneDimensionalArrangerInformation(prefWidth, minWidth, maxWidth);
+				OneDimensionalArrangerInformation widthInformation = new OneDimensionalArrangerInformation(prefWidth, minWidth, maxWidth, false, false);
 				return new ArrangerInformation(
 					widthInformation,
 					new OneDimensionalArrangerInformation(extraHeight, extraHeight, extraHeight, false, false, new Distance((uint)Math.Ceiling(fm.AverageCharacterSize.Height)))

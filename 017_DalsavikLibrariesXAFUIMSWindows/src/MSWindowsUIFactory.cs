@@ -435,12 +435,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		public IContainableMenuItem CreateCommandMenuItem(Key menuText, ICommand command, UIKeys shortcut = UIKeys.None, Image? image = null)
 		{
-			return new CommandMenuItem(menuText, command, shortcut, image);
+			return new CommandMenuItem(menuText, command, (Shortcut)shortcut, image);
 		}
 
 		public UICheckBoxMenu CreateBoolCheckMenuItem(Key menuText, IDisablerProperties disabler, UIKeys shortcut = UIKeys.None)
 		{
-			return new BoolCheckMenuItem(menuText, disabler, shortcut);
+			return new BoolCheckMenuItem(menuText, disabler, (Shortcut)shortcut);
 		}
 
 
@@ -507,7 +507,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return null;
 			// The default form icon is combined with primaryIcon at primaryIcon's size, using the
 			// factors 0.33 and 0.75.
-			return Dalsavik.Libraries.Drawing.ImageHelper.ConvertImageToIcon(Dalsavik.Libraries.Drawing.ImageHelper.ComposeImage(Application.Instance.QueryInterface<IGUIApplicationIdentification>().DefaultFormIcon, primaryIcon, primaryIcon.Width, primaryIcon.Height, 0.33, 0.75));
+			return Dalsavik.Libraries.Drawing.ImageHelper.ConvertImageToIcon(Dalsavik.Libraries.Drawing.ImageHelper.ComposeImage(Application.Instance.QueryInterface<Application.IGUIApplicationIdentification>().DefaultFormIcon, primaryIcon, primaryIcon.Width, primaryIcon.Height, 0.33, 0.75));
 		}
 		public System.Drawing.Bitmap PickWithBrowserImage
 		{

@@ -13,7 +13,7 @@ using Dalsavik.Libraries.Style;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[DesignerCategory("Code")]
-	internal class MenuStrip : System.Windows.Forms.MenuStrip, IMenuItemContainer, IRawUIObject, IStyledObject, IContainable {
+	internal class MenuStrip : System.Windows.Forms.MenuStrip, IMenuItemContainer, IRawUIObject, ITopLevelControl, IStyledObject, IContainable {
 		#region Constructors
 
 		public MenuStrip() : this(null) {
@@ -168,7 +168,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		#endregion
 
 		private class MenuStripArranger : MSWindowsHelper {
-			public MenuStripArranger(Control c) : base(c) {
+			public MenuStripArranger(System.Windows.Forms.Control c) : base(c) {
 			}
 			public Size BasicSize {
 				get {

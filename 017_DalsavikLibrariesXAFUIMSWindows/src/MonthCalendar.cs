@@ -7,7 +7,7 @@ using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[System.ComponentModel.DesignerCategory("Code")]
-	internal class MonthCalendar : System.Windows.Forms.MonthCalendar, IInputControl {
+	internal class MonthCalendar : System.Windows.Forms.MonthCalendar, IRawUIObject, IInputControl {
 		IDisablerProperties overallDisabler;
 		public MonthCalendar(DateTimeTypeInfo typeInfo, IDisablerProperties disabler, IDisablerProperties changeEnabler) {
 			pTypeInfo = typeInfo;

@@ -24,39 +24,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// </summary>
 	internal partial class MultipleSelectionListBox {
 		private const int HitTestNotFound = -6;
-		#region IContextMenuContributor Members
 
-		public void ContributeMenuItems(Point relPoint, System.Windows.Forms.Menu.MenuItemCollection menuitems) {
-			relPoint = List.PointToClient(PointToScreen(relPoint));
-			int hlocation;
-			ListBox.ListData.Row row = List.HitTest(ref relPoint, out hlocation);
-			// Unlike the single-selection list, a null row is also treated as a miss here.
-			if (hlocation == HitTestNotFound || row==null) {
-				AddSelectionCommandsForMultiSelectList(menuitems);
-			}
-			else {
-				if (row.ContextMenuContributor != null) {
-					row.ContextMenuContributor.ContributeMenuItems(relPoint, menuitems);
-				}
-				if (List.GetSelected(row.Index)) {
-					AddSelectedRowCommandsForMultiSelectList(row, menuitems);
-				}
-				else {
-					AddUnselectedRowCommandsForMultiSelectList(row, menuitems);
-				}
-			}
-		}
-		public void ContributeMenuItems(System.Windows.Forms.Menu.MenuItemCollection menuitems) {
-			// A row's own commands are offered only when exactly one row is selected, so the
-			// target is not ambiguous.
-			if (List.SelectedItems.Count == 1) {
-				ListBox.ListData.Row row = (ListBox.ListData.Row)List.SelectedItems[0];
-				if (row.ContextMenuContributor != null) {
-					row.ContextMenuContributor.ContributeMenuItems(menuitems);
-				}
-			}
-			AddSelectionCommandsForMultiSelectList(menuitems);
-		}
+		#region IContextMenuContributor Members
 		#endregion
 	}
 }

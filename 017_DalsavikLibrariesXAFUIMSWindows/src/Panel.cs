@@ -304,7 +304,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			if (CommandKeys == null)
 				CommandKeys = new Dictionary<Keys, ICommand>();
 			// Registering the same keystroke again replaces the earlier handler.
-			CommandKeys[keystroke] = handler;
+			CommandKeys[(Keys)keystroke] = handler;
 		}
 		#endregion
 

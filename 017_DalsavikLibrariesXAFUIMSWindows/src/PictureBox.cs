@@ -249,10 +249,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
         public UIImagePosition ImagePosition {
             get {
-                return SizeMode;
+                return (UIImagePosition)SizeMode;
             }
             set {
-                SizeMode = value;
+                SizeMode = (PictureBoxSizeMode)value;
             }
         }
 

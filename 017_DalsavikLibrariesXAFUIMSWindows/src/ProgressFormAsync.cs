@@ -89,7 +89,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private readonly bool RunModally;
 
 		private void ProgressReport (P progressReport) {
-			infoLabel.Caption = progressReport.ToString ().T ();
+			infoLabel.Caption = GeneralKeyBuilder.T(progressReport.ToString ());
 		}
 
 		#region UIForm

@@ -29,7 +29,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		public bool CanSetFocus {
 			get {
-				return Enabled && Visible;
+				return base.Enabled && Visible;
 			}
 		}
 		public void ContributeMenuItems(Point point, IMenuItemContainer menuitems) {

@@ -97,7 +97,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		private void HandleScannedText([Invariant]string scannedText) {
 			// Find the control that is the "owner" of the keystrokes
-			for (Control? actual = Control.FromHandle(WinUser.GetFocus()); actual != null; actual = actual.Parent) {
+			for (System.Windows.Forms.Control? actual = System.Windows.Forms.Control.FromHandle(WinUser.GetFocus()); actual != null; actual = actual.Parent) {
 				if (actual is ITagDataReceiptHandler p) {
 					p.HandleTagData(scannedText);
 					return;

@@ -431,7 +431,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// both message numbers are checked.
 			if (m.Msg == WM_REFLECT + WM_NOTIFY || m.Msg == WM_NOTIFY) {
 				var nmhdr = (WinUser.NMHDR)m.GetLParam(typeof(WinUser.NMHDR));
-				switch (nmhdr.code) {
+				switch (unchecked((uint)nmhdr.code)) {
 					case TCN_SELCHANGING:
 						WmSelChanging(ref m);
 						break;

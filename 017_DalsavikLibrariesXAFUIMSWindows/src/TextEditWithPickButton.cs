@@ -24,7 +24,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			TextEdit.Arranger.HorizontalInfiniteGrowth = true;
 			Add(EditWrapper);
 			Add(btnPick);
-			new RowPanelArrangerData(this).HorizontalGutters.SetSame(1, 5);
+			new RowPanelArrangerData(this).HorizontalGutters.SetException(1, new Dalsavik.Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(5));
 		}
 
 		#region Control commonalities

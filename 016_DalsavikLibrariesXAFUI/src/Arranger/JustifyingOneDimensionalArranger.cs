@@ -14,7 +14,7 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 	public class JustifyingOneDimensionalArranger : IOneDimensionalArrangerEngine {
 		public JustifyingOneDimensionalArranger() {
 		}
-		public JustifyingOneDimensionalArranger(VirtualArray<Justifications> justification) {
+		public JustifyingOneDimensionalArranger(IArrayElementProvider<Justifications> justification) {
 			Justification = justification;
 		}
 		public uint EndMargin {
