@@ -60,11 +60,32 @@ public static class Values {
 		_ => throw ConversionError(v, type),
 	};
 
+	/// <summary>An exact number: DECIMAL arithmetic runs here, since SQLite's numbers are 64-bit integers or doubles.</summary>
+	public static decimal Dec(object v) => v switch {
+		long l => l, double d => (decimal)d, decimal m => m,
+		string s when decimal.TryParse(s.Trim(), NumberStyles.Float, I, out var m) => m,
+		_ => (decimal)Number(v, "DECIMAL"),
+	};
+
+	/// <summary>Long where the value is whole and fits, else the exact text (for a further DECIMAL operation) or a double.</summary>
+	public static object FromDec(decimal m) => m == Math.Truncate(m) && m is >= long.MinValue and <= long.MaxValue ? (long)m : Math.Abs(m) >= 1e15m ? m.ToString(I) : (double)m;
+
+	public static object DecOp(string op, object a, object b) {
+		if (a == null || b == null) return null;
+		decimal x = Dec(a), y = Dec(b);
+		if (y == 0 && op is "/" or "%") throw new SqlError(8134, "Divide by zero error encountered.");
+		return FromDec(op switch { "+" => x + y, "-" => x - y, "*" => x * y, "/" => x / y, _ => x % y });
+	}
+
 	static int Size(string type) => type switch { "TINYINT" => 1, "SMALLINT" => 2, "INT" => 4, "BIT" => 1, _ => 8 };
 
 	/// <summary>The CLR value of a stored value for the given SQL Server type (long, double, decimal, Guid, DateTime, byte[] or string).</summary>
 	public static object To(object v, string type, int scale = 0) {
 		if (v == null) return null;
+		if (type is "DECIMAL" or "NUMERIC" && v is byte[] db && db.Length >= 8) { // precision, scale, 0, sign, magnitude (little-endian)
+			var m = (decimal)new System.Numerics.BigInteger(db.AsSpan(4), isUnsigned: true) / (decimal)Math.Pow(10, db[1]);
+			return Math.Round(db[3] == 0 ? -m : m, Math.Min(scale, 28));
+		}
 		switch (type) {
 			case "TINYINT": case "SMALLINT": case "INT": case "BIGINT":
 				if (v is byte[] ib) return BigEndian(ib, Size(type));
@@ -72,7 +93,7 @@ public static class Values {
 				return (long)Math.Truncate(n);
 			case "BIT": return v is string bs && bool.TryParse(bs, out bool bv) ? (bv ? 1L : 0L) : Number(v, type) != 0 ? 1L : 0L;
 			case "FLOAT": case "REAL": return Number(v, type);
-			case "MONEY": case "SMALLMONEY": case "DECIMAL": case "NUMERIC": return Math.Round((decimal)Number(v, type), type is "MONEY" or "SMALLMONEY" ? 4 : Math.Min(scale, 28));
+			case "MONEY": case "SMALLMONEY": case "DECIMAL": case "NUMERIC": return Math.Round(v is byte[] ? (decimal)Number(v, type) : Dec(v), type is "MONEY" or "SMALLMONEY" ? 4 : Math.Min(scale, 28));
 			case "UNIQUEIDENTIFIER":
 				if (v is byte[] gb && gb.Length == 16) return new Guid(gb);
 				if (v is string gs && Guid.TryParse(gs, out var g)) return g;
@@ -101,11 +122,13 @@ public static class Values {
 	public static object Cast(object v, string type, string from, long style) {
 		if (v == null) return null;
 		type = type.ToUpperInvariant();
-		string baseType = type.Split('(')[0].Trim();
-		if (baseType is "VARBINARY" or "BINARY" && v is not byte[]) return ToBinary(v, from);
+		string baseType = type.Split('(')[0].Trim(), fromType = from;
+		from = from?.Split('(')[0].Trim();
+		if (baseType is "VARBINARY" or "BINARY" && v is not byte[]) return ToBinary(v, from, fromType);
 		if (baseType is "NVARCHAR" or "VARCHAR" or "NCHAR" or "CHAR" && !(v is byte[])) {
 			if (from is "DATETIME" or "DATE" && v is string ds) { var d = ParseDateTime(ds); return style is 126 or 127 ? d.ToString(from == "DATE" ? "yyyy-MM-dd" : "yyyy-MM-ddTHH:mm:ss.fff", I) : style == 112 ? d.ToString("yyyyMMdd", I) : d.ToString(from == "DATE" ? "yyyy-MM-dd" : "MMM d yyyy h:mmtt", I); }
-			if (from is "MONEY" or "SMALLMONEY" && v is double m) return m.ToString("0.00", I);
+			if (from is "MONEY" or "SMALLMONEY" && v is long or double) return Convert.ToDouble(v).ToString("0.00", I);
+			if (from is "DECIMAL" or "NUMERIC" && fromType.Split('(', ',', ')') is { Length: > 2 } p && int.TryParse(p[2], out int sc)) return Dec(v).ToString("F" + sc, I);
 			var s = v is string str ? str : To(v, "NVARCHAR") as string;
 			var len = type.Contains('(') && int.TryParse(type.Split('(', ')')[1], out int l) && l > 0 ? l : type.Contains('(') ? int.MaxValue : 30;
 			return s.Length > len ? s[..len] : s;
@@ -113,13 +136,22 @@ public static class Values {
 		if (baseType is "DECIMAL" or "NUMERIC") {
 			var parts = type.Split('(', ',', ')');
 			int scale = parts.Length > 2 && int.TryParse(parts[2], out int sc) ? sc : 0;
-			return (double)Math.Round((decimal)Number(v is byte[] b ? To(b, "BIGINT") : v, baseType), scale, MidpointRounding.AwayFromZero);
+			return FromDec(Math.Round(Dec(v is byte[] b ? To(b, "DECIMAL", 28) : v), scale, MidpointRounding.AwayFromZero));
 		}
-		if (baseType is "INT" or "BIGINT" or "SMALLINT" or "TINYINT" && v is double dbl) return (long)Math.Truncate(dbl);
+		if (baseType is "INT" or "BIGINT" or "SMALLINT" or "TINYINT" && v is double or string && !(v is string ns && from is "DATETIME" or "DATE")) return FromDec(Math.Truncate(Dec(v)));
+		if (baseType == "DATE") return ParseDateTime(v).ToString("yyyy-MM-dd", I);
 		return ToStorage(To(v, baseType switch { "INTEGER" => "INT", _ => baseType }, 4));
 	}
 
-	static byte[] ToBinary(object v, string from) {
+	static byte[] ToBinary(object v, string from, string fromType) {
+		if (from is "DECIMAL" or "NUMERIC" && v is long or double or string) {
+			var p = fromType.Split('(', ',', ')');
+			byte precision = p.Length > 1 ? byte.Parse(p[1]) : (byte)18, scale = p.Length > 2 ? byte.Parse(p[2]) : (byte)0;
+			var d = Math.Round(Dec(v), scale, MidpointRounding.AwayFromZero);
+			var mag = new byte[precision <= 9 ? 4 : precision <= 19 ? 8 : precision <= 28 ? 12 : 16];
+			((System.Numerics.BigInteger)(Math.Abs(d) * (decimal)Math.Pow(10, scale))).TryWriteBytes(mag, out _, isUnsigned: true);
+			return new byte[] { precision, scale, 0, (byte)(d < 0 ? 0 : 1) }.Concat(mag).ToArray();
+		}
 		switch (v) {
 			case long l:
 				int size = from != null ? Size(from) : l is >= int.MinValue and <= int.MaxValue ? 4 : 8;
