@@ -48,7 +48,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				MainButton.FlatStyle = this.pFlatStyle;
 				// Lets the row grow beyond its maximum only when it cannot shrink, so that both
 				// buttons can stretch vertically.
-				new PanelHelper.RowPanelArrangerData(this).VerticalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.OnNoPossibleShrink;
+				new PanelHelper.RowPanelArrangerData(this).VerticalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.IfAllChildren;
 			}
 			// The arrow button and the ShowMenu keystroke are added only when a second command
 			// arrives; a single command needs no menu.
@@ -134,7 +134,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private FlatStyle pFlatStyle = FlatStyle.Standard;
 		#endregion
 		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData) {
-			if (msg.Msg == Win32.API.WM_KEYDOWN) {
+			if (msg.Msg == NativeMethods.WM_KEYDOWN) {
 				// Up and Down open the menu and are always consumed. PopupMenu must exist by now;
 				// with no commands this throws.
 				if (keyData == Keys.Up || keyData == Keys.Down) {
@@ -149,7 +149,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		void ShowMenu(object sender, EventArgs ea) {
 			this.SetFocus();
 			// The menu opens just below the control's bottom edge.
-			this.PopupMenu.Show(this, new Point(0, this.ClientSize.Height));
+			this.PopupMenu.Show((IControl)this, new Point(0, this.ClientSize.Height));
 		}
 		void RenderingChanged() {
 			this.PopupMenu.DefaultItemIndex = this.MainButton.CurrentRenditionIndex;

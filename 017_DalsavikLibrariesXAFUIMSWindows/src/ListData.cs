@@ -8,8 +8,6 @@ using System.Windows.Forms;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Drawing;
-using Distance = Dalsavik.Libraries.XAF.UI.Arranger.Distance;
-using Position = Dalsavik.Libraries.XAF.UI.Arranger.Position;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.Arranger;
@@ -248,7 +246,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					minWidth = (Distance)0;
 					maxWidth = (Distance)0;
 				}
-				OneDimensionalArrangerInformation widthInformation = new OneDimensionalArrangerInformation(prefWidth, minWidth, maxWidth);
+				OneDimensionalArrangerInformation widthInformation = new OneDimensionalArrangerInformation(prefWidth, minWidth, maxWidth, false, false);
 				return new ArrangerInformation(
 					widthInformation,
 					new OneDimensionalArrangerInformation(extraHeight, extraHeight, extraHeight, false, false, new Distance((uint)Math.Ceiling(fm.AverageCharacterSize.Height)))

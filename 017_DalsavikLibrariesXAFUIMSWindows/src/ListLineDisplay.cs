@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Collections;
+using Dalsavik.Libraries.Drawing;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
@@ -152,7 +153,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// The default construction of the arrangement is such that we show exactly one (in effect) row of the ListDisplay,
 			// and align its right side with the right side of our control.
 			ArrangingContainer where = (ArrangingContainer)Arranger;
-			JustifyingOneDimensionalArranger justification = new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(@where.ChildCount, JustifyingOneDimensionalArranger.Justifications.Begin, 0));
+			JustifyingOneDimensionalArranger justification = new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(@where.ChildCount, JustifyingOneDimensionalArranger.Justifications.JustifyToStart, 0));
 			SplitterPanelOneDimensionalArranger horizontalOne = new SplitterPanelOneDimensionalArranger(@where, true, false);
 			@where.Engine = new IndependentDimensionArranger(@where, horizontalOne, justification);
 			pTypeInfo = tinfo;

@@ -45,7 +45,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				Add(MainButton);
 				MainButton.FlatStyle = pFlatStyle;
 				var ourArrangerInfo = new PanelHelper.RowPanelArrangerData(this);
-				ourArrangerInfo.VerticalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Both;
+				ourArrangerInfo.VerticalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Always;
 			}
 			// The count is checked before the new item is added, so the arrow button appears only
 			// when a second command arrives; with a single command only the main button shows.
@@ -131,7 +131,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private void ShowMenu(object sender, System.EventArgs ea) {
 			SetFocus();
 			// The menu opens at the lower-left corner of the panel, directly below the buttons.
-			PopupMenu.Show(this, new Point(0, ClientSize.Height));
+			PopupMenu.Show((IControl)this, new Point(0, ClientSize.Height));
 		}
 		/// <summary>
 		/// Called when a new new rendition is selected, copies selection to the popup menu as its default Item
