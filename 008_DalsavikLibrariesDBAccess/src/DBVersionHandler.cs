@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Translation;
+
+namespace Dalsavik.Libraries.DBAccess {
+	/// <summary>
+	/// Knows how to operate on a database whose version lies in [FirstVersion, FirstExpiredVersion).
+	/// Each public operation is done by the handler for CurrentVersion: this one, or the one CreatePreviousHandler gives
+	/// (recursively) for older versions. A Local* operation a handler does not override is the one of its previous handler.
+	/// </summary>
+	public class DBVersionHandler {
+		public delegate void HandlePermissionPattern([Invariant]string pattern, bool grant);
+		/// <summary>
+		/// The handler for the current database version, which holds DBVersion, DBServerVersion and the minimum application versions as variables.
+		/// </summary>
+		public DBVersionHandler()
+			: this(UpgradeStep.ZeroMinimumInitialVersion, UpgradeStep.InfiniteMaximumInitialVersion) {
+		}
+		protected DBVersionHandler(Version firstVersion, Version firstExpiredVersion) {
+			FirstVersion = firstVersion;
+			FirstExpiredVersion = firstExpiredVersion;
+		}
+		public Version FirstVersion { get; private set; }
+		public Version FirstExpiredVersion { get; private set; }
+		public Version CurrentVersion { get; set; }
+
+		/// <summary>
+		/// Create the handler for the versions before FirstVersion, or null if there are none.
+		/// </summary>
+		protected virtual DBVersionHandler CreatePreviousHandler(Version firstExpiredVersion) {
+			return null;
+		}
+		private DBVersionHandler pPreviousHandler;
+		private DBVersionHandler PreviousHandler {
+			get {
+				if (pPreviousHandler == null) {
+					pPreviousHandler = CreatePreviousHandler(FirstVersion);
+					if (pPreviousHandler == null)
+						throw new GeneralException(KB.K("There is no handler for database version {0}"), CurrentVersion);
+				}
+				pPreviousHandler.CurrentVersion = CurrentVersion;
+				return pPreviousHandler;
+			}
+		}
+		/// <summary>
+		/// The handler whose version range holds CurrentVersion.
+		/// </summary>
+		private DBVersionHandler Handler {
+			get {
+				return CurrentVersion == null || CurrentVersion >= FirstVersion ? this : PreviousHandler.Handler;
+			}
+		}
+
+		#region Public operations
+		public void LoadDBVersion(DBClient db) {
+			CurrentVersion = Handler.LocalLoadDBVersion(db);
+		}
+		public void StoreDBVersion(DBClient db) {
+			Handler.LocalStoreDBVersion(db);
+		}
+		public Version GetDBServerVersion(DBClient db) {
+			return Handler.LocalGetDBServerVersion(db);
+		}
+		public void StoreDBServerVersion(DBClient db, Version serverVersion) {
+			Handler.LocalStoreDBServerVersion(db, serverVersion);
+		}
+		public Version GetMinAppVersion(DBClient db, DBI_Variable minAppVersionVariable) {
+			return Handler.LocalGetMinAppVersion(db, minAppVersionVariable);
+		}
+		public void LogHistory(DBClient db, [Translated]string subject, [Translated]string text = null) {
+			Handler.LocalLogHistory(db, subject, text);
+		}
+		public void LogBackup(DBClient db, string backupName, DateTime? backupDateTime, string statement, string errText) {
+			Handler.LocalLogBackup(db, backupName, backupDateTime, statement, errText);
+		}
+		public List<Licensing.License> GetLicenses(DBClient db) {
+			return Handler.LocalGetLicenses(db);
+		}
+		public Guid IdentifyUser(DBClient db) {
+			return Handler.LocalIdentifyUser(db);
+		}
+		public void VerifyUpgradePermission(DBClient db, Guid currentUserID) {
+			Handler.LocalVerifyUpgradePermission(db, currentUserID);
+		}
+		public void LoadPermissions(DBClient db, Guid currentUserID, bool applyAdminAccess, HandlePermissionPattern handler) {
+			Handler.LocalLoadPermissions(db, currentUserID, handler);
+		}
+		public IDisposable GetUnfetteredDatabaseAccess(DBClient db) {
+			return Handler.LocalGetUnfetteredDatabaseAccess(db);
+		}
+		/// <summary>
+		/// Complete schema from inputSchema the way the database of CurrentVersion was built.
+		/// </summary>
+		public void CompleteDBIForSchemaOperations(DBI_Database schema, DBI_Database inputSchema) {
+			Handler.LocalCompleteDBIForSchemaOperations(schema, inputSchema);
+		}
+		#endregion
+
+		#region Operations for the versions of this handler
+		protected virtual Version LocalLoadDBVersion(DBClient db) {
+			return new Version((string)GetVariable(db, db.Schema.Variables[GeneralKeyBuilder.I("DBVersion")]));
+		}
+		protected virtual void LocalStoreDBVersion(DBClient db) {
+			SetVariable(db, db.Schema.Variables[GeneralKeyBuilder.I("DBVersion")], CurrentVersion.ToString());
+		}
+		protected virtual Version LocalGetDBServerVersion(DBClient db) {
+			return new Version((string)GetVariable(db, db.Schema.Variables[GeneralKeyBuilder.I("DBServerVersion")]));
+		}
+		protected virtual void LocalStoreDBServerVersion(DBClient db, Version serverVersion) {
+			SetVariable(db, db.Schema.Variables[GeneralKeyBuilder.I("DBServerVersion")], serverVersion.ToString());
+		}
+		protected virtual Version LocalGetMinAppVersion(DBClient db, DBI_Variable minAppVersionVariable) {
+			// With no variable to read, any application version is accepted.
+			if (minAppVersionVariable == null)
+				return new Version(0, 0, 0, 0);
+			return new Version((string)GetVariable(db, minAppVersionVariable));
+		}
+		protected virtual void LocalLogHistory(DBClient db, [Translated]string subject, [Translated]string text) {
+			PreviousHandler.LocalLogHistory(db, subject, text);
+		}
+		protected virtual void LocalLogBackup(DBClient db, string backupName, DateTime? backupDateTime, string statement, string errText) {
+			PreviousHandler.LocalLogBackup(db, backupName, backupDateTime, statement, errText);
+		}
+		protected virtual List<Licensing.License> LocalGetLicenses(DBClient db) {
+			return PreviousHandler.LocalGetLicenses(db);
+		}
+		protected virtual Guid LocalIdentifyUser(DBClient db) {
+			return PreviousHandler.LocalIdentifyUser(db);
+		}
+		protected virtual void LocalVerifyUpgradePermission(DBClient db, Guid currentUserID) {
+			PreviousHandler.LocalVerifyUpgradePermission(db, currentUserID);
+		}
+		protected virtual void LocalLoadPermissions(DBClient db, Guid currentUserID, HandlePermissionPattern handler) {
+			PreviousHandler.LocalLoadPermissions(db, currentUserID, handler);
+		}
+		protected virtual IDisposable LocalGetUnfetteredDatabaseAccess(DBClient db) {
+			return PreviousHandler.LocalGetUnfetteredDatabaseAccess(db);
+		}
+		protected virtual void LocalCompleteDBIForSchemaOperations(DBI_Database schema, DBI_Database inputSchema) {
+			schema.CompleteDBIForSchemaOperations(inputSchema, true, true);
+		}
+		#endregion
+
+		private static object GetVariable(DBClient db, DBI_Variable v) {
+			using (XAFDataSet ds = XAFDataSet.New(db.Schema, (XAFClient)db)) {
+				((XAFClient)db).ViewAdditionalVariables(ds, v);
+				return ds.DataVariables[v.Name].Value;
+			}
+		}
+		private static void SetVariable(DBClient db, DBI_Variable v, object value) {
+			using (XAFDataSet ds = XAFDataSet.New(db.Schema, (XAFClient)db)) {
+				((XAFClient)db).EditVariable(ds, v);
+				ds.DataVariables[v.Name].Value = value;
+				db.Update(ds);
+			}
+		}
+	}
+	/// <summary>
+	/// The services of an application that works on one database connection at a time.
+	/// </summary>
+	public interface IApplicationWithSingleDatabaseConnection : IApplicationInterfaceGroup {
+		XAFClient Session { get; }
+		DBVersionHandler VersionHandler { get; }
+		Guid UserRecordID { get; }
+		bool IsAnonymousLogin { get; }
+	}
+}
