@@ -1000,7 +1000,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				sb.IntegratedSecurity = false;
 				switch (connection.Credentials.Type) {
 					case AuthenticationMethod.SqlServer:
-						sb.Authentication = SqlAuthenticationMethod.SqlPassword;
+						// A user id and password without integrated security is a SQL login; Mono does not implement setting Authentication.
 						sb.UserID = connection.Credentials.Username;
 						sb.Password = connection.Credentials.Password;
 						sb.TrustServerCertificate = true; // The SQL server certificate will not generally be authenticatable from the client end - so don't bother trying.
