@@ -236,12 +236,12 @@ namespace Dalsavik.Libraries.DBAccess {
 				if(tSchema.GetDataTable(ds).Rows.Count==1) {
 					DataRow row=tSchema.GetDataTable(ds).Rows[0];
 					switch(chgType) {
-						case DBILibrary.Session.RowChangeTypes.Delete:
+						case DBILibrary.Session.RowChangeTypes.Deleted:
 							row.Delete();
 							break;
-						case DBILibrary.Session.RowChangeTypes.Insert:
-						case DBILibrary.Session.RowChangeTypes.Update:
-						case DBILibrary.Session.RowChangeTypes.Other:
+						case DBILibrary.Session.RowChangeTypes.Added:
+						case DBILibrary.Session.RowChangeTypes.Changed:
+						case DBILibrary.Session.RowChangeTypes.AddedOrChanged:
 							// An empty BeginEdit/EndEdit pair marks the row as modified so the
 							// merge below treats it as changed.
 							row.BeginEdit();

@@ -6,7 +6,7 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 using System.Collections.Generic;
 using Dalsavik.Libraries.Translation;
 using System.Data;
-using Dalsavik.Libraries.DBILibrary.Session;
+using static Dalsavik.Libraries.DBILibrary.Session;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.Diagnostics;
 
@@ -411,7 +411,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				}
 			}
 			public bool WantUpdateRecord(object rowId, RowChangeTypes changeType, DataRow row) {
-				if (changeType==RowChangeTypes.Insert)
+				if (changeType==RowChangeTypes.Added)
 					return true;// Don't evaluate filters.
 				PQuery.FilterResult classification=PQuery.FilterResult.Indeterminate;
 				foreach (PQuery q in Queries) {

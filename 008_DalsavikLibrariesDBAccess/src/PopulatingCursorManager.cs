@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.TypeInfo.Interfaces;
 
 namespace Dalsavik.Libraries.DBAccess {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Database;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;

@@ -1,5 +1,5 @@
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.Server;
+using static Dalsavik.Libraries.DBILibrary.Server;
 using Dalsavik.Libraries.Translation;
 using System;
 using System.Collections.Generic;

@@ -11,7 +11,6 @@ using System.Security.Principal;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
-using Dalsavik.Libraries.DBILibrary.ReportDatastream;
 using Dalsavik.Libraries.OperationHandling;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
