@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.Implementation.DBI_ADONET;
 using System.Data.SqlTypes;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.Translation;
