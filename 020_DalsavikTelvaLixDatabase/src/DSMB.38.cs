@@ -4,7 +4,6 @@ using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.DBILibrary.MicrosoftSQL;
 using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Database {

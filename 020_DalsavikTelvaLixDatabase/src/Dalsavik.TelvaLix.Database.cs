@@ -4,9 +4,7 @@ using System.Data;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.MetaData;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.Type;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using C=Dalsavik.TelvaLix.Database;
 

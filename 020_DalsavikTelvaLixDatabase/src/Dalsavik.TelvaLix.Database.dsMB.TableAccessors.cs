@@ -6,8 +6,6 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.Collection;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.Translation;
 

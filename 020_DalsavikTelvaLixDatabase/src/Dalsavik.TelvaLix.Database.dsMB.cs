@@ -7,10 +7,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Exceptions;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.TypeInfo.Serialization;
-using Dalsavik.Libraries.Format;
 using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Database {

@@ -7,7 +7,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : XAFDataSet {

@@ -7,7 +7,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries;
 	using Dalsavik.Libraries.XAF.Database.Service;
 	using Dalsavik.Libraries.Translation;
-	using Dalsavik.Libraries.DBILibrary.SqlServer;
 	public partial class dsMB : XAFDataSet {
 		/// <summary>
 		/// Class of path objects

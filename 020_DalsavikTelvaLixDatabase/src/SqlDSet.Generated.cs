@@ -5,7 +5,6 @@ using System.Data;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using DBILibrary = Dalsavik.Libraries.DBILibrary;
 namespace Dalsavik.TelvaLix.Database {
 public partial class dsMB {
 [Invariant]

@@ -18,7 +18,6 @@ namespace Dalsavik.TelvaLix.Database {
     using Dalsavik.Libraries.Translation;
     using System.Data.Common;
     using Dalsavik.Libraries.DataFlow;
-    using Dalsavik.Libraries.General;
     
     
     /// <summary>

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using MB3Client;
+using static Dalsavik.TelvaLix.Database.MB3Client;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary.Server;

@@ -9,9 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	/// Represents a strongly typed in-memory cache of data.
 	/// </summary>
-	[global::System.Serializable()]
-	[global::System.ComponentModel.DesignerCategoryAttribute("code")]
-	[global::System.ComponentModel.ToolboxItem(true)]
     [Dalsavik.Libraries.Translation.Invariant()]
 	public partial class dsMB : XAFDataSet {
 		#region PathClass

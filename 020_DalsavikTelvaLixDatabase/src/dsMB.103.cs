@@ -7,7 +7,6 @@
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Collection;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.TelvaLix.Database {

@@ -8,9 +8,7 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.Transitional;
 using Dalsavik.Libraries.Translation;
-using DBILibrary = Dalsavik.Libraries.DBILibrary;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB:XAFDataSet {

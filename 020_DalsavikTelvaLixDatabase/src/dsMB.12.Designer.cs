@@ -9,16 +9,12 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.XAF.LimitedResource;
 using DateTime=System.DateTime;
 using ArgumentException=System.ArgumentException;
-using Dalsavik.Libraries.DateAndTime;
 using String=System.String;
 using Type=System.Type;
 using Exception=System.Exception;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.TelvaLix.ScriptedReports;
 using Dalsavik.TelvaLix.Database.Wizards.PMGeneration;
 
 namespace Dalsavik.TelvaLix.Database {

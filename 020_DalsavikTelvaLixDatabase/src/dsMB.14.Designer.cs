@@ -9,7 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
     using Dalsavik.Libraries.DBILibrary;
     using Dalsavik.Libraries.Translation;
     using Dalsavik.Libraries.XAF.Database.Layout;
-    using Dalsavik.Libraries.XAF.UI;
 
     public partial class dsMB : XAFDataSet {
 

@@ -4,8 +4,6 @@ using System.Data;
 using System.IO;
 using System.Xml.Serialization;
 using System.Linq.Expressions;
-using Dalsavik.Libraries.Identification;
-using Dalsavik.Libraries.Collection;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries;
@@ -13,9 +11,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using ADV = Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.DateAndTime;
-using Dalsavik.Libraries.TypeConverter;
-using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.Permissions;
 
 namespace Dalsavik.TelvaLix.Database {

@@ -7,9 +7,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.DBIExtentionMethods;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBExpression;
 using System.Data.Common;
 namespace Dalsavik.TelvaLix.Database {
 	/// <summary>

@@ -6,7 +6,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries;
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.DBILibrary;
-	using Dalsavik.Libraries.XAF.UI;
 	using Dalsavik.Libraries.XAF.Database.Layout;
 	using Dalsavik.Libraries.Translation;
 	public partial class dsMB {

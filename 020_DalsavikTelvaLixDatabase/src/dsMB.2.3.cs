@@ -106,7 +106,7 @@ namespace Dalsavik.TelvaLix.Database {
 					return (RequestPriorityRow)Path.T.RequestCountsByPriority.F.RequestPriorityID.GetParentRow(this);
 				}
 			}
-			[System.Diagnostics.CodeAnalysis.SuppressMessage("CA1034:Nested types should not be visible", Justification = DBI.BER112)]
+			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1034:Nested types should not be visible", Justification = DBI.BER112)]
 			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502", Justification = DBI.BER114)]
 			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506", Justification = DBI.BER114)]
 			[Invariant()]

@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Xml.XPath;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.DataInterface;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;

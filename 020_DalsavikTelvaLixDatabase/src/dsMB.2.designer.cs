@@ -4,18 +4,11 @@ namespace Dalsavik.TelvaLix.Database
 	using XAF = Dalsavik.Libraries.XAF;
 	using SQL = Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.TypeInfo;
-	using Dalsavik.Libraries.Conditions;
-	using Dalsavik.Libraries.TypeInfo.Interfaces;
 	using Dalsavik.Libraries.DBILibrary;
-	using Dalsavik.Libraries.DateAndTime;
-	using Dalsavik.Libraries.TypedValue;
 	using Dalsavik.Libraries.DataFlow;
 	using Dalsavik.Libraries;
-	using Dalsavik.Libraries.DataFlow.Interfaces;
 	using Dalsavik.Libraries.Translation;
-	using Dalsavik.Libraries.XAF.Database.DynamicLink;
 	using Dalsavik.Libraries.DBAccess;
-	using Dalsavik.Libraries.TypeInfo.PersistableChangedArgs;
 	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet
 	{
 		/// <summary>

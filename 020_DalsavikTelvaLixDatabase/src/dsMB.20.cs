@@ -9,7 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.TypeInfo;
 	using Dalsavik.Libraries.XAF.Database.Layout;
 	using Dalsavik.Libraries.XAF.Database.Service;
-	using Dalsavik.TelvaLix.Database.Xml;
 
 	/// <summary>
 	///Represents a strongly typed in-memory cache of data.

@@ -9,7 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
 			public partial class DBI_PrincipalExtraInformation : Dalsavik.Libraries.DBILibrary.DBI_Table {
 
 				public partial struct FAccessor {
-					DBI_PrincipalExtraInformation this_table;
 
 					public Dalsavik.Libraries.DBILibrary.DBI_Column PrincipalID { get { return this_table.__PrincipalID; } }
 					public Dalsavik.Libraries.DBILibrary.DBI_Column PermissionsAsText { get { return this_table.__PermissionsAsText; } }

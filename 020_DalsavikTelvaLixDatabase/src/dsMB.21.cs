@@ -5,7 +5,6 @@ using System.Data.Common;
 using System.Security.Permissions;
 using System.Xml.Schema;
 
-using Dalsavik.Libraries.Container;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;

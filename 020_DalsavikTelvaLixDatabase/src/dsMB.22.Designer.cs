@@ -12,9 +12,6 @@ namespace Dalsavik.TelvaLix.Database {
     ///The Designer and source file code is built by hand, modeling itself after the
     ///output of the stock NET Framework component designer.
     ///</remarks>
-	[global::System.Serializable()]
-    [DesignerCategoryAttribute("code")]
-    [ToolboxItem(true)]
 	[Invariant]
 	public partial class dsMB : XAFDataSet {
         /// <summary>

@@ -657,10 +657,6 @@ namespace Dalsavik.TelvaLix.Database {
 			public void RemoveTemplateItemLocationRow(TemplateItemLocationRow row) {
 				Rows.Remove(row);
 			}
-			internal partial class FAccessor {
-				public readonly DBIDataColumn Id;
-				public readonly DBIDataColumn ItemLocationID;
-			}
 		}
 		#endregion
 	}

@@ -10,9 +10,6 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 namespace  Dalsavik.TelvaLix.Database {
-	[System.Serializable()]
-	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.ComponentModel.ToolboxItem(true)]
 	[Dalsavik.Libraries.Translation.Invariant()]
 	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet {
 		public partial class ItemLocationReportRow : System.Data.DataRow {

@@ -9,10 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
     using Dalsavik.Libraries.XAF.Database.Layout;
     using Dalsavik.Libraries.Translation;
     using Dalsavik.Libraries;
-
-    [Serializable()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.ComponentModel.ToolboxItem(true)]
     [Invariant()]
     public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet {
         [Invariant()]

@@ -15,7 +15,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.Database.Service.MSSql;
-using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : XAFDataSet {

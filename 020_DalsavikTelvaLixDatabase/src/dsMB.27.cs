@@ -8,7 +8,6 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.Libraries.XAF.UI;
 namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	///This is a generated XAFDataSet that will be known as dsMB.

@@ -9,9 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	/// A strongly typed class representing the Database, manufactured by the DatasetGenerator.
 	/// </summary>
-	[DesignerCategory("code")]
-	[ToolboxItem(true)]
-	[Serializable]
 	[Invariant]
 	public partial class dsMB : XAFDataSet {
 		#region PathClass

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.RT;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Translation;
 

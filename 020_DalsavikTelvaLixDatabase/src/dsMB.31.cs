@@ -8,18 +8,11 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.Database.Layout.Generic;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.Libraries.XAF.Database.Service.Generic;
-using Dalsavik.Libraries.XAF.Error;
-using Dalsavik.Libraries.DB;
 using System.Collections.Generic;
-using Dalsavik.TelvaLix.Database.TH4;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.Scheduling;
 using System.Data;
 using System.Resources;
-using Dalsavik.Libraries.DBAccess.Report;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : XAFDataSet {

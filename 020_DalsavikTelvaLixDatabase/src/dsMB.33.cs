@@ -131,7 +131,7 @@ namespace Dalsavik.TelvaLix.Database {
 					return (ContactRow)Path.T.RequestAssignmentByAssignee.F.ContactID.GetParentRow(this);
 				}
 			}
-			[System.Diagnostics.CodeAnalysis.SuppressMessage("CA1034:Nested types should not be visible", Justification = DBI.BER112)]
+			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1034:Nested types should not be visible", Justification = DBI.BER112)]
 			[Invariant()]
 			public class FAccessor {
 				readonly RequestAssignmentByAssigneeDataTable this_table;

@@ -8,9 +8,6 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.TelvaLix.Database {
-	[global::System.Serializable()]
-	[global::System.ComponentModel.DesignerCategoryAttribute("code")]
-	[global::System.ComponentModel.ToolboxItem(true)]
 	[Invariant]
 	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet {
 		[Invariant]

@@ -3,7 +3,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary.MSSql;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.XAF.Database.Factory;
 namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	/// Typed DataSet class for accessing TelvaLix records

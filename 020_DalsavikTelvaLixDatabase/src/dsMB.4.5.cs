@@ -4,7 +4,6 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet {

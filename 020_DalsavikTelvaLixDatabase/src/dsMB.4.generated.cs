@@ -4,8 +4,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.DataFlow;
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.DBILibrary;
-	using Dalsavik.Libraries.DBILibrary.NullPolicy;
-	using Dalsavik.Libraries.DBExpression;
 
 
 	public partial class dsMB : XAFDataSet {

@@ -4,17 +4,12 @@ namespace Dalsavik.TelvaLix.Database {
 	using System.Data;
 	using System.Data.Common;
 	using Dalsavik.Libraries;
-	using Dalsavik.Libraries.MonitoredResource;
 	using Dalsavik.Libraries.DataFlow;
 	using Dalsavik.Libraries.DBAccess;
-	using Dalsavik.Libraries.DBAccess.ProviderDependent;
 	using Dalsavik.Libraries.DBILibrary;
 	using Dalsavik.Libraries.TypeInfo;
-	using Dalsavik.Libraries.XAF.UI;
-	using Dalsavik.Libraries.Presentation.ValidatingControl;
 	using Dalsavik.Libraries.XAF.Database.Service;
 	using Dalsavik.Libraries.XAF.Database.Layout;
-	using Dalsavik.Libraries.XAF.Database.Layout.Querying;
 	using Dalsavik.Libraries.Translation;
 	
 	public partial class dsMB : XAFDataSet {

@@ -10,7 +10,6 @@ using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.TelvaLix.Database {
 	#region Report Query Declarations

@@ -1,12 +1,10 @@
 using System;
-using Dalsavik.Libraries.Application;
+using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary.MSSql;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.Libraries.XAF.Database.Layout.V2004;
-using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB {

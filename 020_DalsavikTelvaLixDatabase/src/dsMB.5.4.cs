@@ -1,11 +1,9 @@
 using System.Drawing.Printing;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Collection;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.UI;
 namespace Dalsavik.TelvaLix.Database
 {
 	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet

@@ -6,7 +6,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.Libraries.XAF.Database.Service.Loading;
 using Dalsavik.Libraries.XAF.Database.Layout;
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB {

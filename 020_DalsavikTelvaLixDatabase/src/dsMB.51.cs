@@ -3,7 +3,6 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Session=Dalsavik.Libraries.DBAccess.Session;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.Type;
 using Dalsavik.Libraries.DBILibrary;
 using DBTypeInfo=Dalsavik.Libraries.DBAccess.TypeInfo;
 

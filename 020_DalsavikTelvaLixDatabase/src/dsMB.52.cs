@@ -535,20 +535,6 @@ namespace Dalsavik.TelvaLix.Database {
 				}
 			}
 			public partial class DBI_Settings : DBI_Table {
-				// accessors
-				public FAccessor F;
-				// table vars
-				private DBI_Column __Id;
-				/// <summary>
-				/// Settings declares its column fields here. Its F stays at the default value, with
-				/// a null table reference, until some other code binds these fields and assigns F.
-				/// </summary>
-				private DBI_Column __SettingsNameID;
-				private DBI_Column __Code;
-				private DBI_Column __UserID;
-				private DBI_Column __Value;
-				private DBI_Column __Version;
-
 				internal DBI_Settings()
 					: base("Settings", (tableSchema, s) => new SettingsDataTable(tableSchema, s)) {
 				}

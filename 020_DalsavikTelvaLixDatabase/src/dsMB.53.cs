@@ -3,7 +3,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary.MSSql;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.XAF.Database.Factory;
 namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	/// Typed DataSet class for accessing TelvaLix records
@@ -13,12 +12,6 @@ namespace Dalsavik.TelvaLix.Database {
 		public partial class SchemaClass : DBI_Database {
 			public partial class DBI_Demand : DBI_Table {
 				public partial struct FAccessor {
-					/// <summary>
-					/// The table reference is set by a constructor declared in another part of this
-					/// struct; until SetupVariables has run, every property below reads through it
-					/// and returns an unbound column.
-					/// </summary>
-					private DBI_Demand this_table;
 					public DBI_Column WorkOrderExpenseCategoryID { get { return this_table.__WorkOrderExpenseCategoryID; } }
 					public DBI_Column EntryDate { get { return this_table.__EntryDate; } }
 					public DBI_Column CostEstimate { get { return this_table.__CostEstimate; } }

@@ -1,10 +1,8 @@
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.License;
 using Dalsavik.Libraries.DBILibrary.MSSql;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.DBExpression;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.Database.Layout;
 namespace Dalsavik.TelvaLix.Database {

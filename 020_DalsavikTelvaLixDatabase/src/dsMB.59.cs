@@ -9,9 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	/// This represents the strongly named DataSet class.
 	///</summary>
-	[global::System.Serializable()]
-	[global::System.ComponentModel.DesignerCategoryAttribute("code")]
-	[global::System.ComponentModel.ToolboxItem(true)]
 	[Translation.InvariantAttribute]
 	public partial class dsMB : XAFDataSet {
 		/// <summary>

@@ -13,12 +13,9 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.XAF.Database.Module.Attachment;
 	using Dalsavik.Libraries.XAF.Database.Service;
 	using Dalsavik.Libraries.XAF.Database.Layout;
-	using Dalsavik.Libraries.Application;
+	using static Dalsavik.Libraries.Application;
 	using System.Data;
 	using ExtType = Dalsavik.Libraries.DBAccess.ExtType;
-	[global::System.Serializable()]
-	[global::System.ComponentModel.DesignerCategoryAttribute("code")]
-	[global::System.ComponentModel.ToolboxItem(true)]
 	[Invariant]
 	public partial class dsMB : XAFDataSet {
 		[Invariant]

@@ -11,9 +11,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 namespace Dalsavik.TelvaLix.Database {
 	[Invariant]
-    [ToolboxItem(true)]
-    [DesignerCategory("code")]
-    [Serializable()]
 	public partial class dsMB : XAFDataSet {
         [Invariant]
         public partial class SchemaClass : DBI_Database {

@@ -1,11 +1,7 @@
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.CodeGeneration;
-using Dalsavik.Libraries.DataFlow.Interfaces;
 using ct=Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Permissions;
-using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.Interfaces;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.DBAccess;

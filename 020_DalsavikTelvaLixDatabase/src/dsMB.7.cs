@@ -6,7 +6,6 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Presentation.XML;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;

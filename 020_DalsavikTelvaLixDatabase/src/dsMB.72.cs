@@ -2,7 +2,6 @@ using System.ComponentModel;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.Data;
 using Dalsavik.Libraries.DBILibrary;
 namespace Dalsavik.TelvaLix.Database {
 	/// <summary>

@@ -2,7 +2,6 @@ namespace Dalsavik.TelvaLix.Database {
     using Dalsavik.Libraries;
     using Dalsavik.Libraries.DBAccess;
     using Dalsavik.Libraries.DBILibrary;
-    using Dalsavik.Libraries.Protocol;
     using Dalsavik.Libraries.Translation;
 	public partial class dsMB : XAFDataSet {
 		public partial class PathClass {

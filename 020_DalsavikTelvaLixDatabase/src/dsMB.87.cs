@@ -6,7 +6,6 @@ using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Permissions;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using System.Data.SqlTypes;
 using Dalsavik.Libraries.XAF.Database.Service;

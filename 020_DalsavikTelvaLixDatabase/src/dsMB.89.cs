@@ -1,7 +1,4 @@
 namespace Dalsavik.TelvaLix.Database {
-	[global::System.Serializable()]
-	[global::System.ComponentModel.DesignerCategoryAttribute("code")]
-	[global::System.ComponentModel.ToolboxItem(true)]
 	[Dalsavik.Libraries.Translation.Invariant]
 	public partial class dsMB : global::Dalsavik.Libraries.DBAccess.XAFDataSet {
 		[Dalsavik.Libraries.Translation.Invariant]

@@ -6,7 +6,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries;
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.DBILibrary;
-	using Dalsavik.Libraries.Messaging;
 	using Dalsavik.Libraries.Translation;
 	using Dalsavik.Libraries.TypeInfo;
 	using Dalsavik.Libraries.XAF.Database.Layout;

@@ -2,7 +2,6 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary.MSSql;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.TelvaLix.Database.Properties;
 #pragma warning disable IDE1006 // Naming Styles
 namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.Translation;

@@ -8,9 +8,6 @@ namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	/// Represents a strongly typed in-memory cache of data defined by the XAF schema.
 	/// </summary>
-	[Serializable()]
-	[System.ComponentModel.DesignerCategoryAttribute("code")]
-	[System.ComponentModel.ToolboxItem(true)]
 	[Invariant]
 	public partial class dsMB : XAFDataSet {
 		/// <summary>

@@ -1,9 +1,6 @@
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.XAF.UI.ExceptionMessage;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.MathAndScience;
-using Dalsavik.Libraries.Protocol;
 using Dalsavik.Libraries.XAF.Database.Service;
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : XAFDataSet {

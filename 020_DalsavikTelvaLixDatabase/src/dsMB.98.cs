@@ -1,13 +1,10 @@
 namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries;
-	using Dalsavik.Libraries.Data;
 	using Dalsavik.Libraries.DataFlow;
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.DBILibrary;
-	using Dalsavik.Libraries.Presentation;
 	using Dalsavik.Libraries.Translation;
 	using Dalsavik.Libraries.TypeInfo;
-	using Dalsavik.Libraries.XAF.UI;
 	#pragma warning disable IDE1006 // Naming rule violation - PathClass and Path*Link violate naming rule
 	/// <summary>
 	/// This class represents the physical database structure.

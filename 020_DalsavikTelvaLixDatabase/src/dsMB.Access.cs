@@ -1,8 +1,7 @@
-using Dalsavik.Libraries.TranslationModel;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.Application;
+using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary.MSSql;
 using Dalsavik.Libraries.Xaf.Database.ServiceLayer;

@@ -1,7 +1,6 @@
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.DataInterface;
 using Dalsavik.Libraries.Translation;
 namespace Dalsavik.TelvaLix.Database {
 #pragma warning disable 1591

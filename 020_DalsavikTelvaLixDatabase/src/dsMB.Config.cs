@@ -6,9 +6,7 @@ namespace Dalsavik.TelvaLix.Database {
 	using System.Data.SqlTypes;
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.DBILibrary;
-	using Dalsavik.Libraries.MimeTypes;
 	using Dalsavik.Libraries.Translation;
-	using Dalsavik.Libraries.Type;
 	using Dalsavik.Libraries.XAF.Database.Layout;
 	using TSI = Dalsavik.Libraries.TypeInfo;
 	using XU = Dalsavik.Libraries.XAF.UI;

@@ -12,12 +12,7 @@ namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	/// This dataset contains the Virtual and Column variables for the database.
 	///</summary>
-	[global::System.Serializable(),
-#pragma warning disable 8602 // Possible null dereference.
-	 global::System.ComponentModel.DesignerCategoryAttribute("code"),
-#pragma warning restore 8602
-	 global::System.ComponentModel.ToolboxItem(true),
-	 Translation.Invariant()]
+	[Translation.Invariant()]
 	public partial class dsMB : XAFDataSet {
 		/// <summary>
 		/// The three accessor caches are filled lazily by their properties. They are reset to null
@@ -1029,69 +1024,6 @@ namespace Dalsavik.TelvaLix.Database {
 		public static readonly PathClass Path = PathClass.Instance;
 		#endregion
 
-		#region Access to Virtual Variables
-		[Translation.Invariant()]
-		public partial class VAccessor
-		{
-			/// <summary>
-			/// Typed handles for the database's global settings. Required variables are declared to
-			/// always hold a value. Nullable variables may be unset, so readers must handle the
-			/// absent case, for example a missing logo, organization name or default work order
-			/// duration.
-			/// </summary>
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> DBVersion;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> DBServerVersion;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> MinMBAppVersion;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> MinAReqAppVersion;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> MinMBRemoteAppVersion;
-			/// <summary>
-			/// The ID settings are nullable Guids, so each referenced record is optional.
-			/// </summary>
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<System.Guid> CompanyLocationID;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<string> NewsURL;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<string> OrganizationName;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<byte[]> CompanyLogo;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> ReportFont;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> ReportFontFixedWidth;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<int> ReportFontSize;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<int> ReportFontSizeFixedWidth;
-			/// <summary>
-			/// BarCodeSymbology and the form blank-line counts are sbyte, which limits them to the
-			/// range -128 to 127.
-			/// </summary>
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<sbyte> BarCodeSymbology;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<System.TimeSpan> ActiveFilterInterval;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<System.DateTime> ActiveFilterSinceDate;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<Dalsavik.Libraries.Collections.Set<string>> HiddenFeatures;
-			/// <summary>
-			/// The numbering counters are long and required, and each one has a matching required
-			/// format string. The counter and its format are kept as separate variables.
-			/// </summary>
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<long> POSequence;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> POSequenceFormat;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<System.Guid> BillingContactID;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<System.Guid> PurchaserContactID;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<sbyte> POFormAdditionalBlankLines;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<string> POFormAdditionalInformation;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<System.Guid> POInvoiceContactID;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<string> POFormTitle;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<long> WRSequence;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> WRSequenceFormat;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<long> WOSequence;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> WOSequenceFormat;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<System.TimeSpan> WODefaultDuration;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<bool> ManageRequestStates;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<bool> CopyWSHCommentToRSH;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<sbyte> WOFormAdditionalBlankLines;
-			public readonly Dalsavik.Libraries.DBAccess.NullableDataVariable<string> WOFormAdditionalInformation;
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<string> PhonePrefix;
-			/// <summary>
-			/// Unlike WODefaultDuration and ActiveFilterInterval, this interval is required, so it
-			/// always has a value.
-			/// </summary>
-			public readonly Dalsavik.Libraries.DBAccess.RequiredDataVariable<System.TimeSpan> PmGenerateInterval;
-		}
-		#endregion
 	}
 }
 #pragma warning restore 1591

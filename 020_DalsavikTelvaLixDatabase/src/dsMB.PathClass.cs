@@ -2,8 +2,7 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.DBAccess.Filter;
-using Dalsavik.Libraries.Application;
+using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DBILibrary;
 using M=Dalsavik.Libraries.Translation.Invariant;
 

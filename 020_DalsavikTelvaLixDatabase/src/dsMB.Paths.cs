@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Application;
+using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.DBAccess;

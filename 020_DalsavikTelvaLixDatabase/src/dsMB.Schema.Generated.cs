@@ -6,7 +6,6 @@ namespace Dalsavik.TelvaLix.Database {
     using System.Resources;
     using Dalsavik.Libraries;
     using Dalsavik.Libraries.DBAccess;
-    using Dalsavik.Libraries.DBAccess.DataSetConversion;
     using Dalsavik.Libraries.DBILibrary;
     using Dalsavik.Libraries.Translation;
     using Dalsavik.Libraries.XAF.Database.Service;

@@ -3,7 +3,6 @@ using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.Schema;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Translation;
 

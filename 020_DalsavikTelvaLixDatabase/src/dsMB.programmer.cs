@@ -5,7 +5,6 @@ using System.ComponentModel;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.XAF.UI;
 
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.XAF.Database.Layout;

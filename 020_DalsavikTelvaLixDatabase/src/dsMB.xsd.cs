@@ -6,7 +6,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary.MSSql;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.Database.Service.MSSql;
 using Dalsavik.Libraries.Translation;

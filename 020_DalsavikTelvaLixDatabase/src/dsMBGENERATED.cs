@@ -4,7 +4,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.DateAndTime;
 #pragma warning disable CS0168 // variable declared but not used
 #pragma warning disable CS0169 // field is never used
 #pragma warning disable CS0219 // variable is assigned but its value never used

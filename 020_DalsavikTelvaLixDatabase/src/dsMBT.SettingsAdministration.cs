@@ -11,7 +11,7 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.XAF.Database.Module.Attachment;
 	using Dalsavik.Libraries.XAF.Database.Service;
-	using Dalsavik.Libraries.Application;
+	using static Dalsavik.Libraries.Application;
 	using Dalsavik.Libraries.DataFlow;
 	using Dalsavik.Libraries.DBILibrary;
 	using ExtType = Dalsavik.Libraries.DBAccess.ExtType;

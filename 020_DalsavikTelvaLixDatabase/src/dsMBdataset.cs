@@ -5,7 +5,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using System.ComponentModel;
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.DBILibrary;
-	using Dalsavik.Libraries.Presentation;
 	using Dalsavik.Libraries.Translation;
 	using Dalsavik.Libraries.TypeInfo;
 	using Dalsavik.Libraries.XAF.Database.Layout;

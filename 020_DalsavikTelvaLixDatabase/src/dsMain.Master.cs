@@ -5,11 +5,9 @@ using System.ComponentModel;
 
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.MathExtensions;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Application;
-using Dalsavik.Libraries.XAF.UI;
+using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
 

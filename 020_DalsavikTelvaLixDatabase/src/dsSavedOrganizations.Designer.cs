@@ -2,7 +2,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using System;
 	using System.Data;
 	using Dalsavik.Libraries;
-	using Dalsavik.Libraries.Collection;
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.DBILibrary;
 	using Dalsavik.Libraries.TypeInfo;

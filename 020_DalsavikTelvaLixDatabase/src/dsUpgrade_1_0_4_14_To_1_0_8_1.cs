@@ -5,15 +5,12 @@ using System.ComponentModel;
 using Dalsavik.Libraries;
 
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.Collection;
-using Dalsavik.Libraries.Container;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.TypeInfo;
 using DF = Dalsavik.Libraries.DataFlow;
 using DBI = Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.DBAccess.Schema;
 using XAFS=Dalsavik.Libraries.XAF.Database.Service;
 
 namespace Dalsavik.TelvaLix.Database {

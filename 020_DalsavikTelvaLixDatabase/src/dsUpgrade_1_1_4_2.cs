@@ -4,10 +4,8 @@ using System.ComponentModel;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.DBILibraryTypeInfo;
 
 
 namespace Dalsavik.TelvaLix.Database {

@@ -8,7 +8,6 @@ using Dalsavik.Libraries.Sql;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using DBILibrary = Dalsavik.Libraries.DBILibrary;
 
 namespace Dalsavik.TelvaLix.Database {
 	/// <summary>

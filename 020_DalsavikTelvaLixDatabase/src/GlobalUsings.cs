@@ -1,0 +1,3 @@
+global using DBILibrary = Dalsavik.Libraries.DBILibrary;
+global using DBAccess = Dalsavik.Libraries.DBAccess;
+global using Translation = Dalsavik.Libraries.Translation;
