@@ -1,5 +1,4 @@
 using System.Transactions;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Permissions;

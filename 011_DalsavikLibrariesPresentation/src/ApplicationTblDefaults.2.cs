@@ -11,7 +11,6 @@ using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.Application;
 using System.Security.Cryptography;
 using System.Transactions;
 

@@ -6,7 +6,6 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DesignByContract;
 using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
@@ -15,7 +14,7 @@ namespace Dalsavik.Libraries.Presentation {
 	/// <summary>
 	/// Abstract interface the a browser calls back on to say "Do this ..." and for Svc.Provider coordinaton with the Filtered interface.
 	/// </summary>
-	public interface ITblDrivenApplication {
+	public interface ITblDrivenApplication : IApplicationInterfaceGroup {
 		/// <summary>
 		/// The "Presentation standard BrowserDefaults used by this application to drive Dalsavik.Libraries.Presentation UI components. Typically the class is one that derives from
 		/// Dalsavik.Libraries.Presentation.ApplicationTblDefaults and implements IApplicationInterfaceGroup, so is typically your "MyApp" particular application derived class.

@@ -6,10 +6,8 @@ using System.Text;
 
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Permissions;
-using Dalsavik.Libraries.Permissions.Administration;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.XAF.UI.MVC;
 
 namespace Dalsavik.Libraries.Presentation {
 	/// <summary>

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 
-using Dalsavik.Libraries.DataAccess;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;

@@ -1,5 +1,4 @@
 using System;
-using Dalsavik.Libraries.Graphics;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 namespace Dalsavik.Libraries.Presentation {

@@ -6,7 +6,6 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Collections;
-using Dalsavik.Libraries.Collections.Permanent;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.Presentation {

@@ -7,7 +7,6 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.Application;
 
 namespace Dalsavik.Libraries.Presentation {
 	/// <summary>

@@ -432,14 +432,14 @@ namespace Dalsavik.Libraries.Presentation {
 			// about to be deleted, NewChoice skips to B, SecondChoice is the end, and B is
 			// selected. With three rows the position becomes null.
 			Position NewChoice = BrowserSelectionPositioner.StartPosition.Next;
-			if (whatHappened == DataChangedEvent.ToBeDeleted && object.ReferenceEquals(NewChoice, affectedPosition))
+			if (whatHappened == DataChangedEvent.Deleted && object.ReferenceEquals(NewChoice, affectedPosition))
 				NewChoice = NewChoice.Next;
 			if (NewChoice.IsEnd) {
 				//  If there are no choices the position must become undefined
 				BrowserSelectionPositioner.CurrentPosition = null;
 			} else {
 				Position SecondChoice = NewChoice.Next;
-				if (whatHappened == DataChangedEvent.ToBeDeleted && object.ReferenceEquals(SecondChoice, affectedPosition))
+				if (whatHappened == DataChangedEvent.Deleted && object.ReferenceEquals(SecondChoice, affectedPosition))
 					SecondChoice = SecondChoice.Next;
 				if (SecondChoice.IsEnd) {
 					//  If there is only one choice, move to it whether it is well-defined or not
@@ -454,7 +454,7 @@ namespace Dalsavik.Libraries.Presentation {
 			// The Undefined->SomethingDefined and Something->Undefind are important changes that the source implementations
 			// dutifully ignore when filtering. By doing this call directly we notify things like buttons to enable/disable
 			// independent of the data values available in the selection.
-			if (LastHandleDataRowContentChangedPosition != BrowserSelectionPositioner.CurrentPosition || (BrowserSelectionPositioner.CurrentPosition != null && (whatHappened == DataChangedEvent.Touch || whatHappened == DataChangedEvent.ToBeMoved || whatHappened == DataChangedEvent.Moved)))
+			if (LastHandleDataRowContentChangedPosition != BrowserSelectionPositioner.CurrentPosition || (BrowserSelectionPositioner.CurrentPosition != null && (whatHappened == DataChangedEvent.Changed || whatHappened == DataChangedEvent.MovedAndChanged || whatHappened == DataChangedEvent.Moved)))
 				HandleDataRowContentChanged();
 		}
 		private void HandleVariableChanged(DataChangedEvent whatHappened, Position affectedPosition) {
@@ -588,7 +588,7 @@ namespace Dalsavik.Libraries.Presentation {
 						Interceptor.EarlyNotification += HandleTreeStructuredClientFilterChanges;
 						// Run once right away so the tree filter state matches current data before
 						// the filter source is installed.
-						HandleTreeStructuredClientFilterChanges(DataChangedEvent.Moved, null);
+						HandleTreeStructuredClientFilterChanges(DataChangedEvent.Reset, null);
 						BrowserFilteringPositioner.FilterSource = new TreeStructuredFilterResultClass(this);
 					} else
 						BrowserFilteringPositioner.FilterSource = value;

@@ -31,7 +31,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// A bulk change rebuilds every count from scratch in two sweeps. All parent
 				// positions must exist before any count is propagated, which is why the
 				// propagation cannot be folded into the first sweep.
-				case DataChangedEvent.BulkChange:
+				case DataChangedEvent.Reset:
 					// Pass 1: Local Part
 					for (Position i = BrowserSortingPositioner.StartPosition.Next; !i.IsEnd; i = i.Next) {
 						// The sources read below evaluate against the positioner's current row, so
@@ -65,7 +65,7 @@ namespace Dalsavik.Libraries.Presentation {
 					break;
 				// A new row's children may already be present, so their totals are gathered into
 				// this row before the sum is passed up to its ancestors.
-				case DataChangedEvent.NewRow: {
+				case DataChangedEvent.Added: {
 						//  Pass 1: Local Part
 						//            store this item's localPassCount
 						//            compute and store this item's parent position dynamic data.
@@ -121,11 +121,11 @@ namespace Dalsavik.Libraries.Presentation {
 						AdjustParentTotalPassCounts(whatChanged, LocalFilterTotalPassCountAccessor.GetValue(whatChanged));
 					}
 					break;
-				case DataChangedEvent.HiddenChange:
+				case DataChangedEvent.Changed:
 				// Recomputes this row's local count. If its parent moved, the whole subtree total
 				// is taken away from the old ancestors and added to the new ones. If the parent is
 				// unchanged, only the local difference is propagated.
-				case DataChangedEvent.QueryChange: {
+				case DataChangedEvent.MovedAndChanged: {
 						//  need to recompute this item's localPassCount
 						//         store theis item's parent position dynamic data.
 						//         subtract entire pass count of this item from ancestor distribution
@@ -173,7 +173,7 @@ namespace Dalsavik.Libraries.Presentation {
 					break;
 				// Removes this row's whole total from its ancestors and orphans its children. The
 				// children keep their own totals, which are no longer counted anywhere above them.
-				case DataChangedEvent.RowDeletion: {
+				case DataChangedEvent.Deleted: {
 						//  subtract entire pass count of this item from ancestor distribution
 						//  locate and clear all our childrens' parent position dynamic data.
 						AdjustParentTotalPassCounts(whatChanged, -LocalFilterTotalPassCountAccessor.GetValue(whatChanged));
@@ -209,7 +209,7 @@ namespace Dalsavik.Libraries.Presentation {
 					// Each ancestor is notified as a hidden change, which re-enters the handler
 					// above for that row. That pass sees an unchanged parent and local count, so
 					// it adjusts nothing further.
-					Interceptor.SendChange(DataChangedEvent.HiddenChange, row);
+					Interceptor.SendChange(DataChangedEvent.Changed, row);
 				}
 			}
 		}

@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 
-using Dalsavik.Libraries.Collection;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Presentation.XAF.Browser;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.XAF.Database.Factory;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.UI;
 
@@ -76,14 +73,14 @@ namespace Dalsavik.Libraries.Presentation {
 					newEnabled = false;
 					Position e = Browser.BrowserSelectionPositioner.StartPosition.Next;
 					// If we know the record affected, and it is the first one, we ignore it for purposes of enabling
-					if (changeType == DataChangedEvent.RecordChanging && e == affectedRecord)
+					if (changeType == DataChangedEvent.Changed && e == affectedRecord)
 						e = e.Next;
 					// The count is capped at 2: one selected record gives 1, two or more give 2,
 					// and the affected record is skipped both times so a record being changed is
 					// not counted.
 					if (!e.IsEnd) {
 						e = e.Next;
-						if (changeType == DataChangedEvent.RecordChanging && e == affectedRecord)
+						if (changeType == DataChangedEvent.Changed && e == affectedRecord)
 							e = e.Next;
 						if (e.IsEnd)
 							totalCount = 1;
@@ -91,7 +88,7 @@ namespace Dalsavik.Libraries.Presentation {
 							totalCount = 2; // "something more than one" (we're lazy about counting more exactly)
 					}
 				} else
-					Browser.IterateOverContextRecords(changeType == DataChangedEvent.RecordChanging ? affectedRecord : null, delegate {
+					Browser.IterateOverContextRecords(changeType == DataChangedEvent.Changed ? affectedRecord : null, delegate {
 						totalCount++;
 						// The count of enabled records seen so far is passed in, so a subclass can
 						// treat the first enabled record as the reference that later ones are
@@ -212,7 +209,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// Enabling is computed at once so the command has a valid state before any edit
 				// command is assigned; with none assigned it is disabled with the internal-error
 				// tip.
-				UpdateEnabling(DataChangedEvent.Correction, null);
+				UpdateEnabling(DataChangedEvent.Reset, null);
 			}
 
 			/// <summary>
@@ -229,7 +226,7 @@ namespace Dalsavik.Libraries.Presentation {
 					// cleared.
 					if (value != null) {
 						pContextualSingleRecordEditCommand = value;
-						UpdateEnabling(DataChangedEvent.Correction, null);
+						UpdateEnabling(DataChangedEvent.Reset, null);
 					}
 				}
 			}
@@ -248,8 +245,8 @@ namespace Dalsavik.Libraries.Presentation {
 						// Each assignment adds another handler and none is ever removed, so
 						// assigning the same command again makes it trigger the recount more than
 						// once.
-						pContextFreeSingleRecordEditCommand.EnabledChanged += () => UpdateEnabling(DataChangedEvent.Correction, null);
-						UpdateEnabling(DataChangedEvent.Correction, null);
+						pContextFreeSingleRecordEditCommand.EnabledChanged += () => UpdateEnabling(DataChangedEvent.Reset, null);
+						UpdateEnabling(DataChangedEvent.Reset, null);
 					}
 				}
 			}
@@ -592,7 +589,7 @@ namespace Dalsavik.Libraries.Presentation {
 				}
 				// Called last, once all the arrays are filled, because AnalyzeSingleRecord reads
 				// Disablers.
-				UpdateEnabling(DataChangedEvent.Correction, null);
+				UpdateEnabling(DataChangedEvent.Reset, null);
 			}
 			#region DeleteRecordsUnpacking support code
 			/// <summary>

@@ -6,7 +6,6 @@ using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.CommonUI;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.Application;
 
 namespace Dalsavik.Libraries.Presentation {
 	/// <summary>

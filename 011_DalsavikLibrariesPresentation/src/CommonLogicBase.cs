@@ -283,6 +283,11 @@ namespace Dalsavik.Libraries.Presentation {
 			/// IBrowseUI control assigned to BareControl.
 			/// </summary>
 			public BrowseLogic BrowserLogic;
+			/// <summary>
+			/// Whether the control's value depends on the browser's context record, and the view it belongs to.
+			/// </summary>
+			public bool NeedsContext;
+			public int ViewIndex;
 
 			public TblLayoutNodeInfo(ContainerNodeContent rowContents) : base(rowContents) {
 			}

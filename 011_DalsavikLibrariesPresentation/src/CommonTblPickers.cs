@@ -1,13 +1,11 @@
 using System;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.XAF.Context;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.Database.Layout;
 
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.XAF.Context.LayoutService;
 
 namespace Dalsavik.Libraries.Presentation {
 	/// <summary>

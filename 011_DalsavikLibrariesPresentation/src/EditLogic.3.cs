@@ -6,7 +6,6 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Exceptions;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;

@@ -6,10 +6,8 @@ using System.Text;
 
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.Server;
-using Dalsavik.Libraries.Exceptions;
+using static Dalsavik.Libraries.DBILibrary.Server;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.NormalLayout;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.UI;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Presentation.ValidatorRegistry;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Service;

@@ -3,7 +3,6 @@ using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.Presentation.ValidatorRegistry;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 

@@ -1,4 +1,4 @@
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.Presentation {

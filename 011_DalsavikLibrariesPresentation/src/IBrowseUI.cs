@@ -8,7 +8,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.Collections.Permanent;
 
 namespace Dalsavik.Libraries.Presentation {
 	public interface IBrowseUI : ICommonUI {

@@ -8,15 +8,12 @@ using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using System.Transactions;
-using Dalsavik.Libraries.DBILibrary.MicrosoftSqlServer;
 using System.Data.SqlClient;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.Collections;
 using System.Data;
-using Dalsavik.Libraries.MathLib;
-using Dalsavik.Libraries.Collections.Permanent;
 
 namespace Dalsavik.Libraries.Presentation {
 	public interface ICommonUI : ICommonUIBase {

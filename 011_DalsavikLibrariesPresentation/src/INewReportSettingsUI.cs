@@ -6,7 +6,6 @@ using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.Collections.Permanent;
 
 namespace Dalsavik.Libraries.Presentation {
 	public interface INewReportSettingsUI : ICommonUI {

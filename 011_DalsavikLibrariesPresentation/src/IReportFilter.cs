@@ -1,9 +1,7 @@
 using System.Data.SqlClient;
 using System.Transactions;
 
-using Dalsavik.Libraries.Collections.Permanent;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;

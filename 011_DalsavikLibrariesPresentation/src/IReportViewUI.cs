@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Dalsavik.Libraries.Collections.Permanent;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DataFlow;

@@ -1,10 +1,8 @@
 using System;
 
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.DataFlow.Activity;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Exceptions;
 using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Presentation.DirectedNavigation;
-using Dalsavik.Libraries.Presentation.Engines.WPF.Controls;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;

@@ -11,8 +11,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// Wraps another positioner: position queries pass straight through, and its change events
 		/// are re-raised here.
 		/// </summary>
-		public PositionerNotificationInterceptor(Positioner underlyingPositioner)
-			: base() {
+		public PositionerNotificationInterceptor(Positioner underlyingPositioner) {
 			UnderlyingPositioner = underlyingPositioner;
 			// The early handlers always run before this object's own Changed subscribers, so they
 			// can adjust state before ordinary listeners see the change.
@@ -28,12 +27,12 @@ namespace Dalsavik.Libraries.Presentation {
 		}
 		readonly Positioner UnderlyingPositioner;
 
-		public override TypeInfo.TypeInfo IdType {
+		public TypeInfo.TypeInfo IdType {
 			get {
 				return UnderlyingPositioner.IdType;
 			}
 		}
-		public override Position CurrentPosition {
+		public Position CurrentPosition {
 			get {
 				return UnderlyingPositioner.CurrentPosition;
 			}
@@ -41,21 +40,21 @@ namespace Dalsavik.Libraries.Presentation {
 				UnderlyingPositioner.CurrentPosition = value;
 			}
 		}
-		public override Position StartPosition {
+		public Position StartPosition {
 			get {
 				return UnderlyingPositioner.StartPosition;
 			}
 		}
-		public override Position EndPosition {
+		public Position EndPosition {
 			get {
 				return UnderlyingPositioner.EndPosition;
 			}
 		}
-		public override Position PositionOfId(object Id) {
+		public Position PositionOfId(object Id) {
 			return UnderlyingPositioner.PositionOfId(Id);
 		}
-		public override event DataChanged Changed;
-		public override PositionClientDataAccessor<T> CreateClientData<T>() {
+		public event DataChanged Changed;
+		public PositionClientDataAccessor<T> CreateClientData<T>() {
 			return UnderlyingPositioner.CreateClientData<T>();
 		}
 	}

@@ -4,7 +4,7 @@ using System.Data;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.Server;
+using static Dalsavik.Libraries.DBILibrary.Server;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.Presentation {
@@ -1030,7 +1030,7 @@ namespace Dalsavik.Libraries.Presentation {
 			#region Positioning
 			private void PositionerChanged(DataChangedEvent whatHappened, Position/*?*/ affectedRecordPosition) {
 				switch (whatHappened) {
-					case DataChangedEvent.Inserted:
+					case DataChangedEvent.Added:
 						// Sometimes a cliental-added record is updated again by DBServer (e.g. index is set)
 						// Then, we should update its position too!
 						if (Position == null && Positioner.IdType.GenericEquals(affectedRecordPosition.Id, Id))	// Is an auto-id addition
@@ -1038,8 +1038,8 @@ namespace Dalsavik.Libraries.Presentation {
 						else
 							return;
 						break;
-					case DataChangedEvent.Edited:
-					case DataChangedEvent.Fetched:
+					case DataChangedEvent.Changed:
+					case DataChangedEvent.MovedAndChanged:
 						if (affectedRecordPosition != Position)
 							return;
 						break;
@@ -1050,10 +1050,7 @@ namespace Dalsavik.Libraries.Presentation {
 						// later New event can find the row again by its id.
 						Positioner.CurrentPosition = Position = null;
 						break;
-					case DataChangedEvent.Cleared:
-						// Everyone else is cleared as well, and we'll recover in other intervals.
-						return;
-					case DataChangedEvent.New:
+					case DataChangedEvent.Reset:
 						// New re-finds the row by the retained id.
 						Positioner.CurrentPosition = Position = Positioner.PositionOfId(Id);
 						break;
@@ -1063,7 +1060,7 @@ namespace Dalsavik.Libraries.Presentation {
 			}
 			private void OriginalPositionerChanged(DataChangedEvent whatHappened, Position/*?*/ affectedRecordPosition) {
 				switch (whatHappened) {
-					case DataChangedEvent.Inserted:
+					case DataChangedEvent.Added:
 						// Sometimes a cliental-added record can be updated again by DBServer (e.g. index is set)
 						// Then, we should update its position too!
 						if (OriginalPosition == null && OriginalPositioner.IdType.GenericEquals(affectedRecordPosition.Id, Id))	// Is an auto-id addition
@@ -1071,8 +1068,8 @@ namespace Dalsavik.Libraries.Presentation {
 						else
 							return;
 						break;
-					case DataChangedEvent.Edited:
-					case DataChangedEvent.Fetched:
+					case DataChangedEvent.Changed:
+					case DataChangedEvent.MovedAndChanged:
 						if (affectedRecordPosition != OriginalPosition)
 							return;
 						break;
@@ -1081,10 +1078,7 @@ namespace Dalsavik.Libraries.Presentation {
 							return;
 						OriginalPositioner.CurrentPosition = OriginalPosition = null;
 						break;
-					case DataChangedEvent.Cleared:
-						// Everyone else is cleared as well, and we'll recover in other intervals.
-						return;
-					case DataChangedEvent.New:
+					case DataChangedEvent.Reset:
 						OriginalPositioner.CurrentPosition = OriginalPosition = OriginalPositioner.PositionOfId(Id);
 						break;
 				}

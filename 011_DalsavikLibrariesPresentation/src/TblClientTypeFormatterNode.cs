@@ -1,12 +1,10 @@
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.TypeInfo.ControlProperties;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.Database.Service.UI;
 
 namespace Dalsavik.Libraries.Presentation {
 	/// <summary>

@@ -5,7 +5,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.XAF.Database.Service.UI;
 
 namespace Dalsavik.Libraries.Presentation {
 	/// <summary>

@@ -3,7 +3,6 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.XAF.UI.ExtensionMethods;
 
 namespace Dalsavik.Libraries.Presentation {
     /// <summary>

@@ -5,7 +5,6 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Exceptions;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.UI;
 
