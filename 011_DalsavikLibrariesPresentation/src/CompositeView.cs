@@ -45,6 +45,12 @@ namespace Dalsavik.Libraries.Presentation
 	[DebuggerDisplay("{Identification}")]
 	public partial class CompositeView : CtorArgCollection {
 		/// <summary>
+		/// The constructor arguments this class accepts.
+		/// </summary>
+		public new interface ICtorArg : CtorArgCollection.ICtorArg {
+		}
+
+		/// <summary>
 		/// Created lazily by ImpossibleView and shared by all callers.
 		/// </summary>
 		private static CompositeView pImpossibleView;

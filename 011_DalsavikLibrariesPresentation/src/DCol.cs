@@ -14,6 +14,12 @@ namespace Dalsavik.Libraries.Presentation {
 	/// </summary>
 	public partial class DCol : CtorArgCollection, TblLayoutNode.ICtorArg {
 		/// <summary>
+		/// The constructor arguments this class accepts.
+		/// </summary>
+		public new interface ICtorArg : CtorArgCollection.ICtorArg {
+		}
+
+		/// <summary>
 		/// Href="XAF/Presentation/Table/DisplayAspects/DCol/Attributes/Organization"/>
 		/// </summary>
 		new public CtorArgCollection.ICtorArgOrganization CtorArgOrganization {

@@ -4,6 +4,7 @@ using System.Drawing;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
 
 namespace Dalsavik.Libraries.Presentation

@@ -10,6 +10,12 @@ namespace Dalsavik.Libraries.Presentation {
 	/// Process a list of arguments into a set of "cached" values and to handle arguments intended for this object's own use by special processing (the overridden ProcessICtorArg).
 	/// </summary>
 	public class ECol : CtorArgCollection, TblLayoutNode.ICtorArg {
+		/// <summary>
+		/// The constructor arguments this class accepts.
+		/// </summary>
+		public new interface ICtorArg : CtorArgCollection.ICtorArg {
+		}
+
 		//These organizations hold data about collected and single-valued arguments.  We only apply these to our own arguments.
 		internal static readonly Organization OrganizationObject = new Organization();
 		public CtorArgCollection.ICtorArgOrganization CtorArgOrganization => OrganizationObject;
@@ -279,7 +285,7 @@ namespace Dalsavik.Libraries.Presentation {
 				AllowNull = allowNull;
 			}
 			internal static readonly Organization OrganizationObject = new Organization();
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public bool IsSingleValued { get { return true; } }
 			}
 		}

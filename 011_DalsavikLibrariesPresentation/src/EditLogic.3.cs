@@ -294,6 +294,8 @@ namespace Dalsavik.Libraries.Presentation {
 				AllowRemainingInInitialMode
 			}
 		}
+		public interface ICommandSetEntry {
+		}
 		public class CommandSetDeclaration : List<ICommandSetEntry>, ICommandSetEntry {
 			public void RemoveImpossibleCommands() {
 				// Iterates backwards so that removing an entry does not shift the entries still to

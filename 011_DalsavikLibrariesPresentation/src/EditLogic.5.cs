@@ -487,7 +487,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// </summary>
 		public abstract class TblLayoutNodeInfo:CommonLogicBase.TblLayoutNodeInfo {
 			/// <summary/>
-			public TblLayoutNodeInfo(XAF.Database.Layout.TblLayoutNode definingLayoutNode):base(definingLayoutNode) {
+			public TblLayoutNodeInfo(TblLayoutNode definingLayoutNode):base(definingLayoutNode) {
 			}
 			/// <summary/>
 			/// <param name="rowContents"></param>

@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using ECol = Dalsavik.Libraries.XAF.Database.Service.ECol;
-using DCol = Dalsavik.Libraries.XAF.Database.Layout.DCol;
-using TblLayoutNode = Dalsavik.Libraries.XAF.Database.Layout.TblLayoutNode;
-using CompositeView = Dalsavik.Libraries.XAF.Database.Service.CompositeView;
 using UIFactory = Dalsavik.Libraries.XAF.UI.UIFactory;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBAccess;
@@ -23,6 +19,12 @@ namespace Dalsavik.Libraries.Presentation {
 	/// style).
 	/// </summary>
 	public partial class Fmt : CtorArgCollection {
+		/// <summary>
+		/// The constructor arguments this class accepts.
+		/// </summary>
+		public new interface ICtorArg : CtorArgCollection.ICtorArg {
+		}
+
 
 		#region FORMATTING ARGUMENTS - this portion is analogous to the square brackets of ColumnDescriptors/Layout nodes - they describe various attributes of how things are laid out (labels, display, formatting)
 

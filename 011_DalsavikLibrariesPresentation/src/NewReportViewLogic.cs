@@ -710,7 +710,7 @@ namespace Dalsavik.Libraries.Presentation
 			public SqlExpression/*!*/				Path(DBI_Path/*!*/path, int currentScopeDepth, int netScopeDepth) {
 				throw new NotSupportedException();
 			}
-			public SqlExpression/*!*/				DataFlowSource(Source/*!*/dataFlowSource, int currentScopeDepth) {
+			public SqlExpression/*!*/				DataFlowSource(DataFlow.Source/*!*/dataFlowSource, int currentScopeDepth) {
 				throw new NotSupportedException();
 			}
 		}

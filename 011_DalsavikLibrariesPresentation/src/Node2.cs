@@ -45,14 +45,6 @@ namespace Dalsavik.Libraries.Presentation {
 				return TblCreator.Tbl;
 			}
 		}
-		public override void AssignToTbl(TblBase t) {
-			// A browsette given no path defaults to the table's id column. This must happen before
-			// base.AssignToTbl so the base sees the filled-in path.
-			if (this.Path == null)
-				this.SetPathsToTableIdColumn(t);
-			base.AssignToTbl(t);
-		}
-
 		protected override CtorArgCollection/*!*/ MakeNewCloneTarget() {
 			// The clone keeps the same creator, path and link. No attributes are passed in this
 			// call.

@@ -138,7 +138,7 @@ namespace Dalsavik.Libraries.Presentation {
 			/// </summary>
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				/// <summary>
@@ -165,7 +165,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public class ImageSizeArg : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				public bool IsSingleValued {
@@ -196,7 +196,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public abstract class CustomReportItemArgGeneric : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				public bool IsSingleValued {
@@ -236,7 +236,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public class GroupsWithArg : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				public bool IsSingleValued {
@@ -260,7 +260,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public class HideIfArg : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				/// <summary>
@@ -287,7 +287,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public class AllowUserFilterArg : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				public bool IsSingleValued {
@@ -311,7 +311,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public class AllowUserSortingArg : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				public bool IsSingleValued {
@@ -335,7 +335,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public class AllowUserGroupingArg : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				public bool IsSingleValued {
@@ -359,7 +359,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public class MapValueArg : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				public bool IsSingleValued {
@@ -385,7 +385,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public class NoValueTextArg : Fmt.ICtorArg, CtorArgCollection.ICtorArg, ECol.ICtorArg, DCol.ICtorArg, TblLayoutNode.ICtorArg, CompositeView.ICtorArg, BTbl.ListColumnArg.IAttr {
 			readonly static internal Organization OrganizationObject = new Organization();
 			#region  Organization
-			internal class Organization : Fmt.ICtorArgOrganization, CtorArgCollection.ICtorArgOrganization {
+			internal class Organization : CtorArgCollection.ICtorArgOrganization {
 				public Organization() {
 				}
 				public bool IsSingleValued {

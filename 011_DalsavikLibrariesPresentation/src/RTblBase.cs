@@ -27,6 +27,12 @@ namespace Dalsavik.Libraries.Presentation {
 	/// use the built-in parameter/subquery/field selecting skeleton, or with the real subquery report definition as the selecting tbl.
 	/// </summary>
 	public class RTblBase : CtorArgCollection, Tbl.IAttr {
+		/// <summary>
+		/// The constructor arguments this class accepts.
+		/// </summary>
+		public new interface ICtorArg : CtorArgCollection.ICtorArg {
+		}
+
 		#region Arguments
 
 		public class CustomLogicClassArg : ICtorArg {

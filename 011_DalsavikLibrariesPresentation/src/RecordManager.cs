@@ -1232,7 +1232,7 @@ namespace Dalsavik.Libraries.Presentation {
 				}
 			}
 		}
-		private interface EditObjectImplementation : EditObject {
+		private interface EditObjectImplementation {
 			void EndEdit();
 			void CancelEdit();
 		}

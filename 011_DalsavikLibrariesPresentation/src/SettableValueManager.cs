@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dalsavik.Libraries.Translation;
-using Settings = Dalsavik.Libraries.XAF.UI.Settings;
+using Settings = Dalsavik.Libraries.Presentation.Settings;
 
 namespace Dalsavik.Libraries.Presentation {
 	/// <summary>

@@ -425,6 +425,12 @@ namespace Dalsavik.Libraries.Presentation {
 	/// </summary>
 	[System.Diagnostics.DebuggerDisplay("{Label?.IdentifyingName}")]
 	public abstract partial class TblLayoutNode : CtorArgCollection {
+		/// <summary>
+		/// The constructor arguments this class accepts.
+		/// </summary>
+		public new interface ICtorArg : CtorArgCollection.ICtorArg {
+		}
+
 		// Public derived class creation should only happend under TblContainerNode.
 		protected TblLayoutNode(Key label, ICtorArg[] attrs) {
 			Label = label;

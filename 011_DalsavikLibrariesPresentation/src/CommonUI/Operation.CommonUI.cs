@@ -5,6 +5,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.UI;
 
@@ -13,7 +14,7 @@ namespace Dalsavik.Libraries.Presentation.CommonUI {
 	/// Common base logic for customizing a single form for a user
 	/// </summary>
 	public abstract class CommonFormCustomizationLogic : CommonLogic, ICommonFormCustomizationLogic {
-		protected CommonFormCustomizationLogic(ICommonUI commonUI, XAFClient db, bool takeDBCustody, Tbl tInfo, Dalsavik.Libraries.XAF.UI.Settings.Container settingsContainer, bool callEditorsModally = true) : base(commonUI, db, takeDBCustody, tInfo, settingsContainer, callEditorsModally) {
+		protected CommonFormCustomizationLogic(ICommonUI commonUI, XAFClient db, bool takeDBCustody, Tbl tInfo, Settings.Container settingsContainer, bool callEditorsModally = true) : base(commonUI, db, takeDBCustody, tInfo, settingsContainer, callEditorsModally) {
 		}
 		/// <summary>
 		/// The implementation of CreateAndBindLeafNode that provides a control
