@@ -72,7 +72,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <summary>
 		/// Gets the value validity warning, if any.
 		/// </summary>
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				// Throws the status instead of returning it, so reading the warning fails whenever
 				// a status exception exists.
@@ -84,7 +84,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <summary>
 		/// Gets the value row-dependency exception, if any.
 		/// </summary>
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return pValueStatus;
 			}

@@ -426,12 +426,12 @@ namespace Dalsavik.Libraries.Presentation {
 				}
 			}
 			public TypeInfo.TypeInfo TypeInfo => pTypeInfo;
-			public Exception ValueWarning {
+			public System.Exception ValueWarning {
 				get {
 					return ValueStatus is not null ? throw ValueStatus : UnderlyingControl.ValueWarning;
 				}
 			}
-			public Exception ValueStatus { get; private set; }
+			public System.Exception ValueStatus { get; private set; }
 			private void DoNotify() {
 				if (!pSuppressNotification)
 					Notify?.Invoke();
