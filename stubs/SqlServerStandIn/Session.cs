@@ -15,7 +15,7 @@ public class Session : IDisposable {
 	public SqliteConnection Db;
 	public long TransactionId;
 	public bool LastEndWasCommit;
-	int TranCount;
+	public int TranCount { get; private set; }
 	bool NoCount;
 	static long NextTransactionId;
 	public readonly int Spid;
@@ -128,8 +128,9 @@ public class Session : IDisposable {
 					var table = cols[0].Split('.')[0];
 					var index = IndexOn(table, cols.Select(x => x.Split('.')[1]).ToArray());
 					var kind = MetaKind(index);
-					if (kind == null) throw Error(2601, "dbo." + table, index, "(?)");
-					throw Error(2627, kind == "PK" ? "PRIMARY KEY" : "UNIQUE KEY", index, "dbo." + table, "(?)");
+					var value = DuplicateKey(table, cols.Select(x => x.Split('.')[1]).ToArray());
+					if (kind == null) throw Error(2601, "dbo." + table, index, value);
+					throw Error(2627, kind == "PK" ? "PRIMARY KEY" : "UNIQUE KEY", index, "dbo." + table, value);
 				}
 				case 1299: { // NOT NULL
 					var col = m[(m.IndexOf(':') + 1)..].Trim().Split('.');
@@ -147,6 +148,25 @@ public class Session : IDisposable {
 			if (m.StartsWith("table") && m.EndsWith("already exists")) throw Error(2714, m.Split(' ')[1].Trim('"'));
 			if (m.StartsWith("RAISE|")) throw new SqlError(50000, m[6..]);
 			throw new SqlError(50000 + e.SqliteErrorCode, "SQLite: " + m);
+		}
+	}
+
+	/// <summary>The INSERT being run (its source and columns), to tell the duplicate key of a failed one.</summary>
+	public string InsertSource;
+	public List<string> InsertColumns;
+
+	/// <summary>The key values of the first row of the failed INSERT that are already in the table, as SQL Server shows them.</summary>
+	string DuplicateKey(string table, string[] keys) {
+		var (source, columns) = (InsertSource, InsertColumns);
+		InsertSource = null;
+		var at = keys.Select(k => columns?.FindIndex(c => c.Equals(k, StringComparison.OrdinalIgnoreCase)) ?? -1).ToArray();
+		if (source == null || at.Any(i => i < 0)) return "(?)";
+		try {
+			return Key(Rows("SELECT * FROM (" + source + ")").Select(r => at.Select(i => r[i]).ToArray()).ToList());
+		} catch (SqlError) { return "(?)"; }
+		string Key(List<object[]> rows) {
+			var key = rows.FirstOrDefault(r => Rows($"SELECT 1 FROM {Translator.Id(table)} WHERE {string.Join(" AND ", keys.Select((k, i) => Translator.Id(k) + " = " + Translator.Str(Convert.ToString(r[i], System.Globalization.CultureInfo.InvariantCulture))))}").Count > 0) ?? rows.FirstOrDefault();
+			return key == null ? "(?)" : "(" + string.Join(", ", key.Select(v => v is string g && Guid.TryParse(g, out _) ? g.ToLowerInvariant() : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) ?? "<NULL>")) + ")";
 		}
 	}
 
@@ -230,6 +250,7 @@ public class Session : IDisposable {
 	/// <summary>Runs one statement; a RETURN gives (true, its value).</summary>
 	(bool Returned, object Value) Exec(TSqlStatement s) {
 		var t = new Translator(this);
+		InsertSource = null;
 		switch (s) {
 			case SelectStatement sel when sel.Into != null: throw Error(40517, "SELECT INTO");
 			case SelectStatement sel: {

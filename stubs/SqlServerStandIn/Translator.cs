@@ -280,12 +280,13 @@ public class Translator {
 		var names = ins.Columns.Count > 0 ? ins.Columns.Select(c => c.MultiPartIdentifier.Identifiers[^1].Value).ToList() : tcols.Select(c => c.Name).ToList();
 		var types = names.Select(n => tcols.FirstOrDefault(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase)).Type ?? throw Session.Error(207, n)).ToArray();
 		var head = $"INSERT INTO {Id(table)} ({string.Join(", ", names.Select(Id))}) ";
+		S.InsertColumns = names;
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase));
 		try {
 			switch (ins.InsertSource) {
 				case ValuesInsertSource v when v.IsDefaultValues: return $"INSERT INTO {Id(table)} DEFAULT VALUES";
-				case ValuesInsertSource v: return head + "VALUES " + string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select((e, i) => Assign(Expr(e), TypeOf(e), i < types.Length ? types[i] : null))) + ")"));
-				case SelectInsertSource s: return head + Select(s.Select, out _, types);
+				case ValuesInsertSource v: return head + (S.InsertSource = "VALUES " + string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select((e, i) => Assign(Expr(e), TypeOf(e), i < types.Length ? types[i] : null))) + ")")));
+				case SelectInsertSource s: return head + (S.InsertSource = Select(s.Select, out _, types));
 			}
 		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
 		throw Unsupported(ins.InsertSource);
@@ -504,7 +505,7 @@ public class Translator {
 			case IdentifierLiteral il: return Str(il.Value);
 			case IntegerLiteral or NumericLiteral or RealLiteral or MoneyLiteral: return ((Literal)e).Value;
 			case VariableReference v: if (!S.Vars.ContainsKey(v.Name)) throw Session.Error(137, v.Name); return v.Name.ToLowerInvariant();
-			case GlobalVariableExpression g: return g.Name.ToUpperInvariant() switch { "@@SPID" => S.Spid.ToString(), "@@TRANCOUNT" => S.TransactionId != 0 ? "1" : "0", "@@ERROR" => "0", "@@SERVERNAME" => Str(Environment.MachineName), "@@VERSION" => Str("Microsoft SQL Server 2008 R2 (SQL Server stand-in on SQLite)"), _ => throw Unsupported(e) };
+			case GlobalVariableExpression g: return g.Name.ToUpperInvariant() switch { "@@SPID" => S.Spid.ToString(), "@@TRANCOUNT" => S.TranCount.ToString(), "@@ERROR" => "0", "@@SERVERNAME" => Str(Environment.MachineName), "@@VERSION" => Str("Microsoft SQL Server 2008 R2 (SQL Server stand-in on SQLite)"), _ => throw Unsupported(e) };
 			case ParenthesisExpression p: return "(" + Expr(p.Expression) + ")";
 			case UnaryExpression u: return (u.UnaryExpressionType switch { UnaryExpressionType.Negative => "-", UnaryExpressionType.Positive => "+", _ => "~" }) + Expr(u.Expression);
 			case BinaryExpression b: {
