@@ -87,7 +87,7 @@ public class Session : IDisposable {
 	public void Rollback() {
 		if (TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
 		TranCount = 0; TransactionId = 0; LastEndWasCommit = false;
-		Sql("ROLLBACK");
+		if (SQLitePCL.raw.sqlite3_get_autocommit(Db.Handle) == 0) Sql("ROLLBACK"); // SQLite may have ended it already
 	}
 	#endregion
 
@@ -278,7 +278,7 @@ public class Session : IDisposable {
 				if (i.ElseStatement != null) return Exec(i.ElseStatement);
 				break;
 			case WhileStatement w:
-				for (int guard = 0; Truth(w.Predicate); guard++) { var r = Exec(w.Statement); if (r.Returned) return r; }
+				while (Truth(w.Predicate)) { var r = Exec(w.Statement); if (r.Returned) return r; }
 				break;
 			case BeginEndBlockStatement b:
 				foreach (var x in b.StatementList.Statements) { var r = Exec(x); if (r.Returned) return r; }
@@ -345,9 +345,10 @@ public class Session : IDisposable {
 				var args = ps.Skip(2).Select((p, i) => (Name: p.Variable?.Name, Value: Eval(p.ParameterValue))).ToList();
 				var sql = Convert.ToString(Eval(ps[0].ParameterValue));
 				var decl = ps.Count > 1 ? Convert.ToString(Eval(ps[1].ParameterValue)) : "";
-				var names = decl.Split(',').Select(d => d.Trim().Split(' ')[0]).Where(n => n != "").ToList();
+				var declared = System.Text.RegularExpressions.Regex.Matches(decl, @"(@\w+)\s+(\w+(\s*\([^)]*\))?)").Select(m => (Name: m.Groups[1].Value, Type: m.Groups[2].Value.ToUpperInvariant())).ToList();
 				Vars = new(StringComparer.OrdinalIgnoreCase);
-				for (int i = 0; i < args.Count; i++) Vars[args[i].Name ?? names[i]] = (args[i].Value, null);
+				foreach (var d in declared) Vars[d.Name] = (null, d.Type);
+				for (int i = 0; i < args.Count; i++) Assign(args[i].Name ?? declared[i].Name, args[i].Value);
 				try { foreach (var st in Parse(sql)) Exec(st); } finally { Vars = saved; }
 				return (false, null);
 			}
@@ -365,7 +366,7 @@ public class Session : IDisposable {
 		var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 		for (int i = 0; i < ps.Count; i++) values[ps[i].Variable?.Name ?? routine.Parameters[i].VariableName.Value] = Eval(ps[i].ParameterValue);
 		var frame = Frame(routine.Parameters, p => values.TryGetValue(p.VariableName.Value, out var v) ? (true, v) : (false, null));
-		var result = Call(frame, routine.StatementList);
+		Call(frame, routine.StatementList, true);
 		foreach (var p in ps.Where(p => p.IsOutput)) Vars[((VariableReference)p.ParameterValue).Name] = (frame[p.Variable.Name].Item1, Vars[((VariableReference)p.ParameterValue).Name].Type);
 		return (false, null);
 	}
@@ -411,10 +412,10 @@ public class Session : IDisposable {
 		return frame;
 	}
 
-	object Call(Dictionary<string, (object, string)> frame, StatementList body) {
+	object Call(Dictionary<string, (object, string)> frame, StatementList body, bool results) {
 		var (saved, savedOut, savedNoCount) = (Vars, Out, NoCount);
 		Vars = frame;
-		if (body.Statements.Count > 0 && body.Statements[0] is not BeginEndBlockStatement) Out = null; // a function returns no results
+		if (!results) Out = null;
 		try {
 			foreach (var st in body.Statements) { var r = Exec(st); if (r.Returned) return r.Value; }
 			return null;
@@ -436,7 +437,7 @@ public class Session : IDisposable {
 	void RegisterFunction(string name) => Fn(name, args => {
 		var f = (FunctionStatementBody)Routine(name, "FN");
 		var frame = Frame(f.Parameters, p => { int i = f.Parameters.IndexOf(p); return i < args.Length ? (true, args[i]) : (false, null); });
-		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
+		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList, false), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
 	});
 
 	public static readonly string[] FixedRoles = { "public", "db_owner", "db_accessadmin", "db_securityadmin", "db_ddladmin", "db_datareader", "db_datawriter" };

@@ -580,7 +580,6 @@ public class Translator {
 			case "DEFAULT_DOMAIN": return Str(Environment.MachineName);
 			case "HAS_PERMS_BY_NAME": case "IS_SRVROLEMEMBER": case "IS_MEMBER": case "IS_ROLEMEMBER": return "1"; // every login of the stand-in has every right
 		}
-		if (S.MetaKind(f.FunctionName.Value) == "FN") throw new SqlError(195, $"'{f.FunctionName.Value}' is not a recognized built-in function name.");
 		throw new SqlError(195, $"'{f.FunctionName.Value}' is not a recognized built-in function name.");
 	}
 
