@@ -2,7 +2,8 @@
 // (variables, IF, EXEC, functions and procedures kept in the database) itself and hands each query to SQLite through
 // Translator. Database-level objects SQLite lacks are kept in the table __StandIn (name, kind, definition):
 // user types (TYPE), PRIMARY KEY/UNIQUE constraints (PK/UQ, held as unique indexes), foreign keys (F, held as
-// triggers), functions (FN) and procedures (P).
+// SQLite triggers), view column types (V), functions (FN), procedures (P), triggers (TR, or TR- when disabled),
+// users, roles and role members (USER, ROLE, MEMBER); master's also keeps the logins (LOGIN).
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 
