@@ -137,6 +137,10 @@ public class Session : IDisposable {
 					var col = m[(m.IndexOf(':') + 1)..].Trim().Split('.');
 					throw Error(515, col[1], $"{Database}.dbo.{col[0]}", "INSERT");
 				}
+				case 1811 when m.StartsWith("NN|"): { // a RAISE of the NOT NULL triggers
+					var p = m.Split('|');
+					throw Error(515, p[2], $"{Database}.dbo.{p[1]}", p[3]);
+				}
 				case 1811 when m.StartsWith("FK|"): { // a RAISE of the foreign key triggers
 					var p = m.Split('|');
 					throw Error(547, p[1], p[1] == "DELETE" ? "REFERENCE" : "FOREIGN KEY", p[2], Database, "dbo." + p[3], ", column '", p[4], "'");

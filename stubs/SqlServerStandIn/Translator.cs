@@ -364,14 +364,27 @@ public class Translator {
 				foreach (var k in a.Definition.TableConstraints) foreach (var x in Constraint(table, k, null)) yield return x;
 				break;
 			}
-			case AlterTableAlterColumnStatement ac: // SQLite keeps no column nullability or length apart from its own checks: the change is kept as the column's type only
-				if (ac.DataType != null && Base(TypeName(S, ac.DataType)) != Base(S.Columns(ac.SchemaObjectName.BaseIdentifier.Value).FirstOrDefault(c => c.Name.Equals(ac.ColumnIdentifier.Value, StringComparison.OrdinalIgnoreCase)).Type))
+			case AlterTableAlterColumnStatement ac: {
+				// SQLite cannot change a column: the same type may take another length (not kept), and NOT NULL is added
+				// as triggers (a column made NULL again loses them; one created NOT NULL keeps its own check)
+				var (table, col) = (ac.SchemaObjectName.BaseIdentifier.Value, ac.ColumnIdentifier.Value);
+				if (ac.DataType != null && Base(TypeName(S, ac.DataType)) != Base(S.Columns(table).FirstOrDefault(c => c.Name.Equals(col, StringComparison.OrdinalIgnoreCase)).Type))
 					throw Session.Error(40517, "ALTER COLUMN to another type");
+				bool notNull = ac.AlterTableAlterColumnOption == AlterTableAlterColumnOption.NotNull;
+				if (notNull && S.Rows($"SELECT 1 FROM {Id(table)} WHERE {Id(col)} IS NULL LIMIT 1").Count > 0) throw Session.Error(515, col, $"{S.Database}.dbo.{table}", "UPDATE");
+				foreach (var verb in new[] { "INSERT", "UPDATE" }) yield return $"DROP TRIGGER IF EXISTS {Id($"NN:{table}:{col}:{verb}")}";
+				if (notNull) foreach (var verb in new[] { "INSERT", "UPDATE" })
+					yield return $"CREATE TRIGGER {Id($"NN:{table}:{col}:{verb}")} BEFORE {(verb == "UPDATE" ? "UPDATE OF " + Id(col) : verb)} ON {Id(table)} WHEN NEW.{Id(col)} IS NULL BEGIN SELECT RAISE(ABORT, {Str($"NN|{table}|{col}|{verb}")}); END";
 				break;
+			}
 			case AlterTableDropTableElementStatement d: {
 				var table = d.SchemaObjectName.BaseIdentifier.Value;
 				foreach (var e in d.AlterTableDropTableElements) {
-					if (e.TableElementType == TableElementType.Column) { yield return $"ALTER TABLE {Id(table)} DROP COLUMN {Id(e.Name.Value)}"; continue; }
+					if (e.TableElementType == TableElementType.Column) {
+						foreach (var verb in new[] { "INSERT", "UPDATE" }) yield return $"DROP TRIGGER IF EXISTS {Id($"NN:{table}:{e.Name.Value}:{verb}")}";
+						yield return $"ALTER TABLE {Id(table)} DROP COLUMN {Id(e.Name.Value)}";
+						continue;
+					}
 					foreach (var x in DropConstraint(e.Name.Value)) yield return x;
 				}
 				break;
