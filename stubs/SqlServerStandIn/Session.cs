@@ -135,7 +135,7 @@ public class Session : IDisposable {
 				}
 				case 1299: { // NOT NULL
 					var col = m[(m.IndexOf(':') + 1)..].Trim().Split('.');
-					throw Error(515, col[1], $"{Database}.dbo.{col[0]}", "INSERT");
+					throw Error(515, col[1], $"{Database}.dbo.{col[0]}", Verb);
 				}
 				case 1811 when m.StartsWith("NN|"): { // a RAISE of the NOT NULL triggers
 					var p = m.Split('|');
@@ -382,7 +382,10 @@ public class Session : IDisposable {
 
 	/// <summary>Runs an INSERT, UPDATE or DELETE, then its table's enabled AFTER triggers (one firing per statement,
 	/// with the rows in the temporary tables inserted and deleted).</summary>
+	string Verb = "INSERT";
+
 	int Change(string sql, string table, TriggerActionType action, string rowsSql, List<string> columns) {
+		Verb = action.ToString().ToUpperInvariant();
 		var triggers = Meta("TR").Select(tr => Trigger(tr.Name)).Where(tr => tr.TriggerObject.Name.BaseIdentifier.Value.Equals(table, StringComparison.OrdinalIgnoreCase)
 			&& tr.TriggerActions.Any(a => a.TriggerActionType == action)).ToList();
 		if (triggers.Count == 0) return Sql(sql);
