@@ -72,7 +72,7 @@ for n, (sh, gt, red, dflt) in sorted(states.items()):
 ndef = 86
 assert len(withdef) <= ndef, len(withdef)
 order = withdef + shiftonly
-print("states", len(states), "withdef", len(withdef), "shiftonly", len(shiftonly)); assert len(order) <= 254, len(order)
+assert len(order) <= 254, len(order)
 for i, n in enumerate(order):
 	if n is not None: inum[n] = i
 order += [None] * (254 - len(order)) + [0]
