@@ -288,7 +288,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 				if (v.ReadType.SubtypeOf(v.EffectiveType.UnionCompatible(NullTypeInfo.Universe))) {
 					// not really a problem
 					if (v.Container.OwnerTable != null) {//e.g. it's a variable from a schema for something else
-						string comment = v.Container.OwnerTable.Id;
+						string comment = v.Container.OwnerTable.Id.Name;
 					}
 				}
 			}

@@ -55,7 +55,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		public override void FromXmlExtension(string name, string content) {
 			if (name == I("linkage")) {
 				if (base.LinkageType != ForeignConstraint.LinkageTypes.Unrelated) {
-					throw new Exception(I("Element <extension name=\"linkage\"> is not allowed on base-table or derived-table references"));
+					throw new System.Exception(I("Element <extension name=\"linkage\"> is not allowed on base-table or derived-table references"));
 				}
 				if (pLinkageType != LinkageTypes.Unspecified) {
 					throw new GeneralException(T("<extension name=\"linkage\"> specified more than once"));
@@ -66,7 +66,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 				// Parsing ignores case. A name that is not in the enum makes Enum.Parse throw.
 				pLinkageType = (LinkageTypes)Enum.Parse(typeof(LinkageTypes), content, true);
 				if (pLinkageType == LinkageTypes.Base || pLinkageType == LinkageTypes.None || pLinkageType == LinkageTypes.Unspecified) {
-					throw new Exception(I("Illegal value for <extension name=\"linkage\">"));
+					throw new System.Exception(I("Illegal value for <extension name=\"linkage\">"));
 				}
 			} else {
 				base.FromXmlExtension(name, content);
@@ -82,12 +82,12 @@ namespace Dalsavik.Libraries.DBILibrary {
 				if (pLinkageType == LinkageTypes.Unspecified) {
 					pLinkageType = f.pLinkageType;
 				} else if (f.pLinkageType != pLinkageType && f.pLinkageType != LinkageTypes.Unspecified) {
-					throw new Exception(I("Conflicting linkage type properties"));
+					throw new System.Exception(I("Conflicting linkage type properties"));
 				}
 				// This is checked again after merging, because base.MergeFrom may have given this
 				// reference a base or derived linkage.
 				if (pLinkageType != LinkageTypes.Unspecified && base.LinkageType != ForeignConstraint.LinkageTypes.Unrelated) {
-					throw new Exception(I("Element <extension name=\"linkage\"> is not allowed on base-table or derived-table references"));
+					throw new System.Exception(I("Element <extension name=\"linkage\"> is not allowed on base-table or derived-table references"));
 				}
 			}
 		}

@@ -709,14 +709,14 @@ namespace Dalsavik.Libraries.DBILibrary {
 					pLeft = ParsePath(start, s[0]);
 				}
 				catch (System.Exception e) {
-					e.AddContext(new MessageExceptionContext(KB.K("error in left path of <extension name=\"equate\">")));
+					Exception.AddContext(e, new MessageExceptionContext(KB.K("error in left path of <extension name=\"equate\">")));
 					throw;
 				}
 				try {
 					pRight = ParsePath(start, s[1]);
 				}
 				catch (System.Exception e) {
-					e.AddContext(new MessageExceptionContext(KB.K("error in right path of <extension name=\"equate\">")));
+					Exception.AddContext(e, new MessageExceptionContext(KB.K("error in right path of <extension name=\"equate\">")));
 					throw;
 				}
 				// Verify comparable types.

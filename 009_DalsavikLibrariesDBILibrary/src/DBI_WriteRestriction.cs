@@ -30,7 +30,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		public static void RestrictDelete(PermittingExpressionBuilderDelegate builder, DBI_Path fullPathToFlag, Key messageFormat) {
 			// We tag the column being deleted with a new constraint.
 			// The test of the column will NOT be with the column's values as we will need a different path value for the non-deleted value and we cannot tell what the non-deleted value can be.
-			RestrictSpecific(builder, fullPathToFlag, Strings.Format(Application.InstanceMessageCultureInfo, messageFormat, fullPathToFlag.Key()).T(), fullPathToFlag/*just as a place to hold the test value*/);
+			RestrictSpecific(builder, fullPathToFlag, GeneralKeyBuilder.T(Strings.Format(Application.InstanceMessageCultureInfo, messageFormat, fullPathToFlag.Key())), fullPathToFlag/*just as a place to hold the test value*/);
 		}
 		public static void RestrictSpecific(DBI_Path fullPathToFlag, Key denialMessage, params DBI_Path[] restrictedPaths) {
 			RestrictSpecific(new PermittingExpressionBuilderDelegate(DefaultPermittingExpressionBuilder), fullPathToFlag, denialMessage, restrictedPaths);

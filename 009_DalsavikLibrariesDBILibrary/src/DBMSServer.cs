@@ -379,7 +379,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		void DeleteExtensionObject(ExtensionObject x);
 
 		void CreateForeignConstraint(ForeignConstraint fc);
-		void CreateUniqueConstraint(UniqueConstraint uc);
+		void CreateUniqueConstraint(XAF.Database.Layout.UniqueConstraint uc);
 
 		/// <summary>
 		/// Indicates whether the session is able to CRUD user credential objects on the connection of the current session

@@ -187,7 +187,7 @@ namespace Dalsavik.Libraries.DBILibrary
                 externalXmlValidationEventHandler(sender, e);
                 return;
             }
-			e.Exception.AddContext(new MessageExceptionContext(KB.K("Line {0}, Position {1}"), e.Exception.LineNumber, e.Exception.LinePosition));
+			Exception.AddContext(e.Exception, new MessageExceptionContext(KB.K("Line {0}, Position {1}"), e.Exception.LineNumber, e.Exception.LinePosition));
 			throw e.Exception;
 		}
 	}

@@ -120,7 +120,7 @@ namespace Dalsavik.Libraries.DBILibrary.Security {
 					break;
 				default:
 					// Any unknown word aborts the whole parse rather than being skipped.
-					throw new Exception(Strings.IFormat("Unknown tableright '{0}'; Valid rights are View, Edit, Browse, Create, Delete, EditDefault, VEBCD, VB, or *", rights[i]));
+					throw new System.Exception(Strings.IFormat("Unknown tableright '{0}'; Valid rights are View, Edit, Browse, Create, Delete, EditDefault, VEBCD, VB, or *", rights[i]));
 				}
 			}
 			return rn;
@@ -195,7 +195,7 @@ namespace Dalsavik.Libraries.DBILibrary.Security {
 					return "include";
 				}
 				// Reached only for a value outside the declared TableRightType members.
-				throw new Exception("?? Unknown class");
+				throw new System.Exception("?? Unknown class");
 			}
 		}
 		public NameSpaceAttribute(TableRightType aClass) {

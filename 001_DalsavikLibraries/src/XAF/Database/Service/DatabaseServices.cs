@@ -1,5 +1,6 @@
 using System.Collections;
 using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.Xml;
 using Dalsavik.Libraries.XAF.Database.Layout;
 
 namespace Dalsavik.Libraries.XAF.Database.Service {
