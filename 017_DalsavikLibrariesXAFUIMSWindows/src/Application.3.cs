@@ -52,7 +52,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
         /// Utility to generically display a <see cref="System.Windows.Forms.MessageBox"/> with given text and the default heading;
         /// </summary>
         /// <param name="m">The text to display.</param>
-        public override void DisplayMessage(string m)
+        protected override void DisplayMessage(string m)
         {
             // The box has no owner. The caption is the product display identifier of the
             // registered IIdentification interface.
