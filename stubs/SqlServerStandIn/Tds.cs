@@ -40,7 +40,7 @@ public class TdsConnection {
 					default: throw new SqlError(0, "unsupported TDS packet type " + type);
 				}
 			}
-		} catch (IOException) { } catch (SocketException) { } finally { Session?.Dispose(); Net.Dispose(); }
+		} catch (IOException) { } catch (SocketException) { } catch (Exception e) { Console.Error.WriteLine(e); } finally { Session?.Dispose(); Net.Dispose(); }
 	}
 
 	bool ReadMessage(out byte type, out byte[] message) {
@@ -107,7 +107,7 @@ public class TdsConnection {
 
 	void PreLogin() {
 		// options VERSION, ENCRYPTION (2 = NOT_SUP), INSTOPT, THREADID, MARS, terminator
-		byte[][] values = { new byte[] { 10, 50, 0x06, 0x40, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, Array.Empty<byte>(), new byte[] { 0 } };
+		byte[][] values = { new byte[] { 10, 50, 0x17, 0x70, 0, 0 }, new byte[] { 2 }, new byte[] { 0 }, Array.Empty<byte>(), new byte[] { 0 } };
 		int offset = values.Length * 5 + 1;
 		for (int i = 0; i < values.Length; i++) { B(i); B(offset >> 8); B(offset); B(0); B(values[i].Length); offset += values[i].Length; }
 		B(0xFF);
@@ -136,7 +136,7 @@ public class TdsConnection {
 		EnvChange(1, () => { BVarChar(Session.Database); BVarChar("master"); });
 		EnvChange(7, () => { B(5); Bytes(Collation); B(0); });
 		EnvChange(4, () => { BVarChar(PacketSize.ToString()); BVarChar("4096"); });
-		Token(0xAD, () => { B(1); Bytes(new byte[] { 0x74, 0, 0, 4 }); BVarChar("Microsoft SQL Server"); Bytes(new byte[] { 10, 50, 0x06, 0x40 }); });
+		Token(0xAD, () => { B(1); Bytes(new byte[] { 0x74, 0, 0, 4 }); BVarChar("Microsoft SQL Server"); Bytes(new byte[] { 10, 50, 0x17, 0x70 }); });
 		Done(0xFD, 0, 0, 0);
 		Flush(4);
 		return true;
@@ -206,7 +206,8 @@ public class TdsConnection {
 		bool error = false;
 		try {
 			Session.Run(sql, parameters?.Values, parameters?.Types, new ResultWriter(this, doneToken));
-		} catch (SqlError e) {
+		} catch (Exception x) when (x is not IOException) {
+			var e = x as SqlError ?? new SqlError(50000, "SQL Server stand-in: " + x.GetType().Name + ": " + x.Message);
 			Message(0xAA, e.Number, e.State, e.Class, e.Message);
 			error = true;
 		}
