@@ -121,7 +121,7 @@ namespace Dalsavik.TelvaLix.Database
 		{
 			// This must be checked before Delete, because Delete clears the preferred id when it
 			// matches. Checking afterwards would always see it unset.
-			var isPreferredOrganizationId = IsPreferredOrganizationId(replacement);
+			var isPreferredOrganizationId = IsPreferredOrganizationId(old);
 			Delete(old);
 			// Save returns a new instance with its own Id, so the result replaces the caller's
 			// reference.
