@@ -6,9 +6,9 @@ namespace Dalsavik.TelvaLix.Database {
 	public interface CheckpointableObject {
 		// Save a checkpoint, reutrn an opaque blob that identifies it.
 #pragma warning disable 0618
-		CheckpointData Checkpoint();
+		Dalsavik.Libraries.ICheckpointData Checkpoint();
 #pragma warning restore 0618
 		// Implicitly destroys all checkpoint data that was created since the one identified by data.
-		void Rollback(CheckpointData data);
+		void Rollback(Dalsavik.Libraries.ICheckpointData data);
 	}
 }

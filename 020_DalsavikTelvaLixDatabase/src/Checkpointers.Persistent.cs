@@ -6,7 +6,7 @@ namespace Dalsavik.TelvaLix.Database {
 	/// This is a standard base implementation for an incrementally checkpointable object. The type parameter is the
 	/// type of checkpoint implementation to create, which must derive from this one.
 	/// </summary>
-	public abstract class IncrementalCheckpointData<CT> : CheckpointData where CT : IncrementalCheckpointData<CT> {
+	public abstract class IncrementalCheckpointData<CT> : ICheckpointData where CT : IncrementalCheckpointData<CT> {
 		/// <summary>
 		/// A newly created checkpoint has a copy of the active checkpoint before it was checkpointed.
 		/// </summary>

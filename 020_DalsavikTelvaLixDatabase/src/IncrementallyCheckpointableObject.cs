@@ -35,7 +35,7 @@ namespace Dalsavik.TelvaLix.Database {
 		/// <summary>
 		/// label the current state as checkpointed and the normal state of the server
 		/// </summary>
-		public CheckpointData Checkpoint() {
+		public Dalsavik.Libraries.ICheckpointData Checkpoint() {
 			// NewCheckpoint may hand back the same active checkpoint when it holds no changes, so
 			// two Checkpoint calls in a row can return the same object.
 			ActiveCheckpoint = NewCheckpoint();
@@ -46,7 +46,7 @@ namespace Dalsavik.TelvaLix.Database {
 		/// If the copy was taken as Rollback-able then the information may be accumulated there until
 		/// the other copy is terminated; otherwise the information is discarded.
 		/// </summary>
-		public void Rollback(CheckpointData data) {
+		public void Rollback(Dalsavik.Libraries.ICheckpointData data) {
 			// The target must be in the PreviousCheckpoint chain of the active checkpoint;
 			// otherwise the walk reaches null and throws.
 			CT checkpoint = (CT)data;

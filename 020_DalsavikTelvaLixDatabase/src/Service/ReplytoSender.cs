@@ -5,7 +5,6 @@ using System.Net.Mail;
 using System.Net.Mime;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries;
-using Briderix.Mail;
 
 namespace Dalsavik.TelvaLix.Database.Service {
     /// <summary>
