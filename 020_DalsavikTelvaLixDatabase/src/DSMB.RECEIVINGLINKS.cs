@@ -6,7 +6,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using DBIS = Dalsavik.Libraries.XAF.Database.Service;
 using DSTSQL=Dalsavik.Libraries.XAF.Database.Service.MSSql;
-using Domm=Dalsavik.Libraries.TypeInfo.Domain.FactoryMethods;
 using Dalsavik.Libraries.XAF.Database.Service;
 namespace Dalsavik.TelvaLix.Database {
 public partial class dsMB : XAFDataSet {

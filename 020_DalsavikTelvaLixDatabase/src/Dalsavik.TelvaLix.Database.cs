@@ -9,7 +9,6 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 using C=Dalsavik.TelvaLix.Database;
 
 using DalsavikLibraries=Dalsavik.Libraries;
-using MIS=Dalsavik.Libraries.MetaInfo;
 namespace Dalsavik.TelvaLix.Database {
     public partial class dsMB : XAFDataSet {
         public partial class UnitRelatedRecordsRow : DataRow {

@@ -3,7 +3,6 @@ namespace Dalsavik.TelvaLix.Database {
 
 	using Dalsavik.Libraries.DBILibrary;
 	using Dalsavik.Libraries.DBAccess;
-	using DBCol = Dalsavik.Libraries.DBAccess.Column;
 	using Dalsavik.Libraries;
 	using Dalsavik.Libraries.XAF.Database.Service;
 	using Dalsavik.Libraries.Translation;

@@ -9,7 +9,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using TG = Dalsavik.Libraries.Graphics;
 using DD = Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Database {

@@ -1,5 +1,5 @@
 using System;
-namespace Dalsavik.TelvaLix.Database {using SelectQuery=Dalsavik.Libraries.XAF.Database.Service.SelectQuery;public partial class dsMB:Dalsavik.Libraries.DBAccess.XAFDataSet {
+namespace Dalsavik.TelvaLix.Database {public partial class dsMB:Dalsavik.Libraries.DBAccess.XAFDataSet {
 #region Class AssignmentNotificationRow
 
 public partial class AssignmentNotificationRow  : global::System.Data.DataRow {

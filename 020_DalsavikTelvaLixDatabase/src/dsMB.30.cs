@@ -7,7 +7,6 @@ using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using I = Dalsavik.Libraries.Translation.InvariantString;
 
 namespace Dalsavik.TelvaLix.Database {
     public partial class dsMB {

@@ -5,12 +5,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.DBAccess;
 	using Dalsavik.Libraries.DBILibrary;
 	using Dalsavik.Libraries.XAF.Database.Layout;
-	using FilterXNodeModifier = Dalsavik.Libraries.StatusInfo.FilterXNodeModifier;
-	using NodeContentModifier = Dalsavik.Libraries.StatusInfo.NodeContentModifier;
-	using PathSpecification = Dalsavik.Libraries.XAF.Database.Layout.PathSpecification;
-	using RowUpdatingHandler = Dalsavik.Libraries.UnitOfWork.RowUpdatingHandler;
-	using SDateTime = Dalsavik.Libraries.XAF.Database.Layout.SDateTime;
-	using SString = Dalsavik.Libraries.XAF.Database.Layout.SString;
 
 	#region DataSet
 

@@ -1,10 +1,8 @@
 using System.Reflection;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
-using Session=Dalsavik.Libraries.DBAccess.Session;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.DBILibrary;
-using DBTypeInfo=Dalsavik.Libraries.DBAccess.TypeInfo;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial

@@ -15,7 +15,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.XAF.Database.Layout;
 	using static Dalsavik.Libraries.Application;
 	using System.Data;
-	using ExtType = Dalsavik.Libraries.DBAccess.ExtType;
 	[Invariant]
 	public partial class dsMB : XAFDataSet {
 		[Invariant]

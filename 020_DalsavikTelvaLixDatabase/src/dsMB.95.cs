@@ -11,7 +11,6 @@ using System.Runtime.CompilerServices;
 using Dalsavik.Libraries.Xml;
 namespace Dalsavik.TelvaLix.Database
 {
-	using _DBTNS=dsMB.Schema;
 	public partial class dsMB : XAFDataSet
 	{
 		/// <summary>
@@ -50,7 +49,7 @@ namespace Dalsavik.TelvaLix.Database
 				{
 					// This path is taken through the Id column of the linked table. Id is
 					// readonly, so one instance always points at the same row path.
-					Id=new PathToCommittedPMGenerationDetailAndPMGenerationBatchRow(referencing_path.PathThroughLinkage(_DBTNS.T.CommittedPMGenerationDetailAndPMGenerationBatch.F.Id));
+					Id=new PathToCommittedPMGenerationDetailAndPMGenerationBatchRow(referencing_path.PathThroughLinkage(Schema.T.CommittedPMGenerationDetailAndPMGenerationBatch.F.Id));
 				}
 			}
 		} // End of class PathClass
@@ -91,15 +90,15 @@ namespace Dalsavik.TelvaLix.Database
 					/// A field path is built on first read and reused afterwards, so callers can
 					/// compare the returned paths by reference.
 					/// </summary>
-					public PathToField Id {get {if (_BasePath._Id==null) _BasePath._Id=new PathToField(_BasePath,_DBTNS.T.CommittedPMGenerationDetailAndBatches.F.Id);return _BasePath._Id;}}
+					public PathToField Id {get {if (_BasePath._Id==null) _BasePath._Id=new PathToField(_BasePath,Schema.T.CommittedPMGenerationDetailAndBatches.F.Id);return _BasePath._Id;}}
 					/// <summary>
 					/// This path leads to a PathToCommittedPMGenerationDetailAndPMGenerationBatchRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToCommittedPMGenerationDetailAndPMGenerationBatchLink FilterID {get {if (_BasePath._FilterID==null) _BasePath._FilterID=new PathToCommittedPMGenerationDetailAndPMGenerationBatchLink(_BasePath,_DBTNS.T.CommittedPMGenerationDetailAndBatches.F.FilterID);return _BasePath._FilterID;}}
+					public PathToCommittedPMGenerationDetailAndPMGenerationBatchLink FilterID {get {if (_BasePath._FilterID==null) _BasePath._FilterID=new PathToCommittedPMGenerationDetailAndPMGenerationBatchLink(_BasePath,Schema.T.CommittedPMGenerationDetailAndBatches.F.FilterID);return _BasePath._FilterID;}}
 					/// <summary>
 					/// This path leads to a PathToCommittedPMGenerationDetailAndPMGenerationBatchRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToCommittedPMGenerationDetailAndPMGenerationBatchLink DisplayID {get {if (_BasePath._DisplayID==null) _BasePath._DisplayID=new PathToCommittedPMGenerationDetailAndPMGenerationBatchLink(_BasePath,_DBTNS.T.CommittedPMGenerationDetailAndBatches.F.DisplayID);return _BasePath._DisplayID;}}
+					public PathToCommittedPMGenerationDetailAndPMGenerationBatchLink DisplayID {get {if (_BasePath._DisplayID==null) _BasePath._DisplayID=new PathToCommittedPMGenerationDetailAndPMGenerationBatchLink(_BasePath,Schema.T.CommittedPMGenerationDetailAndBatches.F.DisplayID);return _BasePath._DisplayID;}}
 				} // End of class FAccessor
 				/// <summary>
 				/// The accessor itself is made on first use and then kept, so F always returns the
@@ -143,7 +142,7 @@ namespace Dalsavik.TelvaLix.Database
 					// This follows the referencing path through this table's Id column. Both the
 					// FilterID and DisplayID columns point at the same target table type, so
 					// either one can be the referencing path.
-					Id=new PathToCommittedPMGenerationDetailAndBatchesRow(referencing_path.PathThroughLinkage(_DBTNS.T.CommittedPMGenerationDetailAndBatches.F.Id));
+					Id=new PathToCommittedPMGenerationDetailAndBatchesRow(referencing_path.PathThroughLinkage(Schema.T.CommittedPMGenerationDetailAndBatches.F.Id));
 				}
 			}
 		} // End of class PathClass
@@ -195,54 +194,54 @@ namespace Dalsavik.TelvaLix.Database
 					/// MaintenanceForecastReport schema column, and returns the stored object after
 					/// that.
 					/// </summary>
-					public PathToField Id {get {if (_BasePath._Id==null) _BasePath._Id=new PathToField(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.Id);return _BasePath._Id;}}
-					public PathToField PMGenerationDetailType {get {if (_BasePath._PMGenerationDetailType==null) _BasePath._PMGenerationDetailType=new PathToField(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.PMGenerationDetailType);return _BasePath._PMGenerationDetailType;}}
+					public PathToField Id {get {if (_BasePath._Id==null) _BasePath._Id=new PathToField(_BasePath,Schema.T.MaintenanceForecastReport.F.Id);return _BasePath._Id;}}
+					public PathToField PMGenerationDetailType {get {if (_BasePath._PMGenerationDetailType==null) _BasePath._PMGenerationDetailType=new PathToField(_BasePath,Schema.T.MaintenanceForecastReport.F.PMGenerationDetailType);return _BasePath._PMGenerationDetailType;}}
 					/// <summary>
 					/// This path leads to a PathToPMGenerationBatchRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToPMGenerationBatchLink PMGenerationBatchID {get {if (_BasePath._PMGenerationBatchID==null) _BasePath._PMGenerationBatchID=new PathToPMGenerationBatchLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.PMGenerationBatchID);return _BasePath._PMGenerationBatchID;}}
+					public PathToPMGenerationBatchLink PMGenerationBatchID {get {if (_BasePath._PMGenerationBatchID==null) _BasePath._PMGenerationBatchID=new PathToPMGenerationBatchLink(_BasePath,Schema.T.MaintenanceForecastReport.F.PMGenerationBatchID);return _BasePath._PMGenerationBatchID;}}
 					/// <summary>
 					/// This path leads to a PathToScheduleRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToScheduleLink ScheduleID {get {if (_BasePath._ScheduleID==null) _BasePath._ScheduleID=new PathToScheduleLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.ScheduleID);return _BasePath._ScheduleID;}}
+					public PathToScheduleLink ScheduleID {get {if (_BasePath._ScheduleID==null) _BasePath._ScheduleID=new PathToScheduleLink(_BasePath,Schema.T.MaintenanceForecastReport.F.ScheduleID);return _BasePath._ScheduleID;}}
 					/// <summary>
 					/// This path leads to a PathToWorkOrderTemplateRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkOrderTemplateLink WorkOrderTemplateID {get {if (_BasePath._WorkOrderTemplateID==null) _BasePath._WorkOrderTemplateID=new PathToWorkOrderTemplateLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.WorkOrderTemplateID);return _BasePath._WorkOrderTemplateID;}}
+					public PathToWorkOrderTemplateLink WorkOrderTemplateID {get {if (_BasePath._WorkOrderTemplateID==null) _BasePath._WorkOrderTemplateID=new PathToWorkOrderTemplateLink(_BasePath,Schema.T.MaintenanceForecastReport.F.WorkOrderTemplateID);return _BasePath._WorkOrderTemplateID;}}
 					/// <summary>
 					/// This path leads to a PathToWorkOrderRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkOrderLink WorkOrderID {get {if (_BasePath._WorkOrderID==null) _BasePath._WorkOrderID=new PathToWorkOrderLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.WorkOrderID);return _BasePath._WorkOrderID;}}
-					public PathToField Subject {get {if (_BasePath._Subject==null) _BasePath._Subject=new PathToField(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.Subject);return _BasePath._Subject;}}
+					public PathToWorkOrderLink WorkOrderID {get {if (_BasePath._WorkOrderID==null) _BasePath._WorkOrderID=new PathToWorkOrderLink(_BasePath,Schema.T.MaintenanceForecastReport.F.WorkOrderID);return _BasePath._WorkOrderID;}}
+					public PathToField Subject {get {if (_BasePath._Subject==null) _BasePath._Subject=new PathToField(_BasePath,Schema.T.MaintenanceForecastReport.F.Subject);return _BasePath._Subject;}}
 					/// <summary>
 					/// This path leads to a PathToWorkCategoryRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkCategoryLink WorkCategoryID {get {if (_BasePath._WorkCategoryID==null) _BasePath._WorkCategoryID=new PathToWorkCategoryLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.WorkCategoryID);return _BasePath._WorkCategoryID;}}
+					public PathToWorkCategoryLink WorkCategoryID {get {if (_BasePath._WorkCategoryID==null) _BasePath._WorkCategoryID=new PathToWorkCategoryLink(_BasePath,Schema.T.MaintenanceForecastReport.F.WorkCategoryID);return _BasePath._WorkCategoryID;}}
 					/// <summary>
 					/// This path leads to a PathToAccessCodeRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToAccessCodeLink AccessCodeID {get {if (_BasePath._AccessCodeID==null) _BasePath._AccessCodeID=new PathToAccessCodeLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.AccessCodeID);return _BasePath._AccessCodeID;}}
+					public PathToAccessCodeLink AccessCodeID {get {if (_BasePath._AccessCodeID==null) _BasePath._AccessCodeID=new PathToAccessCodeLink(_BasePath,Schema.T.MaintenanceForecastReport.F.AccessCodeID);return _BasePath._AccessCodeID;}}
 					/// <summary>
 					/// This path leads to a PathToWorkOrderExpenseModelRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkOrderExpenseModelLink WorkOrderExpenseModelID {get {if (_BasePath._WorkOrderExpenseModelID==null) _BasePath._WorkOrderExpenseModelID=new PathToWorkOrderExpenseModelLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.WorkOrderExpenseModelID);return _BasePath._WorkOrderExpenseModelID;}}
+					public PathToWorkOrderExpenseModelLink WorkOrderExpenseModelID {get {if (_BasePath._WorkOrderExpenseModelID==null) _BasePath._WorkOrderExpenseModelID=new PathToWorkOrderExpenseModelLink(_BasePath,Schema.T.MaintenanceForecastReport.F.WorkOrderExpenseModelID);return _BasePath._WorkOrderExpenseModelID;}}
 					/// <summary>
 					/// This path leads to a PathToProjectRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToProjectLink ProjectID {get {if (_BasePath._ProjectID==null) _BasePath._ProjectID=new PathToProjectLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.ProjectID);return _BasePath._ProjectID;}}
+					public PathToProjectLink ProjectID {get {if (_BasePath._ProjectID==null) _BasePath._ProjectID=new PathToProjectLink(_BasePath,Schema.T.MaintenanceForecastReport.F.ProjectID);return _BasePath._ProjectID;}}
 					/// <summary>
 					/// This path leads to a PathToWorkOrderPriorityRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkOrderPriorityLink WorkOrderPriorityID {get {if (_BasePath._WorkOrderPriorityID==null) _BasePath._WorkOrderPriorityID=new PathToWorkOrderPriorityLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.WorkOrderPriorityID);return _BasePath._WorkOrderPriorityID;}}
+					public PathToWorkOrderPriorityLink WorkOrderPriorityID {get {if (_BasePath._WorkOrderPriorityID==null) _BasePath._WorkOrderPriorityID=new PathToWorkOrderPriorityLink(_BasePath,Schema.T.MaintenanceForecastReport.F.WorkOrderPriorityID);return _BasePath._WorkOrderPriorityID;}}
 					/// <summary>
 					/// This path leads to a PathToWorkOrderStateHistoryRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkOrderStateHistoryLink WorkOrderCurrentStateID {get {if (_BasePath._WorkOrderCurrentStateID==null) _BasePath._WorkOrderCurrentStateID=new PathToWorkOrderStateHistoryLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.WorkOrderCurrentStateID);return _BasePath._WorkOrderCurrentStateID;}}
+					public PathToWorkOrderStateHistoryLink WorkOrderCurrentStateID {get {if (_BasePath._WorkOrderCurrentStateID==null) _BasePath._WorkOrderCurrentStateID=new PathToWorkOrderStateHistoryLink(_BasePath,Schema.T.MaintenanceForecastReport.F.WorkOrderCurrentStateID);return _BasePath._WorkOrderCurrentStateID;}}
 					/// <summary>
 					/// This path leads to a PathToLocationRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToLocationLink UnitLocationID {get {if (_BasePath._UnitLocationID==null) _BasePath._UnitLocationID=new PathToLocationLink(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.UnitLocationID);return _BasePath._UnitLocationID;}}
-					public PathToField WorkStartDate {get {if (_BasePath._WorkStartDate==null) _BasePath._WorkStartDate=new PathToField(_BasePath,_DBTNS.T.MaintenanceForecastReport.F.WorkStartDate);return _BasePath._WorkStartDate;}}
+					public PathToLocationLink UnitLocationID {get {if (_BasePath._UnitLocationID==null) _BasePath._UnitLocationID=new PathToLocationLink(_BasePath,Schema.T.MaintenanceForecastReport.F.UnitLocationID);return _BasePath._UnitLocationID;}}
+					public PathToField WorkStartDate {get {if (_BasePath._WorkStartDate==null) _BasePath._WorkStartDate=new PathToField(_BasePath,Schema.T.MaintenanceForecastReport.F.WorkStartDate);return _BasePath._WorkStartDate;}}
 				} // End of class FAccessor
 				/// <summary>
 				/// F is made once per row path, and it reaches the per-column caches above.
@@ -281,7 +280,7 @@ namespace Dalsavik.TelvaLix.Database
 				{
 					// The target row path is built through MaintenanceForecastReport's Id column,
 					// starting from whichever path refers to it.
-					Id=new PathToMaintenanceForecastReportRow(referencing_path.PathThroughLinkage(_DBTNS.T.MaintenanceForecastReport.F.Id));
+					Id=new PathToMaintenanceForecastReportRow(referencing_path.PathThroughLinkage(Schema.T.MaintenanceForecastReport.F.Id));
 				}
 			}
 		} // End of class PathClass
@@ -342,51 +341,51 @@ namespace Dalsavik.TelvaLix.Database
 					/// On first read this builds the path from the ExistingAndForecastResources
 					/// schema column, and every later read returns the cached object.
 					/// </summary>
-					public PathToField Id {get {if (_BasePath._Id==null) _BasePath._Id=new PathToField(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.Id);return _BasePath._Id;}}
+					public PathToField Id {get {if (_BasePath._Id==null) _BasePath._Id=new PathToField(_BasePath,Schema.T.ExistingAndForecastResources.F.Id);return _BasePath._Id;}}
 					/// <summary>
 					/// This path leads to a PathToDemandRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToDemandLink DemandID {get {if (_BasePath._DemandID==null) _BasePath._DemandID=new PathToDemandLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.DemandID);return _BasePath._DemandID;}}
+					public PathToDemandLink DemandID {get {if (_BasePath._DemandID==null) _BasePath._DemandID=new PathToDemandLink(_BasePath,Schema.T.ExistingAndForecastResources.F.DemandID);return _BasePath._DemandID;}}
 					/// <summary>
 					/// This path leads to a PathToDemandTemplateRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToDemandTemplateLink DemandTemplateID {get {if (_BasePath._DemandTemplateID==null) _BasePath._DemandTemplateID=new PathToDemandTemplateLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.DemandTemplateID);return _BasePath._DemandTemplateID;}}
+					public PathToDemandTemplateLink DemandTemplateID {get {if (_BasePath._DemandTemplateID==null) _BasePath._DemandTemplateID=new PathToDemandTemplateLink(_BasePath,Schema.T.ExistingAndForecastResources.F.DemandTemplateID);return _BasePath._DemandTemplateID;}}
 					/// <summary>
 					/// This path leads to a PathToPMGenerationDetailRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToPMGenerationDetailLink PMGenerationDetailID {get {if (_BasePath._PMGenerationDetailID==null) _BasePath._PMGenerationDetailID=new PathToPMGenerationDetailLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.PMGenerationDetailID);return _BasePath._PMGenerationDetailID;}}
-					public PathToField Code {get {if (_BasePath._Code==null) _BasePath._Code=new PathToField(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.Code);return _BasePath._Code;}}
+					public PathToPMGenerationDetailLink PMGenerationDetailID {get {if (_BasePath._PMGenerationDetailID==null) _BasePath._PMGenerationDetailID=new PathToPMGenerationDetailLink(_BasePath,Schema.T.ExistingAndForecastResources.F.PMGenerationDetailID);return _BasePath._PMGenerationDetailID;}}
+					public PathToField Code {get {if (_BasePath._Code==null) _BasePath._Code=new PathToField(_BasePath,Schema.T.ExistingAndForecastResources.F.Code);return _BasePath._Code;}}
 					/// <summary>
 					/// This path leads to a PathToLocationRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToLocationLink UnitLocationID {get {if (_BasePath._UnitLocationID==null) _BasePath._UnitLocationID=new PathToLocationLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.UnitLocationID);return _BasePath._UnitLocationID;}}
-					public PathToField Subject {get {if (_BasePath._Subject==null) _BasePath._Subject=new PathToField(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.Subject);return _BasePath._Subject;}}
-					public PathToField Description {get {if (_BasePath._Description==null) _BasePath._Description=new PathToField(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.Description);return _BasePath._Description;}}
-					public PathToField ClosingComment {get {if (_BasePath._ClosingComment==null) _BasePath._ClosingComment=new PathToField(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.ClosingComment);return _BasePath._ClosingComment;}}
+					public PathToLocationLink UnitLocationID {get {if (_BasePath._UnitLocationID==null) _BasePath._UnitLocationID=new PathToLocationLink(_BasePath,Schema.T.ExistingAndForecastResources.F.UnitLocationID);return _BasePath._UnitLocationID;}}
+					public PathToField Subject {get {if (_BasePath._Subject==null) _BasePath._Subject=new PathToField(_BasePath,Schema.T.ExistingAndForecastResources.F.Subject);return _BasePath._Subject;}}
+					public PathToField Description {get {if (_BasePath._Description==null) _BasePath._Description=new PathToField(_BasePath,Schema.T.ExistingAndForecastResources.F.Description);return _BasePath._Description;}}
+					public PathToField ClosingComment {get {if (_BasePath._ClosingComment==null) _BasePath._ClosingComment=new PathToField(_BasePath,Schema.T.ExistingAndForecastResources.F.ClosingComment);return _BasePath._ClosingComment;}}
 					/// <summary>
 					/// This path leads to a PathToWorkOrderExpenseModelRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkOrderExpenseModelLink WorkOrderExpenseModelID {get {if (_BasePath._WorkOrderExpenseModelID==null) _BasePath._WorkOrderExpenseModelID=new PathToWorkOrderExpenseModelLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.WorkOrderExpenseModelID);return _BasePath._WorkOrderExpenseModelID;}}
+					public PathToWorkOrderExpenseModelLink WorkOrderExpenseModelID {get {if (_BasePath._WorkOrderExpenseModelID==null) _BasePath._WorkOrderExpenseModelID=new PathToWorkOrderExpenseModelLink(_BasePath,Schema.T.ExistingAndForecastResources.F.WorkOrderExpenseModelID);return _BasePath._WorkOrderExpenseModelID;}}
 					/// <summary>
 					/// This path leads to a PathToWorkCategoryRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkCategoryLink WorkCategoryID {get {if (_BasePath._WorkCategoryID==null) _BasePath._WorkCategoryID=new PathToWorkCategoryLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.WorkCategoryID);return _BasePath._WorkCategoryID;}}
+					public PathToWorkCategoryLink WorkCategoryID {get {if (_BasePath._WorkCategoryID==null) _BasePath._WorkCategoryID=new PathToWorkCategoryLink(_BasePath,Schema.T.ExistingAndForecastResources.F.WorkCategoryID);return _BasePath._WorkCategoryID;}}
 					/// <summary>
 					/// This path leads to a PathToAccessCodeRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToAccessCodeLink AccessCodeID {get {if (_BasePath._AccessCodeID==null) _BasePath._AccessCodeID=new PathToAccessCodeLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.AccessCodeID);return _BasePath._AccessCodeID;}}
+					public PathToAccessCodeLink AccessCodeID {get {if (_BasePath._AccessCodeID==null) _BasePath._AccessCodeID=new PathToAccessCodeLink(_BasePath,Schema.T.ExistingAndForecastResources.F.AccessCodeID);return _BasePath._AccessCodeID;}}
 					/// <summary>
 					/// This path leads to a PathToProjectRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToProjectLink ProjectID {get {if (_BasePath._ProjectID==null) _BasePath._ProjectID=new PathToProjectLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.ProjectID);return _BasePath._ProjectID;}}
+					public PathToProjectLink ProjectID {get {if (_BasePath._ProjectID==null) _BasePath._ProjectID=new PathToProjectLink(_BasePath,Schema.T.ExistingAndForecastResources.F.ProjectID);return _BasePath._ProjectID;}}
 					/// <summary>
 					/// This path leads to a PathToWorkOrderPriorityRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToWorkOrderPriorityLink WorkOrderPriorityID {get {if (_BasePath._WorkOrderPriorityID==null) _BasePath._WorkOrderPriorityID=new PathToWorkOrderPriorityLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.WorkOrderPriorityID);return _BasePath._WorkOrderPriorityID;}}
+					public PathToWorkOrderPriorityLink WorkOrderPriorityID {get {if (_BasePath._WorkOrderPriorityID==null) _BasePath._WorkOrderPriorityID=new PathToWorkOrderPriorityLink(_BasePath,Schema.T.ExistingAndForecastResources.F.WorkOrderPriorityID);return _BasePath._WorkOrderPriorityID;}}
 					/// <summary>
 					/// This path leads to a PathToCloseCodeRow that provides access to link (foreign key) fields and links from within that row.
 					/// </summary>
-					public PathToCloseCodeLink CloseCodeID {get {if (_BasePath._CloseCodeID==null) _BasePath._CloseCodeID=new PathToCloseCodeLink(_BasePath,_DBTNS.T.ExistingAndForecastResources.F.CloseCodeID);return _BasePath._CloseCodeID;}}
+					public PathToCloseCodeLink CloseCodeID {get {if (_BasePath._CloseCodeID==null) _BasePath._CloseCodeID=new PathToCloseCodeLink(_BasePath,Schema.T.ExistingAndForecastResources.F.CloseCodeID);return _BasePath._CloseCodeID;}}
 				} // End of class FAccessor
 				/// <summary>
 				/// F is made on first access and then reused, so members reached through it keep

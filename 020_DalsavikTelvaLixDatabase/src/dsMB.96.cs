@@ -1,6 +1,4 @@
 using System;
-using Logging = Dalsavik.Libraries.Logging;
-using TextControl = Dalsavik.Libraries.TextControl;
 using XAF = Dalsavik.Libraries.XAF;
 
 namespace Dalsavik.TelvaLix.Database {

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel;
-using T = Dalsavik.TelvaLix.Database.dsMB.Schema.T;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet {
@@ -25,7 +24,7 @@ namespace Dalsavik.TelvaLix.Database {
 				/// referencing_path must not be null, because it is dereferenced at once.
 				/// </summary>
 				public LinkToMeterAndReadingVariants(Libraries.DBILibrary.DBI_Path referencing_path) {
-					Id = new PathToMeterAndReadingVariantsRow(referencing_path.PathThroughLinkage(T.MeterAndReadingVariants.F.Id));
+					Id = new PathToMeterAndReadingVariantsRow(referencing_path.PathThroughLinkage(Schema.T.MeterAndReadingVariants.F.Id));
 				}
 			}
 			[Libraries.Translation.Invariant]
@@ -67,7 +66,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Id {
 						get {
 							if (_BasePath._Id == null)
-								_BasePath._Id = new PathToField(_BasePath, T.WorkOrderMeterTreeView.F.Id);
+								_BasePath._Id = new PathToField(_BasePath, Schema.T.WorkOrderMeterTreeView.F.Id);
 							return _BasePath._Id;
 						}
 					}
@@ -79,21 +78,21 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToMeterAndReadingVariantsLink DisplayID {
 						get {
 							if (_BasePath._DisplayID == null)
-								_BasePath._DisplayID = new PathToMeterAndReadingVariantsLink(_BasePath, T.WorkOrderMeterTreeView.F.DisplayID);
+								_BasePath._DisplayID = new PathToMeterAndReadingVariantsLink(_BasePath, Schema.T.WorkOrderMeterTreeView.F.DisplayID);
 							return _BasePath._DisplayID;
 						}
 					}
 					public PathToMeterAndReadingVariantsLink FilterID {
 						get {
 							if (_BasePath._FilterID == null)
-								_BasePath._FilterID = new PathToMeterAndReadingVariantsLink(_BasePath, T.WorkOrderMeterTreeView.F.FilterID);
+								_BasePath._FilterID = new PathToMeterAndReadingVariantsLink(_BasePath, Schema.T.WorkOrderMeterTreeView.F.FilterID);
 							return _BasePath._FilterID;
 						}
 					}
 					public PathToField IsPrimary {
 						get {
 							if (_BasePath._IsPrimary == null)
-								_BasePath._IsPrimary = new PathToField(_BasePath, T.WorkOrderMeterTreeView.F.IsPrimary);
+								_BasePath._IsPrimary = new PathToField(_BasePath, Schema.T.WorkOrderMeterTreeView.F.IsPrimary);
 							return _BasePath._IsPrimary;
 						}
 					}
@@ -150,7 +149,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public class LinkToWorkOrderMeterTreeView {
 				public readonly PathToWorkOrderMeterTreeViewRow Id;
 				public LinkToWorkOrderMeterTreeView(Libraries.DBILibrary.DBI_Path referencing_path) {
-					Id = new PathToWorkOrderMeterTreeViewRow(referencing_path.PathThroughLinkage(T.WorkOrderMeterTreeView.F.Id));
+					Id = new PathToWorkOrderMeterTreeViewRow(referencing_path.PathThroughLinkage(Schema.T.WorkOrderMeterTreeView.F.Id));
 				}
 			}
 			[Libraries.Translation.Invariant]
@@ -192,35 +191,35 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Id {
 						get {
 							if (_BasePath._Id == null)
-								_BasePath._Id = new PathToField(_BasePath, T.VendorCategory.F.Id);
+								_BasePath._Id = new PathToField(_BasePath, Schema.T.VendorCategory.F.Id);
 							return _BasePath._Id;
 						}
 					}
 					public PathToField Code {
 						get {
 							if (_BasePath._Code == null)
-								_BasePath._Code = new PathToField(_BasePath, T.VendorCategory.F.Code);
+								_BasePath._Code = new PathToField(_BasePath, Schema.T.VendorCategory.F.Code);
 							return _BasePath._Code;
 						}
 					}
 					public PathToField Hidden {
 						get {
 							if (_BasePath._Hidden == null)
-								_BasePath._Hidden = new PathToField(_BasePath, T.VendorCategory.F.Hidden);
+								_BasePath._Hidden = new PathToField(_BasePath, Schema.T.VendorCategory.F.Hidden);
 							return _BasePath._Hidden;
 						}
 					}
 					public PathToField Desc {
 						get {
 							if (_BasePath._Desc == null)
-								_BasePath._Desc = new PathToField(_BasePath, T.VendorCategory.F.Desc);
+								_BasePath._Desc = new PathToField(_BasePath, Schema.T.VendorCategory.F.Desc);
 							return _BasePath._Desc;
 						}
 					}
 					public PathToField Comment {
 						get {
 							if (_BasePath._Comment == null)
-								_BasePath._Comment = new PathToField(_BasePath, T.VendorCategory.F.Comment);
+								_BasePath._Comment = new PathToField(_BasePath, Schema.T.VendorCategory.F.Comment);
 							return _BasePath._Comment;
 						}
 					}
@@ -271,7 +270,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public class LinkToVendorCategory {
 				public readonly PathToVendorCategoryRow Id;
 				public LinkToVendorCategory(Libraries.DBILibrary.DBI_Path referencing_path) {
-					Id = new PathToVendorCategoryRow(referencing_path.PathThroughLinkage(T.VendorCategory.F.Id));
+					Id = new PathToVendorCategoryRow(referencing_path.PathThroughLinkage(Schema.T.VendorCategory.F.Id));
 				}
 			}
 			public class PathToField : Dalsavik.Libraries.DBILibrary.DBI_Path {

@@ -4,7 +4,6 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Schema = Dalsavik.TelvaLix.Database.dsMB.Schema;
 
 namespace Dalsavik.TelvaLix.Database
 {

@@ -14,7 +14,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using static Dalsavik.Libraries.Application;
 	using Dalsavik.Libraries.DataFlow;
 	using Dalsavik.Libraries.DBILibrary;
-	using ExtType = Dalsavik.Libraries.DBAccess.ExtType;
 	public partial class dsMB : XAFDataSet {
 		[Invariant]
 		public class CustomRoleDataTable : DBIDataTable {
