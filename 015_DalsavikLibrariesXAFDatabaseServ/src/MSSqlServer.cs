@@ -680,11 +680,11 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 					try {
 						int srid = reader.ReadInt32();
 						if (reader.ReadSByte() != 1)
-							throw new Exception(KB.I("Unexpected geography version; expected 1"));
+							throw new System.Exception(KB.I("Unexpected geography version; expected 1"));
 						byte record = reader.ReadByte();
 						if ((record & 12) != 12)
 							// For now only points are supported. and fail that assumption.
-							throw new Exception(KB.I("multiple point geographic structures not supported"));
+							throw new System.Exception(KB.I("multiple point geographic structures not supported"));
 						double y = reader.ReadDouble();
 						double x = reader.ReadDouble();
 						double? z = null;
@@ -897,11 +897,11 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 					throw new GeneralException(KB.K("TrueBoolTypeInfo cannot be used for value manipulation"));
 				}
 
-				public override Exception CheckMembership(object to_test) {
+				public override System.Exception CheckMembership(object to_test) {
 					throw new GeneralException(KB.K("TrueBoolTypeInfo cannot be used for value manipulation"));
 				}
 
-				public override Exception CheckClosestMembership(object to_test) {
+				public override System.Exception CheckClosestMembership(object to_test) {
 					throw new GeneralException(KB.K("TrueBoolTypeInfo cannot be used for value manipulation"));
 				}
 
@@ -926,8 +926,8 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			}
 			#region Parse Tree Definitions
 			static ParseTreeGenerator() {
-				Dalsavik.Libraries.Sql.ParseTreeGenerator.AddKwdFunction(Dalsavik.Libraries.Sql.Parser.yyToken.CONTAINS, 2, Dalsavik.Libraries.Sql.CalleeInfo.SpecialParsings.PredicatePrefix | Dalsavik.Libraries.Sql.CalleeInfo.SpecialParsings.BoolPredicate, GT_ContainsFreetext);
-				Dalsavik.Libraries.Sql.ParseTreeGenerator.AddKwdFunction(Dalsavik.Libraries.Sql.Parser.yyToken.FREETEXT, 2, Dalsavik.Libraries.Sql.CalleeInfo.SpecialParsings.PredicatePrefix | Dalsavik.Libraries.Sql.CalleeInfo.SpecialParsings.BoolPredicate, GT_ContainsFreetext);
+				Dalsavik.Libraries.Sql.ParseTreeGenerator.AddKwdFunction(Dalsavik.Libraries.Sql.Parser.yyToken.K_CONTAINS, 2, Dalsavik.Libraries.Sql.CalleeInfo.SpecialParsings.Normal, GT_ContainsFreetext);
+				Dalsavik.Libraries.Sql.ParseTreeGenerator.AddKwdFunction(Dalsavik.Libraries.Sql.Parser.yyToken.K_FREETEXT, 2, Dalsavik.Libraries.Sql.CalleeInfo.SpecialParsings.Normal, GT_ContainsFreetext);
 			}
 			private static TypeInfo.TypeInfo GT_ContainsFreetext(Dalsavik.Libraries.Sql.ScalarNode n) {
 				return new Dalsavik.Libraries.TypeInfo.BoolTypeInfo(false);
@@ -1045,11 +1045,11 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				}
 			}
 			private void GenerateSQLSpecific(System.Text.StringBuilder sb, OperationScalarNode node) {
-				if (((FunctionAdaptor)node.CalleeDef).Callee.Value.Hosting == XAF.Database.Layout.Calculation.HostingOptions.ClientSide)
+				if (((FunctionAdaptor)node.CalleeDef).Callee.Value.Hosting == XAF.Database.Layout.Calculation.HostingOptions.Client)
 					throw new GeneralException(KB.K("Client-side function definitions are not implemented, function '{0}'"), node.CalleeDef.Name);
 				if (node.CalleeDef is Sql.ParseTreeGenerator.TokenCalleeInfo)
 					switch (((Sql.ParseTreeGenerator.TokenCalleeInfo)node.CalleeDef).TName) {
-					case Dalsavik.Libraries.Sql.Parser.yyToken.NULL:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_NULL:
 						if (node.ArgQuantifier == OperationScalarNode.Quantifiers.Some)	// 'some' translates to 'not'
 							sb.Append(KB.I("NOT "));
 						sb.Append("(");
@@ -1059,18 +1059,18 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 							sb.Append(KB.I("NOT "));
 						sb.Append(KB.I("NULL "));
 						return;
-					case Dalsavik.Libraries.Sql.Parser.yyToken.EXISTS:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.UNIQUE:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_EXISTS:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_UNIQUE:
 						Dalsavik.Libraries.Sql.Parser.AppendTokenToString(sb, ((Sql.ParseTreeGenerator.TokenCalleeInfo)node.CalleeDef).TName);
 						sb.Append("(");
 						this.GenerateSQL(node.TableArgs[0], sb);
 						sb.Append(")");
 						return;
-					case Dalsavik.Libraries.Sql.Parser.yyToken.OVERLAPS:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_OVERLAPS:
 						throw new GeneralException(KB.K("FIX: Cannot rewrite OVERLAPS predicate, need new node type"));	// can && must rewrite A OVERLAPS B
-					case Dalsavik.Libraries.Sql.Parser.yyToken.BETWEEN:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_BETWEEN:
 						throw new GeneralException(KB.K("FIX: Cannot rewrite BETWEEN predicate, need new node type"));	// can && must rewrite A BETWEEN B AND C
-					case Dalsavik.Libraries.Sql.Parser.yyToken.CASE: {
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_CASE: {
 							sb.Append(KB.I("CASE "));
 							if ((node.Args.Length & 1) == 0)
 								this.GenerateSQL(node.Args[node.Args.Length - 1], sb);
@@ -1089,7 +1089,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 							sb.Append(KB.I("END "));
 						}
 						return;
-					case Dalsavik.Libraries.Sql.Parser.yyToken.LIKE:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_LIKE:
 						if (node.Args.Length == 3) {
 							sb.Append("(");
 							this.GenerateSQL(node.Args[0], sb);
@@ -1102,18 +1102,18 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 						}
 						break;
 					}
-				if (node.CalleeDef.SpecialParsing != CalleeInfo.SpecialParsings.CastExternal || node.Args.Length + node.TableArgs.Length == 1)
+				if (node.CalleeDef.SpecialParsing != CalleeInfo.SpecialParsings.Operator || node.Args.Length + node.TableArgs.Length == 1)
 					sb.Append(node.CalleeDef.Name);
 				if (node.Args.Length == 0 && node.TableArgs.Length == 0) {
 					sb.Append(KB.I("()"));
 				} else {
-					if (node.CalleeDef.SpecialParsing != CalleeInfo.SpecialParsings.CastExternal)
+					if (node.CalleeDef.SpecialParsing != CalleeInfo.SpecialParsings.Operator)
 						sb.Append("(");
 					int i = 0;
 					for (int j = 0; j < node.TableArgs.Length; ++j) {
 						if (i > 0)
 							sb.Append(node.CalleeDef.Delimiter(i));
-						if (i == node.CalleeDef.QuantifierAppliesToArgNumber && node.ArgQuantifier != OperationScalarNode.Quantifiers.None)
+						if (i == node.CalleeDef.QuantifierAppliesToArgNumber && node.ArgQuantifier != OperationScalarNode.Quantifiers.Unspecified)
 							AppendQuantifierToString(sb, node.ArgQuantifier);
 						++i;
 						if (j == 0 && node.TableArgs[j] is TableReferenceNode) {
@@ -1130,12 +1130,12 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 					for (int j = 0; j < node.Args.Length; ++j) {
 						if (i > 0)
 							sb.Append(node.CalleeDef.Delimiter(i));
-						if (i == node.CalleeDef.QuantifierAppliesToArgNumber && node.ArgQuantifier != OperationScalarNode.Quantifiers.None)
+						if (i == node.CalleeDef.QuantifierAppliesToArgNumber && node.ArgQuantifier != OperationScalarNode.Quantifiers.Unspecified)
 							AppendQuantifierToString(sb, node.ArgQuantifier);
 						this.GenerateSQL(node.Args[j], sb);
 						++i;
 					}
-					if (node.CalleeDef.SpecialParsing != CalleeInfo.SpecialParsings.CastExternal)
+					if (node.CalleeDef.SpecialParsing != CalleeInfo.SpecialParsings.Operator)
 						sb.Append(")");
 				}
 			}
@@ -1214,7 +1214,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				for (int j = 0; j < node.Columns.Length; ++j) {
 					sb.Append(j == 0 ? "" : KB.I(", "));
 					Field f = tab.Fields[node.Columns[j].Name];
-					if (f.Value != null && f.Value.Hosting == XAF.Database.Layout.Calculation.HostingOptions.ClientSide) {
+					if (f.Value != null && f.Value.Hosting == XAF.Database.Layout.Calculation.HostingOptions.Client) {
 						sb.Append("(");
 						GenerateSQL(f.Value.ParsedContents, sb);
 						sb.Append(KB.I(") AS "));
@@ -1439,31 +1439,30 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 					default:
 						break;
 					// Case 1: Process function calls that expect and/or return boolean values as true bool
-					case Dalsavik.Libraries.Sql.Parser.yyToken.AND:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.NOT:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.OR:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_AND:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_NOT:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_OR:
 						is_unbox_bool = true;
 						is_box_bool = true;
 						break;
 					// Case 2: Function calls that return a bool result mut be cast to a boolean result
 					// but whose operands do not take or return bool result types
-					case Dalsavik.Libraries.Sql.Parser.yyToken.LT:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.EQ:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.GT:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.BETWEEN:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.EXISTS:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.IN:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.LIKE:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.NULL:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.UNIQUE:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.STARTSWITH:
+					case (Dalsavik.Libraries.Sql.Parser.yyToken)'<':
+					case (Dalsavik.Libraries.Sql.Parser.yyToken)'=':
+					case (Dalsavik.Libraries.Sql.Parser.yyToken)'>':
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_BETWEEN:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_EXISTS:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_IN:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_LIKE:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_NULL:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_UNIQUE:
 					case Dalsavik.Libraries.Sql.Parser.yyToken.LE:
 					case Dalsavik.Libraries.Sql.Parser.yyToken.GE:
 					case Dalsavik.Libraries.Sql.Parser.yyToken.NE:
-					case Dalsavik.Libraries.Sql.Parser.yyToken.OVERLAPS:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_OVERLAPS:
 						is_box_bool = true;
 						break;
-					case Dalsavik.Libraries.Sql.Parser.yyToken.CASE:
+					case Dalsavik.Libraries.Sql.Parser.yyToken.K_CASE:
 						if ((node.Args.Length & 1) != 0)
 							throw new GeneralException(KB.K("TransformForTransactSQL: CASE not implemented fully"));
 						break;
@@ -1534,7 +1533,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 					if (new_on != null)
 						result.SetJoinCondition(new_on);
 					else if (node.UsingNames != null)
-						result.SetUsingNames(GetFunctionObject(Sql.Parser.KwdToID(Dalsavik.Libraries.Sql.Parser.yyToken.CORRESPONDING)), node.UsingNames);
+						result.SetUsingNames(GetFunctionObject(Sql.Parser.KwdToID(Dalsavik.Libraries.Sql.Parser.yyToken.K_CORRESPONDING)), node.UsingNames);
 					return result;
 				}
 			}
@@ -1542,7 +1541,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				TableNode new_left = TransformForTransactSQLGeneric(node.LeftOperand);
 				TableNode new_right = TransformForTransactSQLGeneric(node.RightOperand);
 				if (!object.ReferenceEquals(new_left, node.LeftOperand) || !object.ReferenceEquals(new_right, node.RightOperand))
-					return new QueryExpressionNode(QECGenerator, node.Operator, node.All, new_left, new_right, GetFunctionObject(Sql.Parser.KwdToID(Dalsavik.Libraries.Sql.Parser.yyToken.CORRESPONDING)), node.CorrespondingNames);
+					return new QueryExpressionNode(QECGenerator, node.Operator, node.All, new_left, new_right, GetFunctionObject(Sql.Parser.KwdToID(Dalsavik.Libraries.Sql.Parser.yyToken.K_CORRESPONDING)), node.CorrespondingNames);
 				else
 					return node;
 			}

@@ -10,7 +10,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Xml;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.Database.Layout.Calculation;
+using static Dalsavik.Libraries.XAF.Database.Layout.Calculation;
 using Dalsavik.Libraries.Translation;
 using static Dalsavik.Libraries.Translation.GeneralKeyBuilder;
 
@@ -512,9 +512,9 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			bool isFirst = true;
 			Append(Strings.IFormat("CREATE TABLE dbo.{0} (", MSSqlServer.SqlIdentifier(t)));
 			foreach (Field f in t.Fields) {
-				// Omit fields that are Calculation.HostingOptions.Externally or Locally_and_Externally;
+				// Omit fields that are Calculation.HostingOptions.Client or Cached;
 				// we won't try to specify insert values for them and the column would be required
-				if (f.Value == null || (f.Value.Hosting != HostingOptions.Externally && f.Value.Hosting != HostingOptions.Locally_and_Externally)) {
+				if (f.Value == null || (f.Value.Hosting != HostingOptions.Client && f.Value.Hosting != HostingOptions.Cached)) {
 					if (isFirst)
 						isFirst = false;
 					else
@@ -533,7 +533,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 					foreach (Field f in uc.ConstrainedFields) {
 						// A unique key over any field that is not plainly local is never created
 						// here.
-						if (f.Value != null && f.Value.Hosting != HostingOptions.Locally) {
+						if (f.Value != null && f.Value.Hosting != HostingOptions.Server) {
 							uc = null;
 							break;
 						}
@@ -592,11 +592,11 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 		protected void CreateForeignConstraint(ForeignConstraint fc) {
 			// If any of the columns involved are EFO fields, we cannot specify the constraint
 			foreach (Field f in fc.ConstrainedFields) {
-				if (f.Value != null && f.Value.Hosting != HostingOptions.Locally)
+				if (f.Value != null && f.Value.Hosting != HostingOptions.Server)
 					return;
 			}
 			foreach (Field f in fc.Target.ConstrainedFields) {
-				if (f.Value != null && f.Value.Hosting != HostingOptions.Locally)
+				if (f.Value != null && f.Value.Hosting != HostingOptions.Server)
 					return;
 			}
 			//ALTER TABLE dbo.<tablename> ADD FOREIGN KEY (<fieldname1>) REFERENCES dbo.<tablename2> (<fieldname2> [, <fieldname3]) ON UPDATE NO ACTION ON DELETE [NO ACTION|CASCADE];
@@ -675,7 +675,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			// and reference its Id from the constrained field of this record.
 			foreach (Constraint c in t.Constraints) {
 				ForeignConstraint fc = c as ForeignConstraint;
-				if (fc != null && fc.LinkageType == ForeignConstraint.LinkageTypes.ManyToOne) {
+				if (fc != null && fc.LinkageType == ForeignConstraint.LinkageTypes.Base) {
 					// For now we only support a single-field constraint here, and we expect that to
 					// be one of the One-To-Many pair of linkages.
 					ids += I(", ") + MSSqlServer.SqlIdentifier(fc.ConstrainedFields[0]);
@@ -699,9 +699,9 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				// For a one-to-many linkage, we have to set the value in the "master"
 				// record we inserted so that it refers back to this new record.
 				foreach (ForeignConstraint fc in t.Id.UConstrainedBy.References) {
-					if (fc.LinkageType == ForeignConstraint.LinkageTypes.OneToMany && fc.Container.Owner == OINsOwner) {
+					if (fc.LinkageType == ForeignConstraint.LinkageTypes.Derived && fc.Container.Owner == OINsOwner) {
 						Field f = fc.ConstrainedFields[0];
-						if (f.Value != null && (f.Value.Hosting == HostingOptions.Externally || f.Value.Hosting == HostingOptions.Locally_and_Externally)) {
+						if (f.Value != null && (f.Value.Hosting == HostingOptions.Client || f.Value.Hosting == HostingOptions.Cached)) {
 							break;
 						}
 						Execute(Strings.IFormat(@"UPDATE dbo.{0} SET {1} = {2} WHERE {3} = {4};",
@@ -871,7 +871,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				// and we find the "next" table to follow.
 				Field FC = null;
 				foreach (Field f  in d.Fields) {
-					if (f.FConstrainedBy != null && f.FConstrainedBy.LinkageType == ForeignConstraint.LinkageTypes.ManyToOne) {
+					if (f.FConstrainedBy != null && f.FConstrainedBy.LinkageType == ForeignConstraint.LinkageTypes.Base) {
 						FC = f;
 						break;
 					}
@@ -887,10 +887,10 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				MSSqlServer.SqlIdentifier(FC)));
 				// Undo the stuff set up in CreateDefaults if we found a one-to-many linkage and we are not undoing an EFO field's value.
 				foreach (ForeignConstraint fc in d.Id.UConstrainedBy.References) {
-					if (fc.Container.Owner == c && fc.LinkageType == ForeignConstraint.LinkageTypes.OneToMany) {
+					if (fc.Container.Owner == c && fc.LinkageType == ForeignConstraint.LinkageTypes.Derived) {
 						// Set up an update to remove the link from "Detail" to "Master"
 						Field f = fc.ConstrainedFields[0];
-						if (f.Value != null && (f.Value.Hosting == HostingOptions.Externally || f.Value.Hosting == HostingOptions.Locally_and_Externally)) {
+						if (f.Value != null && (f.Value.Hosting == HostingOptions.Client || f.Value.Hosting == HostingOptions.Cached)) {
 							break;
 						}
 						// The back-link is cleared before any delete, so the records no longer
@@ -920,7 +920,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			// will fail, and
 			// within a table's insert and update by its PRE/POST records we may move values across to resolve local
 			// constraints.
-			if (f.Value != null && f.Value.Hosting == HostingOptions.Locally && f.FConstrainedBy != null)
+			if (f.Value != null && f.Value.Hosting == HostingOptions.Server && f.FConstrainedBy != null)
 				FieldNullable = true;
 			if (force_nullable)
 				FieldNullable = true;
