@@ -47,24 +47,23 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 					var bt = service.Tables.Add(fc.Target.Container.Owner.Name);
 					var f = bt.Fields.Add(t.Name + KB.I("ID"));
 					f.ReadType = f.WriteType = IdTypeInfo.Universe;
-					bt.Constraints.AddForeign(ForeignConstraint.LinkageTypes.Derived, new ArrayList { f }, new ArrayList { service.Tables.Reference(t.Name).Fields.Reference(t.Id.Name) });
+					bt.Constraints.AddForeign(ForeignConstraint.LinkageTypes.Derived, new ArrayList { f }, new ArrayList { Reference(service, t).Id });
 				}
 			return service;
 		}
 		/// <summary>
-		/// Each table with defaults gets a default table with the same fields and references, holding one record of default values.
+		/// Each table declaring defaults gets a default table with the same fields and references, holding one record of default values.
 		/// </summary>
 		public static Layout.Database DefaultsService(Layout.Database db) {
 			var service = new Layout.Database();
 			foreach (Table t in db.Tables) {
-				if (t.RefOnly || t.Defaults == BoolOption.False)
+				if (t.RefOnly || t.Defaults != BoolOption.True)
 					continue;
 				var dt = service.Tables.Add(DefaultTableName(t));
-				dt.Defaults = BoolOption.False;
+				// Only the id is set in a new default record, so every other default value may be null.
 				foreach (Field f in t.Fields) {
 					var df = dt.Fields.Add(f.Name);
-					df.ReadType = f.ReadType;
-					df.WriteType = f.WriteType;
+					df.ReadType = df.WriteType = f == t.Id ? f.EffectiveType : f.EffectiveType.UnionCompatible(NullTypeInfo.Universe);
 				}
 				dt.SetIdName(t.Id.Name);
 				foreach (Constraint c in t.Constraints)
@@ -72,7 +71,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 						var cf = new ArrayList();
 						foreach (Field f in fc.ConstrainedFields)
 							cf.Add(dt.Fields[f.Name]);
-						var target = service.Tables.Reference(fc.Target.Container.Owner.Name);
+						var target = Reference(service, fc.Target.Container.Owner);
 						var tf = new ArrayList();
 						foreach (Field f in fc.Target.ConstrainedFields)
 							tf.Add(target.Fields.Reference(f.Name));
@@ -91,7 +90,6 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 					throw new GeneralException(KB.K("Variable '{0}' cannot be stored as {1}"), v.Name, storageType.ToTypeSpecification());
 			var service = new Layout.Database();
 			var vt = service.Tables.Add(VariablesTableName());
-			vt.Defaults = BoolOption.False;
 			var name = vt.Fields.Add(KB.I("Name"));
 			name.ReadType = name.WriteType = new StringTypeInfo(1, 128, 0, false, false, false);
 			var value = vt.Fields.Add(KB.I("Value"));
@@ -113,6 +111,14 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 					st.Constraints.AddUnique(true, null, fields);
 				}
 			return service;
+		}
+		/// <summary>
+		/// The service's reference to a table of the database, with the same id, so links to it match the table's own links.
+		/// </summary>
+		private static Table Reference(Layout.Database service, Table t) {
+			var r = service.Tables.Reference(t.Name);
+			r.SetIdName(t.Id.Name);
+			return r;
 		}
 		private static IEnumerable BaseLinkages(Table t) {
 			foreach (Constraint c in t.Constraints)

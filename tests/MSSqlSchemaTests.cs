@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Xml;
+using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.XAF.Database.Service;
+using Dalsavik.Libraries.XAF.Database.Service.MSSql;
+using Xunit;
+using Layout = Dalsavik.Libraries.XAF.Database.Layout;
+
+namespace Dalsavik.Tests {
+	public class MSSqlSchemaTests {
+		/// <summary>
+		/// A session that records each batch instead of sending it to a server.
+		/// </summary>
+		class RecordingSession : MSSqlSession {
+			public readonly List<string> Sent = new List<string>();
+			public override Version EffectiveDBServerVersion { get; set; } = new Version(10, 50);
+			public override void Execute() {
+				Sent.Add(Buffer.ToString());
+				Buffer.Length = 0;
+			}
+			protected override Guid GetGuidId() => new Guid("00000000-0000-0000-0000-000000000001");
+			public void Create(Layout.Database root) => CreateDatabaseStructure(root);
+		}
+		static Layout.Database Load(string xafdb) {
+			var db = new Layout.Database();
+			db.Types.Add("code").Type = new StringTypeInfo(1, 50, 0, false, false, false);
+			db.Types.Add("flag").Type = BoolTypeInfo.NonNullUniverse;
+			var doc = new XmlDocument();
+			doc.LoadXml(xafdb);
+			db.FromXml(doc.DocumentElement, null);
+			db.MergeFromService(DatabaseServices.IdGeneratorService(db));
+			db.MergeFrom(DatabaseServices.VariablesService(db, MSSqlServer.EncodedType, new MSSqlServer()));
+			db.MergeFrom(DatabaseServices.DefaultsService(db));
+			db.FinalizeLayoutChanges();
+			return db;
+		}
+
+		/// <summary>
+		/// A loaded schema, completed by the standard services (ids, variables table, default tables), becomes the T-SQL that creates it:
+		/// its tables with their unique keys, default records, variables with their accessors, then the foreign keys.
+		/// </summary>
+		[Fact]
+		public void LoadedSchemaBecomesCreationStatements() {
+			var root = Load(@"<database>
+				<table name=""Location"" defaults=""false""><field name=""Code"" type=""code"" unique=""true""/></table>
+				<table name=""Unit"" defaults=""true""><field name=""Code"" type=""code""/><field name=""Location"" type=""link(null, table Location)"" link=""Location""/><field name=""Hidden"" type=""flag""/></table>
+				<variable name=""OrganizationName"" type=""code""/>
+				</database>");
+			var s = new RecordingSession();
+			s.Create(root);
+			// After the interval types and the builtin functions; whitespace is compared as single spaces.
+			var sql = s.Sent.Skip(2 + MSSqlSession.BuiltinDatabaseFunctions.Cast<string>().Count()).Select(t => Regex.Replace(t, @"\s+", " ").Trim());
+			Assert.Equal(new[] {
+				"CREATE TABLE dbo.\"Location\" ( \"Code\" NVARCHAR (50) NOT NULL, \"Id\" UNIQUEIDENTIFIER NOT NULL);",
+				"ALTER TABLE dbo.\"Location\" ADD PRIMARY KEY ( \"Id\");",
+				"ALTER TABLE dbo.\"Location\" ADD UNIQUE ( \"Code\");",
+				"CREATE TABLE dbo.\"Unit\" ( \"Code\" NVARCHAR (50) NOT NULL, \"Location\" UNIQUEIDENTIFIER NULL, \"Hidden\" BIT NOT NULL, \"Id\" UNIQUEIDENTIFIER NOT NULL);",
+				"ALTER TABLE dbo.\"Unit\" ADD PRIMARY KEY ( \"Id\");",
+				"CREATE TABLE dbo.\"__Variables\" ( \"Name\" NVARCHAR (128) NOT NULL, \"Value\" VARBINARY(MAX) NULL);",
+				"ALTER TABLE dbo.\"__Variables\" ADD PRIMARY KEY ( \"Name\");",
+				"CREATE TABLE dbo.\"_DUnit\" ( \"Code\" NVARCHAR (50) NULL, \"Location\" UNIQUEIDENTIFIER NULL, \"Hidden\" BIT NULL, \"Id\" UNIQUEIDENTIFIER NOT NULL);",
+				"ALTER TABLE dbo.\"_DUnit\" ADD PRIMARY KEY ( \"Id\");",
+				"INSERT INTO dbo.\"_DUnit\" (\"Id\") VALUES('00000000-0000-0000-0000-000000000001');",
+				"INSERT INTO \"__Variables\" VALUES ('OrganizationName', NULL);",
+				"CREATE function dbo._vgetOrganizationName() RETURNS NVARCHAR (50) AS BEGIN DECLARE @retValue NVARCHAR (50) SELECT @retValue = CONVERT(NVARCHAR (50), VALUE) from \"__Variables\" where NAME = 'OrganizationName' return @retValue END",
+				"CREATE procedure dbo._vsetOrganizationName(@v NVARCHAR (50)) AS BEGIN UPDATE \"__Variables\" SET VALUE = CONVERT(VARBINARY(MAX), @v) where NAME = 'OrganizationName' END",
+				"create procedure dbo._vupdateOrganizationName(@oldV NVARCHAR (50), @v NVARCHAR (50)) AS BEGIN UPDATE \"__Variables\" SET VALUE = CONVERT(VARBINARY(MAX), @v) where NAME = 'OrganizationName' and CONVERT(NVARCHAR (50), VALUE) = @oldV END",
+				"ALTER TABLE dbo.\"Unit\" ADD FOREIGN KEY ( \"Location\" ) REFERENCES dbo.\"Location\" ON UPDATE NO ACTION ON DELETE NO ACTION",
+				"ALTER TABLE dbo.\"_DUnit\" ADD FOREIGN KEY ( \"Location\" ) REFERENCES dbo.\"Location\" ON UPDATE NO ACTION ON DELETE NO ACTION",
+			}, sql);
+		}
+	}
+}
