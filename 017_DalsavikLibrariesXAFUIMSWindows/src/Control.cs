@@ -504,6 +504,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// Now the hard part - get a specified image and build an in-memory bitmap from it as requested.
 			// Locate the image in the system and return an HBITMAP for it. This is the only way I found to implement the raison d'etre for this code.
 			int status = GdipCreateBitmapFromResource(new System.Runtime.InteropServices.HandleRef(null, IntPtr.Zero), bitmapIdentifier, out IntPtr nativeBitmap);
+			// Where the system has no such resource (Mono's GDI+), the check box strip is drawn by WinForms itself.
+			if (status != 0 && bitmapIdentifier == OBM_CHECKBOXES)
+				return DrawnCheckBoxes();
 			// A non-zero GDI+ status is reported only as its number in the exception message.
 			if (status != 0)
 				throw new System.Exception(status.ToString());
@@ -514,6 +517,25 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				throw new System.Exception(status.ToString());
 			// Convert the handle to a bitmap
 			return System.Drawing.Image.FromHbitmap(hbitmap);
+		}
+		private const int OBM_CHECKBOXES = 32759;
+		/// <summary>
+		/// The system's check box strip: 4 by 3 cells of 13 pixels, the unchecked, checked and pushed states of the check box
+		/// in row 0, of the radio button in row 1 and of the three-state box in row 2, on the assumed background.
+		/// </summary>
+		private static Bitmap DrawnCheckBoxes() {
+			const int cell = 13;
+			var strip = new Bitmap(4 * cell, 3 * cell);
+			using (Graphics g = Graphics.FromImage(strip)) {
+				g.Clear(AssumedBackgroundColor);
+				ButtonState[] states = { ButtonState.Normal, ButtonState.Checked, ButtonState.Pushed, ButtonState.Pushed | ButtonState.Checked };
+				for (int i = 0; i < states.Length; i++) {
+					ControlPaint.DrawCheckBox(g, i * cell, 0, cell, cell, states[i]);
+					ControlPaint.DrawRadioButton(g, i * cell, cell, cell, cell, states[i]);
+					ControlPaint.DrawMixedCheckBox(g, i * cell, 2 * cell, cell, cell, states[i]);
+				}
+			}
+			return strip;
 		}
 		#endregion
 		/// <summary>

@@ -1041,7 +1041,7 @@ partial             class DisablerClass : IDisablerProperties
                     cp.Style = 1;	// TTS_ALWAYSTIP
                     cp.Style |= 2;	// TTS_NOPREFIX
                     cp.ExStyle = 0;
-                    cp.Caption = null;
+                    cp.Caption = string.Empty;
                     return cp;
                 }
             }
