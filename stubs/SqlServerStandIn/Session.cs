@@ -2,7 +2,8 @@
 // (variables, IF, EXEC, functions and procedures kept in the database) itself and hands each query to SQLite through
 // Translator. Database-level objects SQLite lacks are kept in the table __StandIn (name, kind, definition):
 // user types (TYPE), PRIMARY KEY/UNIQUE constraints (PK/UQ, held as unique indexes), foreign keys (F, held as
-// triggers), functions (FN) and procedures (P).
+// SQLite triggers), view column types (V), functions (FN), procedures (P), triggers (TR, or TR- when disabled),
+// users, roles and role members (USER, ROLE, MEMBER); master's also keeps the logins (LOGIN).
 using Microsoft.Data.Sqlite;
 using Microsoft.SqlServer.TransactSql.ScriptDom;
 
@@ -15,7 +16,7 @@ public class Session : IDisposable {
 	public SqliteConnection Db;
 	public long TransactionId;
 	public bool LastEndWasCommit;
-	int TranCount;
+	public int TranCount { get; private set; }
 	bool NoCount;
 	static long NextTransactionId;
 	public readonly int Spid;
@@ -87,7 +88,7 @@ public class Session : IDisposable {
 	public void Rollback() {
 		if (TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
 		TranCount = 0; TransactionId = 0; LastEndWasCommit = false;
-		Sql("ROLLBACK");
+		if (SQLitePCL.raw.sqlite3_get_autocommit(Db.Handle) == 0) Sql("ROLLBACK"); // SQLite may have ended it already
 	}
 	#endregion
 
@@ -128,12 +129,17 @@ public class Session : IDisposable {
 					var table = cols[0].Split('.')[0];
 					var index = IndexOn(table, cols.Select(x => x.Split('.')[1]).ToArray());
 					var kind = MetaKind(index);
-					if (kind == null) throw Error(2601, "dbo." + table, index, "(?)");
-					throw Error(2627, kind == "PK" ? "PRIMARY KEY" : "UNIQUE KEY", index, "dbo." + table, "(?)");
+					var value = DuplicateKey(table, cols.Select(x => x.Split('.')[1]).ToArray());
+					if (kind == null) throw Error(2601, "dbo." + table, index, value);
+					throw Error(2627, kind == "PK" ? "PRIMARY KEY" : "UNIQUE KEY", index, "dbo." + table, value);
 				}
 				case 1299: { // NOT NULL
 					var col = m[(m.IndexOf(':') + 1)..].Trim().Split('.');
-					throw Error(515, col[1], $"{Database}.dbo.{col[0]}", "INSERT");
+					throw Error(515, col[1], $"{Database}.dbo.{col[0]}", Verb);
+				}
+				case 1811 when m.StartsWith("NN|"): { // a RAISE of the NOT NULL triggers
+					var p = m.Split('|');
+					throw Error(515, p[2], $"{Database}.dbo.{p[1]}", p[3]);
 				}
 				case 1811 when m.StartsWith("FK|"): { // a RAISE of the foreign key triggers
 					var p = m.Split('|');
@@ -147,6 +153,25 @@ public class Session : IDisposable {
 			if (m.StartsWith("table") && m.EndsWith("already exists")) throw Error(2714, m.Split(' ')[1].Trim('"'));
 			if (m.StartsWith("RAISE|")) throw new SqlError(50000, m[6..]);
 			throw new SqlError(50000 + e.SqliteErrorCode, "SQLite: " + m);
+		}
+	}
+
+	/// <summary>The INSERT being run (its source and columns), to tell the duplicate key of a failed one.</summary>
+	public string InsertSource;
+	public List<string> InsertColumns;
+
+	/// <summary>The key values of the first row of the failed INSERT that are already in the table, as SQL Server shows them.</summary>
+	string DuplicateKey(string table, string[] keys) {
+		var (source, columns) = (InsertSource, InsertColumns);
+		InsertSource = null;
+		var at = keys.Select(k => columns?.FindIndex(c => c.Equals(k, StringComparison.OrdinalIgnoreCase)) ?? -1).ToArray();
+		if (source == null || at.Any(i => i < 0)) return "(?)";
+		try {
+			return Key(Rows("SELECT * FROM (" + source + ")").Select(r => at.Select(i => r[i]).ToArray()).ToList());
+		} catch (SqlError) { return "(?)"; }
+		string Key(List<object[]> rows) {
+			var key = rows.FirstOrDefault(r => Rows($"SELECT 1 FROM {Translator.Id(table)} WHERE {string.Join(" AND ", keys.Select((k, i) => Translator.Id(k) + " = " + Translator.Str(Convert.ToString(r[i], System.Globalization.CultureInfo.InvariantCulture))))}").Count > 0) ?? rows.FirstOrDefault();
+			return key == null ? "(?)" : "(" + string.Join(", ", key.Select(v => v is string g && Guid.TryParse(g, out _) ? g.ToLowerInvariant() : Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) ?? "<NULL>")) + ")";
 		}
 	}
 
@@ -230,6 +255,7 @@ public class Session : IDisposable {
 	/// <summary>Runs one statement; a RETURN gives (true, its value).</summary>
 	(bool Returned, object Value) Exec(TSqlStatement s) {
 		var t = new Translator(this);
+		InsertSource = null;
 		switch (s) {
 			case SelectStatement sel when sel.Into != null: throw Error(40517, "SELECT INTO");
 			case SelectStatement sel: {
@@ -257,7 +283,7 @@ public class Session : IDisposable {
 				if (i.ElseStatement != null) return Exec(i.ElseStatement);
 				break;
 			case WhileStatement w:
-				for (int guard = 0; Truth(w.Predicate); guard++) { var r = Exec(w.Statement); if (r.Returned) return r; }
+				while (Truth(w.Predicate)) { var r = Exec(w.Statement); if (r.Returned) return r; }
 				break;
 			case BeginEndBlockStatement b:
 				foreach (var x in b.StatementList.Statements) { var r = Exec(x); if (r.Returned) return r; }
@@ -324,9 +350,10 @@ public class Session : IDisposable {
 				var args = ps.Skip(2).Select((p, i) => (Name: p.Variable?.Name, Value: Eval(p.ParameterValue))).ToList();
 				var sql = Convert.ToString(Eval(ps[0].ParameterValue));
 				var decl = ps.Count > 1 ? Convert.ToString(Eval(ps[1].ParameterValue)) : "";
-				var names = decl.Split(',').Select(d => d.Trim().Split(' ')[0]).Where(n => n != "").ToList();
+				var declared = System.Text.RegularExpressions.Regex.Matches(decl, @"(@\w+)\s+(\w+(\s*\([^)]*\))?)").Select(m => (Name: m.Groups[1].Value, Type: m.Groups[2].Value.ToUpperInvariant())).ToList();
 				Vars = new(StringComparer.OrdinalIgnoreCase);
-				for (int i = 0; i < args.Count; i++) Vars[args[i].Name ?? names[i]] = (args[i].Value, null);
+				foreach (var d in declared) Vars[d.Name] = (null, d.Type);
+				for (int i = 0; i < args.Count; i++) Assign(args[i].Name ?? declared[i].Name, args[i].Value);
 				try { foreach (var st in Parse(sql)) Exec(st); } finally { Vars = saved; }
 				return (false, null);
 			}
@@ -344,7 +371,7 @@ public class Session : IDisposable {
 		var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
 		for (int i = 0; i < ps.Count; i++) values[ps[i].Variable?.Name ?? routine.Parameters[i].VariableName.Value] = Eval(ps[i].ParameterValue);
 		var frame = Frame(routine.Parameters, p => values.TryGetValue(p.VariableName.Value, out var v) ? (true, v) : (false, null));
-		var result = Call(frame, routine.StatementList);
+		Call(frame, routine.StatementList, true);
 		foreach (var p in ps.Where(p => p.IsOutput)) Vars[((VariableReference)p.ParameterValue).Name] = (frame[p.Variable.Name].Item1, Vars[((VariableReference)p.ParameterValue).Name].Type);
 		return (false, null);
 	}
@@ -355,7 +382,10 @@ public class Session : IDisposable {
 
 	/// <summary>Runs an INSERT, UPDATE or DELETE, then its table's enabled AFTER triggers (one firing per statement,
 	/// with the rows in the temporary tables inserted and deleted).</summary>
+	string Verb = "INSERT";
+
 	int Change(string sql, string table, TriggerActionType action, string rowsSql, List<string> columns) {
+		Verb = action.ToString().ToUpperInvariant();
 		var triggers = Meta("TR").Select(tr => Trigger(tr.Name)).Where(tr => tr.TriggerObject.Name.BaseIdentifier.Value.Equals(table, StringComparison.OrdinalIgnoreCase)
 			&& tr.TriggerActions.Any(a => a.TriggerActionType == action)).ToList();
 		if (triggers.Count == 0) return Sql(sql);
@@ -390,10 +420,10 @@ public class Session : IDisposable {
 		return frame;
 	}
 
-	object Call(Dictionary<string, (object, string)> frame, StatementList body) {
+	object Call(Dictionary<string, (object, string)> frame, StatementList body, bool results) {
 		var (saved, savedOut, savedNoCount) = (Vars, Out, NoCount);
 		Vars = frame;
-		if (body.Statements.Count > 0 && body.Statements[0] is not BeginEndBlockStatement) Out = null; // a function returns no results
+		if (!results) Out = null;
 		try {
 			foreach (var st in body.Statements) { var r = Exec(st); if (r.Returned) return r.Value; }
 			return null;
@@ -415,7 +445,7 @@ public class Session : IDisposable {
 	void RegisterFunction(string name) => Fn(name, args => {
 		var f = (FunctionStatementBody)Routine(name, "FN");
 		var frame = Frame(f.Parameters, p => { int i = f.Parameters.IndexOf(p); return i < args.Length ? (true, args[i]) : (false, null); });
-		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
+		return Values.ToStorage(Values.Cast(Call(frame, f.StatementList, false), Translator.TypeName(this, ((ScalarFunctionReturnType)f.ReturnType).DataType), null, 0));
 	});
 
 	public static readonly string[] FixedRoles = { "public", "db_owner", "db_accessadmin", "db_securityadmin", "db_ddladmin", "db_datareader", "db_datawriter" };

@@ -280,12 +280,13 @@ public class Translator {
 		var names = ins.Columns.Count > 0 ? ins.Columns.Select(c => c.MultiPartIdentifier.Identifiers[^1].Value).ToList() : tcols.Select(c => c.Name).ToList();
 		var types = names.Select(n => tcols.FirstOrDefault(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase)).Type ?? throw Session.Error(207, n)).ToArray();
 		var head = $"INSERT INTO {Id(table)} ({string.Join(", ", names.Select(Id))}) ";
+		S.InsertColumns = names;
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase));
 		try {
 			switch (ins.InsertSource) {
 				case ValuesInsertSource v when v.IsDefaultValues: return $"INSERT INTO {Id(table)} DEFAULT VALUES";
-				case ValuesInsertSource v: return head + "VALUES " + string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select((e, i) => Assign(Expr(e), TypeOf(e), i < types.Length ? types[i] : null))) + ")"));
-				case SelectInsertSource s: return head + Select(s.Select, out _, types);
+				case ValuesInsertSource v: return head + (S.InsertSource = "VALUES " + string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select((e, i) => Assign(Expr(e), TypeOf(e), i < types.Length ? types[i] : null))) + ")")));
+				case SelectInsertSource s: return head + (S.InsertSource = Select(s.Select, out _, types));
 			}
 		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
 		throw Unsupported(ins.InsertSource);
@@ -363,14 +364,27 @@ public class Translator {
 				foreach (var k in a.Definition.TableConstraints) foreach (var x in Constraint(table, k, null)) yield return x;
 				break;
 			}
-			case AlterTableAlterColumnStatement ac: // SQLite keeps no column nullability or length apart from its own checks: the change is kept as the column's type only
-				if (ac.DataType != null && Base(TypeName(S, ac.DataType)) != Base(S.Columns(ac.SchemaObjectName.BaseIdentifier.Value).FirstOrDefault(c => c.Name.Equals(ac.ColumnIdentifier.Value, StringComparison.OrdinalIgnoreCase)).Type))
+			case AlterTableAlterColumnStatement ac: {
+				// SQLite cannot change a column: the same type may take another length (not kept), and NOT NULL is added
+				// as triggers (a column made NULL again loses them; one created NOT NULL keeps its own check)
+				var (table, col) = (ac.SchemaObjectName.BaseIdentifier.Value, ac.ColumnIdentifier.Value);
+				if (ac.DataType != null && Base(TypeName(S, ac.DataType)) != Base(S.Columns(table).FirstOrDefault(c => c.Name.Equals(col, StringComparison.OrdinalIgnoreCase)).Type))
 					throw Session.Error(40517, "ALTER COLUMN to another type");
+				bool notNull = ac.AlterTableAlterColumnOption == AlterTableAlterColumnOption.NotNull;
+				if (notNull && S.Rows($"SELECT 1 FROM {Id(table)} WHERE {Id(col)} IS NULL LIMIT 1").Count > 0) throw Session.Error(515, col, $"{S.Database}.dbo.{table}", "UPDATE");
+				foreach (var verb in new[] { "INSERT", "UPDATE" }) yield return $"DROP TRIGGER IF EXISTS {Id($"NN:{table}:{col}:{verb}")}";
+				if (notNull) foreach (var verb in new[] { "INSERT", "UPDATE" })
+					yield return $"CREATE TRIGGER {Id($"NN:{table}:{col}:{verb}")} BEFORE {(verb == "UPDATE" ? "UPDATE OF " + Id(col) : verb)} ON {Id(table)} WHEN NEW.{Id(col)} IS NULL BEGIN SELECT RAISE(ABORT, {Str($"NN|{table}|{col}|{verb}")}); END";
 				break;
+			}
 			case AlterTableDropTableElementStatement d: {
 				var table = d.SchemaObjectName.BaseIdentifier.Value;
 				foreach (var e in d.AlterTableDropTableElements) {
-					if (e.TableElementType == TableElementType.Column) { yield return $"ALTER TABLE {Id(table)} DROP COLUMN {Id(e.Name.Value)}"; continue; }
+					if (e.TableElementType == TableElementType.Column) {
+						foreach (var verb in new[] { "INSERT", "UPDATE" }) yield return $"DROP TRIGGER IF EXISTS {Id($"NN:{table}:{e.Name.Value}:{verb}")}";
+						yield return $"ALTER TABLE {Id(table)} DROP COLUMN {Id(e.Name.Value)}";
+						continue;
+					}
 					foreach (var x in DropConstraint(e.Name.Value)) yield return x;
 				}
 				break;
@@ -504,7 +518,7 @@ public class Translator {
 			case IdentifierLiteral il: return Str(il.Value);
 			case IntegerLiteral or NumericLiteral or RealLiteral or MoneyLiteral: return ((Literal)e).Value;
 			case VariableReference v: if (!S.Vars.ContainsKey(v.Name)) throw Session.Error(137, v.Name); return v.Name.ToLowerInvariant();
-			case GlobalVariableExpression g: return g.Name.ToUpperInvariant() switch { "@@SPID" => S.Spid.ToString(), "@@TRANCOUNT" => S.TransactionId != 0 ? "1" : "0", "@@ERROR" => "0", "@@SERVERNAME" => Str(Environment.MachineName), "@@VERSION" => Str("Microsoft SQL Server 2008 R2 (SQL Server stand-in on SQLite)"), _ => throw Unsupported(e) };
+			case GlobalVariableExpression g: return g.Name.ToUpperInvariant() switch { "@@SPID" => S.Spid.ToString(), "@@TRANCOUNT" => S.TranCount.ToString(), "@@ERROR" => "0", "@@SERVERNAME" => Str(Environment.MachineName), "@@VERSION" => Str("Microsoft SQL Server 2008 R2 (SQL Server stand-in on SQLite)"), _ => throw Unsupported(e) };
 			case ParenthesisExpression p: return "(" + Expr(p.Expression) + ")";
 			case UnaryExpression u: return (u.UnaryExpressionType switch { UnaryExpressionType.Negative => "-", UnaryExpressionType.Positive => "+", _ => "~" }) + Expr(u.Expression);
 			case BinaryExpression b: {
@@ -579,7 +593,6 @@ public class Translator {
 			case "DEFAULT_DOMAIN": return Str(Environment.MachineName);
 			case "HAS_PERMS_BY_NAME": case "IS_SRVROLEMEMBER": case "IS_MEMBER": case "IS_ROLEMEMBER": return "1"; // every login of the stand-in has every right
 		}
-		if (S.MetaKind(f.FunctionName.Value) == "FN") throw new SqlError(195, $"'{f.FunctionName.Value}' is not a recognized built-in function name.");
 		throw new SqlError(195, $"'{f.FunctionName.Value}' is not a recognized built-in function name.");
 	}
 
