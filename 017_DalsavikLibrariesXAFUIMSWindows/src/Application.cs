@@ -17,9 +17,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				: base(attachTo) {
 				RegisterService<IIdleCallback>(this);
 			}
-			// Identities are compared by reference, so equal but distinct objects get a callback each.
-			private readonly Dictionary<object, Action> Pending = new Dictionary<object, Action>(ObjectByReferenceEqualityComparer<object>.Instance);
+			// Each UI thread goes idle in its own message loop, so each has its own callbacks. Identities are compared by
+			// reference: equal but distinct objects get a callback each.
+			[ThreadStatic]
+			private static Dictionary<object, Action> Pending;
 			public void ScheduleIdleCallback(object identity, Action callback) {
+				if (Pending == null)
+					Pending = new Dictionary<object, Action>(ObjectByReferenceEqualityComparer<object>.Instance);
 				if (Pending.Count == 0)
 					System.Windows.Forms.Application.Idle += OnIdle;
 				Pending[identity] = callback;
@@ -30,7 +34,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			public void ProcessCallbacks() {
 				System.Windows.Forms.Application.Idle -= OnIdle;
 				// Each callback is removed before it runs, as it may schedule another.
-				while (Pending.Count > 0) {
+				while (Pending != null && Pending.Count > 0) {
 					var next = Pending.First();
 					Pending.Remove(next.Key);
 					next.Value();
