@@ -12,7 +12,7 @@ using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-	abstract internal partial class Control {
+	public abstract partial class Control {
 		private partial struct GetSystemBitmapArgumentKey {
 		}
 
@@ -25,9 +25,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private partial class pIndex {
 		}
 	}
-    internal abstract partial class ChildControl {
+    public abstract partial class ChildControl {
 	}
-	internal class ContainerChildControl : ChildControl, IContainer, IArrangeableProvider {
+	public class ContainerChildControl : ChildControl, IContainer, IArrangeableProvider {
 		public ContainerChildControl(IDisablerProperties disablerProperties)
 			: base(disablerProperties) {
 			SetStyle(ControlStyles.Selectable, false);

@@ -11,7 +11,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	// CheckBox is a general CheckBox that is not bound to any underlying language data.
 	[DesignerCategory("Code")]
-	internal class CheckBox : System.Windows.Forms.CheckBox, IRawUIObject, UIInputControl, UISavedSetting, UICommonText, UIForegroundColour, UIBackgroundColour, UICaptionedControl, UIHorizontalAlignment
+	public class CheckBox : System.Windows.Forms.CheckBox, IRawUIObject, UIInputControl, UISavedSetting, UICommonText, UIForegroundColour, UIBackgroundColour, UICaptionedControl, UIHorizontalAlignment
 	{
 		#region Initialization
 		/// <summary>

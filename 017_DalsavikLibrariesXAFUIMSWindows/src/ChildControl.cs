@@ -5,7 +5,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// Implement all the required interfaces for common behaviors of a control residing under a particular Control to work as an object in this UI-neutral abstraction.
 	/// </summary>
-	internal abstract partial class ChildControl : Control, IRawUIObject, IControl, ITopLevelControl, IStyledObject {
+	public abstract partial class ChildControl : Control, IRawUIObject, IControl, ITopLevelControl, IStyledObject {
 		/// <summary>
 		/// Pass-through constructor
 		/// </summary>

@@ -27,7 +27,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// c) Adding any new features to any controls in one place.
 	/// </summary>
 	[System.ComponentModel.DesignerCategory("Code")]
-	abstract internal partial class Control : System.Windows.Forms.Control, ITopLevelControl, IStyledObject, IArrangeableProvider {
+	public abstract partial class Control : System.Windows.Forms.Control, ITopLevelControl, IStyledObject, IArrangeableProvider {
 		/// <summary>
 		/// Colour that system bitmaps are assumed to use for blank areas; trimming and transparency
 		/// both key off it.

@@ -16,7 +16,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// This class defines a form that acts both as a top-level control and as a container for its contents.
 	/// </summary>
-	internal partial class Form {
+	public partial class Form {
 
 		#region IStyled Implementation
 		#endregion IStyled Implementation

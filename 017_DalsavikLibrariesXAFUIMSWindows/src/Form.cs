@@ -13,7 +13,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
     /// Summary description for Form.
     /// </summary>
     [System.ComponentModel.DesignerCategory("Code")]
-    internal partial class Form : System.Windows.Forms.Form, IStyledObject, ITopLevelControl, IArrangeableProvider, ISingleContainer, IContainer, UIForm, IRawUIObject
+    public partial class Form : System.Windows.Forms.Form, IStyledObject, ITopLevelControl, IArrangeableProvider, ISingleContainer, IContainer, UIForm, IRawUIObject
     {
         /// <summary>
         /// Static so one tooltip window and timer pair serves every form.

@@ -11,7 +11,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <summary>
 	/// A MSWindows UI component providing a container for arbitrary other controls (such as other Panels), e.g. to manage layout.
 	/// </summary>
-	internal partial class Panel {
+	public partial class Panel {
 
 		#region Constructors
 		#endregion Constructors
