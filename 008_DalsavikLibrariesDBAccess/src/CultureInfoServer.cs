@@ -54,7 +54,7 @@ namespace Dalsavik.Libraries.DBAccess {
         /// </summary>
         public override DBI_Database Schema { get => dsCultureInfo.Schema; set { throw new System.NotImplementedException(); } }
 
-        protected new Connection ConnectionObject { get => (Connection)base.ConnectionObject; }
+        protected new Connection ConnectionObject { get => (Connection)base.ConnectionInformation; }
         /// <summary>
         /// Items are passed through unchanged in both directions.
         /// </summary>

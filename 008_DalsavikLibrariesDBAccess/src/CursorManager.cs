@@ -145,11 +145,11 @@ namespace Dalsavik.Libraries.DBAccess {
 			private List<SlaveReference> SlaveReferences=new List<SlaveReference>();
 			internal void SlaveForcesReset() {
 				if (pChanged!=null)
-					pChanged(DataChangedEvent.ListReset, null);
+					pChanged(DataChangedEvent.Reset, null);
 			}
 			internal void SlaveForcesChange(object masterId) {
 				if (pChanged!=null)
-					pChanged(DataChangedEvent.ChangedOneRecord, UnderlyingPositioner.PositionOfId(masterId));
+					pChanged(DataChangedEvent.Changed, UnderlyingPositioner.PositionOfId(masterId));
 			}
 			private void UnderlyingPositionerChanges(DataChangedEvent whatHappened, Position affectedRecordPosition) {
 				// Only a change to the record the master is currently on can alter the reference
@@ -261,17 +261,16 @@ namespace Dalsavik.Libraries.DBAccess {
 				// environment changes in a such a way that Position can no longer be trusted, we notify our master that we need repositioning.
 				// In other cases we tell our master that the referencing column values may have changed.
 				switch (whatHappened) {
-				case DataChangedEvent.AddedNewRecord:
-				case DataChangedEvent.AddedNewRecordAtCurrentPosition:
-				case DataChangedEvent.ChangedOneRecord:
-				case DataChangedEvent.DeletedRecord:
+				case DataChangedEvent.Added:
+				case DataChangedEvent.Changed:
+				case DataChangedEvent.Deleted:
 					// For these events positionOfAffectedRecord is used without a null check, so
 					// it must be non-null.
 					NotifyReferringMasterRecords(positionOfAffectedRecord.Id);
 					break;
 				// After a reset the slave positions can no longer be relied on, so the reset is
 				// passed up to the master instead of notifying single rows.
-				case DataChangedEvent.ListReset:
+				case DataChangedEvent.Reset:
 					Master.SlaveForcesReset();
 					break;
 				default:

@@ -212,7 +212,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				// This plain Exception is thrown before the try block in callers that push first
 				// inside try, so the finally pop still runs and removes the owning thread's entry.
 				// Callers must keep the push inside the try.
-				throw new Exception(I("DBClient: Cross thread operation attempt"));
+				throw new System.Exception(I("DBClient: Cross thread operation attempt"));
 			}
 		}
 		private void PopThreadCheck() {
@@ -232,7 +232,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				PushThreadCheck();
 				// The ID is cast to Guid, so this handler assumes internal IDs are Guids. If the
 				// row is not found (zero rows), nothing is done.
-				DBILibrary.DBIDataSet ds=Session.View(tSchema, new SqlExpression(tSchema.InternalId).Eq(SqlExpression.Constant((Guid)ID)));
+				DBILibrary.DBIDataSet ds=Session.View(tSchema, new SqlExpression(tSchema.InternalId).Eq(SqlExpression.Constant((Guid)ID)), null, null);
 				if(tSchema.GetDataTable(ds).Rows.Count==1) {
 					DataRow row=tSchema.GetDataTable(ds).Rows[0];
 					switch(chgType) {
@@ -366,7 +366,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			try {
 				PushThreadCheck();
 				using(ds.UpdatePropagationDeferral()) {
-					System.Data.DataSet returnDS=Session.View(table, rowFilter);
+					System.Data.DataSet returnDS=Session.View(table, rowFilter, null, null);
 					// We need matching PossibleChangeSets since this could locally modify the database (derived value computation).
 					// Until we have a way to request this be in a shiny new transaction distinct from other updates, it is not
 					// safe for BeingUpdatedToDb to be true; there could be an unrelated transaction involved.
@@ -511,7 +511,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			try {
 				PushThreadCheck();
 				using(ds.UpdatePropagationDeferral()) {
-					System.Data.DataSet returnDS=Session.View(table, rowFilter);
+					System.Data.DataSet returnDS=Session.View(table, rowFilter, null, null);
 					if(ds.UpdatePropagatorSubscriber != null)
 						ds.UpdatePropagatorSubscriber.setSync(table, false);
 					return ds.MergeAcceptAndReturnSingleRowCached(table, returnDS);
@@ -538,7 +538,7 @@ namespace Dalsavik.Libraries.DBAccess {
 						ds.UpdatePropagatorSubscriber.setSync(table, false);
 					// rowFilter should contain the internal Guid column so this operation should not raise exceptions about the resultant rows overlapping with previously
 					// viewed rows that have changes (both because of proper refusal of the view and because the MergeAndAcceptCached should do the right thing anyway).
-					ds.MergeAndAcceptCached(Session.View(table, rowFilter), table, rowFilter != null && !rowFilter.IsConstant(true), true, false);
+					ds.MergeAndAcceptCached(Session.View(table, rowFilter, null, null), table, rowFilter != null && !rowFilter.IsConstant(true), true, false);
 				}
 			}
 			finally {
@@ -582,12 +582,12 @@ namespace Dalsavik.Libraries.DBAccess {
 		public uint CountNonDeletedRows(DBILibrary.DBI_Table dbit) {
 			// With hidden-column deletion, rows whose hidden column is set count as deleted. Other
 			// tables count every row.
-			return Session.CountRows(dbit, dbit.DeleteMethod==DBILibrary.DBI_Table.DeleteMethods.SetHiddenColumn ? new SqlExpression(dbit.PathToHiddenColumn).IsNull() : null, null);
+			return Session.CountRows(dbit, dbit.DeleteMethod==DBILibrary.DBI_Table.DeleteMethods.Hide ? new SqlExpression(dbit.PathToHiddenColumn).IsNull() : null, null);
 		}
 		public uint CountRows(DBILibrary.DBI_Table dbit, SqlExpression filter, SqlExpression countDistinctWhat) {
 			return Session.CountRows(dbit, filter, countDistinctWhat);
 		}
-		public void Update(DBDataSet ds, DBILibrary.Server.UpdateOptions options = DBILibrary.Server.UpdateOptions.None) {
+		public void Update(DBDataSet ds, DBILibrary.Server.UpdateOptions options = DBILibrary.Server.UpdateOptions.Normal) {
 			try {
 				PushThreadCheck();
 				// The main check we are after is if DBDataSets have internal references to the DB - in order to forbid subsequent Updates
@@ -810,7 +810,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					if(r.RowState!=DataRowState.Unchanged && r.RowState!=DataRowState.Detached) { // Ignore detached rows - they are not going to the server at all and usually a sign they always wanted to be detached.
 						RowUpdateInfo rui=new RowUpdateInfo(r, table_schema);
 						UpdatedRows[r]=rui;
-						_=tableRows.AddUnique(rui);
+						tableRows.AddUnique(rui);
 						// special case for deleted rows - they need to be treated as unchanged just to establish any constraint connections.
 						if(r.RowState==DataRowState.Deleted)
 							r.RejectChanges();
@@ -835,7 +835,7 @@ namespace Dalsavik.Libraries.DBAccess {
 						// rules - thus choosing any one of them to look up in the dataset gives an appropriate constraint. If
 						// the variant tables need updating, all of them will have to be updated anyway. Otherwise the bias
 						// of which table we check in which order will matter to the result.
-						if(col.IsConstrained && col.LinkageType!=DBILibrary.DBI_Relation.LinkageTypes.Related) {
+						if(col.IsConstrained && col.LinkageType!=DBILibrary.DBI_Relation.LinkageTypes.Base) {
 							// a constraint of a column column 'x' in the schema lets us find the DBI_Table 't' that is constrained; we have to look in the dataset for the
 							// corresponding data table (since we only put data tables in that are involved in this update). 't' in the dataset may not be present at all if no rows referencing it have been modified. Otherwise we can
 							// find out constraint logic by looking up the given foreign key value (obtained from 'x' in the row 'r' of the row we are examining).
@@ -877,7 +877,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					// Check for all constraint links in Modified and Unchanged (i.e. to-be-deleted) rows: a row that this row originally
 					// referenced and that is itself to be deleted must wait until this row has been updated.
 					foreach(DBILibrary.DBI_Column col in rowtoUpdate.Value.Schema.Columns) {
-						if(col.IsConstrained && col.LinkageType!=DBILibrary.DBI_Relation.LinkageTypes.Related) {
+						if(col.IsConstrained && col.LinkageType!=DBILibrary.DBI_Relation.LinkageTypes.Base) {
 							DataTable tableMightConstrain=changes.Tables[col.ConstrainedBy.Table.Name];
 							if(tableMightConstrain!=null) {
 								// The Original version is read because the stored database value,

@@ -7,7 +7,6 @@ using System.Linq;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
 namespace Dalsavik.Libraries.DBAccess

@@ -385,7 +385,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				// The callback is deferred through the transaction operation control. The
 				// generator therefore sees the changes only after the current operation has
 				// finished updating the cache, not in the middle of a partial update.
-				DB.TransactionOperationControl.DeferHandler(Dalsavik.Libraries.OperationHandling.DeferHandling.DeferEvents, delegate () {
+				DB.TransactionOperationControl.DeferHandler(Dalsavik.Libraries.OperationHandling.DeferHandling.Multiple, delegate () {
 					UpdatePropagatorGenerator.Fetched(changes);
 				});
 			}
@@ -397,7 +397,7 @@ namespace Dalsavik.Libraries.DBAccess {
 		/// <param name="entireNewTable"></param>
 		private void InformUpdatePropagatorOfEntireRowset(DBIDataTable entireNewTable) {
 			if (UpdatePropagatorGenerator != null) {
-				DB.TransactionOperationControl.DeferHandler(Dalsavik.Libraries.OperationHandling.DeferHandling.DeferEvents, delegate () {
+				DB.TransactionOperationControl.DeferHandler(Dalsavik.Libraries.OperationHandling.DeferHandling.Multiple, delegate () {
 					UpdatePropagatorGenerator.FetchedWholeTable(entireNewTable);
 				});
 			}

@@ -27,7 +27,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			/// </summary>
 			internal void Fetched(DataRow[] rows) {
 				foreach (var tableRows in rows.GroupBy(r => r.Table))
-					ChangesToPerform.AddChange(((DBIDataSet)dbDataSet).DBISchema.Tables[tableRows.Key], tableRows.ToList(), null, true);
+					ChangesToPerform.AddChange((DBI_Table)((DBIDataSet)dbDataSet).DBISchema.Tables[tableRows.Key.TableName], tableRows.ToList(), null, true);
 				SchedulePropagate();
 			}
 			protected void Fetched(DBI_Table table, IEnumerable<object> ids) {
@@ -42,7 +42,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			/// </summary>
 			internal void UpdatedToDB(DataSet changes) {
 				foreach (DataTable t in changes.Tables)
-					ChangesToPerform.AddChange(((DBIDataSet)dbDataSet).DBISchema.Tables[t], t);
+					ChangesToPerform.AddChange((DBI_Table)((DBIDataSet)dbDataSet).DBISchema.Tables[t.TableName], t);
 				SchedulePropagate();
 			}
 		}

@@ -62,7 +62,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				if (!Manager.TableNodes.TryGetValue(t, out Table))
 					Table=new TableNode(Manager,t);
 				else if (ExactFilteringRequired||Table.Queries[0].ExactFilteringRequired)
-					throw new Exception(GeneralKeyBuilder.I("Cannot have multiple queries on a table when some require exact filtering"));
+					throw new System.Exception(GeneralKeyBuilder.I("Cannot have multiple queries on a table when some require exact filtering"));
 				Manager.Queries.Add(this);
 				Table.Queries.Add(this);
 				for (int i=Table.Queries.Count-1; --i>=0; ) {
@@ -243,7 +243,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				SetOutOfDate();
 			}
 			public override event GoingOutOfDateHandler GoingOutOfDate;
-			public override System.Data.DataTable DataTable => throw new Exception(GeneralKeyBuilder.I("The method or operation is not implemented."));
+			public override System.Data.DataTable DataTable => throw new System.Exception(GeneralKeyBuilder.I("The method or operation is not implemented."));
 			// Make this OutOfDate if its current version is not the latest
 			public void ConditionallySetOutOfDate() {
 				if (pUpToDate<Manager.dataSetSession.UpdateSequenceNumber)
@@ -401,7 +401,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				}
 				switch (classification) {
 					case (PQuery.FilterResult.MustIncludeRecord|PQuery.FilterResult.MustExcludeRecord):
-						throw new Exception(GeneralKeyBuilder.I("Conflicting filters on shared DataTable"));
+						throw new System.Exception(GeneralKeyBuilder.I("Conflicting filters on shared DataTable"));
 					case PQuery.FilterResult.MustExcludeRecord:
 						return false;
 					case PQuery.FilterResult.MustIncludeRecord:
@@ -427,7 +427,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				}
 				switch (classification) {
 					case (PQuery.FilterResult.MustIncludeRecord|PQuery.FilterResult.MustExcludeRecord):
-						throw new Exception(GeneralKeyBuilder.I("Conflicting filters on shared DataTable"));
+						throw new System.Exception(GeneralKeyBuilder.I("Conflicting filters on shared DataTable"));
 					case PQuery.FilterResult.MustExcludeRecord:
 						DataRow r=Table.Rows.Find(rowId);
 						if (r!=null) {
@@ -502,7 +502,7 @@ namespace Dalsavik.Libraries.DBAccess {
 						dataSet.EnsureDataTableExists(variableTableDBISchema);
 						VariablesTablePositioner=new DataFlow.DataTablePositioner(variableTableDBISchema.GetDataTable(dataSet));
 						VariablesTablePositioner.Changed+=((DataFlow.DataChangedEvent whatHappened, DataFlow.Position positionOfAffectedRecord) => {
-							if (whatHappened!=DataFlow.DataChangedEvent.CurrentRecordChanged&&pVariableChanged!=null)
+							if (pVariableChanged!=null)
 								pVariableChanged(whatHappened, positionOfAffectedRecord);
 						});
 					}

@@ -14,6 +14,9 @@ using Dalsavik.Libraries.XAF.Database.Service;
 namespace Dalsavik.Libraries.DBAccess
 {
 	using TypeInfo = Dalsavik.Libraries.TypeInfo.TypeInfo;
+	using Session = Dalsavik.Libraries.DBILibrary.Session;
+	using Server = Dalsavik.Libraries.DBILibrary.Server;
+	using UniqueConstraint = Dalsavik.Libraries.XAF.Database.Layout.UniqueConstraint;
 
 	/// <summary>
 	/// A read-only session over enumerated items: EnumeratedItemT is what GetItemEnumerable yields,
@@ -107,14 +110,10 @@ namespace Dalsavik.Libraries.DBAccess
 			var r = new List<ColumnEvaluator>();
 			foreach (SqlExpression val in Specification.Columns) {
 				SqlExpression baseColumn = val;
-				// An ascending order marker is stripped so that the column beneath it is mapped;
-				// the order itself is not applied to the rows, which keep enumeration order.
-				if (val.Op==SqlExpression.OpName.OrderByAsc)
-					baseColumn = baseColumn.Left;
-				// A Convert wrapper is accepted only when it widens, meaning the inner column's
+				// A Cast wrapper is accepted only when it widens, meaning the inner column's
 				// type is a subtype of the converted type, so the value can be stored without
 				// conversion.
-				if (baseColumn.Op==SqlExpression.OpName.Convert) {
+				if (baseColumn.Op==SqlExpression.OpName.Cast) {
 					TypeInfo resultType = baseColumn.ResultType;
 					baseColumn = baseColumn.Left;
 					if (!baseColumn.ResultType.SubtypeOf(resultType))
@@ -177,7 +176,7 @@ namespace Dalsavik.Libraries.DBAccess
 		}
 		protected delegate object GetNormalColumnValue(PreparedItemT e);
 		protected delegate void SetNormalColumnValue(PreparedItemT e, object v);
-		protected delegate object GetExceptionColumnValue(Exception e);
+		protected delegate object GetExceptionColumnValue(System.Exception e);
 		/// <summary>
 		/// Derived sessions supply the per-column accessors; the read path here uses only the
 		/// normal getter.

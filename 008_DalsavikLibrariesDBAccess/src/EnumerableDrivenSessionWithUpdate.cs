@@ -271,7 +271,7 @@ namespace Dalsavik.Libraries.DBAccess {
                         try {
                             BeginUpdate(CurrentItem);
                             foreach (ColumnEvaluator pair in colEvaluators)
-                                if (pair.TargetColumn.Schema.LinkageType != DBI_Relation.LinkageTypes.Join && pair.TargetColumn.Schema != dbit.InternalIdColumn && pair.NormalUpdater != null)
+                                if (pair.TargetColumn.Schema.LinkageType != DBI_Relation.LinkageTypes.Derived && pair.TargetColumn.Schema != dbit.InternalIdColumn && pair.NormalUpdater != null)
                                     pair.NormalUpdater(CurrentItem, pair.TargetColumn[row]);
                             CommitUpdate(CurrentItem);
                         }

@@ -9,6 +9,8 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Service;
+using Session = Dalsavik.Libraries.DBILibrary.Session;
+using Server = Dalsavik.Libraries.DBILibrary.Server;
 
 namespace Dalsavik.Libraries.DBAccess {
 
@@ -374,7 +376,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					// A full refill reads every result column with the current filter in a single
 					// query. MergeFlattenedRows with null ids treats cached rows the query did not
 					// return as deleted.
-					DataTable sourceTable = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(RootTableSchema, ResultColumns.ConvertAll(ci => ci.Expression).ToArray(), filter), null).Tables[0];
+					DataTable sourceTable = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(RootTableSchema, ResultColumns.ConvertAll(ci => ci.Expression).ToArray(), filter, null), null).Tables[0];
 					MergeFlattenedRows(sourceTable, null);
 					Table.AcceptChanges();
 					allOutOfDate = false;
@@ -384,7 +386,7 @@ namespace Dalsavik.Libraries.DBAccess {
 						// The filter is ANDed with an Id IN list, so rows that now fail the filter
 						// do not come back and MergeFlattenedRows deletes them.
 						SqlExpression whereClause = SqlExpression.And(filter, new SqlExpression(RootTableSchema.InternalId).In(SqlExpression.Constant(SpecificRowsToUpdate)));
-						DataTable sourceTable = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(RootTableSchema, ResultColumns.ConvertAll(ci => ci.Expression).ToArray(), whereClause), null).Tables[0];
+						DataTable sourceTable = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(RootTableSchema, ResultColumns.ConvertAll(ci => ci.Expression).ToArray(), whereClause, null), null).Tables[0];
 						// The rows just re-read bring every expression column up to date, so they
 						// are removed from the pending per-expression sets. A null set means a
 						// full refresh and is left as it is.
@@ -418,7 +420,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					if (columns.Count > 1) {
 						if (allRows == null || allRows.Count > 0) {
 							SqlExpression whereClause = SqlExpression.And(filter, allRows == null ? null : new SqlExpression(RootTableSchema.InternalId).In(SqlExpression.Constant(allRows)));
-							DataTable sourceTable = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(RootTableSchema, columns.ConvertAll(ci => ci.Expression).ToArray(), whereClause), null).Tables[0];
+							DataTable sourceTable = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(RootTableSchema, columns.ConvertAll(ci => ci.Expression).ToArray(), whereClause, null), null).Tables[0];
 							MergeFlattenedRows(sourceTable, allRows);
 							Table.AcceptChanges();
 						}
@@ -1032,7 +1034,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				Set<DBI_Column> result = new Set<DBI_Column>();
 				foreach (DBI_Column temp in schema.Columns) {
 					if (temp != schema.InternalIdColumn) {
-						if (temp.LinkageType == DBI_Relation.LinkageTypes.NONE || temp.LinkageType == DBI_Relation.LinkageTypes.Nullable || temp.LinkageType == DBI_Relation.LinkageTypes.Restricted)
+						if (temp.LinkageType == DBI_Relation.LinkageTypes.None || temp.LinkageType == DBI_Relation.LinkageTypes.Unspecified || temp.LinkageType == DBI_Relation.LinkageTypes.Property)
 							result.Add(temp);
 					}
 				}
@@ -1206,7 +1208,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					foreach (var column in columns.Keys) {
 						columnsFullyProcessed.Add(column);
 						foreach (var rowInfo in Manager.ColumnDictionary[column].OfType<ColumnInfo>().Select(ci => ci.ContainingRow)) {
-							result = SqlExpression.Or(result, rowInfo.ReferringColumnInfo == null ? Manager.filter : new SqlExpression(new DBI_Path(rowInfo.ReferencedColumn)).In(new SelectSpecification(Manager.RootTableSchema, new SqlExpression[] { new SqlExpression(rowInfo.ReferringColumnInfo.PathToColumn) }, Manager.filter)));
+							result = SqlExpression.Or(result, rowInfo.ReferringColumnInfo == null ? Manager.filter : new SqlExpression(new DBI_Path(rowInfo.ReferencedColumn)).In(new SelectSpecification(Manager.RootTableSchema, new SqlExpression[] { new SqlExpression(rowInfo.ReferringColumnInfo.PathToColumn) }, Manager.filter, null)));
 						}
 					}
 					// Setting each processed column to null hands the whole column back to the

@@ -97,6 +97,11 @@ namespace Dalsavik.Libraries.DBAccess {
 			RootQuery.SetOutOfDate();
 		}
 
+		public Source GetExpressionSource(SqlExpression expr) {
+			if (expr.Op == SqlExpression.OpName.Path)
+				return GetPathSource(expr.Path);
+			return BuildFilterSource(expr);
+		}
 		private Source BuildFilterSource(SqlExpression f) {
 			return null;
 		}

@@ -298,7 +298,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				ArrayList fields = new ArrayList();
 				fields.Add(field);
 				// we don't need to give it a name as we append an explicit copy to the schema
-				newConstraint = (DBI_Relation)table.Constraints.AddForeign(constraint.LinkageType, fields, referencedTable);
+				newConstraint = (DBI_Relation)table.Constraints.AddForeign(((ForeignConstraint)constraint).LinkageType, fields, referencedTable);
 			} else {
 				ArrayList referencedFields = new ArrayList();
 				ArrayList fields = new ArrayList();
@@ -316,7 +316,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					fields.Add(field);
 				}
 				// we don't need to give it a name as we append an explicit copy to the schema
-				newConstraint = (DBI_Relation)table.Constraints.AddForeign(constraint.LinkageType, fields, referencedFields);
+				newConstraint = (DBI_Relation)table.Constraints.AddForeign(((ForeignConstraint)constraint).LinkageType, fields, referencedFields);
 			}
 			// Copies the remaining relation attributes onto the newly built constraint.
 			newConstraint.MergeFrom(constraint);
@@ -335,7 +335,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				// source here.
 				fields.Add(table.Fields.Add(((Field)constraint.ConstrainedFields[0]).Name));
 				// we don't need to give it a name as we append an explicit copy to the schema
-				newConstraint = (DBI_Relation)table.Constraints.AddForeign(constraint.LinkageType, fields, referencedTable);
+				newConstraint = (DBI_Relation)table.Constraints.AddForeign(((ForeignConstraint)constraint).LinkageType, fields, referencedTable);
 			} else {
 				ArrayList referencedFields = new ArrayList();
 				ArrayList fields = new ArrayList();
@@ -344,7 +344,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					fields.Add(table.Fields.Add(((Field)constraint.ConstrainedFields[i]).Name));
 				}
 				// we don't need to give it a name as we append an explicit copy to the schema
-				newConstraint = (DBI_Relation)table.Constraints.AddForeign(constraint.LinkageType, fields, referencedFields);
+				newConstraint = (DBI_Relation)table.Constraints.AddForeign(((ForeignConstraint)constraint).LinkageType, fields, referencedFields);
 			}
 			newConstraint.MergeFrom(constraint);
 		}

@@ -269,7 +269,7 @@ namespace Dalsavik.Libraries.DBAccess {
 		/// <param name="db">connection to the database</param>
 		/// <param name="SpoiledCountTable">The table to delete all data from</param>
 		public static void ClearSpoilsTable(XAFClient db, DBI_Table SpoiledCountTable) {
-				db.Session.ExecuteCommand(new DeleteSpecification(SpoiledCountTable), null);
+				db.Session.ExecuteCommand(new DeleteSpecification(SpoiledCountTable, null), null);
 		}
 		/// <summary>
 		/// Remove from the Consumed numbers list those that are not in the checkpoint data, returning them to the front of the Reserved list.

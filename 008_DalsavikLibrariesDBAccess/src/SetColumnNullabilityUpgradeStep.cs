@@ -27,7 +27,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			// type would throw here.
 			DBI_Column finalColumnSchema = (DBI_Column)OrignalDbi_New.QualifiedFieldOrVariable(QualifiedColumnName);
 			// Lookup by column name in "current" database (this depends on the schema version upgraded-to being a valid schema at this upgrade step).
-			if (finalColumnSchema.Value != null && finalColumnSchema.Value.Hosting != Calculation.HostingOptions.Stored && finalColumnSchema.Value.Hosting != Calculation.HostingOptions.Cached)
+			if (finalColumnSchema.Value != null && finalColumnSchema.Value.Hosting != Calculation.HostingOptions.Cached)
 				// we don't know how to do this for things that don't really live in the database!
 				return;
 			// Don't use ColumnsInTable since it would cache it without the modifications we need to make

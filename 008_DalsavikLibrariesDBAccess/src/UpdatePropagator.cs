@@ -188,7 +188,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			protected void SchedulePropagate() {
 				// Runs just before the deferral operation closes. If no deferring operation is
 				// open, this depends on how OperationControl handles the handler.
-				operationControl.DeferHandler(DeferHandling.BeforeClose, new DeferredHandler(doSynchronizeRelated));
+				operationControl.DeferHandler(DeferHandling.Multiple, new DeferredHandler(doSynchronizeRelated));
 			}
 			private void doSynchronizeRelated() {
 				// With nothing recorded there is nothing to send. While disabled, the pending set
@@ -553,7 +553,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			// from generator i. Batches are processed in the order they arrived.
 			deferredGenerators.Add(origin);
 			deferredChangeSets.Add(currentChangeBatch);
-			operationControl.DeferHandler(DeferHandling.BeforeClose, new DeferredHandler(() => {
+			operationControl.DeferHandler(DeferHandling.Multiple, new DeferredHandler(() => {
 				// The lists are swapped out before processing. Propagation can queue further
 				// batches, and those go into the new lists for a later handler instead of changing
 				// the lists being iterated here.
@@ -608,15 +608,10 @@ namespace Dalsavik.Libraries.DBAccess {
 			foreach (DBI_Table t in Schema.Tables) {
 				DBI_DependencyCollection affectingColumnChangesInTable = new DBI_DependencyCollection();
 				foreach (DBI_Column c in t.Columns) {
-					// The internal id column and derived, group and match-equality linkage columns
-					// add no dependents here.
+					// The internal id column and derived linkage columns add no dependents here.
 					if (c != t.InternalIdColumn) {
 						switch (c.LinkageType) {
-							case DBI_Relation.LinkageTypes.DerivedManytoOne:
-							case DBI_Relation.LinkageTypes.DerivedOneToMany:
-							case DBI_Relation.LinkageTypes.DerivedOneToOne:
-							case DBI_Relation.LinkageTypes.Group:
-							case DBI_Relation.LinkageTypes.MatchEquality:
+							case DBI_Relation.LinkageTypes.Derived:
 								break;
 							default:
 								if (c.Value == null)

@@ -63,7 +63,7 @@ namespace Dalsavik.Libraries.DBAccess {
 		private SqlExpression BuildVarnameFilter(XAFDataSet ds, DBI_Variable[] vars) {
 			SqlExpression r = null;
 			foreach (DBI_Variable v in vars)
-				r = SqlExpression.Or(new SqlExpression(new DBI_Path(ds.DBISchema.VariablesTable.F.Name)).Eq(v.Name), r);
+				r = SqlExpression.Or(new SqlExpression(new DBI_Path(ds.DBISchema.VariablesTable.F.Name)).Eq(SqlExpression.Constant(v.Name)), r);
 			return r;
 		}
 
@@ -156,7 +156,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					// another client does not stop this one from registering.
 					if (ds.HasChanges())
 						try {
-							Session.Update(ds, UpdateOptions.Standard);
+							Session.Update(ds, UpdateOptions.Normal);
 						}
 						catch {
 							// We expect that any errors are caused by somebody else deleting the records, so we recover silently
@@ -169,7 +169,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					row.F.ApplicationID = appId;
 					row.F.ClientName = Strings.IFormat("{0}\\{1}", Application.Instance.WorkstationName,
 									ds.DB.Session.ConnectionInformation.UserIdentification);
-					Session.Update(ds, UpdateOptions.Standard);
+					Session.Update(ds, UpdateOptions.Normal);
 				}
 				// The timer uses its own client so refreshes run on a separate connection from the
 				// one this handle was created on.
@@ -255,7 +255,7 @@ namespace Dalsavik.Libraries.DBAccess {
 							var handle = (dsSession.SessionRow)Session.ViewAdditionalRow(ds, dsSession.Schema.T.Session, new SqlExpression(dsSession.Path.T.Session.F.Id).Eq(SqlExpression.Constant(ID)));
 							if (handle != null) {
 								handle.Delete();
-								Session.Update(ds, UpdateOptions.StandaloneSingleTransactionIfNecessary);
+								Session.Update(ds, UpdateOptions.Normal);
 							}
 						}
 					});

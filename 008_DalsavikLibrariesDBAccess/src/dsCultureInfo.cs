@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 
-using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.TypeInfo;

@@ -424,6 +424,7 @@ namespace Dalsavik.Libraries.DBAccess
 		[Invariant]
 		public class SchemaClass : DBI_Database
 		{
+			private DBI_EventLog __EventLog;
 			#region Constructor
 			private SchemaClass () : base ()
 			{

@@ -51,7 +51,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				}
 			}
 			[Invariant]
-			public struct FAccessor {
+			public class FAccessor {
 				private readonly SessionRow this_row;
 				public FAccessor(SessionRow this_row) {
 					this.this_row = this_row;
