@@ -1,5 +1,4 @@
 namespace Dalsavik.Libraries.DBILibrary.MSSql {
-	using Dalsavik.Libraries.TypeInfo;
 	using Dalsavik.Libraries.Translation;
 
 	/// <summary>

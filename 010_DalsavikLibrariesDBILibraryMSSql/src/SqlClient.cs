@@ -15,7 +15,7 @@ using Dalsavik.Libraries.OperationHandling;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.XAF.Database.Layout.Calculation;
+using static Dalsavik.Libraries.XAF.Database.Layout.Calculation;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.Database.Service.MSSql;
 
@@ -24,6 +24,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 	using Dalsavik.Libraries;
 	using Dalsavik.Libraries.Collections;
 	using Dalsavik.Libraries.Diagnostics;
+	using UniqueConstraint = Dalsavik.Libraries.XAF.Database.Layout.UniqueConstraint;
 
 	public class SqlClient : MSSqlSession, ISession {
 		private const string DBServiceDebugCategory = null;
