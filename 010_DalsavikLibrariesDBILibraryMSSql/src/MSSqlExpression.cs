@@ -16,6 +16,12 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 		}
 
 		/// <summary>
+		/// The value of a parameter of the command being built.
+		/// </summary>
+		public static SqlExpression Parameter(ParameterSpecification p) {
+			return new MSSqlExpression(OpName.Parameter, p, null, p.TypeInfo);
+		}
+		/// <summary>
 		/// Create a literal in an SQL source expression.
 		/// </summary>
 		/// <param name="e">The literal expression text.</param>

@@ -94,19 +94,19 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					return;
 
 				// Boolean expression generating operators
-				case SqlExpression.OpName.Isnull:
+				case SqlExpression.OpName.IsNull:
 				case SqlExpression.OpName.IsNotNull:
-				case SqlExpression.OpName.Equal:
-				case SqlExpression.OpName.NotEqual:
+				case SqlExpression.OpName.Equals:
+				case SqlExpression.OpName.NotEquals:
 				case SqlExpression.OpName.Greater:
-				case SqlExpression.OpName.GreaterEqual:
+				case SqlExpression.OpName.GreaterEq:
 				case SqlExpression.OpName.Less:
-				case SqlExpression.OpName.LessEqual:
+				case SqlExpression.OpName.LessEq:
 				case SqlExpression.OpName.Like:
 					base.BuildInternal(expr, output, parensNeeded);
 					return;
 
-				case SqlExpression.OpName.InList: {
+				case SqlExpression.OpName.In: {
 						if (parensNeeded) {
 							output.Append("(");
 						}
@@ -122,8 +122,9 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 						if (parensNeeded) {
 							output.Append("(");
 						}
-						output.Append("EXISTS");
-						BuildInternal(expr.Left, output, parensNeeded: true);
+						output.Append("EXISTS(");
+						UnParse((CommandSpecification)expr.Subqueryval, output);
+						output.Append(")");
 						if (parensNeeded) {
 							output.Append(")");
 						}
@@ -131,12 +132,11 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					return;
 
 				// Operations that need to be transformed into a != 0 context.
-				case SqlExpression.OpName.DirectServerCode:
+				case SqlExpression.OpName.Literal:
 				case SqlExpression.OpName.Cast:
-				case SqlExpression.OpName.CallBool:
-				case SqlExpression.OpName.ExistsSubquery:
-				case SqlExpression.OpName.Scalar:
-				case SqlExpression.OpName.InListSubquery: {
+				case SqlExpression.OpName.Call:
+				case SqlExpression.OpName.ScalarSubquery:
+				case SqlExpression.OpName.TableSubquery: {
 						if (parensNeeded) {
 							output.Append("(");
 						}
@@ -147,7 +147,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 						}
 					}
 					return;
-				case SqlExpression.OpName.ColumnValue: {
+				case SqlExpression.OpName.Path: {
 						if (parensNeeded) {
 							output.Append("(");
 						}
@@ -206,7 +206,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					}
 					return;
 
-				case SqlExpression.OpName.ConstVal:
+				case SqlExpression.OpName.Constant:
 					if (parensNeeded) {
 						output.Append("(");
 					}
@@ -231,7 +231,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					}
 					return;
 
-				case SqlExpression.OpName.RefVal:
+				case SqlExpression.OpName.DataFlowSource:
 					// The source value is read now and written as a constant. The generated text
 					// therefore holds the value at the time the statement is built.
 					BuildConditionInternal(SqlExpression.Constant(expr.DataFlowSourceval.GetValue()), output, parensNeeded: true);
@@ -270,18 +270,18 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			//	All the condition-form operators that may be getting promoted
 			//	to being used as an array/FUNCTION Call argument or in a comptuation.
 			case SqlExpression.OpName.And:
-			case SqlExpression.OpName.Equal:
+			case SqlExpression.OpName.Equals:
 			case SqlExpression.OpName.Exists:
 			case SqlExpression.OpName.Greater:
-			case SqlExpression.OpName.GreaterEqual:
-			case SqlExpression.OpName.InList:
-			case SqlExpression.OpName.Isnull:
+			case SqlExpression.OpName.GreaterEq:
+			case SqlExpression.OpName.In:
+			case SqlExpression.OpName.IsNull:
 			case SqlExpression.OpName.IsNotNull:
 			case SqlExpression.OpName.Less:
-			case SqlExpression.OpName.LessEqual:
+			case SqlExpression.OpName.LessEq:
 			case SqlExpression.OpName.Like:
 			case SqlExpression.OpName.Not:
-			case SqlExpression.OpName.NotEqual:
+			case SqlExpression.OpName.NotEquals:
 			case SqlExpression.OpName.Or:
 				// A condition used as a value becomes a BIT. For a nullable condition, NULL is
 				// kept as NULL by testing both the condition and its negation. Because of this the
@@ -339,7 +339,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 							}
 							Strings.Append(output, "dbo._DClosestValue(");
 							BuildInternal(expr.Left, output, parensNeeded: true);
-							_ = Strings.Append(output, ", {0}, {1})", unit, closestModulous);
+							Strings.Append(output, ", {0}, {1})", unit, closestModulous);
 							return;
 						}
 						if (srctype is CurrencyTypeInfo) {
@@ -382,7 +382,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				output.Append(")");
 				return;
 			}
-			case SqlExpression.OpName.ConstVal: {
+			case SqlExpression.OpName.Constant: {
 				if (expr.ConstantVal == null) {
 					//	We assume that if expr.ResultType is passed as a TypeInfo we don't need a cast to a qualified literal
 					//	i.e. that MS SQL can figure it out from context (which is true for literal NULL).
@@ -541,18 +541,18 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				}
 			}
 			break;
-			case SqlExpression.OpName.CurrentTime:
+			case SqlExpression.OpName.Now:
                 output.Append( SqlClient.SqlServer.DateTimeClosestValue( Session, expr.ResultType, "GETDATE()" ));
                 break;
-            case SqlExpression.OpName.Guid:
+            case SqlExpression.OpName.NewId:
 				output.Append("NEWID()");
 				break;
-			case SqlExpression.OpName.Parameterval:
+			case SqlExpression.OpName.Parameter:
 			output.Append("@");
 			output.Append(expr.Parameterval.Name);
 			break;
 
-			case SqlExpression.OpName.Average:
+			case SqlExpression.OpName.Avg:
 				BuildUnaryCall("AVG", expr, output);
 				break;
 			case SqlExpression.OpName.Count:
@@ -564,7 +564,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				}
 				BuildUnaryCall("COUNT", expr, output);
 				break;
-			case SqlExpression.OpName.CountAll:
+			case SqlExpression.OpName.CountRows:
 				output.Append("COUNT(*)");
 				break;
 			case SqlExpression.OpName.Max:
@@ -577,35 +577,31 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				BuildUnaryCall("SUM", expr, output);
 				break;
 
-			case SqlExpression.OpName.ToLower:
+			case SqlExpression.OpName.Lower:
 				BuildUnaryCall("LOWER", expr, output);
 				break;
-			case SqlExpression.OpName.Paren:
-				BuildInternal(expr.Left, output, parensNeeded);
-				break;
-			case SqlExpression.OpName.ColumnValue:
+			case SqlExpression.OpName.Path:
 				output.Append(MSSqlServer.SqlIdentifier(expr.Path.SimpleColumn));
 				break;
-			case SqlExpression.OpName.ExistsSubquery:
-			case SqlExpression.OpName.Scalar:
-			case SqlExpression.OpName.InListSubquery:
+			case SqlExpression.OpName.ScalarSubquery:
+			case SqlExpression.OpName.TableSubquery:
 				output.Append("(");
 				UnParse((CommandSpecification)expr.Subqueryval, output);
 				output.Append(")");
 				break;
 
-			case SqlExpression.OpName.DirectServerCode:
+			case SqlExpression.OpName.Literal:
 				output.Append((string)expr.CustomLeafValue);
 				break;
 
-			case SqlExpression.OpName.Add:
-			case SqlExpression.OpName.Subtract:
+			case SqlExpression.OpName.Plus:
+			case SqlExpression.OpName.Minus:
 				if (expr.Left.ResultType is DateTimeTypeInfo) {
 					{
 						object val;
 						if (expr.Right.ResultType is IntervalTypeInfo && expr.Right.IsConstant(out val) && val is TimeSpan) {
 							var span = (TimeSpan)val;
-							if (expr.Op == SqlExpression.OpName.Subtract) {
+							if (expr.Op == SqlExpression.OpName.Minus) {
 								span = -span;
 							}
 							// This reduces a constant interval to one DATEADD whose unit is the
@@ -640,9 +636,9 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 								// minutes is 54,000,000,000 ticks, which is 90 in the "mi" unit.
 								units_of_100_5ns /= DateAddUnits[i].Multiplier;
 							}
-							_ = Strings.Append(output, "DATEADD({0}, {1}, ", DateAddUnits[i].Symbol, units_of_100_5ns);
+							Strings.Append(output, "DATEADD({0}, {1}, ", DateAddUnits[i].Symbol, units_of_100_5ns);
 							if (integral_seconds != 0) {
-								_ = Strings.Append(output, "DATEADD(ss, {0}, ", integral_seconds);
+								Strings.Append(output, "DATEADD(ss, {0}, ", integral_seconds);
 							}
 							BuildInternal(expr.Left, output, parensNeeded: false);
 							if (integral_seconds != 0) {
@@ -656,7 +652,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					// length. A subtraction is written as a leading minus on the month count.
 					if (expr.Right.ResultType is MonthIntervalTypeInfo) {
 						output.Append("DATEADD(m, ");
-						if (expr.Op == SqlExpression.OpName.Subtract) {
+						if (expr.Op == SqlExpression.OpName.Minus) {
 							output.Append("-");
 						}
 						BuildInternal(expr.Right, output, parensNeeded: true); //	even with the negation operator we need to sense the existing "parens needed" flag
@@ -668,7 +664,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				}
 				base.BuildInternal(expr, output, parensNeeded);
 				break;
-			case SqlExpression.OpName.Multiply: {
+			case SqlExpression.OpName.Times: {
 					if (expr.Left.ResultType is IntervalTypeInfo) {
 						// Interval times number goes through _IScale with the interval always
 						// first, whichever side it was on.
@@ -725,7 +721,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				}
 			base.BuildInternal(expr, output, parensNeeded);
 			break;
-			case SqlExpression.OpName.Mod:
+			case SqlExpression.OpName.Modulus:
 				base.BuildInternal(expr, output, parensNeeded);
 				break;
 			case SqlExpression.OpName.Negate:
@@ -741,11 +737,11 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				}
 				base.BuildInternal(expr, output, parensNeeded);
 				break;
-			case SqlExpression.OpName.RefVal:
+			case SqlExpression.OpName.DataFlowSource:
 				BuildInternal(SqlExpression.Constant(expr.DataFlowSourceval.GetValue()), output, parensNeeded: true);
 				break;
 
-			case SqlExpression.OpName.CallBool:
+			case SqlExpression.OpName.Call:
 				// A server-callable callee may write its own SQL. If it returns false, the
 				// named-function form is tried next.
 				if (expr.CLRCallee is SqlExpression.IServerCallable serverCallable) {
@@ -763,7 +759,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					break;
 				}
 				throw new GeneralException(KB.K("Call operation cannot be used in a server expression because callee name is unknown"));
-			case SqlExpression.OpName.CaseWhen:
+			case SqlExpression.OpName.Case:
 				// A Caselist of length one is just its single value, with no CASE. Otherwise pairs
 				// are (when, then), and an odd trailing element is the ELSE.
 				if (expr.Caselist.Length == 1) {
@@ -811,29 +807,29 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 		/// <returns></returns>
 		private static bool IsNullable(SqlExpression expr) {
 			switch (expr.Op) {
-			case SqlExpression.OpName.CurrentTime:
-			case SqlExpression.OpName.Guid:
-			case SqlExpression.OpName.Isnull:
+			case SqlExpression.OpName.Now:
+			case SqlExpression.OpName.NewId:
+			case SqlExpression.OpName.IsNull:
 			case SqlExpression.OpName.IsNotNull:
 			case SqlExpression.OpName.IsTrue:
 			case SqlExpression.OpName.IsFalse:
 			case SqlExpression.OpName.Count:
-			case SqlExpression.OpName.CountAll:
+			case SqlExpression.OpName.CountRows:
 				return false;
-			case SqlExpression.OpName.ConstVal:
+			case SqlExpression.OpName.Constant:
 				return expr.ConstantVal == null;
-			case SqlExpression.OpName.ExistsSubquery:
-			case SqlExpression.OpName.Scalar:
-			case SqlExpression.OpName.InListSubquery:
+			case SqlExpression.OpName.Exists:
+			case SqlExpression.OpName.ScalarSubquery:
+			case SqlExpression.OpName.TableSubquery:
 				return true;
-			case SqlExpression.OpName.DirectServerCode:
+			case SqlExpression.OpName.Literal:
 			case SqlExpression.OpName.Cast:
 				return expr.ResultType.AllowNull;
-			case SqlExpression.OpName.RefVal:
+			case SqlExpression.OpName.DataFlowSource:
 				return expr.DataFlowSourceval.TypeInfo.AllowNull;
-			case SqlExpression.OpName.Parameterval:
+			case SqlExpression.OpName.Parameter:
 				return expr.ResultType.AllowNull;
-			case SqlExpression.OpName.ColumnValue:
+			case SqlExpression.OpName.Path:
 				if (expr.Path.ReferencedColumn.EffectiveType.AllowNull) {
 					return true;
 				}
@@ -860,36 +856,36 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 		private static bool IsCondition(SqlExpression expr) {
 			switch (expr.Op) {
 			case SqlExpression.OpName.And:
-			case SqlExpression.OpName.Equal:
+			case SqlExpression.OpName.Equals:
 			case SqlExpression.OpName.Exists:
 			case SqlExpression.OpName.Greater:
-			case SqlExpression.OpName.GreaterEqual:
-			case SqlExpression.OpName.InList:
-			case SqlExpression.OpName.Isnull:
+			case SqlExpression.OpName.GreaterEq:
+			case SqlExpression.OpName.In:
+			case SqlExpression.OpName.IsNull:
 			case SqlExpression.OpName.IsNotNull:
 			case SqlExpression.OpName.Less:
-			case SqlExpression.OpName.LessEqual:
+			case SqlExpression.OpName.LessEq:
 			case SqlExpression.OpName.Like:
 			case SqlExpression.OpName.Not:
-			case SqlExpression.OpName.NotEqual:
+			case SqlExpression.OpName.NotEquals:
 			case SqlExpression.OpName.Or:
 				//	Definitely boolean expression generators.
 				return true;
 
-			case SqlExpression.OpName.RefVal:
+			case SqlExpression.OpName.DataFlowSource:
 				return expr.DataFlowSourceval.TypeInfo is BoolTypeInfo;   //	in case our source "is" a constant BoolTI referenced by a RefVal.
 
-			case SqlExpression.OpName.Parameterval:
-			case SqlExpression.OpName.Guid:
-			case SqlExpression.OpName.DirectServerCode:
+			case SqlExpression.OpName.Parameter:
+			case SqlExpression.OpName.NewId:
+			case SqlExpression.OpName.Literal:
 			case SqlExpression.OpName.IsTrue:
 			case SqlExpression.OpName.IsFalse:
 			case SqlExpression.OpName.Negate:
-			case SqlExpression.OpName.Add:
-			case SqlExpression.OpName.Subtract:
-			case SqlExpression.OpName.Multiply:
+			case SqlExpression.OpName.Plus:
+			case SqlExpression.OpName.Minus:
+			case SqlExpression.OpName.Times:
 			case SqlExpression.OpName.Divide:
-			case SqlExpression.OpName.Mod:
+			case SqlExpression.OpName.Modulus:
 			default:
 				//	definitely non-boolean expression generators.
 				return false;
@@ -1023,7 +1019,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					(SqlExpression node, int currentScopeDepth) => {
 						PathTree t;
 						switch (node.Op) {
-						case SqlExpression.OpName.ColumnValue: {
+						case SqlExpression.OpName.Path: {
 							// Columns from an outer query keep their original form. Only columns
 							// at the current scope are rewritten to T<n> aliases.
 							if (currentScopeDepth != node.OuterScopeDistance) {
@@ -1034,7 +1030,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 							//	Referring to a value that has magically turned into the unique key of the base record allows us to
 							//	map the path of the 'outer' key of the variant record to that 'inner' key -- since for MS SQL, they are
 							//	the same record.
-							if (path.ReferencedColumn.LinkageType == DBI_Relation.LinkageTypes.BaseRecord) {
+							if (path.ReferencedColumn.LinkageType == DBI_Relation.LinkageTypes.Base) {
 								// A variant record's base-record link is read from the same
 								// physical row. So the path ends on the row that holds the key,
 								// and no join is needed.
@@ -1049,7 +1045,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 							//	return the enum display value'd LinkedType.
 							return MSSqlExpression.MSSqlLiteralExpression(Strings.IFormat("T{0}.{1}", t.GetNode(path).CorrelationIndex, MSSqlServer.SqlIdentifier(path.ReferencedColumn)), path.ReferencedType);
 						}
-						case SqlExpression.OpName.CountAll:
+						case SqlExpression.OpName.CountRows:
 							// Counting with no table adds nothing to FROM.
 							if (node.TableToCount == null) {
 								//	Don't touch anything in a sub-query that references the outer Query's tables
@@ -1108,7 +1104,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 							if (i > 0) {
 								var re = path.LastReferencingColumn;
 								var ed = path.LastReferencedColumn;
-								if (re.LinkageType == DBI_Relation.LinkageTypes.BaseRecord) {
+								if (re.LinkageType == DBI_Relation.LinkageTypes.Base) {
 									//	This is a special case that is not within the personality of the path tree
 									//	because it is more of a worm hole than a synonym.
 									re = re.Table.InternalIdColumn;
@@ -1158,7 +1154,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 							if (i > 0) {
 								var re = path.LastReferencingColumn;
 								var ed = path.LastReferencedColumn;
-								if (re.LinkageType == DBI_Relation.LinkageTypes.BaseRecord) {
+								if (re.LinkageType == DBI_Relation.LinkageTypes.Base) {
 									//	This is a special case that is not within the personality of the path tree
 									//	because it is more of a worm hole than a synonym.
 									re = re.Table.InternalIdColumn;

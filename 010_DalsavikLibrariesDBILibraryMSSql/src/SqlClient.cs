@@ -175,8 +175,8 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			public string UserIdentification {
 				get {
 					switch (DBCredentials.Type) {
-						case AuthenticationMethod.SqlServer:
-						case AuthenticationMethod.ApplicationWindows:
+						case AuthenticationMethod.SQLPassword:
+						case AuthenticationMethod.ActiveDirectoryPassword:
 							return DBCredentials.Username;
 						default:
 							return Application.Instance.UserName;
@@ -495,16 +495,16 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					session = new SqlClient(conn, this, SqlClient.MasterSchema);
 					if (IsAzureSQLDatabase(session.EngineEdition)) {
 						// Logins for Azure use SQL Server authentication
-						result.Add(AuthenticationMethod.SqlServer);
+						result.Add(AuthenticationMethod.SQLPassword);
 						if (!forLogins) {
-							result.Add(AuthenticationMethod.ApplicationWindows);
-							result.Add(AuthenticationMethod.ActiveDirectory);
+							result.Add(AuthenticationMethod.ActiveDirectoryPassword);
+							result.Add(AuthenticationMethod.ActiveDirectoryIntegrated);
 						}
 					} else if (IsRegularSQLDatabase(session.EngineEdition)) {
-						result.Add(AuthenticationMethod.Windows);
+						result.Add(AuthenticationMethod.WindowsAuthentication);
 						int? IsIntegratedSecurityOnly = session.ServerPropertyAsInt("IsIntegratedSecurityOnly");
 						if (IsIntegratedSecurityOnly.HasValue && IsIntegratedSecurityOnly.Value == 0) {
-							result.Add(AuthenticationMethod.SqlServer);
+							result.Add(AuthenticationMethod.SQLPassword);
 						}
 					}
 				} catch {
@@ -773,7 +773,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 							(int)row["principal_id"],
 							row["syslogins_loginname"] == DBNull.Value ? null : (string)row["syslogins_loginname"],
 							row["database_principal_name"] == DBNull.Value ? null : (string)row["database_principal_name"],
-							(string)row["principals_type"] == "S" ? AuthenticationMethod.SqlServer : ((string)row["principals_type"] == "U" ? AuthenticationMethod.Windows : ((string)row["principals_type"] == "E" ? AuthenticationMethod.ApplicationWindows : AuthenticationMethod.Windows)),
+							(string)row["principals_type"] == "S" ? AuthenticationMethod.SQLPassword : ((string)row["principals_type"] == "U" ? AuthenticationMethod.WindowsAuthentication : ((string)row["principals_type"] == "E" ? AuthenticationMethod.ActiveDirectoryPassword : AuthenticationMethod.WindowsAuthentication)),
 							row["IsSysAdmin"] != DBNull.Value && (int)row["IsSysAdmin"] == 1,
 							(int)row["InRole"] == 1, (int)row["IsDBO"] == 1,
 							row["IsLoginManager"] != DBNull.Value && (int)row["IsLoginManager"] == 1,
@@ -830,7 +830,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					return result.Tables[0].Rows.Cast<DataRow>().Select(row => new SecurityOnServerInformation(
 							(int)row["principal_id"],
 							row["syslogins_loginname"] == DBNull.Value ? null : (string)row["syslogins_loginname"], /* Sql Logins have no database user name */ null,
-							(string)row["principals_type"] == "S" ? AuthenticationMethod.SqlServer : ((string)row["principals_type"] == "U" ? AuthenticationMethod.Windows : ((string)row["principals_type"] == "E" ? AuthenticationMethod.ApplicationWindows : AuthenticationMethod.Windows)),
+							(string)row["principals_type"] == "S" ? AuthenticationMethod.SQLPassword : ((string)row["principals_type"] == "U" ? AuthenticationMethod.WindowsAuthentication : ((string)row["principals_type"] == "E" ? AuthenticationMethod.ActiveDirectoryPassword : AuthenticationMethod.WindowsAuthentication)),
 							row["IsSysAdmin"] != DBNull.Value && (int)row["IsSysAdmin"] == 1, /* Logins have no user role */ false, false,
 							row["IsLoginManager"] != DBNull.Value && (int)row["IsLoginManager"] == 1,
 							row["IsDisabled"] == DBNull.Value || !(bool)row["IsDisabled"])
@@ -994,21 +994,21 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 
 			SqlConnectionStringBuilder sb = new SqlConnectionStringBuilder();
 			sb.PacketSize = 4096;
-			if (connection.Credentials.Type == AuthenticationMethod.Windows) {
+			if (connection.Credentials.Type == AuthenticationMethod.WindowsAuthentication) {
 				sb.IntegratedSecurity = true;
 			} else {
 				sb.IntegratedSecurity = false;
 				switch (connection.Credentials.Type) {
-					case AuthenticationMethod.SqlServer:
+					case AuthenticationMethod.SQLPassword:
 						// A user id and password without integrated security is a SQL login; Mono does not implement setting Authentication.
 						sb.UserID = connection.Credentials.Username;
 						sb.Password = connection.Credentials.Password;
 						sb.TrustServerCertificate = true; // The SQL server certificate will not generally be authenticatable from the client end - so don't bother trying.
 						break;
-					case AuthenticationMethod.ActiveDirectory:
+					case AuthenticationMethod.ActiveDirectoryIntegrated:
 						sb.Authentication = SqlAuthenticationMethod.ActiveDirectoryIntegrated;
 						break;
-					case AuthenticationMethod.ApplicationWindows:
+					case AuthenticationMethod.ActiveDirectoryPassword:
 						sb.Authentication = SqlAuthenticationMethod.ActiveDirectoryPassword;
 						sb.UserID = connection.Credentials.Username;
 						sb.Password = connection.Credentials.Password;
@@ -1254,7 +1254,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				switch (sqle.Number) {
 					case (int)MSSqlServerErrors.DatabaseExists: // Attaching a database with a same logical name as another one
 						if (databaseName != null) {
-							return new InterpretedDbException(InterpretedDbExceptionCodes.DatabaseNameAlreadyExists, e,
+							return new InterpretedDbException(InterpretedDbExceptionCodes.DatabaseExists, e,
 								KB.K("A database with name '{0}' already exists on server {1}, please choose another name"), databaseName, ConnectionObject.DBServer);
 						}
 						break;
@@ -1262,7 +1262,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 						return BuildInterpretedUniqueConstraintViolationException(sqle);
 					case (int)MSSqlServerErrors.ConstraintViolation:
 						// At this time, we don't do any further beyond what's available and say it's a constraint violation e.g. foreign key reference
-						return new InterpretedDbException(InterpretedDbExceptionCodes.ConstraintViolation, e, Translation.GeneralKeyBuilder.T(e.Message));
+						return new InterpretedDbException(InterpretedDbExceptionCodes.ViolationForeignConstraint, e, Translation.GeneralKeyBuilder.T(e.Message));
 					case (int)MSSqlServerErrors.CannotChangeDBStateWhenInUse:
 						if (databaseName != null) {
 							return new InterpretedDbException(InterpretedDbExceptionCodes.DatabaseInUse, e, KB.K("There are other users on database '{0}' on server '{1}'"), databaseName, ConnectionObject.DBServer);
@@ -1717,12 +1717,12 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 
 			foreach (DataColumn c1 in dt.Columns) {
 				DBI_Column cdb1 = dbit.Columns[c1.ColumnName];
-				if (cdb1 != null && cdb1.LinkageType != DBI_Relation.LinkageTypes.BackLink && IsStoredSqlColumn(cdb1)) {
+				if (cdb1 != null && cdb1.LinkageType != DBI_Relation.LinkageTypes.Derived && IsStoredSqlColumn(cdb1)) {
 					update1and2.Add(cdb1);
 					// FKREF updates are handled elsewhere
-					if (cdb1.LinkageType != DBI_Relation.LinkageTypes.Reference &&
+					if (cdb1.LinkageType != DBI_Relation.LinkageTypes.Base &&
 					   cdb1 != dbit.InternalIdColumn) {
-						if (options == DBILibrary.Server.UpdateOptions.AllTablesRelatedToRow || cdb1.Value == null) {
+						if (cdb1.Value == null) {
 							update1.Add(cdb1);
 						}
 					}
@@ -1731,7 +1731,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			CommandBatchSpecificationWithRowBinding batch = new CommandBatchSpecificationWithRowBinding(dbit);
 			SqlExpression[] v1 = new SqlExpression[update1.Count];
 			for (int i = update1.Count; --i >= 0;) {
-				v1[i] = (SqlExpression)batch.CreateChangedValueParameter(update1[i]);
+				v1[i] = MSSqlExpression.Parameter(batch.CreateChangedValueParameter(update1[i]));
 			}
 			UpdateSpecification update = new UpdateSpecification(dbit, update1.ToArray(), v1, BuildRecordSelectionFilter(columnsToMatch, batch));
 			batch.Commands.Add(update);
@@ -1746,7 +1746,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				if (update1and2[i].ServerSetsDateTime) {
 					v[i] = SqlExpression.Now(update1and2[i].EffectiveType);
 				} else {
-					v[i] = (SqlExpression)batch2.CreateChangedValueParameter(update1and2[i]);
+					v[i] = MSSqlExpression.Parameter(batch2.CreateChangedValueParameter(update1and2[i]));
 				}
 			}
 			InsertSpecification insert = new InsertSpecification(dbit, update1and2.ToArray(), new SelectSpecification(null, v, null, null));
@@ -1859,13 +1859,13 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			foreach (DBI_Column col in columnsToMatch) {
 				// we exclude link columns, computed columns and long fields - there really isn't a proper way to compare these.
 				System.Data.SqlDbType type = Dalsavik.Libraries.XAF.Database.Service.MSSql.MSSqlServer.SqlDbType(col.EffectiveType);
-				if (col.LinkageType != DBI_Relation.LinkageTypes.Reference
-				   && col.LinkageType != DBI_Relation.LinkageTypes.BackLink
+				if (col.LinkageType != DBI_Relation.LinkageTypes.Base
+				   && col.LinkageType != DBI_Relation.LinkageTypes.Derived
 					&& IsStoredSqlColumn(col)
 				   && type != System.Data.SqlDbType.Image
 				   && type != System.Data.SqlDbType.Text
 				   && type != System.Data.SqlDbType.NText) {
-					SqlExpression val = (SqlExpression)batch.CreateOriginalValueParameter(col);
+					SqlExpression val = MSSqlExpression.Parameter(batch.CreateOriginalValueParameter(col));
 					SqlExpression pred = new SqlExpression(new DBI_Path(col)).Eq(val);
 					if (col.EffectiveType.AllowNull) {
 						pred = pred.Or(new SqlExpression(new DBI_Path(col)).IsNull().And(val.IsNull()));
@@ -1888,7 +1888,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			return result;
 		}
 		public uint CountNonDeletedRows(DBI_Table dbit) {
-			return CountRows(dbit, dbit.DeleteMethod == DBI_Table.DeleteMethods.SetFlag ? new SqlExpression(dbit.PathToHiddenColumn).IsNull() : null, null);
+			return CountRows(dbit, dbit.DeleteMethod == DBI_Table.DeleteMethods.Hide ? new SqlExpression(dbit.PathToHiddenColumn).IsNull() : null, null);
 		}
 		/// <summary>
 		/// Extract the parameters provided to the error message identified by the given exception given it's actual message
@@ -2165,7 +2165,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			if (c.Table.HasDefaults) {
 				CreateColumnWithoutConstraints(c3 = c.Table.Default.Columns[c.Name]);
 			}
-			if (c.FConstrainedBy != null && c.FConstrainedBy.LinkageType == ForeignConstraint.LinkageTypes.BackLink) {
+			if (c.FConstrainedBy != null && c.FConstrainedBy.LinkageType == ForeignConstraint.LinkageTypes.Derived) {
 				// set up the default record
 				DBI_PathToRow[] targetTablePathFromHere = c.Table.VariantBasePaths;
 				if (c.Table.HasDefaults) {
@@ -2578,8 +2578,8 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			StringBuilder sql = new StringBuilder();
 			if (IsRegularSQLDatabase(EngineEdition)) {
 				switch (credential.Type) {
-					case AuthenticationMethod.Windows:
-					case AuthenticationMethod.SqlServer:
+					case AuthenticationMethod.WindowsAuthentication:
+					case AuthenticationMethod.SQLPassword:
 						sql.Append(Strings.IFormat("CREATE USER {0} FROM LOGIN {1} WITH DEFAULT_SCHEMA = [dbo];", MSSqlServer.SqlIdentifier(credential.Username), MSSqlServer.SqlIdentifier(loginCredential)));
 						break;
 					default:
@@ -2587,11 +2587,11 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				}
 			} else if (IsAzureSQLDatabase(EngineEdition)) {
 				switch (credential.Type) {
-					case AuthenticationMethod.ApplicationWindows:
-					case AuthenticationMethod.SqlServer:
+					case AuthenticationMethod.ActiveDirectoryPassword:
+					case AuthenticationMethod.SQLPassword:
 						sql.Append(Strings.IFormat("CREATE USER {0} WITH PASSWORD = {1};", MSSqlServer.SqlIdentifier(credential.Username), MSSqlServer.SqlLiteral(credential.Password)));
 						break;
-					case AuthenticationMethod.ActiveDirectory:
+					case AuthenticationMethod.ActiveDirectoryIntegrated:
 						sql.Append(Strings.IFormat("CREATE USER {0} FROM EXTERNAL PROVIDER WITH DEFAULT_SCHEMA = [dbo];", MSSqlServer.SqlIdentifier(credential.Username)));
 						break;
 					default:
@@ -2687,10 +2687,10 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			StringBuilder sql = new StringBuilder();
 			if (IsRegularSQLDatabase(EngineEdition)) {
 				switch (credential.Type) {
-					case AuthenticationMethod.Windows:
+					case AuthenticationMethod.WindowsAuthentication:
 						sql.Append(Strings.IFormat("CREATE LOGIN {0} FROM WINDOWS", MSSqlServer.SqlIdentifier(credential.Username)));
 						break;
-					case AuthenticationMethod.SqlServer:
+					case AuthenticationMethod.SQLPassword:
 						sql.Append(Strings.IFormat("CREATE LOGIN {0} WITH PASSWORD = {1}", MSSqlServer.SqlIdentifier(credential.Username), MSSqlServer.SqlLiteral(credential.Password)));
 						break;
 					default:
