@@ -5,7 +5,7 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary.MSSql;
-using Dalsavik.Libraries.DBILibrary.Server;
+using static Dalsavik.Libraries.DBILibrary.Server;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Service;

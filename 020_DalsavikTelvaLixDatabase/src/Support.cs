@@ -7,6 +7,8 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Service;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
+using Exception = System.Exception;
+using ServiceController = System.ServiceProcess.ServiceController;
 
 namespace Dalsavik.TelvaLix.Database {
 	/// <summary>

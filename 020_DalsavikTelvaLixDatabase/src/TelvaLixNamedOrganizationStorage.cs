@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using static Dalsavik.TelvaLix.Database.MB3Client;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.Server;
+using static Dalsavik.Libraries.DBILibrary.Server;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.TelvaLix.Database
