@@ -14,15 +14,6 @@ namespace Dalsavik.TelvaLix.Database {
 		#region UnitOfMeasure
 		
 		public partial class UnitOfMeasureDataTable : DBIDataTable {
-			internal partial class FAccessor {
-				public FAccessor(UnitOfMeasureDataTable t) {
-					Id = (DBIDataColumn)t.Columns["Id"];
-					Code = (DBIDataColumn)t.Columns["Code"];
-					Hidden = (DBIDataColumn)t.Columns["Hidden"];
-					Desc = (DBIDataColumn)t.Columns["Desc"];
-					Comment = (DBIDataColumn)t.Columns["Comment"];
-				}
-			}
 		} // class UnitOfMeasureDataTable
 
 		/// <summary>

@@ -8,7 +8,6 @@ using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.Sql;
-using Dalsavik.Libraries.XAF.Gui.Layout;
 
 //LAccessorBase path classes for dsMB
 

@@ -15,7 +15,6 @@ using String=System.String;
 using Type=System.Type;
 using Exception=System.Exception;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.TelvaLix.Database.Wizards.PMGeneration;
 
 namespace Dalsavik.TelvaLix.Database {
     public partial class dsMB : XAFDataSet {

@@ -3,11 +3,6 @@ namespace Dalsavik.TelvaLix.Database {
 		public partial class SchemaClass : Dalsavik.Libraries.DBILibrary.DBI_Database {
 			public partial class DBI_Attachment : Dalsavik.Libraries.DBILibrary.DBI_Table {
 				public partial struct FAccessor {
-					/// <summary>
-					/// This struct holds only a reference to its table, so every copy of it reads
-					/// the same column fields at the moment a property is called.
-					/// </summary>
-					private readonly DBI_Attachment this_table;
 					public Dalsavik.Libraries.DBILibrary.DBI_Column Desc {
 						get {
 							return this_table.__Desc;

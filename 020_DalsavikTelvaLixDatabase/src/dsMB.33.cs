@@ -131,7 +131,7 @@ namespace Dalsavik.TelvaLix.Database {
 					return (ContactRow)Path.T.RequestAssignmentByAssignee.F.ContactID.GetParentRow(this);
 				}
 			}
-			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1034:Nested types should not be visible", Justification = DBI.BER112)]
+			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1034:Nested types should not be visible", Justification = "Generated code: the table classes nest in the DataSet")]
 			[Invariant()]
 			public class FAccessor {
 				readonly RequestAssignmentByAssigneeDataTable this_table;

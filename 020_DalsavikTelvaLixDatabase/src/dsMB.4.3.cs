@@ -131,9 +131,9 @@ namespace Dalsavik.TelvaLix.Database {
 					return (RequestRow)Path.T.RequestExtras.F.RequestID.GetParentRow(this);
 				}
 			}
-			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1034:Nested types should not be visible", Justification = DBI.BER112)]
-			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502", Justification = DBI.BER114)]
-			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506", Justification = DBI.BER114)]
+			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Design", "CA1034:Nested types should not be visible", Justification = "Generated code: the table classes nest in the DataSet")]
+			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502", Justification = "Generated code")]
+			[System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1506", Justification = "Generated code")]
 			[Invariant()]
 			public partial class FAccessor {
 				readonly RequestExtrasDataTable this_table;

@@ -10,7 +10,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.Xml;
 	using Dalsavik.Libraries.Translation;
 	using Dalsavik.Libraries.TypeInfo;
-	using Dalsavik.Libraries.XAF.Database.Module.Attachment;
 	using Dalsavik.Libraries.XAF.Database.Service;
 	using Dalsavik.Libraries.XAF.Database.Layout;
 	using static Dalsavik.Libraries.Application;

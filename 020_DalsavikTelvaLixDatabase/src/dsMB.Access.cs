@@ -4,7 +4,6 @@ using Dalsavik.Libraries.Translation;
 using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary.MSSql;
-using Dalsavik.Libraries.Xaf.Database.ServiceLayer;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : XAFDataSet

@@ -9,7 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.Translation;
 	using Dalsavik.Libraries.XAF.Database.Layout;
 	using TSI = Dalsavik.Libraries.TypeInfo;
-	using XU = Dalsavik.Libraries.XAF.UI;
 	public partial class dsMB : XAFDataSet {
 		/// <summary>
 		/// An untyped DataTable that exposes any extra data columns that client code would find useful.

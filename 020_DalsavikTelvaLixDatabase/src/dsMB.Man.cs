@@ -8,7 +8,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries;
 	using Dalsavik.Libraries.DataFlow;
 	using Dalsavik.Libraries.XAF.Database.Layout;
-	using XAF = Dalsavik.Libraries.XAF.UI;
 
 	public partial class dsMB {
 		public partial class PathClass {

@@ -6,7 +6,7 @@ namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
 	/// The strongly-typed schema-specific DataSet we use in the dbilibrary classes of the TelvaLix project.
 	/// </summary>
-	[Serializable, System.ComponentModel.ToolboxItem(true), System.ComponentModel.DesignerCategory("code"), Dalsavik.Libraries.Translation.Invariant]
+	[Dalsavik.Libraries.Translation.Invariant]
 	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet {
 	[Dalsavik.Libraries.Translation.Invariant]
 	public partial class PathClass {

@@ -4,7 +4,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DBILibrary;
-using M=Dalsavik.Libraries.Translation.Invariant;
+using M=Dalsavik.Libraries.Translation.InvariantAttribute;
 
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : XAFDataSet {

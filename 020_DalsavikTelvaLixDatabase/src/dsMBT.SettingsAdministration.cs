@@ -9,7 +9,6 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.TypeInfo;
 	using Dalsavik.Libraries.XAF.Database.Layout;
 	using Dalsavik.Libraries.DBAccess;
-	using Dalsavik.Libraries.XAF.Database.Module.Attachment;
 	using Dalsavik.Libraries.XAF.Database.Service;
 	using static Dalsavik.Libraries.Application;
 	using Dalsavik.Libraries.DataFlow;

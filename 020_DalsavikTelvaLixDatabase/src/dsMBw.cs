@@ -3,9 +3,6 @@
 // The following schema was automatically generated
 
 namespace Dalsavik.TelvaLix.Database {
-	[global::System.Serializable()]
-	[global::System.ComponentModel.DesignerCategoryAttribute("code")]
-	[global::System.ComponentModel.ToolboxItem(true)]
 	[global::Dalsavik.Libraries.Translation.Invariant]
 	public partial class dsMB : global::Dalsavik.Libraries.DBAccess.XAFDataSet {
 		[Dalsavik.Libraries.Translation.Invariant]

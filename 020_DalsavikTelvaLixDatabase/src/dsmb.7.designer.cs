@@ -10,7 +10,7 @@ namespace Dalsavik.TelvaLix.Database {
     using global::System.Reflection;
     using global::System.Text;
     using global::Dalsavik.Libraries;
-    using global::Dalsavik.Libraries.Application;
+    using static global::Dalsavik.Libraries.Application;
     using global::Dalsavik.Libraries.DBAccess;
     using global::Dalsavik.Libraries.DBILibrary;
     using global::Dalsavik.Libraries.Translation;
@@ -18,7 +18,6 @@ namespace Dalsavik.TelvaLix.Database {
     using global::Dalsavik.Libraries.XAF.Database.Layout;
     using global::Dalsavik.TelvaLix.Database;
     using global::Dalsavik.Libraries.XAF.Database.Service;
-    using global::Microsoft.Identity.Client;
     using global::System.Security.Principal;
     using global::System.Data.SqlTypes;
     /// <summary>

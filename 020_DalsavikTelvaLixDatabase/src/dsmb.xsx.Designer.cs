@@ -3,9 +3,6 @@ namespace Dalsavik.TelvaLix.Database
   /// <summary>
   /// Represents a strongly typed in-memory cache of data.
   /// </summary>
-  [global::System.Serializable()]
-  [global::System.ComponentModel.DesignerCategoryAttribute("code")]
-  [global::System.ComponentModel.ToolboxItem(true)]
   [Dalsavik.Libraries.Translation.Invariant]
   public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet {
     [Dalsavik.Libraries.Translation.Invariant]
