@@ -39,7 +39,7 @@ namespace Dalsavik.TelvaLix.Database {
 			string name = sourceColumnSchema.Name;
 			normalEvaluator = (DataRow r) => r.IsNull(name) ? null : r[name];
 			normalUpdater = (DataRow r, object v) => r[name] = v ?? DBNull.Value;
-			exceptionEvaluator = (Exception e) => null;
+			exceptionEvaluator = e => null;
 		}
 		protected override IEnumerable<DataRow> GetItemEnumerable(DBI_Table dbit) {
 			return StoredTable(dbit).Rows.Cast<DataRow>().ToList();
