@@ -193,7 +193,7 @@ namespace Dalsavik.Libraries.Presentation {
 		}
 		public override void PerformMultiEdit(UIFactory uiFactory, XAFClient db, Tbl tbl, EdtMode mode, object[][] IDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists, UIForm owner, bool callModally, EditLogic.SavedEventHandler savedHandler) {
 			// Callers must not request an editor from this application type; doing so throws.
-			throw new NotImplementedException("This application does not support creation of Edit forms".I());
+			throw new NotImplementedException(GeneralKeyBuilder.I("This application does not support creation of Edit forms"));
 		}
 		public override IUIModifyingRecord FindRecordModifier(object[] IDs, DBI_Table[] inTables, EditLogic exceptionEditor = null) {
 			// Always null, because no record can be open for editing here.

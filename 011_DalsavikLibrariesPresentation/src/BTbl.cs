@@ -708,7 +708,7 @@ namespace Dalsavik.Libraries.Presentation {
 					var ec = OuterContext as EditLogic;
 					var bc = OuterContext as BrowseLogic;
 					if (ec != null)
-						return new SqlExpression(ec.GetPathNotifyingSource(path));
+						return new SqlExpression(ec.GetPathNotifyingSource(path, 0));
 					else if (bc != null)
 						return new SqlExpression(bc.GetTblPathDisplaySource(bc.MapContextPathToTblPath(path), bc.ContextViewIndex()));
 					throw new NotImplementedException();

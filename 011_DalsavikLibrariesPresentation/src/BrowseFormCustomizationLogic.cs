@@ -35,7 +35,7 @@ namespace Dalsavik.Libraries.Presentation {
 				foreach (BTbl.ListColumnArg colarg in btbl.ListColumnArgs) {
 					// Keeps only columns whose contexts include something beyond the context mask
 					// other than the main browse.
-					if ((colarg.Context & (~(BTbl.ListColumnArg.Contexts.ContextMask & ~BTbl.ListColumnArg.Contexts.MainBrowse))) != 0) {
+					if ((colarg.Context & (~(BTbl.ListColumnArg.Contexts.DisplayMask & ~BTbl.ListColumnArg.Contexts.List))) != 0) {
 						CustomizationOptions co = TblLayoutNode.GetCustomizationOptions(colarg);
 						CustomizationOptions.HidingOptions hiding = co == null? CustomizationOptions.HidingOptions.Normal : co.HidingOption;
 						// HideableButNoUI columns get no checkbox and so are never loaded or saved

@@ -371,7 +371,7 @@ namespace Dalsavik.Libraries.Presentation {
 					return null;
 				// The command is enabled only when the session also has Update rights on the
 				// view's edit table.
-				return new MultiCommandIfAllEnabled(inner, view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Update));
+				return new MultiCommandIfAllEnabled(inner, view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Edit));
 			}, ref multiCommand.Notification);
 			if (baseCommand == null)
 				return null;
@@ -404,7 +404,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// When both view modes exist, the command is enabled if either one is. Each mode
 				// is gated by the record's deleted state, so only one matches a given record.
 				ICommand innermost = viewCommand == null ? viewDeleteCommand : (viewDeleteCommand == null ? viewCommand : new MultiCommandIfAnyEnabled(viewCommand, viewDeleteCommand));
-				return new MultiCommandIfAllEnabled(innermost, view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Select));
+				return new MultiCommandIfAllEnabled(innermost, view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Browse));
 			}, ref multiCommand.Notification);
 			if (baseCommand == null)
 				return null;
@@ -422,8 +422,8 @@ namespace Dalsavik.Libraries.Presentation {
 				if (inner == null)
 					return null;
 				// Restoring needs both Undelete and Update rights on the edit table.
-				return new MultiCommandIfAllEnabled(inner, view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Undelete),
-					view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Update));
+				return new MultiCommandIfAllEnabled(inner, view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Delete),
+					view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Edit));
 			}, ref multiCommand.Notification);
 			if (baseCommand == null)
 				return null;
@@ -503,7 +503,7 @@ namespace Dalsavik.Libraries.Presentation {
 						if (CompositeViews[bIndex].EditTblVisibility != Tbl.Visibilities.Hidden && (bIndex == index || (captionKey != null && object.Equals(captionKey, CompositeViews[bIndex].JoinedNewCommandCaptionKey)))) {
 							// This is one of them.
 							CompositeView view = CompositeViews[bIndex];
-							Key tip = view.Identification.Compose("Create a new {0}", null);
+							Key tip = view.Identification.Compose("Create a new {0}");
 							if (view.HasContextFreeNew) {
 								// Views that export their New verb are left out unless
 								// includeCommandsMarkedExportable is set.
@@ -511,7 +511,7 @@ namespace Dalsavik.Libraries.Presentation {
 									ICommand inner = new CallEditorCommand(this, EdtMode.New, bIndex, tip, savedHandler);
 									AddContextFreeInitDirectives((CallEditorCommand)inner, view.ContextFreeNewInitializers);
 									ICommand okTocall = new MultiCommandIfAllEnabled(inner);
-									((MultiDisablerIfAllEnabled)okTocall).Add(view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Insert));
+									((MultiDisablerIfAllEnabled)okTocall).Add(view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Create));
 									if (view.EditTblVisibility == Tbl.Visibilities.Disabled)
 										((MultiDisablerIfAllEnabled)okTocall).Add(new SettableDisablerProperties(null, view.EditTblTipWhenNotVisible, false));
 									if (anyContextFree == null)
@@ -536,7 +536,7 @@ namespace Dalsavik.Libraries.Presentation {
 											foreach (CompositeView.Condition condition in newCommandArgs.Conditions)
 												((MultiDisablerIfAllEnabled)okToCall).Add(new ExpressionConditionDisabler(this, GetTblPathExpressionMappedToSources(condition.Expr, tIndex), condition.FailedConditionTip, ref contextualMultiCommand.Notification));
 										}
-										((MultiDisablerIfAllEnabled)okToCall).Add(view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Insert));
+										((MultiDisablerIfAllEnabled)okToCall).Add(view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Create));
 										if (anyContextual == null)
 											anyContextual = new PerViewCommand(this, ref contextualMultiCommand.Notification);
 										anyContextual.AddCommand(okToCall, tIndex);

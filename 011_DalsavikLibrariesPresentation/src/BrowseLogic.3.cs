@@ -34,7 +34,7 @@ namespace Dalsavik.Libraries.Presentation {
 			BitArray Exported = new BitArray(NTotalCompositeViews);
 			Dictionary<object, CommonLogicBase.CommandNode> NestedNodes = new Dictionary<object, CommonLogicBase.CommandNode>(ObjectByReferenceEqualityComparer<object>.Instance);
 			for (int j = 0; j < NTotalCompositeViews; ++j) {
-				if (!Exported[j] && CompositeViews[j].EditTblVisibility == Tbl.Visibilities.Exported) {
+				if (!Exported[j] && CompositeViews[j].EditTblVisibility == Tbl.Visibilities.Hidden) {
 					MultiCommandIfAnyEnabled alt = null;
 					CompositeView FirstCV = CompositeViews[j];
 					Translation.Key NewCaption = FirstCV.JoinedNewCommandCaptionKey;
@@ -47,7 +47,7 @@ namespace Dalsavik.Libraries.Presentation {
 						// each exported view forms a group of one.
 						if (!Exported[i] && (i == j || (NewCaption != null && CompositeViews[i].EditTblVisibility != Tbl.Visibilities.Hidden && object.Equals(NewCaption, CompositeViews[i].JoinedNewCommandCaptionKey)))) {
 						 	CompositeView cv = CompositeViews[i];
-							Translation.Key NewCommandMessage = cv.Identification.Compose("Create a new {0}", null);
+							Translation.Key NewCommandMessage = cv.Identification.Compose("Create a new {0}");
 							if (cv.HasContextFreeNew && cv.ExportsNewVerb) {
 								MultiCommandIfAllEnabled command;
 								{
@@ -127,7 +127,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public void CreateEditDefaultsCommand() {
 			// Only view 0 is consulted for the table, its UpdateDefaults permission and its
 			// visibility. The command uses editor mode EditDefault at view index 0.
-			var command = new MultiCommandIfAllEnabled(new CallEditorCommand(this, EdtMode.EditDefault, 0, KB.K("Edit this table's defaults"), null), CompositeViews[0].EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.UpdateDefaults));
+			var command = new MultiCommandIfAllEnabled(new CallEditorCommand(this, EdtMode.EditDefault, 0, KB.K("Edit this table's defaults"), null), CompositeViews[0].EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.EditDefault));
 			if (CompositeViews[0].EditTblVisibility == Tbl.Visibilities.Disabled)
 				command.Add(new SettableDisablerProperties(null, CompositeViews[0].EditTblTipWhenNotVisible, false));
 			command = CreateBasicBrowserCommand(command);
@@ -136,7 +136,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public void CreateViewDefaultsCommand() {
 			// Same shape as the Edit Defaults command, but it checks Read permission and uses
 			// ViewDefault mode.
-			var command = new MultiCommandIfAllEnabled(new CallEditorCommand(this, EdtMode.ViewDefault, 0, KB.K("View this table's defaults"), null), CompositeViews[0].EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Read));
+			var command = new MultiCommandIfAllEnabled(new CallEditorCommand(this, EdtMode.ViewDefault, 0, KB.K("View this table's defaults"), null), CompositeViews[0].EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View));
 			if (CompositeViews[0].EditTblVisibility == Tbl.Visibilities.Disabled)
 				command.Add(new SettableDisablerProperties(null, CompositeViews[0].EditTblTipWhenNotVisible, false));
 			command = CreateBasicBrowserCommand(command);
@@ -223,11 +223,11 @@ namespace Dalsavik.Libraries.Presentation {
 				if (df != null) {
 					var importExport = Commands.CreateNestedNode(KB.K("ImportExport"), null);
 					// Export and schema generation need Read permission; Import needs Create.
-					var exportCommand = new MultiCommandIfAllEnabled(new ExportCommand(this, df), TInfo.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Read));
+					var exportCommand = new MultiCommandIfAllEnabled(new ExportCommand(this, df), TInfo.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View));
 					importExport.AddCommand(BrowseUI.ExportBitmap, CommandContext.K("Export"), exportCommand, exportCommand, null);
 					var importCommand = new MultiCommandIfAllEnabled(new ImportCommand(this, df), TInfo.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Create));
 					importExport.AddCommand(BrowseUI.ImportBitmap, CommandContext.K("Import"), importCommand, importCommand, null);
-					var genExport = new MultiCommandIfAllEnabled(new GenerateXmlSchemaCommand(this, df), TInfo.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Read));
+					var genExport = new MultiCommandIfAllEnabled(new GenerateXmlSchemaCommand(this, df), TInfo.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View));
 					importExport.AddCommand(KB.K("Save XML Schema"), CommandContext.K("Save XML Schema"), genExport, genExport, null);
 				}
 			}

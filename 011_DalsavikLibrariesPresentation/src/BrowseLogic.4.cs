@@ -588,7 +588,7 @@ namespace Dalsavik.Libraries.Presentation {
 			);
 			if (Fmt.GetExport(fmtValue) && visibility == TraversalVisibility.Normal && browsetteArgs != null) {
 				var basisTbl = browsetteArgs.BasisTbl;
-				if (basisTbl.Visibility == TblMain.Visibilities.List && basisTbl.GetPermissionBasedDisabler(DB.Session, DBI.TableOperationRightsGroup.TableOperation.ReadRecord).Enabled) {
+				if (basisTbl.Visibility == Tbl.Visibilities.Visible && basisTbl.GetPermissionBasedDisabler(DB.Session, DBI.TableOperationRightsGroup.TableOperation.View).Enabled) {
 					NoUIBrowseControl browsette = new NoUIBrowseControl(basisTbl, DB, false, this, BrowseUI);
 					tlni = (TblLayoutNodeInfo)BrowseUI.CreateInfoForEmptyControl(leafNode);
 					tlni.BrowserLogic = browsette.BrowserLogic;

@@ -50,7 +50,7 @@ namespace Dalsavik.Libraries.Presentation {
 							return TraversalVisibility.Hide;
 						// A node is shown only if its parent traversal is normal and the node
 						// itself is marked Visible; anything else is kept but hidden.
-						if (visibility != TraversalVisibility.Normal || node.Visibility != DCol.Visibilities.Visible)
+						if (visibility != TraversalVisibility.Normal || node.Visibility != Tbl.Visibilities.Visible)
 							return TraversalVisibility.Hide;
 						return TraversalVisibility.Normal;
 					},
@@ -88,7 +88,7 @@ namespace Dalsavik.Libraries.Presentation {
 					if (node is TblLeafNode && applicationWithCustomizations != null && applicationWithCustomizations.Enabler.Enabled &&
 						!applicationWithCustomizations.GetTblLeafNodeVisibility(LeafNodeVisibilityIdentification(node, CompositeViews[viewIndex].EditTbl)))
 						return TraversalVisibility.Hide;
-					if (visibility != TraversalVisibility.Normal || node.Visibility != DCol.Visibilities.Visible)
+					if (visibility != TraversalVisibility.Normal || node.Visibility != Tbl.Visibilities.Visible)
 						return TraversalVisibility.Hide;
 					return TraversalVisibility.Normal; 
 			},

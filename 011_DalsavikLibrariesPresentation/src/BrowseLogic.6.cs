@@ -203,7 +203,7 @@ namespace Dalsavik.Libraries.Presentation {
 			/// </summary>
 			/// <param name="browser"></param>
 			/// <param name="savedHandler"></param>
-			public CallEditorCommandMulti(BrowseLogic browser, EditLogic.SavedEventHandler savedHandler)
+			public CallEditorCommandMulti(BrowseLogic browser, EditLogic.SavedEventHandler savedHandler = null)
 				: base(browser) {
 				SavedHandler = savedHandler;
 				// Enabling is computed at once so the command has a valid state before any edit
@@ -551,7 +551,7 @@ namespace Dalsavik.Libraries.Presentation {
 							p = me.PathToHiddenColumn;
 							ColumnsToModify[i] = p.ReferencedColumn;
 							break;
-						case DBI_Table.DeleteMethods.Discard:
+						case DBI_Table.DeleteMethods.Delete:
 							// To discard a record, we UpdateTable it, so we know the ID of a record in the last table along a simple path.
 							p = me.PathToDeletionIdColumn;
 							break;
@@ -584,7 +584,7 @@ namespace Dalsavik.Libraries.Presentation {
 							break;
 					}
 					// Check permissions first. This may require a download of the permission from the server.
-					_ = d.Add(mmv.EditTbl.GetPermissionBasedDisabler(((DBClient)browser.DB).Session, TableOperationRightsGroup.TableOperation.Write));
+					_ = d.Add(mmv.EditTbl.GetPermissionBasedDisabler(((DBClient)browser.DB).Session, TableOperationRightsGroup.TableOperation.Edit));
 					Disablers[i] = d;
 				}
 				// Called last, once all the arrays are filled, because AnalyzeSingleRecord reads
@@ -665,7 +665,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// Type-specific wording is used only for a single record of a known view;
 				// viewIndex is whatever was left from the last record visited.
 				if (count == 1 && viewIndex < EditTbls.Length)
-					msg = EditTbls[viewIndex].Identification.Compose("OK to delete {0}?", null).Translate();
+					msg = EditTbls[viewIndex].Identification.Compose("OK to delete {0}?").Translate();
 				else
 					msg = KB.K("OK to delete {0} records?").Translate();
 				msg = string.Format(msg, count);
@@ -695,18 +695,18 @@ namespace Dalsavik.Libraries.Presentation {
 							dr.Delete();
 						return true;
 					});
-					// The first attempt uses NoSaveAllRows; after a concurrency error the handler
-					// accepts, one retry with TestLockOneRecord is made. A second concurrency
+					// The first attempt uses Normal; after a concurrency error the handler
+					// accepts, one retry with NoConcurrencyCheck is made. A second concurrency
 					// error, or one the handler declines, ends the loop without rethrowing.
-					var options = Server.UpdateOptions.NoSaveAllRows;
+					var options = Server.UpdateOptions.Normal;
 					while (true) {
 						try {
-							_ = dsDel.DB.Update(dsDel, options);
+							dsDel.DB.Update(dsDel, options);
 							break;
 						}
 						catch (System.Data.DBConcurrencyException dce) {
-							if (options == Server.UpdateOptions.NoSaveAllRows && Browser.BrowseUI.HandleConcurrencyError(Browser.DB, dce)) {
-								options = Server.UpdateOptions.TestLockOneRecord;
+							if (options == Server.UpdateOptions.Normal && Browser.BrowseUI.HandleConcurrencyError(Browser.DB, dce)) {
+								options = Server.UpdateOptions.NoConcurrencyCheck;
 								continue;
 							}
 							break;
@@ -714,7 +714,7 @@ namespace Dalsavik.Libraries.Presentation {
 						catch (InterpretedDbException idx) {
 							// A foreign-key violation is turned into a user-readable message;
 							// every other database error is rethrown unchanged.
-							if (idx.InterpretedErrorCode == InterpretedDbExceptionCodes.Foreign_Key) {
+							if (idx.InterpretedErrorCode == InterpretedDbExceptionCodes.ViolationForeignConstraint) {
 								// While we attempted to generate a DRC for delete (ie. disable the command), data
 								// integrity rules in the actual database sometimes lead to FK violation instead
 								throw new GeneralException(idx, KB.K("Cannot delete the record because it is referenced by another record in the database."));

@@ -200,7 +200,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <param name="settingsContainer">The source of any previously-saved settings for the manager, or null</param>
 		/// <param name="structure">Various structural indications about the form</param>
 		protected BrowseLogic(IBrowseUI control, XAFClient db, bool takeDBCustody, Tbl tbl, Settings.Container settingsContainer, BrowseOptions structure)
-			: base(control, db, takeDBCustody, tbl, settingsContainer, (structure & BrowseOptions.EditorCallMask) == BrowseOptions.CallEditorsModally) {
+			: base(control, db, takeDBCustody, tbl, settingsContainer, (structure & BrowseOptions.EditorCallMask) == BrowseOptions.CallModalEditors) {
 			FilterChangedHandler = WeakEvent<FiltersChangedHandler>.MakeHandler(new FiltersChangedHandler(FilterChanged));
 			BTbl=BTbl.Find(tbl);
 			ApplicationLastUpdateFilter=Application.Instance.QueryInterface<IApplicationWithLastUpdateFilter>();
@@ -547,7 +547,7 @@ namespace Dalsavik.Libraries.Presentation {
 							// Only tbls that delete by setting the hidden flag need hidden records
 							// filtered out. The match value false is passed explicitly, so views
 							// without the column show nothing through this filter.
-							if (view.EditTbl.Schema.DeleteMethod == DBI_Table.DeleteMethods.SetHiddenCreateShadow) {
+							if (view.EditTbl.Schema.DeleteMethod == DBI_Table.DeleteMethods.Hide) {
 								// Hide the records where appropriate using the Tbl-based detection of hidden flag. We must specify the match value explicitly 
 								// because it could be that a derived version doesn't have a hidden property -- this filter has the effect of not including any 
 								// derived objects (but that's OK because the ViewMightShowRecords is false for that view)

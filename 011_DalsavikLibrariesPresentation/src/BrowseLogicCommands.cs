@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
+using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.Libraries.Presentation {
@@ -105,7 +106,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <summary>
 		/// A disabler re-evaluated for the context record each time the notifier is raised.
 		/// </summary>
-		protected abstract class ContextRecordDisabler : IDisablerProperties {
+		public abstract class ContextRecordDisabler : IDisablerProperties {
 			protected readonly BrowseLogic Browser;
 			private readonly Key DisabledTip;
 			private bool pEnabled;
@@ -161,7 +162,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <summary>
 		/// Enabled while the condition (already mapped to the browser's sources) is true for the context record.
 		/// </summary>
-		protected class ExpressionConditionDisabler : ContextRecordDisabler {
+		public class ExpressionConditionDisabler : ContextRecordDisabler {
 			private readonly SqlExpression Condition;
 			public ExpressionConditionDisabler(BrowseLogic browser, SqlExpression condition, Key failedConditionTip, ref RowContentChangedHandler notifier)
 				: base(browser, failedConditionTip, ref notifier) {
@@ -304,6 +305,12 @@ namespace Dalsavik.Libraries.Presentation {
 		/// Calls an editor on one record.
 		/// </summary>
 		public abstract class CallEditorCommandBase : ICommand {
+			protected readonly BrowseLogic Browser;
+			protected readonly EditLogic.SavedEventHandler SavedHandler;
+			protected CallEditorCommandBase(BrowseLogic browser, EditLogic.SavedEventHandler savedHandler) {
+				Browser = browser;
+				SavedHandler = savedHandler;
+			}
 			/// <summary>
 			/// The form, mode and subsequent modes the editor would be called with.
 			/// </summary>
@@ -319,7 +326,11 @@ namespace Dalsavik.Libraries.Presentation {
 				}
 			}
 			public event IEnabledChangedEvent EnabledChanged { add { } remove { } }
-			public abstract void Execute();
+			public void Execute() {
+				GetCompatibilityInformation(out Tbl editTbl, out EdtMode mode, out bool[] subsequentModes);
+				GetExecutionInformation(out object[] ids, out List<TblActionNode> initList);
+				Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(Browser.CommonUI.UIFactory, Browser.DB, editTbl, mode, new object[][] { ids }, subsequentModes, new List<TblActionNode>[] { initList }, Browser.BrowseUI.Form, Browser.CallEditorsModally, SavedHandler);
+			}
 			public bool RunElevated {
 				get {
 					return false;
@@ -331,12 +342,10 @@ namespace Dalsavik.Libraries.Presentation {
 		/// initialized from the directives added).
 		/// </summary>
 		public class CallEditorCommand : CallEditorCommandBase {
-			private readonly BrowseLogic Browser;
 			private readonly EdtMode Mode;
 			private readonly int ViewIndex;
 			private readonly int ContextViewIndex;
 			private readonly Key pTip;
-			private readonly EditLogic.SavedEventHandler SavedHandler;
 			private readonly List<KeyValuePair<EditInitTarget, Source>> InitDirectives = new List<KeyValuePair<EditInitTarget, Source>>();
 			public CallEditorCommand(BrowseLogic browser, EdtMode mode, int viewIndex, Key tip, EditLogic.SavedEventHandler savedHandler)
 				: this(browser, mode, viewIndex, viewIndex, tip, savedHandler) {
@@ -347,13 +356,12 @@ namespace Dalsavik.Libraries.Presentation {
 			public CallEditorCommand(BrowseLogic browser, int contextViewIndex, int newViewIndex, Key tip, EditLogic.SavedEventHandler savedHandler)
 				: this(browser, EdtMode.New, newViewIndex, contextViewIndex, tip, savedHandler) {
 			}
-			private CallEditorCommand(BrowseLogic browser, EdtMode mode, int viewIndex, int contextViewIndex, Key tip, EditLogic.SavedEventHandler savedHandler) {
-				Browser = browser;
+			private CallEditorCommand(BrowseLogic browser, EdtMode mode, int viewIndex, int contextViewIndex, Key tip, EditLogic.SavedEventHandler savedHandler)
+				: base(browser, savedHandler) {
 				Mode = mode;
 				ViewIndex = viewIndex;
 				ContextViewIndex = contextViewIndex;
 				pTip = tip;
-				SavedHandler = savedHandler;
 			}
 			public void AddContextFreeInitDirective(BrowserInitValue value, EditInitTarget target) {
 				InitDirectives.Add(new KeyValuePair<EditInitTarget, Source>(target, value.GetSourceForInit(Browser, -1, out bool needsContext)));
@@ -377,10 +385,57 @@ namespace Dalsavik.Libraries.Presentation {
 				foreach (KeyValuePair<EditInitTarget, Source> d in InitDirectives)
 					initList.Add(Init.OnLoad(d.Key, new ConstantValue(d.Value.TypeInfo, d.Value.GetValue())));
 			}
-			public override void Execute() {
-				GetCompatibilityInformation(out Tbl editTbl, out EdtMode mode, out bool[] subsequentModes);
-				GetExecutionInformation(out object[] ids, out List<TblActionNode> initList);
-				Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(Browser.CommonUI.UIFactory, Browser.DB, editTbl, mode, new object[][] { ids }, subsequentModes, new List<TblActionNode>[] { initList }, Browser.BrowseUI.Form, Browser.CallEditorsModally, SavedHandler);
+		}
+		/// <summary>
+		/// Calls the editor of tbl on the record linked from the context record by linkagePath, in initialMode, allowing a
+		/// change to additionalMode.
+		/// </summary>
+		public class AdditionalEditCommand : CallEditorCommandBase {
+			private readonly Key pTip;
+			private readonly EdtMode InitialMode;
+			private readonly EdtMode AdditionalMode;
+			private readonly Tbl EditTbl;
+			private readonly Source IdSource;
+			public AdditionalEditCommand(BrowseLogic browser, int viewIndex, Key tip, EdtMode initialMode, EdtMode additionalMode, Tbl tbl, DBI_PathToRow linkagePath)
+				: base(browser, null) {
+				pTip = tip;
+				InitialMode = initialMode;
+				AdditionalMode = additionalMode;
+				EditTbl = tbl;
+				IdSource = browser.GetTblPathDisplaySource(new DBI_Path(linkagePath, tbl.Schema.InternalIdColumn), viewIndex);
+			}
+			public override Key Tip {
+				get {
+					return pTip;
+				}
+			}
+			public override void GetCompatibilityInformation(out Tbl editTbl, out EdtMode mode, out bool[] subsequentModes) {
+				editTbl = EditTbl;
+				mode = InitialMode;
+				subsequentModes = new bool[(int)EdtMode.Max];
+				subsequentModes[(int)InitialMode] = subsequentModes[(int)AdditionalMode] = true;
+			}
+			public override void GetExecutionInformation(out object[] ids, out List<TblActionNode> initList) {
+				ids = new object[] { IdSource.GetValue() };
+				initList = new List<TblActionNode>();
+			}
+		}
+		/// <summary>
+		/// With tree-structured data, a record passes the filter if it or any of its descendants passes the local filter.
+		/// </summary>
+		private class TreeStructuredFilterResultClass : Source {
+			private readonly BrowseLogic Owner;
+			public TreeStructuredFilterResultClass(BrowseLogic owner) {
+				Owner = owner;
+			}
+			public object GetValue() {
+				Position p = Owner.BrowserSortingPositioner.CurrentPosition;
+				return p != null && Owner.LocalFilterTotalPassCountAccessor.GetValue(p) > 0;
+			}
+			public TypeInfo.TypeInfo TypeInfo {
+				get {
+					return BoolTypeInfo.NonNullUniverse;
+				}
 			}
 		}
 		#endregion

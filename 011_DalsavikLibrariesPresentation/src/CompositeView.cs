@@ -318,7 +318,7 @@ namespace Dalsavik.Libraries.Presentation
 		/// <param name="op"></param>
 		/// <returns></returns>
 		public Dalsavik.Libraries.XAF.UI.IDisablerProperties GetPermissionBasedDisabler(TableOperationRightsGroup.TableOperation op) {
-			var app = Dalsavik.Libraries.Presentation.Application.Instance.GetInterface<ITblDrivenApplication>();
+			var app = Dalsavik.Libraries.Application.Instance.GetInterface<ITblDrivenApplication>();
 			var x = GetSingleAttributeWithDefaulting<AdditionalPermissionGroupNameArg>(AdditionalPermissionGroupNameArg.OrganizationObject);
 			// Without a group name or table rights, a disabler that is always enabled is returned.
 			if (x == null || app.TableRights == null)

@@ -163,7 +163,7 @@ namespace Dalsavik.Libraries.Presentation {
                 }
                 // The command is enabled only when every disabler in the group allows it; Read
                 // permission is always one of them.
-                MultiCommandIfAllEnabled viewCmd = new MultiCommandIfAllEnabled(new BrowseLogic.AdditionalEditCommand(browserLogic, viewIndex, tip, EdtMode.View, EdtMode.Edit, tbl, linkagePath), tbl.GetPermissionBasedDisabler(TableOperationRightsGroup.TableOperation.Read));
+                MultiCommandIfAllEnabled viewCmd = new MultiCommandIfAllEnabled(new BrowseLogic.AdditionalEditCommand(browserLogic, viewIndex, tip, EdtMode.View, EdtMode.Edit, tbl, linkagePath.PathToReferencedRow), tbl.GetPermissionBasedDisabler(((DBAccess.DBClient)browserLogic.DB).Session, TableOperationRightsGroup.TableOperation.View));
                 if (condition != null) {
                     viewCmd.Add(new BrowseLogic.ExpressionConditionDisabler(browserLogic, browserLogic.GetTblPathExpressionMappedToSources(condition, viewIndex), conditionFailureTip, ref notification));
                 }
@@ -770,7 +770,7 @@ namespace Dalsavik.Libraries.Presentation {
             get { return pLinkToParentRow; }
         }
         public IDisablerProperties GetPermissionBasedDisabler(TableOperationRightsGroup.TableOperation op) {
-            ITblDrivenApplication app = Dalsavik.Libraries.XAF.UI.Application.Instance.GetInterface<ITblDrivenApplication>();
+            ITblDrivenApplication app = Dalsavik.Libraries.Application.Instance.GetInterface<ITblDrivenApplication>();
             AdditionalPermissionGroupNameArg permGroupNode = GetSingleAttributeWithDefaulting<AdditionalPermissionGroupNameArg>(AdditionalPermissionGroupNameArg.OrganizationObject);
             // With no permission group or no rights tree the operation is left enabled.
             if (permGroupNode == null || app.TableRights == null) {
@@ -779,7 +779,7 @@ namespace Dalsavik.Libraries.Presentation {
             // The group name must name a direct child of the table rights; the result is cast
             // without a null check.
             TableOperationRightsGroup rightsGroup = (TableOperationRightsGroup)((RightsGroup)app.TableRights).FindDirectChild(permGroupNode.GroupName);
-            return app.PermissionsManager.GetPermission(rightsGroup.GetTableOperationRight(op));
+            return (IDisablerProperties)app.PermissionsManager.GetPermission(rightsGroup.GetTableOperationRight(op));
         }
         public SqlExpression RecognitionCondition {
             get {

@@ -196,7 +196,7 @@ namespace Dalsavik.Libraries.Presentation
 				SqlExpression condition = null;
 				// Hidden (soft deleted) rows are left out only for tables using KeepHidden, and
 				// only when excludeDeleted is set.
-				if (tableSchema.DeleteMethod == DBI_Table.DeleteMethods.KeepHidden && excludeDeleted)
+				if (tableSchema.DeleteMethod == DBI_Table.DeleteMethods.Hide && excludeDeleted)
 					condition = new SqlExpression(tableSchema.PathToHiddenColumn).IsNull();
 				using (DynamicBufferManager dbufferManager = new DynamicBufferManager(session, sourceSchema, false))
 				{

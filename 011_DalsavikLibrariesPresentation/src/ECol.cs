@@ -443,7 +443,7 @@ namespace Dalsavik.Libraries.Presentation {
 			// The label output is never assigned, so this editor supplies no label of its own. The
 			// font picker gets only the writeable disabler, and the enabled disabler is not passed
 			// to it.
-			return new ECol(Fmt.SetCreator<CommonLogic>((CommonLogic logicObject, TblLeafNode table, TypeInfo.TypeInfo typeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => {
+			return new ECol(Fmt.SetCreatorT<CommonLogic>((CommonLogic logicObject, TblLeafNode table, TypeInfo.TypeInfo typeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => {
 				// We don't use the standard Label management mechanism (as in Text editors etc.) We therefore ignore the output parameter.
 				return logicObject.CommonUI.UIFactory.CreateFontPicker(table.ReferencedType, KB.K("Select font"), writeableDisabler,fixedFont);
 			}));

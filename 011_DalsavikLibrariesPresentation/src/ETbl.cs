@@ -131,7 +131,7 @@ namespace Dalsavik.Libraries.Presentation {
 
 		/// <summary>
 		/// Specify whether the editor (on this Tbl) should disallow the editor's higher level
-		/// EdtMode.AddNew. This restriction may be specified on ETbls for Views to place on
+		/// EdtMode.New. This restriction may be specified on ETbls for Views to place on
 		/// the editors on the part that is the "owning Tbl" of the view.
 		/// </summary>		
 		/// <param name="onlyOnce"></param>
@@ -567,12 +567,12 @@ namespace Dalsavik.Libraries.Presentation {
 		public bool[] ReachableAccessModes() {
 			// May be the shared cached array, so it is cloned before any change is made.
 			bool[] reachable = InitialAccess;
-			if (reachable[(int)EdtMode.AddNew]) {
+			if (reachable[(int)EdtMode.New]) {
 				NewOnlyOnceArg nooa = GetSingleAttributeWithDefaulting<NewOnlyOnceArg>(NewOnlyOnceArg.OrganizationObject);
 				if (nooa != null && nooa.OnlyOnce) {
 					reachable = (bool[])reachable.Clone();
-					// Reached only when OnlyOnce is true, so AddNew always ends up false here.
-					reachable[(int)EdtMode.AddNew] = !nooa.OnlyOnce;
+					// Reached only when OnlyOnce is true, so New always ends up false here.
+					reachable[(int)EdtMode.New] = !nooa.OnlyOnce;
 				}
 			}
 			return reachable;
@@ -586,9 +586,9 @@ namespace Dalsavik.Libraries.Presentation {
 					// A default-access argument, or no basis array, starts every mode from the
 					// same value; true when no default is given at all.
 					if (pBasisAccess == null || defAA != null) {
-						// Sized by EdtMode.__ModeCount, so every cast of an EdtMode used as an
+						// Sized by EdtMode.Max, so every cast of an EdtMode used as an
 						// index must stay below that count.
-						pInitialAccess = new bool[(int)EdtMode.__ModeCount];
+						pInitialAccess = new bool[(int)EdtMode.Max];
 						for (int i = pInitialAccess.Length; --i >= 0;)
 							pInitialAccess[i] = defAA == null || defAA.Accessible;
 					} else if (lst == null)

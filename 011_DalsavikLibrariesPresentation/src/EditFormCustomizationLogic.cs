@@ -43,7 +43,7 @@ namespace Dalsavik.Libraries.Presentation {
 					return TraversalVisibility.Omit;
 				// A hidden parent or a node that is not normally visible yields Hide, so hidden
 				// state carries down to children.
-				if (visibility != TraversalVisibility.Normal || node.Visibility != TblLayoutNode.VisibilityType.Normal)
+				if (visibility != TraversalVisibility.Normal || node.Visibility != Tbl.Visibilities.Visible)
 					return TraversalVisibility.Hide;
 				else
 					return TraversalVisibility.Normal;

@@ -42,7 +42,7 @@ namespace Dalsavik.Libraries.Presentation {
 							DBI_Table referencedTable = TInfo.RootTables[j];
 							// A single qualifying root table that cannot be deleted makes the
 							// whole result an empty set, so no path anywhere gets a multi-picker.
-							if (referencedTable.DeleteMethod == DBI_Table.DeleteMethods.NoDelete) {
+							if (referencedTable.DeleteMethod == DBI_Table.DeleteMethods.None) {
 								pAllowedMultiPickers = new Set<RowInfoKey>();
 								return pAllowedMultiPickers;
 							}
@@ -60,7 +60,7 @@ namespace Dalsavik.Libraries.Presentation {
 											// If the table has an immutable identifier, that field doesn't count, since no other edit could use the same value after we delete.
 											// Likewise, a foreign key that is not settable (which might be the way to refer between tables using something other than an immutable unique key),
 											// cannot take on other values and therefore let other edits use our values, so it also does not count.
-											if (f == path.ReferencedTable.Id || f.LinkageType == DBI_Relation.LinkageTypes.InverseMonotonicGeneration || f.LinkageType == DBI_Relation.LinkageTypes.InverseForeignKeyGeneration) {
+											if (f == path.ReferencedTable.Id || f.LinkageType == DBI_Relation.LinkageTypes.Base) {
 												// One exempt column is enough to exempt the whole
 												// constraint, so the remaining columns need not be
 												// checked.
@@ -132,7 +132,7 @@ namespace Dalsavik.Libraries.Presentation {
 				if (colNode != null) {
 					path = colNode.Path;
 					recordSet = colNode.RecordSet;
-					if (valueNode.ReferencedValue.LinkageType == DBI_Relation.LinkageTypes.MonotonicGeneration || valueNode.ReferencedValue.LinkageType == DBI_Relation.LinkageTypes.ForeignKeyGeneration) {
+					if (valueNode.ReferencedValue.LinkageType == DBI_Relation.LinkageTypes.Derived) {
 						// Handling writes to these columns is complicated (though doable) because it means
 						// creating a new row in another table that needs this value before we dump the row we
 						// are currently editing.
@@ -183,7 +183,7 @@ namespace Dalsavik.Libraries.Presentation {
 			TblLeafNode.Access controlAccessOverall = TblLeafNode.Access.Omit;
 			// After this loop, controlAccessOverall holds the most permissive access across all
 			// modes. It relies on Omit < Readable < Writeable ordering in the enum.
-			for (int i = (int)EdtMode.MAXMODE; --i >= 0; ) {
+			for (int i = (int)EdtMode.Max; --i >= 0; ) {
 				// Here we translate the read-only flag to an access mode value of TblLeafNode.Access.Readable
 				// unless the mode currently being evaluated is itself unwriteable. We have to evaluate things 'per mode'
 				// because e.g. we cannot write to "tax table" rows on an 'edit' but we can on an 'insert/new/recalculate'
@@ -257,7 +257,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// Automatic resolves to Multi only when Insert or Edit can be both reached and
 				// entered, the control is writeable, the column is a link, and AllowedMultiPickers
 				// is null or contains this path and recordset.
-				if (ReachableModes[(Int32)EdtMode.Insert] && TransitionToModeAllowed[(Int32)EdtMode.Insert]
+				if (ReachableModes[(Int32)EdtMode.New] && TransitionToModeAllowed[(Int32)EdtMode.New]
 					|| ReachableModes[(Int32)EdtMode.Edit] && TransitionToModeAllowed[(Int32)EdtMode.Edit]) {
 					// Only applies for writeable objects since it is pointless otherwise.
 					// Create a MultiValue widget only if not showing references; we treat (show references, allow-empty) as a request to replace the widget - shouldn't happen by accident anyway.
@@ -350,7 +350,7 @@ namespace Dalsavik.Libraries.Presentation {
 				NotifyingValue checkedRtl = colInfo.CheckedControlNotifyingValue;
 				// Figure out from the binding type if we need to set up an edit data path.
 				ECol.BindingTypes tblBindingType = colE.GetBindingType(bindingType);
-				colInfo.ValidationTypeSet = colE.GetValidationType(valueNode != null && tblBindingType == ECol.BindingTypes.Bidirectional ? ECol.ValidationTypes.OnEditChange : ECol.ValidationTypes.OnExitField);
+				colInfo.ValidationTypeSet = colE.GetValidationType(valueNode != null && tblBindingType == ECol.BindingTypes.Bidirectional ? ECol.ValidationTypes.WarningsFatal : ECol.ValidationTypes.ErrorsFatal);
 				if (valueNode != null) {
 					TblCustomTypedColumnNode colCustomNode = valueNode as TblCustomTypedColumnNode;
 					switch (tblBindingType) {
@@ -586,7 +586,7 @@ namespace Dalsavik.Libraries.Presentation {
 								CreateDynamicInit(init, mode);
 							}
 						} else if (!(ia is Check))
-							throw new Exception(GeneralKeyBuilder.I("Unknown TblActionNode type"));
+							throw new System.Exception(GeneralKeyBuilder.I("Unknown TblActionNode type"));
 					}
 				}
 			}
@@ -626,7 +626,7 @@ namespace Dalsavik.Libraries.Presentation {
 								}
 							}
 						} else if (!(ia is Check))
-							throw new Exception(GeneralKeyBuilder.I("Unknown TblActionNode type"));
+							throw new System.Exception(GeneralKeyBuilder.I("Unknown TblActionNode type"));
 					}
 				}
 			}

@@ -601,7 +601,28 @@ namespace Dalsavik.Libraries.Presentation {
 			private int InitListsIndex;
 			private TblActionNode OriginalActionNode;
 			private States StateIfEnabled;
-			private bool disposed;
+			private bool disposed;			/// <summary>
+			/// The action starts inhibited, transfers whenever its source notifies, and follows its enabler (if any).
+			/// </summary>
+			private void CommonCtor(EditLogic owner, NotifyingSource enabler, TblActionNode originalInit, int initListsIndex) {
+				Owner = owner;
+				Enabler = enabler;
+				OriginalActionNode = originalInit;
+				InitListsIndex = initListsIndex;
+				Input.Notify += Transfer;
+				if (Enabler != null)
+					Enabler.Notify += EnablerChanged;
+				StateIfEnabled = States.Inhibited;
+				SetActualState();
+			}
+			protected virtual void Dispose(bool disposing) {
+				if (disposed)
+					return;
+				disposed = true;
+				Input.Notify -= Transfer;
+				if (Enabler != null)
+					Enabler.Notify -= EnablerChanged;
+			}
 		}
 	}
 }

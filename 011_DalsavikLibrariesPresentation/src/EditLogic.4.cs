@@ -11,6 +11,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.Libraries.Presentation {
+	using Exception = System.Exception;
 	public partial class EditLogic : CommonLogic {
 		/// <summary>
 		/// To provide more generalized support for "cross checking" between related data, and for auto-completion
@@ -881,7 +882,7 @@ namespace Dalsavik.Libraries.Presentation {
 					base.SetOutputValue(MapValue(o));
 			}
 
-			public override void HandleTransferSourceException(Exception ex) {
+			public override void HandleTransferSourceException(Dalsavik.Libraries.Exception ex) {
 				switch (CopyIllegalValues) {
 				case Init.WhenToCopy.Never:
 					return; // keep old value

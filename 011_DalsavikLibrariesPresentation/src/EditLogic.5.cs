@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 
 namespace Dalsavik.Libraries.Presentation {
+	using Exception = System.Exception;
 	public partial class EditLogic:CommonLogic {
 		/// <summary>
 		/// This struct pairs a notifying source with an alternate (default) formatter for its value.

@@ -25,7 +25,7 @@ namespace Dalsavik.Libraries.Presentation
 			// The initer is added once if any reachable mode may use it; the loop stops at the
 			// first such mode.
 			for (int i = ReachableModes.Length; --i >= 0; ) {
-				if (ReachableModes[i] && dinit.GetActivity((EdtMode)i) != DefaultActivity.Never) {
+				if (ReachableModes[i] && dinit.GetActivity((EdtMode)i) != TblActionNode.Activity.Never) {
 					// tn stays null unless there is an enabler, which makes the initer
 					// conditional.
 					NotifyingSource tn = null;	// non-null for a conditional initer
@@ -227,9 +227,9 @@ namespace Dalsavik.Libraries.Presentation
 				// clones were already part of the transaction, and a forced retry would repeat the
 				// whole sequence.
 				if (ETbl.CanAllowConcurrencyErrorOverride && (CurrentMultiValueInfo==null||CurrentMultiValueInfo.MultiValueSelector.ValueCount<=1) && EditUI.HandleConcurrencyError(DB, ex)) {
-					// The retry uses ForceUpdatePropagation so the update goes through despite the
+					// The retry uses NoConcurrencyCheck so the update goes through despite the
 					// concurrency conflict the user chose to override.
-					SaveMultipleRecords(UpdateOptions.ForceUpdatePropagation, postSaveState, rP, cT);
+					SaveMultipleRecords(UpdateOptions.NoConcurrencyCheck, postSaveState, rP, cT);
 				} else {
 					throw;
 				}
@@ -370,11 +370,11 @@ namespace Dalsavik.Libraries.Presentation
 				return RecordManager.GetCurrentRecordIDs();
 			} catch (ColumnRelatedDBException ex) {
 				var r = MapColumnsInError(ex);
-				ex.AddContext(new TblLayoutNodeListExceptionContext(r));
+				Libraries.Exception.AddContext(ex, new TblLayoutNodeListExceptionContext(r));
 				Exception newEx=ex;
 				// Only prohibited duplicates get a rewritten message; other column errors are
 				// rethrown with the affected controls attached.
-				if (ex.InterpretedErrorCode==InterpretedDbExceptionCodes.ProhibitedDuplicate) {
+				if (ex.InterpretedErrorCode==InterpretedDbExceptionCodes.ViolationUniqueConstraint) {
 					var userRelevant = new StringBuilder();
 					// build up the list involved in the exception which the user can relate to, this is the LABEL (editors)
 					// typically preceded by the -Table Label- if we have it.
@@ -409,7 +409,7 @@ namespace Dalsavik.Libraries.Presentation
 								where = SqlExpression.And(where, new SqlExpression(cp).Eq(SqlExpression.Constant(val)));
 						}
 						// Attempt to query the db for that data
-						using (var snapshot = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(errorTable, pathElements.ConvertAll(p => new SqlExpression(p)).ToArray(), where))) {
+						using (var snapshot = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(errorTable, pathElements.ConvertAll(p => new SqlExpression(p)).ToArray(), where, null))) {
 							// The existing record is described only when exactly one row matches;
 							// no match or several matches leave the identification out.
 							if (snapshot.Tables[0].Rows.Count == 1) {
@@ -453,9 +453,9 @@ namespace Dalsavik.Libraries.Presentation
 						newEx=new GeneralException(ex, ErrorMessageComposer.K("The combination of the values entered for '{0}' already exists. Only one instance of that combination is allowed."), new object[] { cols.ToString() });
 					}
 					if (userRelevant.Length > 0)
-						newEx.AddContext(new MessageExceptionContext(hidden ? KB.K("The existing hidden record identification is {0}") : KB.K("The existing record identification is {0}"), new object[] { userRelevant }));
+						Libraries.Exception.AddContext(newEx, new MessageExceptionContext(hidden ? KB.K("The existing hidden record identification is {0}") : KB.K("The existing record identification is {0}"), new object[] { userRelevant }));
 				}
-				newEx.AddContext(new TblLayoutNodeListExceptionContext(r));
+				Libraries.Exception.AddContext(newEx, new TblLayoutNodeListExceptionContext(r));
 				throw newEx;
 			}
 		}
@@ -657,7 +657,7 @@ namespace Dalsavik.Libraries.Presentation
 				ObjectsToDispose.Add(disp);
 		}
 		private void AddPendingCheck(ValidatorAndCorrector pending) {
-			if (pending.Handling == ValidatorAndCorrector.HandlingType.Immediate) {
+			if (pending.Handling == ValidatorAndCorrector.Handlings.Normal) {
 				// Add it to the list.
 				if (ActiveValidatorAndCorrector != null) {
 					// Already checking. This one will have to wait.
@@ -725,25 +725,25 @@ namespace Dalsavik.Libraries.Presentation
 					switch (EditMode) {
 					case EdtMode.New:
 					case EdtMode.Clone:
-						title.Append(TInfo.Identification.Compose("New {0}", null).Translate());
+						title.Append(TInfo.Identification.Compose("New {0}").Translate());
 						break;
 					case EdtMode.UnDelete:
-						title.Append(TInfo.Identification.Compose("Restore {0}", null).Translate());
+						title.Append(TInfo.Identification.Compose("Restore {0}").Translate());
 						break;
 					case EdtMode.EditDefault:
-						title.Append(TInfo.Identification.Compose("Edit defaults for {0}", null).Translate());
+						title.Append(TInfo.Identification.Compose("Edit defaults for {0}").Translate());
 						break;
 					case EdtMode.View:
-						title.Append(TInfo.Identification.Compose("View {0}", null).Translate());
+						title.Append(TInfo.Identification.Compose("View {0}").Translate());
 						break;
 					case EdtMode.ViewDefault:
-						title.Append(TInfo.Identification.Compose("View defaults for {0}", null).Translate());
+						title.Append(TInfo.Identification.Compose("View defaults for {0}").Translate());
 						break;
 					case EdtMode.ViewDeleted:
-						title.Append(TInfo.Identification.Compose("View deleted {0}", null).Translate());
+						title.Append(TInfo.Identification.Compose("View deleted {0}").Translate());
 						break;
 					default:
-						title.Append(TInfo.Identification.Compose("Edit {0}", null).Translate());
+						title.Append(TInfo.Identification.Compose("Edit {0}").Translate());
 						break;
 					}
 					// Identification values are appended only for existing records; empty
@@ -786,7 +786,7 @@ namespace Dalsavik.Libraries.Presentation
 			return RecordManager.GetVariableNotifyingSource(varSchema);
 		}
 		public NotifyingSource GetSubBrowserNotifyingSource(object Id, BrowserInitValue valInSubBrowser) {
-			return valInSubBrowser.GetNotifyingSourceForInit(TblLeafNodeInfoCollection.FindById(Id).BrowserLogic, -1);
+			return valInSubBrowser.GetNotifyingSourceForInit(((TblLayoutNodeInfo)TblLeafNodeInfoCollection.FindById(Id)).BrowserLogic, -1);
 		}
 		public NotifyingSource GetControlNotifyingSource(object Id) {
 			bool ignored;

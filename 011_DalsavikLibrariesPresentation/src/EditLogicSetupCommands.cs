@@ -448,7 +448,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// text choices and formatted with that text type instead of the raw column type.
 				List<XIDSource> xsrl = new List<XIDSource>();
 				foreach (var xid in TInfo.Schema.XIDPathList()) {
-					NotifyingSource xxxsource = RecordManager.GetPathOriginalNotifyingSource(xid, SourceReference.SingleRow);
+					NotifyingSource xxxsource = RecordManager.GetPathOriginalNotifyingSource(xid, 0);
 					TypeInfo.TypeInfo t = xid.ReferencedColumn.EffectiveType;
 					EnumValueTextRepresentations? clrep = xid.ReferencedColumn.ObtainEnumText();
 					if (clrep != null) {
@@ -467,7 +467,7 @@ namespace Dalsavik.Libraries.Presentation {
 				}
 				XIDSources = xsrl.ToArray();
 				if (TInfo.Schema.PathToHiddenColumn != null) {
-					HiddenSink = RecordManager.GetPathValue(TInfo.Schema.PathToHiddenColumn, SourceReference.SingleRow);
+					HiddenSink = RecordManager.GetPathValue(TInfo.Schema.PathToHiddenColumn, 0);
 				}
 			}
 			// We assume this function did not attach itself as a notification to the sources it created above.

@@ -54,7 +54,7 @@ namespace Dalsavik.Libraries.Presentation {
 				return TblLayoutNode.GetECol(node) == null
 					? CommonLogicBase.TraversalVisibility.Omit
 					: node is TblLeafNode leaf && applc != null && applc.Enabler.Enabled && !applc.GetTblLeafNodeVisibility(LeafNodeVisibilityIdentification(node, null)) ? CommonLogicBase.TraversalVisibility.Hide
-					: visibility == CommonLogicBase.TraversalVisibility.Normal && node.Visibility == VisibilityFlags.NormalVisibility ? CommonLogicBase.TraversalVisibility.Normal
+					: visibility == CommonLogicBase.TraversalVisibility.Normal && node.Visibility == Tbl.Visibilities.Visible ? CommonLogicBase.TraversalVisibility.Normal
 					: CommonLogicBase.TraversalVisibility.Hide;
 			}, delegate (TblLeafNode leafNode, CommonLogicBase.TraversalVisibility nodeVisibility, Key labelContext) {
 				return CreateAndBindControl(leafNode, nodeVisibility, labelContext);

@@ -109,26 +109,26 @@ namespace Dalsavik.Libraries.Presentation {
 		public static TypeFormatter FromTypeInfoAndFmt(TypeInfo.TypeInfo controlTypeInfo, Fmt fmt) {
 			TypeFormatter r = null;
 			switch (Fmt.GetUsage(fmt)) {
-			case DBI_Value.UsageType.TimeOfDay:
-			case DBI_Value.UsageType.DayAndTime: {
+			case DBI_Value.UsageType.ShortDateFormat:
+			case DBI_Value.UsageType.LongDateFormat: {
 					DateTimeTypeInfo tt = controlTypeInfo as DateTimeTypeInfo;
 					if (tt != null) {
 						// Determine which UsageType we are working with and call the
 						//    type formatter appropriately.
-						bool hidedate      = Fmt.GetUsage(fmt) == DBI_Value.UsageType.TimeOfDay;
+						bool hidedate      = Fmt.GetUsage(fmt) == DBI_Value.UsageType.ShortDateFormat;
 						r = tt.GetTypeFormatter(Application.InstanceFormatCultureInfo, hidedate, false); /* may be null */
 					}
 				}
 				break;
 
-			case DBI_Value.UsageType.Length:
-			case DBI_Value.UsageType.Duration: {
+			case DBI_Value.UsageType.IntervalDays:
+			case DBI_Value.UsageType.IntervalHours: {
 					IntervalTypeInfo intervalTypeInfo = controlTypeInfo as IntervalTypeInfo;
 
 					if (intervalTypeInfo != null) {
 						// Determine which UsageType we are working with and call the
 						//    type formatter appropriately.
-						bool forceIntegralConversion = Fmt.GetUsage(fmt) == DBI_Value.UsageType.Length;
+						bool forceIntegralConversion = Fmt.GetUsage(fmt) == DBI_Value.UsageType.IntervalDays;
 						r = intervalTypeInfo.GetTypeFormatter(Application.InstanceFormatCultureInfo, forceIntegralConversion); /* may be null */
 					}
 				}

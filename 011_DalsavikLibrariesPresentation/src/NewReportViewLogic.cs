@@ -332,8 +332,8 @@ namespace Dalsavik.Libraries.Presentation
 		#endregion Search Handling
 
 		#region UI Control Presentation
-		static readonly			TblGroupNode		FieldSelectionGroupNode			= TblGroupNode.New(GeneralKeyBuilder.T("TODO: What gouud is this???"));
-		static readonly			TblGroupNode		ChildRecordGroupNode			= TblGroupNode.New(KB.K("Child Records"));
+		static readonly			TblGroupNode		FieldSelectionGroupNode			= TblGroupNode.New(GeneralKeyBuilder.T("TODO: What gouud is this???"), new TblLayoutNode.ICtorArg[0]);
+		static readonly			TblGroupNode		ChildRecordGroupNode			= TblGroupNode.New(KB.K("Child Records"), new TblLayoutNode.ICtorArg[0]);
 		/// <summary>
 		/// Keyed by reference identity, so two leaf nodes that compare equal still get separate
 		/// show/hide entries.
@@ -357,7 +357,7 @@ namespace Dalsavik.Libraries.Presentation
 			KeyTreeViewManager<Node> ctlmgr=null;
 			foreach (TblLayoutNode item in TInfo.Columns) {
 				TblLeafNode leaf = item as TblLeafNode;
-				if (item.Visibility== TblLayoutNode.VisibilitySetting.Visible && leaf!=null && item as TblVariableNode==null && leaf.Label!=null) {
+				if (item.Visibility== Tbl.Visibilities.Visible && leaf!=null && item as TblVariableNode==null && leaf.Label!=null) {
 					if (leaf.ReferencedType is CurrencyTypeInfo && !ViewCostsPermission.Enabled)
 						continue;
 					if (customizer!=null && customizer.Enabler.Enabled && !customizer.GetReportLeafNodeVisibility(LeafNodeVisibilityIdentification(leaf)))
@@ -368,7 +368,7 @@ namespace Dalsavik.Libraries.Presentation
 							// is added.
 							if (controlNode==null) {
 								controlNode=CreateControl(TblUnboundControlNode.New(KB.K("Show Fields"), new SetTypeInfo(false, StringTypeInfo.NonNullUniverse, 0, null), Fmt.SetCreator((CommonLogic logicObject, TblLeafNode tn, TypeInfo.TypeInfo tbase, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => 
-									logicObject.CommonUI.UIFactory.CreateList(((TblUnboundControlNode)tn).ReferencedType, writeableDisabler, UIListStyles.NoHeader | UIListStyles.EditCheckbox | UIListStyles.NoSelectAll, enabledDisabler))), null, null);
+									logicObject.CommonUI.UIFactory.CreateList(((TblUnboundControlNode)tn).ReferencedType, writeableDisabler, UIListStyles.MultipleRowValue, enabledDisabler))), null, null);
 								result.Add(controlNode);
 								ctlmgr=new KeyTreeViewManager<Node>(ReportViewUI.UIFactory, (ITreeStructuredListComboControl)controlNode.UncheckedControl);
 								ctlmgr.UseDistinctListIdDictionary(ObjectTypeInfo.NonNullUniverse);

@@ -31,13 +31,13 @@ namespace Dalsavik.Libraries.Presentation {
 			this.linkToParent = linkToParent;
 		}
 		public TblBrowsetteNode(DBI_Path linkToParent, params TblLayoutNode.ICtorArg[] attrs)
-			: this(null, linkToParent, attrs) {
+			: this((DBI_Path)null, linkToParent, attrs) {
 		}
 
 		public DBI_Path LinkToParent {
 			get { return linkToParent; }
 		}
-		public TblBase/*!*/ BasisTbl {
+		public Tbl/*!*/ BasisTbl {
 			// Resolved lazily and cached in TblCreator. With no creator, linkToParent must be
 			// non-null, because its Table is the registry lookup key.
 			get { if (TblCreator == null)

@@ -43,7 +43,7 @@ namespace Dalsavik.Libraries.Presentation {
 			public CtorArgCollection.ICtorArgOrganization CtorArgOrganization { get { return OrganizationObject; } }
 			public readonly Type ReportViewerLogicType;
 			public CustomLogicClassArg(Type reportViewerLogicType) {
-				Assert.True(reportViewerLogicType != null);
+				System.Diagnostics.Debug.Assert(reportViewerLogicType != null);
 				ReportViewerLogicType = reportViewerLogicType;
 			}
 			internal class Organization : CtorArgCollection.ICtorArgOrganization {

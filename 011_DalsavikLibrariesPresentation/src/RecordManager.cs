@@ -255,7 +255,7 @@ namespace Dalsavik.Libraries.Presentation {
 			if (NewConcurrencyChecking) {
 				// The explicit pre-check runs only when the caller asked for no special update
 				// options.
-				if (updateOptions == UpdateOptions.None) {
+				if (updateOptions == UpdateOptions.Normal) {
 					// Check original row values, and throw concurrency error for any modifications
 					foreach (RowInfoIndex rii in RowInfoIndices) {
 						for (int j = rii.ChildBeforeParent.Count; --j >= 0;) {
@@ -279,7 +279,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// The column checks that we did above will not do the job at the database for a delete (since there is no
 				// update/delete triggering by dataset.Update) so we indicate that full orig value checks are needed both
 				// for detecting no change mdoe and no delete check.
-				DB.Update(dataSet, UpdateOptions.UpdateWithCheck);
+				DB.Update(dataSet, UpdateOptions.Normal);
 			} else
 				DB.Update(dataSet, updateOptions);
 		}
@@ -667,7 +667,7 @@ namespace Dalsavik.Libraries.Presentation {
 			public XAFDataSet DataSet { get { return Owner.dataSet; } }
 			private Position Position;      // The position of the currently-fetched row in the dataset's corresponding table
 			private Position OriginalPosition;      // Position the same row (by rowId) in OriginalPositioner's table
-			public DataRow Row { get { return Position == null ? null : Position.Row; } }
+			public DataRow Row { get { return Position == null ? null : ((DataTablePositionerBase.Node)Position).Row; } }
 			/// <summary>
 			/// Get or Specify the mode in which a tampered row is to be edited by RecordManager methods.
 			/// This does not specify the editing methods result in the set of rows being edited, its used in the case that they are, or will be.
@@ -809,8 +809,8 @@ namespace Dalsavik.Libraries.Presentation {
 				// trigger DataSet level concurrency issues which we are trying to preempt with this list
 				// we also omit Null extension fields since their raw column values can be different in a NULL extensions scheme
 				// but not otherwise
-				if (column.IsConstrained && (column.LinkageType == DBI_Relation.LinkageTypes.ParentDteColumn
-					|| column.LinkageType == DBI_Relation.LinkageTypes.NullExtensions))
+				if (column.IsConstrained && (column.LinkageType == DBI_Relation.LinkageTypes.Owner
+					|| column.LinkageType == DBI_Relation.LinkageTypes.Base))
 					return;
 				ConcurrencyCheckColumns.Add(column);
 			}
@@ -820,7 +820,7 @@ namespace Dalsavik.Libraries.Presentation {
 					// A Normal link that is not a ParentDteColumn link uses a settable value, so
 					// that New and Clone can write the new row's key into the referencing row. Any
 					// other link only listens.
-					if (RowEditType == RowEditTypes.Normal && ChildLink.LinkageType != DBI_Relation.LinkageTypes.ParentDteColumn) {	// pointing to a record which is to be edited or created.
+					if (RowEditType == RowEditTypes.Normal && ChildLink.LinkageType != DBI_Relation.LinkageTypes.Owner) {	// pointing to a record which is to be edited or created.
 						LinkSource = LinkValue = ReferencingRowNode.GetColumnNotifyingValue(ChildLink);	// THis connects the rows in the storage
 					} else {        // Pointing to a lookup row or a constrained column.
 						// This connects the rows in the storage

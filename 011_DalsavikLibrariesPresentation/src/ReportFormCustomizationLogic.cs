@@ -36,14 +36,14 @@ namespace Dalsavik.Libraries.Presentation {
                 return true;
             }, f => {
                 TblColumnNode cn = f as TblColumnNode;
-                if (f.Visibility != TblLayoutNode.VisibilityState.Visible || cn == null || f is TblVariableNode || cn.Label == null)
+                if (f.Visibility != Tbl.Visibilities.Visible || cn == null || f is TblVariableNode || cn.Label == null)
                     return;
                 CustomizationOptions customizationOptions = TblLayoutNode.GetCustomizationOptions(cn);
                 if (customizationOptions != null && customizationOptions.HidingOption == CustomizationOptions.HidingOptions.HideableButNoUI)
                     return;
 
                 if (ci == null) {
-                    ci = CreateControl(TblUnboundControlNode.New(KB.K("Report Fields"), new SetTypeInfo(false, ObjectTypeInfo.NonNullUniverse, 0), new TblLayoutNode.ICtorArg[] { Fmt.SetCreator((CommonLogic logicObject, TblLeafNode leafNode, TypeInfo typeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => logicObject.CommonUI.UIFactory.CreateList(((TblUnboundControlNode)leafNode).ReferencedType, writeableDisabler, UIListStyles.Tree | UIListStyles.NoSearch, enabledDisabler))
+                    ci = CreateControl(TblUnboundControlNode.New(KB.K("Report Fields"), new SetTypeInfo(false, ObjectTypeInfo.NonNullUniverse, 0), new TblLayoutNode.ICtorArg[] { Fmt.SetCreator((CommonLogic logicObject, TblLeafNode leafNode, TypeInfo typeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => logicObject.CommonUI.UIFactory.CreateList(((TblUnboundControlNode)leafNode).ReferencedType, writeableDisabler, UIListStyles.MultipleRowValue, enabledDisabler))
                     }), null, null);
 
                     ciContents.Add(ci);
@@ -191,7 +191,7 @@ namespace Dalsavik.Libraries.Presentation {
         public override void SaveLeafNodeVisibility() {
             IApplicationWithCustomizations application = Application.Instance.QueryInterface<IApplicationWithCustomizations>();
             if (application != null) {
-                foreach (var tlni in TblLeafNodeInfoCollection) {
+                foreach (TblLayoutNodeInfo tlni in TblLeafNodeInfoCollection) {
                     // Get the value of the checked control to determine which controls should be "visible"
                     Set<object> visibleNodes = ((Set<object>)tlni.CheckedControl.Value).Clone();
                     foreach (TblLeafNode column in tlni.NodeHidingDictionary.Keys) {
@@ -212,7 +212,7 @@ namespace Dalsavik.Libraries.Presentation {
         public override void LoadLeafNodeVisibility() {
             IApplicationWithCustomizations application = Application.Instance.QueryInterface<IApplicationWithCustomizations>();
             if (application != null) {
-                foreach (var tlni in TblLeafNodeInfoCollection) {
+                foreach (TblLayoutNodeInfo tlni in TblLeafNodeInfoCollection) {
                     // Start with all nodes visible
                     Set<object> visibleNodes = new Set<object>(tlni.NodeHidingDictionary.Values.Select(o => o.Id));
                     foreach (TblLeafNode column in tlni.NodeHidingDictionary.Keys) {

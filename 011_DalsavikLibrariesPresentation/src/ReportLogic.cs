@@ -59,7 +59,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// FirstOrDefault returns null only when every constrained field is already grouped
 				// under the same parent row. The table's hidden column is exempt from that check.
 				// An empty constraint field list also gives null.
-				if (((Constraint)groupingPath.ReferencedColumn.UConstrainedBy).ConstrainedFields.Cast<DBI_Column>().FirstOrDefault(element => ((!groupedPaths.Contains(new DBI_Path(pathToParent, element)) && new DBI_Path(element) != groupingPath.ReferencedTable.PathToHiddenColumn))) == null) {
+				if (((XAF.Database.Layout.Constraint)groupingPath.ReferencedColumn.UConstrainedBy).ConstrainedFields.Cast<DBI_Column>().FirstOrDefault(element => ((!groupedPaths.Contains(new DBI_Path(pathToParent, element)) && new DBI_Path(element) != groupingPath.ReferencedTable.PathToHiddenColumn))) == null) {
 					// If we reach here we have grouped by all the constrainedfields, so we should group by the constraining field as well
 					// Then we check if any paths that important the constrained field can be removed because we are grouping by the constraining field
 					AugmentGroupedPaths(groupedPaths, pathToParent.PathToReferencingColumn);
@@ -188,7 +188,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// only use SqlExpressionNotExport.Constant for information in the bottom row of a group report, and by then all data is fetched anyway.
 				Set<DBI_Path> NeedRowIds = new Set<DBI_Path>();
 				foreach (KeyValuePair<SqlExpression, QueryColumnManager.ServerExpressionQueryColumn> qc in QueryManager.ServerExprColumns) {
-					if (qc.Key.Op == SqlExpression.OpName.ColumnValue) {
+					if (qc.Key.Op == SqlExpression.OpName.Path) {
 						// Find the paths we need row ids for. We include all intermediate rows, because otherwise if
 						// we have a path A.B.C, where A is a group key not included in the sorting array, and we want
 						// to export row C, we might not have any join from the array containing f1.B to f1.C (and none
@@ -348,7 +348,7 @@ namespace Dalsavik.Libraries.Presentation {
 					// only use SqlExpressionNotExport.Constant for information in the bottom row of a group report, and by then all data is fetched anyway.
 					Set<DBI_Path> NeedRowIds = new Set<DBI_Path>();
 					foreach (var qc in ServerExprColumns) {
-						if (qc.Key.Op == SqlExpression.OpName.ColumnValue) {
+						if (qc.Key.Op == SqlExpression.OpName.Path) {
 							// Find the paths we need row ids for. We include all intermediate rows, because otherwise if
 							// we have a path A.B.C, where A is a group key not included in the sorting array, and we want
 							// to export row C, we might not have any join from the array containing f1.B to f1.C (and none

@@ -637,7 +637,7 @@ namespace Dalsavik.Libraries.Presentation {
 				}
 			}
 			if (this.ShowItemNodes.Count > 0) {
-				ReportViewControlInfo n = CreateControl(TblUnboundControlNode.New(KB.K("Show Fields"), new Dalsavik.Libraries.TypeInfo.SetTypeInfo(false, StringTypeInfo.NonNullUniverse), Fmt.SetCreator((CommonLogic logicObject, TblLeafNode leafNode, Dalsavik.Libraries.TypeInfo.TypeInfo controlTypeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => logicObject.CommonUI.UIFactory.CreateList(((TblUnboundControlNode)leafNode).ReferencedType, writeableDisabler, UIListStyles.TreeViewFullpathNames | UIListStyles.StretchReadonlyStringsClone | UIListStyles.ThreeState, enabledDisabler))), null);
+				ReportViewControlInfo n = CreateControl(TblUnboundControlNode.New(KB.K("Show Fields"), new Dalsavik.Libraries.TypeInfo.SetTypeInfo(false, StringTypeInfo.NonNullUniverse), Fmt.SetCreator((CommonLogic logicObject, TblLeafNode leafNode, Dalsavik.Libraries.TypeInfo.TypeInfo controlTypeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => logicObject.CommonUI.UIFactory.CreateList(((TblUnboundControlNode)leafNode).ReferencedType, writeableDisabler, UIListStyles.MultipleRowValue, enabledDisabler))), null);
 				Set<object> defaultIds = new Set<object>(((SetTypeInfo)n.UncheckedControl.TypeInfo).ElementType);
 				resultNode.Add(n);
 				ITreeStructuredListComboControl tvc = (ITreeStructuredListComboControl)n.UncheckedControl;
@@ -713,10 +713,10 @@ namespace Dalsavik.Libraries.Presentation {
 			}
 			this.AddMultiColumnControlsToContent(resultTabNode, multiColumnControls);
 			if (resultTabNode.HasUI)
-				resultNode.Add(ReportViewUI.CreateGroupBox(resultTabNode));
+				resultNode.Add(ReportViewUI.CreateGroupBox(resultTabNode, null));
 
 			if (this.ShowChildItemNodes.Count > 0) {
-				ReportViewControlInfo n = CreateControl(TblUnboundControlNode.New(KB.K("Show Child Record Fields"), new Dalsavik.Libraries.TypeInfo.SetTypeInfo(false, StringTypeInfo.NonNullUniverse), Fmt.SetCreator((CommonLogic logicObject, TblLeafNode leafNode, Dalsavik.Libraries.TypeInfo.TypeInfo controlTypeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => logicObject.CommonUI.UIFactory.CreateList(((TblUnboundControlNode)leafNode).ReferencedType, writeableDisabler, UIListStyles.TreeViewFullpathNames | UIListStyles.StretchReadonlyStringsClone | UIListStyles.ThreeState, enabledDisabler))), null);
+				ReportViewControlInfo n = CreateControl(TblUnboundControlNode.New(KB.K("Show Child Record Fields"), new Dalsavik.Libraries.TypeInfo.SetTypeInfo(false, StringTypeInfo.NonNullUniverse), Fmt.SetCreator((CommonLogic logicObject, TblLeafNode leafNode, Dalsavik.Libraries.TypeInfo.TypeInfo controlTypeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => logicObject.CommonUI.UIFactory.CreateList(((TblUnboundControlNode)leafNode).ReferencedType, writeableDisabler, UIListStyles.MultipleRowValue, enabledDisabler))), null);
 				Set<object> defaultIds = new Set<object>(((SetTypeInfo)n.UncheckedControl.TypeInfo).ElementType);
 				resultNode.Add(n);
 				ITreeStructuredListComboControl tvc = (ITreeStructuredListComboControl)n.UncheckedControl;
@@ -778,7 +778,7 @@ namespace Dalsavik.Libraries.Presentation {
 				case RTblBase.ChartIntervalDefinitionArg.Applications.CategoryGrouping:
 					label = KB.K("Chart category grouping interval");
 					break;
-				case RTblBase.ChartIntervalDefinitionArg.Applications.ValueAxis:
+				case RTblBase.ChartIntervalDefinitionArg.Applications.ValueScaling:
 					label = KB.K("Chart value axis units");
 					break;
 				}
@@ -802,7 +802,7 @@ namespace Dalsavik.Libraries.Presentation {
 			}
 
 			foreach (RTblBase.ReportParameterArg p in this.RTbl.ReportParameterArgs) {
-				if (p.Where == RTblBase.Location.ThisLayoutForThisRow) {
+				if (p.Where == RTblBase.Location.AdvancedTab) {
 					ReportViewControlInfo n = CreateControl(p.ControlNode, this.ParametersSettingsContainer);
 					if (n.PlaceInDoubleColumnLayout)
 						multiColumnControls.Add(n);

@@ -262,7 +262,7 @@ namespace Dalsavik.Libraries.Presentation {
 				case SqlExpression.OpName.Equals:
 					BinaryExprToWriter(writer, StreamedOp.Equals, expr);
 					break;
-				case SqlExpression.OpName.NotEqual:
+				case SqlExpression.OpName.NotEquals:
 					BinaryExprToWriter(writer, StreamedOp.NotEquals, expr);
 					break;
 				case SqlExpression.OpName.Less:
@@ -271,10 +271,10 @@ namespace Dalsavik.Libraries.Presentation {
 				case SqlExpression.OpName.Greater:
 					BinaryExprToWriter(writer, StreamedOp.Greater, expr);
 					break;
-				case SqlExpression.OpName.LessOrEqual:
+				case SqlExpression.OpName.LessEq:
 					BinaryExprToWriter(writer, StreamedOp.LessEq, expr);
 					break;
-				case SqlExpression.OpName.GreaterOrEqual:
+				case SqlExpression.OpName.GreaterEq:
 					BinaryExprToWriter(writer, StreamedOp.GreaterEq, expr);
 					break;
 				case SqlExpression.OpName.Plus:

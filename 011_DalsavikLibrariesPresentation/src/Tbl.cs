@@ -13,6 +13,7 @@ using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.Presentation {
+	using Position = Dalsavik.Libraries.Drawing.Position;
 	#region TblGroupNode
 
 	/// <summary>

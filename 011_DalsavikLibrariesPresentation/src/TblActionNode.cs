@@ -75,19 +75,19 @@ namespace Dalsavik.Libraries.Presentation {
 	/// <summary>
 	/// A constructor argument accepted by both ETbl and CompositeView.
 	/// </summary>
-	public interface IETblOrCompositeViewCtorArg : ETblBase.ICtorArg {
+	public interface IETblOrCompositeViewCtorArg : CompositeView.ICtorArg {
 	}
 	/// <summary>
 	/// A constructor argument accepted by both BTbl and CompositeView.
 	/// </summary>
-	public interface IBTblOrCompositeViewCtorArg : BTbl.ICtorArg {
+	public interface IBTblOrCompositeViewCtorArg : BTbl.ICtorArg, CompositeView.ICtorArg {
 	}
 	public delegate void UserChangeNotification();
 
 	/// <summary>
 	/// A Tbl attribute that adds attributes to the layout nodes (and browser list columns) it accepts.
 	/// </summary>
-	public abstract class AddTblLayoutNodeAttributesTbl : Tbl.IAttr, TblBase.IAttr {
+	public abstract class AddTblLayoutNodeAttributesTbl : Tbl.IAttr {
 		protected AddTblLayoutNodeAttributesTbl(params TblLayoutNode.ICtorArg[] attributes) {
 			Attributes = attributes;
 		}
@@ -97,30 +97,26 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <summary>
 		/// Called once by the owning Tbl before the attribute is first used.
 		/// </summary>
-		public virtual void Initialize(TblBase tbl) {
+		public virtual void Initialize(Tbl tbl) {
 		}
 		public void AssignToTbl(Tbl tbl) {
-		}
-		public void AssignToTbl(TblBase tbl) {
 		}
 	}
 	/// <summary>
 	/// Names the table rights group that governs the Tbl, instead of the one named after its schema's main table.
 	/// </summary>
-	public class UseNamedTableSchemaPermissionTbl : Tbl.IAttr, TblBase.IAttr {
+	public class UseNamedTableSchemaPermissionTbl : Tbl.IAttr {
 		public readonly string NamedTableSchemaPermission;
 		public UseNamedTableSchemaPermissionTbl(string namedTableSchemaPermission) {
 			NamedTableSchemaPermission = namedTableSchemaPermission;
 		}
 		public void AssignToTbl(Tbl tbl) {
 		}
-		public void AssignToTbl(TblBase tbl) {
-		}
 	}
 	/// <summary>
 	/// Makes the given table operations also require the view-cost right.
 	/// </summary>
-	public class ViewCostPermissionImpliesTablePermissionsTbl : Tbl.IAttr, TblBase.IAttr {
+	public class ViewCostPermissionImpliesTablePermissionsTbl : Tbl.IAttr {
 		public readonly Right ViewCostRight;
 		public readonly TableOperationRightsGroup.TableOperation[] Ops;
 		public ViewCostPermissionImpliesTablePermissionsTbl(Right viewCostRight, params TableOperationRightsGroup.TableOperation[] ops) {
@@ -128,8 +124,6 @@ namespace Dalsavik.Libraries.Presentation {
 			Ops = ops;
 		}
 		public void AssignToTbl(Tbl tbl) {
-		}
-		public void AssignToTbl(TblBase tbl) {
 		}
 	}
 	/// <summary>

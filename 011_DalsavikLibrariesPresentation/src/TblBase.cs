@@ -288,7 +288,7 @@ namespace Dalsavik.Libraries.Presentation
 				// Falls back to the rights group named after the schema's main table.
 				tableRights = (TableOperationRightsGroup)app.TableRights.FindDirectChild(Schema.MainTableName);
 			}
-			IDisablerProperties basic = app.PermissionsManager.GetPermission(tableRights.GetTableOperationRight(op));
+			IDisablerProperties basic = (IDisablerProperties)app.PermissionsManager.GetPermission(tableRights.GetTableOperationRight(op));
 
 			MultiDisablerIfAllEnabled acc = null;
 			foreach (IAttr a in Attributes) {
@@ -299,7 +299,7 @@ namespace Dalsavik.Libraries.Presentation
 					continue;
 				if (acc == null)
 					acc = new MultiDisablerIfAllEnabled(basic);
-				acc.Add(app.PermissionsManager.GetPermission(viewCost.ViewCostRight));
+				acc.Add((IDisablerProperties)app.PermissionsManager.GetPermission(viewCost.ViewCostRight));
 			}
 			// With matches, every permission, the table one included, must be enabled for the
 			// result to be enabled.
@@ -373,7 +373,7 @@ namespace Dalsavik.Libraries.Presentation
 			typeof(DBAccess.XAFClient),
 			typeof(bool),
 			typeof(Dalsavik.Libraries.Presentation.TblBase),
-			typeof(Dalsavik.Libraries.Presentation.BrowseLogic.BrowseDataStructure)
+			typeof(Dalsavik.Libraries.Presentation.BrowseLogic.BrowseOptions)
 		};
 
         //*** Map the editLogic that is specified in each BTbl with

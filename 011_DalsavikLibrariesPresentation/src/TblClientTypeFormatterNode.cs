@@ -27,7 +27,7 @@ namespace Dalsavik.Libraries.Presentation {
 					// inputs[0] comes from the one TblQueryPath for p in the inputs array.
 					return tf.Format(inputs[0]);
 				}
-				, new StringTypeInfo(0, ((FormatterProperties)tf).SizingInformation.PreferredWidth.Value), new TblQueryValue[] {new TblQueryPath(p) }),
+				, new StringTypeInfo(0, ((FormatterProperties)tf).SizingInformation.PreferredWidth.Value, 1, true, true, true), new TblQueryValue[] {new TblQueryPath(p) }),
 				attrs);
 		}
 

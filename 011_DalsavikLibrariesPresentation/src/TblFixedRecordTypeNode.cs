@@ -46,7 +46,7 @@ namespace Dalsavik.Libraries.Presentation {
 			return new TblFixedRecordTypeNode(label, new NonDefaultCol(), new DCol(Fmt.SetCreator((CommonLogic logic, TblLeafNode node, TypeInfo.TypeInfo controlTypeInfo, IDisablerProperties enablingEnabler, IDisablerProperties changeEnabler, ref Key lbl, Fmt fmt, Settings.Container settingsContainer)=> {
 				// A context with no table identification to compose yields null here, and the
 				// creator then returns no control at all.
-				Key fixedtt = logic.ContextTblIdentification().Compose("{0} Record Type", null);
+				Key fixedtt = logic.ContextTblIdentification().Compose("{0} Record Type");
 				if (fixedtt==null)
 					return null;
 				// A choice display with a single choice shows fixed text for one value and offers
@@ -73,7 +73,7 @@ namespace Dalsavik.Libraries.Presentation {
 				delegate(object[] args) {
 					// args[0] is the value from BrowseRecordTblIdentificationValue, the only input
 					// source passed, so it must stay first for this cast to hold.
-					return ((Tbl.TblIdentification)args[0]).Compose("{0} Record Type", null);
+					return ((Tbl.TblIdentification)args[0]).Compose("{0} Record Type");
 				}, new BrowseRecordTblIdentificationValue()),
 				new NonDefaultCol(),
 				DCol.Normal);

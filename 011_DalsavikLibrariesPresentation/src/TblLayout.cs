@@ -256,7 +256,7 @@ namespace Dalsavik.Libraries.Presentation {
 		}
 		public override Key TipWhenNotVisible {
 			get {
-				return Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager.GetPermission(viewRight).Tip;
+				return ((IDisablerProperties)Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager.GetPermission(viewRight)).Tip;
 			}
 		}
 		public IDisablerProperties Disabler {
@@ -301,7 +301,7 @@ namespace Dalsavik.Libraries.Presentation {
 			// Any permission that is not granted makes the node read-only. A node with no
 			// PermissionToEdit is always editable.
 			foreach (PermissionToEdit perm in TblLayoutNode.GetPermissionsToEdit(node)) {
-				if (!grantor.GetPermission(perm.editPerm).Enabled)
+				if (!((IDisablerProperties)grantor.GetPermission(perm.editPerm)).Enabled)
 					return false;
 			}
 			return true;
@@ -463,7 +463,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// </summary>
 		public virtual void AssignToTbl(Tbl t, TblContainerNode parent, int indexInParent) {
 			if (pOwnerTbl != null)
-				throw new Exception(I("TblLayoutNode.AssignToTbl: Already assigned to a Tbl"));
+				throw new System.Exception(I("TblLayoutNode.AssignToTbl: Already assigned to a Tbl"));
 			pOwnerTbl = t;
 			pParent = parent;
 			pIndexInParent = indexInParent;

@@ -369,7 +369,7 @@ namespace Dalsavik.Libraries.Presentation {
 			// changes the node itself, so after the first assignment Path is never null. A later
 			// assignment to another Tbl keeps the first schema's path.
 			if (path == null)
-				path = new DBI_Path(t.Schema.Id);
+				path = new DBI_Path(t.Schema.InternalIdColumn);
 			// The record set is registered against the path's table. This must come after the null
 			// path is replaced, or path.Table would throw.
 			t.ReferencedRecordSet(recordSet, path.Table);

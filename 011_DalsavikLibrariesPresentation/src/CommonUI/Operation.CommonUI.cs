@@ -39,7 +39,7 @@ namespace Dalsavik.Libraries.Presentation.CommonUI {
 			// Tell the Fmt and the label control what table column they're for (need to cater for Etbl and FK values).
 			// Use ECol or DCol of the leafNode if available, else use that from the Fk or Etbl
 			// Note that the TblValueNode UIContext overrules all of these.
-			CtorArgCollection fmtCols = TblLayoutNode.GetECol(leafNode) ?? TblLayoutNode.GetDCol(leafNode);
+			CtorArgCollection fmtCols = (CtorArgCollection)TblLayoutNode.GetECol(leafNode) ?? TblLayoutNode.GetDCol(leafNode);
 			Fmt newFmt = new Fmt(leafNode.ReferencedType, vn != null ? vn.ReferencedValue : null, new CtorArgCollection[] { leafNode, fmtCols });
 			// Even those we show (because they are controllable) we don't want to have changed at runtime because they may change
 			// (e.g. the current Language changing) and add a DataRequirementSource to old CommonUI Form logic that does not repopulate the control
