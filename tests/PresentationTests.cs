@@ -1,0 +1,108 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DataFlow;
+using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.DBILibrary.MSSql;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Translation;
+using Dalsavik.Libraries.XAF.UI;
+using Xunit;
+
+namespace Dalsavik.Tests {
+	public class PresentationTests : IClassFixture<SqlServerStandInFixture> {
+		class TestApplication : Application {
+			public TestApplication() {
+				new ApplicationTblDefaultsNoEditing(this, null, null, null, null);
+			}
+			protected override void CreateUIFactory() {
+			}
+		}
+		/// <summary>
+		/// Records the list columns the browser logic asks for, as 012's browse control would show them.
+		/// </summary>
+		class ListRecordingBrowseUI : NoUIBrowseControl, IBrowseUI {
+			public readonly List<string> Columns = new List<string>();
+			public ListRecordingBrowseUI(Tbl tbl, XAFClient db) : base(tbl, db, true, null, null) {
+			}
+			public new IListSortColumn AddListColumn(Key label, Fmt fmt, Source colSource, Source colHiddenSource, BTbl.ListColumnArg.Contexts contexts, DBI_Path boundPath, int viewIndex) {
+				Columns.Add(boundPath.ReferencedColumn.Name);
+				return null;
+			}
+		}
+		const string Shop = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<database name=""Shop"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/XAF"">
+	<table name=""Unit"">
+		<field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)"" unique=""true""/>
+		<field name=""Quantity"" type=""integer(signed 32, null)""/>
+	</table>
+</database>";
+		class ShopSchema : DBI_Database {
+			public readonly DBI_Table Unit = new UnitTable();
+			public ShopSchema() {
+				Tables.Add(Unit);
+				string path = System.IO.Path.GetTempFileName();
+				try {
+					System.IO.File.WriteAllText(path, Shop);
+					var loaded = new DBI_Database();
+					loaded.LoadFromXml(new System.Uri(path).AbsoluteUri, new System.Xml.XmlUrlResolver());
+					CompleteDBI(loaded, null);
+				}
+				finally {
+					System.IO.File.Delete(path);
+				}
+			}
+		}
+		class UnitTable : DBI_Table {
+			public UnitTable() : base("Unit", (schema, server) => { var t = new DBIDataTable(schema, server); schema.InitColumns(t); return t; }) {
+			}
+		}
+		class UnitIdentification : Tbl.TblIdentification {
+			public UnitIdentification() : base("Unit") {
+			}
+		}
+		readonly SqlServerStandInFixture Fixture;
+		public PresentationTests(SqlServerStandInFixture fixture) {
+			Fixture = fixture;
+			if (Application.Instance == null)
+				new TestApplication();
+		}
+		/// <summary>
+		/// An XAFClient on a new (empty) database of the schema on the stand-in.
+		/// </summary>
+		XAFClient NewShop(ShopSchema schema) {
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "P" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			return new XAFClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+		}
+		static DBI_Path Column(ShopSchema schema, string name) => new DBI_Path(schema.Unit.Columns[name]);
+		static Tbl UnitTbl(ShopSchema schema, params BTbl.ICtorArg[] filters) {
+			var args = new List<BTbl.ICtorArg> { BTbl.ListColumn(Column(schema, "Code")), BTbl.ListColumn(Column(schema, "Quantity")) };
+			args.AddRange(filters);
+			return new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new BTbl(args.ToArray()) },
+				new TblLayoutNodeArray(TblColumnNode.New(Column(schema, "Code"), DCol.Normal), TblColumnNode.New(Column(schema, "Quantity"), DCol.Normal)), new TblActionNode[0]);
+		}
+
+		/// <summary>
+		/// A Tbl-driven browser over a small table asks its UI for the BTbl's list columns in order, and takes the BTbl's
+		/// filter as its one global filter, which keeps exactly the matching rows.
+		/// </summary>
+		[Fact]
+		public void TblDrivenBrowserListsColumnsAndFilters() {
+			var schema = new ShopSchema();
+			using (var ui = new ListRecordingBrowseUI(UnitTbl(schema, BTbl.EqFilter(Column(schema, "Quantity"), 5)), NewShop(schema))) {
+				BrowseLogic browser = ui.BrowserLogic;
+				browser.CreateListAndColumns(false);
+				Assert.Equal(new[] { "Code", "Quantity" }, ui.Columns);
+				var t = new System.Data.DataTable();
+				t.Columns.Add("Code", typeof(string));
+				t.Columns.Add("Quantity", typeof(int));
+				t.Rows.Add("A", 5);
+				t.Rows.Add("B", 7);
+				t.Rows.Add("C", 5);
+				var filter = Assert.Single(browser.Filters).ServerFilter;
+				Assert.Equal(new[] { "A", "C" }, t.Select(new ColumnExpressionUnparser().UnParse(filter)).Select(r => (string)r["Code"]).OrderBy(c => c));
+			}
+		}
+	}
+}
