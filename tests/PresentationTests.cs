@@ -104,5 +104,18 @@ namespace Dalsavik.Tests {
 				Assert.Equal(new[] { "A", "C" }, t.Select(new ColumnExpressionUnparser().UnParse(filter)).Select(r => (string)r["Code"]).OrderBy(c => c));
 			}
 		}
+		/// <summary>
+		/// An init acts per editor mode as its SelectiveActivity arguments say, else by its default activity; an init given
+		/// no activity is continuous.
+		/// </summary>
+		[Fact]
+		public void InitActivityFollowsModeArguments() {
+			var onNew = Init.New(new ControlTarget("x"), new ConstantValue(1), null, TblActionNode.Activity.Disabled,
+				TblActionNode.SelectiveActivity(TblActionNode.Activity.OnLoad, EdtMode.New, EdtMode.Clone), TblActionNode.SelectiveActivity(TblActionNode.Activity.Continuous, EdtMode.New));
+			Assert.Equal(TblActionNode.Activity.OnLoad, onNew.GetActivity(EdtMode.New));
+			Assert.Equal(TblActionNode.Activity.OnLoad, onNew.GetActivity(EdtMode.Clone));
+			Assert.Equal(TblActionNode.Activity.Never, onNew.GetActivity(EdtMode.Edit));
+			Assert.Equal(TblActionNode.Activity.Continuous, Init.Continuous(new ControlTarget("x"), new ConstantValue(1)).GetActivity(EdtMode.Edit));
+		}
 	}
 }
