@@ -1047,11 +1047,11 @@ namespace Dalsavik.Libraries.Presentation {
 						if (affectedRecordPosition != Position)
 							return;
 						// Deleting the current row clears the position without clearing Id, so a
-						// later New event can find the row again by its id.
+						// later Reset can find the row again by its id.
 						Positioner.CurrentPosition = Position = null;
 						break;
 					case DataChangedEvent.Reset:
-						// New re-finds the row by the retained id.
+						// Reset re-finds the row by the retained id.
 						Positioner.CurrentPosition = Position = Positioner.PositionOfId(Id);
 						break;
 				}
