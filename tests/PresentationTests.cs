@@ -14,9 +14,29 @@ namespace Dalsavik.Tests {
 	public class PresentationTests : IClassFixture<SqlServerStandInFixture> {
 		class TestApplication : Application {
 			public TestApplication() {
-				new ApplicationTblDefaultsNoEditing(this, null, null, null, null);
+				new TblDefaults(this);
 			}
 			protected override void CreateUIFactory() {
+			}
+		}
+		/// <summary>
+		/// Editors are run directly by the tests, never by the application, and no record counts as being edited elsewhere.
+		/// </summary>
+		class TblDefaults : ApplicationTblDefaults {
+			public TblDefaults(GroupedInterface<IApplicationInterfaceGroup> attachTo) : base(attachTo, new ETbl(), null, null, null, null) {
+			}
+			class NotEditedElsewhere : AlreadyBeingEditedDisabler {
+				public NotEditedElsewhere(DBI_Table schema, EditLogic editor) : base(schema, editor) {
+				}
+				protected override void ReEvaluate() {
+				}
+			}
+			public override void PerformMultiEdit(UIFactory uiFactory, XAFClient db, Tbl tbl, EdtMode mode, object[][] IDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists, UIForm owner, bool callModally, EditLogic.SavedEventHandler savedHandler) {
+				throw new System.NotSupportedException();
+			}
+			public override IUIModifyingRecord FindRecordModifier(object[] IDs, DBI_Table[] inTables, EditLogic exceptionEditor = null) => null;
+			public override AlreadyBeingEditedDisabler CreateAlreadyBeingEditedDisabler(DBI_Table schema, EditLogic exceptionEditor = null) => new NotEditedElsewhere(schema, exceptionEditor);
+			public override void ReevaluateModifyingDisablers(DBI_Table schema) {
 			}
 		}
 		/// <summary>
@@ -116,6 +136,25 @@ namespace Dalsavik.Tests {
 			Assert.Equal(TblActionNode.Activity.OnLoad, onNew.GetActivity(EdtMode.Clone));
 			Assert.Equal(TblActionNode.Activity.Never, onNew.GetActivity(EdtMode.Edit));
 			Assert.Equal(TblActionNode.Activity.Continuous, Init.Continuous(new ControlTarget("x"), new ConstantValue(1)).GetActivity(EdtMode.Edit));
+		}
+		/// <summary>
+		/// An editor with no UI (as service verbs use it) creates a record from its init list and saves it.
+		/// </summary>
+		[Fact]
+		public void NoUIEditorSavesANewRecordFromItsInits() {
+			var schema = new ShopSchema();
+			var db = NewShop(schema);
+			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new ETbl(ETbl.EditorAccess(true, EdtMode.New)) },
+				new TblLayoutNodeArray(TblColumnNode.New(Column(schema, "Code"), ECol.Normal), TblColumnNode.New(Column(schema, "Quantity"), ECol.Normal)), new TblActionNode[0]);
+			var inits = new List<TblActionNode> { Init.OnLoad(new PathTarget(Column(schema, "Code")), new ConstantValue("N1")), Init.OnLoad(new PathTarget(Column(schema, "Quantity")), new ConstantValue(3)) };
+			using (var editor = new SaveRecordNoUIControl(db, tbl, EdtMode.New, new object[][] { new object[] { null } }, ApplicationTblDefaults.NoModeRestrictions, null, new List<TblActionNode>[] { inits }))
+				editor.EditorLogic.SaveBeforeCloseAction();
+			using (var ds = new DBDataSet(schema, db)) {
+				db.ViewOnlyRows(ds, schema.Unit, null, null, null);
+				var row = Assert.Single(schema.Unit.GetDataTable(ds).Rows.Cast<System.Data.DataRow>());
+				Assert.Equal("N1", schema.Unit.Columns["Code"][row]);
+				Assert.Equal(3, schema.Unit.Columns["Quantity"][row]);
+			}
 		}
 	}
 }

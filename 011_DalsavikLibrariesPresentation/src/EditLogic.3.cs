@@ -602,7 +602,8 @@ namespace Dalsavik.Libraries.Presentation {
 			private TblActionNode OriginalActionNode;
 			private States StateIfEnabled;
 			private bool disposed;			/// <summary>
-			/// The action starts inhibited, transfers whenever its source notifies, and follows its enabler (if any).
+			/// The action starts deferring (its first transfer waits for the first record to be activated), transfers whenever
+			/// its source notifies, and follows its enabler (if any).
 			/// </summary>
 			private void CommonCtor(EditLogic owner, NotifyingSource enabler, TblActionNode originalInit, int initListsIndex) {
 				Owner = owner;
@@ -612,7 +613,7 @@ namespace Dalsavik.Libraries.Presentation {
 				Input.Notify += Transfer;
 				if (Enabler != null)
 					Enabler.Notify += EnablerChanged;
-				StateIfEnabled = States.Inhibited;
+				StateIfEnabled = States.Deferring;
 				SetActualState();
 			}
 			protected virtual void Dispose(bool disposing) {
