@@ -44,10 +44,11 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 			var service = new Layout.Database();
 			foreach (Table t in db.Tables)
 				foreach (ForeignConstraint fc in BaseLinkages(t)) {
-					var bt = service.Tables.Add(fc.Target.Container.Owner.Name);
+					var bt = Add(service, fc.Target.Container.Owner);
 					var f = bt.Fields.Add(t.Name + KB.I("ID"));
-					f.ReadType = f.WriteType = IdTypeInfo.Universe;
-					bt.Constraints.AddForeign(ForeignConstraint.LinkageTypes.Derived, new ArrayList { f }, new ArrayList { Reference(service, t).Id });
+					var derivedId = Add(service, t).Id;
+					f.ReadType = f.WriteType = new LinkedTypeInfo(true, derivedId);
+					bt.Constraints.AddForeign(ForeignConstraint.LinkageTypes.Derived, new ArrayList { f }, new ArrayList { derivedId });
 				}
 			return service;
 		}
@@ -78,6 +79,10 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 						dt.Constraints.AddForeign(fc.LinkageType, cf, tf);
 					}
 			}
+			// Link types bring in references to their target tables; those keep the tables' own ids.
+			foreach (Table r in service.Tables)
+				if (r.RefOnly)
+					r.SetIdName(db.Tables[r.Name].Id.Name);
 			return service;
 		}
 		/// <summary>
@@ -104,7 +109,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 			var service = new Layout.Database();
 			foreach (Table t in db.Tables)
 				foreach (ForeignConstraint fc in BaseLinkages(t)) {
-					var st = service.Tables.Add(t.Name);
+					var st = Add(service, t);
 					var fields = new ArrayList();
 					foreach (Field f in fc.ConstrainedFields)
 						fields.Add(st.Fields.Reference(f.Name));
@@ -113,8 +118,14 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 			return service;
 		}
 		/// <summary>
-		/// The service's reference to a table of the database, with the same id, so links to it match the table's own links.
+		/// The service's table (or reference to a table) of the database, with the same id, so it merges into the table and links to it
+		/// match the table's own links.
 		/// </summary>
+		private static Table Add(Layout.Database service, Table t) {
+			var r = service.Tables.Add(t.Name);
+			r.SetIdName(t.Id.Name);
+			return r;
+		}
 		private static Table Reference(Layout.Database service, Table t) {
 			var r = service.Tables.Reference(t.Name);
 			r.SetIdName(t.Id.Name);
