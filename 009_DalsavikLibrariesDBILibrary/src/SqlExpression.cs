@@ -56,6 +56,21 @@ namespace Dalsavik.Libraries.DBILibrary {
 			public readonly CLRFunction Function;
 			public readonly TypeInfo ResultType;
 		}
+		/// <summary>
+		/// The hexadecimal text of a blob (two upper-case digits per byte), computed by the server.
+		/// </summary>
+		public static readonly ICallable BlobToHexString = new BlobToHexStringCallee();
+		private class BlobToHexStringCallee : IServerCallable {
+			public TypeInfo GetResultType(SqlExpression[] operands) {
+				return operands[0].ResultType.AllowNull ? StringTypeInfo.Universe : StringTypeInfo.NonNullUniverse;
+			}
+			public bool Unparse(StringBuilder output, BaseExpressionUnparser unparser, SqlExpression opCallExpressionNode) {
+				output.Append("CONVERT(NVARCHAR(MAX), ");
+				unparser.BuildInternal(opCallExpressionNode.CLRArglist[0], output, false);
+				output.Append(", 2)");
+				return true;
+			}
+		}
 		public interface ITypedCustomLeafValue {
 			TypeInfo TypeInfo { get; }
 		}
