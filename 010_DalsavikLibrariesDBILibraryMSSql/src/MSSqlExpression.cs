@@ -1,5 +1,4 @@
 namespace Dalsavik.Libraries.DBILibrary.MSSql {
-	using Dalsavik.Libraries.TypeInfo;
 	using Dalsavik.Libraries.Translation;
 
 	/// <summary>
@@ -16,6 +15,12 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 		protected MSSqlExpression(OpName o, object l, object r, TypeInfo.TypeInfo resultType) : base(o, l, r, resultType) {
 		}
 
+		/// <summary>
+		/// The value of a parameter of the command being built.
+		/// </summary>
+		public static SqlExpression Parameter(ParameterSpecification p) {
+			return new MSSqlExpression(OpName.Parameter, p, null, p.TypeInfo);
+		}
 		/// <summary>
 		/// Create a literal in an SQL source expression.
 		/// </summary>

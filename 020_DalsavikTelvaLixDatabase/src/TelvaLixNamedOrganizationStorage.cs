@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using static Dalsavik.TelvaLix.Database.MB3Client;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.Server;
+using static Dalsavik.Libraries.DBILibrary.Server;
 using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.TelvaLix.Database
@@ -121,7 +121,7 @@ namespace Dalsavik.TelvaLix.Database
 		{
 			// This must be checked before Delete, because Delete clears the preferred id when it
 			// matches. Checking afterwards would always see it unset.
-			var isPreferredOrganizationId = IsPreferredOrganizationId(replacement);
+			var isPreferredOrganizationId = IsPreferredOrganizationId(old);
 			Delete(old);
 			// Save returns a new instance with its own Id, so the result replaces the caller's
 			// reference.

@@ -9,12 +9,10 @@ namespace Dalsavik.TelvaLix.Database {
 	using Dalsavik.Libraries.TypeInfo;
 	using Dalsavik.Libraries.XAF.Database.Layout;
 	using Dalsavik.Libraries.DBAccess;
-	using Dalsavik.Libraries.XAF.Database.Module.Attachment;
 	using Dalsavik.Libraries.XAF.Database.Service;
 	using static Dalsavik.Libraries.Application;
 	using Dalsavik.Libraries.DataFlow;
 	using Dalsavik.Libraries.DBILibrary;
-	using ExtType = Dalsavik.Libraries.DBAccess.ExtType;
 	public partial class dsMB : XAFDataSet {
 		[Invariant]
 		public class CustomRoleDataTable : DBIDataTable {
