@@ -18,6 +18,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 	/// </remarks>
 	[Serializable]
 	public class DateTimeTypeInfo : OrderedContinuousTypeInfo {
+		private const string TypeSpecName = "datetime";
 		/// <summary>
 		/// -1 means values between grid points are moved down to the grid point below, never up.
 		/// </summary>

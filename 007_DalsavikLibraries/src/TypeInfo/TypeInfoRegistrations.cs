@@ -1,0 +1,21 @@
+using Dalsavik.Libraries.TypeInfo;
+
+// The basic types a type specification (TypeInfoBuilder.FromText) may name, each by its TypeSpecName.
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.BlobTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.BoolTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.CurrencyTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.DateTimeTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.EnumTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.FixedPointTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.GeographyTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.IdTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.IntegralTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.IntervalTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.MonthIntervalTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.NullTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.ObjectTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.PercentTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.PointTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.SetTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.StringTypeInfo")]
+[assembly: TypeInfoBuilder.Register("Dalsavik.Libraries.TypeInfo.TranslationKeyTypeInfo")]
