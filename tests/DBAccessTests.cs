@@ -97,5 +97,32 @@ namespace Dalsavik.Tests
 				db.CloseDatabase();
 			}
 		}
+
+		[Fact]
+		public void ADataSetViewingATableFollowsTheRowsOtherDataSetsOfTheClientWrite()
+		{
+			var schema = new ShopSchema();
+			var db = NewDatabase(schema);
+			try {
+				var unit = schema.Unit;
+				AddUnit(db, unit, "Pump", 12);
+				using (var viewer = new DBDataSet(schema, db)) {
+					db.ViewAdditionalRows(viewer, unit);
+					AddUnit(db, unit, "Valve", 3);
+					using (var editor = new DBDataSet(schema, db) { EnforceConstraints = false }) {
+						DataRow r = db.EditSingleRow(editor, unit, new SqlExpression(new DBI_Path(unit.Columns["Code"])).Eq(SqlExpression.Constant("Pump")));
+						unit.Columns["Quantity"][r] = 20;
+						r.EndEdit();
+						db.Update(editor);
+					}
+					DataTable t = unit.GetDataTable(viewer);
+					Assert.Equal(2, t.Rows.Count);
+					Assert.Equal(20, (int)t.Select("Code = 'Pump'")[0]["Quantity"]);
+				}
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
 	}
 }
