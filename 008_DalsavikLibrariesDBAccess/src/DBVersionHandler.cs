@@ -84,8 +84,11 @@ namespace Dalsavik.Libraries.DBAccess {
 		public void VerifyUpgradePermission(DBClient db, Guid currentUserID) {
 			Handler.LocalVerifyUpgradePermission(db, currentUserID);
 		}
-		public void LoadPermissions(DBClient db, Guid currentUserID, bool applyAdminAccess, HandlePermissionPattern handler) {
+		public void LoadPermissions(DBClient db, Guid currentUserID, HandlePermissionPattern handler) {
 			Handler.LocalLoadPermissions(db, currentUserID, handler);
+		}
+		public void LoadPermissions(DBClient db, Guid currentUserID, bool applyAdminAccess, HandlePermissionPattern handler) {
+			LoadPermissions(db, currentUserID, handler);
 		}
 		public IDisposable GetUnfetteredDatabaseAccess(DBClient db) {
 			return Handler.LocalGetUnfetteredDatabaseAccess(db);
