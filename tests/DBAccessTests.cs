@@ -124,5 +124,41 @@ namespace Dalsavik.Tests
 				db.CloseDatabase();
 			}
 		}
+
+		static string WriteScript(string steps)
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, @"<?xml version=""1.0"" encoding=""utf-8""?>
+<dbconversion name=""Test"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/DBConversion"">" + steps + "</dbconversion>");
+			return new Uri(path).AbsoluteUri;
+		}
+
+		[Fact]
+		public void ConversionStepsRunAfterTheStepsTheyDependOnAndADependencyLoopIsReported()
+		{
+			var schema = new ShopSchema();
+			var db = NewDatabase(schema);
+			string script = WriteScript(@"
+	<table name=""Fill""><dependency name=""Make""/>INSERT INTO dbo.""Log"" (""N"") VALUES (1)</table>
+	<table name=""Make"">CREATE TABLE dbo.""Log"" (""N"" INT NULL)</table>");
+			string loop = WriteScript(@"<table name=""A""><dependency name=""B""/>SELECT 1</table><table name=""B""><dependency name=""A""/>SELECT 2</table>");
+			try {
+				var session = (SqlClient)db.Session;
+				var failures = new System.Text.StringBuilder();
+				var converter = new DBConverter("Target");
+				converter.TableConverted += (sender, e) => failures.Append(e.Messages);
+				converter.Convert("Source", session, script, new XmlUrlResolver());
+				Assert.Equal("", failures.ToString());
+				Assert.Equal(1, session.ExecuteCommandReturningTable(new MSSqlLiteralCommandSpecification("SELECT \"N\" FROM dbo.\"Log\"")).Tables[0].Rows.Count);
+
+				var e2 = Assert.Throws<Dalsavik.Libraries.GeneralException>(() => new DBConverter("Target").Convert("Source", session, loop, new XmlUrlResolver()));
+				Assert.Contains("looped dependencies", e2.Message);
+			}
+			finally {
+				db.CloseDatabase();
+				File.Delete(new Uri(script).LocalPath);
+				File.Delete(new Uri(loop).LocalPath);
+			}
+		}
 	}
 }
