@@ -12,14 +12,18 @@ namespace Dalsavik.Libraries.DBAccess {
 	public class DBUpdatePropagator : UpdatePropagator {
 		public DBUpdatePropagator(DBClient dbClient, DBI_Database schema)
 			: base(dbClient, schema) {
+			Client = dbClient;
 		}
+		private readonly DBClient Client;
 		/// <summary>
 		/// Reports what a data set learned from the database, or sent to it, so the other data sets can follow.
 		/// </summary>
 		public class Generator : UpdatePropagator.Generator {
 			public Generator(DataSet dbDataSet, DBUpdatePropagator propagator)
 				: base(dbDataSet, propagator) {
+				Propagator = propagator;
 			}
+			private readonly DBUpdatePropagator Propagator;
 			public override void ChangeMergeComplete(ChangeSet changeBatch) {
 			}
 			/// <summary>
@@ -27,12 +31,17 @@ namespace Dalsavik.Libraries.DBAccess {
 			/// </summary>
 			internal void Fetched(DataRow[] rows) {
 				foreach (var tableRows in rows.GroupBy(r => r.Table))
-					ChangesToPerform.AddChange((DBI_Table)((DBIDataSet)dbDataSet).DBISchema.Tables[tableRows.Key.TableName], tableRows.ToList(), null, true);
+					ChangesToPerform.AddChange(((DBIDataTable)tableRows.Key).Schema, tableRows.ToList(), null, true);
 				SchedulePropagate();
 			}
+			/// <summary>
+			/// The rows of table with the given ids were fetched, in another form than the table's: the rows themselves are read again.
+			/// </summary>
 			protected void Fetched(DBI_Table table, IEnumerable<object> ids) {
-				DataTable dt = dbDataSet.Tables[table.Name];
-				Fetched(ids.Select(id => dt.Rows.Find(id)).Where(r => r != null).ToArray());
+				var idSet = new Set<object>(table.InternalIdColumn.EffectiveType);
+				idSet.UnionWith(ids);
+				if (idSet.Count != 0)
+					Fetched(table.GetDataTable(Propagator.Client.Session.View(table, new SqlExpression(table.InternalId).In(SqlExpression.Constant(idSet)), null, null)).Rows.Cast<DataRow>().ToArray());
 			}
 			internal void FetchedWholeTable(DBIDataTable entireNewTable) {
 				Fetched(entireNewTable.Rows.Cast<DataRow>().ToArray());
