@@ -18,6 +18,12 @@ namespace Dalsavik.Libraries.DBAccess {
 	/// </summary>
 	public class DBClient {
 		/// <summary>
+		/// Why a client registers a session handle record (see XAFClient.ObtainSession).
+		/// </summary>
+		public enum ObtainReasons {
+			AdministrationSession
+		}
+		/// <summary>
 		/// Returns the values of all the non-readonly columns of the row, in column order.
 		/// </summary>
 		/// <param name="row"></param>
