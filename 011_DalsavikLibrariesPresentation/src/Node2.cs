@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Presentation.DirectedNavigation;
-using Dalsavik.Libraries.Presentation.Engines.WPF.Controls;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
@@ -48,14 +45,6 @@ namespace Dalsavik.Libraries.Presentation {
 				return TblCreator.Tbl;
 			}
 		}
-		public override void AssignToTbl(TblBase t) {
-			// A browsette given no path defaults to the table's id column. This must happen before
-			// base.AssignToTbl so the base sees the filled-in path.
-			if (this.Path == null)
-				this.SetPathsToTableIdColumn(t);
-			base.AssignToTbl(t);
-		}
-
 		protected override CtorArgCollection/*!*/ MakeNewCloneTarget() {
 			// The clone keeps the same creator, path and link. No attributes are passed in this
 			// call.
