@@ -1,14 +1,11 @@
 using System;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.TelvaLix.Database.Service;
-using Dalsavik.Libraries.DBModel;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBQuery;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries;
 using System.Net.Mail;

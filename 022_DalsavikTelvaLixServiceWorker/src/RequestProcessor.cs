@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Briderix.PowerTCP.Mail;
+using Security = Briderix.PowerTCP.Mail.Security;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace Briderix.Mail
+namespace Briderix.PowerTCP.Mail
 {
     /// <summary>
     /// None is zero, the value for a reply that carries no code.

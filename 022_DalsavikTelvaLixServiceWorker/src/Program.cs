@@ -1,0 +1,61 @@
+using System;
+using Dalsavik.Libraries.Service;
+using Dalsavik.TelvaLix.Database;
+using Dalsavik.TelvaLix.Database.Service;
+
+namespace Dalsavik.TelvaLix.ServiceWorker {
+	/// <summary>
+	/// The TelvaLix service program: "Dalsavik.TelvaLix.ServiceWorker dbServer dbName [serviceName]", under mono-service
+	/// or started from a console (then it works until Enter is pressed). Its worker reads the request mailbox into requests.
+	/// </summary>
+	public class TelvaLixServiceApplication : Dalsavik.Libraries.Service.Application {
+		public override ServiceDescriptor ServiceDefinition { get { throw new NotSupportedException(); } }
+		protected override void CreateUIFactory() {
+		}
+		protected override void DisplayMessage(string m) {
+			Console.WriteLine(m);
+		}
+		[STAThread]
+		static void Main(string[] args) {
+			new TelvaLixServiceApplication { ServiceName = args.Length > 2 ? args[2] : KB.I("TelvaLixService") };
+			ServiceBase.Run(new TelvaLixService(new MB3Client.ConnectionDefinition(args[0], args[1])));
+			if (!UserInterface.IsRunningAsAService)
+				Console.ReadLine();
+		}
+	}
+	public class TelvaLixService : ServiceWithServiceWorkers {
+		public TelvaLixService(MB3Client.ConnectionDefinition connection) {
+			ServiceWorkers.Add(new RequestWorker(this, connection));
+		}
+	}
+	public class RequestWorker : Dalsavik.Libraries.Service.ServiceWorker {
+		readonly MB3Client.ConnectionDefinition connection;
+		public RequestWorker(ServiceWithServiceWorkers service, MB3Client.ConnectionDefinition connection) : base(service) {
+			this.connection = connection;
+		}
+		public override string Name { get { return KB.I("E-mail requests"); } }
+		public override int OnStartCommand { get { return (int)ApplicationServiceRequests.PROCESS_REQUESTS_INCOMING_EMAIL; } }
+		public override int OnIntervalTimerCommand { get { return OnStartCommand; } }
+		public override bool ValidCommand(int command) {
+			return command == OnStartCommand;
+		}
+		protected override void DoWork(int command) {
+			if (command != OnStartCommand)
+				return;
+			MB3Client db = new MB3Client(connection);
+			try {
+				using (RequestProcessor p = new RequestProcessor(ServiceBase, db))
+					p.DoEmailRequests();
+			} catch (System.Exception e) {
+				if (!HandleWorkException(e))
+					throw;
+			} finally {
+				db.CloseDatabase();
+			}
+		}
+		protected override bool HandleWorkException(System.Exception e) {
+			ServiceLogging.LogError(Dalsavik.Libraries.Exception.FullMessage(e));
+			return true;
+		}
+	}
+}
