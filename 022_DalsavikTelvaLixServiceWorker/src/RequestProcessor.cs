@@ -418,7 +418,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 					EmailAddress fromAddress = new EmailAddress(emailRequestRow.F.FromEmailAddress);
 
 					// The do-while runs at most 10 attempts. Success returns. Setting the count to
-					// 0 makes the next decrement -1 and ends the loop. Only DuplicateConflict uses
+					// 0 makes the next decrement -1 and ends the loop. Only a unique-constraint violation uses
 					// up the remaining attempts.
 					int retryCount = 10;
 					do {
@@ -554,7 +554,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 							InterpretedDbException exI = ex as InterpretedDbException;
 							// The row is marked PNoRequestors before retrying. If all attempts hit
 							// conflicts, that state is what the final Update saves.
-							if (exI != null && exI.InterpretedErrorCode == InterpretedDbExceptionCodes.DuplicateConflict) {
+							if (exI != null && exI.InterpretedErrorCode == InterpretedDbExceptionCodes.ViolationUniqueConstraint) {
 								// Remain ready to re-try this in case of a request number conflict
 								SetNoRequestor(emailRequestRow, fromAddress.Address, message, ex);
 								continue;
