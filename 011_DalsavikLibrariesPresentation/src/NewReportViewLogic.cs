@@ -8,11 +8,7 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBModel;
-using Dalsavik.Libraries.Permission;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.Background;
-using Dalsavik.Libraries.Presentation.Database;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
@@ -714,7 +710,7 @@ namespace Dalsavik.Libraries.Presentation
 			public SqlExpression/*!*/				Path(DBI_Path/*!*/path, int currentScopeDepth, int netScopeDepth) {
 				throw new NotSupportedException();
 			}
-			public SqlExpression/*!*/				DataFlowSource(Source/*!*/dataFlowSource, int currentScopeDepth) {
+			public SqlExpression/*!*/				DataFlowSource(DataFlow.Source/*!*/dataFlowSource, int currentScopeDepth) {
 				throw new NotSupportedException();
 			}
 		}
