@@ -2,6 +2,7 @@ namespace Dalsavik.TelvaLix.CustomConversion
 {
 	using System;
 	using System.Reflection;
+	using System.Xml;
 	using Dalsavik.Libraries.DBILibrary;
 	using Dalsavik.Libraries.DBILibrary.MSSql;
 	using Dalsavik.Libraries.Xml;
@@ -12,6 +13,9 @@ namespace Dalsavik.TelvaLix.CustomConversion
 	/// </summary>
 	public class MBConverter : DBConverter
 	{
+		private readonly IServer ServerObject;
+		private readonly SqlClient.Connection srcSqlConnection;
+		private readonly XmlResolver xmlResolver;
 		public MBConverter(SqlClient.Connection baseConnection, string src_dbname, string dest_dbname)
 			: base(dest_dbname)
 		{
