@@ -3,8 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml;
-using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.XAF.Database.Service;
+using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.XAF.Database.Service.MSSql;
 using Xunit;
 using Layout = Dalsavik.Libraries.XAF.Database.Layout;
@@ -24,30 +23,32 @@ namespace Dalsavik.Tests {
 			protected override Guid GetGuidId() => new Guid("00000000-0000-0000-0000-000000000001");
 			public void Create(Layout.Database root) => CreateDatabaseStructure(root);
 		}
-		static Layout.Database Load(string xafdb) {
-			var db = new Layout.Database();
-			db.Types.Add("code").Type = new StringTypeInfo(1, 50, 0, false, false, false);
-			db.Types.Add("flag").Type = BoolTypeInfo.NonNullUniverse;
+		/// <summary>
+		/// Load the .xafdb text and complete it with the standard services, as a client does before creating the database.
+		/// </summary>
+		static DBI_Database Load(string xafdb) {
 			var doc = new XmlDocument();
 			doc.LoadXml(xafdb);
-			db.FromXml(doc.DocumentElement, null);
-			db.MergeFromService(DatabaseServices.IdGeneratorService(db));
-			db.MergeFrom(DatabaseServices.VariablesService(db, MSSqlServer.EncodedType, new MSSqlServer()));
-			db.MergeFrom(DatabaseServices.DefaultsService(db));
+			var xaf = new DBI_Database();
+			xaf.FromXml(doc.DocumentElement, null);
+			var db = new DBI_Database();
+			db.CompleteDBIForSchemaOperationsLatest(xaf);
 			db.FinalizeLayoutChanges();
 			return db;
 		}
 
 		/// <summary>
-		/// A loaded schema, completed by the standard services (ids, variables table, default tables), becomes the T-SQL that creates it:
+		/// A loaded .xafdb, completed by the standard services (ids, default tables, variables table), becomes the T-SQL that creates it:
 		/// its tables with their unique keys, default records, variables with their accessors, then the foreign keys.
 		/// </summary>
 		[Fact]
 		public void LoadedSchemaBecomesCreationStatements() {
 			var root = Load(@"<database>
-				<table name=""Location"" defaults=""false""><field name=""Code"" type=""code"" unique=""true""/></table>
-				<table name=""Unit"" defaults=""true""><field name=""Code"" type=""code""/><field name=""Location"" type=""link(null, table Location)"" link=""Location""/><field name=""Hidden"" type=""flag""/></table>
-				<variable name=""OrganizationName"" type=""code""/>
+				<extension name=""VariableStorageType"">blob(maxlength 2147483647)</extension>
+				<extension name=""VariableEncoderProvider"">Dalsavik.Libraries.XAF.Database.Service.MSSql.MSSqlServer, Dalsavik.Libraries.XAF.Database.Service.MSSql</extension>
+				<table name=""Location""><field name=""Code"" type=""string(nonnull, minlength 1, maxlength 50)"" unique=""true""/></table>
+				<table name=""Unit"" defaults=""true""><field name=""Code"" type=""string(nonnull, minlength 1, maxlength 50)""/><field name=""Location"" type=""link(null, table Location)"" link=""Location""/><field name=""Hidden"" type=""bool(nonnull)""/></table>
+				<variable name=""OrganizationName"" type=""string(minlength 1, maxlength 50)""/>
 				</database>");
 			var s = new RecordingSession();
 			s.Create(root);
@@ -59,10 +60,10 @@ namespace Dalsavik.Tests {
 				"ALTER TABLE dbo.\"Location\" ADD UNIQUE ( \"Code\");",
 				"CREATE TABLE dbo.\"Unit\" ( \"Code\" NVARCHAR (50) NOT NULL, \"Location\" UNIQUEIDENTIFIER NULL, \"Hidden\" BIT NOT NULL, \"Id\" UNIQUEIDENTIFIER NOT NULL);",
 				"ALTER TABLE dbo.\"Unit\" ADD PRIMARY KEY ( \"Id\");",
-				"CREATE TABLE dbo.\"__Variables\" ( \"Name\" NVARCHAR (128) NOT NULL, \"Value\" VARBINARY(MAX) NULL);",
-				"ALTER TABLE dbo.\"__Variables\" ADD PRIMARY KEY ( \"Name\");",
 				"CREATE TABLE dbo.\"_DUnit\" ( \"Code\" NVARCHAR (50) NULL, \"Location\" UNIQUEIDENTIFIER NULL, \"Hidden\" BIT NULL, \"Id\" UNIQUEIDENTIFIER NOT NULL);",
 				"ALTER TABLE dbo.\"_DUnit\" ADD PRIMARY KEY ( \"Id\");",
+				"CREATE TABLE dbo.\"__Variables\" ( \"Name\" NVARCHAR (128) NOT NULL, \"Value\" VARBINARY(MAX) NULL);",
+				"ALTER TABLE dbo.\"__Variables\" ADD PRIMARY KEY ( \"Name\");",
 				"INSERT INTO dbo.\"_DUnit\" (\"Id\") VALUES('00000000-0000-0000-0000-000000000001');",
 				"INSERT INTO \"__Variables\" VALUES ('OrganizationName', NULL);",
 				"CREATE function dbo._vgetOrganizationName() RETURNS NVARCHAR (50) AS BEGIN DECLARE @retValue NVARCHAR (50) SELECT @retValue = CONVERT(NVARCHAR (50), VALUE) from \"__Variables\" where NAME = 'OrganizationName' return @retValue END",
