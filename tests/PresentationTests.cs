@@ -13,9 +13,6 @@ using Xunit;
 namespace Dalsavik.Tests {
 	public class PresentationTests : IClassFixture<SqlServerStandInFixture> {
 		class TestApplication : Application {
-			public TestApplication() {
-				new TblDefaults(this);
-			}
 			protected override void CreateUIFactory() {
 			}
 		}
@@ -87,6 +84,8 @@ namespace Dalsavik.Tests {
 			Fixture = fixture;
 			if (Application.Instance == null)
 				new TestApplication();
+			if (Application.Instance.QueryInterface<ITblDrivenApplication>() == null)
+				new TblDefaults(Application.Instance);
 		}
 		/// <summary>
 		/// An XAFClient on a new (empty) database of the schema on the stand-in.
