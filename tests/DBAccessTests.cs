@@ -14,8 +14,12 @@ namespace Dalsavik.Tests
 	{
 		const string Shop = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <database name=""Shop"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/XAF"">
+	<table name=""Location"">
+		<field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)""/>
+	</table>
 	<table name=""Unit"">
 		<field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)"" unique=""true""/>
+		<field name=""LocationID"" type=""link(null)"" link=""Location""/>
 		<field name=""Quantity"" type=""integer(signed 32, null)""/>
 	</table>
 </database>";
@@ -35,9 +39,10 @@ namespace Dalsavik.Tests
 		/// <summary>The schema as a generated dataset declares it: its tables, completed from the .xafdb.</summary>
 		class ShopSchema : DBI_Database
 		{
-			public readonly DBI_Table Unit = new UnitTable();
+			public readonly DBI_Table Location = new Table("Location"), Unit = new Table("Unit");
 			public ShopSchema()
 			{
+				Tables.Add(Location);
 				Tables.Add(Unit);
 				string path = Path.GetTempFileName();
 				try {
@@ -51,9 +56,9 @@ namespace Dalsavik.Tests
 				}
 			}
 		}
-		class UnitTable : DBI_Table
+		class Table : DBI_Table
 		{
-			public UnitTable() : base("Unit", (schema, server) => { var t = new DBIDataTable(schema, server); schema.InitColumns(t); return t; }) { }
+			public Table(string name) : base(name, (schema, server) => { var t = new DBIDataTable(schema, server); schema.InitColumns(t); return t; }) { }
 		}
 
 		DBClient NewDatabase(DBI_Database schema)
@@ -63,14 +68,18 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>Adds a row as an editor does: a new row (constraints off, as generated datasets keep them), filled in, then updated.</summary>
-		static void AddUnit(DBClient db, DBI_Table unit, string code, int? quantity)
+		static object AddRow(DBClient db, DBI_Table table, string code, int? quantity, object locationID = null)
 		{
-			using (var ds = new DBDataSet(unit.Database, db) { EnforceConstraints = false }) {
-				DataRow r = db.AddNewRowAndBases(ds, unit);
-				unit.Columns["Code"][r] = code;
-				unit.Columns["Quantity"][r] = quantity;
+			using (var ds = new DBDataSet(table.Database, db) { EnforceConstraints = false }) {
+				DataRow r = db.AddNewRowAndBases(ds, table);
+				table.Columns["Code"][r] = code;
+				if (table.Columns["Quantity"] != null)
+					table.Columns["Quantity"][r] = quantity;
+				if (locationID != null)
+					table.Columns["LocationID"][r] = locationID;
 				r.EndEdit();
 				db.Update(ds);
+				return table.InternalIdColumn[r];
 			}
 		}
 
@@ -81,8 +90,8 @@ namespace Dalsavik.Tests
 			var db = NewDatabase(schema);
 			try {
 				var unit = schema.Unit;
-				AddUnit(db, unit, "Pump", 12);
-				AddUnit(db, unit, "Valve", null);
+				AddRow(db, unit, "Pump", 12);
+				AddRow(db, unit, "Valve", null);
 				using (var ds = new DBDataSet(schema, db)) {
 					db.ViewAdditionalRows(ds, unit);
 					DataTable t = unit.GetDataTable(ds);
@@ -90,7 +99,7 @@ namespace Dalsavik.Tests
 					DataRow pump = t.Select("Code = 'Pump'")[0];
 					Assert.Equal(12, (int)pump["Quantity"]);
 				}
-				var e = Assert.Throws<ColumnRelatedDBException>(() => AddUnit(db, unit, "pump", 1));
+				var e = Assert.Throws<ColumnRelatedDBException>(() => AddRow(db, unit, "pump", 1));
 				Assert.Equal(InterpretedDbExceptionCodes.ViolationUniqueConstraint, e.InterpretedErrorCode);
 			}
 			finally {
@@ -105,10 +114,10 @@ namespace Dalsavik.Tests
 			var db = NewDatabase(schema);
 			try {
 				var unit = schema.Unit;
-				AddUnit(db, unit, "Pump", 12);
+				AddRow(db, unit, "Pump", 12);
 				using (var viewer = new DBDataSet(schema, db)) {
 					db.ViewAdditionalRows(viewer, unit);
-					AddUnit(db, unit, "Valve", 3);
+					AddRow(db, unit, "Valve", 3);
 					using (var editor = new DBDataSet(schema, db) { EnforceConstraints = false }) {
 						DataRow r = db.EditSingleRow(editor, unit, new SqlExpression(new DBI_Path(unit.Columns["Code"])).Eq(SqlExpression.Constant("Pump")));
 						unit.Columns["Quantity"][r] = 20;
@@ -158,6 +167,29 @@ namespace Dalsavik.Tests
 				db.CloseDatabase();
 				File.Delete(new Uri(script).LocalPath);
 				File.Delete(new Uri(loop).LocalPath);
+			}
+		}
+
+		[Fact]
+		public void RowsAreSelectedByAValueOfTheRowTheirLinkLeadsTo()
+		{
+			var schema = new ShopSchema();
+			var db = NewDatabase(schema);
+			try {
+				object north = AddRow(db, schema.Location, "North", null), south = AddRow(db, schema.Location, "South", null);
+				AddRow(db, schema.Unit, "Pump", 1, north);
+				AddRow(db, schema.Unit, "Valve", 2, south);
+				AddRow(db, schema.Unit, "Fan", 3);
+				using (var ds = new DBDataSet(schema, db)) {
+					var locationCode = new DBI_Path(new DBI_Path(schema.Unit.Columns["LocationID"]).PathToReferencedRow, schema.Location.Columns["Code"]);
+					db.ViewAdditionalRows(ds, schema.Unit, new SqlExpression(locationCode).Eq(SqlExpression.Constant("South")));
+					DataTable t = schema.Unit.GetDataTable(ds);
+					Assert.Equal(1, t.Rows.Count);
+					Assert.Equal("Valve", t.Rows[0]["Code"]);
+				}
+			}
+			finally {
+				db.CloseDatabase();
 			}
 		}
 	}
