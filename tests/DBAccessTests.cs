@@ -192,5 +192,29 @@ namespace Dalsavik.Tests
 				db.CloseDatabase();
 			}
 		}
+
+		[Fact]
+		public void AClientRegistersItsSessionDroppingStaleSessionsAndRemovesItOnRelease()
+		{
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "D" + Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			connection.CreateServer().CreateDatabase(connection, dsSession.Schema).CloseDatabase();
+			var db = new XAFClient(new DBClient.Connection(connection, dsSession.Schema));
+			try {
+				db.Session.ExecuteCommand(new MSSqlLiteralCommandSpecification("INSERT INTO dbo.\"Session\" (\"Id\", \"ApplicationID\", \"ClientName\", \"Creation\") VALUES (NEWID(), 1, 'stale', DATEADD(hh, -1, GETDATE()))"));
+				db.ObtainSession(7);
+				Assert.NotEqual(Guid.Empty, db.SessionRecordID);
+				using (var ds = new dsSession(db)) {
+					db.ViewAdditionalRows(ds, dsSession.Schema.T.Session);
+					DataTable t = dsSession.Schema.T.Session.GetDataTable(ds);
+					Assert.Equal(1, t.Rows.Count);
+					Assert.Equal(7, ((dsSession.SessionRow)t.Rows.Find(db.SessionRecordID)).F.ApplicationID);
+				}
+				db.ReleaseSession();
+				Assert.Equal(0u, db.CountRows(dsSession.Schema.T.Session, null, null));
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
 	}
 }
