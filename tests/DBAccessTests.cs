@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Xml;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
@@ -127,6 +128,11 @@ namespace Dalsavik.Tests
 					DataTable t = unit.GetDataTable(viewer);
 					Assert.Equal(2, t.Rows.Count);
 					Assert.Equal(20, (int)t.Select("Code = 'Pump'")[0]["Quantity"]);
+					using (var editor = new DBDataSet(schema, db)) {
+						db.EditSingleRow(editor, unit, new SqlExpression(new DBI_Path(unit.Columns["Code"])).Eq(SqlExpression.Constant("Valve"))).Delete();
+						db.Update(editor);
+					}
+					Assert.Equal(new[] { "Pump" }, t.Select().Select(r => (string)r["Code"]));
 				}
 			}
 			finally {

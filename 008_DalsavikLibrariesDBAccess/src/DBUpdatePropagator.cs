@@ -86,17 +86,19 @@ namespace Dalsavik.Libraries.DBAccess {
 					if (dt == null || !SynchronizedTables.Contains(tc.TableSchema))
 						continue;
 					foreach (var change in tc.RowChangeTypes) {
-						DataRow source = tc.GetDataRowContents(change.Key);
-						if (CanSynchronizeRow != null && !CanSynchronizeRow(tc.TableSchema, change.Key, change.Value, source))
-							continue;
 						DataRow mine = dt.Rows.Find(change.Key);
+						// A row deleted from the database goes whatever the tester would say of it (its values can no longer be read).
 						if (change.Value == Session.RowChangeTypes.Deleted) {
 							if (mine != null && mine.RowState == DataRowState.Unchanged) {
 								mine.Delete();
 								mine.AcceptChanges();
 							}
+							continue;
 						}
-						else if (mine == null) {
+						DataRow source = tc.GetDataRowContents(change.Key);
+						if (CanSynchronizeRow != null && !CanSynchronizeRow(tc.TableSchema, change.Key, change.Value, source))
+							continue;
+						if (mine == null) {
 							mine = dt.NewRow();
 							CopyValues(mine, source);
 							dt.Rows.Add(mine);
