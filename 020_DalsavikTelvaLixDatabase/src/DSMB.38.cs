@@ -95,7 +95,7 @@ namespace Dalsavik.TelvaLix.Database {
                 // with it, rather than through NewRow alone. The table must belong to a DBDataSet.
                 // Any other DataSet fails the cast, and a table with no DataSet fails on the DB
                 // access.
-                return (WorkOrderInsideTreeViewRow) ((DBDataSet) this.DataSet).DB.AddNewRowAndBases((DBDataSet) this.DataSet, Schema.T.WorkOrderInsideTreeView);
+                return (WorkOrderInsideTreeViewRow) ((DBDataSet) this.DataSet).DB.AddNewRowAndBases((DBDataSet) this.DataSet, dsMB.Schema.T.WorkOrderInsideTreeView);
             }
 
             /// <summary>
@@ -237,7 +237,7 @@ namespace Dalsavik.TelvaLix.Database {
             public WorkOrderExpenseModelRow AddNewWorkOrderExpenseModelRow() {
                 // This relies on the same DBDataSet requirement as the other AddNew methods. The
                 // row returned is already added, together with its base rows.
-                return (WorkOrderExpenseModelRow) ((DBDataSet) this.DataSet).DB.AddNewRowAndBases((DBDataSet) this.DataSet, Schema.T.WorkOrderExpenseModel);
+                return (WorkOrderExpenseModelRow) ((DBDataSet) this.DataSet).DB.AddNewRowAndBases((DBDataSet) this.DataSet, dsMB.Schema.T.WorkOrderExpenseModel);
             }
 
             /// <summary>
@@ -460,7 +460,7 @@ namespace Dalsavik.TelvaLix.Database {
 
             public WorkOrderItemsRow AddNewWorkOrderItemsRow() {
                 // The table must sit inside a DBDataSet for this call to succeed.
-                return (WorkOrderItemsRow) ((DBDataSet) this.DataSet).DB.AddNewRowAndBases((DBDataSet) this.DataSet, Schema.T.WorkOrderItems);
+                return (WorkOrderItemsRow) ((DBDataSet) this.DataSet).DB.AddNewRowAndBases((DBDataSet) this.DataSet, dsMB.Schema.T.WorkOrderItems);
             }
 
             protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

@@ -129,7 +129,7 @@ namespace Dalsavik.TelvaLix.Database {
                 // Creates the row through the database layer together with its base rows, so a
                 // containment row added this way is not a bare DataRow and is already in the data
                 // set.
-                return (UnitRelatedRecordsContainmentRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.UnitRelatedRecordsContainment);
+                return (UnitRelatedRecordsContainmentRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.UnitRelatedRecordsContainment);
             }
 
             /// <summary>
@@ -303,7 +303,7 @@ namespace Dalsavik.TelvaLix.Database {
             public ContactRelatedRecordsRow AddNewContactRelatedRecordsRow() {
                 // Adds the new row with its base rows through the database layer rather than as a
                 // plain DataRow.
-                return (ContactRelatedRecordsRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.ContactRelatedRecords);
+                return (ContactRelatedRecordsRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.ContactRelatedRecords);
             }
 
             /// <summary>
@@ -486,7 +486,7 @@ namespace Dalsavik.TelvaLix.Database {
 
             public ContactRelatedRecordsContainmentRow AddNewContactRelatedRecordsContainmentRow() {
                 // Built through the database layer with its base rows, as for the other tables.
-                return (ContactRelatedRecordsContainmentRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.ContactRelatedRecordsContainment);
+                return (ContactRelatedRecordsContainmentRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.ContactRelatedRecordsContainment);
             }
 
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
@@ -632,7 +632,7 @@ namespace Dalsavik.TelvaLix.Database {
 
             public UnitCategoryRow AddNewUnitCategoryRow() {
                 // Goes through the database layer so the new category gets its base rows too.
-                return (UnitCategoryRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.UnitCategory);
+                return (UnitCategoryRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.UnitCategory);
             }
 
             /// <summary>

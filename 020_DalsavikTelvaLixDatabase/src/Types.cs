@@ -83,7 +83,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// The new row is created through the database layer together with its base records
 				// rather than by Rows.Add, so callers should use this method rather than building
 				// a row themselves when a complete new record is needed.
-				return (LocationRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet,Schema.T.Location);
+				return (LocationRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet,dsMB.Schema.T.Location);
 			}
 
 			/// <summary>
@@ -634,7 +634,7 @@ namespace Dalsavik.TelvaLix.Database {
 
 			public BackupFileNameRow AddNewBackupFileNameRow() {
 				// Creates the backup history row and its base records through the database layer.
-				return (BackupFileNameRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet,Schema.T.BackupFileName);
+				return (BackupFileNameRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet,dsMB.Schema.T.BackupFileName);
 			}
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {

@@ -251,7 +251,7 @@ namespace Dalsavik.TelvaLix.Database {
                 // The new row is created and added through the owning DataSet's DB, together with
                 // its base rows. A DataSet built with the parameterless constructor has no DB
                 // supplied through the constructor.
-                return (RequestRow)DataSet.DB.AddNewRowAndBases(DataSet, dsEmailRequest.Schema.T.Request);
+                return (RequestRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsEmailRequest.Schema.T.Request);
             }
 
             /// <summary>
@@ -420,7 +420,7 @@ namespace Dalsavik.TelvaLix.Database {
             public EmailRequestRow AddNewEmailRequestRow() {
                 // This row is added through the owning DataSet's DB, together with its base rows,
                 // like AddNewRequestRow.
-                return (EmailRequestRow)DataSet.DB.AddNewRowAndBases(DataSet, dsEmailRequest.Schema.T.EmailRequest);
+                return (EmailRequestRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsEmailRequest.Schema.T.EmailRequest);
             }
 
             /// <summary>
@@ -700,7 +700,7 @@ namespace Dalsavik.TelvaLix.Database {
             public EmailPartRow AddNewEmailPartRow() {
                 // This row is added through the owning DataSet's DB, together with its base rows,
                 // like the other AddNew methods.
-                return (EmailPartRow)DataSet.DB.AddNewRowAndBases(DataSet, dsEmailRequest.Schema.T.EmailPart);
+                return (EmailPartRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsEmailRequest.Schema.T.EmailPart);
             }
 
             /// <summary>

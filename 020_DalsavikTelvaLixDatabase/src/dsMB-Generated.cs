@@ -10,7 +10,7 @@ namespace Dalsavik.TelvaLix.Database {
 			    // Adds the row through the database layer with any base rows it depends on,
 			    // instead of only inserting into this table; the DataSet must be a DBDataSet or
 			    // the cast throws.
-			    return (MeterClassRow)((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, Schema.T.MeterClass);
+			    return (MeterClassRow)((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, dsMB.Schema.T.MeterClass);
 			}
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
 				// DataTable calls this when it makes rows, so every row in this table is a
@@ -182,7 +182,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public MaintenanceTimingReportRow AddNewMaintenanceTimingReportRow() {
 			    // Uses the database helper so base rows are added along with the new report row;
 			    // the owning DataSet must be a DBDataSet.
-			    return (MaintenanceTimingReportRow)((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, Schema.T.MaintenanceTimingReport);
+			    return (MaintenanceTimingReportRow)((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, dsMB.Schema.T.MaintenanceTimingReport);
 			}
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
 				return new MaintenanceTimingReportRow(builder);
@@ -293,7 +293,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public ScheduledWorkOrderReportRow AddNewScheduledWorkOrderReportRow() {
 			    // Creates the row together with its base rows through the DB helper; fails with a
 			    // cast error if the table is not in a DBDataSet.
-			    return (ScheduledWorkOrderReportRow)((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, Schema.T.ScheduledWorkOrderReport);
+			    return (ScheduledWorkOrderReportRow)((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, dsMB.Schema.T.ScheduledWorkOrderReport);
 			}
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
 				return new ScheduledWorkOrderReportRow(builder);
@@ -408,7 +408,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public MeterRow AddNewMeterRow() {
 			    // Adds a meter row along with its base rows through the database layer, not just a
 			    // bare row in this table.
-			    return (MeterRow)((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, Schema.T.Meter);
+			    return (MeterRow)((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((global::Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, dsMB.Schema.T.Meter);
 			}
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
 				return new MeterRow(builder);

@@ -66,7 +66,7 @@ namespace Dalsavik.TelvaLix.Database {
                 Rows.Add(row);
             }
             public WorkOrderOutsideTreeViewRow AddNewWorkOrderOutsideTreeViewRow() {
-                return (WorkOrderOutsideTreeViewRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.WorkOrderOutsideTreeView);
+                return (WorkOrderOutsideTreeViewRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.WorkOrderOutsideTreeView);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 return new WorkOrderOutsideTreeViewRow(builder);
@@ -201,7 +201,7 @@ namespace Dalsavik.TelvaLix.Database {
                 Rows.Add(row);
             }
             public WorkCategoryRow AddNewWorkCategoryRow() {
-                return (WorkCategoryRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.WorkCategory);
+                return (WorkCategoryRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.WorkCategory);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 return new WorkCategoryRow(builder);
@@ -365,7 +365,7 @@ namespace Dalsavik.TelvaLix.Database {
                 Rows.Add(row);
             }
             public PMGenerationBatchRow AddNewPMGenerationBatchRow() {
-                return (PMGenerationBatchRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.PMGenerationBatch);
+                return (PMGenerationBatchRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.PMGenerationBatch);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 return new PMGenerationBatchRow(builder);

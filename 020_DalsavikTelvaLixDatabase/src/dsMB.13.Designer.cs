@@ -61,7 +61,7 @@ namespace Dalsavik.TelvaLix.Database {
 				Rows.Add(row);
 			} // End of AddWorkOrderSequenceCounterRow
 			public WorkOrderSequenceCounterRow AddNewWorkOrderSequenceCounterRow() {
-				return (WorkOrderSequenceCounterRow)DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.WorkOrderSequenceCounter);
+				return (WorkOrderSequenceCounterRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.WorkOrderSequenceCounter);
 			} // End of AddNewWorkOrderSequenceCounterRow
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
 				return new WorkOrderSequenceCounterRow(builder);
@@ -146,7 +146,7 @@ namespace Dalsavik.TelvaLix.Database {
 				Rows.Add(row);
 			} // End of AddNonLoopedWorkOrderTemplatesRow
 			public NonLoopedWorkOrderTemplatesRow AddNewNonLoopedWorkOrderTemplatesRow() {
-				return (NonLoopedWorkOrderTemplatesRow)DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.NonLoopedWorkOrderTemplates);
+				return (NonLoopedWorkOrderTemplatesRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.NonLoopedWorkOrderTemplates);
 			} // End of AddNewNonLoopedWorkOrderTemplatesRow
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
 				return new NonLoopedWorkOrderTemplatesRow(builder);
@@ -243,7 +243,7 @@ namespace Dalsavik.TelvaLix.Database {
 				Rows.Add(row);
 			} // End of AddDemandTemplateRow
 			public DemandTemplateRow AddNewDemandTemplateRow() {
-				return (DemandTemplateRow)DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.DemandTemplate);
+				return (DemandTemplateRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.DemandTemplate);
 			} // End of AddNewDemandTemplateRow
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
 				return new DemandTemplateRow(builder);

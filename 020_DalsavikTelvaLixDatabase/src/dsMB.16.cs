@@ -181,7 +181,7 @@ namespace Dalsavik.TelvaLix.Database
 			/// </summary>
 			public ReceiveItemNonPORow AddNewReceiveItemNonPORow()
 			{
-				return (ReceiveItemNonPORow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.ReceiveItemNonPO);
+				return (ReceiveItemNonPORow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.ReceiveItemNonPO);
 			}
 
 			/// <summary>
@@ -471,7 +471,7 @@ namespace Dalsavik.TelvaLix.Database
 			/// </summary>
 			public ReceiveItemPORow AddNewReceiveItemPORow()
 			{
-				return (ReceiveItemPORow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.ReceiveItemPO);
+				return (ReceiveItemPORow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.ReceiveItemPO);
 			}
 
 			/// <summary>

@@ -101,7 +101,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// The row is created through the database object from the table schema rather than
 				// by NewRow, and any other rows it adds are handled there. The cast assumes it
 				// returns a row of this table's type.
-				return (ReceiveMiscellaneousPORow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.ReceiveMiscellaneousPO);
+				return (ReceiveMiscellaneousPORow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.ReceiveMiscellaneousPO);
 			}
 
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -423,7 +423,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public RequestorRow AddNewRequestorRow() {
 				// The row is created through the database object with the Requestor schema. The
 				// cast assumes a RequestorRow comes back.
-				return (RequestorRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.Requestor);
+				return (RequestorRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.Requestor);
 			}
 
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -674,7 +674,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public VendorRow AddNewVendorRow() {
 				// The row is created through the database object with the Vendor schema. The cast
 				// assumes a VendorRow comes back.
-				return (VendorRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.Vendor);
+				return (VendorRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.Vendor);
 			}
 
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

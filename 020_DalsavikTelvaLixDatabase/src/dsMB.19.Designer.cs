@@ -160,7 +160,7 @@ namespace Dalsavik.TelvaLix.Database {
 			}
 
 			public ServiceContractRow AddNewServiceContractRow() {
-				return (ServiceContractRow)((DBDataSet)this.DataSet).DB.AddNewRowAndBases((DBDataSet)this.DataSet, Schema.T.ServiceContract);
+				return (ServiceContractRow)((DBDataSet)this.DataSet).DB.AddNewRowAndBases((DBDataSet)this.DataSet, dsMB.Schema.T.ServiceContract);
 			}
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
@@ -453,7 +453,7 @@ namespace Dalsavik.TelvaLix.Database {
 			}
 
 			public MeterReadingRow AddNewMeterReadingRow() {
-				return (MeterReadingRow)((DBDataSet)this.DataSet).DB.AddNewRowAndBases((DBDataSet)this.DataSet, Schema.T.MeterReading);
+				return (MeterReadingRow)((DBDataSet)this.DataSet).DB.AddNewRowAndBases((DBDataSet)this.DataSet, dsMB.Schema.T.MeterReading);
 			}
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
@@ -692,7 +692,7 @@ namespace Dalsavik.TelvaLix.Database {
 			}
 
 			public MeterAndReadingVariantsRow AddNewMeterAndReadingVariantsRow() {
-				return (MeterAndReadingVariantsRow)((DBDataSet)this.DataSet).DB.AddNewRowAndBases((DBDataSet)this.DataSet, Schema.T.MeterAndReadingVariants);
+				return (MeterAndReadingVariantsRow)((DBDataSet)this.DataSet).DB.AddNewRowAndBases((DBDataSet)this.DataSet, dsMB.Schema.T.MeterAndReadingVariants);
 			}
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {

@@ -57,7 +57,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// AddLocationDerivationsAndItemLocationsRow, which only adds an existing row.
 			/// </summary>
 			public LocationDerivationsAndItemLocationsRow AddNewLocationDerivationsAndItemLocationsRow() {
-				return (LocationDerivationsAndItemLocationsRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.LocationDerivationsAndItemLocations);
+				return (LocationDerivationsAndItemLocationsRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.LocationDerivationsAndItemLocations);
 			}
 
 			/// <summary>

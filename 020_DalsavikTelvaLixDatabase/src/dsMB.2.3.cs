@@ -58,7 +58,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public RequestCountsByPriorityRow AddNewRequestCountsByPriorityRow() {
 				// Adds the row together with its schema base rows through the DataSet's database
 				// helper. It needs the table to be in a DataSet.
-				return (RequestCountsByPriorityRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.RequestCountsByPriority);
+				return (RequestCountsByPriorityRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.RequestCountsByPriority);
 			}
 			/// <summary>
 			/// DataTable calls this for every new row, which is why every row in the table has the

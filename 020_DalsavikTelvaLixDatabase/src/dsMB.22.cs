@@ -79,7 +79,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// New rows go through the DB layer, not NewRow, so that rows for the base tables
 				// this table derives from are created and added with it. The cast assumes the
 				// DataSet is a DBDataSet; if the table belongs to no DataSet, this fails.
-				return (RelativeLocationRow) ((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.RelativeLocation);
+				return (RelativeLocationRow) ((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.RelativeLocation);
 			}
 			/// <summary>
 			/// DataTable calls this for every new row, which makes each row here a
@@ -316,7 +316,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public ItemPriceRow AddNewItemPriceRow() {
 				// Creates the ItemPrice row together with its base rows through the DB layer,
 				// which assumes the owning DataSet is a DBDataSet.
-				return (ItemPriceRow) ((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.ItemPrice);
+				return (ItemPriceRow) ((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.ItemPrice);
 			}
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
 				return new ItemPriceRow(builder);
@@ -508,7 +508,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public TemporaryItemLocationRow AddNewTemporaryItemLocationRow() {
 				// Creates the TemporaryItemLocation row together with its base rows; a plain
 				// NewRow followed by AddTemporaryItemLocationRow adds this row only.
-				return (TemporaryItemLocationRow) ((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.TemporaryItemLocation);
+				return (TemporaryItemLocationRow) ((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.TemporaryItemLocation);
 			}
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
 				return new TemporaryItemLocationRow(builder);
@@ -646,7 +646,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public TemplateItemLocationRow AddNewTemplateItemLocationRow() {
 				// Creates the TemplateItemLocation row together with its base rows; the DataSet
 				// must be a DBDataSet.
-				return (TemplateItemLocationRow) ((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.TemplateItemLocation);
+				return (TemplateItemLocationRow) ((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.TemplateItemLocation);
 			}
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
 				return new TemplateItemLocationRow(builder);

@@ -114,7 +114,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// The new row is created through the data set's DB object together with its base
 				// rows, not just added to this table, so DataSet and its DB must already be set
 				// when this is called.
-				return (WorkOrderPurchaseOrderViewRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.WorkOrderPurchaseOrderView);
+				return (WorkOrderPurchaseOrderViewRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.WorkOrderPurchaseOrderView);
 			}
 
 			protected override DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
@@ -389,7 +389,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public PurchaseOrdersWithAssignmentsRow AddNewPurchaseOrdersWithAssignmentsRow() {
 				// The new row and its base rows are added through the data set's DB object, so
 				// DataSet and its DB must already be set.
-				return (PurchaseOrdersWithAssignmentsRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.PurchaseOrdersWithAssignments);
+				return (PurchaseOrdersWithAssignmentsRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrdersWithAssignments);
 			}
 
 			protected override DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
@@ -539,7 +539,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public PurchaseOrderAssignmentReportRow AddNewPurchaseOrderAssignmentReportRow() {
 				// The new row and its base rows are added through the data set's DB object, so
 				// DataSet and its DB must already be set.
-				return (PurchaseOrderAssignmentReportRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.PurchaseOrderAssignmentReport);
+				return (PurchaseOrderAssignmentReportRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderAssignmentReport);
 			}
 
 			protected override DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {

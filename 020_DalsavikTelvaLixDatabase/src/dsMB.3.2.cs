@@ -53,7 +53,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// AddPermanentStorageRow only attaches an existing row.
 			/// </summary>
 			public PermanentStorageRow AddNewPermanentStorageRow() {
-				return (PermanentStorageRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.PermanentStorage);
+				return (PermanentStorageRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.PermanentStorage);
 			}
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {

@@ -58,7 +58,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public RequestCountsByStatusRow AddNewRequestCountsByStatusRow() {
 				// Adds the row together with its schema base rows through the DataSet's database
 				// helper. It needs the table to be in a DataSet.
-				return (RequestCountsByStatusRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.RequestCountsByStatus);
+				return (RequestCountsByStatusRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.RequestCountsByStatus);
 			}
 			/// <summary>
 			/// DataTable calls this for every new row, which is why every row in the table has the

@@ -16,7 +16,7 @@ namespace Dalsavik.TelvaLix.Database {
         #region Member tables
         public partial class CostCenterDataTable : Dalsavik.Libraries.DBILibrary.DBIDataTable {
             public CostCenterRow AddNewCostCenterRow() {
-                return (CostCenterRow)DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.CostCenter);
+                return (CostCenterRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.CostCenter);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 return new CostCenterRow(builder);
@@ -163,7 +163,7 @@ namespace Dalsavik.TelvaLix.Database {
                 Rows.Add(row);
             }
             public AccountingTransactionRow AddNewAccountingTransactionRow() {
-                return (AccountingTransactionRow)DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.AccountingTransaction);
+                return (AccountingTransactionRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.AccountingTransaction);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 return new AccountingTransactionRow(builder);

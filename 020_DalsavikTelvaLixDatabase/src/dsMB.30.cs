@@ -16,7 +16,7 @@ namespace Dalsavik.TelvaLix.Database {
                 // The new row is made through the database layer, together with any base-table
                 // rows, and not through NewRow. This keeps rows that are split over several tables
                 // consistent.
-                return (PurchaseOrderFormReportRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.PurchaseOrderFormReport);
+                return (PurchaseOrderFormReportRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderFormReport);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 // DataTable calls this to make every row, so all rows in this table are
@@ -226,7 +226,7 @@ namespace Dalsavik.TelvaLix.Database {
             public PurchaseOrderAssignmentByAssigneeRow AddNewPurchaseOrderAssignmentByAssigneeRow() {
                 // The row is created along with its base-table rows through the database layer. A
                 // plain NewRow would skip those base rows.
-                return (PurchaseOrderAssignmentByAssigneeRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.PurchaseOrderAssignmentByAssignee);
+                return (PurchaseOrderAssignmentByAssigneeRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderAssignmentByAssignee);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 // Ensures every row created by this table is the typed row, so the cast in the
@@ -378,7 +378,7 @@ namespace Dalsavik.TelvaLix.Database {
             public PurchaseOrderLineRow AddNewPurchaseOrderLineRow() {
                 // The row is created along with its base-table rows through the database layer. A
                 // plain NewRow would skip those base rows.
-                return (PurchaseOrderLineRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.PurchaseOrderLine);
+                return (PurchaseOrderLineRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderLine);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 // Ensures every row created by this table is the typed row, so the cast in the
@@ -580,7 +580,7 @@ namespace Dalsavik.TelvaLix.Database {
             public WorkOrderExpenseModelEntryRow AddNewWorkOrderExpenseModelEntryRow() {
                 // The row is created along with its base-table rows through the database layer. A
                 // plain NewRow would skip those base rows.
-                return (WorkOrderExpenseModelEntryRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.WorkOrderExpenseModelEntry);
+                return (WorkOrderExpenseModelEntryRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.WorkOrderExpenseModelEntry);
             }
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
                 // Ensures every row created by this table is the typed row, so the cast in the

@@ -67,7 +67,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// Goes through the owning DataSet's database helper instead of NewRow, so any base
 				// rows the schema needs are added together with this one. It needs the table to be
 				// in a DataSet.
-				return (RequestAssignmentByAssigneeRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.RequestAssignmentByAssignee);
+				return (RequestAssignmentByAssigneeRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.RequestAssignmentByAssignee);
 			}
 			/// <summary>
 			/// DataTable calls this for every new row, which is why every row in the table has the

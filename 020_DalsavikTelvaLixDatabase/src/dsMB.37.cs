@@ -84,7 +84,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// it belongs to any other DataSet, and DB cannot be reached if it belongs to none.
 			/// </summary>
 			public DemandWorkOrderExpenseModelEntryRow AddNewDemandWorkOrderExpenseModelEntryRow() {
-				return (DemandWorkOrderExpenseModelEntryRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.DemandWorkOrderExpenseModelEntry);
+				return (DemandWorkOrderExpenseModelEntryRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.DemandWorkOrderExpenseModelEntry);
 				}
 			#endregion AddNewDemandWorkOrderExpenseModelEntryRow()
 			#region NewRowFromBuilder(System.Data.DataRowBuilder builder)
@@ -332,7 +332,7 @@ namespace Dalsavik.TelvaLix.Database {
 			#region AddNewDemandLaborOutsideActivityRow()
 			public DemandLaborOutsideActivityRow AddNewDemandLaborOutsideActivityRow() {
 				// Creates base table rows as well; requires the table to belong to a DBDataSet.
-				return (DemandLaborOutsideActivityRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.DemandLaborOutsideActivity);
+				return (DemandLaborOutsideActivityRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.DemandLaborOutsideActivity);
 				}
 			#endregion AddNewDemandLaborOutsideActivityRow()
 			#region NewRowFromBuilder(System.Data.DataRowBuilder builder)
@@ -493,7 +493,7 @@ namespace Dalsavik.TelvaLix.Database {
 			#region AddNewDemandOtherWorkOutsideActivityRow()
 			public DemandOtherWorkOutsideActivityRow AddNewDemandOtherWorkOutsideActivityRow() {
 				// Also creates base rows; the owning DataSet must be a DBDataSet.
-				return (DemandOtherWorkOutsideActivityRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.DemandOtherWorkOutsideActivity);
+				return (DemandOtherWorkOutsideActivityRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.DemandOtherWorkOutsideActivity);
 				}
 			#endregion AddNewDemandOtherWorkOutsideActivityRow()
 			#region NewRowFromBuilder(System.Data.DataRowBuilder builder)
@@ -684,7 +684,7 @@ namespace Dalsavik.TelvaLix.Database {
 			#region AddNewWorkOrderInsideRow()
 			public WorkOrderInsideRow AddNewWorkOrderInsideRow() {
 				// Base rows are created along with this row; the table must belong to a DBDataSet.
-				return (WorkOrderInsideRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.WorkOrderInside);
+				return (WorkOrderInsideRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.WorkOrderInside);
 				}
 			#endregion AddNewWorkOrderInsideRow()
 			#region NewRowFromBuilder(System.Data.DataRowBuilder builder)

@@ -53,7 +53,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// row.
 			/// </summary>
 			public PlainRelativeLocationRow AddNewPlainRelativeLocationRow() {
-				return (PlainRelativeLocationRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.PlainRelativeLocation);
+				return (PlainRelativeLocationRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.PlainRelativeLocation);
 			}
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {

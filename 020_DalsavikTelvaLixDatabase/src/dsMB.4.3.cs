@@ -58,7 +58,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public RequestExtrasRow AddNewRequestExtrasRow() {
 				// Adds the row together with its schema base rows through the DataSet's database
 				// helper. It needs the table to be in a DataSet.
-				return (RequestExtrasRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.RequestExtras);
+				return (RequestExtrasRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.RequestExtras);
 			}
 			/// <summary>
 			/// DataTable calls this for every new row, which is why every row in the table has the

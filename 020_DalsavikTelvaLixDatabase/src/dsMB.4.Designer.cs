@@ -64,7 +64,7 @@ namespace Dalsavik.TelvaLix.Database {
 				this.Rows.Add(row);
 			}
 			public ActualItemRow AddNewActualItemRow() {
-				return ((ActualItemRow)(((DBDataSet)(this.DataSet)).DB.AddNewRowAndBases((DBDataSet)(this.DataSet), Schema.T.ActualItem)));
+				return ((ActualItemRow)(((DBDataSet)(this.DataSet)).DB.AddNewRowAndBases((DBDataSet)(this.DataSet), dsMB.Schema.T.ActualItem)));
 			}
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
 				return new ActualItemRow(builder);
@@ -225,7 +225,7 @@ namespace Dalsavik.TelvaLix.Database {
 				this.Rows.Add(row);
 			}
 			public ActualLaborInsideRow AddNewActualLaborInsideRow() {
-				return ((ActualLaborInsideRow)(((DBDataSet)(this.DataSet)).DB.AddNewRowAndBases((DBDataSet)(this.DataSet), Schema.T.ActualLaborInside)));
+				return ((ActualLaborInsideRow)(((DBDataSet)(this.DataSet)).DB.AddNewRowAndBases((DBDataSet)(this.DataSet), dsMB.Schema.T.ActualLaborInside)));
 			}
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
 				return new ActualLaborInsideRow(builder);
@@ -378,7 +378,7 @@ namespace Dalsavik.TelvaLix.Database {
 				this.Rows.Add(row);
 			}
 			public ActualLaborOutsideNonPORow AddNewActualLaborOutsideNonPORow() {
-				return ((ActualLaborOutsideNonPORow)(((DBDataSet)(this.DataSet)).DB.AddNewRowAndBases((DBDataSet)(this.DataSet), Schema.T.ActualLaborOutsideNonPO)));
+				return ((ActualLaborOutsideNonPORow)(((DBDataSet)(this.DataSet)).DB.AddNewRowAndBases((DBDataSet)(this.DataSet), dsMB.Schema.T.ActualLaborOutsideNonPO)));
 			}
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
 				return new ActualLaborOutsideNonPORow(builder);

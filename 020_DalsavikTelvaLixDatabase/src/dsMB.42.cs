@@ -180,7 +180,7 @@ namespace Dalsavik.TelvaLix.Database {
                 // New rows go through the database layer rather than Rows.Add, so the row and the
                 // rows it is based on are all created. Calling Rows.Add directly would skip that
                 // step.
-                WorkOrderTemplateStorageTreeViewRow rowWorkOrderTemplateStorageTreeViewRow = (WorkOrderTemplateStorageTreeViewRow)(DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.WorkOrderTemplateStorageTreeView));
+                WorkOrderTemplateStorageTreeViewRow rowWorkOrderTemplateStorageTreeViewRow = (WorkOrderTemplateStorageTreeViewRow)(((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.WorkOrderTemplateStorageTreeView));
                 return rowWorkOrderTemplateStorageTreeViewRow;
             }
             
@@ -345,7 +345,7 @@ namespace Dalsavik.TelvaLix.Database {
             }
             
             public DemandItemTemplateRow AddNewDemandItemTemplateRow() {
-                DemandItemTemplateRow rowDemandItemTemplateRow = (DemandItemTemplateRow)(DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.DemandItemTemplate));
+                DemandItemTemplateRow rowDemandItemTemplateRow = (DemandItemTemplateRow)(((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.DemandItemTemplate));
                 return rowDemandItemTemplateRow;
             }
             
@@ -511,7 +511,7 @@ namespace Dalsavik.TelvaLix.Database {
             }
             
             public WorkOrderTemplateOutsideRow AddNewWorkOrderTemplateOutsideRow() {
-                WorkOrderTemplateOutsideRow rowWorkOrderTemplateOutsideRow = (WorkOrderTemplateOutsideRow)(DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.WorkOrderTemplateOutside));
+                WorkOrderTemplateOutsideRow rowWorkOrderTemplateOutsideRow = (WorkOrderTemplateOutsideRow)(((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.WorkOrderTemplateOutside));
                 return rowWorkOrderTemplateOutsideRow;
             }
             
@@ -705,7 +705,7 @@ namespace Dalsavik.TelvaLix.Database {
             }
             
             public WorkOrderTemplateOutsideTreeViewRow AddNewWorkOrderTemplateOutsideTreeViewRow() {
-                WorkOrderTemplateOutsideTreeViewRow rowWorkOrderTemplateOutsideTreeViewRow = (WorkOrderTemplateOutsideTreeViewRow)(DataSet.DB.AddNewRowAndBases(DataSet, dsMB.Schema.T.WorkOrderTemplateOutsideTreeView));
+                WorkOrderTemplateOutsideTreeViewRow rowWorkOrderTemplateOutsideTreeViewRow = (WorkOrderTemplateOutsideTreeViewRow)(((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.WorkOrderTemplateOutsideTreeView));
                 return rowWorkOrderTemplateOutsideTreeViewRow;
             }
             

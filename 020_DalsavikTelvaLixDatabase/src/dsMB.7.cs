@@ -258,7 +258,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// A new row is created through the database layer along with its base-table rows,
 				// not as a bare DataRow. Use this rather than Rows.Add when the row must exist in
 				// every table it inherits from.
-				return ((ServiceConfigurationRow)(((DBDataSet)this.DataSet).DB.AddNewRowAndBases(((DBDataSet)this.DataSet), Schema.T.ServiceConfiguration)));
+				return ((ServiceConfigurationRow)(((DBDataSet)this.DataSet).DB.AddNewRowAndBases(((DBDataSet)this.DataSet), dsMB.Schema.T.ServiceConfiguration)));
 			}
 			/// <summary>
 			/// DataTable calls this for each new row, so every row in this table is a

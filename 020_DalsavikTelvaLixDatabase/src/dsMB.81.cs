@@ -49,6 +49,12 @@ namespace Dalsavik.TelvaLix.Database {
                         base(p) {
                 }
 
+                private PathToField _Id;
+                private PathToRequestAssigneeLink _RequestAssigneeID;
+                private PathToField _RequestOpenDate;
+                private PathToField _UnconvertedCount;
+                private PathToField _ConvertedAllCompleteCount;
+                private PathToField _ConvertedSomeIncompleteCount;
                 /// <summary>
                 /// This stays null until F is first read. Building the accessor lazily avoids an
                 /// object for each row path that never has its fields named.
@@ -87,7 +93,6 @@ namespace Dalsavik.TelvaLix.Database {
                     }
 
                     private readonly PathToAssignedActiveRequestAgeHistogramRow _BasePath;
-                    private PathToField _Id;
                     /// <summary>
                     ///Returns an instance of the Id field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -104,7 +109,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToRequestAssigneeLink _RequestAssigneeID;
                     /// <summary>
                     ///Returns an instance of the RequestAssigneeID field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -121,7 +125,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _RequestOpenDate;
                     /// <summary>
                     ///Returns an instance of the RequestOpenDate field.
                     /// The property replacement for the 'DBI_PathToColumn <G>.F' construct that is allowed when the name doesn't collude with 'F' or 'L'.
@@ -137,7 +140,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _UnconvertedCount;
                     /// <summary>
                     ///Returns an instance of the UnconvertedCount field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -152,7 +154,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _ConvertedAllCompleteCount;
                     /// <summary>
                     ///Returns an instance of the ConvertedAllCompleteCount field.
                     /// The property replacement for the 'DBI_PathToColumn <G>.F' construct that is allowed when the name doesn't collude with 'F' or 'L'.
@@ -168,7 +169,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _ConvertedSomeIncompleteCount;
                     /// <summary>
                     ///Returns an instance of the ConvertedSomeIncompleteCount field.
                     /// The property replacement for the 'DBI_PathToColumn <G>.F' construct that is allowed when the name doesn't collude with 'F' or 'L'.
@@ -293,6 +293,10 @@ namespace Dalsavik.TelvaLix.Database {
                         base(p) {
                 }
 
+                private PathToField _Id;
+                private PathToRequestAssigneeLink _RequestAssigneeID;
+                private PathToRequestPriorityLink _RequestPriorityID;
+                private PathToField _RequestCount;
                 /// <summary>
                 /// This stays null until F is first read, then holds the one accessor used for this
                 /// row path.
@@ -328,7 +332,6 @@ namespace Dalsavik.TelvaLix.Database {
                     }
 
                     private readonly PathToAssignedRequestCountsByPriorityRow _BasePath;
-                    private PathToField _Id;
                     /// <summary>
                     ///Returns an instance of the Id field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -344,7 +347,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToRequestAssigneeLink _RequestAssigneeID;
                     /// <summary>
                     ///Returns an instance of the RequestAssigneeID field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -360,7 +362,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToRequestPriorityLink _RequestPriorityID;
                     /// <summary>
                     ///Returns an instance of the RequestPriorityID field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -378,7 +379,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _RequestCount;
                     /// <summary>
                     ///Returns an instance of the RequestCount field.
                     /// The property replacement for the 'DBI_PathToColumn <G>.F' construct that is allowed when the name doesn't collude with 'F' or 'L'.
@@ -499,6 +499,12 @@ namespace Dalsavik.TelvaLix.Database {
                         base(p) {
                 }
 
+                private PathToField _Id;
+                private PathToField _Code;
+                private PathToField _Hidden;
+                private PathToField _Desc;
+                private PathToField _Comment;
+                private PathToField _Rank;
                 /// <summary>
                 /// This stays null until F is first read, then holds the single accessor for this
                 /// row path.
@@ -534,7 +540,6 @@ namespace Dalsavik.TelvaLix.Database {
                     }
 
                     private readonly PathToRequestPriorityRow _BasePath;
-                    private PathToField _Id;
                     /// <summary>
                     ///Returns an instance of the Id field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -550,7 +555,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Code;
                     /// <summary>
                     ///Returns an instance of the Code field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -565,7 +569,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Hidden;
                     /// <summary>
                     ///Returns an instance of the Hidden field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -580,7 +583,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Desc;
                     /// <summary>
                     ///Returns an instance of the Desc field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -595,7 +597,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Comment;
                     /// <summary>
                     ///Returns an instance of the Comment field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -610,7 +611,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Rank;
                     /// <summary>
                     ///Returns an instance of the Rank field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -729,6 +729,10 @@ namespace Dalsavik.TelvaLix.Database {
                         base(p) {
                 }
 
+                private PathToField _Id;
+                private PathToRequestAssigneeLink _RequestAssigneeID;
+                private PathToRequestStateHistoryStatusLink _RequestStateHistoryStatusID;
+                private PathToField _RequestCount;
                 /// <summary>
                 /// This stays null until F is first read, then holds the single accessor for this
                 /// row path.
@@ -764,7 +768,6 @@ namespace Dalsavik.TelvaLix.Database {
                     }
 
                     private readonly PathToAssignedRequestCountsByStatusRow _BasePath;
-                    private PathToField _Id;
                     /// <summary>
                     ///Returns an instance of the Id field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -780,7 +783,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToRequestAssigneeLink _RequestAssigneeID;
                     /// <summary>
                     ///Returns an instance of the RequestAssigneeID field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -796,7 +798,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToRequestStateHistoryStatusLink _RequestStateHistoryStatusID;
                     /// <summary>
                     ///Returns an instance of the RequestStateHistoryStatusID field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -813,7 +814,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _RequestCount;
                     /// <summary>
                     ///Returns an instance of the RequestCount field.
                     /// The property replacement for the 'DBI_PathToColumn <G>.F' construct that is allowed when the name doesn't collude with 'F' or 'L'.
@@ -933,6 +933,11 @@ namespace Dalsavik.TelvaLix.Database {
                         base(p) {
                 }
 
+                private PathToField _Id;
+                private PathToField _Code;
+                private PathToField _Hidden;
+                private PathToField _Desc;
+                private PathToField _Comment;
                 /// <summary>
                 /// This stays null until F is first read, then holds the single accessor for this
                 /// row path.
@@ -968,7 +973,6 @@ namespace Dalsavik.TelvaLix.Database {
                     }
 
                     private readonly PathToRequestStateHistoryStatusRow _BasePath;
-                    private PathToField _Id;
                     /// <summary>
                     ///Returns an instance of the Id field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -984,7 +988,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Code;
                     /// <summary>
                     ///Returns an instance of the Code field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -999,7 +1002,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Hidden;
                     /// <summary>
                     ///Returns an instance of the Hidden field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -1014,7 +1016,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Desc;
                     /// <summary>
                     ///Returns an instance of the Desc field.
                     /// The property is thread safe, although using it concurrently is probably unwise.
@@ -1029,7 +1030,6 @@ namespace Dalsavik.TelvaLix.Database {
                         }
                     }
 
-                    private PathToField _Comment;
                     /// <summary>
                     ///Returns an instance of the Comment field.
                     /// The property is thread safe, although using it concurrently is probably unwise.

@@ -53,24 +53,24 @@ namespace Dalsavik.TelvaLix.Database
 
 			public dsMB.ContactRow ContactIDParentRow {
 				get {
-					return (dsMB.ContactRow)(((DBIDataColumn)Path.T.PurchaseOrderAssignee.F.ContactID).GetParentRow(this));
+					return (dsMB.ContactRow)((Path.T.PurchaseOrderAssignee.F.ContactID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.PurchaseOrderAssigneeStatisticsRow[] GetPurchaseOrderAssigneeStatisticsPurchaseOrderAssigneeIDChildRows() {
-				return (dsMB.PurchaseOrderAssigneeStatisticsRow[])((DBIDataColumn)Path.T.PurchaseOrderAssigneeStatistics.F.PurchaseOrderAssigneeID).GetChildRows(this);
+				return (dsMB.PurchaseOrderAssigneeStatisticsRow[])(Path.T.PurchaseOrderAssigneeStatistics.F.PurchaseOrderAssigneeID).GetChildRows(this);
 			}
 
 			public dsMB.PurchaseOrderAssignmentRow[] GetPurchaseOrderAssignmentPurchaseOrderAssigneeIDChildRows() {
-				return (dsMB.PurchaseOrderAssignmentRow[])((DBIDataColumn)Path.T.PurchaseOrderAssignment.F.PurchaseOrderAssigneeID).GetChildRows(this);
+				return (dsMB.PurchaseOrderAssignmentRow[])(Path.T.PurchaseOrderAssignment.F.PurchaseOrderAssigneeID).GetChildRows(this);
 			}
 
 			public dsMB.PurchaseOrderAssignmentReportRow[] GetPurchaseOrderAssignmentReportPurchaseOrderAssigneeIDChildRows() {
-				return (dsMB.PurchaseOrderAssignmentReportRow[])((DBIDataColumn)Path.T.PurchaseOrderAssignmentReport.F.PurchaseOrderAssigneeID).GetChildRows(this);
+				return (dsMB.PurchaseOrderAssignmentReportRow[])(Path.T.PurchaseOrderAssignmentReport.F.PurchaseOrderAssigneeID).GetChildRows(this);
 			}
 
 			public dsMB.ContactFunctionsRow[] GetContactFunctionsPurchaseOrderAssigneeIDChildRows() {
-				return (dsMB.ContactFunctionsRow[])((DBIDataColumn)Path.T.ContactFunctions.F.PurchaseOrderAssigneeID).GetChildRows(this);
+				return (dsMB.ContactFunctionsRow[])(Path.T.ContactFunctions.F.PurchaseOrderAssigneeID).GetChildRows(this);
 			}
 
 			/// <summary>
@@ -176,7 +176,7 @@ namespace Dalsavik.TelvaLix.Database
 			/// </summary>
 			/// <returns></returns>
 			public PurchaseOrderAssigneeStatisticsRow AddNewPurchaseOrderAssigneeStatisticsRow() {
-				return (PurchaseOrderAssigneeStatisticsRow)(((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.PurchaseOrderAssigneeStatistics));
+				return (PurchaseOrderAssigneeStatisticsRow)(((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderAssigneeStatistics));
 			}
 
 			/// <summary>
@@ -240,7 +240,7 @@ namespace Dalsavik.TelvaLix.Database
 
 			public dsMB.PurchaseOrderAssigneeRow PurchaseOrderAssigneeIDParentRow {
 				get {
-					return (dsMB.PurchaseOrderAssigneeRow)(((DBIDataColumn)Path.T.PurchaseOrderAssigneeStatistics.F.PurchaseOrderAssigneeID).GetParentRow(this));
+					return (dsMB.PurchaseOrderAssigneeRow)((Path.T.PurchaseOrderAssigneeStatistics.F.PurchaseOrderAssigneeID).GetParentRow(this));
 				}
 			}
 
@@ -347,7 +347,7 @@ namespace Dalsavik.TelvaLix.Database
 			/// </summary>
 			/// <returns></returns>
 			public ExternalTagRow AddNewExternalTagRow() {
-				return (ExternalTagRow)(((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.ExternalTag));
+				return (ExternalTagRow)(((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.ExternalTag));
 			}
 
 			/// <summary>
@@ -417,31 +417,31 @@ namespace Dalsavik.TelvaLix.Database
 
 			public dsMB.RequestRow RequestIDParentRow {
 				get {
-					return (dsMB.RequestRow)(((DBIDataColumn)Path.T.ExternalTag.F.RequestID).GetParentRow(this));
+					return (dsMB.RequestRow)((Path.T.ExternalTag.F.RequestID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.WorkOrderRow WorkOrderIDParentRow {
 				get {
-					return (dsMB.WorkOrderRow)(((DBIDataColumn)Path.T.ExternalTag.F.WorkOrderID).GetParentRow(this));
+					return (dsMB.WorkOrderRow)((Path.T.ExternalTag.F.WorkOrderID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.PurchaseOrderRow PurchaseOrderIDParentRow {
 				get {
-					return (dsMB.PurchaseOrderRow)(((DBIDataColumn)Path.T.ExternalTag.F.PurchaseOrderID).GetParentRow(this));
+					return (dsMB.PurchaseOrderRow)((Path.T.ExternalTag.F.PurchaseOrderID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.ItemLocationRow ItemLocationIDParentRow {
 				get {
-					return (dsMB.ItemLocationRow)(((DBIDataColumn)Path.T.ExternalTag.F.ItemLocationID).GetParentRow(this));
+					return (dsMB.ItemLocationRow)((Path.T.ExternalTag.F.ItemLocationID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.LocationRow LocationIDParentRow {
 				get {
-					return (dsMB.LocationRow)(((DBIDataColumn)Path.T.ExternalTag.F.LocationID).GetParentRow(this));
+					return (dsMB.LocationRow)((Path.T.ExternalTag.F.LocationID).GetParentRow(this));
 				}
 			}
 
@@ -572,7 +572,7 @@ namespace Dalsavik.TelvaLix.Database
 			/// </summary>
 			/// <returns></returns>
 			public RequestRow AddNewRequestRow() {
-				return (RequestRow)(((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.Request));
+				return (RequestRow)(((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.Request));
 			}
 
 			/// <summary>
@@ -654,52 +654,52 @@ namespace Dalsavik.TelvaLix.Database
 
 			public dsMB.RequestStateHistoryRow CurrentRequestStateHistoryIDParentRow {
 				get {
-					return (dsMB.RequestStateHistoryRow)(((DBIDataColumn)Path.T.Request.F.CurrentRequestStateHistoryID).GetParentRow(this));
+					return (dsMB.RequestStateHistoryRow)((Path.T.Request.F.CurrentRequestStateHistoryID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.RequestorRow RequestorIDParentRow {
 				get {
-					return (dsMB.RequestorRow)(((DBIDataColumn)Path.T.Request.F.RequestorID).GetParentRow(this));
+					return (dsMB.RequestorRow)((Path.T.Request.F.RequestorID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.LocationRow UnitLocationIDParentRow {
 				get {
-					return (dsMB.LocationRow)(((DBIDataColumn)Path.T.Request.F.UnitLocationID).GetParentRow(this));
+					return (dsMB.LocationRow)((Path.T.Request.F.UnitLocationID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.AccessCodeRow AccessCodeIDParentRow {
 				get {
-					return (dsMB.AccessCodeRow)(((DBIDataColumn)Path.T.Request.F.AccessCodeID).GetParentRow(this));
+					return (dsMB.AccessCodeRow)((Path.T.Request.F.AccessCodeID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.RequestPriorityRow RequestPriorityIDParentRow {
 				get {
-					return (dsMB.RequestPriorityRow)(((DBIDataColumn)Path.T.Request.F.RequestPriorityID).GetParentRow(this));
+					return (dsMB.RequestPriorityRow)((Path.T.Request.F.RequestPriorityID).GetParentRow(this));
 				}
 			}
 
 			public dsMB.ExternalTagRow[] GetExternalTagRequestIDChildRows() {
-				return (dsMB.ExternalTagRow[])((DBIDataColumn)Path.T.ExternalTag.F.RequestID).GetChildRows(this);
+				return (dsMB.ExternalTagRow[])(Path.T.ExternalTag.F.RequestID).GetChildRows(this);
 			}
 
 			public dsMB.RequestAssigneeProspectRow[] GetRequestAssigneeProspectRequestIDChildRows() {
-				return (dsMB.RequestAssigneeProspectRow[])((DBIDataColumn)Path.T.RequestAssigneeProspect.F.RequestID).GetChildRows(this);
+				return (dsMB.RequestAssigneeProspectRow[])(Path.T.RequestAssigneeProspect.F.RequestID).GetChildRows(this);
 			}
 
 			public dsMB.RequestAssignmentRow[] GetRequestAssignmentRequestIDChildRows() {
-				return (dsMB.RequestAssignmentRow[])((DBIDataColumn)Path.T.RequestAssignment.F.RequestID).GetChildRows(this);
+				return (dsMB.RequestAssignmentRow[])(Path.T.RequestAssignment.F.RequestID).GetChildRows(this);
 			}
 
 			public dsMB.RequestsWithAssignmentsRow[] GetRequestsWithAssignmentsRequestIDChildRows() {
-				return (dsMB.RequestsWithAssignmentsRow[])((DBIDataColumn)Path.T.RequestsWithAssignments.F.RequestID).GetChildRows(this);
+				return (dsMB.RequestsWithAssignmentsRow[])(Path.T.RequestsWithAssignments.F.RequestID).GetChildRows(this);
 			}
 
 			public dsMB.RequestAssignmentByAssigneeRow[] GetRequestAssignmentByAssigneeRequestIDChildRows() {
-				return (dsMB.RequestAssignmentByAssigneeRow[])((DBIDataColumn)Path.T.RequestAssignmentByAssignee.F.RequestID).GetChildRows(this);
+				return (dsMB.RequestAssignmentByAssigneeRow[])(Path.T.RequestAssignmentByAssignee.F.RequestID).GetChildRows(this);
 			}
 		}
 	}

@@ -20,7 +20,7 @@ namespace Dalsavik.TelvaLix.Database {
 						// and the last assignment is kept.
 						get {
 							if (_BasePath._StartDateEstimate == null)
-								_BasePath._StartDateEstimate = new PathToField(_BasePath, T.ExistingAndForecastResources.F.StartDateEstimate);
+								_BasePath._StartDateEstimate = new PathToField(_BasePath, Schema.T.ExistingAndForecastResources.F.StartDateEstimate);
 							return _BasePath._StartDateEstimate;
 						}
 					}
@@ -31,7 +31,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField EndDateEstimate {
 						get {
 							if (_BasePath._EndDateEstimate == null)
-								_BasePath._EndDateEstimate = new PathToField(_BasePath, T.ExistingAndForecastResources.F.EndDateEstimate);
+								_BasePath._EndDateEstimate = new PathToField(_BasePath, Schema.T.ExistingAndForecastResources.F.EndDateEstimate);
 							return _BasePath._EndDateEstimate;
 						}
 					}
@@ -42,7 +42,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Downtime {
 						get {
 							if (_BasePath._Downtime == null)
-								_BasePath._Downtime = new PathToField(_BasePath, T.ExistingAndForecastResources.F.Downtime);
+								_BasePath._Downtime = new PathToField(_BasePath, Schema.T.ExistingAndForecastResources.F.Downtime);
 							return _BasePath._Downtime;
 						}
 					}
@@ -53,7 +53,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField SelectPrintFlag {
 						get {
 							if (_BasePath._SelectPrintFlag == null)
-								_BasePath._SelectPrintFlag = new PathToField(_BasePath, T.ExistingAndForecastResources.F.SelectPrintFlag);
+								_BasePath._SelectPrintFlag = new PathToField(_BasePath, Schema.T.ExistingAndForecastResources.F.SelectPrintFlag);
 							return _BasePath._SelectPrintFlag;
 						}
 					}
@@ -64,7 +64,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField GenerateLeadTime {
 						get {
 							if (_BasePath._GenerateLeadTime == null)
-								_BasePath._GenerateLeadTime = new PathToField(_BasePath, T.ExistingAndForecastResources.F.GenerateLeadTime);
+								_BasePath._GenerateLeadTime = new PathToField(_BasePath, Schema.T.ExistingAndForecastResources.F.GenerateLeadTime);
 							return _BasePath._GenerateLeadTime;
 						}
 					}
@@ -75,7 +75,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField QuantityTime {
 						get {
 							if (_BasePath._QuantityTime == null)
-								_BasePath._QuantityTime = new PathToField(_BasePath, T.ExistingAndForecastResources.F.QuantityTime);
+								_BasePath._QuantityTime = new PathToField(_BasePath, Schema.T.ExistingAndForecastResources.F.QuantityTime);
 							return _BasePath._QuantityTime;
 						}
 					}
@@ -86,7 +86,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField QuantityCount {
 						get {
 							if (_BasePath._QuantityCount == null)
-								_BasePath._QuantityCount = new PathToField(_BasePath, T.ExistingAndForecastResources.F.QuantityCount);
+								_BasePath._QuantityCount = new PathToField(_BasePath, Schema.T.ExistingAndForecastResources.F.QuantityCount);
 							return _BasePath._QuantityCount;
 						}
 					}
@@ -100,7 +100,7 @@ namespace Dalsavik.TelvaLix.Database {
 						// created once per row path.
 						get {
 							if (_BasePath._TradeID == null)
-								_BasePath._TradeID = new PathToTradeLink(_BasePath, T.ExistingAndForecastResources.F.TradeID);
+								_BasePath._TradeID = new PathToTradeLink(_BasePath, Schema.T.ExistingAndForecastResources.F.TradeID);
 							return _BasePath._TradeID;
 						}
 					}
@@ -113,7 +113,7 @@ namespace Dalsavik.TelvaLix.Database {
 							// The typed link is cached like a field, so later steps through
 							// EmployeeID start from the same link instance.
 							if (_BasePath._EmployeeID == null)
-								_BasePath._EmployeeID = new PathToEmployeeLink(_BasePath, T.ExistingAndForecastResources.F.EmployeeID);
+								_BasePath._EmployeeID = new PathToEmployeeLink(_BasePath, Schema.T.ExistingAndForecastResources.F.EmployeeID);
 							return _BasePath._EmployeeID;
 						}
 					}
@@ -125,7 +125,7 @@ namespace Dalsavik.TelvaLix.Database {
 						get {
 							// This is created on first read and reused for this row path.
 							if (_BasePath._VendorID == null)
-								_BasePath._VendorID = new PathToVendorLink(_BasePath, T.ExistingAndForecastResources.F.VendorID);
+								_BasePath._VendorID = new PathToVendorLink(_BasePath, Schema.T.ExistingAndForecastResources.F.VendorID);
 							return _BasePath._VendorID;
 						}
 					}
@@ -138,7 +138,7 @@ namespace Dalsavik.TelvaLix.Database {
 							// This is cached on the row path, so repeated ItemLocationID.F chains
 							// share a single link.
 							if (_BasePath._ItemLocationID == null)
-								_BasePath._ItemLocationID = new PathToItemLocationLink(_BasePath, T.ExistingAndForecastResources.F.ItemLocationID);
+								_BasePath._ItemLocationID = new PathToItemLocationLink(_BasePath, Schema.T.ExistingAndForecastResources.F.ItemLocationID);
 							return _BasePath._ItemLocationID;
 						}
 					}
@@ -207,7 +207,7 @@ namespace Dalsavik.TelvaLix.Database {
 				/// nothing is cached between instances.
 				/// </summary>
 				public LinkToExistingAndForecastResources(Dalsavik.Libraries.DBILibrary.DBI_Path referencing_path) {
-					Id = new PathToExistingAndForecastResourcesRow(referencing_path.PathThroughLinkage(T.ExistingAndForecastResources.F.Id));
+					Id = new PathToExistingAndForecastResourcesRow(referencing_path.PathThroughLinkage(Schema.T.ExistingAndForecastResources.F.Id));
 				}
 			}
 
@@ -252,7 +252,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Id {
 						get {
 							if (_BasePath._Id == null)
-								_BasePath._Id = new PathToField(_BasePath, T.ResolvedWorkOrderTemplate.F.Id);
+								_BasePath._Id = new PathToField(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.Id);
 							return _BasePath._Id;
 						}
 					}
@@ -265,7 +265,7 @@ namespace Dalsavik.TelvaLix.Database {
 							// The template link is cached on this row path. Its further steps are
 							// cached on the row it refers to.
 							if (_BasePath._WorkOrderTemplateID == null)
-								_BasePath._WorkOrderTemplateID = new PathToWorkOrderTemplateLink(_BasePath, T.ResolvedWorkOrderTemplate.F.WorkOrderTemplateID);
+								_BasePath._WorkOrderTemplateID = new PathToWorkOrderTemplateLink(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.WorkOrderTemplateID);
 							return _BasePath._WorkOrderTemplateID;
 						}
 					}
@@ -280,7 +280,7 @@ namespace Dalsavik.TelvaLix.Database {
 						// to the path.
 						get {
 							if (_BasePath._ResolvedWorkOrderTemplateID == null)
-								_BasePath._ResolvedWorkOrderTemplateID = new PathToResolvedWorkOrderTemplateLink(_BasePath, T.ResolvedWorkOrderTemplate.F.ResolvedWorkOrderTemplateID);
+								_BasePath._ResolvedWorkOrderTemplateID = new PathToResolvedWorkOrderTemplateLink(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.ResolvedWorkOrderTemplateID);
 							return _BasePath._ResolvedWorkOrderTemplateID;
 						}
 					}
@@ -291,7 +291,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Duration {
 						get {
 							if (_BasePath._Duration == null)
-								_BasePath._Duration = new PathToField(_BasePath, T.ResolvedWorkOrderTemplate.F.Duration);
+								_BasePath._Duration = new PathToField(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.Duration);
 							return _BasePath._Duration;
 						}
 					}
@@ -302,7 +302,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Subject {
 						get {
 							if (_BasePath._Subject == null)
-								_BasePath._Subject = new PathToField(_BasePath, T.ResolvedWorkOrderTemplate.F.Subject);
+								_BasePath._Subject = new PathToField(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.Subject);
 							return _BasePath._Subject;
 						}
 					}
@@ -313,7 +313,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Description {
 						get {
 							if (_BasePath._Description == null)
-								_BasePath._Description = new PathToField(_BasePath, T.ResolvedWorkOrderTemplate.F.Description);
+								_BasePath._Description = new PathToField(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.Description);
 							return _BasePath._Description;
 						}
 					}
@@ -324,7 +324,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField ClosingComment {
 						get {
 							if (_BasePath._ClosingComment == null)
-								_BasePath._ClosingComment = new PathToField(_BasePath, T.ResolvedWorkOrderTemplate.F.ClosingComment);
+								_BasePath._ClosingComment = new PathToField(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.ClosingComment);
 							return _BasePath._ClosingComment;
 						}
 					}
@@ -335,7 +335,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToWorkOrderExpenseModelLink WorkOrderExpenseModelID {
 						get {
 							if (_BasePath._WorkOrderExpenseModelID == null)
-								_BasePath._WorkOrderExpenseModelID = new PathToWorkOrderExpenseModelLink(_BasePath, T.ResolvedWorkOrderTemplate.F.WorkOrderExpenseModelID);
+								_BasePath._WorkOrderExpenseModelID = new PathToWorkOrderExpenseModelLink(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.WorkOrderExpenseModelID);
 							return _BasePath._WorkOrderExpenseModelID;
 						}
 					}
@@ -346,7 +346,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToWorkCategoryLink WorkCategoryID {
 						get {
 							if (_BasePath._WorkCategoryID == null)
-								_BasePath._WorkCategoryID = new PathToWorkCategoryLink(_BasePath, T.ResolvedWorkOrderTemplate.F.WorkCategoryID);
+								_BasePath._WorkCategoryID = new PathToWorkCategoryLink(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.WorkCategoryID);
 							return _BasePath._WorkCategoryID;
 						}
 					}
@@ -357,7 +357,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToAccessCodeLink AccessCodeID {
 						get {
 							if (_BasePath._AccessCodeID == null)
-								_BasePath._AccessCodeID = new PathToAccessCodeLink(_BasePath, T.ResolvedWorkOrderTemplate.F.AccessCodeID);
+								_BasePath._AccessCodeID = new PathToAccessCodeLink(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.AccessCodeID);
 							return _BasePath._AccessCodeID;
 						}
 					}
@@ -368,7 +368,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToProjectLink ProjectID {
 						get {
 							if (_BasePath._ProjectID == null)
-								_BasePath._ProjectID = new PathToProjectLink(_BasePath, T.ResolvedWorkOrderTemplate.F.ProjectID);
+								_BasePath._ProjectID = new PathToProjectLink(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.ProjectID);
 							return _BasePath._ProjectID;
 						}
 					}
@@ -379,7 +379,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToWorkOrderPriorityLink WorkOrderPriorityID {
 						get {
 							if (_BasePath._WorkOrderPriorityID == null)
-								_BasePath._WorkOrderPriorityID = new PathToWorkOrderPriorityLink(_BasePath, T.ResolvedWorkOrderTemplate.F.WorkOrderPriorityID);
+								_BasePath._WorkOrderPriorityID = new PathToWorkOrderPriorityLink(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.WorkOrderPriorityID);
 							return _BasePath._WorkOrderPriorityID;
 						}
 					}
@@ -390,7 +390,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToCloseCodeLink CloseCodeID {
 						get {
 							if (_BasePath._CloseCodeID == null)
-								_BasePath._CloseCodeID = new PathToCloseCodeLink(_BasePath, T.ResolvedWorkOrderTemplate.F.CloseCodeID);
+								_BasePath._CloseCodeID = new PathToCloseCodeLink(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.CloseCodeID);
 							return _BasePath._CloseCodeID;
 						}
 					}
@@ -401,7 +401,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Downtime {
 						get {
 							if (_BasePath._Downtime == null)
-								_BasePath._Downtime = new PathToField(_BasePath, T.ResolvedWorkOrderTemplate.F.Downtime);
+								_BasePath._Downtime = new PathToField(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.Downtime);
 							return _BasePath._Downtime;
 						}
 					}
@@ -412,7 +412,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField SelectPrintFlag {
 						get {
 							if (_BasePath._SelectPrintFlag == null)
-								_BasePath._SelectPrintFlag = new PathToField(_BasePath, T.ResolvedWorkOrderTemplate.F.SelectPrintFlag);
+								_BasePath._SelectPrintFlag = new PathToField(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.SelectPrintFlag);
 							return _BasePath._SelectPrintFlag;
 						}
 					}
@@ -423,7 +423,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField GenerateLeadTime {
 						get {
 							if (_BasePath._GenerateLeadTime == null)
-								_BasePath._GenerateLeadTime = new PathToField(_BasePath, T.ResolvedWorkOrderTemplate.F.GenerateLeadTime);
+								_BasePath._GenerateLeadTime = new PathToField(_BasePath, Schema.T.ResolvedWorkOrderTemplate.F.GenerateLeadTime);
 							return _BasePath._GenerateLeadTime;
 						}
 					}
@@ -515,9 +515,9 @@ namespace Dalsavik.TelvaLix.Database {
 				/// fields reached through one entry point are not shared with the others.
 				/// </summary>
 				public LinkToResolvedWorkOrderTemplate(Dalsavik.Libraries.DBILibrary.DBI_Path referencing_path) {
-					Id = new PathToResolvedWorkOrderTemplateRow(referencing_path.PathThroughLinkage(T.ResolvedWorkOrderTemplate.F.Id));
-					WorkOrderTemplateID = new PathToResolvedWorkOrderTemplateRow(referencing_path.PathThroughLinkage(T.ResolvedWorkOrderTemplate.F.WorkOrderTemplateID));
-					ResolvedWorkOrderTemplateID = new PathToResolvedWorkOrderTemplateRow(referencing_path.PathThroughLinkage(T.ResolvedWorkOrderTemplate.F.ResolvedWorkOrderTemplateID));
+					Id = new PathToResolvedWorkOrderTemplateRow(referencing_path.PathThroughLinkage(Schema.T.ResolvedWorkOrderTemplate.F.Id));
+					WorkOrderTemplateID = new PathToResolvedWorkOrderTemplateRow(referencing_path.PathThroughLinkage(Schema.T.ResolvedWorkOrderTemplate.F.WorkOrderTemplateID));
+					ResolvedWorkOrderTemplateID = new PathToResolvedWorkOrderTemplateRow(referencing_path.PathThroughLinkage(Schema.T.ResolvedWorkOrderTemplate.F.ResolvedWorkOrderTemplateID));
 				}
 			}
 
@@ -547,7 +547,7 @@ namespace Dalsavik.TelvaLix.Database {
 							// Id is the row's own key. It is exposed as a plain field with no link
 							// to follow.
 							if (_BasePath._Id == null)
-								_BasePath._Id = new PathToField(_BasePath, T.UnitRelatedUnit.F.Id);
+								_BasePath._Id = new PathToField(_BasePath, Schema.T.UnitRelatedUnit.F.Id);
 							return _BasePath._Id;
 						}
 					}
@@ -559,7 +559,7 @@ namespace Dalsavik.TelvaLix.Database {
 						get {
 							// The relationship link is created once per row path and then reused.
 							if (_BasePath._RelationshipID == null)
-								_BasePath._RelationshipID = new PathToRelationshipLink(_BasePath, T.UnitRelatedUnit.F.RelationshipID);
+								_BasePath._RelationshipID = new PathToRelationshipLink(_BasePath, Schema.T.UnitRelatedUnit.F.RelationshipID);
 							return _BasePath._RelationshipID;
 						}
 					}
@@ -574,7 +574,7 @@ namespace Dalsavik.TelvaLix.Database {
 						// same.
 						get {
 							if (_BasePath._AUnitLocationID == null)
-								_BasePath._AUnitLocationID = new PathToLocationLink(_BasePath, T.UnitRelatedUnit.F.AUnitLocationID);
+								_BasePath._AUnitLocationID = new PathToLocationLink(_BasePath, Schema.T.UnitRelatedUnit.F.AUnitLocationID);
 							return _BasePath._AUnitLocationID;
 						}
 					}
@@ -585,7 +585,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToLocationLink BUnitLocationID {
 						get {
 							if (_BasePath._BUnitLocationID == null)
-								_BasePath._BUnitLocationID = new PathToLocationLink(_BasePath, T.UnitRelatedUnit.F.BUnitLocationID);
+								_BasePath._BUnitLocationID = new PathToLocationLink(_BasePath, Schema.T.UnitRelatedUnit.F.BUnitLocationID);
 							return _BasePath._BUnitLocationID;
 						}
 					}
@@ -662,7 +662,7 @@ namespace Dalsavik.TelvaLix.Database {
 				/// between instances of this class.
 				/// </summary>
 				public LinkToUnitRelatedUnit(Dalsavik.Libraries.DBILibrary.DBI_Path referencing_path) {
-					Id = new PathToUnitRelatedUnitRow(referencing_path.PathThroughLinkage(T.UnitRelatedUnit.F.Id));
+					Id = new PathToUnitRelatedUnitRow(referencing_path.PathThroughLinkage(Schema.T.UnitRelatedUnit.F.Id));
 				}
 			}
 
@@ -701,7 +701,7 @@ namespace Dalsavik.TelvaLix.Database {
 					public PathToField Id {
 						get {
 							if (_BasePath._Id == null)
-								_BasePath._Id = new PathToField(_BasePath, T.UnitRelatedRecords.F.Id);
+								_BasePath._Id = new PathToField(_BasePath, Schema.T.UnitRelatedRecords.F.Id);
 							return _BasePath._Id;
 						}
 					}
@@ -715,7 +715,7 @@ namespace Dalsavik.TelvaLix.Database {
 						// time, and each level keeps its own cache on its own row path.
 						get {
 							if (_BasePath._ParentID == null)
-								_BasePath._ParentID = new PathToUnitRelatedRecordsLink(_BasePath, T.UnitRelatedRecords.F.ParentID);
+								_BasePath._ParentID = new PathToUnitRelatedRecordsLink(_BasePath, Schema.T.UnitRelatedRecords.F.ParentID);
 							return _BasePath._ParentID;
 						}
 					}
@@ -728,7 +728,7 @@ namespace Dalsavik.TelvaLix.Database {
 							// This leads to the Location table. It is cached separately from the
 							// link fields that go to other tables.
 							if (_BasePath._ThisUnitLocationID == null)
-								_BasePath._ThisUnitLocationID = new PathToLocationLink(_BasePath, T.UnitRelatedRecords.F.ThisUnitLocationID);
+								_BasePath._ThisUnitLocationID = new PathToLocationLink(_BasePath, Schema.T.UnitRelatedRecords.F.ThisUnitLocationID);
 							return _BasePath._ThisUnitLocationID;
 						}
 					}
@@ -741,7 +741,7 @@ namespace Dalsavik.TelvaLix.Database {
 						// it.
 						get {
 							if (_BasePath._Reverse == null)
-								_BasePath._Reverse = new PathToField(_BasePath, T.UnitRelatedRecords.F.Reverse);
+								_BasePath._Reverse = new PathToField(_BasePath, Schema.T.UnitRelatedRecords.F.Reverse);
 							return _BasePath._Reverse;
 						}
 					}

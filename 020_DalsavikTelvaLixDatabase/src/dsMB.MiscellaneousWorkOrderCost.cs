@@ -19,7 +19,7 @@ namespace Dalsavik.TelvaLix.Database {
 				public System.Guid Id {
 					get {
 						// @Nullability: needed for indexing in next statement
-						System.Diagnostics.Debug.Assert(this_row.RowState!=System.Data.DataRowState.Added || ((Dalsavik.Libraries.DBILibrary.DBI_Table)this_table.TableSchema).CompareKey(this_row, this_row.Table.Rows.IndexOf(this_row))==0);
+						System.Diagnostics.Debug.Assert(this_row.RowState!=System.Data.DataRowState.Added || ((Dalsavik.Libraries.DBILibrary.DBI_Table)this_table.Schema).CompareKey(this_row, this_row.Table.Rows.IndexOf(this_row))==0);
 						// Reads the key through the column's effective type so the stored value
 						// comes back as a Guid; the cast throws if the column holds DBNull.
 						return (System.Guid)(Schema.T.MiscellaneousWorkOrderCost.F.Id.EffectiveType.GenericAsNativeType(this_table.F.Id[this_row],typeof(System.Guid)));

@@ -21,7 +21,7 @@ namespace Dalsavik.TelvaLix.Database {
 				public System.Guid Id {
 					get {
 						// @Nullability: needed for indexing in next statement
-						System.Diagnostics.Debug.Assert(this_row.RowState!=System.Data.DataRowState.Added || ((Dalsavik.Libraries.DBILibrary.DBI_Table)this_table.TableSchema).CompareKey(this_row, this_row.Table.Rows.IndexOf(this_row))==0);
+						System.Diagnostics.Debug.Assert(this_row.RowState!=System.Data.DataRowState.Added || ((Dalsavik.Libraries.DBILibrary.DBI_Table)this_table.Schema).CompareKey(this_row, this_row.Table.Rows.IndexOf(this_row))==0);
 						// The key is never null for a stored row; the non-nullable cast throws if
 						// it is.
 						return (System.Guid)(Schema.T.OtherWorkInside.F.Id.EffectiveType.GenericAsNativeType(this_table.F.Id[this_row],typeof(System.Guid)));
@@ -233,7 +233,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public OtherWorkInsideRow AddNewOtherWorkInsideRow() {
 				// Needs the table to belong to a DBDataSet; the cast fails if the table is
 				// standalone.
-				return (OtherWorkInsideRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.OtherWorkInside);
+				return (OtherWorkInsideRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.OtherWorkInside);
 			}
 			protected override System.Data.DataTable CreateInstance() {
 				// Copies of the table keep the same schema and server, so clones stay typed.

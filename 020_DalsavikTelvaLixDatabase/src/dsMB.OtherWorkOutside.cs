@@ -21,7 +21,7 @@ namespace Dalsavik.TelvaLix.Database {
 				public System.Guid Id {
 					get {
 						// @Nullability: needed for indexing in next statement
-						System.Diagnostics.Debug.Assert(this_row.RowState!=System.Data.DataRowState.Added || ((Dalsavik.Libraries.DBILibrary.DBI_Table)this_table.TableSchema).CompareKey(this_row, this_row.Table.Rows.IndexOf(this_row))==0);
+						System.Diagnostics.Debug.Assert(this_row.RowState!=System.Data.DataRowState.Added || ((Dalsavik.Libraries.DBILibrary.DBI_Table)this_table.Schema).CompareKey(this_row, this_row.Table.Rows.IndexOf(this_row))==0);
 						return (System.Guid)(Schema.T.OtherWorkOutside.F.Id.EffectiveType.GenericAsNativeType(this_table.F.Id[this_row],typeof(System.Guid)));
 					}
 				}
@@ -204,7 +204,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public OtherWorkOutsideRow AddNewOtherWorkOutsideRow() {
 				// The new row is created with its base rows, so the table must sit inside a
 				// DBDataSet.
-				return (OtherWorkOutsideRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.OtherWorkOutside);
+				return (OtherWorkOutsideRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.OtherWorkOutside);
 			}
 			protected override System.Data.DataTable CreateInstance() {
 				return new OtherWorkOutsideDataTable(Schema, Server);

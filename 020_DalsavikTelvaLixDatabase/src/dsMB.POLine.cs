@@ -36,7 +36,7 @@ namespace Dalsavik.TelvaLix.Database {
 			}
 			public POLineRow AddNewPOLineRow() {
 				// Creates the POLine row together with its base rows in the owning DBDataSet.
-				return (POLineRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.POLine);
+				return (POLineRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.POLine);
 			}
 			protected override System.Data.DataTable CreateInstance() {
 				return new POLineDataTable(Schema, Server);

@@ -103,7 +103,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// Goes through the owning data set's DB object instead of Rows.Add, so the new row
 				// is created together with its base rows. This needs the table to belong to a
 				// DBDataSet; otherwise the cast fails or base.DataSet is null.
-				return (PurchaseOrderCategoryRow)((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet, Schema.T.PurchaseOrderCategory);
+				return (PurchaseOrderCategoryRow)((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet, dsMB.Schema.T.PurchaseOrderCategory);
 			}
 			/// <summary>
 			/// Makes every row in this table a PurchaseOrderCategoryRow, which the indexer and the
@@ -255,7 +255,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public ProjectRow AddNewProjectRow() {
 				// New rows are created with their base rows through the data set's DB. The table
 				// must be attached to a DBDataSet.
-				return (ProjectRow)((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet, Schema.T.Project);
+				return (ProjectRow)((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet, dsMB.Schema.T.Project);
 			}
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
 				return new ProjectRow(builder);
@@ -406,7 +406,7 @@ namespace Dalsavik.TelvaLix.Database {
 			}
 			public PurchaseOrderTemplateReportRow AddNewPurchaseOrderTemplateReportRow() {
 				// Created with its base rows through the owning DBDataSet.
-				return (PurchaseOrderTemplateReportRow)((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet, Schema.T.PurchaseOrderTemplateReport);
+				return (PurchaseOrderTemplateReportRow)((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)base.DataSet, dsMB.Schema.T.PurchaseOrderTemplateReport);
 			}
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) {
 				return new PurchaseOrderTemplateReportRow(builder);

@@ -96,7 +96,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// Unlike AddPostalAddressRow, this goes through the data set's DB object, which
 				// adds the row together with its base rows. It assumes the table belongs to a
 				// dsMB; a table with no DataSet, or a different kind, fails the cast.
-				return (PostalAddressRow)((dsMB)DataSet).DB.AddNewRowAndBases((dsMB)DataSet,Schema.T.PostalAddress);
+				return (PostalAddressRow)((dsMB)DataSet).DB.AddNewRowAndBases((dsMB)DataSet,dsMB.Schema.T.PostalAddress);
 			}
 			#endregion
 
@@ -368,7 +368,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// Unlike AddTemplateTemporaryStorageRow, this goes through the data set's DB
 				// object, which adds the row together with its base rows. It assumes the table
 				// belongs to a dsMB; a table with no DataSet, or a different kind, fails the cast.
-				return (TemplateTemporaryStorageRow)((dsMB)DataSet).DB.AddNewRowAndBases((dsMB)DataSet,Schema.T.TemplateTemporaryStorage);
+				return (TemplateTemporaryStorageRow)((dsMB)DataSet).DB.AddNewRowAndBases((dsMB)DataSet,dsMB.Schema.T.TemplateTemporaryStorage);
 			}
 			#endregion
 
@@ -571,7 +571,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// Unlike AddUnitRow, this goes through the data set's DB object, which adds the
 				// row together with its base rows. It assumes the table belongs to a dsMB; a table
 				// with no DataSet, or a different kind, fails the cast.
-				return (UnitRow)((dsMB)DataSet).DB.AddNewRowAndBases((dsMB)DataSet,Schema.T.Unit);
+				return (UnitRow)((dsMB)DataSet).DB.AddNewRowAndBases((dsMB)DataSet,dsMB.Schema.T.Unit);
 			}
 			#endregion
 

@@ -57,7 +57,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// the base rows the schema requires.
 			/// </summary>
 			public ContactRow AddNewContactRow() {
-				return (ContactRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.Contact);
+				return (ContactRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.Contact);
 			}
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
 				return new ContactRow(builder);

@@ -57,7 +57,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// add those separately.
 			/// </summary>
 			public CustomRoleRow AddNewCustomRoleRow() {
-				return (CustomRoleRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.CustomRole);
+				return (CustomRoleRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.CustomRole);
 			}
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
 				return new CustomRoleRow(builder);

@@ -63,7 +63,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// requires are created along with this one.
 			/// </summary>
 			public SettingsAdministrationRow AddNewSettingsAdministrationRow() {
-				return (SettingsAdministrationRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.SettingsAdministration);
+				return (SettingsAdministrationRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.SettingsAdministration);
 			}
 			/// <summary>
 			/// Makes the DataTable machinery build typed rows, which is what lets the indexer and

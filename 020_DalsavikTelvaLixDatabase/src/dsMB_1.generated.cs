@@ -108,7 +108,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public WorkOrderAssignmentNotificationRow AddNewWorkOrderAssignmentNotificationRow() {
 				// New rows go through the database layer instead of NewRow so that any base-table
 				// rows this table depends on are created along with it in the same data set.
-				return (WorkOrderAssignmentNotificationRow)(DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.WorkOrderAssignmentNotification));
+				return (WorkOrderAssignmentNotificationRow)(((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.WorkOrderAssignmentNotification));
 			}
 
 			/// <summary>
@@ -283,7 +283,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// replace this with a plain NewRow and Rows.Add.
 			/// </summary>
 			public PurchaseOrderStateHistoryRow AddNewPurchaseOrderStateHistoryRow() {
-				return (PurchaseOrderStateHistoryRow)(DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.PurchaseOrderStateHistory));
+				return (PurchaseOrderStateHistoryRow)(((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderStateHistory));
 			}
 
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {
@@ -492,7 +492,7 @@ namespace Dalsavik.TelvaLix.Database {
 
 			public PurchaseOrderStateRow AddNewPurchaseOrderStateRow() {
 				// Creates the state row and its base rows together through the database layer.
-				return (PurchaseOrderStateRow)(DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.PurchaseOrderState));
+				return (PurchaseOrderStateRow)(((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderState));
 			}
 
 			protected override global::System.Data.DataRow NewRowFromBuilder(global::System.Data.DataRowBuilder builder) {

@@ -144,7 +144,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// its base tables. A plain NewRow and Add would create the ItemIssue row alone.
 			/// </summary>
 			public ItemIssueRow AddNewItemIssueRow() {
-				return (ItemIssueRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.ItemIssue);
+				return (ItemIssueRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.ItemIssue);
 			}
 
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
@@ -407,7 +407,7 @@ namespace Dalsavik.TelvaLix.Database {
 			}
 
 			public ItemIssueCodeRow AddNewItemIssueCodeRow() {
-				return (ItemIssueCodeRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.ItemIssueCode);
+				return (ItemIssueCodeRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.ItemIssueCode);
 			}
 
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
@@ -588,7 +588,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// this one.
 			/// </summary>
 			public ItemLocationRow AddNewItemLocationRow() {
-				return (ItemLocationRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, Schema.T.ItemLocation);
+				return (ItemLocationRow)((DBDataSet)DataSet).DB.AddNewRowAndBases((DBDataSet)DataSet, dsMB.Schema.T.ItemLocation);
 			}
 
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {

@@ -142,7 +142,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// New rows are created through the DB so that rows of base tables are added
 				// together with this one; use this rather than NewRow plus AddPhysicalCountRow
 				// when base rows are needed.
-				return (Dalsavik.TelvaLix.Database.dsPhysicalCount.PhysicalCountRow)this.DataSet.DB.AddNewRowAndBases(this.DataSet, Dalsavik.TelvaLix.Database.dsPhysicalCount.Schema.T.PhysicalCount);
+				return (Dalsavik.TelvaLix.Database.dsPhysicalCount.PhysicalCountRow)((DBAccess.DBDataSet)this.DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)this.DataSet, Dalsavik.TelvaLix.Database.dsPhysicalCount.Schema.T.PhysicalCount);
 			}
 
 			/// <summary>

@@ -131,7 +131,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// any base-table rows it needs are added together with it. This means the table must
 			/// already belong to a DataSet.
 			/// </summary>
-			public PurchaseOrderStateHistoryStatusRow AddNewPurchaseOrderStateHistoryStatusRow() { return((PurchaseOrderStateHistoryStatusRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.PurchaseOrderStateHistoryStatus)); }
+			public PurchaseOrderStateHistoryStatusRow AddNewPurchaseOrderStateHistoryStatusRow() { return((PurchaseOrderStateHistoryStatusRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderStateHistoryStatus)); }
 
 			/// <summary>
 			/// DataTable calls this for every new row, so every row in this table is a
@@ -259,7 +259,7 @@ namespace Dalsavik.TelvaLix.Database {
 				get { return((PurchaseOrderStateHistoryReportRow)Rows[index]); }
 			}
 			public void AddPurchaseOrderStateHistoryReportRow(PurchaseOrderStateHistoryReportRow row) { Rows.Add(row); }
-			public PurchaseOrderStateHistoryReportRow AddNewPurchaseOrderStateHistoryReportRow() { return((PurchaseOrderStateHistoryReportRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.PurchaseOrderStateHistoryReport)); }
+			public PurchaseOrderStateHistoryReportRow AddNewPurchaseOrderStateHistoryReportRow() { return((PurchaseOrderStateHistoryReportRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderStateHistoryReport)); }
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new PurchaseOrderStateHistoryReportRow(builder); }
 			protected override System.Type GetRowType() { return typeof(PurchaseOrderStateHistoryReportRow); }
@@ -369,7 +369,7 @@ namespace Dalsavik.TelvaLix.Database {
 				get { return((PurchaseOrderSequenceCounterRow)Rows[index]); }
 			}
 			public void AddPurchaseOrderSequenceCounterRow(PurchaseOrderSequenceCounterRow row) { Rows.Add(row); }
-			public PurchaseOrderSequenceCounterRow AddNewPurchaseOrderSequenceCounterRow() { return((PurchaseOrderSequenceCounterRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.PurchaseOrderSequenceCounter)); }
+			public PurchaseOrderSequenceCounterRow AddNewPurchaseOrderSequenceCounterRow() { return((PurchaseOrderSequenceCounterRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.PurchaseOrderSequenceCounter)); }
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new PurchaseOrderSequenceCounterRow(builder); }
 			protected override System.Type GetRowType() { return typeof(PurchaseOrderSequenceCounterRow); }
@@ -460,7 +460,7 @@ namespace Dalsavik.TelvaLix.Database {
 				get { return((ReceiptActivityRow)Rows[index]); }
 			}
 			public void AddReceiptActivityRow(ReceiptActivityRow row) { Rows.Add(row); }
-			public ReceiptActivityRow AddNewReceiptActivityRow() { return((ReceiptActivityRow)DataSet.DB.AddNewRowAndBases(DataSet, Schema.T.ReceiptActivity)); }
+			public ReceiptActivityRow AddNewReceiptActivityRow() { return((ReceiptActivityRow)((DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((DBAccess.DBDataSet)DataSet, dsMB.Schema.T.ReceiptActivity)); }
 
 			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new ReceiptActivityRow(builder); }
 			protected override System.Type GetRowType() { return typeof(ReceiptActivityRow); }

@@ -180,7 +180,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// <returns>The new LicenseRow.</returns>
 			/// </summary>
 			public LicenseRow AddNewLicenseRow() {
-				return (LicenseRow)((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, Schema.T.License);
+				return (LicenseRow)((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.T.License);
 			}
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
 				return new LicenseRow(builder);
@@ -422,7 +422,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// <returns>The new DatabaseHistoryRow.</returns>
 			/// </summary>
 			public DatabaseHistoryRow AddNewDatabaseHistoryRow() {
-				return (DatabaseHistoryRow)((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, Schema.T.DatabaseHistory);
+				return (DatabaseHistoryRow)((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.T.DatabaseHistory);
 			}
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
 				return new DatabaseHistoryRow(builder);
@@ -587,7 +587,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// <returns>The new PermissionRow.</returns>
 			/// </summary>
 			public PermissionRow AddNewPermissionRow() {
-				return (PermissionRow)((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, Schema.T.Permission);
+				return (PermissionRow)((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.T.Permission);
 			}
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
 				return new PermissionRow(builder);
@@ -745,7 +745,7 @@ namespace Dalsavik.TelvaLix.Database {
 			/// <returns>The new UserRow.</returns>
 			/// </summary>
 			public UserRow AddNewUserRow() {
-				return (UserRow)((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, Schema.T.User);
+				return (UserRow)((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet).DB.AddNewRowAndBases((Dalsavik.Libraries.DBAccess.DBDataSet)DataSet, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.T.User);
 			}
 			protected override System.Data.DataRow NewRowFromBuilder(System.Data.DataRowBuilder builder) {
 				return new UserRow(builder);
