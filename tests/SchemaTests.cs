@@ -43,6 +43,22 @@ namespace Dalsavik.Tests {
 			return missing;
 		}
 
+		// Every schema resource of 020 and 018 is a valid XAF definition: it loads as CompleteDBI loads it, and its types, links,
+		// views and objects complete.
+		[Theory]
+		[InlineData("Dalsavik.TelvaLix.Database")]
+		[InlineData("Dalsavik.TelvaLix.Controls")]
+		public void EverySchemaResourceLoads(string assemblyName) {
+			Assembly assembly = Assembly.Load(assemblyName);
+			string[] resources = assembly.GetManifestResourceNames().Where(n => n.EndsWith(".xafdb") || n.EndsWith(".xaf")).ToArray();
+			Assert.NotEmpty(resources);
+			foreach (string resource in resources) {
+				var schema = new DBI_Database();
+				schema.LoadFromXml("manifest://localhost/" + resource, new Dalsavik.Libraries.Xml.ManifestXmlResolver(assembly));
+				schema.FinalizeLayoutChanges();
+			}
+		}
+
 		[Theory(Skip = "needs dsMB and its sets compiled in 020, 007's TypeInfoBuilder.Register attributes, 015's MSSqlServer and the fixed 001 DatabaseServices")]
 		[InlineData("Dalsavik.TelvaLix.Database")]
 		[InlineData("Dalsavik.TelvaLix.Controls")]
