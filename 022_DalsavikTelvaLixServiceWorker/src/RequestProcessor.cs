@@ -432,7 +432,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 							// Only contacts whose Hidden is null are considered, and both parent
 							// rows are fetched so Requestor and Code are available below.
 							DB.ViewAdditionalRows(ds, dsMB.Schema.T.ContactWithRequestor, new SqlExpression(dsMB.Path.T.ContactWithRequestor.F.ContactID.F.Hidden).IsNull()
-								.And(new SqlExpression(dsMB.Path.T.ContactWithRequestor.F.ContactID.F.Email).Eq((SqlExpression)fromAddress.Address.ToLower())), (SqlExpression[])null, (DBI_Column[])null,
+								.And(new SqlExpression(dsMB.Path.T.ContactWithRequestor.F.ContactID.F.Email).Eq(SqlExpression.Constant(fromAddress.Address.ToLower()))), (SqlExpression[])null, (DBI_Column[])null,
 								new DBI_Path[] { dsMB.Path.T.ContactWithRequestor.F.ContactID, dsMB.Path.T.ContactWithRequestor.F.RequestorID });
 							if (ds.T.ContactWithRequestor.Rows.Count > 0) {
 								// Some pre-existing customer... do we match to a Requestor?
