@@ -526,7 +526,12 @@ namespace Dalsavik.Libraries.MSWindows {
 		}
 		public static Boolean InitCommonControlsEx(INITCOMMONCONTROLSEX icc) {
 			// No permission demand is made here, unlike the SendMessage wrappers.
-			return (UnsafeNativeMethods.InitCommonControlsEx(icc));
+			try {
+				return (UnsafeNativeMethods.InitCommonControlsEx(icc));
+			}
+			catch (DllNotFoundException) {	// no comctl32 (Mono): WinForms draws its own controls
+				return true;
+			}
 		}
 		/// <summary>
 		/// SendMessage Wrapper for TCM_HITTEST. This could have been collapsed into the other strongly typed SendMessage.

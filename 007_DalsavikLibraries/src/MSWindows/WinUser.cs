@@ -244,9 +244,19 @@ namespace Dalsavik.Libraries.MSWindows {
 		[DllImport("user32.dll")]
 		[return: MarshalAs(UnmanagedType.Bool)]
 		public static extern bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags);
-		[DllImport("user32.dll")]
+		[DllImport("user32.dll", EntryPoint = "SystemParametersInfo")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool SystemParametersInfo(uint uiAction, uint uiParam, ref int pvParam, uint fWinIni);
+		private static extern bool SystemParametersInfoNative(uint uiAction, uint uiParam, ref int pvParam, uint fWinIni);
+		public static bool SystemParametersInfo(uint uiAction, uint uiParam, ref int pvParam, uint fWinIni) {
+			try {
+				return SystemParametersInfoNative(uiAction, uiParam, ref pvParam, fWinIni);
+			}
+			catch (TypeLoadException) {	// no user32 (Mono): the mouse hover settings WinForms keeps
+				pvParam = uiAction == SPI_GETMOUSEHOVERTIME ? System.Windows.Forms.SystemInformation.MouseHoverTime
+					: uiAction == SPI_GETMOUSEHOVERWIDTH ? System.Windows.Forms.SystemInformation.MouseHoverSize.Width : System.Windows.Forms.SystemInformation.MouseHoverSize.Height;
+				return true;
+			}
+		}
 
 		[DllImport("user32.dll")]
 		public static extern IntPtr TrackPopupMenuEx(HandleRef hmenu, uint fuFlags, int x, int y, HandleRef hwnd, ref TPMPARAMS lptpm);

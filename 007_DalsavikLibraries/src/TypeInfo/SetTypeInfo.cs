@@ -299,7 +299,8 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// </summary>
 		/// <returns></returns>
 		public override Type GenericMinimalNativeType() {
-			return typeof(Set<>).MakeGenericType(new Type[] { ElementType.GenericMinimalNativeType() });
+			// An element type with no single native type (e.g. an unlimited IntegralTypeInfo) is kept as object.
+			return typeof(Set<>).MakeGenericType(new Type[] { ElementType.GenericMinimalNativeType() ?? typeof(object) });
 		}
 
 		/// <summary>
