@@ -20,6 +20,7 @@ namespace Dalsavik.Libraries {
 			YesNo = 0,
 			YesNoCancel = 1,
 			AbortRetryIgnore = 2,
+			YesNoDefaultNo = 3,
 		};
 
 		/// <summary>

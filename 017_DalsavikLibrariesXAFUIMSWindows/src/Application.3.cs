@@ -19,7 +19,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
             {
                 { Dalsavik.Libraries.Ask.Questions.YesNo, System.Windows.Forms.MessageBoxButtons.YesNo },
                 { Dalsavik.Libraries.Ask.Questions.YesNoCancel, System.Windows.Forms.MessageBoxButtons.YesNoCancel },
-                { Dalsavik.Libraries.Ask.Questions.AbortRetryIgnore, System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore }
+                { Dalsavik.Libraries.Ask.Questions.AbortRetryIgnore, System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore },
+                { Dalsavik.Libraries.Ask.Questions.YesNoDefaultNo, System.Windows.Forms.MessageBoxButtons.YesNo }
             };
 
 
@@ -92,9 +93,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
         /// <param name="options">The collection of choices to provide the user.</param>
         public override Libraries.Ask.Result AskQuestion(string m, string heading, Libraries.Ask.Questions options)
         {
-            // questionMapping has only YN, YNC and ARI. Any other Questions value fails with
+            // questionMapping has only YN, YNC, ARI and YN with No as default. Any other Questions value fails with
             // KeyNotFoundException before the box is shown. OK is reported as Yes.
-            return (resultMapping[System.Windows.Forms.MessageBox.Show(m, heading, questionMapping[options], System.Windows.Forms.MessageBoxIcon.Question)]); // THREADGUARDED
+            return (resultMapping[System.Windows.Forms.MessageBox.Show(m, heading, questionMapping[options], System.Windows.Forms.MessageBoxIcon.Question, options == Libraries.Ask.Questions.YesNoDefaultNo ? System.Windows.Forms.MessageBoxDefaultButton.Button2 : System.Windows.Forms.MessageBoxDefaultButton.Button1)]); // THREADGUARDED
         }
 
         /// <summary>

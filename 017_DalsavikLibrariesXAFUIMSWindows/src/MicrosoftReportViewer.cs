@@ -13,7 +13,6 @@ using Microsoft.Reporting.WinForms;
 
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.SQLBuilder;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
@@ -604,7 +603,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				for (positioner.CurrentPosition = positioner.StartPosition.Next; !positioner.CurrentPosition.IsEnd; positioner.CurrentPosition = positioner.CurrentPosition.Next) {
 					// Only a definite true keeps the row. A false or null (unknown) result drops
 					// it.
-					if (FilterResult.Evaluate() == true)
+					if (FilterResult.Evaluate() is true)
 						filteredTable.Rows.Add(((DataTablePositioner.Node)positioner.CurrentPosition).Row.ItemArray);
 				}
 				// Accepting the changes leaves the added rows Unchanged before the same DataSet
