@@ -9,6 +9,7 @@ using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows
 {
+	using TypeInfo = Dalsavik.Libraries.TypeInfo.TypeInfo;
 	/// <summary>
 	/// A new-style browser control that extends the old BrowserControl to include values that can come from having selected a list item, etc.
 	/// </summary>
@@ -220,7 +221,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 		/// <summary>
 		/// If non-null, the Value is not available due to validation/requirement errors and the exception can be used in arranging to have it displayed.
 		/// </summary>
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				// ValueWarning never returns a non-null value. When a status is present it throws
 				// that status, and otherwise it returns null.
@@ -229,7 +230,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 				return null;
 			}
 		}
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return pValueStatus;
 			}
@@ -347,7 +348,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			}
 		}
 		bool InSetValue;
-		Exception pValueStatus;
+		System.Exception pValueStatus;
 		#endregion
 		TypeInfo pTypeInfo;
 	}

@@ -2085,7 +2085,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					DoSelectionNotifyOnNoListValueChange();
 				}
 			}
-			public virtual Exception ValueStatus { get { return NoListValueStatus; } }
+			public virtual System.Exception ValueStatus { get { return NoListValueStatus; } }
 			protected virtual object InitialValue { get { return null; } }
 			public virtual object SingletonValue {
 				get { return Value; }
@@ -2141,7 +2141,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 
 			private bool NoListMembershipCheckSuspended = true;
 			private object NoListValue;
-			private Exception NoListValueStatus;
+			private System.Exception NoListValueStatus;
 		}
 		/// <summary>
 		/// A ListCreationHandler for the case where the value and selection are the same single value.
@@ -2209,7 +2209,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						base.Value = value;
 				}
 			}
-			public override Exception ValueStatus {
+			public override System.Exception ValueStatus {
 				get {
 					if (ListExists)
 						return OwnerListControl.ValueStatus;

@@ -1,6 +1,5 @@
 using System;
 
-using Dalsavik.Libraries.Presentation.Interface;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 

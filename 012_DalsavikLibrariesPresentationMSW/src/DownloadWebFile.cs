@@ -4,7 +4,7 @@ using System.Net;
 using System.Net.Cache;
 using System.Threading;
 
-using Dalsavik.Libraries.Ask;
+using static Dalsavik.Libraries.Ask;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 

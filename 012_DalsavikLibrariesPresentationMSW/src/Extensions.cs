@@ -59,7 +59,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	}
 
 	public abstract class GenericSchemaBasedReportViewControl : ReportViewControl {
-		public GenericSchemaBasedReportViewControl(XAFClient db, ReportTbl tbl)
+		public GenericSchemaBasedReportViewControl(XAFClient db, Tbl tbl)
 			: base(db, tbl) {
 		}
 		protected override void genericSetup(Dalsavik.Libraries.RDLReports.RDLReport report) {

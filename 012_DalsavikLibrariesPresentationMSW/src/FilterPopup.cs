@@ -1,5 +1,4 @@
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.StaticExtensions;
 namespace Dalsavik.Libraries.Presentation.MSWindows {
 	/// <summary>
 	/// <para>

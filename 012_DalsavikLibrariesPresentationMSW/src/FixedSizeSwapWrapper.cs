@@ -49,7 +49,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}
 		public event ControlNotification Notify;
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				// Returns no warnings of its own; an invalid value still throws its status.
 				if (ValueStatus != null)
@@ -58,7 +58,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}
 
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get {
 				return pValueStatus;
 			}
@@ -79,7 +79,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 
 		Object pValue;
-		Exception pValueStatus;
+		System.Exception pValueStatus;
 		bool pSuppressNotification;
 		#region IColumnarControl Members
 		public TypeInfo.TypeInfo TypeInfo {

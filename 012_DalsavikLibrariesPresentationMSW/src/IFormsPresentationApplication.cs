@@ -1,4 +1,3 @@
-using Dalsavik.Libraries.DataFlow.Interfaces;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows {
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Dalsavik.Libraries.Controls;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;

@@ -5,29 +5,29 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	/// Various directives that say something about how reports are generated.
 	/// </summary>
 	/// <remarks>
-	/// Note that returning a ReportTbl for a TblBase is based on the Attribute associated with this
-	/// class, because some TblBase classes are constructed programmatically and we can't put the attribute on the constructor
+	/// Note that returning a Tbl for a Tbl is based on the Attribute associated with this
+	/// class, because some Tbl classes are constructed programmatically and we can't put the attribute on the constructor
 	/// for a specific table that way.
 	/// </remarks>
-	public class PTbl : TblBase.IAttr {
+	public class PTbl : Tbl.IAttr {
 		#region Class methods and properties
 		/// <summary>
-		/// Return the ReportTbl associated with the current TblBase.
+		/// Return the Tbl associated with the current Tbl.
 		/// </summary>
-		public ReportTbl GetReportTbl() {
+		public Tbl GetReportTbl() {
 			// A creator-supplied table wins; otherwise one is built by reflection from the owner's
 			// definition.
-			return reportTblCreator != null ? (ReportTbl)reportTblCreator.Tbl : CreateCustomReportTbl();
+			return reportTblCreator != null ? (Tbl)reportTblCreator.Tbl : CreateCustomReportTbl();
 		}
 		/// <summary>
-		/// Contructor enabling association of the PTbl attribute with the creator of a TblBase as opposed to the creator of the TblBase itself.
+		/// Contructor enabling association of the PTbl attribute with the creator of a Tbl as opposed to the creator of the Tbl itself.
 		/// </summary>
-		/// <param name="tblCreator">The creator of the TblBase table.</param>
+		/// <param name="tblCreator">The creator of the Tbl table.</param>
 		public PTbl(DelayedCreateTbl tblCreator) {
 			reportTblCreator = tblCreator;
 		}
 		/// <summary>
-		/// Default construtor for the attribute when associated with the actual TblBase.
+		/// Default construtor for the attribute when associated with the actual Tbl.
 		/// </summary>
 		public PTbl() {
 		}
@@ -38,12 +38,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		protected virtual Type CustomReportTblClass {
 			// Derived attributes override this type, which must have a constructor matching
 			// ReportTblClassCtorSigTypes.
-			get { return typeof(ReportTbl); }
+			get { return typeof(Tbl); }
 		}
 		/// <summary>
-		/// Create a ReportTbl instance associated with this Table.
+		/// Create a Tbl instance associated with this Table.
 		/// </summary>
-		private ReportTbl CreateCustomReportTbl() {
+		private Tbl CreateCustomReportTbl() {
 			try {
 				Type theCustomReportTblClass = CustomReportTblClass;
 				// GetConstructor returns null when no constructor matches, and the Invoke would
@@ -51,7 +51,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				System.Reflection.ConstructorInfo ci = theCustomReportTblClass.GetConstructor(ReportTblClassCtorSigTypes);
 				// The argument order must match ReportTblClassCtorSigTypes; pOwner must have been
 				// set by AssignToTbl first.
-				return (ReportTbl)ci.Invoke(new object[] { pOwner.Schema, pOwner.Identification, pOwner.Attributes, null, new TblReportExtraNode[0] });
+				return (Tbl)ci.Invoke(new object[] { pOwner.Schema, pOwner.Identification, pOwner.Attributes, null, new TblReportExtraNode[0] });
 			}
 			catch (System.Reflection.TargetInvocationException ex) {
 				// Rethrows the constructor's own exception instead of the reflection wrapper, at
@@ -60,25 +60,25 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}
 		/// <summary>
-		/// Find an associated PTbl instance in a TblBase instance.
+		/// Find an associated PTbl instance in a Tbl instance.
 		/// </summary>
-		/// <param name="t">The TblBase instance to look into.</param>
+		/// <param name="t">The Tbl instance to look into.</param>
 		/// <returns>The PTbl instance, or null.</returns>
-		public static PTbl Find(TblBase t) {
+		public static PTbl Find(Tbl t) {
 			return t.GetAttr<PTbl>();
 		}
 		#endregion
 
 		#region Instance methods and properties
 		/// <summary>
-		/// Exact signature expected of every custom ReportTbl class.
+		/// Exact signature expected of every custom Tbl class.
 		/// </summary>
-		internal static readonly Type[] ReportTblClassCtorSigTypes = new Type[] { typeof(DBI_Table), typeof(string), typeof(TblBase.IAttr[]), typeof(TblLayoutNodeArray), typeof(TblReportExtraNode[]) };
-		public void AssignToTbl(TblBase tbl) {
+		internal static readonly Type[] ReportTblClassCtorSigTypes = new Type[] { typeof(DBI_Table), typeof(string), typeof(Tbl.IAttr[]), typeof(TblLayoutNodeArray), typeof(TblReportExtraNode[]) };
+		public void AssignToTbl(Tbl tbl) {
 			pOwner = tbl;
 		}
 		private DelayedCreateTbl reportTblCreator;
-		private TblBase pOwner;
+		private Tbl pOwner;
 		#endregion
 	} // class PTbl
 

@@ -7,6 +7,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows {
+	using TypeInfo = Dalsavik.Libraries.TypeInfo.TypeInfo;
 	/// <summary>
 	/// An instance of a <see cref="UIFactory"/> hierarchy that is used to create controls to host RDL definitions.
 	/// </summary>

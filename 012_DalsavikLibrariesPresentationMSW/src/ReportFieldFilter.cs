@@ -233,4 +233,26 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		#endregion
 	}
+	/// <summary>
+	/// Extends the base filter constructor to allow specifying the creation of a ReportFilterControl that goes with a Filter column.
+	/// </summary>
+	public class FilterCol : FilterColBase {
+		/// <summary>
+		/// Provides the list of all the desired FilterControlCreators.
+		/// </summary>
+		public readonly ReportFilterControlCreator[] ReportFilterControlCreators;
+		/// <summary>
+		/// Construct the filter column definition, supplying the created custom column type instance.
+		/// </summary>
+		public FilterCol(params ReportFilterControlCreator[] rfcc)
+			: base() {
+			// The params array is stored as it is passed in. With no creators given, it is an
+			// empty array and not null.
+			ReportFilterControlCreators = rfcc;
+		}
+		public FilterCol(DBI_Column valueSourceColumn, params ReportFilterControlCreator[] rfcc)
+			: base(valueSourceColumn) {
+			ReportFilterControlCreators = rfcc;
+		}
+	}
 }

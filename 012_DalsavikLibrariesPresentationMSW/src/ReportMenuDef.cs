@@ -7,11 +7,11 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// <summary>
 		/// References the Print Report Table.
 		/// </summary>
-		public readonly ReportTbl Tbl;
+		public readonly Tbl Tbl;
 		/// <summary>
 		/// Tbl may be null; the key and submenus pass straight to MenuDef.
 		/// </summary>
-		public ReportMenuDef(Key nKey, ReportTbl tbl, params MenuDef[] sub)
+		public ReportMenuDef(Key nKey, Tbl tbl, params MenuDef[] sub)
 			: base(nKey, sub) {
 			Tbl = tbl;
 		}

@@ -10,7 +10,6 @@ using System.Data;
 using System.Drawing.Printing;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.DBIDataSetAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation.MSWindows.Resources;
 using Dalsavik.Libraries.RDL2010;

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Permissions;
-using Dalsavik.Libraries.CodeDom;
-using Dalsavik.Libraries.Language;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBAccess;

@@ -688,7 +688,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				/// Like the other data controls here, this throws the status exception instead of
 				/// returning a warning when the value is invalid.
 				/// </summary>
-				public Exception ValueWarning {
+				public System.Exception ValueWarning {
 					get {
 						if (ValueStatus != null)
 							throw ValueStatus;
@@ -698,7 +698,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					}
 				}
 
-				public Exception ValueStatus {
+				public System.Exception ValueStatus {
 					get {
 						if (Swapper.SelectedChild == null)
 							return NoValueException;
@@ -752,14 +752,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		public TypeInfo TypeInfo {
 			get { return ObjectTypeInfo.Universe; }
 		}
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				if (ValueStatus != null)
 					throw ValueStatus;
 				return null;
 			}
 		}
-		public Exception ValueStatus {
+		public System.Exception ValueStatus {
 			get { return pValueStatus; }
 		}
 		bool pSuppressNotification;
@@ -859,7 +859,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		#endregion
 		private SqlExpression pValue;
-		private Exception pValueStatus;
+		private System.Exception pValueStatus;
 		#region Event forwarding
 		public event ControlNotification Notify;
 		public SearchExpressionControl(UIFactory uiFactory, XAFClient db, SearchValueProvider searchValueProvider, SearchExpressionControl.Context expressionContext = Context.Client)

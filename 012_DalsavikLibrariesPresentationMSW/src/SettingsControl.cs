@@ -6,7 +6,7 @@ using System.IO;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.Server;
+using static Dalsavik.Libraries.DBILibrary.Server;
 using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;

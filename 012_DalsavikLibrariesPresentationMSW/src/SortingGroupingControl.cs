@@ -1475,10 +1475,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// <summary>
 		/// If non-null, contains an exception describing why the value is bad.
 		/// </summary>
-		private Exception pValueStatus;
+		private System.Exception pValueStatus;
 		public TypeInfo.TypeInfo TypeInfo => ObjectTypeInfo.Universe;
 
-		public Exception ValueWarning {
+		public System.Exception ValueWarning {
 			get {
 				// Any invalid state is raised as an exception here, not returned as a warning.
 				if (ValueStatus != null)
@@ -1487,7 +1487,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}
 
-		public Exception ValueStatus => pValueStatus;
+		public System.Exception ValueStatus => pValueStatus;
 
 		/// <summary>
 		/// The backing store for <see cref="SuppressNotification"/>. Only set for the duration of program-initiated assignment to <see cref="Value"/>.

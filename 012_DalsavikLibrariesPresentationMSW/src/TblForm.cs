@@ -4,9 +4,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	/// <summary>
 	/// Wraps a form built from the given contents and exposes them under their own type.
 	/// </summary>
-	public class TblForm<FormContentsT> : XAF.FormProxy
-		where FormContentsT : XAF.IContainable {
-		public TblForm(XAF.UIFactory uiFactory, FormContentsT controlArranger)
+	public class TblForm<FormContentsT> : XAF.UI.FormProxy
+		where FormContentsT : XAF.UI.IContainable {
+		public TblForm(XAF.UI.UIFactory uiFactory, FormContentsT controlArranger)
 			: base(uiFactory.CreateForm(controlArranger)) {
 		}
 		/// <summary>

@@ -7,7 +7,6 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.XAF.UI.Layout;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows {

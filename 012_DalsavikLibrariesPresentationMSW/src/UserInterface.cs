@@ -1,9 +1,7 @@
 using System;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Application;
-using Dalsavik.Libraries.Controls;
+using static Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.DataFlow.Interfaces;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Diagnostics;
 using Dalsavik.Libraries.Drawing;

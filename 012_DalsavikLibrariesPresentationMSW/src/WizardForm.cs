@@ -1,5 +1,4 @@
 using System;
-using Dalsavik.Libraries.Presentation.Interface;
 using System.Collections.Generic;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.Translation;

@@ -1,9 +1,7 @@
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.DataFlow.Interfaces;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation.MSWindows.Resources;
-using Dalsavik.Libraries.Presentation.Translation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Xml;

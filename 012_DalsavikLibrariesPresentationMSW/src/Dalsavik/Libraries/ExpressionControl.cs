@@ -9,7 +9,6 @@ using System.Text;
 
 
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.Presentation.MSWindows.Arranger;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
@@ -70,10 +69,10 @@ namespace Dalsavik.Libraries {
 					DoNotify();
 				}
 			}
-			public Exception ValueWarning {
+			public System.Exception ValueWarning {
 				get { return null; }
 			}
-			public Exception ValueStatus {
+			public System.Exception ValueStatus {
 				get { return this.Handler.GetStatusOrAnalysis(null); }
 			}
 			public bool SuppressNotification {
