@@ -58,10 +58,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// Errors and information share one message window; only the caption key and the
 		/// information flag differ.
 		/// </summary>
-		public override void DisplayError(Exception m) {
+		public override void DisplayError(System.Exception m) {
 			CommonDisplayMessageForm(KB.K("Error"), m, false);
 		}
-		public override void DisplayInfo(Exception m) {
+		public override void DisplayInfo(System.Exception m) {
 			CommonDisplayMessageForm(KB.K("Information"), m, true);
 		}
 		private void CommonDisplayMessageForm(Key caption, Exception m, bool informationDisplay) {

@@ -280,6 +280,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			return TabControl;
 		}
 
+		public virtual void FillBlindContextMenu(IMenuItemContainer menuitems) {
+		}
 		public virtual void FillFormActionsMenu(IMenuItemContainer menuitems) {
 			SetupBrowsers();  // The browse logic is always in the browse state, we can disable updates until needed.
 			// Only the browser being shown adds its operations as active; the rest add them marked

@@ -93,7 +93,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			CreateIndividualCommandButtonsWithParameters();
 		}
 
-		public void MarkControlWarnings(System.Exception ex) {
+		public void MarkControlWarnings(Exception ex) {
 			// Only contexts that carry a layout node list are marked; every node in the list that
 			// has a feedback provider gets the exception message as an error.
 			foreach (IExceptionContext ec in Exception.GetContexts(ex)) {

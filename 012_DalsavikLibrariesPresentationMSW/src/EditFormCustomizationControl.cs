@@ -49,7 +49,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// <param name="enabledDisabler">The disabler that determines whether the visibility control is enabled</param>
 		/// <param name="labelContext">The TranslatableContext for label generation.</param>
 		/// <param name="labelSuffix">An optional Suffix to attach to the node label</param>
-		public override TblLayoutNodeInfoBase CreateControl(TblLeafNode leafNode, TypeInfo referencedType, Fmt fmt, Settings.Container settingsContainer, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler, Key labelContext, Key labelSuffix = null) {
+		public override CommonLogicBase.TblLayoutNodeInfoBase CreateControl(TblLeafNode leafNode, TypeInfo referencedType, Fmt fmt, Settings.Container settingsContainer, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler, Key labelContext, Key labelSuffix = null) {
 			TblLayoutNodeInfo rti = null;
 			Fmt.ShowReferencesArg bsr = Fmt.GetShowReferences(leafNode);
 			// The browsette mockup applies only when the Fmt has no creator and the leaf node
@@ -180,7 +180,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			return null;
 		}
 		/// <summary>Return a TblLayoutNodeInfo object holding a node, the geometric control</summary>
-		protected override TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, IControl geometricControl, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler) {
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, IControl geometricControl, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler) {
 			// Both disabler arguments are ignored; only the node and its control are kept.
 			TblLayoutNodeInfo tlni = new TblLayoutNodeInfo(leafNode);
 			tlni.BareControl = geometricControl;
@@ -198,26 +198,26 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			SetupPanels();
 		}
 		private void SetupContentsControls() {
-			ContainerNodeContent contents = LogicObject.SetupControls();
+			CommonLogicBase.ContainerNodeContent contents = LogicObject.SetupControls();
 			// The Controls group box is added only when the logic produced some UI.
 			if (contents.HasUI)
 				Add(UIFactory.CreateGroupBox(KB.K("Controls"), CreateGroupContent(contents)));
 		}
 		/// <summary>
-		/// A TblLayoutNodeInfoBase instance for use with the customizer
+		/// A CommonLogicBase.TblLayoutNodeInfoBase instance for use with the customizer
 		/// </summary>
 		public class TblLayoutNodeInfo : CommonFormCustomizationLogic.TblLayoutNodeInfo {
 			public TblLayoutNodeInfo(TblLayoutNode definingLayoutNode)
 				: base(definingLayoutNode) {
 			}
-			public TblLayoutNodeInfo(ContainerNodeContent contents)
+			public TblLayoutNodeInfo(CommonLogicBase.ContainerNodeContent contents)
 				: base(contents) {
 			}
 			/// <summary>Flags that we don't want a checkmark because we are a Display Settings and NOT the container of a list of settings.</summary>
 			public override ECol.ValidationTypes ValidationType { get { return ECol.ValidationTypes.AllowForDisplay; } }
 		}
-		/// <summary>Return a TblLayoutNodeInfoBase instance holding the contents of a row</summary>
-		protected override TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(ContainerNodeContent contents) {
+		/// <summary>Return a CommonLogicBase.TblLayoutNodeInfoBase instance holding the contents of a row</summary>
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(CommonLogicBase.ContainerNodeContent contents) {
 			return new TblLayoutNodeInfo(contents);
 		}
 	}

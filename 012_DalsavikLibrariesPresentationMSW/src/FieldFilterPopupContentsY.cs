@@ -59,9 +59,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			public string Format(object val) {
 				return val == null ? nullValueLabel.Translate() : UnderlyingFormatter.Format(val);
 			}
-			public void GetSizingInformation(out string charset_sample, out uint width, out uint height) {
-				UnderlyingFormatter.GetSizingInformation(out charset_sample, out width, out height);
-			}
+			public SizingInformation SizingInformation => UnderlyingFormatter.SizingInformation;
+			public System.Drawing.StringAlignment PreferredAlignment => UnderlyingFormatter.PreferredAlignment;
 		}
 	}
 	/// <summary>

@@ -245,6 +245,33 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		#endregion
 	}
 
+	#region Views
+	public class TblForm : Dalsavik.Libraries.XAF.UI.MSWindows.Form,FormCallerParent {
+		public TblForm(Dalsavik.Libraries.XAF.UI.MSWindows.Panel controlArranger)
+			: base(controlArranger) {
+		}
+		public new Dalsavik.Libraries.XAF.UI.MSWindows.Panel FormContents { get { return (Dalsavik.Libraries.XAF.UI.MSWindows.Panel)base.FormContents; } }
+		public virtual bool CallEditorsModally { get { return true; } }
+	}
+	public class StatusForm : TblForm {
+		protected UIStatusBar StatusBar;
+		public IDataControl StatusBarStatusPanel;
+		public readonly IContainable Contents;
+		public StatusForm(IContainable contents)
+			: base(Dalsavik.Libraries.XAF.UI.MSWindows.Panel.NewLeftColumnPanel()) {
+			Contents=contents;
+			// The contents are added before the status bar, so in the left-column panel the status
+			// bar comes after them.
+			FormContents.Add(contents);
+			StatusBar=Application.Instance.GetInterface<UIFactory>().CreateStatusBar();
+			FormContents.Add(StatusBar);
+			StatusBar.Add(StatusBarStatusPanel = StatusBar.CreateStringDisplay());
+			// The status panel also receives menu tips, so tips and status text share one panel.
+			MenuTipLocation = StatusBarStatusPanel;
+			StatusBar.Add(StatusBar.CreateHelpButton());
+		}
+	}
+	#endregion
 	#region CollectionView
 	public class OverlayPanel : Dalsavik.Libraries.XAF.UI.MSWindows.Panel {
 		public OverlayPanel() : base() {}

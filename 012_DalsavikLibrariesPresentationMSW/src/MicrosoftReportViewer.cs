@@ -112,7 +112,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			};
 			CreateWrappedControl();
 		}
-		protected override Control.ControlCollection CreateControlsInstance() {
+		protected override System.Windows.Forms.Control.ControlCollection CreateControlsInstance() {
 			return new ControlCollection(this);
 		}
 		protected override Arrangeable CreateArranger() {

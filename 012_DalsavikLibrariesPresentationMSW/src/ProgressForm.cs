@@ -83,6 +83,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				thread.Start(this);
 				return this;
 			}
+			/// <summary>
+			/// Closes the progress window, then shows the error (with the message) modally.
+			/// </summary>
+			public void ErrorAndWait(Key message, GeneralException exception = null) {
+				Complete();
+				Dalsavik.Libraries.Application.Instance.DisplayError(new GeneralException(exception, message));
+			}
 			private void WaitForProgressForm() {
 				// Don't use the progressForm as the thing to wait for - it will not exist until after ShowDialog has been executed. An EventWaitHandle allows just showing the form, not processing the entire message loop
 				if (progressFormInitialized != null) {
@@ -94,8 +101,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					progressFormInitialized = null;
 				}
 			}
-			public void Update(Key message, int step) {
+			public void Update(Key message, int step = -1, int newNsteps = -1) {
 				WaitForProgressForm();
+				if (newNsteps > 0)
+					progressForm.steps = newNsteps;
 				// Label changes must run on the form's own thread, so they are marshalled with
 				// Invoke.
 				_ = progressForm.Invoke(new InvokeDelegate(() => {
@@ -108,7 +117,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				));
 			}
 
-			public void Complete() {
+			public void Complete(string completionMessage = null) {
 				WaitForProgressForm();
 				if (completed) {
 					// NOOP if Complete has already been done
@@ -181,7 +190,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}
 		private string info = string.Empty;
-		private readonly int steps;
+		private int steps;
 		private readonly Dalsavik.Libraries.XAF.UI.MSWindows.Label infoLabel;
 		private ProgressClosed userClose;
 		// Normally null once we have set it.

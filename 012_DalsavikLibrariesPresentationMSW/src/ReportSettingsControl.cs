@@ -143,7 +143,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		#endregion
 
 		private void CreateFilteringTab() {
-		    var contents = new ContainerNodeContent(null);
+		    var contents = new CommonLogicBase.ContainerNodeContent(null);
 			var multiColumnControls = new List<NewReportViewLogic.TblLayoutNodeInfo>();
 			// Item1 is the list of flag labels and Item2 carries the default value and receives
 			// the created control.
@@ -224,7 +224,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// Column count follows the number of controls: fewer than 4 gives 1 column, 4 to 8 give 2,
 		/// and 9 or more give 3.
 		/// </summary>
-		private void AddMultiColumnControlsToContent(ContainerNodeContent contents, List<NewReportViewLogic.TblLayoutNodeInfo> multiColumnControls) {
+		private void AddMultiColumnControlsToContent(CommonLogicBase.ContainerNodeContent contents, List<NewReportViewLogic.TblLayoutNodeInfo> multiColumnControls) {
 			int columns;
 			if (multiColumnControls.Count < 4) {
 				columns = 1;
@@ -246,9 +246,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				// Rounds up so every control fits. With 7 controls in 2 columns that is 4 per
 				// column, giving columns of 4 and 3.
 				int perColumn = (multiColumnControls.Count + columns - 1) / columns;
-				var tables = new List<ContainerNodeContent>();
+				var tables = new List<CommonLogicBase.ContainerNodeContent>();
 				for (int i = 0; i < multiColumnControls.Count;) {
-					var table = new ContainerNodeContent(null);
+					var table = new CommonLogicBase.ContainerNodeContent(null);
 					tables.Add(table);
 					// Fills each column up to perColumn before starting the next, keeping the
 					// controls in their original order down each column.
@@ -309,14 +309,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			throw new System.NotImplementedException();
 		}
 
-		protected override TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, IControl geometricControl, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler) {
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, IControl geometricControl, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler) {
 			var ci = new ReportViewControlInfo(leafNode);
 			ci.controlChangeEnabler = writeableDisabler;
 			ci.controlEnabler = enabledDisabler;
 			return ci;
 		}
 
-		protected override TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(ContainerNodeContent contents) {
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(CommonLogicBase.ContainerNodeContent contents) {
 			return new ReportViewControlInfo(contents);
 		}
 		#endregion
@@ -401,7 +401,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 
 			public ReportViewControlInfo(TblLayoutNode definingLayoutNode) : base(definingLayoutNode) {
 			}
-			public ReportViewControlInfo(ContainerNodeContent contents) : base(contents) {
+			public ReportViewControlInfo(CommonLogicBase.ContainerNodeContent contents) : base(contents) {
 			}
 			/// <summary>
 			/// Only unlabelled boolean controls may go into the multi-column flag block.

@@ -14,7 +14,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.Arranger;
-using Dalsavik.Libraries.XAF.UI.PanelHelper;
+using static Dalsavik.Libraries.XAF.UI.PanelHelper;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows {
 	using TypeInfo = Dalsavik.Libraries.TypeInfo.TypeInfo;

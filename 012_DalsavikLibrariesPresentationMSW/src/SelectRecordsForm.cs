@@ -1,3 +1,4 @@
+using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Service;
@@ -13,7 +14,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		protected readonly BrowseControlWithValue CallingBrowser;
 		public readonly BrowseControl MainBrowseControl;
 
-		protected BrowseForm(BrowseControl bc, SettingsControl sc, BrowseControlWithValue callingBrowser, [Context(CommandContext.TablePhraseRoots, Translatable = true)] string captionPhrase, CommandIdentification cancelCloseCommandIdentification)
+		protected BrowseForm(BrowseControl bc, SettingsControl sc, BrowseControlWithValue callingBrowser, [Context("TablePhraseRoots", Translatable = true)] string captionPhrase, CommandIdentification cancelCloseCommandIdentification)
 			: base(bc.UIFactory, bc, sc) {
 			MainBrowseControl = bc;
 			CallingBrowser = callingBrowser;
@@ -71,7 +72,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 
 		private SettableDisablerProperties RequiredValueDisabler;
 		private SettableDisablerProperties MustBeAllowedRecordTypeDisabler;
-		private SelectRecordsForm(BrowseControlWithValue bc, SettingsControl sc, BrowseControlWithValue callingBrowser, [Context(CommandContext.TablePhraseRoots, Translatable = true)] string captionPhrase, CommandIdentification cancelCloseCommandIdentification)
+		private SelectRecordsForm(BrowseControlWithValue bc, SettingsControl sc, BrowseControlWithValue callingBrowser, [Context("TablePhraseRoots", Translatable = true)] string captionPhrase, CommandIdentification cancelCloseCommandIdentification)
 			: base(bc, sc, callingBrowser, captionPhrase, cancelCloseCommandIdentification) {
 			// Run once now so the OK disablers match the starting position before the form is
 			// shown.

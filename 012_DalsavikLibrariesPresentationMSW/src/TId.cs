@@ -1,7 +1,6 @@
 using Dalsavik.Libraries.Presentation.MSWindows.Resources;
 using Dalsavik.Libraries.Translation;
 
-using App = Dalsavik.Libraries.Presentation.App;
 using XAF = Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows {

@@ -72,14 +72,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		///Display a form containing a DisplayErrorControl that displays the principle exception string
 		///as well as the grouped information of that exception.
 		/// </summary>
-		public void DisplayError(Exception m) {
+		public void DisplayError(System.Exception m) {
 			CommonDisplayMessageForm(KB.K("Error"), m, false);
 		}
 		/// <summary>
 		///Display a form containing a DisplayErrorControl that displays the principle exception string
 		///as well as the grouped information of that exception.
 		/// </summary>
-		public void DisplayInfo(Exception m) {
+		public void DisplayInfo(System.Exception m) {
 			// Same form as DisplayError(Exception) with only the caption and the information flag
 			// changed, so both kinds of exception use one layout.
 			CommonDisplayMessageForm(KB.K("Information"), m, true);

@@ -20,7 +20,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Each Rendition has an "action".
 	/// A Button can have its output displayed to the user as any one of the set of  its renditions.
 	/// </summary>
-	internal partial class Button {
+	public partial class Button {
 		#region Rendition support
 		private partial class Rendition {
 			public Rendition(Image image, XAF.UI.ICommand command) {

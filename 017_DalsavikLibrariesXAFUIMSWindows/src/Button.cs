@@ -17,7 +17,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// </summary>
 	[System.ComponentModel.DesignerCategory("Code")]
 	[SuppressMessage("Microsoft.Design", "CA1065:DoNotRaiseExceptionsInUnexpectedLocations")]
-	internal partial class Button :
+	public partial class Button :
 		System.Windows.Forms.Button,
 		IRawUIObject,
 		IFocusControl,

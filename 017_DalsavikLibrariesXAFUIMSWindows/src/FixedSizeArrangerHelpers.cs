@@ -279,7 +279,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <remarks>
 	/// This class provides WinForms-BorderStyle-specific calculations of additional size and baseline.
 	/// </remarks>
-	internal abstract class MSWindowsHelper : Arrangeable {
+	public abstract class MSWindowsHelper : Arrangeable {
 		/// <summary>
 		/// Create an Arranger Helper on an MSWindows Control.
 		/// </summary>

@@ -8,7 +8,7 @@ using Dalsavik.Libraries.Style;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	[System.ComponentModel.DesignerCategory("Code")]
-	internal abstract class LayoutTextBase : System.Windows.Forms.TextBox, IRawUIObject, IControl, UICommonText, UIForegroundColour, UIBackgroundColour, UIBorder, UIHorizontalAlignment, UIScrollbars {
+	public abstract class LayoutTextBase : System.Windows.Forms.TextBox, IRawUIObject, IControl, UICommonText, UIForegroundColour, UIBackgroundColour, UIBorder, UIHorizontalAlignment, UIScrollbars {
 		/// <summary>
 		/// Sizes the text box from its formatter, padded by the height the box adds beyond one line
 		/// of text.

@@ -7,7 +7,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
     /// <summary>
     /// This class implements a simple non-editable display of text read-only data.
     /// </summary>
-    internal class TextDisplay : LayoutTextBase, UITextDisplay {
+    public class TextDisplay : LayoutTextBase, UITextDisplay {
         /// <summary>
         /// Starts with the value null and records its membership status, so ValueStatus reflects
         /// the type's rules before any value is assigned.

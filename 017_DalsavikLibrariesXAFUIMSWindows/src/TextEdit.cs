@@ -9,7 +9,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
-    internal class TextEdit : LayoutTextBase, UIInputControl {
+    public class TextEdit : LayoutTextBase, UIInputControl {
 
         /// <summary>
         /// The change enabler is optional; when given, it toggles ReadOnly both now and on every

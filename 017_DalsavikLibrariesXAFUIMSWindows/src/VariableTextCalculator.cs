@@ -15,7 +15,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// <remarks>
 	/// We use the font that is set on the control.
 	/// </remarks>
-	internal class VariableTextCalculator {
+	public class VariableTextCalculator {
 		/// <summary>
 		/// Create the Helper.
 		/// </summary>
