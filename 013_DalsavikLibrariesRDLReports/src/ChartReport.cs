@@ -10,6 +10,7 @@ using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.Translation;
 using static Dalsavik.Libraries.Translation.GeneralKeyBuilder;
 using Dalsavik.Libraries.XAF.Database.Layout;
+using Size = Dalsavik.Libraries.RDL2010.Size;
 namespace Dalsavik.Libraries.RDLReports {
 	/// <summary>
 	/// Abstract base for reports whose body is charts; subclasses fill Charts in
@@ -116,17 +117,17 @@ namespace Dalsavik.Libraries.RDLReports {
 		/// </summary>
 		protected LongExpr ScaleDuration(LongExpr duration) {
 			switch (Logic.ChartIntervalSetting) {
-			case IntervalSettings.Hour:
+			case IntervalSettings.Hours:
 				return duration/TimeSpan.TicksPerHour;
-			case IntervalSettings.Day:
+			case IntervalSettings.Days:
 				return duration/TimeSpan.TicksPerDay;
-			case IntervalSettings.Week:
+			case IntervalSettings.Weeks:
 				return duration/(TimeSpan.TicksPerDay*7);
-			case IntervalSettings.Month:
+			case IntervalSettings.Months:
 				return duration/(TimeSpan.TicksPerDay*30);
-			case IntervalSettings.Quarter:
+			case IntervalSettings.Quarters:
 				return duration/(TimeSpan.TicksPerDay*91);
-			case IntervalSettings.Year:
+			case IntervalSettings.Years:
 				return duration/(TimeSpan.TicksPerDay*365);
 			default:
 				// A null or unlisted setting ends up here, so callers need a chosen interval.
@@ -150,7 +151,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			TableRow m;
 			// The one-centimetre message row follows the outer group footer and is hidden as soon
 			// as any given value has a nonzero count, so it only shows when every value is empty.
-			m=new TableRow(OuterGrouping.AfterGroupFooter, new Size(1, Size.Units.Centimeters), new TablixCell(new Textbox(KB.K("There is no data for chart generation")).SetHeight(new Size(1, Size.Units.Centimeters))));
+			m=new TableRow(OuterGrouping.AfterGroupFooter, new Size(1, Size.Units.Centimeters), new[] { new TablixCell(new Textbox(KB.K("There is no data for chart generation")).SetHeight(new Size(1, Size.Units.Centimeters))) });
 			foreach (var c in values)
 				m.Visibility.Hidden|=Expression.Count(c).IsNotZero;
 		}

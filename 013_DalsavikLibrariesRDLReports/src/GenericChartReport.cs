@@ -46,24 +46,24 @@ namespace Dalsavik.Libraries.RDLReports {
 			// discrete bars; other types are used as they are.
 			if (categoryGrouping.TypeInfo is DateTimeTypeInfo) {
 				switch (Logic.ChartIntervalSetting) {
-				case IntervalSettings.Hour:
+				case IntervalSettings.Hours:
 					scale = new TimeSpan(1, 0, 0);
 					break;
-				case IntervalSettings.Day:
+				case IntervalSettings.Days:
 					scale = new TimeSpan(1, 0, 0, 0);
 					break;
-				case IntervalSettings.Week:
+				case IntervalSettings.Weeks:
 					scale = new TimeSpan(7, 0, 0, 0);
 					break;
-				case IntervalSettings.Month:
+				case IntervalSettings.Months:
 					// Months, quarters and years use month spans so that buckets follow calendar
 					// months rather than fixed day counts.
 					scale = new MonthSpan(1);
 					break;
-				case IntervalSettings.Quarter:
+				case IntervalSettings.Quarters:
 					scale = new MonthSpan(3);
 					break;
-				case IntervalSettings.Year:
+				case IntervalSettings.Years:
 					scale = new MonthSpan(12);
 					break;
 				default:
@@ -138,6 +138,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			// does not affect them.
 			PreAnalyzeColumn(RecordCountLayoutNode);
 		}
+		static Key ReferencedRowCount(DBI_Path path) => new ComposedKey(KB.K("Number of {0}"), path.ReferencedRowTableKey());
 		#region Overrides of DetailReport
 		protected override void ModifyGroupHeader(TableRow headerRow) {
 			base.ModifyGroupHeader(headerRow);

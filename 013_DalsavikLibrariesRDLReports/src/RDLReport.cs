@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using Dalsavik.Libraries.Translation;
+using Dalsavik.Libraries.RDL2010;
 
 #pragma warning disable CA1416 // This call site is reachable on all platforms; 'Font.Name' is unsupported on: 'ios', 'maccatalyst', 'tvos'
 namespace Dalsavik.Libraries.RDLReports {
@@ -588,7 +589,7 @@ end function
 					if (!this.AllowNewColumns)
 						throw new InvalidOperationException();
 					if (suggestedName == null)
-						if (expr.Op == DBILibrary.SqlExpression.OpName.VRbl)
+						if (expr.Op == DBILibrary.SqlExpression.OpName.Path)
 							suggestedName = expr.Path.ToString().Replace('.', '_').Replace(GeneralKeyBuilder.I("->"), GeneralKeyBuilder.I("__"));
 						else
 							suggestedName = GeneralKeyBuilder.I("C");
@@ -763,7 +764,7 @@ end function
 								result.FormatValueMapper = e => e.IsNull.Query<RDL2010.Expression>(RDL2010.Expression.Constant(string.Empty), RDL2010.Expression.Func<RDL2010.StringExpr>(Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("String.Format"), GeneralKeyBuilder.I("{0}Q{1:yyyy}"), (e.Property<RDL2010.LongExpr>(GeneralKeyBuilder.I("Month")) + 2L).IntegerDivide((RDL2010.LongExpr)3), e));
 						}
 					}
-					result.FormatPictureForUnformattedValue = ((TypePictureProvider)dt.GetTypeFormatter(Application.InstanceFormatCultureInfo, shortFormat, false)).Picture;
+					result.FormatPictureForUnformattedValue = ((TypeInfo.TypePictureProvider)dt.GetTypeFormatter(Application.InstanceFormatCultureInfo, shortFormat, false)).Picture;
 				} else if (pt != null)
 					result.FormatPictureForUnformattedValue = RDLReport.PercentageFormat;
 				else if (ft is TypeInfo.StringTypeInfo)
@@ -771,7 +772,7 @@ end function
 				else if (ft is TypeInfo.IdTypeInfo)
 					result.FormatPictureForUnformattedValue = "";
 				else if (ft is TypeInfo.BoolTypeInfo) {
-				} else if (ft is TypeInfo.BlobTypeInfo && Presentation.Fmt.GetUsage(formatOpts) == DBILibrary.DBI_Value.UsageType.Bitmap) {
+				} else if (ft is TypeInfo.BlobTypeInfo && Presentation.Fmt.GetUsage(formatOpts) == DBILibrary.DBI_Value.UsageType.Image) {
 				} else if (ft is not TypeInfo.NullTypeInfo)
 					throw new NotImplementedException(GeneralKeyBuilder.I("Unhandled column type in GetAnalyzedColumnInformation"));
 			}
@@ -781,10 +782,10 @@ end function
 				result.FormatPictureForFormattedValue = result.FormatPictureForUnformattedValue;
 
 			switch (Presentation.Fmt.GetUsage(formatOpts)) {
-				case DBILibrary.DBI_Value.UsageType.EmailAddress:
+				case DBILibrary.DBI_Value.UsageType.EMailLink:
 					result.UriValueExpression = value.IsNull.Query<RDL2010.StringExpr>(RDL2010.Expression.NullT<RDL2010.StringExpr>(), RDL2010.Expression.Func<RDL2010.StringExpr>(GeneralKeyBuilder.I("Code.ValidUriOrNothing"), value, GeneralKeyBuilder.I("mailto")));
 					break;
-				case DBILibrary.DBI_Value.UsageType.Url:
+				case DBILibrary.DBI_Value.UsageType.WebLink:
 					result.UriValueExpression = value.IsNull.Query<RDL2010.StringExpr>(RDL2010.Expression.NullT<RDL2010.StringExpr>(), RDL2010.Expression.Func<RDL2010.StringExpr>(GeneralKeyBuilder.I("Code.ValidUriOrNothing"), value, GeneralKeyBuilder.I("http")));
 					break;
 			}
@@ -864,61 +865,55 @@ end function
 			=> this.ColumnManager.NewColumn(node);
 		public RDL2010.Expression ConvertExpression(DBILibrary.SqlExpression sqlExpr) {
 			switch (sqlExpr.Op) {
-				case DBILibrary.SqlExpression.OpName.KConst:
+				case DBILibrary.SqlExpression.OpName.Constant:
 					return RDL2010.Expression.Constant(sqlExpr.ConstantVal);
-				case DBILibrary.SqlExpression.OpName.VRbl:
+				case DBILibrary.SqlExpression.OpName.Path:
 					return this.Field(sqlExpr.Path);
-				case DBILibrary.SqlExpression.OpName.CustValue:
+				case DBILibrary.SqlExpression.OpName.CustomLeafNode:
 					return this.Field((Presentation.TblQueryValue)sqlExpr.CustomLeafValue);
 				case DBILibrary.SqlExpression.OpName.IsNull:
 					return this.ConvertExpression(sqlExpr.Left).IsNull;
 				case DBILibrary.SqlExpression.OpName.IsNotNull:
 					return this.ConvertExpression(sqlExpr.Left).IsNotNull;
-				case DBILibrary.SqlExpression.OpName.Eq:
+				case DBILibrary.SqlExpression.OpName.Equals:
 					if (sqlExpr.Left.IsConstant(0))
 						return this.ConvertExpression(sqlExpr.Right).IsZero;
 					if (sqlExpr.Right.IsConstant(0))
 						return this.ConvertExpression(sqlExpr.Left).IsZero;
 					throw new NotImplementedException();
-				case DBILibrary.SqlExpression.OpName.Ne:
+				case DBILibrary.SqlExpression.OpName.NotEquals:
 					if (sqlExpr.Left.IsConstant(0))
 						return this.ConvertExpression(sqlExpr.Right).IsNotZero;
 					if (sqlExpr.Right.IsConstant(0))
 						return this.ConvertExpression(sqlExpr.Left).IsNotZero;
 					throw new NotImplementedException();
-				case DBILibrary.SqlExpression.OpName.Lt:
+				case DBILibrary.SqlExpression.OpName.Less:
 					if (sqlExpr.Left.IsConstant(0))
 						throw new NotImplementedException();
 					if (sqlExpr.Right.IsConstant(0))
 						return this.ConvertExpression(sqlExpr.Left).IsNegative;
 					throw new NotImplementedException();
-				case DBILibrary.SqlExpression.OpName.Le:
+				case DBILibrary.SqlExpression.OpName.LessEq:
 					if (sqlExpr.Left.IsConstant(0))
 						return this.ConvertExpression(sqlExpr.Right).IsNegative;
 					throw new NotImplementedException();
-				case DBILibrary.SqlExpression.OpName.Ge:
+				case DBILibrary.SqlExpression.OpName.GreaterEq:
 					if (sqlExpr.Left.IsConstant(0))
 						return this.ConvertExpression(sqlExpr.Right).IsPositive;
 					throw new NotImplementedException();
-				case DBILibrary.SqlExpression.OpName.Gt:
+				case DBILibrary.SqlExpression.OpName.Greater:
 					if (sqlExpr.Left.IsConstant(0))
 						throw new NotImplementedException();
 					if (sqlExpr.Right.IsConstant(0))
 						return this.ConvertExpression(sqlExpr.Left).IsPositive;
 					throw new NotImplementedException();
-				case DBILibrary.SqlExpression.OpName.SumU:
-				case DBILibrary.SqlExpression.OpName.MaxU:
-				case DBILibrary.SqlExpression.OpName.MinU:
-				case DBILibrary.SqlExpression.OpName.CountorU:
-				case DBILibrary.SqlExpression.OpName.CountandU:
-				case DBILibrary.SqlExpression.OpName.AvgU:
-				case DBILibrary.SqlExpression.OpName.AnyorU:
+				case DBILibrary.SqlExpression.OpName.Avg:
 					return RDL2010.Expression.Avg<RDL2010.Expression>(this.ConvertExpression(sqlExpr.Left));
 				case DBILibrary.SqlExpression.OpName.Count:
 					if (!sqlExpr.Distinct)
 						return RDL2010.Expression.Count(this.ConvertExpression(sqlExpr.Left));
 					return RDL2010.Expression.CountDistinct(this.ConvertExpression(sqlExpr.Left));
-				case DBILibrary.SqlExpression.OpName.CountStar:
+				case DBILibrary.SqlExpression.OpName.CountRows:
 					return RDL2010.Expression.CountRows();
 				case DBILibrary.SqlExpression.OpName.Min:
 					return RDL2010.Expression.Min<RDL2010.Expression>(this.ConvertExpression(sqlExpr.Left));
@@ -1105,8 +1100,8 @@ end function
 				alignment = overrideAlignment.Value;
 			else {
 				if (ty == null)
-					return RDL2010.TextAlignment.Undefined;
-				TypeFormatter formatter = ((TypeTextConversionProvider)ty).GetTypeFormatter(Application.InstanceFormatCultureInfo);
+					return RDL2010.TextAlignment.Default;
+				TypeFormatter formatter = ((TypeInfo.TypeTextConversionProvider)ty).GetTypeFormatter(Application.InstanceFormatCultureInfo);
 				if (formatter == null)
 					alignment = ty is TypeInfo.BlobTypeInfo ? StringAlignment.Center : StringAlignment.Near;
 				else
@@ -1178,8 +1173,8 @@ end function
 
 		public static void SetStyleFromFont(RDL2010.IRdlStyle item, Font font, bool forceBold = false, bool forceItalic = false) {
 			item.SetFontFamily(font.FontFamily.Name);
-			item.SetFontWeight(forceBold || font.Bold ? RDL2010.FontWeighting.Bold : RDL2010.FontWeighting.Undefined);
-			item.SetFontStyle(forceItalic || font.Italic ? RDL2010.FontStyles.Italic : RDL2010.FontStyles.Undefined);
+			item.SetFontWeight(forceBold || font.Bold ? RDL2010.FontWeighting.Bold : RDL2010.FontWeighting.Default);
+			item.SetFontStyle(forceItalic || font.Italic ? RDL2010.FontStyles.Italic : RDL2010.FontStyles.Default);
 			item.SetFontPointSize((double)(int)Math.Round(font.SizeInPoints));
 		}
 
@@ -1363,7 +1358,7 @@ end function
 							this.Owner.AssumeInvariant(tcn.Path);
 						if (o is Presentation.TblQueryValueNode tqvn)
 							this.Owner.AssumeInvariant(tqvn.Expression);
-						if (o is Presentation.TblServerExprNode tsen && tsen.Expression.Op == DBILibrary.SqlExpression.OpName.VRbl)
+						if (o is Presentation.TblServerExprNode tsen && tsen.Expression.Op == DBILibrary.SqlExpression.OpName.Path)
 							this.Owner.AssumeInvariant(tsen.Expression.Path);
 					}
 					return wasAlreadySet;
@@ -1432,7 +1427,7 @@ end function
 					if (!wasAlreadySet) {
 						if (o is Presentation.TblQueryPath tqvp)
 							this.Owner.AssumeInvariant(tqvp.Path);
-						if (o is Presentation.TblQueryExpression tqve && tqve.Expr.Op == DBILibrary.SqlExpression.OpName.VRbl)
+						if (o is Presentation.TblQueryExpression tqve && tqve.Expr.Op == DBILibrary.SqlExpression.OpName.Path)
 							this.Owner.AssumeInvariant(tqve.Expr.Path);
 					}
 					return wasAlreadySet;

@@ -94,7 +94,7 @@ namespace Dalsavik.Libraries.RDLReports {
 				}
 			}
 			var title = new ChartTitle(Expression.Concat(chartTitleParts.ToArray()));
-			RDLReport.SetStyleFromFont(title, report.Logic.ProportionalFont, bold: true);
+			RDLReport.SetStyleFromFont(title, report.Logic.ProportionalFont, forceBold: true);
 			Chart.ChartTitles.Add(title);
 
 
@@ -124,7 +124,7 @@ namespace Dalsavik.Libraries.RDLReports {
 					this.AddLegend(seriesGroup.PresetGrouping.SearchValue.Key);
 					// Ordered, non-enum groupings sort series by the unformatted value so order
 					// follows the value, not the formatted text.
-					if (seriesGroup.PresetGrouping.Node.ReferencedType is OrderedTypeInfo && seriesGroup.PresetGrouping.SearchValue.ParameterFmt.GetEnumText() == null) {
+					if (seriesGroup.PresetGrouping.Node.ReferencedType is OrderedTypeInfo && Fmt.GetEnumText(seriesGroup.PresetGrouping.SearchValue.ParameterFmt) == null) {
 						// spring the date-sorting option for groups by value, even if we're displaying formattged values in group headers.
 						byThis = new ChartMember(seriesGroup.PresetGrouping.GroupHeaderValueUnformatted, seriesGroup.PresetGrouping.CloneForChartGrouping, seriesGroup.PresetGrouping.Sort);
 					}
@@ -168,7 +168,7 @@ namespace Dalsavik.Libraries.RDLReports {
 					// A single ordered, non-enum grouping is plotted on a scalar axis using
 					// unformatted values, so the points are placed by value rather than by label
 					// text.
-					if (end == start + 1 && grps[end].Node.ReferencedType is OrderedTypeInfo && grps[end].SearchValue.ParameterFmt.GetEnumText() == null) {
+					if (end == start + 1 && grps[end].Node.ReferencedType is OrderedTypeInfo && Fmt.GetEnumText(grps[end].SearchValue.ParameterFmt) == null) {
 						TabularReport.groupingToApply theGroup = grps[end];
 						categoryGroup.Axis = new ChartAxis(theGroup.Title);
 						byThis = new ChartMember(theGroup.GroupHeaderValueUnformatted, theGroup.CloneForChartGrouping, theGroup.Sort);
@@ -232,7 +232,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			if (legendTitle != null) {
 				var legend = new ChartLegend(legendTitle, null);
 				RDLReport.SetStyleFromFont(legend, report.Logic.ProportionalFont, false);
-				RDLReport.SetStyleFromFont(legend.ChartLegendTitle, report.Logic.ProportionalFont, bold: true);
+				RDLReport.SetStyleFromFont(legend.ChartLegendTitle, report.Logic.ProportionalFont, forceBold: true);
 				Chart.ChartLegends.Add(legend);
 			}
 			// Series are added after both axis loops because each series refers to the ChartAxis

@@ -53,7 +53,7 @@ namespace Dalsavik.Libraries.RDLReports
 				IApplicationWithCustomizations customizableApp = Application.Instance.QueryInterface<IApplicationWithCustomizations>();
 				foreach (TblLayoutNode n in nodes) {
 					TblLeafNode n2 = n as TblLeafNode;
-					if (n2 != null && n.Visibility == Tbl.Visibilities.AlwaysVisible) {
+					if (n2 != null && n.Visibility == Tbl.Visibilities.Visible) {
 						if (customizableApp != null && customizableApp.Enabler.Enabled && !customizableApp.GetReportLeafNodeVisibility(Logic.LeafNodeVisibilityIdentification(n, null))) {
 							// it is not visible, so we don't give the user a choice, we just do it internally.
 							parameterSet[n2] = Logic.GetNonVisibleShowItemOption(false);
@@ -66,7 +66,7 @@ namespace Dalsavik.Libraries.RDLReports
 			}
 			public bool UltimateShowItem(TblLayoutNode node) {
 				TblLeafNode leaf = node as TblLeafNode;
-				if (leaf == null || node.Visibility != Tbl.Visibilities.AlwaysVisible)
+				if (leaf == null || node.Visibility != Tbl.Visibilities.Visible)
 					return false;
 				ReportViewLogic.ShowItemOption option;
 				if (parameterSet.TryGetValue(leaf, out option))
@@ -74,7 +74,7 @@ namespace Dalsavik.Libraries.RDLReports
 				else
 					return Logic.DefaultShowItem(leaf);
 			}
-			public bool DisplayThisNode(TblLayoutNode n, bool excludeIfShownInHeaders) {
+			public bool DisplayThisNode(TblLayoutNode n, bool excludeIfShownInHeaders = false) {
 				return UltimateShowItem(n) && Report.DisplayThisNode(n);
 			}
 			public Dictionary<TblLayoutNode, Key> BuildLabelMapping(bool excludeIfShownInHeaders) {
@@ -199,7 +199,7 @@ namespace Dalsavik.Libraries.RDLReports
 						return false;
 
 					// Columns that are not always visible are never shown
-					if (Node != null && Node.Visibility != Tbl.Visibilities.AlwaysVisible)
+					if (Node != null && Node.Visibility != Tbl.Visibilities.Visible)
 						return false;
 					if (ShowColumnOption != null)
 						return ShowColumnOption.IsTrue;
@@ -214,7 +214,7 @@ namespace Dalsavik.Libraries.RDLReports
 					// Functional columns have no NODE and are therefore fixed.
 					if (Node == null)
 						return false;
-					if (Node.Visibility != Tbl.Visibilities.AlwaysVisible)
+					if (Node.Visibility != Tbl.Visibilities.Visible)
 						return false;
 					return RFmt.AllowUserShowHide(Node);
 				}
@@ -263,7 +263,7 @@ namespace Dalsavik.Libraries.RDLReports
 			void MakeInfo() {
 				if (Node != null) {
 					Report.PreAnalyzeColumn(Node, out _, out _);
-					pFormatInfo = Report.GetAnalyzedColumnInformation(Node, out pValueExpression);
+					pFormatInfo = Report.GetAnalyzedColumnInformation(Node, out pValueExpression, false);
 				}
 				else {
 					pFormatInfo = new RDLReport.ColumnFormatInformation();
@@ -351,7 +351,7 @@ namespace Dalsavik.Libraries.RDLReports
 						return StandardReportColumnsRowType.JoinWithAssuredChildren;
 					case RTblBase.ColumnsRowType.JoinWithChildren:
 						return StandardReportColumnsRowType.JoinWithChildren;
-					case RTblBase.ColumnsRowType.Main:
+					case RTblBase.ColumnsRowType.MainRecord:
 						return StandardReportColumnsRowType.MainRecord;
 					case RTblBase.ColumnsRowType.UnionWithAssuredChildren:
 						return StandardReportColumnsRowType.UnionWithAssuredChildren;

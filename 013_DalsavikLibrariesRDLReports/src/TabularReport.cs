@@ -14,6 +14,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using RDL2010 = Dalsavik.Libraries.RDL2010;
 using RDLReport = Dalsavik.Libraries.RDLReports.RDLReport;
+using SortExpression = Dalsavik.Libraries.RDL2010.SortExpression;
 
 namespace Dalsavik.Libraries.RDLReports {
 	/// <summary>
@@ -127,12 +128,12 @@ namespace Dalsavik.Libraries.RDLReports {
 		protected void SetupTwoColumnLayout(RDL2010.TableRow parent, int percentlabel = 30) {
 			RDL2010.Table l;
 			(l = new RDL2010.Table(0)).AddColumn(100, null);
-			l.AddRow(null);
+			l.AddRow();
 			LeftColumnContents = l.RowHierarchy;
 
 			RDL2010.Table r;
 			(r = new RDL2010.Table(0)).AddColumn(100, null);
-			r.AddRow(null);
+			r.AddRow();
 			RightColumnContents = r.RowHierarchy;
 
 			var hl = new RDL2010.HorizontalList(100);
@@ -397,7 +398,7 @@ namespace Dalsavik.Libraries.RDLReports {
 				pathToRowContainer = linkingPath.PathToReferencedRow;
 			else
 				pathToRowContainer = linkingPath.PathToContainingRow;
-			Field[] indexingColumn = pathToRowContainer.ReferencedTable.ExternalId;
+			var indexingColumn = pathToRowContainer.ReferencedTable.ExternalId;
 			DBI_Column nameColumn = null;
 			if (indexingColumn != null)
 				foreach (DBI_Column column in indexingColumn) {
@@ -577,7 +578,7 @@ namespace Dalsavik.Libraries.RDLReports {
 						var sortColumnMap = RFmt.GetSortMap(Node);
 						if (sortColumnMap != null)
 							sortColumn = sortColumnMap(sortColumn);
-						pSort = new RDL2010.SortExpression(sortColumn, SortingGrouping.Ordering == Presentation.SortingGrouping.Orderings.Reverse ? RDL2010.SortDirection.Descending : RDL2010.SortDirection.Ascending);
+						pSort = new RDL2010.SortExpression(sortColumn, SortingGrouping.Ordering == Presentation.SortingGrouping.Orderings.Descending ? RDL2010.SortDirection.Descending : RDL2010.SortDirection.Ascending);
 					}
 					return pSort;
 				}
@@ -705,7 +706,7 @@ namespace Dalsavik.Libraries.RDLReports {
 					// When the key is not a plain server column, the transformed expression is
 					// wrapped in a server-expression node. For this, the extracted search value
 					// must supply a server expression, otherwise construction throws.
-					if (sortingGrouping.KeyExpression.Op != SqlExpression.OpName.CH_ApplyServerColumn) {
+					if (sortingGrouping.KeyExpression.Op != SqlExpression.OpName.CustomLeafNode) {
 						if (extractor.Result.Data.ServerExpr == null)
 							throw new NotImplementedException(GeneralKeyBuilder.I("No LayoutNode can express an RDL Expression"));
 						Node = TblServerExprNode.New(extractor.Result.Key, extractorresult, extractor.Result.Data.Fmt.AllAttributes.OfType<TblLayoutNode.ICtorArg>().ToArray());
@@ -870,7 +871,7 @@ namespace Dalsavik.Libraries.RDLReports {
 								// Grouping here is a 'purely' artificial value - it is never actually appear in the ResultsSet as a single value, but instead
 								// serves to loop over all values from the parent grouping indexed by their ParentTable's respective values.
 								SqlExpression.CustomLeafNode(new Presentation.SearchValueWithData<GroupingValueExtraData>(null, default(GroupingValueExtraData), null, ObjectTypeInfo.Universe)),
-								SortingGrouping.Orderings.NoSort,
+								SortingGrouping.Orderings.Unordered,
 								true,
 								false,
 								true,false,false,true,

@@ -98,7 +98,7 @@ namespace Dalsavik.Libraries.RDLReports {
 							// Passing null labels when headers are suppressed keeps header text
 							// from influencing the widths of rows that print no header.
 							var ChildColumnWidths = CalculateColumnPositions(ChildColumns, ShowChildParameters, suppressHeaderRow ? null : CreatedFieldLabels, false);
-							foreach (var col in ChildColumns) {
+							foreach (TblLayoutNode col in ChildColumns) {
 								if (!ShowChildParameters.DisplayThisNode(col))
 									continue;
 								if (!(CreatedFieldLabels.TryGetValue(col, out var HeaderValue)))
@@ -155,7 +155,7 @@ namespace Dalsavik.Libraries.RDLReports {
 					var ChildParameterWidths = CalculateColumnPositions(ChildRecordParameters, ShowChildParameters, CreatedFieldLabels, false);
 					var ChildFieldInformation = new List<TblDrivenReportStandardReportColumn>();
 					// The single-row form treats every top-level node as a leaf column.
-					foreach (var col in ChildRecordParameters) {
+					foreach (TblLayoutNode col in ChildRecordParameters) {
 						if (!ShowChildParameters.DisplayThisNode(col))
 							continue;
 						if (!(CreatedFieldLabels.TryGetValue(col, out var HeaderValue)))

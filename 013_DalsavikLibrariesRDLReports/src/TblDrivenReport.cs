@@ -35,7 +35,7 @@ namespace Dalsavik.Libraries.RDLReports {
 					foreach (var check in Logic.TInfo.Columns) {
 						// Reuse a listed column, or a server expression that is just a reference
 						// to the same path, so the id value is analyzed only once.
-						if ((check is TblColumnNode listCol && listCol.Path == xid) || (check is TblServerExprNode listExpr && listExpr.Expression.Op == SqlExpression.OpName.ColumnRef && listExpr.Expression.Path == xid)) {
+						if ((check is TblColumnNode listCol && listCol.Path == xid) || (check is TblServerExprNode listExpr && listExpr.Expression.Op == SqlExpression.OpName.Path && listExpr.Expression.Path == xid)) {
 							xidNode = (TblLeafNode)check;
 							break;
 						}
@@ -77,7 +77,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			var labels = ShowParameters.BuildLabelMapping(true);
 			var myPositions = CalculateColumnPositions(ShowParameters.Nodes, ShowParameters, labels, true);
 			var standardReportColumns = new List<StandardReport.StandardReportColumn>();
-			foreach (var col in ShowParameters.Nodes) {
+			foreach (TblLayoutNode col in ShowParameters.Nodes) {
 				if (ShowParameters.DisplayThisNode(col, true))
 					standardReportColumns.Add(new StandardReport.TblDrivenReportStandardReportColumn(this, labels[col],
 								 (TblLeafNode)col,
@@ -91,7 +91,7 @@ namespace Dalsavik.Libraries.RDLReports {
 		/// </summary>
 		private void buildRows() {
 			var labels = ShowParameters.BuildLabelMapping(true);
-			foreach (var col in ShowParameters.Nodes) {
+			foreach (TblLayoutNode col in ShowParameters.Nodes) {
 				if (ShowParameters.DisplayThisNode(col, true)) {
 					var leaf = (TblLeafNode)col;
 					Expression colContent;
@@ -168,7 +168,7 @@ namespace Dalsavik.Libraries.RDLReports {
 						return null;
 					var formatted = format.FormatValueMapper == null ? value : format.FormatValueMapper(value);
 					if (format.NoValueMessage != null)
-						formatted = formatted.WhenNull<Expression>(format.NoValueMessage);
+						formatted = formatted.WhenNull(format.NoValueMessage);
 					return formatted.Format(format.FormatPictureForFormattedValue);
 				}).Where(expr => expr != null);
 				docGroup.DocumentMapLabel = Call<StringExpr>(RDLReport.ConcatenateWithDelimiter, new[] { new StringExpr(" / ") }.Concat(xidLabels).ToArray());
@@ -194,7 +194,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			var xidSpec = rowPath.ReferencedTable.ExternalId;
 			DBI_Column hidingColumn = null;
 			if (xidSpec != null) {
-				foreach (var xidc in xidSpec) {
+				foreach (DBI_Column xidc in xidSpec) {
 					var xidPath = new DBI_Path(rowPath, xidc);
 					if (xidPath == rowPath.HidingPath)
 						hidingColumn = xidc;
