@@ -24,5 +24,14 @@ namespace Dalsavik.TelvaLix.Controls {
         public static Key K([Context(Level = ContextLevelType.Key)] string s) {
             return Instance.BuildKey(s);
         }
+        /// <summary>
+        /// The key naming a table object (screen or report), as an identification (TOi) or as a caption (TOc).
+        /// </summary>
+        public static Key TOi(Dalsavik.Libraries.Presentation.Tbl.TblIdentification id) {
+            return id.TranslationKey;
+        }
+        public static Key TOc(Dalsavik.Libraries.Presentation.Tbl.TblIdentification id) {
+            return id.TranslationKey;
+        }
     }
 }
