@@ -12,6 +12,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service.MSSql;
 using Strings = Dalsavik.Libraries.Strings;
+using Exception = System.Exception;
 
 namespace Dalsavik.TelvaLix.Database {
 	public abstract class DBVersionHandler1_0_0_X : DBVersionHandler {
@@ -27,7 +28,7 @@ namespace Dalsavik.TelvaLix.Database {
 			using (dsUpgrade_1_0_0_1_To_1_0_4_13 ds = new dsUpgrade_1_0_0_1_To_1_0_4_13(db.Session.Server)) {
 				// Only the version variable row is loaded, so the update writes just that one row
 				// back.
-				db.ViewAdditionalRows(ds, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable, new SqlExpression(new DBI_Path(dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable.F.Name)).Eq(dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.V.DBVersion.Name));
+				db.ViewAdditionalRows(ds, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable, new SqlExpression(new DBI_Path(dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable.F.Name)).Eq(SqlExpression.Constant(dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.V.DBVersion.Name)));
 				ds.V.DBVersion.Value = CurrentVersion.ToString();
 				db.Update(ds, 0);
 			}
@@ -93,14 +94,14 @@ namespace Dalsavik.TelvaLix.Database {
 			// The variable is registered with the dataset before its row is fetched, so the lookup
 			// by name afterwards finds it.
 			ds.EnsureDataVariableExists(v);
-			db.ViewAdditionalRows(ds, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable, new SqlExpression(new DBI_Path(dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable.F.Name)).Eq(v.Name));
+			db.ViewAdditionalRows(ds, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable, new SqlExpression(new DBI_Path(dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable.F.Name)).Eq(SqlExpression.Constant(v.Name)));
 			return ds.DataVariables[v.Name].Value;
 		}
 
 		protected override void LocalVerifyUpgradePermission(DBClient db, Guid currentUserID) {
 			bool upgradeAllowed = false;
 			bool adminAllowed = false;
-			LoadPermissions(db, currentUserID, delegate(string pattern, bool grant) {
+			LoadPermissions(db, currentUserID, true, delegate(string pattern, bool grant) {
 				// Patterns arrive lower-cased, so each test compares against lower-case keys only.
 				// A later pattern overwrites an earlier result, so the order the handler is fed
 				// decides the outcome: an explicit user deny after a role grant leaves the flag
@@ -289,7 +290,7 @@ namespace Dalsavik.TelvaLix.Database {
 						, new SqlExpression(dsUpgrade_1_0_0_1_To_1_0_4_13.Path.T.User.F.ScopeName)
 						, new SqlExpression(dsUpgrade_1_0_0_1_To_1_0_4_13.Path.T.User.F.Hidden)
 						, new SqlExpression(dsUpgrade_1_0_0_1_To_1_0_4_13.Path.T.User.F.IsGroup)
-					});
+					}, null);
 				// Zero rows fails. Several rows can match because a row with no scope matches any
 				// scope; a single scoped row then wins over the unscoped ones. Two or more scoped
 				// rows, or only unscoped ones, fall through to the error.
@@ -320,7 +321,7 @@ namespace Dalsavik.TelvaLix.Database {
 						, new SqlExpression(dsUpgrade_1_0_0_1_To_1_0_4_13.Path.T.User.F.ScopeName)
 						, new SqlExpression(dsUpgrade_1_0_0_1_To_1_0_4_13.Path.T.User.F.Hidden)
 						, new SqlExpression(dsUpgrade_1_0_0_1_To_1_0_4_13.Path.T.User.F.IsGroup)
-					});
+					}, null);
 				db.ViewAdditionalRows(ds, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.T.Permission);
 				// Kept in a virtual method so later handlers can supply other defaults.
 				SetDefaultPermissions(handler);

@@ -9,6 +9,7 @@ using Dalsavik.Libraries.Sql;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using MB3Client=Dalsavik.TelvaLix.Database.MB3Client;
+using Exception = System.Exception;
 
 namespace Dalsavik.TelvaLix.Database.Service {
 	public class SQLServiceUserid {
