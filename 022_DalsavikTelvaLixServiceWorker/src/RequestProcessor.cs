@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Briderix.PowerTCP.Mail;
+using Security = Briderix.PowerTCP.Mail.Security;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
@@ -417,7 +418,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 					EmailAddress fromAddress = new EmailAddress(emailRequestRow.F.FromEmailAddress);
 
 					// The do-while runs at most 10 attempts. Success returns. Setting the count to
-					// 0 makes the next decrement -1 and ends the loop. Only DuplicateConflict uses
+					// 0 makes the next decrement -1 and ends the loop. Only a unique-constraint violation uses
 					// up the remaining attempts.
 					int retryCount = 10;
 					do {
@@ -431,7 +432,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 							// Only contacts whose Hidden is null are considered, and both parent
 							// rows are fetched so Requestor and Code are available below.
 							DB.ViewAdditionalRows(ds, dsMB.Schema.T.ContactWithRequestor, new SqlExpression(dsMB.Path.T.ContactWithRequestor.F.ContactID.F.Hidden).IsNull()
-								.And(new SqlExpression(dsMB.Path.T.ContactWithRequestor.F.ContactID.F.Email).Eq((SqlExpression)fromAddress.Address.ToLower())), (SqlExpression[])null, (DBI_Column[])null,
+								.And(new SqlExpression(dsMB.Path.T.ContactWithRequestor.F.ContactID.F.Email).Eq(SqlExpression.Constant(fromAddress.Address.ToLower()))), (SqlExpression[])null, (DBI_Column[])null,
 								new DBI_Path[] { dsMB.Path.T.ContactWithRequestor.F.ContactID, dsMB.Path.T.ContactWithRequestor.F.RequestorID });
 							if (ds.T.ContactWithRequestor.Rows.Count > 0) {
 								// Some pre-existing customer... do we match to a Requestor?
@@ -553,7 +554,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 							InterpretedDbException exI = ex as InterpretedDbException;
 							// The row is marked PNoRequestors before retrying. If all attempts hit
 							// conflicts, that state is what the final Update saves.
-							if (exI != null && exI.InterpretedErrorCode == InterpretedDbExceptionCodes.DuplicateConflict) {
+							if (exI != null && exI.InterpretedErrorCode == InterpretedDbExceptionCodes.ViolationUniqueConstraint) {
 								// Remain ready to re-try this in case of a request number conflict
 								SetNoRequestor(emailRequestRow, fromAddress.Address, message, ex);
 								continue;

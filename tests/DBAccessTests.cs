@@ -1,0 +1,226 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.DBILibrary.MSSql;
+using Xunit;
+
+namespace Dalsavik.Tests
+{
+	/// <summary>DBClient over SqlClient against the SQL Server stand-in, with a database made from a small .xafdb.</summary>
+	public class DBAccessTests : IClassFixture<SqlServerStandInFixture>
+	{
+		const string Shop = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<database name=""Shop"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/XAF"">
+	<table name=""Location"">
+		<field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)""/>
+	</table>
+	<table name=""Unit"">
+		<field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)"" unique=""true""/>
+		<field name=""LocationID"" type=""link(null)"" link=""Location""/>
+		<field name=""Quantity"" type=""integer(signed 32, null)""/>
+	</table>
+</database>";
+		readonly SqlServerStandInFixture Fixture;
+		public DBAccessTests(SqlServerStandInFixture fixture)
+		{
+			Fixture = fixture;
+			if (Dalsavik.Libraries.Application.Instance == null)
+				new TestApplication();
+		}
+		/// <summary>DBClient reports to the application's diagnostics, so there must be an application.</summary>
+		class TestApplication : Dalsavik.Libraries.Application
+		{
+			protected override void CreateUIFactory() { }
+		}
+
+		/// <summary>The schema as a generated dataset declares it: its tables, completed from the .xafdb.</summary>
+		class ShopSchema : DBI_Database
+		{
+			public readonly DBI_Table Location = new Table("Location"), Unit = new Table("Unit");
+			public ShopSchema()
+			{
+				Tables.Add(Location);
+				Tables.Add(Unit);
+				string path = Path.GetTempFileName();
+				try {
+					File.WriteAllText(path, Shop);
+					var loaded = new DBI_Database();
+					loaded.LoadFromXml(new Uri(path).AbsoluteUri, new XmlUrlResolver());
+					CompleteDBI(loaded, null);
+				}
+				finally {
+					File.Delete(path);
+				}
+			}
+		}
+		class Table : DBI_Table
+		{
+			public Table(string name) : base(name, (schema, server) => { var t = new DBIDataTable(schema, server); schema.InitColumns(t); return t; }) { }
+		}
+
+		DBClient NewDatabase(DBI_Database schema)
+		{
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "D" + Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			return new DBClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+		}
+
+		/// <summary>Adds a row as an editor does: a new row (constraints off, as generated datasets keep them), filled in, then updated.</summary>
+		static object AddRow(DBClient db, DBI_Table table, string code, int? quantity, object locationID = null)
+		{
+			using (var ds = new DBDataSet(table.Database, db) { EnforceConstraints = false }) {
+				DataRow r = db.AddNewRowAndBases(ds, table);
+				table.Columns["Code"][r] = code;
+				if (table.Columns["Quantity"] != null)
+					table.Columns["Quantity"][r] = quantity;
+				if (locationID != null)
+					table.Columns["LocationID"][r] = locationID;
+				r.EndEdit();
+				db.Update(ds);
+				return table.InternalIdColumn[r];
+			}
+		}
+
+		[Fact]
+		public void RowsWrittenThroughDBClientReadBackAndADuplicateKeyIsAUniqueViolation()
+		{
+			var schema = new ShopSchema();
+			var db = NewDatabase(schema);
+			try {
+				var unit = schema.Unit;
+				AddRow(db, unit, "Pump", 12);
+				AddRow(db, unit, "Valve", null);
+				using (var ds = new DBDataSet(schema, db)) {
+					db.ViewAdditionalRows(ds, unit);
+					DataTable t = unit.GetDataTable(ds);
+					Assert.Equal(2, t.Rows.Count);
+					DataRow pump = t.Select("Code = 'Pump'")[0];
+					Assert.Equal(12, (int)pump["Quantity"]);
+				}
+				var e = Assert.Throws<ColumnRelatedDBException>(() => AddRow(db, unit, "pump", 1));
+				Assert.Equal(InterpretedDbExceptionCodes.ViolationUniqueConstraint, e.InterpretedErrorCode);
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
+
+		[Fact]
+		public void ADataSetViewingATableFollowsTheRowsOtherDataSetsOfTheClientWrite()
+		{
+			var schema = new ShopSchema();
+			var db = NewDatabase(schema);
+			try {
+				var unit = schema.Unit;
+				AddRow(db, unit, "Pump", 12);
+				using (var viewer = new DBDataSet(schema, db)) {
+					db.ViewAdditionalRows(viewer, unit);
+					AddRow(db, unit, "Valve", 3);
+					using (var editor = new DBDataSet(schema, db) { EnforceConstraints = false }) {
+						DataRow r = db.EditSingleRow(editor, unit, new SqlExpression(new DBI_Path(unit.Columns["Code"])).Eq(SqlExpression.Constant("Pump")));
+						unit.Columns["Quantity"][r] = 20;
+						r.EndEdit();
+						db.Update(editor);
+					}
+					DataTable t = unit.GetDataTable(viewer);
+					Assert.Equal(2, t.Rows.Count);
+					Assert.Equal(20, (int)t.Select("Code = 'Pump'")[0]["Quantity"]);
+					using (var editor = new DBDataSet(schema, db)) {
+						db.EditSingleRow(editor, unit, new SqlExpression(new DBI_Path(unit.Columns["Code"])).Eq(SqlExpression.Constant("Valve"))).Delete();
+						db.Update(editor);
+					}
+					Assert.Equal(new[] { "Pump" }, t.Select().Select(r => (string)r["Code"]));
+				}
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
+
+		static string WriteScript(string steps)
+		{
+			string path = Path.GetTempFileName();
+			File.WriteAllText(path, @"<?xml version=""1.0"" encoding=""utf-8""?>
+<dbconversion name=""Test"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/DBConversion"">" + steps + "</dbconversion>");
+			return new Uri(path).AbsoluteUri;
+		}
+
+		[Fact]
+		public void ConversionStepsRunAfterTheStepsTheyDependOnAndADependencyLoopIsReported()
+		{
+			var schema = new ShopSchema();
+			var db = NewDatabase(schema);
+			string script = WriteScript(@"
+	<table name=""Fill""><dependency name=""Make""/>INSERT INTO dbo.""Log"" (""N"") VALUES (1)</table>
+	<table name=""Make"">CREATE TABLE dbo.""Log"" (""N"" INT NULL)</table>");
+			string loop = WriteScript(@"<table name=""A""><dependency name=""B""/>SELECT 1</table><table name=""B""><dependency name=""A""/>SELECT 2</table>");
+			try {
+				var session = (SqlClient)db.Session;
+				var failures = new System.Text.StringBuilder();
+				var converter = new DBConverter("Target");
+				converter.TableConverted += (sender, e) => failures.Append(e.Messages);
+				converter.Convert("Source", session, script, new XmlUrlResolver());
+				Assert.Equal("", failures.ToString());
+				Assert.Equal(1, session.ExecuteCommandReturningTable(new MSSqlLiteralCommandSpecification("SELECT \"N\" FROM dbo.\"Log\"")).Tables[0].Rows.Count);
+
+				var e2 = Assert.Throws<Dalsavik.Libraries.GeneralException>(() => new DBConverter("Target").Convert("Source", session, loop, new XmlUrlResolver()));
+				Assert.Contains("looped dependencies", e2.Message);
+			}
+			finally {
+				db.CloseDatabase();
+				File.Delete(new Uri(script).LocalPath);
+				File.Delete(new Uri(loop).LocalPath);
+			}
+		}
+
+		[Fact]
+		public void RowsAreSelectedByAValueOfTheRowTheirLinkLeadsTo()
+		{
+			var schema = new ShopSchema();
+			var db = NewDatabase(schema);
+			try {
+				object north = AddRow(db, schema.Location, "North", null), south = AddRow(db, schema.Location, "South", null);
+				AddRow(db, schema.Unit, "Pump", 1, north);
+				AddRow(db, schema.Unit, "Valve", 2, south);
+				AddRow(db, schema.Unit, "Fan", 3);
+				using (var ds = new DBDataSet(schema, db)) {
+					var locationCode = new DBI_Path(new DBI_Path(schema.Unit.Columns["LocationID"]).PathToReferencedRow, schema.Location.Columns["Code"]);
+					db.ViewAdditionalRows(ds, schema.Unit, new SqlExpression(locationCode).Eq(SqlExpression.Constant("South")));
+					DataTable t = schema.Unit.GetDataTable(ds);
+					Assert.Equal(1, t.Rows.Count);
+					Assert.Equal("Valve", t.Rows[0]["Code"]);
+				}
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
+
+		[Fact]
+		public void AClientRegistersItsSessionDroppingStaleSessionsAndRemovesItOnRelease()
+		{
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "D" + Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			connection.CreateServer().CreateDatabase(connection, dsSession.Schema).CloseDatabase();
+			var db = new XAFClient(new DBClient.Connection(connection, dsSession.Schema));
+			try {
+				db.Session.ExecuteCommand(new MSSqlLiteralCommandSpecification("INSERT INTO dbo.\"Session\" (\"Id\", \"ApplicationID\", \"ClientName\", \"Creation\") VALUES (NEWID(), 1, 'stale', DATEADD(hh, -1, GETDATE()))"));
+				db.ObtainSession(7);
+				Assert.NotEqual(Guid.Empty, db.SessionRecordID);
+				using (var ds = new dsSession(db)) {
+					db.ViewAdditionalRows(ds, dsSession.Schema.T.Session);
+					DataTable t = dsSession.Schema.T.Session.GetDataTable(ds);
+					Assert.Equal(1, t.Rows.Count);
+					Assert.Equal(7, ((dsSession.SessionRow)t.Rows.Find(db.SessionRecordID)).F.ApplicationID);
+				}
+				db.ReleaseSession();
+				Assert.Equal(0u, db.CountRows(dsSession.Schema.T.Session, null, null));
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
+	}
+}
