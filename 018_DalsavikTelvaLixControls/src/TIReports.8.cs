@@ -8,7 +8,6 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.RDLReports;
 
-using CommonForms=Dalsavik.TelvaLix.Controls.Resources.CommonForms;
 using CommonMessages=Dalsavik.Libraries.Resources.CommonMessages;
 using PMU=Dalsavik.TelvaLix.Database.PMUtility;
 using TblDrivenReportID=Dalsavik.TelvaLix.Controls.TblDrivenReport.TblDrivenReportID;
