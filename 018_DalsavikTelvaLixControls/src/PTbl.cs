@@ -8,7 +8,7 @@ using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.RDLReports;
 
 namespace Dalsavik.TelvaLix.Controls {

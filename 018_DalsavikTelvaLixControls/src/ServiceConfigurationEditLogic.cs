@@ -7,7 +7,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
 using System.Collections.Generic;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.XAF.Database;
 using Dalsavik.Libraries.XAF.Database.Layout;
 

@@ -5,7 +5,7 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.EditLogic;
+using static Dalsavik.Libraries.Presentation.EditLogic;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;

@@ -4,7 +4,7 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.TelvaLix.Database;

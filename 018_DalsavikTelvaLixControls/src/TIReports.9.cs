@@ -5,7 +5,7 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Controls.Reports;

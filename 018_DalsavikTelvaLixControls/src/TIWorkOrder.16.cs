@@ -4,7 +4,7 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.RecordManager;
+using static Dalsavik.Libraries.Presentation.RecordManager;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;

@@ -4,7 +4,7 @@ using Dalsavik.Libraries.DateAndTime;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.BTbl;
+using static Dalsavik.Libraries.Presentation.BTbl;
 using Dalsavik.Libraries.Translation;
 using TI = Dalsavik.Libraries.TypeInfo;
 using DBI = Dalsavik.Libraries.DBILibrary;

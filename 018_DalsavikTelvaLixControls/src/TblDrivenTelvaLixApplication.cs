@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.Presentation;

@@ -1,7 +1,7 @@
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDL2010;
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.RDLReports.StandardReport;
 using Dalsavik.Libraries.XAF.UI;

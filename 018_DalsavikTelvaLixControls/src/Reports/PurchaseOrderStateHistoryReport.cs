@@ -1,5 +1,4 @@
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBAccess.Exceptions;
 using Dalsavik.Libraries.DBILibrary;

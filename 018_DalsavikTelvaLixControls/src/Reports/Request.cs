@@ -5,7 +5,7 @@ using Dalsavik.Libraries.RDLReports.StandardReports;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.DBILibrary;
 
 

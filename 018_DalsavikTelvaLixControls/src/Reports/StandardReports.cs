@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DataFlow.Interfaces;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;

@@ -17,7 +17,7 @@ using Dalsavik.TelvaLix.Controls.ReportScenarios;
 using System.IO;
 using Dalsavik.Libraries.Data.XmlSchema;
 using Dalsavik.Libraries.Protocol;
-using Dalsavik.Libraries.RDL2010.Report;
+using static Dalsavik.Libraries.RDL2010.Report;
 using Dalsavik.Libraries.AsyncOperator;
 using System.Windows.Forms;
 using Dalsavik.Libraries.XAF.Database.Service;
