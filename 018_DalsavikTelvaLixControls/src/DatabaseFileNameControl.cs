@@ -9,6 +9,7 @@ using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
 using FontStyle = System.Drawing.FontStyle;
+using Exception = System.Exception;
 
 namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
@@ -37,6 +38,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		#region IFocusControl Members
 
+		public bool CanSetFocus => editBox.CanSetFocus;
 		public void SetFocus() {
 			editBox.SetFocus();
 		}

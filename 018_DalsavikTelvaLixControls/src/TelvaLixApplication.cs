@@ -75,6 +75,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// </summary>
 		public override void SetupApplication() {
 			MB3Client db = new MB3Client(Connection);
+			DatabaseConnection.SetVersionHandler(MBUpgrader.UpgradeInformation.CheckDBVersion(db, VersionInfo.ProductVersion, new System.Version(1, 0, 1, 0), null, KB.K("TelvaLix").Translate()));
 			DatabaseConnection.SetAppAndOrganizationAndSession(OrganizationName, db);
 			SetFeatureGroups(db, DatabaseConnection.VersionHandler.GetLicenses(db.Session));
 			base.SetupApplication();
