@@ -77,13 +77,13 @@ namespace Dalsavik.TelvaLix.Controls {
 			MB3Client db = new MB3Client(Connection);
 			DatabaseConnection.SetVersionHandler(MBUpgrader.UpgradeInformation.CheckDBVersion(db, VersionInfo.ProductVersion, new System.Version(1, 0, 1, 0), null, KB.K("TelvaLix").Translate()));
 			DatabaseConnection.SetAppAndOrganizationAndSession(OrganizationName, db);
-			SetFeatureGroups(db, DatabaseConnection.VersionHandler.GetLicenses(db.Session));
+			SetFeatureGroups(db, DatabaseConnection.VersionHandler.GetLicenses(db));
 			base.SetupApplication();
 		}
 		internal void SetFeatureGroups(MB3Client db, System.Collections.Generic.IEnumerable<License> licenses) {
 			var features = LicensedGroups.Select(l => (ILicenseEnabledFeature)new LicenseEnabledFeatureGroups(new[] { new LicenseRequirement(l.licence) }, l.groups)).ToList();
 			features.Add(new LicenseEnabledFeatureGroups(Mode.ModeGroup));
-			DatabaseConnection.CheckLicensesAndSetFeatureGroups(new[] { new[] { new LicenseRequirement(Licenses.TelvaLix) } }, features.ToArray(), new Database.Licensing.MBLicensedObjectSet(db.Session), licenses, null, 30);
+			DatabaseConnection.CheckLicensesAndSetFeatureGroups(new[] { new[] { new LicenseRequirement(Licenses.TelvaLix) } }, features.ToArray(), new Database.Licensing.MBLicensedObjectSet(db), licenses, null, 30);
 		}
 		/// <summary>
 		/// The main window: the TelvaLix tree in a TreeViewExplorer, a browser for each screen and a report viewer for each report.
