@@ -44,8 +44,8 @@ namespace Dalsavik.TelvaLix.Controls {
 
 				// Column order must match the SetValue calls below: date first, then name, with
 				// each column taking its formatter from the BackupFileName schema field.
-				listBoxDateTimeColumn = listBox.AddColumn(dsMB.Schema.T.BackupFileName.F.LastBackupDate.EffectiveType.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), KB.K("Backup Time"), false);
-				listBoxNameColumn = listBox.AddColumn(dsMB.Schema.T.BackupFileName.F.FileName.EffectiveType.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), KB.K("Name"), false);
+				listBoxDateTimeColumn = listBox.AddColumn(dsMB.Schema.T.BackupFileName.F.LastBackupDate.EffectiveType.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K("Backup Time"), false);
+				listBoxNameColumn = listBox.AddColumn(dsMB.Schema.T.BackupFileName.F.FileName.EffectiveType.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K("Name"), false);
 
 				col.Add(listBox);
 				col.Add(Buttons);

@@ -65,11 +65,11 @@ namespace Dalsavik.TelvaLix.Controls
 			listBox = new SingleSelectionListBox(Dalsavik.Libraries.TypeInfo.ObjectTypeInfo.Universe, null, null, true, false);
 			var serverTypeInfo = new Dalsavik.Libraries.TypeInfo.StringTypeInfo(0, 64, 0, false, true, true);
 			var organizationTypeInfo = new Dalsavik.Libraries.TypeInfo.StringTypeInfo(0, 120, 0, false, true, true);
-			listBoxServerColumn = listBox.AddColumn(serverTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), KB.K("Database Server"), false);
-			listBoxNameColumn = listBox.AddColumn(serverTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), AllowSelect?KB.K("TelvaLix Databases"): KB.K("Database Name"), false);
-			listBoxOrganizationName = listBox.AddColumn(organizationTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), KB.K("Organization Name"), false);
-			listBoxVersionColumn = listBox.AddColumn(serverTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), KB.K("TelvaLix Database Version"), false);
-			listBoxPermissionColumn = listBox.AddColumn(serverTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), Dalsavik.Libraries.Translation.GeneralKeyBuilder.T(Strings.Format(KB.K("Access Allowed for '{0}'"), User)), false);
+			listBoxServerColumn = listBox.AddColumn(serverTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K("Database Server"), false);
+			listBoxNameColumn = listBox.AddColumn(serverTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), AllowSelect?KB.K("TelvaLix Databases"): KB.K("Database Name"), false);
+			listBoxOrganizationName = listBox.AddColumn(organizationTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K("Organization Name"), false);
+			listBoxVersionColumn = listBox.AddColumn(serverTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K("TelvaLix Database Version"), false);
+			listBoxPermissionColumn = listBox.AddColumn(serverTypeInfo.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), Dalsavik.Libraries.Translation.GeneralKeyBuilder.T(Strings.Format(KB.K("Access Allowed for '{0}'"), User)), false);
 
 			col.Add(listBox);
 			col.Add(Dalsavik.Libraries.XAF.UI.MSWindows.Label.NewCenter(Dalsavik.Libraries.Translation.GeneralKeyBuilder.T(Strings.Format(KB.K("Because of Server configurations, permissions and firewall settings")))));

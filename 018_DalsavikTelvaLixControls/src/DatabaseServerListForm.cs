@@ -53,8 +53,8 @@ namespace Dalsavik.TelvaLix.Controls {
 				listBox = new SingleSelectionListBox (ObjectTypeInfo.Universe, null, null, true, false);
 				StringTypeInfo sType = new StringTypeInfo (0, 48, 0, false, true, true);
 				StringTypeInfo vType = new StringTypeInfo (0, 32, 0, false, true, true);
-				listBoxServerColumn = listBox.AddColumn (sType.GetTypeFormatter (Dalsavik.Libraries.Application.UserCultureInfo), KB.K ("Server"), false);
-				listBoxVersionColumn = listBox.AddColumn (vType.GetTypeFormatter (Dalsavik.Libraries.Application.UserCultureInfo), KB.K ("Version"), false);
+				listBoxServerColumn = listBox.AddColumn (sType.GetTypeFormatter (Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K ("Server"), false);
+				listBoxVersionColumn = listBox.AddColumn (vType.GetTypeFormatter (Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K ("Version"), false);
 				vPanel.Add (listBox);
 				vPanel.Add (Label.NewCenter (Dalsavik.Libraries.Translation.GeneralKeyBuilder.T (Strings.Format (KB.K ("Because of Server configurations, permissions and firewall settings")))));
 				vPanel.Add (Label.NewCenter (Dalsavik.Libraries.Translation.GeneralKeyBuilder.T (Strings.Format (KB.K ("some database servers may not be shown")))));
