@@ -13,7 +13,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.TelvaLix.Controls;
 using Dalsavik.TelvaLix.MB29Conversion;
-using Dalsavik.TelvaLix.Database.MBUpgrader;
+using static Dalsavik.TelvaLix.Database.MBUpgrader;
 using Exception = System.Exception;
 
 namespace Dalsavik.TelvaLix.TelvaLix {
