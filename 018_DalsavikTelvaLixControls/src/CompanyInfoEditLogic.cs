@@ -7,7 +7,7 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.RDLReports;
-using Dalsavik.Libraries.RDLReports.StandardReport;
+using static Dalsavik.Libraries.RDLReports.StandardReport;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;

@@ -11,7 +11,6 @@ using Dalsavik.Libraries.Translation;
 using System.Windows.Forms;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
-using Dalsavik.Libraries.XAF.UI.Validation;
 using System.IO;
 using Dalsavik.Libraries.DBAccess;
 using Label = Dalsavik.Libraries.XAF.UI.MSWindows.Label;

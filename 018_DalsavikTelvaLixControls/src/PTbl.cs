@@ -3,7 +3,6 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.AppLayout;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.TelvaLix.Database;

@@ -5,7 +5,6 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.DataFlow;
-using MV = Dalsavik.Libraries.MultiValue;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;

@@ -1,7 +1,6 @@
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
-using T=Dalsavik.TelvaLix.Database.T;
 using dsMB = Dalsavik.TelvaLix.Database.dsMB;
 using Dalsavik.Libraries.Translation;
 

@@ -6,10 +6,8 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.RDLReports;
-using Dalsavik.Libraries.Schema;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.Libraries.XAF.Database.Service.Adorned;
 using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Controls {

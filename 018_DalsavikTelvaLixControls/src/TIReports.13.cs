@@ -7,7 +7,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.Resources;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIReports : TIGeneralMB3 {

@@ -9,7 +9,6 @@ using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
-using Dalsavik.Libraries.UI.RDLInterface;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.TelvaLix.Database;

@@ -13,7 +13,6 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.Forms;
 using System.IO;
 using Dalsavik.Libraries.XAF.Database.Service.MSSql;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.MathStringFormatting;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.Translation;
@@ -10,7 +9,6 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.TelvaLix.Database;
 using KB = Dalsavik.Libraries.Translation.KB;
-using TId = Dalsavik.TelvaLix.Database.TX.TId;
 namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
 	/// Start of reports, used only for Access to static fields and methods for the moment.

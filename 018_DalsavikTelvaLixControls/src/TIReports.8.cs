@@ -1,6 +1,5 @@
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.DBILibrary.BuiltinTables;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.RDL2010;
@@ -8,20 +7,13 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.RDLReports;
 
-using CommonMessages=Dalsavik.Libraries.Resources.CommonMessages;
-using PMU=Dalsavik.TelvaLix.Database.PMUtility;
-using TblDrivenReportID=Dalsavik.TelvaLix.Controls.TblDrivenReport.TblDrivenReportID;
-using DBI=Dalsavik.Libraries.DBI;
 using SVR=Dalsavik.Libraries.XAF.Database.Service;
 using MSWindows=Dalsavik.Libraries.Presentation.MSWindows;
 using RDL2010=Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.Translation.FormatProviderAddons;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.Table;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.TypeInfo.Encoding;
 
 namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>

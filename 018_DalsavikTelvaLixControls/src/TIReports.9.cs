@@ -10,7 +10,7 @@ using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Controls.Reports;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.dsMB;
+using static Dalsavik.TelvaLix.Database.dsMB;
 using static Dalsavik.TelvaLix.Database.dsMB.PathClass;
 using static Dalsavik.Libraries.Presentation.ReportViewLogic;
 

@@ -15,7 +15,6 @@ using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
 
-using KB=Dalsavik.Libraries.Translation.KeyBase;
 using KI=Dalsavik.TelvaLix.Controls.Resources.ResourcesItem.Keys;
 
 namespace Dalsavik.TelvaLix.Controls {

@@ -8,7 +8,7 @@ using static Dalsavik.Libraries.Presentation.RecordManager;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.MB3Client;
+using static Dalsavik.TelvaLix.Database.MB3Client;
 using static Dalsavik.TelvaLix.Database.dsMB;
 
 namespace Dalsavik.TelvaLix.Controls {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.DateAndTime;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
@@ -10,11 +9,8 @@ using TI = Dalsavik.Libraries.TypeInfo;
 using DBI = Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.Libraries.Tasks;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.TelvaLix.Controls.Reports;
-using Dalsavik.TelvaLix.Database.Extensions;
-using Dalsavik.TelvaLix.Database.Reports;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIWorkOrder : TIGeneralMB3 {

@@ -6,14 +6,11 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.Type;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.Forms;
 
 using T = Dalsavik.TelvaLix.Database.dsMB.Schema.T;
 using PT = Dalsavik.TelvaLix.Database.dsMB.PathTable;
-using TC = Dalsavik.Libraries.Presentation.T_TblControl;
 using B = Dalsavik.Libraries.Presentation.BTbl;
 
 

@@ -9,7 +9,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.dsMB;
+using static Dalsavik.TelvaLix.Database.dsMB;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIWorkOrder : TIGeneralMB3 {

@@ -10,13 +10,10 @@ using Dalsavik.Libraries.Presentation;
 using static Dalsavik.Libraries.Presentation.BTbl;
 using static Dalsavik.Libraries.Presentation.BTbl.ListColumnArg;
 using static Dalsavik.Libraries.Presentation.EditLogic;
-using Dalsavik.Libraries.Presentation.UI;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.DBWorkOrderCategory;
-using Dalsavik.TelvaLix.Database.Report;
 using Dalsavik.TelvaLix.Controls.Resources;
 
 namespace Dalsavik.TelvaLix.Controls {

@@ -3,11 +3,10 @@ using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDL2010;
 using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.RDLReports;
-using Dalsavik.Libraries.RDLReports.StandardReport;
+using static Dalsavik.Libraries.RDLReports.StandardReport;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
 using Dalsavik.Libraries.Translation;
-using Dalsavik.Libraries.MVCInterfaces;
 using Dalsavik.Libraries.XAF.Database.Layout;
 
 namespace Dalsavik.TelvaLix.Controls.Reports {

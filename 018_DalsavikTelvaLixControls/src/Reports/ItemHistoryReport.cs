@@ -1,13 +1,11 @@
 using System;
 
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.DBI;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.RDLReports;
-using Dalsavik.Libraries.RDLReports.StandardReport;
-using Dalsavik.Libraries.Set;
+using static Dalsavik.Libraries.RDLReports.StandardReport;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
@@ -15,8 +13,6 @@ using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Controls;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.Libraries.DBAccess;
-using Dalsavik.Libraries.DBStreaming;
-using Dalsavik.Libraries.TypeInfo.Filter;
 
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	/// <summary>

@@ -8,7 +8,7 @@ using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.Libraries.RDLReports.StandardReport;
+using static Dalsavik.Libraries.RDLReports.StandardReport;
 
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	/// <summary>

@@ -3,7 +3,7 @@ using System.Linq;
 using T = Dalsavik.TelvaLix.Database.dsMB.Schema.T;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.RDLReports;
-using Dalsavik.Libraries.RDLReports.StandardReport;
+using static Dalsavik.Libraries.RDLReports.StandardReport;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries;

@@ -1,7 +1,6 @@
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.RDLReports;
-using Dalsavik.Libraries.RDLReports.StandardReports;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.TelvaLix.Database;

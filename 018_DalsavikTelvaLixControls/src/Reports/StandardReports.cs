@@ -2,14 +2,12 @@ using System;
 using System.Linq;
 
 using Dalsavik.Libraries;
-using Dalsavik.Libraries.DataFlow.Interfaces;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.TelvaLix.ControlsServer;
 using Dalsavik.TelvaLix.Database;
 using System.Data ;
 using static Dalsavik.TelvaLix.Database.dsMB.SchemaClass;

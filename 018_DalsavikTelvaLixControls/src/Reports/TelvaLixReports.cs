@@ -6,28 +6,18 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
-using Dalsavik.Libraries.MathUtility;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.TelvaLix.Controls.ReportScenarios;
 using System.IO;
-using Dalsavik.Libraries.Data.XmlSchema;
-using Dalsavik.Libraries.Protocol;
 using static Dalsavik.Libraries.RDL2010.Report;
-using Dalsavik.Libraries.AsyncOperator;
 using System.Windows.Forms;
 using Dalsavik.Libraries.XAF.Database.Service;
-using Dalsavik.Libraries.RDLReports.Client;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Dalsavik.Libraries.Type;
-using Dalsavik.Libraries.Presentation.XAF;
-using Dalsavik.Libraries.RDLReports.UnderConstruction;
 using System.Drawing.Imaging;
-using Dalsavik.Libraries.Polymorphism;
 
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class WOChartLifetime : GenericChartReport {

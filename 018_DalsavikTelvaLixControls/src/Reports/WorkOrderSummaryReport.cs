@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Serialization;
 
 using Dalsavik.Libraries;

@@ -5,7 +5,7 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.RDLReports.StandardReport;
+using static Dalsavik.Libraries.RDLReports.StandardReport;
 using Dalsavik.Libraries.RDLReports;
 using dsMB=Dalsavik.TelvaLix.Database.dsMB;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
