@@ -8,7 +8,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
 using Dalsavik.TelvaLix.Database;
-using Licenses = Dalsavik.TelvaLix.Database.Licensing.Licenses;
+using Licenses = Dalsavik.TelvaLix.Database.Licensing;
 
 namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
@@ -94,7 +94,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			explorer.SetTreeViewMenu(item => {
 				if (item is BrowseMenuDef browse)
 					return new BrowseExplorer(uiFactory, item.Id, db, new SettableValueManager.DefaultProvider(browse.TblCreator.Tbl));
-				if (item is Presentation.ReportMenuDef report)
+				if (item is Dalsavik.Libraries.Presentation.ReportMenuDef report)
 					return new ReportExplorer(uiFactory, item.Id, db, new SettableValueManager.DefaultProvider(report.Tbl), report.UserTip);
 				return null;
 			}, TIReports.TelvaLixMainMenu());

@@ -42,8 +42,8 @@ namespace Dalsavik.TelvaLix.Controls {
 	}
 
 	public partial class TIReports {
-		static Presentation.ReportMenuDef Report([Invariant]string id, TId name, Tbl tbl, FeatureGroup group) {
-			return new Presentation.ReportMenuDef(id, KB.TOi(name), tbl, null, group);
+		static Dalsavik.Libraries.Presentation.ReportMenuDef Report([Invariant]string id, TId name, Tbl tbl, FeatureGroup group) {
+			return new Dalsavik.Libraries.Presentation.ReportMenuDef(id, KB.TOi(name), tbl, null, group);
 		}
 		/// <summary>
 		/// The tree of an opened organization's main window: one node per screen or report that TelvaLix defines, under the
