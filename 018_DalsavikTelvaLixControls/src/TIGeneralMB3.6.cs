@@ -2,7 +2,7 @@ namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
 	/// Summary description for TIGeneral.
 	/// </summary>
-	public partial class TIGeneralMB3 : TableInfo {
+	public partial class TIGeneralMB3 {
 		/// <summary>
 		/// Creates a table info for the company information.
 		/// </summary>

@@ -18,7 +18,7 @@ using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Controls;
 
-public partial class TIGeneralMB3 : TIGeneral {
+public partial class TIGeneralMB3 {
 	#region MB3Specific constructions
 	#pragma warning disable 162
 	public static Tbl UserSettingsTbl(DelayedCreateTbl settingsUser,DelayedCreateTbl settingsNamePanelTbl, DelayedCreateTbl settingsPanelTbl) {

@@ -14,7 +14,7 @@ namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
 	/// This class holds application-wide UI dependent code, including table and view node building, fetchers and assorted validators.
 	/// </summary>
-	public partial class TIGeneralMB3 : Database.TypeInfo {
+	public partial class TIGeneralMB3 {
 		/// <summary>
 		/// Text representations used for Yes/No values of boolean columns in reports.
 		/// </summary>
