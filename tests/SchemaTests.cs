@@ -44,7 +44,7 @@ namespace Dalsavik.Tests {
 		}
 
 		// Every schema resource of 020 and 018 is a valid XAF definition: it loads as CompleteDBI loads it, and its types, links,
-		// views and objects complete.
+		// views and objects complete. The organization database's schemas (current and upgrade) map every column to a SQL Server type.
 		[Theory]
 		[InlineData("Dalsavik.TelvaLix.Database")]
 		[InlineData("Dalsavik.TelvaLix.Controls")]
@@ -56,6 +56,10 @@ namespace Dalsavik.Tests {
 				var schema = new DBI_Database();
 				schema.LoadFromXml("manifest://localhost/" + resource, new Dalsavik.Libraries.Xml.ManifestXmlResolver(assembly));
 				schema.FinalizeLayoutChanges();
+				if (resource.Contains(".Database.Schema.") || resource.Contains(".Database.Upgrade."))
+					foreach (Dalsavik.Libraries.XAF.Database.Layout.Table table in schema.Tables)
+						foreach (Dalsavik.Libraries.XAF.Database.Layout.Field field in table.Fields)
+							Dalsavik.Libraries.XAF.Database.Service.MSSql.MSSqlServer.SqlTypeStr(field.EffectiveType);
 			}
 		}
 
