@@ -18,7 +18,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// The RDL a TblDrivenReport builds for a two-column table grouped on one column, in the order the report viewer drives it.
 		/// </summary>
-		static XDocument BuildRdl() {
+		static XDocument BuildRdl(bool withChildren = false) {
 			if (Dalsavik.Libraries.Application.Instance == null)
 				new TestApplication();
 			var table = new DBI_Database { Name = "Shop" }.Tables.Add("Item");
@@ -27,14 +27,18 @@ namespace Dalsavik.Tests {
 				c.ReadType = c.WriteType = f.Item2;
 			}
 			var code = new DBI_Path(table.Columns["Code"]);
-			var tbl = new Tbl(table, Tbl.TblIdentification.None, new Tbl.IAttr[] { new RTblBase() },
-				new TblLayoutNodeArray(TblColumnNode.New(GeneralKeyBuilder.T("Code"), code), TblColumnNode.New(GeneralKeyBuilder.T("Quantity"), new DBI_Path(table.Columns["Quantity"]))));
+			var quantity = new DBI_Path(table.Columns["Quantity"]);
+			TblLeafNode Column(string label, DBI_Path p) => TblColumnNode.New(GeneralKeyBuilder.T(label), p);
+			var rtbl = !withChildren ? new RTblBase() : new RTblBase(RTblBase.SetPrimaryRecord(new DBI_PathToRow(table), Column("Code", code)),
+				RTblBase.SetParentChildInformation(GeneralKeyBuilder.T("Stock"), RTblBase.ColumnsRowType.JoinWithChildren, quantity,
+					new TblLayoutNodeArray(Column("Code", code), Column("Quantity on hand", quantity)), sortingPaths: new[] { quantity }));
+			var tbl = new Tbl(table, Tbl.TblIdentification.None, new Tbl.IAttr[] { rtbl }, new TblLayoutNodeArray(Column("Code", code), Column("Quantity", quantity)));
 			var logic = ReportViewLogic.Create(null, null, tbl, new Settings.Container(null), null);
 			var rdl = new RDL.Report();
 			var source = new RDL.DataSource(new RDL.ConnectionProperties("TELVALIX", ""));
 			rdl.DataSources.Add(source);
 			rdl.DataSets.Add(new RDL.DataSet(new RDL.Query(source)));
-			var report = new TblDrivenReport(rdl, logic);
+			var report = withChildren ? new TblDrivenDynamicColumnsReport(rdl, logic) : (RDLReport)new TblDrivenReport(rdl, logic);
 			report.CreateReportParameters();
 			var byCode = new SortingGrouping(SqlExpression.CustomLeafNode(TabularReport.MakeSearchValueFromPath(code)), SortingGrouping.Orderings.Ascending, true, false, true);
 			report.StartDataSchemaGeneration(new[] { SortingGrouping.OverallGrouping(), byCode });
@@ -64,6 +68,28 @@ namespace Dalsavik.Tests {
 			Assert.Equal("true", header.Elements().Single(e => e.Name.LocalName == "PrintOnFirstPage").Value);
 			Assert.Contains(header.Descendants(), e => e.Name.LocalName == "FontWeight" && e.Value == "Bold");
 			Assert.Contains(header.Descendants(), e => e.Name.LocalName == "BottomBorder");
+		}
+
+		/// <summary>
+		/// A report with child records lays out each record under its header and the children in columns, sized by their labels,
+		/// whose header and rows hide where there are no child records.
+		/// </summary>
+		[Fact(Skip = "007 RDL2010 BoolExpr & and | must take a null operand as absent (hiding conditions start null)")]
+		public void ChildRecordsInColumns() {
+			var all = BuildRdl(true).Descendants().ToList();
+			XElement Child(XElement e, string name) => e.Elements().FirstOrDefault(c => c.Name.LocalName == name);
+			var textboxes = all.Where(e => e.Name.LocalName == "Textbox").ToList();
+			XElement Box(string value, string decoration = null) => textboxes.First(t => t.Descendants().Any(d => d.Name.LocalName == "Value" && d.Value == value)
+				&& (decoration == null || t.Descendants().Any(d => d.Name.LocalName == "TextDecoration" && d.Value == decoration)));
+			// The record header shows the record's code, centred.
+			Assert.Contains(Box("=Fields!Item_Code.Value").Descendants(), d => d.Name.LocalName == "TextAlign" && d.Value == "Center");
+			// The child columns are headed by their underlined labels and share the width as the labels' lengths do (4 to 16).
+			Assert.Equal("1.5 in", Child(Box("Code", "Underline"), "Width").Value);
+			Assert.Equal("6 in", Child(Box("Quantity on hand", "Underline"), "Width").Value);
+			// The child header hides when the record has no children, each child row when it is not one; children sort by quantity.
+			Assert.Contains(all, e => e.Name.LocalName == "Hidden" && e.Value == "=(Count(Fields!Item_Quantity.Value) = 0)");
+			Assert.Contains(all, e => e.Name.LocalName == "Hidden" && e.Value == "=IsNothing(Fields!Item_Quantity.Value)");
+			Assert.Contains(all, e => e.Name.LocalName == "SortExpression" && e.Value == "=Fields!Item_Quantity.Value");
 		}
 	}
 }
