@@ -196,7 +196,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			// sets the grouping and the rest only add static sorting.
 			foreach (var f in fields.Where(f => f.SortCol > 0).OrderBy(f => f.SortCol)) {
 				if (any) {
-					setStaticSorting(f.ReportColumn, (f.SortDesc ? SortDirection.Desc : SortDirection.Asc), f.MapSort);
+					setStaticSorting(f.ReportColumn, (f.SortDesc ? SortDirection.Descending : SortDirection.Ascending), f.MapSort);
 				} else {
 					// The grouping's ascending flag is the inverse of SortDesc.
 					RecordElementGrouping(f.ReportColumn, f.MarkAsStrikeOut, f.ReportLabel, f.MapGroup, f.MapLabel,

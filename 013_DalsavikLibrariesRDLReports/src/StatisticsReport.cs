@@ -140,7 +140,7 @@ namespace Dalsavik.Libraries.RDLReports {
 						// Example: two 40 percent charts get a 20 percent blank in the middle.
 						tableChart.InsertReportItem(tableChart.Count == 2 ? 1 : 0, new Textbox(""), 100 - totalWidth);
 					}
-					var = new TableRow(row, new TablixCell(tableChart, spanCols: -1));
+					var = new TableRow(row, new TablixCell(tableChart, colSpan: -1));
 					var.KeepTogether = true;
 					var.Visibility.Hidden = tempBool;
 					totalWidth = 0;
@@ -157,7 +157,7 @@ namespace Dalsavik.Libraries.RDLReports {
 				}
 				// A 100 percent chart gets its own row and does not close any partly filled row.
 				if (item.PercentWidth == 100) {
-					var = new TableRow(row, new TablixCell(reportItem, spanCols: -1));
+					var = new TableRow(row, new TablixCell(reportItem, colSpan: -1));
 					var.Visibility.Hidden = item.Chart.Visibility.Hidden;
 					var.KeepTogether = true;
 				} else {
@@ -176,7 +176,7 @@ namespace Dalsavik.Libraries.RDLReports {
 				if (totalWidth < 100) {
 					tableChart.InsertReportItem(tableChart.Count == 2 ? 1 : 0, new Textbox(""), 100 - totalWidth);
 				}
-				var = new TableRow(row, new TablixCell(tableChart, spanCols: -1));
+				var = new TableRow(row, new TablixCell(tableChart, colSpan: -1));
 				var.KeepTogether = true;
 				var.Visibility.Hidden = tempBool;
 			}
@@ -198,7 +198,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			tableHorizontal.AddCell(cell1, 0.25);
 			tableHorizontal.AddCell(LabelTablixCell(value, 1, TextAlignment.Left), .75);
 			TableRowWithHiding(parent, label, value.IsNull, new TablixCell[]{
-				new TablixCell(label, spanCols: -1),
+				new TablixCell(label, colSpan: -1),
 			});
 
 			return cell1;
