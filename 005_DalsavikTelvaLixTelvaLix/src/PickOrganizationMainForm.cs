@@ -12,7 +12,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.TelvaLix.Controls;
-using Dalsavik.TelvaLix.MB29Conversion;
+using Dalsavik.TelvaLix.CustomConversion;
 using static Dalsavik.TelvaLix.Database.MBUpgrader;
 using Exception = System.Exception;
 
@@ -75,9 +75,9 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				public OrganizationsListBox()
 					: base(ObjectTypeInfo.Universe, null, null, true, false) {
 					StringTypeInfo t = new StringTypeInfo(0, 48, 0, false, true, true);
-					listBoxNameColumn = AddColumn(t.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), KB.K("Maintenance Organization"), true);
-					listBoxDBServerColumn = AddColumn(t.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), KB.K("DataBase Server"), true);
-					listBoxDBNameColumn = AddColumn(t.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo), KB.K("DataBase Name"), true);
+					listBoxNameColumn = AddColumn(t.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K("Maintenance Organization"), true);
+					listBoxDBServerColumn = AddColumn(t.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K("DataBase Server"), true);
+					listBoxDBNameColumn = AddColumn(t.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), KB.K("DataBase Name"), true);
 					listBoxAppModeColumn = AddColumn(new StringTypeInfo(0, 24, 0, false, true, true), KB.K("Start Mode"), true);
 					listBoxDefaultColumn = AddColumn(new StringTypeInfo(0, 1, 0, true, false, false), KB.K("Default"), true);
 					SavedOrganizations = new MB3Client.SavedConnectionDefinitions();
@@ -420,7 +420,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 								}
 								catch (Exception ex) {
 									processingException = ex;
-									ex.AddContext(new MessageExceptionContext(KB.K("Unable to load MB2.9 data from {0}"), xmlInput));
+									Libraries.Exception.AddContext(ex, new MessageExceptionContext(KB.K("Unable to load MB2.9 data from {0}"), xmlInput));
 								}
 							}
 							finally {
@@ -432,10 +432,10 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 									}
 									sb.Append(HistoryLogText);
 									if (sb.Length == 0) {
-										UpgradeInformation.CreateLatestVersionHandler().LogHistory(mb3db, KB.K("TelvaLix 2.9 data imported").Translate(), null);
+										UpgradeInformation.CreateCurrentVersionHandler(mb3db).LogHistory(mb3db, KB.K("TelvaLix 2.9 data imported").Translate(), null);
 									}
 									else {
-										UpgradeInformation.CreateLatestVersionHandler().LogHistory(mb3db, KB.K("TelvaLix 2.9 data imported with errors").Translate(), sb.ToString());
+										UpgradeInformation.CreateCurrentVersionHandler(mb3db).LogHistory(mb3db, KB.K("TelvaLix 2.9 data imported with errors").Translate(), sb.ToString());
 									}
 									mb3db.CloseDatabase();
 								}
@@ -466,7 +466,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 					// ServerVersionUpgraders[1].ServerVersion.
 					int index = Libraries.DBAccess.DBVersionInformation.GetServerVersionUpgradersIndex(session.ServerVersion);
 					System.Version sversion = index == 0 ? new System.Version() : Libraries.DBAccess.DBVersionInformation.ServerVersionUpgraders[index-1].ServerVersion;
-					session.EffectiveServerVersion = sversion;
+					session.EffectiveDBServerVersion = sversion;
 					string script = DatabaseCreation.GetPostTablesCreationScript(o.ConnectionDefinition.DBName);
 					if (script != null) {
 						session.ExecuteCommandBatches(Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.BuildBatchSpecificationListFromSqlScript(script));
@@ -507,7 +507,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 						s.DeleteDatabase(o.ConnectionDefinition.ConnectionInformation);
 					}
 					catch (Exception ex) {
-						e.AddContext(new MessageExceptionContext(KB.K("Unable to delete partially-created organization with error '{0}' after failure during creation"), ex.Message));
+						Libraries.Exception.AddContext(e, new MessageExceptionContext(KB.K("Unable to delete partially-created organization with error '{0}' after failure during creation"), ex.Message));
 					}
 					throw new GeneralException(e, KB.K("Unable to create the new maintenance organization"));
 				}
@@ -578,8 +578,8 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				// restore is logged as clean.
 				if (upgrader.CurrentVersion >= new Version(1, 0, 0, 389)) {
 					using (var ds = new dsMB(mb3DataBase)) {
-						mb3DataBase.ViewAdditionalVariables(ds, dsMB.Schema.V.ManageServerSecurity);
-						if (ds.V.ManageServerSecurity.Value) {
+						mb3DataBase.ViewAdditionalVariables(ds, dsMB.Schema.Variables[GeneralKeyBuilder.I("ManageServerSecurity")]);
+						if ((bool)ds.DataVariables[GeneralKeyBuilder.I("ManageServerSecurity")].Value) {
 							// Despite the name, this is local time. Only the row's being non-null
 							// matters to the first pass, because the second pass clears it again.
 							DateTime utcNow = DateTime.Now;
@@ -597,16 +597,16 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 								// per-user trigger logic. The finally block turns them back on
 								// even when the update throws.
 								db.ExecuteCommand(new MSSqlLiteralCommandSpecification("disable trigger all on [user]"));
-								mb3DataBase.Update(ds, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Default);
+								mb3DataBase.Update(ds, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Normal);
 							}
 							finally {
 								db.ExecuteCommand(new MSSqlLiteralCommandSpecification("enable trigger all on [user]"));
 							}
 							// And now do the real update
 							foreach (dsMB.UserRow r in ds.T.User.Rows) {
-								r.SetHiddenNull();
+								r.F.Hidden = null;
 								try {
-									mb3DataBase.Update(ds, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Default);
+									mb3DataBase.Update(ds, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Normal);
 								}
 								catch (Exception e) {
 									r.RejectChanges();
@@ -628,7 +628,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 								if (idToUserName.Count == 1) {
 									foreach (var r in idToUserName.Values) {
 										var exception = r[0].ExceptionObject;
-										exception.AddContext(new MessageExceptionContext(GeneralKeyBuilder.T(BuildUserList(r))));
+										Libraries.Exception.AddContext(exception, new MessageExceptionContext(GeneralKeyBuilder.T(BuildUserList(r))));
 										errorMessages.AppendLine(exception.FullMessage(false));
 									}
 								}
@@ -677,8 +677,9 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				public UserPermissionsRefreshError(dsMB.UserRow r, Exception ex) {
 					ExceptionObject = ex;
 					KeyText = ExceptionObject.FullMessage(false);
-					ScopeName = r.F.ScopeName;
-					UserName = r.F.UserName;
+					string[] name = r.F.AuthenticationCredential.Split('\\');
+					ScopeName = name.Length > 1 ? name[0] : null;
+					UserName = name[name.Length - 1];
 				}
 			}
 			#endregion
@@ -816,7 +817,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				// exception occurred. A plain Exception is created to carry them.
 				if (sb.Length > 0) {
 					e = e ?? new Exception();
-					e.AddContext(new MessageExceptionContext(GeneralKeyBuilder.T(sb.ToString())));
+					Libraries.Exception.AddContext(e, new MessageExceptionContext(GeneralKeyBuilder.T(sb.ToString())));
 				}
 				// When the user chooses not to keep a database that has errors, it is deleted on
 				// the server. The exception thrown next stops RunNewOrganizationForm before the
@@ -964,10 +965,10 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 		}
 		#region HelpMenu Click handlers
 		private void HelpContents_Click(object sender, EventArgs e) {
-			Dalsavik.Libraries.Presentation.MSWindows.Application.Instance.GetInterface<Dalsavik.Libraries.Application.IHelp>().ShowTopic(KB.HelpTopicKey("TableOfContents").KeyWithoutContext);
+			Dalsavik.Libraries.Presentation.MSWindows.Application.Instance.GetInterface<Dalsavik.Libraries.Application.IHelp>().ShowTopic(KB.HelpTopicKey("TableOfContents"));
 		}
 		private void HelpIndex_Click(object sender, EventArgs e) {
-			Dalsavik.Libraries.Presentation.MSWindows.Application.Instance.GetInterface<Dalsavik.Libraries.Application.IHelp>().ShowTopic(KB.HelpTopicKey("Index").KeyWithoutContext);
+			Dalsavik.Libraries.Presentation.MSWindows.Application.Instance.GetInterface<Dalsavik.Libraries.Application.IHelp>().ShowTopic(KB.HelpTopicKey("Index"));
 		}
 		/// <summary>
 		/// Tell the user about this program

@@ -25,7 +25,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			HelpUsingFolderOfHtml.CopyFromOtherApplication(this, Libraries.Application.Instance);
 
 			// Built once per application. TeardownApplication closes its session.
-			UpgradeServer = new DBUpgrader(MBUpgrader.UpgradeInformation, organizationName, connection, Licensing.DeemedReleaseDate, dsUpgrade_1_0_8_2.Schema);
+			UpgradeServer = new DBUpgrader(MBUpgrader.UpgradeInformation, organizationName, connection, Licensing.DeemedReleaseDate, dsMB.Schema);
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			/// must be older than the latest version and the database schema must already be at the
 			/// latest version.
 			/// </summary>
-			private SettableDisablerProperties AlreadyUpgradedDisabler = new SettableDisablerProperties(null, "The database server is already the latest version".K(), true), CurrentDBVersionDisabler = new SettableDisablerProperties(null, "The database version is not the latest version".K(), true);
+			private SettableDisablerProperties AlreadyUpgradedDisabler = new SettableDisablerProperties(null, KB.K("The database server is already the latest version"), true), CurrentDBVersionDisabler = new SettableDisablerProperties(null, KB.K("The database version is not the latest version"), true);
 			/// <summary>
 			/// Counts close requests so that PickOrganizationApplication replaces this application
 			/// only once. The Close button bumps it first, so a following OnClosing skips the
@@ -83,34 +83,34 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			private void SetupControls() {
 				Panel.ColumnPanelArrangerData ca = new Panel.ColumnPanelArrangerData(FormContents);
 				ca.VerticalGutters.SetSameDefault(5);
-				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.Format("TelvaLix {0}".K(), UpgradeServerApplication.Instance.UpgradeServer.BasicDBConnection.DisplayNameLowercase))));
-				FormContents.Add(Label.NewCenter("While this form is open other TelvaLix users and services will be unable to access this database".K()));
+				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.Format(KB.K("TelvaLix {0}"), UpgradeServerApplication.Instance.UpgradeServer.BasicDBConnection.DisplayNameLowercase))));
+				FormContents.Add(Label.NewCenter(KB.K("While this form is open other TelvaLix users and services will be unable to access this database")));
 				CurrentVersionLabel = Label.NewCenter(null);
 				FormContents.Add(CurrentVersionLabel);
-				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.Format("The latest database server version is {0}".K(), UpgradeServerApplication.Instance.UpgradeServer.BasicDB.Session.ServerVersion))));
-				FormContents.Add(Label.NewCenter("Upgrading this database may prevent older TelvaLix services\r\nand users of older TelvaLix applications from accessing this database".K()));
+				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.Format(KB.K("The latest database server version is {0}"), UpgradeServerApplication.Instance.UpgradeServer.BasicDB.Session.ServerVersion))));
+				FormContents.Add(Label.NewCenter(KB.K("Upgrading this database may prevent older TelvaLix services\r\nand users of older TelvaLix applications from accessing this database")));
 
 				Panel row = Panel.NewCenterRowPanel();
 				Panel.RowPanelArrangerData ra = new Panel.RowPanelArrangerData(row);
 				ra.HorizontalGutters.SetSameDefault(5);
 				FormContents.Add(row);
 
-				row.Add(new Button("Upgrade Server".K(),
+				row.Add(new Button(KB.K("Upgrade Server"),
 														new MultiCommandIfAllEnabled(
-														new CallDelegateCommand("Upgrade this database to the latest server version".K(), delegate() {
+														new CallDelegateCommand(KB.K("Upgrade this database to the latest server version"), delegate() {
 															// The upgrade runs inside one database transaction
 															// under a progress form. UpdateDisplay afterwards
 															// re-reads the versions, so the Upgrade button
 															// disables itself once the server version matches
 															// the latest.
-															Libraries.Presentation.MSWindows.ProgressForm.RunProcess("Upgrading TelvaLix maintenance organization to current database server version".K(), 0, delegate(IProgressDisplay ipdo) { UpgradeServerApplication.Instance.UpgradeServer.BasicDB.PerformTransaction(false, delegate { UpgradeServerApplication.Instance.UpgradeServer.UpgradeServerVersion(ipdo); }); });
+															Libraries.Presentation.MSWindows.ProgressForm.RunProcess(KB.K("Upgrading TelvaLix maintenance organization to current database server version"), 0, delegate(IProgressDisplay ipdo) { UpgradeServerApplication.Instance.UpgradeServer.BasicDB.PerformTransaction(false, delegate { UpgradeServerApplication.Instance.UpgradeServer.UpgradeServerVersion(ipdo); }); });
 
 															// re-do our endable/disable logic
 															UpdateDisplay();
 														}
 												), AlreadyUpgradedDisabler, CurrentDBVersionDisabler)));
-				row.Add(new Button("Close".K(),
-													new CallDelegateCommand("Close this form and return to the Pick Organization form".K(), delegate {
+				row.Add(new Button(KB.K("Close"),
+													new CallDelegateCommand(KB.K("Close this form and return to the Pick Organization form"), delegate {
 													onlyonce++;
 														Libraries.Application.ReplaceActiveApplication(new PickOrganizationApplication());
 													}
@@ -138,7 +138,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				CurrentDBVersionDisabler.Enabled = UpgradeServerApplication.Instance.UpgradeServer.CurrentDBVersion >= MBUpgrader.UpgradeInformation.LatestVersion;
 				// Refreshed after every upgrade attempt so the label tracks the value the
 				// disablers just used.
-				CurrentVersionLabel.Text = Strings.Format("This database's current server version is {0}".K(), UpgradeServerApplication.Instance.UpgradeServer.CurrentDBServerVersion);
+				CurrentVersionLabel.Text = Strings.Format(KB.K("This database's current server version is {0}"), UpgradeServerApplication.Instance.UpgradeServer.CurrentDBServerVersion);
 			}
 
 			/// <summary>
@@ -146,7 +146,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			/// </summary>
 			/// <returns>The topic key.</returns>
 			public override Key GetHelpContext() {
-				return "Main.UpgradeServer".HelpTopicKey();
+				return KB.HelpTopicKey("Main.UpgradeServer");
 			}
 		}
 	}
