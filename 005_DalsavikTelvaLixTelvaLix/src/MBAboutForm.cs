@@ -15,7 +15,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 		public MBAboutForm(MB3Client db, [Invariant]string applicationName)
 			: base(Panel.NewCenterColumnPanel()) {
 			Text = Strings.Format(KB.K("About {0}"), applicationName);
-			new Panel.ColumnPanelArrangerData(FormContents).VerticalGutters.SetSameDefault(5);
+			new Panel.ColumnPanelArrangerData(FormContents).VerticalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(5);
 			FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.IFormat("{0} {1}", applicationName, VersionInfo.ProductVersion))));
 			if (db != null)
 				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(db.ConnectionInfo.DisplayName)));

@@ -15,6 +15,7 @@ using Dalsavik.TelvaLix.Controls;
 using Dalsavik.TelvaLix.CustomConversion;
 using static Dalsavik.TelvaLix.Database.MBUpgrader;
 using Exception = System.Exception;
+using ProgressForm = Dalsavik.Libraries.Presentation.MSWindows.ProgressForm;
 
 namespace Dalsavik.TelvaLix.TelvaLix {
 	/// <summary>
@@ -230,7 +231,8 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			string separator;
 			#endregion
 			#region Constructor
-			public PickOrganizationControl(Key closeButtonCaption, Key closeButtonHint) {
+			public PickOrganizationControl(Key closeButtonCaption, Key closeButtonHint)
+				: base(3, outerMargin) {
 				// Prepare the boilerplate longer parts
 				separator = Strings.IFormat("*****************************************************************{0}", System.Environment.NewLine);
 
@@ -238,7 +240,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				// We only have the permissiveness of the DropDownButton for Open Organization, since it is the
 				// "default button" on this form.
 				NeedSelectionDisabler = new SettableDisablerProperties(null, KB.K("An entry in the list must be selected"), false);
-				Buttons = new ButtonRowPanel();
+				Buttons = new ButtonRowPanel(Dalsavik.Libraries.Application.Instance.GetInterface<UIFactory>());
 				DropDownButton openOrganizationButton = new DropDownButton(true);
 				// OcCommand is shared by the default menu item and the list box double-click. Both
 				// open the selection in its saved mode.
@@ -299,14 +301,14 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				}
 				Panel.ColumnPanelArrangerData cpad = new Panel.ColumnPanelArrangerData(this);
 				// Specify the gutters between the items at the same horizontal level
-				cpad.VerticalGutters.SetSameDefault(3);
+				cpad.VerticalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(3);
 				// Specify the gutter at the left and right margins and between the panels at the same vertical
 				// level. Note that ColumnPanelArrangerData leave all but these three gutters (and the bottom margin)
 				// default to zero.
 				cpad.HorizontalArranger.StartMargin = outerMargin;
 				cpad.HorizontalArranger.EndMargin = outerMargin;
-				cpad.VerticalGutters.SetSame(0, outerMargin);
-				cpad.VerticalGutters.SetSame(-1, outerMargin);
+				cpad.VerticalGutters.SetException(0, new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(outerMargin));
+				cpad.VerticalGutters.SetException(-1, new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(outerMargin));
 
 				Add(OrganizationsList);
 				Add(Buttons);
@@ -363,7 +365,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			#region Create a new database and optionally populate it.
 			delegate void PopulateDatabaseDelegate(Dalsavik.Libraries.DBILibrary.ISession session);
 			void SetMinimalData(MB3Client mb3db, params License[] licenseKeys) {
-				DatabaseCreation.SetMinimalData(mb3db, UpgradeInformation.LatestVersion, Info.Organization, licenseKeys);
+				DatabaseCreation.SetMinimalData(mb3db, UpgradeInformation.LatestDBVersion, Info.Organization, licenseKeys);
 			}
 
 			/// <summary>
@@ -392,7 +394,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 								// The converter works in a name built from "#", the database name
 								// and "ImportData". It loads the 2.9 XML there and then converts
 								// it into the new database.
-								q = new MBConverter(o.ConnectionDefinition.ConnectionInformation, "#" + o.ConnectionDefinition.DBName + Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("ImportData"), o.ConnectionDefinition.DBName);
+								q = new MBConverter((SqlClient.Connection)o.ConnectionDefinition.ConnectionInformation, "#" + o.ConnectionDefinition.DBName + Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("ImportData"), o.ConnectionDefinition.DBName);
 
 								// Setup local algorithm for errors from loading the xml file
 								System.Xml.Schema.ValidationEventHandler val = delegate(object sender, System.Xml.Schema.ValidationEventArgs e) {
@@ -492,7 +494,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			void CreateDatabaseFromRestore(IProgressDisplay ipd, NamedOrganization o, [Invariant]string restoreFileName) {
 				ipd.Update(GeneralKeyBuilder.T(Strings.Format(KB.K("Creating database {0} on database server {1}"), o.ConnectionDefinition.DBName, o.ConnectionDefinition.DBServer)), 1);
 				Dalsavik.Libraries.DBILibrary.IServer s = o.ConnectionDefinition.ConnectionInformation.CreateServer();
-				SqlClient session = (SqlClient)s.CreateDatabaseFromBackup(o.ConnectionDefinition.ConnectionInformation, restoreFileName, dsMB.Schema);
+				SqlClient session = (SqlClient)s.CreateDatabaseFromBackup(o.ConnectionDefinition.ConnectionInformation, restoreFileName, null, dsMB.Schema);
 				try {
 					try {
 						PostprocessRestoredDatabase(session, ipd, o.ConnectionDefinition, restoreFileName);
@@ -551,7 +553,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				Dalsavik.Libraries.DBILibrary.IServer s = o.ConnectionDefinition.ConnectionInformation.CreateServer();
 				// This restores over the existing database. A failure here throws before the try
 				// block is entered, so unfetteredAccess is not disposed on that path.
-				SqlClient session = (SqlClient)s.RestoreOverExistingDatabase(o.ConnectionDefinition.ConnectionInformation, restoreFileName, dsMB.Schema);
+				SqlClient session = (SqlClient)s.RestoreOverExistingDatabase(o.ConnectionDefinition.ConnectionInformation, restoreFileName, null, dsMB.Schema);
 				try {
 					try {
 						PostprocessRestoredDatabase(session, ipd, o.ConnectionDefinition, restoreFileName);
@@ -586,7 +588,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 							var idToUserName = new Dictionary<string, List<UserPermissionsRefreshError>>();
 							// Only users that are not already hidden are loaded. Users hidden
 							// before the restore are left out of both passes.
-							mb3DataBase.ViewOnlyRows(ds, dsMB.Schema.T.User, new Dalsavik.Libraries.DBILibrary.SqlExpression(dsMB.Path.T.User.F.Hidden).IsNull(), null, null, null);
+							mb3DataBase.ViewOnlyRows(ds, dsMB.Schema.T.User, new Dalsavik.Libraries.DBILibrary.SqlExpression(dsMB.Path.T.User.F.Hidden).IsNull(), null, null);
 							foreach (dsMB.UserRow r in ds.T.User.Rows) {
 								r.F.Hidden = utcNow;
 							}
@@ -896,7 +898,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			#endregion
 			#region Helper functions
 			void CloseClicked() {
-				FindForm()
+				((System.Windows.Forms.Form)ContainingForm)
 					// At any time before our event handling is complete and we return, closing the form
 					// from within this event handler will cause the form to terminate and return to the
 					// Main Program the desired combination of Application (even if it raises an exception)
@@ -934,14 +936,14 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 		#region Generate the Menus
 		private MenuItem sessionMenu() {
 			return new SubMenuItem(KB.K("Session"),
-				null,
+				null, null,
 				new MenuItem[]{
 					new CommandMenuItem(KB.K("Exit"), new CallDelegateCommand(KB.K("Close this window"), Exit_Click))
 				});
 		}
 		private MenuItem helpMenu() {
 			return new SubMenuItem(KB.K("Help"),
-				null,
+				null, null,
 				new MenuItem[]{
 					new CommandMenuItem(KB.K("Contents"), new CallDelegateCommand(KB.K("Go to Help Table of Contents"), HelpContents_Click)),
 					new CommandMenuItem(KB.K("Help Index"), new CallDelegateCommand(KB.K("Go to Help Index"), HelpIndex_Click)),
@@ -949,8 +951,6 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 					new CommandMenuItem(KB.K("About..."), new CallDelegateCommand(KB.K("Show information about this application"), About_Click))
 				});
 		}
-		protected Dalsavik.Libraries.XAF.UI.MSWindows.StatusBar sbStatus;
-		protected Dalsavik.Libraries.XAF.UI.MSWindows.StatusBar.StringPanel sbpStatusText;
 		#endregion
 		public  PickOrganizationMainForm() : base(new PickOrganizationControl(KB.K("Exit"), KB.K("Exit from this application"))) {
 			Text = KB.K("Select TelvaLix Organization").Translate();
@@ -979,7 +979,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 		#endregion
 		#endregion
 		#region StatusForm members
-		public override Dalsavik.Libraries.Translation.Key GetHelpContext() {
+		public override string GetHelpContext() {
 			return KB.HelpTopicKey("Main.PickOrganization");
 		}
 		#endregion

@@ -82,7 +82,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 
 			private void SetupControls() {
 				Panel.ColumnPanelArrangerData ca = new Panel.ColumnPanelArrangerData(FormContents);
-				ca.VerticalGutters.SetSameDefault(5);
+				ca.VerticalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(5);
 				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.Format(KB.K("TelvaLix {0}"), UpgradeServerApplication.Instance.UpgradeServer.BasicDBConnection.DisplayNameLowercase))));
 				FormContents.Add(Label.NewCenter(KB.K("While this form is open other TelvaLix users and services will be unable to access this database")));
 				CurrentVersionLabel = Label.NewCenter(null);
@@ -92,7 +92,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 
 				Panel row = Panel.NewCenterRowPanel();
 				Panel.RowPanelArrangerData ra = new Panel.RowPanelArrangerData(row);
-				ra.HorizontalGutters.SetSameDefault(5);
+				ra.HorizontalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(5);
 				FormContents.Add(row);
 
 				row.Add(new Button(KB.K("Upgrade Server"),
@@ -110,7 +110,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 														}
 												), AlreadyUpgradedDisabler, CurrentDBVersionDisabler)));
 				row.Add(new Button(KB.K("Close"),
-													new CallDelegateCommand(KB.K("Close this form and return to the Pick Organization form"), delegate {
+													new CallDelegateCommand(KB.K("Close this form and return to the Pick Organization form"), delegate() {
 													onlyonce++;
 														Libraries.Application.ReplaceActiveApplication(new PickOrganizationApplication());
 													}
@@ -135,7 +135,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				AlreadyUpgradedDisabler.Enabled = UpgradeServerApplication.Instance.UpgradeServer.CurrentDBServerVersion < UpgradeServerApplication.Instance.UpgradeServer.BasicDB.Session.ServerVersion;
 				// Enabled only when the database version is at least LatestVersion. An out-of-date
 				// database must be brought up to date before its server is upgraded.
-				CurrentDBVersionDisabler.Enabled = UpgradeServerApplication.Instance.UpgradeServer.CurrentDBVersion >= MBUpgrader.UpgradeInformation.LatestVersion;
+				CurrentDBVersionDisabler.Enabled = UpgradeServerApplication.Instance.UpgradeServer.CurrentDBVersion >= MBUpgrader.UpgradeInformation.LatestDBVersion;
 				// Refreshed after every upgrade attempt so the label tracks the value the
 				// disablers just used.
 				CurrentVersionLabel.Text = Strings.Format(KB.K("This database's current server version is {0}"), UpgradeServerApplication.Instance.UpgradeServer.CurrentDBServerVersion);
@@ -145,7 +145,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			/// Returns the topic key to use for help.
 			/// </summary>
 			/// <returns>The topic key.</returns>
-			public override Key GetHelpContext() {
+			public override string GetHelpContext() {
 				return KB.HelpTopicKey("Main.UpgradeServer");
 			}
 		}

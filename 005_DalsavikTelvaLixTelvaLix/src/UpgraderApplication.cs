@@ -95,18 +95,18 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			public MainForm(UpgraderApplication app)
 				: base(Panel.NewCenterColumnPanel()) {
 				Upgrader = app.Upgrader;
-				new Panel.ColumnPanelArrangerData(FormContents).VerticalGutters.SetSameDefault(5);
+				new Panel.ColumnPanelArrangerData(FormContents).VerticalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(5);
 				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.Format(KB.K("TelvaLix {0}"), Upgrader.BasicDBConnection.DisplayNameLowercase))));
 				FormContents.Add(CurrentVersionLabel);
 				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.Format(KB.K("The latest database version is {0}"), MBUpgrader.UpgradeInformation.LatestDBVersion))));
 				Panel row = Panel.NewCenterRowPanel();
-				new Panel.RowPanelArrangerData(row).HorizontalGutters.SetSameDefault(5);
+				new Panel.RowPanelArrangerData(row).HorizontalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(5);
 				FormContents.Add(row);
 				row.Add(new Button(KB.K("Upgrade"), new MultiCommandIfAllEnabled(new CallDelegateCommand(KB.K("Upgrade this database to the latest version"), delegate() {
-					Libraries.Presentation.MSWindows.ProgressForm.RunProcess(KB.K("Upgrading TelvaLix maintenance organization to current database version"), 0, delegate(IProgressDisplay ipd) { Upgrader.BasicDB.PerformTransaction(false, delegate { Upgrader.UpgradeDatabase(ipd); }); });
+					Libraries.Presentation.MSWindows.ProgressForm.RunProcess(KB.K("Upgrading TelvaLix maintenance organization to current database version"), 0, delegate(IProgressDisplay ipd) { Upgrader.BasicDB.PerformTransaction(false, delegate() { Upgrader.UpgradeDatabase(ipd); }); });
 					UpdateDisplay();
 				}), AlreadyUpgradedDisabler)));
-				row.Add(new Button(KB.K("Close"), new CallDelegateCommand(KB.K("Close this form and return to the Pick Organization form"), delegate {
+				row.Add(new Button(KB.K("Close"), new CallDelegateCommand(KB.K("Close this form and return to the Pick Organization form"), delegate() {
 					onlyonce++;
 					Libraries.Application.ReplaceActiveApplication(new PickOrganizationApplication());
 				})));
@@ -121,7 +121,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				AlreadyUpgradedDisabler.Enabled = Upgrader.CurrentDBVersion < MBUpgrader.UpgradeInformation.LatestDBVersion;
 				CurrentVersionLabel.Text = Strings.Format(KB.K("This database's current version is {0}"), Upgrader.CurrentDBVersion);
 			}
-			public override Key GetHelpContext() {
+			public override string GetHelpContext() {
 				return KB.HelpTopicKey("Main.Upgrade");
 			}
 		}
