@@ -275,6 +275,9 @@ namespace Dalsavik.Libraries.RDL2010 {
 			return Make<T>("IIf(" + Local + ", " + (ifTrue == null ? "Nothing" : ifTrue.Local) + ", " + (ifFalse == null ? "Nothing" : ifFalse.Local) + ")");
 		}
 		public static BoolExpr operator &(BoolExpr l, BoolExpr r) {
+			// Conditions are built up from null (e.g. Visibility.Hidden |= ...): a null side adds nothing.
+			if (l is null || r is null)
+				return l ?? r;
 			if (l.IsConstant)
 				return l.TypedValue == true ? r : l;
 			if (r.IsConstant)
@@ -282,6 +285,9 @@ namespace Dalsavik.Libraries.RDL2010 {
 			return new BoolExpr("({0} AndAlso {1})", l, r);
 		}
 		public static BoolExpr operator |(BoolExpr l, BoolExpr r) {
+			// Conditions are built up from null (e.g. Visibility.Hidden |= ...): a null side adds nothing.
+			if (l is null || r is null)
+				return l ?? r;
 			if (l.IsConstant)
 				return l.TypedValue == true ? l : r;
 			if (r.IsConstant)
