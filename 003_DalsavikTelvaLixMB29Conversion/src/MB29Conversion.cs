@@ -8,10 +8,6 @@ namespace Dalsavik.TelvaLix.MB29Conversion {
 	/// <summary>
 	/// Represents a strongly typed in-memory cache of data.
 	/// </summary>
-	[global::System.Serializable()]
-	[global::System.ComponentModel.DesignerCategoryAttribute("code")]
-	[global::System.ComponentModel.ToolboxItem(true)]
-	[Dalsavik.Libraries.Translation.Invariant]
 	public partial class MB29 : Libraries.DBAccess.XAFDataSet {
 		/// <summary>
 		/// Represents the strongly named DataTable class.
