@@ -35,15 +35,22 @@ namespace Dalsavik.TelvaLix.MB29Conversion
 			XAFClient db = new XAFClient(new DBClient.Connection(srcSqlConnection, MB29.Schema), ServerObject.CreateDatabase(srcSqlConnection, MB29.Schema));
 			try {
 				using (MB29 ds = new MB29(db)) {
-					XmlReaderSettings settings = new XmlReaderSettings { ValidationType = ValidationType.Schema, ValidationFlags = XmlSchemaValidationFlags.ProcessInlineSchema | XmlSchemaValidationFlags.ReportValidationWarnings };
+					// The data set makes its tables only on demand; ReadXml fills only tables that exist.
+					foreach (DBI_Table t in MB29.Schema.Tables)
+						ds.EnsureDataTableExists(t);
+					XmlReaderSettings settings = new XmlReaderSettings { ValidationType = ValidationType.Schema, ValidationFlags = XmlSchemaValidationFlags.ProcessInlineSchema };
 					settings.ValidationEventHandler += validationHandler;
 					using (XmlReader reader = XmlReader.Create(input, settings))
 						ds.ReadXml(reader, XmlReadMode.IgnoreSchema);
 					// The 2.9 records carry no Id; each gets a new one as AddNewRowAndBases would give it.
-					foreach (DBIDataTable t in ds.Tables)
+					foreach (DBIDataTable t in ds.Tables) {
+						DataColumn id = t.Columns[t.Schema.InternalIdColumn.Name];
+						id.ReadOnly = false;
 						foreach (DataRow r in t.Rows)
-							if (r.IsNull(t.Schema.InternalIdColumn.Name))
-								r[t.Schema.InternalIdColumn.Name] = Guid.NewGuid();
+							if (r.IsNull(id))
+								r[id] = Guid.NewGuid();
+						id.ReadOnly = true;
+					}
 					db.Update(ds);
 				}
 			}
