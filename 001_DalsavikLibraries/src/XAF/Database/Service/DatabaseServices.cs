@@ -27,7 +27,8 @@ namespace Dalsavik.Libraries.XAF.Database.Service {
 		public static Layout.Database IdGeneratorService(Layout.Database db) {
 			var service = new Layout.Database();
 			foreach (Table t in db.Tables) {
-				if (t.RefOnly)
+				// Tables whose id is of another type (an integer, a blob) keep it as declared.
+				if (t.RefOnly || t.Id.ReadType != null && !(t.Id.ReadType is IdTypeInfo))
 					continue;
 				var st = service.Tables.Add(t.Name);
 				var id = st.Fields.Add(t.Id.Name ?? KB.I("Id"));
