@@ -73,7 +73,7 @@ public class Translator {
 		["sys.tables"] = s => (new[] { "object_id INT", "name NVARCHAR", "schema_id INT" }, Tables(s).Where(t => t.Type == "U").Select(t => new object[] { Oid(t.Name), t.Name, 1L })),
 		["sys.columns"] = s => (new[] { "object_id INT", "column_id INT", "name NVARCHAR" }, Tables(s).SelectMany(t => s.Columns(t.Name).Select((c, i) => new object[] { Oid(t.Name), i + 1L, c.Name }))),
 		["sys.indexes"] = s => (new[] { "object_id INT", "index_id INT", "name NVARCHAR", "is_unique BIT", "is_primary_key BIT", "is_unique_constraint BIT", "has_filter BIT" },
-			Indexes(s).Select(i => new object[] { Oid(i.Table), i.Id, i.Name, i.Unique ? 1L : 0L, s.MetaKind(i.Name) == "PK" ? 1L : 0L, s.MetaKind(i.Name) == "UQ" ? 1L : 0L, i.Filtered ? 1L : 0L })),
+			Indexes(s).Select(i => new object[] { Oid(i.Table), i.Id, i.Name.StartsWith(i.Table + ".") ? i.Name[(i.Table.Length + 1)..] : i.Name, i.Unique ? 1L : 0L, s.MetaKind(i.Name) == "PK" ? 1L : 0L, s.MetaKind(i.Name) == "UQ" ? 1L : 0L, i.Filtered ? 1L : 0L })),
 		["sys.index_columns"] = s => (new[] { "object_id INT", "index_id INT", "column_id INT", "key_ordinal INT" },
 			Indexes(s).SelectMany(i => s.Rows($"SELECT cid + 1, seqno + 1 FROM pragma_index_info({Str(i.Name)})").Select(r => new object[] { Oid(i.Table), i.Id, r[0], r[1] }))),
 		["information_schema.table_constraints"] = s => (new[] { "CONSTRAINT_CATALOG NVARCHAR", "CONSTRAINT_SCHEMA NVARCHAR", "CONSTRAINT_NAME NVARCHAR", "TABLE_CATALOG NVARCHAR", "TABLE_SCHEMA NVARCHAR", "TABLE_NAME NVARCHAR", "CONSTRAINT_TYPE NVARCHAR" },
@@ -393,13 +393,14 @@ public class Translator {
 				var table = ci.OnName.BaseIdentifier.Value;
 				Scopes.Add(new(StringComparer.OrdinalIgnoreCase) { [table] = S.Columns(table) });
 				try {
-					yield return $"CREATE {(ci.Unique ? "UNIQUE " : "")}INDEX {Id(ci.Name.Value)} ON {Id(table)} ({string.Join(", ", ci.Columns.Select(c => Id(c.Column.MultiPartIdentifier.Identifiers[^1].Value)))})"
+					// SQL Server index names are per table, SQLite's per database: the table name goes in front.
+					yield return $"CREATE {(ci.Unique ? "UNIQUE " : "")}INDEX {Id(table + "." + ci.Name.Value)} ON {Id(table)} ({string.Join(", ", ci.Columns.Select(c => Id(c.Column.MultiPartIdentifier.Identifiers[^1].Value)))})"
 						+ (ci.FilterPredicate != null ? " WHERE " + Bool(ci.FilterPredicate).Replace(Id(table) + ".", "") : "");
 				} finally { Scopes.RemoveAt(Scopes.Count - 1); }
 				break;
 			}
 			case DropIndexStatement di:
-				foreach (var c in di.DropIndexClauses) yield return $"DROP INDEX {(di.IsIfExists ? "IF EXISTS " : "")}{Id(((DropIndexClause)c).Index.Value)}";
+				foreach (DropIndexClause c in di.DropIndexClauses) yield return $"DROP INDEX {(di.IsIfExists ? "IF EXISTS " : "")}{Id(c.Object.BaseIdentifier.Value + "." + c.Index.Value)}";
 				break;
 			case CreateViewStatement cv: {
 				var sql = Select(cv.SelectStatement, out var vcols);
