@@ -18,6 +18,7 @@ namespace Dalsavik.Tests
 	<Contacts><RECNO>2</RECNO><KEY>2</KEY><CODE>Bob</CODE><EMAIL>bob@example.com</EMAIL><HIDDEN>true</HIDDEN></Contacts>
 	<ClosingCodes><RECNO>1</RECNO><CODE>DONE</CODE><DESC>Work finished</DESC></ClosingCodes>
 	<Priorities><RECNO>1</RECNO><CODE>HIGH</CODE><DESC>Urgent</DESC></Priorities>
+	<Buildings><RECNO>1</RECNO><KEY>1</KEY><CODE>MAIN</CODE><DESC>Main plant</DESC><CITY>Halifax</CITY><HIDDEN>false</HIDDEN></Buildings>
 	<Priorities><RECNO>2</RECNO><CODE>LOW</CODE><DESC>When convenient</DESC></Priorities>
 </MB29>";
 		readonly SqlServerStandInFixture Fixture;
@@ -62,7 +63,9 @@ namespace Dalsavik.Tests
 				cmd.CommandText = "CREATE TABLE CloseCode (Id uniqueidentifier NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Hidden datetime NULL, [Desc] nvarchar(150) NULL, Comment nvarchar(max) NULL);"
 					+ "CREATE TABLE WorkOrderPriority (Id uniqueidentifier NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Hidden datetime NULL, [Desc] nvarchar(150) NULL, Comment nvarchar(max) NULL, [Rank] smallint NOT NULL);"
 					+ "CREATE TABLE Project (Id uniqueidentifier NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Hidden datetime NULL, [Desc] nvarchar(150) NULL, Comment nvarchar(max) NULL);"
-					+ "CREATE TABLE Contact (Id uniqueidentifier NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Hidden datetime NULL, Comment nvarchar(max) NULL, BusinessPhone nvarchar(50) NULL, HomePhone nvarchar(50) NULL, PagerPhone nvarchar(50) NULL, MobilePhone nvarchar(50) NULL, Email nvarchar(50) NULL, PreferredLanguage int NULL)";
+					+ "CREATE TABLE Contact (Id uniqueidentifier NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Hidden datetime NULL, Comment nvarchar(max) NULL, BusinessPhone nvarchar(50) NULL, HomePhone nvarchar(50) NULL, PagerPhone nvarchar(50) NULL, MobilePhone nvarchar(50) NULL, Email nvarchar(50) NULL, PreferredLanguage int NULL);"
+					+ "CREATE TABLE Location (Id uniqueidentifier NOT NULL PRIMARY KEY, Code nvarchar(50) NULL, [Desc] nvarchar(150) NULL, Comment nvarchar(max) NULL);"
+					+ "CREATE TABLE PostalAddress (Id uniqueidentifier NOT NULL PRIMARY KEY, Code nvarchar(50) NOT NULL, Address1 nvarchar(50) NULL, Address2 nvarchar(50) NULL, City nvarchar(50) NULL, Territory nvarchar(50) NULL, Country nvarchar(50) NULL, PostalCode nvarchar(50) NULL, Hidden datetime NULL, LocationID uniqueidentifier NOT NULL REFERENCES Location (Id))";
 				cmd.ExecuteNonQuery();
 			}
 			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, dest, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
@@ -90,10 +93,11 @@ namespace Dalsavik.Tests
 			q.TableConverted += (sender, e) => { steps.Add(e.TableName); log.Append(e.Messages); };
 			q.Convert29();
 			Assert.Equal("", log.ToString());
-			Assert.Equal(4, steps.Count);
+			Assert.Equal(6, steps.Count);
 			Assert.Equal(new[] { "DONE|Work finished" }, Read(dest, "SELECT Code, [Desc] FROM CloseCode"));
 			Assert.Equal(new[] { "HIGH|1", "LOW|2" }, Read(dest, "SELECT Code, [Rank] FROM WorkOrderPriority ORDER BY Code"));
 			Assert.Equal(new[] { "Ann|555-0101|1", "Bob||0" }, Read(dest, "SELECT Code, BusinessPhone, CASE WHEN Hidden IS NULL THEN 1 ELSE 0 END FROM Contact ORDER BY Code"));
+			Assert.Equal(new[] { "MAIN|Main plant|Halifax" }, Read(dest, "SELECT l.Code, l.[Desc], a.City FROM PostalAddress a JOIN Location l ON l.Id = a.LocationID"));
 		}
 	}
 }
