@@ -30,5 +30,11 @@ namespace Dalsavik.TelvaLix.Database.Service {
 		public bool HtmlEmailNotification => Row.F.HtmlEmailNotification;
 		public string ReturnEmailAddress => Row.F.ReturnEmailAddress;
 		public string ReturnEmailDisplayName => Row.F.ReturnEmailDisplayName;
+		public string SMTPServer => Row.F.SMTPServer;
+		public int SMTPPort => Row.F.SMTPPort;
+		public bool SMTPUseSSL => Row.F.SMTPUseSSL;
+		public string SMTPUserDomain => Row.F.SMTPUserDomain;
+		public string SMTPUserName => Row.F.SMTPUserName;
+		public byte[] SMTPEncryptedPassword => Row.F.SMTPEncryptedPassword;
 	}
 }
