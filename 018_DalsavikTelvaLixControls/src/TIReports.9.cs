@@ -5,12 +5,12 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Controls.Reports;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.dsMB;
+using static Dalsavik.TelvaLix.Database.dsMB;
 using static Dalsavik.TelvaLix.Database.dsMB.PathClass;
 using static Dalsavik.Libraries.Presentation.ReportViewLogic;
 

@@ -1,11 +1,10 @@
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.RDLReports;
-using Dalsavik.Libraries.RDLReports.StandardReports;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.DBILibrary;
 
 
