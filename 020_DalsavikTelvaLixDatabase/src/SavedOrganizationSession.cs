@@ -59,7 +59,8 @@ namespace Dalsavik.TelvaLix.Database {
 			DataTable dt = table.GetDataTable(ds);
 			while (numRows-- > 0) {
 				DataRow r = dt.NewRow();
-				table.InternalIdColumn[r] = Guid.NewGuid();
+				if (table.InternalIdColumn != null)
+					table.InternalIdColumn[r] = Guid.NewGuid();
 				dt.Rows.Add(r);
 			}
 			return ds;
@@ -76,11 +77,12 @@ namespace Dalsavik.TelvaLix.Database {
 			PerformTransaction(commitBeforeReturn, trans);
 		}
 		/// <summary>
-		/// Added, changed and deleted rows are matched to the stored rows by Id, then the whole store is written.
+		/// Added, changed and deleted rows are matched to the stored rows by Id (variables, which have none, by Name), then
+		/// the whole store is written.
 		/// </summary>
 		public override int UpdateGivenRowsInSingleTable(DBI_Table dbit, DataRow[] rows, DBILibrary.Server.UpdateOptions options) {
 			DataTable st = StoredTable(dbit);
-			string idName = dbit.InternalIdColumn.Name;
+			string idName = (dbit.InternalIdColumn ?? dbit.Columns["Name"]).Name;
 			foreach (DataRow row in rows) {
 				object id = row[idName, row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current];
 				DataRow stored = st.Rows.Cast<DataRow>().FirstOrDefault(r => id.Equals(r[idName]));
