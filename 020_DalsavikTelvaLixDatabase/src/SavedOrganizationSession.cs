@@ -24,7 +24,7 @@ namespace Dalsavik.TelvaLix.Database {
 		public override DBI_Database Schema { get; set; }
 		public override string ServerIdentification => GeneralKeyBuilder.I("Saved Organizations Store");
 		/// <summary>
-		/// The stored table for the given schema table, added (empty) the first time it is asked for.
+		/// The stored table for the given schema table, added the first time it is asked for.
 		/// </summary>
 		private DataTable StoredTable(DBI_Table t) {
 			DataTable st = Store.Tables[t.Name];
@@ -32,6 +32,15 @@ namespace Dalsavik.TelvaLix.Database {
 				st = Store.Tables.Add(t.Name);
 				foreach (DBI_Column c in t.Columns)
 					st.Columns.Add(c.Name, Server.DataColumnType(c.EffectiveType));
+				// As in a newly created database, every variable of the schema has its (unset) row.
+				if (t == Schema.VariablesTable)
+					foreach (DBI_Variable v in Schema.Variables) {
+						DataRow r = st.NewRow();
+						r[Schema.VariablesTable.F.Name.Name] = v.Name;
+						if (t.InternalIdColumn != null)
+							r[t.InternalIdColumn.Name] = Guid.NewGuid();
+						st.Rows.Add(r);
+					}
 			}
 			return st;
 		}
