@@ -24,7 +24,7 @@ namespace Dalsavik.TelvaLix.Database {
 		public override DBI_Database Schema { get; set; }
 		public override string ServerIdentification => GeneralKeyBuilder.I("Saved Organizations Store");
 		/// <summary>
-		/// The stored table for the given schema table, added (empty) the first time it is asked for.
+		/// The stored table for the given schema table, added the first time it is asked for.
 		/// </summary>
 		private DataTable StoredTable(DBI_Table t) {
 			DataTable st = Store.Tables[t.Name];
@@ -32,6 +32,15 @@ namespace Dalsavik.TelvaLix.Database {
 				st = Store.Tables.Add(t.Name);
 				foreach (DBI_Column c in t.Columns)
 					st.Columns.Add(c.Name, Server.DataColumnType(c.EffectiveType));
+				// As in a newly created database, every variable of the schema has its (unset) row.
+				if (t == Schema.VariablesTable)
+					foreach (DBI_Variable v in Schema.Variables) {
+						DataRow r = st.NewRow();
+						r[Schema.VariablesTable.F.Name.Name] = v.Name;
+						if (t.InternalIdColumn != null)
+							r[t.InternalIdColumn.Name] = Guid.NewGuid();
+						st.Rows.Add(r);
+					}
 			}
 			return st;
 		}
@@ -59,7 +68,8 @@ namespace Dalsavik.TelvaLix.Database {
 			DataTable dt = table.GetDataTable(ds);
 			while (numRows-- > 0) {
 				DataRow r = dt.NewRow();
-				table.InternalIdColumn[r] = Guid.NewGuid();
+				if (table.InternalIdColumn != null)
+					table.InternalIdColumn[r] = Guid.NewGuid();
 				dt.Rows.Add(r);
 			}
 			return ds;
@@ -76,11 +86,12 @@ namespace Dalsavik.TelvaLix.Database {
 			PerformTransaction(commitBeforeReturn, trans);
 		}
 		/// <summary>
-		/// Added, changed and deleted rows are matched to the stored rows by Id, then the whole store is written.
+		/// Added, changed and deleted rows are matched to the stored rows by Id (variables, which have none, by Name), then
+		/// the whole store is written.
 		/// </summary>
 		public override int UpdateGivenRowsInSingleTable(DBI_Table dbit, DataRow[] rows, DBILibrary.Server.UpdateOptions options) {
 			DataTable st = StoredTable(dbit);
-			string idName = dbit.InternalIdColumn.Name;
+			string idName = (dbit.InternalIdColumn ?? dbit.Columns["Name"]).Name;
 			foreach (DataRow row in rows) {
 				object id = row[idName, row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current];
 				DataRow stored = st.Rows.Cast<DataRow>().FirstOrDefault(r => id.Equals(r[idName]));
