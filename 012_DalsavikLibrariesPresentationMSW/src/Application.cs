@@ -64,7 +64,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		public override void DisplayInfo(System.Exception m) {
 			CommonDisplayMessageForm(KB.K("Information"), m, true);
 		}
-		private void CommonDisplayMessageForm(Key caption, Exception m, bool informationDisplay) {
+		private void CommonDisplayMessageForm(Key caption, System.Exception m, bool informationDisplay) {
 			// The form is disposed when the modal dialog returns, so nothing from it may be used
 			// after ShowDialog.
 			using (DisplayMessageForm f = new DisplayMessageForm(new DisplayErrorControl(m, informationDisplay))) {

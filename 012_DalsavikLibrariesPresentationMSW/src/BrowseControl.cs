@@ -1823,7 +1823,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				CancelButton = closeButton;
 				FormContents.Add(ExpressionControl);
 				FormContents.Add(buttons);
-				Caption = browser.TblIdentification.Compose("Search {0}", null);
+				Caption = browser.TblIdentification.Compose("Search {0}");
 				PositionNearOtherForm(browser.ContainingForm);
 			}
 			public override string GetHelpContext() {
@@ -1899,7 +1899,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				CancelButton = closeButton;
 				FormContents.Add(ExpressionControl);
 				FormContents.Add(buttons);
-				Caption = Browser.TblIdentification.Compose("Edit {0} Filter", null);
+				Caption = Browser.TblIdentification.Compose("Edit {0} Filter");
 				PositionNearOtherForm(Browser.ContainingForm);
 			}
 			public override string GetHelpContext() {

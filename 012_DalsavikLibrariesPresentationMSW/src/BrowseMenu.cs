@@ -12,7 +12,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	/// </summary>
 	public class BrowseMenu : MultiCommandIfAllEnabled {
 		public BrowseMenu(UIFactory uiFactory, XAFClient db, UIForm invokingForm, Tbl tbl)
-			: base(new ViewWithBrowserCommandClass(uiFactory, db, tbl), tbl.GetPermissionBasedDisabler(db.Session, TableOperationRightsGroup.TableOperation.ViewPermission)) {
+			: base(new ViewWithBrowserCommandClass(uiFactory, db, tbl), tbl.GetPermissionBasedDisabler(db.Session, TableOperationRightsGroup.TableOperation.View)) {
 		}
 		private class ViewWithBrowserCommandClass : ICommand, IDisablerProperties {
 			private readonly UIFactory UIFactory;
@@ -34,7 +34,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			public Key Tip {
 				get {
-					return TInfo.Identification.Compose("ViewBrowse {0}", null);
+					return TInfo.Identification.Compose("ViewBrowse {0}");
 				}
 			}
 			#endregion

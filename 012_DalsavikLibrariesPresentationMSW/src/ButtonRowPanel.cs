@@ -16,7 +16,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			var helper = new PanelHelper.RowPanelArrangerData(this);
 			// -1 - 1 is passed as the gutter index for the exception; the exception keeps the
 			// default preferred width and passes true.
-			helper.HorizontalGutters.SetException(-1 - 1, new OneDimensionalArrangerInformation(helper.HorizontalGutters.DefaultValue.Preferred, true));
+			helper.HorizontalGutters.SetException(-1 - 1, new OneDimensionalArrangerInformation(helper.HorizontalGutters.DefaultValue.Preferred, true, false));
 		}
 	}
 }

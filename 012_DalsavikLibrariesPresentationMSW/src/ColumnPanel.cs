@@ -123,7 +123,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			if (!String.IsNullOrEmpty(instructions)) {
 				// Null or empty instructions add nothing, so the page's first member is its first
 				// real control; otherwise the label comes first.
-				Add(Application.Instance.GetInterface<UIFactory>().CreateLabel(KB.K(instructions), 0));
+				Add(Application.Instance.GetInterface<UIFactory>().CreateLabel(KB.K(instructions)));
 			}
 		}
 	}

@@ -124,7 +124,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		private void GetSubMenuContents(IMenuItemContainer menuitems, CommonLogicBase.CommandNode node, bool contextAvailable) {
 			foreach (CommonLogicBase.CommandNode.Entry e in node.Nodes) {
 				if (e.Subnodes != null) {
-					ISubMenu subMenu = UIFactory.CreateSubMenu(e.MenuCaption);
+					ISubMenu subMenu = UIFactory.CreateSubMenu(e.MenuCaption, null);
 					GetSubMenuContents(subMenu, e.Subnodes, contextAvailable);
 					// A submenu with a single item is flattened into its parent, and an empty one
 					// is dropped.

@@ -12,7 +12,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// Centralizes how we generate this particular title string for Tables.
 		/// </summary>
 		public static new Key CustomizeReportForm(Tbl t) {
-			return t.Identification.Compose("Customize {0} Report Form", null);
+			return t.Identification.Compose("Customize {0} Report Form");
 		}
 
 		public new CommonFormCustomizationLogic LogicObject {

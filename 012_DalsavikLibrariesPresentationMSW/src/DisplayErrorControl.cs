@@ -49,10 +49,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					HelpLink = ((IExceptionHelpLink)i).GetHelpLink();
 			// Create Panel of Messages and User response buttons
 			StringTypeInfo type = new StringTypeInfo(0, int.MaxValue, 20, false, false, false);
-			DetailDisplay = UIFactory.CreateTextDisplay(type.GetTypeFormatter(Application.InstanceFormatCultureInfo));
+			DetailDisplay = UIFactory.CreateTextDisplay(type.GetTypeFormatter(Application.InstanceFormatCultureInfo), null);
 			// The message display uses a different string type (height 15) from the details
 			// display (height 20).
-			IDataControl errorControl = UIFactory.CreateTextDisplay((new StringTypeInfo(0, int.MaxValue, 15, false, true, true)).GetTypeFormatter(Application.InstanceFormatCultureInfo));
+			IDataControl errorControl = UIFactory.CreateTextDisplay((new StringTypeInfo(0, int.MaxValue, 15, false, true, true)).GetTypeFormatter(Application.InstanceFormatCultureInfo), null);
 			errorControl.Value = e.Message;
 			Buttons = new ButtonRowPanel(UIFactory, 10U);
 			Buttons.Add(UIFactory.CreateButton(
@@ -80,7 +80,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				new CallDelegateCommand(
 					KB.K("Acknowledge the error message"),
 					null,
-					Ok_Click
+					Ok_Click,
+					true
 				)
 			);
 			Buttons.Add(okButton);
@@ -91,7 +92,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			PanelHelper.SetColumnPanelGaps(subLayoutPanel, 3, 3);
 			PanelHelper.ColumnPanelArrangerData messageDataPanelData = new PanelHelper.ColumnPanelArrangerData(subLayoutPanel);
 			// Index -1 right-justifies the last item in the column, which is the button row.
-			messageDataPanelData.HorizontalJustification.SetException(-1, JustifyingOneDimensionalArranger.Justifications.Right);
+			messageDataPanelData.HorizontalJustification.SetException(-1, JustifyingOneDimensionalArranger.Justifications.JustifyToEnd);
 			UIPanel errorMessagePanel = PanelHelper.NewTopRowPanel(UIFactory);
 			PanelHelper.SetRowPanelGaps(errorMessagePanel, 0, 0);
 			var image = UIFactory.CreateImageDisplay();
@@ -113,7 +114,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 
 		private void Ok_Click(object sender, EventArgs args) {
 			CleanupContexts(ExceptionToDisplay);
-			ContainingForm.CloseForm(UIDialogResult.Ok);
+			ContainingForm.CloseForm(UIDialogResult.OK);
 		}
 		/// <summary>
 		/// Inner exceptions are released first, so the innermost exception's contexts are done

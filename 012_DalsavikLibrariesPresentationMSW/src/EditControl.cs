@@ -122,18 +122,18 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// </summary>
 		/// <param name="e"></param>
 		public void OnEditControlClosing(XAF.UI.FormClosingEventArgs e) {
-			// A table-specific close handler takes precedence. VetoClose and AllowClose return at
-			// once and skip the save prompt, while NoDecision falls through to it.
+			// A table-specific close handler takes precedence. DoNotClose and Close return at
+			// once and skip the save prompt, while YouDecide falls through to it.
 			var closeHandler = ETbl.CloseHandler(EditorLogic.ETbl);
 			if (closeHandler != null) {
 				var result = closeHandler(EditorLogic);
 				switch (result) {
-				case ETbl.CloseHandlerClassArg.CloseHandlerDecision.NoDecision:
+				case ETbl.CloseHandlerClassArg.CloseHandlerDecision.YouDecide:
 					break;
-				case ETbl.CloseHandlerClassArg.CloseHandlerDecision.VetoClose:
+				case ETbl.CloseHandlerClassArg.CloseHandlerDecision.DoNotClose:
 					e.Cancel = true;
 					return;
-				case ETbl.CloseHandlerClassArg.CloseHandlerDecision.AllowClose:
+				case ETbl.CloseHandlerClassArg.CloseHandlerDecision.Close:
 					return;
 				}
 			}

@@ -91,7 +91,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					for (;;) {
 						// Messages are pumped so rendering can go on and a dispose can happen
 						// while the loop waits.
-						Application.DoEvents();
+						System.Windows.Forms.Application.DoEvents();
 						// If this wrapper was disposed during the wait, the print is cancelled.
 						if (WrappedControl == null) {
 							ea.Cancel = true;

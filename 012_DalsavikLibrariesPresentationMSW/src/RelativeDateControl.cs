@@ -745,13 +745,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			value = null;
 			switch (e.Op) {
 				case SqlExpression.OpName.And: {
-						if (e.Left.Op != SqlExpression.OpName.GEq)
+						if (e.Left.Op != SqlExpression.OpName.GreaterEq)
 							return null;
 						value = e.Left.Left;
 					}
 					break;
-				case SqlExpression.OpName.Lt:
-				case SqlExpression.OpName.GEq:
+				case SqlExpression.OpName.Less:
+				case SqlExpression.OpName.GreaterEq:
 					value = e.Left;
 					break;
 				default:
@@ -766,7 +766,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			int spanDays, spanMonths;
 			switch (e.Op) {
 				case SqlExpression.OpName.And: {
-						if (e.Left.Op != SqlExpression.OpName.GEq || !SqlExpression.EqualityComparer.Instance.Equals(e.Left.Left, valuePlaceholder) || e.Right.Op != SqlExpression.OpName.Lt || !SqlExpression.EqualityComparer.Instance.Equals(e.Right.Left, valuePlaceholder))
+						if (e.Left.Op != SqlExpression.OpName.GreaterEq || !SqlExpression.EqualityComparer.Instance.Equals(e.Left.Left, valuePlaceholder) || e.Right.Op != SqlExpression.OpName.Less || !SqlExpression.EqualityComparer.Instance.Equals(e.Right.Left, valuePlaceholder))
 							return null;
 						// Code as a span, closed-on-left, open-on-right range.
 						modulus = AnalyzeLimitExpression(e.Left.Right, out postDays, out postMonths, out preDays, out preMonths);
@@ -789,14 +789,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						rangeType = RangeType.InRange;
 						break;
 					}
-				case SqlExpression.OpName.GEq:
-				case SqlExpression.OpName.Lt: {
+				case SqlExpression.OpName.GreaterEq:
+				case SqlExpression.OpName.Less: {
 						if (!SqlExpression.EqualityComparer.Instance.Equals(e.Left, valuePlaceholder))
 							return null;
 						modulus = AnalyzeLimitExpression(e.Right, out postDays, out postMonths, out preDays, out preMonths);
 						if (modulus == ParsingError)
 							return null;
-						if (e.Op == SqlExpression.OpName.GEq) {
+						if (e.Op == SqlExpression.OpName.GreaterEq) {
 							rangeType = RangeType.OnOrAfter;
 						}
 						else {

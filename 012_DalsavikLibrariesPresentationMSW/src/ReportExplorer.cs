@@ -35,7 +35,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// disabled with the table's own tip; the permission disabler below is always added.
 			if (this.TblInfo.Visibility != Tbl.Visibilities.Visible)
 				((MultiDisablerIfAllEnabled)base.WrappedDisablerProperties).Add(new SettableDisablerProperties((Key)null, this.TblInfo.TipWhenNotVisible, false));
-			((MultiDisablerIfAllEnabled)base.WrappedDisablerProperties).Add(this.TblInfo.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Select));
+			((MultiDisablerIfAllEnabled)base.WrappedDisablerProperties).Add(this.TblInfo.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View));
 		}
 
 		private readonly SettableValueManager.IDefaultProvider SettableDefaultProvider;

@@ -24,7 +24,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			Acceptor = acceptor;
 			AllowNull = allowNull;
 			MainBrowseControl.BrowserLogic.BrowserSelectionPositioner.Changed += new DataChanged(bc_PositionChanged);
-			bc_PositionChanged(DataChangedEvent.CurrentPositionEvent, null);
+			bc_PositionChanged(DataChangedEvent.Changed, null);
 		}
 		public static BrowseForm NewSelectValueForm(UIFactory uiFactory, XAFClient db, Tbl tbl, BrowserInitValue valueToReturn, AcceptReturnValueDelegate acceptor, bool allowNull) {
 			SettingsControl sc = CreateSettingsControl(uiFactory, tbl, CustomizeFormCommand(uiFactory, tbl));
@@ -39,7 +39,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			base.AddCustomButtons();
 			// Select closes the form with Accept, but only while all three disablers below are
 			// enabled; they start disabled until the first selection check.
-			MultiCommandIfAllEnabled selectCommand = new MultiCommandIfAllEnabled(new CloseFormCommand(KB.K("Return selection to previous form"), this, UIDialogResult.Accept));
+			MultiCommandIfAllEnabled selectCommand = new MultiCommandIfAllEnabled(new CloseFormCommand(KB.K("Return selection to previous form"), this, UIDialogResult.OK));
 			RequiredValueDisabler = new SettableDisablerProperties(null, KB.K("No value is selected"), false);
 			selectCommand.Add(RequiredValueDisabler);
 			SingleValueDisabler = new SettableDisablerProperties(null, KB.K("Multiple values are selected"), false);
@@ -61,7 +61,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			Position posAfter = MainBrowseControl.BrowserLogic.BrowserSelectionPositioner.StartPosition.Next;
 			// When the current position is being removed, the positioner may still list it, so a
 			// removed row is skipped rather than counted as selected.
-			if (whatHappened == DataChangedEvent.CurrentPositionRemovedEvent && posAfter == rowAffected) {
+			if (whatHappened == DataChangedEvent.Deleted && posAfter == rowAffected) {
 				posAfter = posAfter.Next;
 			}
 			// Empty selection: Select is allowed only when a null result is permitted.
@@ -73,7 +73,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				// The second selected position distinguishes one selection from several; the
 				// removed row is skipped here for the same reason.
 				Position positionAfterNext = posAfter.Next;
-				if (whatHappened == DataChangedEvent.CurrentPositionRemovedEvent && positionAfterNext == rowAffected) {
+				if (whatHappened == DataChangedEvent.Deleted && positionAfterNext == rowAffected) {
 					positionAfterNext = positionAfterNext.Next;
 				}
 				// Two or more rows selected: only the single-value rule blocks Select.
@@ -109,7 +109,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		protected override void OnFormClosed() {
 			base.OnFormClosed();
 			// The acceptor is called only on Accept; Cancel leaves the caller's value unchanged.
-			if (DialogResult == UIDialogResult.Accept) {
+			if (DialogResult == UIDialogResult.OK) {
 				Acceptor(CurrentValue);
 			}
 		}

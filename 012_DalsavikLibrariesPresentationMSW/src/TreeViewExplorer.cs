@@ -61,7 +61,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			pnlTitleContent.Add(pnlContent);
 			// Only width may grow past the maximum, so the title/content column fills the panel
 			// across.
-			titleContentArrangerData.HorizontalArranger.GrowBeyondMaximumAllowed = XAF.UI.Arranger.JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Width;
+			titleContentArrangerData.HorizontalArranger.GrowBeyondMaximumAllowed = XAF.UI.Arranger.JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Always;
 			// Add some space between title and content row
 			titleContentArrangerData.VerticalGutters.SetException(1, new OneDimensionalArrangerInformation(10));
 			// Don't allow the content to appear to the right of the title in the title-upper/content-lower row
@@ -496,7 +496,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			AddSubTreeNodes(commandBuilder, tvMenu.RootNode, new StringBuilder(), items);
 			if (tvMenu.RootNode.Count > 0) {
 				var menu = tvMenu.RootNode[0] as TreeViewMenu.Node;
-				pSelectViewMenu = UIFactory.CreateSubMenu(KB.K("Select View"));
+				pSelectViewMenu = UIFactory.CreateSubMenu(KB.K("Select View"), null);
 				// The first top-level node gets its own entry followed by its children; other
 				// top-level nodes are not put in Select View.
 				pSelectViewMenu.Add(UIFactory.CreateCommandMenuItem(KB.T(menu.Text), new SelectTreeViewExplorerCommand(tvMenu, menu)));
@@ -515,7 +515,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				if (targetCommand != null && targetCommand.Item != null)
 					mi = UIFactory.CreateCommandMenuItem(KB.T(node.Text), new SelectTreeViewExplorerCommand(tvMenu, node));
 				if (node.Count > 0) {
-					var submenu = UIFactory.CreateSubMenu(KB.T(node.Text));
+					var submenu = UIFactory.CreateSubMenu(KB.T(node.Text), null);
 					if (mi != null)
 						submenu.Add(mi);
 					BuildSelectViewMenu(node, submenu);

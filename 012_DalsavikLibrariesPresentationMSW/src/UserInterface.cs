@@ -87,7 +87,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// <summary>
 		/// Create this display form that owns our contents to display the given exception
 		/// </summary>
-		private void CommonDisplayMessageForm(Key caption, Exception m, bool informationDisplay) {
+		private void CommonDisplayMessageForm(Key caption, System.Exception m, bool informationDisplay) {
 			// The form and its control are disposed when the modal wait returns, so nothing from
 			// them may be kept past this block.
 			using (var form = new DisplayMessageForm(GetInterface<UIFactory>(), new DisplayErrorControl(GetInterface<UIFactory>(), m, informationDisplay))) {
