@@ -43,6 +43,26 @@ namespace Dalsavik.Tests {
 			return missing;
 		}
 
+		// Every schema resource of 020 and 018 is a valid XAF definition: it loads as CompleteDBI loads it, and its types, links,
+		// views and objects complete. The organization database's schemas (current and upgrade) map every column to a SQL Server type.
+		[Theory]
+		[InlineData("Dalsavik.TelvaLix.Database")]
+		[InlineData("Dalsavik.TelvaLix.Controls")]
+		public void EverySchemaResourceLoads(string assemblyName) {
+			Assembly assembly = Assembly.Load(assemblyName);
+			string[] resources = assembly.GetManifestResourceNames().Where(n => n.EndsWith(".xafdb") || n.EndsWith(".xaf")).ToArray();
+			Assert.NotEmpty(resources);
+			foreach (string resource in resources) {
+				var schema = new DBI_Database();
+				schema.LoadFromXml("manifest://localhost/" + resource, new Dalsavik.Libraries.Xml.ManifestXmlResolver(assembly));
+				schema.FinalizeLayoutChanges();
+				if (resource.Contains(".Database.Schema.") || resource.Contains(".Database.Upgrade."))
+					foreach (Dalsavik.Libraries.XAF.Database.Layout.Table table in schema.Tables)
+						foreach (Dalsavik.Libraries.XAF.Database.Layout.Field field in table.Fields)
+							Dalsavik.Libraries.XAF.Database.Service.MSSql.MSSqlServer.SqlTypeStr(field.EffectiveType);
+			}
+		}
+
 		[Theory(Skip = "needs dsMB and its sets compiled in 020, 007's TypeInfoBuilder.Register attributes, 015's MSSqlServer and the fixed 001 DatabaseServices")]
 		[InlineData("Dalsavik.TelvaLix.Database")]
 		[InlineData("Dalsavik.TelvaLix.Controls")]

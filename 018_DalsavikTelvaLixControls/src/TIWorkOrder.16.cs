@@ -4,11 +4,11 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.RecordManager;
+using static Dalsavik.Libraries.Presentation.RecordManager;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.MB3Client;
+using static Dalsavik.TelvaLix.Database.MB3Client;
 using static Dalsavik.TelvaLix.Database.dsMB;
 
 namespace Dalsavik.TelvaLix.Controls {

@@ -7,16 +7,13 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DataFlow;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.BTbl;
+using static Dalsavik.Libraries.Presentation.BTbl;
 using static Dalsavik.Libraries.Presentation.BTbl.ListColumnArg;
-using Dalsavik.Libraries.Presentation.EditLogic;
-using Dalsavik.Libraries.Presentation.UI;
+using static Dalsavik.Libraries.Presentation.EditLogic;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Database;
-using Dalsavik.TelvaLix.Database.DBWorkOrderCategory;
-using Dalsavik.TelvaLix.Database.Report;
 using Dalsavik.TelvaLix.Controls.Resources;
 
 namespace Dalsavik.TelvaLix.Controls {
