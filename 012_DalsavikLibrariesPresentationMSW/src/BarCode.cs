@@ -20,30 +20,30 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			BarCoder.BarHeight = 0.25;
 			BarCoder.DisplayCode = includeCodeInDisplay;
 			switch (Symbology) {
-			case BarCodeSymbology.ImpliedByData:
+			case BarCodeSymbology.None:
 				break;
-			case BarCodeSymbology.Code128:
+			case BarCodeSymbology.Code_128:
 				BarCoder.Symbology = Neodynamic.WinControls.BarcodeProfessional.Symbology.Code128;
 				BarCoder.Code128CharSet = Neodynamic.WinControls.BarcodeProfessional.Code128.Auto;
 				break;
-			case BarCodeSymbology.Code39Normal:
+			case BarCodeSymbology.Code_39:
 				BarCoder.Symbology = Neodynamic.WinControls.BarcodeProfessional.Symbology.Code39;
 				BarCoder.Extended = true;
 				BarCoder.AddChecksum = false;
 				break;
-			case BarCodeSymbology.Code39Extended:
-				BarCoder.Symbology = Neodynamic.WinControls.BarcodeProfessional.Symbology.Code32;
+			case BarCodeSymbology.Code_93:
+				BarCoder.Symbology = Neodynamic.WinControls.BarcodeProfessional.Symbology.Code93;
 				BarCoder.Extended = true;
 				BarCoder.AddChecksum = false;
 				break;
-			case BarCodeSymbology.QRCode:
-				BarCoder.Symbology = Neodynamic.WinControls.BarcodeProfessional.Symbology.QRCode;
+			case BarCodeSymbology.GS1_128:
+				BarCoder.Symbology = Neodynamic.WinControls.BarcodeProfessional.Symbology.GS1_128;
 				break;
 			}
 		}
 
 		public override byte[] ImageFromString(string code) {
-			if (Symbology == BarCodeSymbology.ImpliedByData || code == null)
+			if (Symbology == BarCodeSymbology.None || code == null)
 				return null;	// Rather than generate an exception here, we will carry on.
 			try {
 				BarCoder.Code = code;

@@ -11,7 +11,7 @@ using Dalsavik.Libraries.XAF.UI.MSWindows;
 namespace Dalsavik.Libraries.Presentation.MSWindows {
 	public class TypedTextEdit <DT, TT> :TextEdit where TT :Dalsavik.Libraries.TypeInfo.TypeInfo {
 		public TypedTextEdit (TT info, IDisablerProperties dp, IDisablerProperties cp)
-			: base(info.GetTypeEditTextHandler(Dalsavik.Libraries.Application.UserCultureInfo), dp, cp) {
+			: base(info.GetTypeEditTextHandler(Dalsavik.Libraries.Application.InstanceFormatCultureInfo), dp, cp) {
 		}
 		public TypedTextEdit(TypeEditTextHandler handler, IDisablerProperties dp, IDisablerProperties cp)
 			: base(handler, dp, cp) {
@@ -56,36 +56,5 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					base.Value=null;
 			}
 		}
-	}
-
-	public abstract class GenericSchemaBasedReportViewControl : ReportViewControl {
-		public GenericSchemaBasedReportViewControl(XAFClient db, Tbl tbl)
-			: base(db, tbl) {
-		}
-		protected override void genericSetup(Dalsavik.Libraries.RDLReports.RDLReport report) {
-			// Columns and options are set before BasicRDLLayout so the layout is built from them;
-			// the base setup runs last, on the laid-out report.
-			BuildColumns(report);
-			report.BasicRDLLayout();
-
-			base.genericSetup(report);
-		}
-
-		private void BuildColumns(Dalsavik.Libraries.RDLReports.RDLReport report) {
-			Dalsavik.Libraries.RDLReports.GenericSchemaBasedReport matrixreport = report as Dalsavik.Libraries.RDLReports.GenericSchemaBasedReport;
-			matrixreport.Options(Options.AsColumn == true, Options.Summary, Options.CountRecords);
-			// Entries that are not TblReportGenericDetail become null under the cast and are
-			// dropped, so only those details become report fields.
-			matrixreport.ReportFields(pReportInfo.InitList.Select(t => t as TblReportGenericDetail).Where(t => !object.ReferenceEquals(t,null)));
-
-		}
-
-		protected override TblReportOption Options {
-			get {
-				// Without stored options, a default set is built on each read.
-				return base.Options != null ? base.Options : new TblReportOption(false,false,false,true,true);
-			}
-		}
-
 	}
 }

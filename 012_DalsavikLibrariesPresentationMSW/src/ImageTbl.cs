@@ -15,7 +15,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	#region Text Edit Controls
 	public class StringEditControl : TypedTextEdit<string,Dalsavik.Libraries.TypeInfo.StringTypeInfo> {
 		public StringEditControl(Dalsavik.Libraries.TypeInfo.StringTypeInfo typeInfo,uint maxLines,IDisablerProperties dp,IDisablerProperties cp) : base(typeInfo,dp,cp) {
-			Dalsavik.Libraries.XAF.UI.MSWindows.VariableTextCalculator c=Arranger.Calculator;
+			Dalsavik.Libraries.XAF.UI.MSWindows.VariableTextCalculator c=((Dalsavik.Libraries.XAF.UI.MSWindows.LayoutTextBase.LayoutTextBaseArranger)Arranger).Calculator;
 			// A zero line count is taken as one, so the calculator is never given zero lines. For
 			// example, maxLines 0 becomes 1, and a MinMultilineLineCount of 3 is then lowered to
 			// 1.
@@ -72,7 +72,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	public class TypedTextDisplay<DT,TT> : Dalsavik.Libraries.XAF.UI.MSWindows.TextDisplay, IShowHiddenCapable, LPresentation.IShowHiddenCapable where TT:Dalsavik.Libraries.TypeInfo.TypeInfo {
 		private Font NormalFont,HiddenFont;
 		public TypedTextDisplay(TT info,IDisablerProperties dp)
-			: base(info.GetTypeFormatter(Dalsavik.Libraries.Application.UserCultureInfo),dp) {
+			: base(info.GetTypeFormatter(Dalsavik.Libraries.Application.InstanceFormatCultureInfo),dp) {
 			BackColor=Color.FromKnownColor(KnownColor.Window);
 			NormalFont=Font;
 			// The struck-out font is built once from the font in effect at construction. A Font
@@ -129,7 +129,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	}
 	public class StringDisplayControl : TypedTextDisplay<string,Dalsavik.Libraries.TypeInfo.StringTypeInfo> {
 		public StringDisplayControl(Dalsavik.Libraries.TypeInfo.StringTypeInfo typeInfo,uint maxLines,IDisablerProperties dp) : base(typeInfo,dp) {
-			Dalsavik.Libraries.XAF.UI.MSWindows.VariableTextCalculator c = Arranger.Calculator;
+			Dalsavik.Libraries.XAF.UI.MSWindows.VariableTextCalculator c = ((Dalsavik.Libraries.XAF.UI.MSWindows.LayoutTextBase.LayoutTextBaseArranger)Arranger).Calculator;
 			// This follows the same rule as StringEditControl: zero lines counts as one, so the
 			// display keeps at least one line.
 			if (maxLines == 0)
@@ -192,59 +192,6 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	}
 	#endregion
 #endregion
-	public abstract class ReportViewControlBase : CommonControl {
-		public const string DebugReportViewer = null;
-		protected abstract Tbl pReportInfo { get; }
-
-		internal static readonly System.Type[] RDLReportClassCtorSigTypes = new System.Type[] { typeof(RDL2010.Report), typeof(ReportViewLogic) };
-		internal static readonly System.Type[] ReportViewControlClassCtorSigTypes = new System.Type[] { typeof(XAFClient), typeof(Tbl) };
-		internal static readonly System.Type[] ReportViewControlPrintNowSigTypes = new System.Type[] { typeof(XAFClient), typeof(Tbl) };
-
-		public static ReportViewControlBase New(Tbl tbl,XAFClient db) {
-			RTbl r = RTbl.Find(tbl);
-			try {
-				// The report control class must expose a public constructor taking exactly
-				// (XAFClient, Tbl), in that order, because the argument array is built in
-				// the same order as ReportViewControlClassCtorSigTypes.
-				return (ReportViewControlBase)r.ReportControlClass.GetConstructor(ReportViewControlClassCtorSigTypes).Invoke(new object[]{db,tbl});
-			}
-			catch (System.Reflection.TargetInvocationException e) {throw e.InnerException;} // Rethrow the *inner* exception no matter WHAT type it is.
-		}
-		public static void PrintNow(Tbl tbl,XAFClient db) {
-			RTbl r = RTbl.Find(tbl);
-			// DoPrintNow must be a static, non-public method taking (XAFClient, Tbl).
-			// FlattenHierarchy lets a protected static declared on a base class be found as well.
-			System.Reflection.MethodInfo m = r.ReportControlClass.GetMethod("DoPrintNow",System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.FlattenHierarchy,null,ReportViewControlPrintNowSigTypes,null);
-			// A report class without DoPrintNow gets a translated error here instead of failing at
-			// Invoke.
-			if (m == null)
-				throw new GeneralException(Dalsavik.Libraries.Translation.GeneralKeyBuilder.T("This Report Control does not support 'PrintNow'"));
-			try {
-				m.Invoke(null,new object[] { db,tbl });
-			}
-			catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; } // Rethrow the *inner* exception no matter WHAT type it is.
-		}
-
-		protected ReportViewControlBase(IDisablerProperties enabler) : base(enabler) {
-		}
-		public void AddFormButton(Dalsavik.Libraries.XAF.UI.MSWindows.Button b) {
-			AddButton(b);
-		}
-		#region ReportViewFormI methods
-		public Dalsavik.Libraries.Translation.Key GetHelpContext() {
-			// The help key is built from the report's Identification, so each report has its own
-			// help topic.
-			return HelpTopicComposer.Compose("Report.{0}",pReportInfo.Identification);
-		}
-		public void Activate() {}
-		public void Deactivate() {}
-		#region Methods to satisfy FormI enough without needing to the code into TblForm and ListForm
-		public void SetMatchingContext(ReportViewControlBase from) {
-		}
-		#endregion
-		#endregion
-	}
-
 	#region Views
 	public class TblForm : Dalsavik.Libraries.XAF.UI.MSWindows.Form,FormCallerParent {
 		public TblForm(Dalsavik.Libraries.XAF.UI.MSWindows.Panel controlArranger)

@@ -1,7 +1,7 @@
 // Stand-in for Neodynamic.WinControls.BarcodeProfessional (commercial, not served as a package): only the members
-// TelvaLix calls. It draws the barcode through ZXing.Net (Code128, Code39 and QR code). ZXing has no Code32
-// (Italian pharmacode): Symbology.Code32 draws the code as Code39, ZXing's nearest. Code39 switches to the full-ASCII
-// (extended) form by itself when the code needs it, so Extended is only kept; ZXing adds no Code39 checksum.
+// TelvaLix calls. It draws the barcode through ZXing.Net: Code128, Code39, Code93 and GS1-128 (Code128 with the
+// GS1 FNC1 start). Code39 switches to the full-ASCII (extended) form by itself when the code needs it, so Extended
+// is only kept; ZXing adds no Code39 checksum.
 // The licence properties are only kept (the stand-in has no licence check of its own).
 using System;
 using System.Drawing.Imaging;
@@ -10,7 +10,7 @@ using ZXing;
 using ZXing.Common;
 
 namespace Neodynamic.WinControls.BarcodeProfessional {
-	public enum Symbology { Code128, Code39, Code32, QRCode }
+	public enum Symbology { Code128, Code39, Code93, GS1_128 }
 	public enum Code128 { Auto }	// ZXing picks the Code128 character sets itself
 	public class BarcodeProfessional : IDisposable {
 		public static string LicenseKey { get; set; }
@@ -27,10 +27,9 @@ namespace Neodynamic.WinControls.BarcodeProfessional {
 
 		/// <summary>The barcode for <see cref="Code"/> as an image file in the given format.</summary>
 		public byte[] GetBarcodeImage(ImageFormat format) {
-			bool qr = Symbology == Symbology.QRCode;
 			var writer = new BarcodeWriter {
-				Format = qr ? BarcodeFormat.QR_CODE : Symbology == Symbology.Code128 ? BarcodeFormat.CODE_128 : BarcodeFormat.CODE_39,
-				Options = new EncodingOptions { Height = qr ? 0 : (int)(BarHeight * 96), PureBarcode = qr || !DisplayCode, Margin = qr ? 1 : 10 }
+				Format = Symbology == Symbology.Code39 ? BarcodeFormat.CODE_39 : Symbology == Symbology.Code93 ? BarcodeFormat.CODE_93 : BarcodeFormat.CODE_128,
+				Options = new EncodingOptions { Height = (int)(BarHeight * 96), PureBarcode = !DisplayCode, Margin = 10, GS1Format = Symbology == Symbology.GS1_128 }
 			};
 			using (var bitmap = writer.Write(Code))
 			using (var stream = new MemoryStream()) {
