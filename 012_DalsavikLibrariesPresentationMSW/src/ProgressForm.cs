@@ -149,12 +149,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// </summary>
 		private ProgressForm(Key title, int nsteps, EventWaitHandle signalSetupComplete, ProgressClosed onClose)
 			: base(
-					new CenterColumnPanel(10, 5)) {
+					Dalsavik.Libraries.XAF.UI.MSWindows.Panel.NewCenterColumnPanel()) {
 			this.signalSetupComplete = signalSetupComplete;
 			this.userClose = onClose;
-			var pb = new XAF.UI.MSWindows.PictureBox(Resources.Images.WaitingAnimation) { SizeMode = PictureBoxSizeMode.CenterImage };
+			var pb = new XAF.UI.MSWindows.PictureBox { Image = XAF.UI.MSWindows.Resources.Images.WaitingAnimation, SizeMode = PictureBoxSizeMode.CenterImage };
 			this.infoLabel = new Dalsavik.Libraries.XAF.UI.MSWindows.Label();
-			var TextHolder = new LeftColumnPanel { Padding = new Padding(16, 0, 0, 0) };
+			var TextHolder = Dalsavik.Libraries.XAF.UI.MSWindows.Panel.NewLeftColumnPanel();
+			TextHolder.Padding = new Padding(16, 0, 0, 0);
 			TextHolder.Add(infoLabel);
 			FormContents.SetupTopRowPanel();
 			FormContents.Padding = new Padding(16);

@@ -9,7 +9,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	using Dalsavik.Libraries.Translation;
 	using Dalsavik.Libraries.Style;
 
-	internal partial class Label {
+	public partial class Label {
 
 		public static Label NewLeft(Key textKey) {
 			return new Label(textKey) {

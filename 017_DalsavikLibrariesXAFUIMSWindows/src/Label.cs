@@ -14,7 +14,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// An implementation of a  a static, non-editable text object (a label).
 	/// </summary>
 	[DesignerCategory("Code")]
-	internal partial class Label: System.Windows.Forms.Label, IRawUIObject, UILabel {
+	public partial class Label: System.Windows.Forms.Label, IRawUIObject, UILabel {
 		private FixedTextArranger arranger;
 		private IStyle netStyle;
 		private IStyle localStyle;

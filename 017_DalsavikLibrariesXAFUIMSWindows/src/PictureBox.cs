@@ -12,7 +12,7 @@ using Dalsavik.Libraries.XAF.UI.Arranger;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
     [DesignerCategory("Code")]
-    internal class PictureBox : global::System.Windows.Forms.PictureBox, IRawUIObject, UIImageDisplay {
+    public class PictureBox : global::System.Windows.Forms.PictureBox, IRawUIObject, UIImageDisplay {
         /// <summary>
         /// Watches the picture box and all its ancestors for visibility changes, and follows
         /// reparenting up the chain.
