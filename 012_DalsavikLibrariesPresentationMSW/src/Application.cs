@@ -67,7 +67,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		private void CommonDisplayMessageForm(Key caption, System.Exception m, bool informationDisplay) {
 			// The form is disposed when the modal dialog returns, so nothing from it may be used
 			// after ShowDialog.
-			using (DisplayMessageForm f = new DisplayMessageForm(new DisplayErrorControl(m, informationDisplay))) {
+			using (DisplayMessageForm f = new DisplayMessageForm(new DisplayErrorControl(GetInterface<Dalsavik.Libraries.XAF.UI.UIFactory>(), m, informationDisplay))) {
 				string s = GetInterface<IIdentification>().ProductDisplayIdentifier;
 				// Caption is the product identifier followed by the translated kind, e.g. "Product
 				// Error".
@@ -78,10 +78,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		private class DisplayMessageForm : TblForm {
 			private System.Windows.Forms.Control makeActiveControl;
 			public DisplayMessageForm(DisplayErrorControl c)
-				: base(c) {
+				: base((Dalsavik.Libraries.XAF.UI.MSWindows.Panel)c.RawUIObject) {
 				// The control's preferred focus is captured now because the form only applies it
 				// in OnShown, once the window exists.
-				makeActiveControl = c.ActiveControl;
+				makeActiveControl = (System.Windows.Forms.Control)c.ActiveControl;
 			}
 			protected override void OnShown(EventArgs e) {
 				base.OnShown(e);
