@@ -28,7 +28,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// </summary>
 		/// <param name="title">Title of the form.</param>
 		[Obsolete("This is incomplete and suffering from bit rot", true)]
-		public WizardForm(string title) : base(new LeftColumnPanel(5, 5)) {
+		public WizardForm(string title) : base(Application.Instance.GetInterface<UIFactory>(), new LeftColumnPanel(5, 5)) {
 			// The controls must exist before Caption is set and before any page is added, because
 			// AddWizardPage uses pnlPage.
 			setupControls();
@@ -73,7 +73,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			btnNext = Application.Instance.GetInterface<UIFactory>().CreateButton(CommandContext.K("Next"), nextCommand);
 
 			// Create the button panel
-			pnlButtons = new ButtonRowPanel();
+			pnlButtons = new ButtonRowPanel(Application.Instance.GetInterface<UIFactory>());
 			// A fixed-size swap panel keeps the form the same size as it moves between pages of
 			// different heights.
 			pnlPage = Application.Instance.GetInterface<UIFactory>().CreateFixedSizeSwapPanel();
