@@ -178,8 +178,8 @@ public class dsServiceController : XAFDataSet {
 	public class PathClass {
 
 	[Invariant]
-		public class DBI_pServiceController : DBI_Path {
-			internal DBI_pServiceController(DBI_Path l, DBI_Column c) : base(l,c) {this.F=new FAccessor(this);}
+		public class DBI_pServiceController : DBI_PathToRow {
+			internal DBI_pServiceController(DBI_PathToRow l, DBI_Column c) : base(new DBI_Path(l,c).PathToReferencedRow) {this.F=new FAccessor(this);}
 			internal DBI_pServiceController(DBI_Table t) : base(t) {this.F=new FAccessor(this);}
 
 		[Invariant]

@@ -8,16 +8,12 @@ using Dalsavik.TelvaLix.Database;
 using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.DataFlow;
-using Dalsavik.Libraries.DataFlow.Interfaces;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.UI;
-using Dalsavik.Libraries.XAF.UI.ApplicationConcepts;
-using Dalsavik.Libraries.XAF.UI.SelectionSupport;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Application;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.Libraries.Service;
@@ -46,7 +42,7 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration {
 				var l = new EventLog(KB.I("TelvaLix"), System.Environment.MachineName);
 				l.Clear();
 			}
-			catch (Exception x) {
+			catch (System.Exception x) {
 				// Any failure is rewrapped with the original as inner exception, so callers get a
 				// translatable message naming the log; "TelvaLix" is passed as a format argument,
 				// not translated.

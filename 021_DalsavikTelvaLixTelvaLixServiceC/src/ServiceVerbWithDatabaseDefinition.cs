@@ -9,7 +9,8 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration
 	/// </summary>
 	public abstract class ServiceVerbWithDatabaseDefinition : ServiceVerbWithServiceNameDefinition, IServiceVerbDefinition
 	{
-		public ServiceVerbWithDatabaseDefinition()
+		public ServiceVerbWithDatabaseDefinition([Invariant] string verb)
+			: base(verb)
 		{
 			Add(DataBaseServer = new StringValueOption("DataBaseServer", KB.K("The database server where the TelvaLix database is hosted").Translate(), true));
 			Add(DataBaseName = new StringValueOption("DataBaseName", KB.K("The name of the TelvaLix database").Translate(), true));

@@ -32,7 +32,7 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration
 			};
 			// Opens the service record keyed by the service name in edit mode, applies the three
 			// init values on load, and saves it without showing any UI.
-			using (var uiControl = new SaveRecordNoUIControl(access, (Tbl)TelvaLixServiceControlTblCreator.Tbl, EdtMode.Edit, new object[][] { new object[] { ServiceSession.ServiceId(Options.ServiceName.Value) } }, new bool[9], null, new List<TblActionNode>[] { initActions }))
+			using (var uiControl = new SaveRecordNoUIControl(access, (Tbl)TelvaLixServiceControlTblCreator.Tbl, EdtMode.Edit, new object[][] { new object[] { ServiceSession.ServiceId(Options.ServiceCodeOption.Value) } }, new bool[9], null, new List<TblActionNode>[] { initActions }))
 				uiControl.EditorLogic.SaveBeforeCloseAction();
 			// Closing the session after the save keeps the connection from staying open once the
 			// verb finishes.
@@ -45,8 +45,8 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration
 		/// Built on first use so the table definition is only created when this verb runs.
 		/// </summary>
 		private static DelayedCreateTbl TelvaLixServiceControlTblCreator = new DelayedCreateTbl(delegate() {
-			return new Tbl(dsServiceController.Schema.T.ServiceController, "TelvaLix Service Control",
-				new TblBase.IAttr[] {
+			return new Tbl(dsServiceController.Schema.T.ServiceController, new Identification("TelvaLix Service Control"),
+				new Tbl.IAttr[] {
 					new ETbl(ETbl.EditorDefaultAccess(false), ETbl.EditorAccess(true, EdtMode.Edit)),
 					new CustomSessionTbl(delegate(XAFClient existingDatabaseAccess, DBI_Database newSchema) {
 						// Always binds the editor session to this machine, so the settings are
@@ -62,13 +62,17 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration
 				new TblActionNode[0]);
 		});
 
+		private class Identification : Tbl.TblIdentification
+		{
+			public Identification([Context("TableObjects", Translatable = true)] string s) : base(s) { }
+		}
+
 		public class Definition : ServiceVerbWithDatabaseDefinition
 		{
 			public Definition()
+				: base("SetParameters")
 			{
 			}
-
-			public override string Verb { [return: Invariant]get { return "SetParameters"; } }
 
 			/// <summary>
 			/// Called by the command-line parser after the options have been read.
