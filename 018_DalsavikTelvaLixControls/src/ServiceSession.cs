@@ -8,6 +8,8 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Service;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Translation;
+using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.XAF.Database.Service;
 
 namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
@@ -94,7 +96,21 @@ namespace Dalsavik.TelvaLix.Controls {
 			public AuthenticationCredentials Credentials => AuthenticationCredentials.Default;
 			public string UserIdentification => Environment.UserName;
 		}
-		private class ServiceServer : EnumerableDrivenServer {
+		/// <summary>
+		/// The start mode is an enum, which the enumerable-driven server maps to no column type: its column holds the enum value.
+		/// </summary>
+		private class ServiceServer : EnumerableDrivenServer, IServer {
+			Type IServer.DataColumnType(TypeInfo typeInfo) {
+				return typeInfo is EnumTypeInfo ? typeInfo.GenericMinimalNativeType() : DataColumnType(typeInfo);
+			}
+			void IServer.DataColumnConverters(TypeInfo typeInfo, out FromDSType from, out ToDSType to) {
+				if (typeInfo is EnumTypeInfo) {
+					from = GeneralFromConverter;
+					to = GeneralToConverter;
+				}
+				else
+					DataColumnConverters(typeInfo, out from, out to);
+			}
 			public override ISession OpenSession(IConnectionInformation connectInfo, DBI_Database schema) {
 				return new ServiceSession(connectInfo, this);
 			}

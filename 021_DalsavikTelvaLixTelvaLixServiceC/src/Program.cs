@@ -1,6 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
+using Dalsavik.Libraries;
 using Dalsavik.Libraries.CommandLineParsing;
+using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration {
 	/// <summary>
@@ -10,6 +15,27 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration {
 	public class Program : Dalsavik.Libraries.Application {
 		public Program() {
 			new Dalsavik.Libraries.Console.UserInterface(this);
+			new TblDefaults(this);
+		}
+		/// <summary>
+		/// The verbs edit records without a user interface: nothing else edits them and no editor is shown.
+		/// </summary>
+		class TblDefaults : ApplicationTblDefaults {
+			public TblDefaults(GroupedInterface<IApplicationInterfaceGroup> attachTo) : base(attachTo, new ETbl(), null, null, null, null) {
+			}
+			class NotEditedElsewhere : AlreadyBeingEditedDisabler {
+				public NotEditedElsewhere(DBI_Table schema, EditLogic editor) : base(schema, editor) {
+				}
+				protected override void ReEvaluate() {
+				}
+			}
+			public override void PerformMultiEdit(UIFactory uiFactory, XAFClient db, Tbl tbl, EdtMode mode, object[][] IDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists, UIForm owner, bool callModally, EditLogic.SavedEventHandler savedHandler) {
+				throw new System.NotSupportedException();
+			}
+			public override IUIModifyingRecord FindRecordModifier(object[] IDs, DBI_Table[] inTables, EditLogic exceptionEditor = null) => null;
+			public override AlreadyBeingEditedDisabler CreateAlreadyBeingEditedDisabler(DBI_Table schema, EditLogic exceptionEditor = null) => new NotEditedElsewhere(schema, exceptionEditor);
+			public override void ReevaluateModifyingDisablers(DBI_Table schema) {
+			}
 		}
 		protected override void CreateUIFactory() {
 		}
