@@ -7,6 +7,8 @@ using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.XAF.UI;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Dalsavik.Tests")]
+
 namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration {
 	/// <summary>
 	/// The console program: "Dalsavik.TelvaLix.TelvaLixServiceConfiguration verb [option]*". Errors and, for a bad command
@@ -20,7 +22,7 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration {
 		/// <summary>
 		/// The verbs edit records without a user interface: nothing else edits them and no editor is shown.
 		/// </summary>
-		class TblDefaults : ApplicationTblDefaults {
+		internal class TblDefaults : ApplicationTblDefaults {
 			public TblDefaults(GroupedInterface<IApplicationInterfaceGroup> attachTo) : base(attachTo, new ETbl(), null, null, null, null) {
 			}
 			class NotEditedElsewhere : AlreadyBeingEditedDisabler {
