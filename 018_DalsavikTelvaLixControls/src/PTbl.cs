@@ -3,12 +3,11 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.Presentation;
-using Dalsavik.Libraries.Presentation.AppLayout;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
-using Dalsavik.Libraries.RDL2010.Expression;
+using static Dalsavik.Libraries.RDL2010.Expression;
 using Dalsavik.Libraries.RDLReports;
 
 namespace Dalsavik.TelvaLix.Controls {
