@@ -13,7 +13,7 @@ namespace Dalsavik.Tests
 	/// <summary>DBClient over SqlClient against the SQL Server stand-in, with a database made from a small .xafdb.</summary>
 	public class DBAccessTests : IClassFixture<SqlServerStandInFixture>
 	{
-		const string Shop = @"<?xml version=""1.0"" encoding=""utf-8""?>
+		internal const string Shop = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <database name=""Shop"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/XAF"">
 	<table name=""Location"">
 		<field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)""/>
@@ -38,7 +38,7 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>The schema as a generated dataset declares it: its tables, completed from the .xafdb.</summary>
-		class ShopSchema : DBI_Database
+		internal class ShopSchema : DBI_Database
 		{
 			public readonly DBI_Table Location = new Table("Location"), Unit = new Table("Unit");
 			public ShopSchema()
@@ -69,7 +69,7 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>Adds a row as an editor does: a new row (constraints off, as generated datasets keep them), filled in, then updated.</summary>
-		static object AddRow(DBClient db, DBI_Table table, string code, int? quantity, object locationID = null)
+		internal static object AddRow(DBClient db, DBI_Table table, string code, int? quantity, object locationID = null)
 		{
 			using (var ds = new DBDataSet(table.Database, db) { EnforceConstraints = false }) {
 				DataRow r = db.AddNewRowAndBases(ds, table);
@@ -207,16 +207,17 @@ namespace Dalsavik.Tests
 			var db = new XAFClient(new DBClient.Connection(connection, dsSession.Schema));
 			try {
 				db.Session.ExecuteCommand(new MSSqlLiteralCommandSpecification("INSERT INTO dbo.\"Session\" (\"Id\", \"ApplicationID\", \"ClientName\", \"Creation\") VALUES (NEWID(), 1, 'stale', DATEADD(hh, -1, GETDATE()))"));
+				db.Session.ExecuteCommand(new MSSqlLiteralCommandSpecification("INSERT INTO dbo.\"Session\" (\"Id\", \"ApplicationID\", \"ClientName\", \"Creation\") VALUES (NEWID(), 2, 'live', DATEADD(mi, -1, GETDATE()))"));
 				db.ObtainSession(7);
 				Assert.NotEqual(Guid.Empty, db.SessionRecordID);
 				using (var ds = new dsSession(db)) {
 					db.ViewAdditionalRows(ds, dsSession.Schema.T.Session);
 					DataTable t = dsSession.Schema.T.Session.GetDataTable(ds);
-					Assert.Equal(1, t.Rows.Count);
+					Assert.Equal(2, t.Rows.Count);
 					Assert.Equal(7, ((dsSession.SessionRow)t.Rows.Find(db.SessionRecordID)).F.ApplicationID);
 				}
 				db.ReleaseSession();
-				Assert.Equal(0u, db.CountRows(dsSession.Schema.T.Session, null, null));
+				Assert.Equal(1u, db.CountRows(dsSession.Schema.T.Session, null, null));
 			}
 			finally {
 				db.CloseDatabase();

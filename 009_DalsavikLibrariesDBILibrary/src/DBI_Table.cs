@@ -523,7 +523,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		/// <param name="n">The name of the non-defaulted table this schema describes.</param>
 		internal DBI_Table([Invariant] string n) : base(n) {
 			CommonConstructor(
-				(DBI_Table tableSchema, IServer s) => new DBIDataTable(tableSchema, s)
+				(DBI_Table tableSchema, IServer s) => { var t = new DBIDataTable(tableSchema, s); tableSchema.InitColumns(t); return t; }
 			);
 		}
 		/// <summary>
@@ -772,7 +772,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		};
 		public DeleteMethods DeleteMethod {
 			get {
-				return pDeleteMethod == null ? DeleteMethods.None : (DeleteMethods)pDeleteMethod;
+				return pDeleteMethod == null ? DeleteMethods.Delete : (DeleteMethods)pDeleteMethod;
 			}
 			set {
 				// A conflicting second value throws, while repeating the same value is allowed.

@@ -109,6 +109,9 @@ namespace Dalsavik.Libraries.DBILibrary {
 		public static implicit operator SqlExpression(Guid v) {
 			return Constant(v);
 		}
+		public static implicit operator SqlExpression(string v) {
+			return Constant(v);
+		}
 		/// <summary>
 		/// A constant whose type is the narrowest one the value's native type maps to.
 		/// </summary>

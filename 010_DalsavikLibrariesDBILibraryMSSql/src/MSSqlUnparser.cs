@@ -593,6 +593,9 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			case SqlExpression.OpName.Literal:
 				output.Append((string)expr.CustomLeafValue);
 				break;
+			case SqlExpression.OpName.As:
+				BuildInternal(expr.Left, output, parensNeeded);
+				break;
 
 			case SqlExpression.OpName.Plus:
 			case SqlExpression.OpName.Minus:

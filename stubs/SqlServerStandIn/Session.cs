@@ -53,6 +53,8 @@ public class Session : IDisposable {
 		Fn("_decop", a => Values.DecOp((string)a[0], a[1], a[2]));
 		Fn("_nz", a => a[0] is long l && l == 0 || a[0] is double d && d == 0 ? throw new SqlError(8134, "Divide by zero error encountered.") : a[0]);
 		Fn("_dateadd", a => Values.DateAdd(a[0], a[1], a[2]));
+		Fn("_dateop", a => Values.DateOp((string)a[0], a[1], a[2]));
+		Fn("_bincat", a => a[0] == null || a[1] == null ? null : ((byte[])Values.To(a[0], "VARBINARY")).Concat((byte[])Values.To(a[1], "VARBINARY")).ToArray());
 		Fn("_datediff", a => Values.DateDiff(a[0], a[1], a[2]));
 		Fn("_datepart", a => Values.DatePart(a[0], a[1]));
 		// LIKE as T-SQL has it: [a-c] and [^a] sets, case-insensitive beyond ASCII (SQLite calls like(pattern, value[, escape]))

@@ -529,6 +529,8 @@ public class Translator {
 					var op = b.BinaryExpressionType switch { BinaryExpressionType.Add => "+", BinaryExpressionType.Subtract => "-", BinaryExpressionType.Multiply => "*", BinaryExpressionType.Divide => "/", BinaryExpressionType.Modulo => "%", _ => throw Unsupported(b) };
 					return $"_decop('{op}', {l}, {r})";
 				}
+				if (b.BinaryExpressionType == BinaryExpressionType.Add && Base(lt) is "VARBINARY" or "BINARY" && Base(rt) is "VARBINARY" or "BINARY") return $"_bincat({l}, {r})";
+				if (Base(lt) == "DATETIME" && Base(rt) == "DATETIME" && b.BinaryExpressionType is BinaryExpressionType.Add or BinaryExpressionType.Subtract) return $"_dateop('{(b.BinaryExpressionType == BinaryExpressionType.Add ? "+" : "-")}', {l}, {r})";
 				if (Base(lt) == "DATETIME" && b.BinaryExpressionType is BinaryExpressionType.Add or BinaryExpressionType.Subtract) return $"_dateadd('day', {(b.BinaryExpressionType == BinaryExpressionType.Add ? "" : "-")}({r}), {l})";
 				if (b.BinaryExpressionType is BinaryExpressionType.Divide or BinaryExpressionType.Modulo) r = $"_nz({r})";
 				return $"({l} {b.BinaryExpressionType switch { BinaryExpressionType.Add => "+", BinaryExpressionType.Subtract => "-", BinaryExpressionType.Multiply => "*", BinaryExpressionType.Divide => "/", BinaryExpressionType.Modulo => "%", BinaryExpressionType.BitwiseAnd => "&", BinaryExpressionType.BitwiseOr => "|", _ => throw Unsupported(b) }} {r})";

@@ -209,6 +209,13 @@ public static class Values {
 		return FormatDateTime(t);
 	}
 
+	/// <summary>DATETIME + or - DATETIME: the second one counts as its time since 1900-01-01.</summary>
+	public static object DateOp(string op, object a, object b) {
+		if (a == null || b == null) return null;
+		var span = ParseDateTime(b) - Epoch;
+		return FormatDateTime(ParseDateTime(a) + (op == "-" ? -span : span));
+	}
+
 	public static object DateDiff(object part, object a, object b) {
 		if (a == null || b == null) return null;
 		DateTime x = ParseDateTime(a), y = ParseDateTime(b);
