@@ -124,6 +124,17 @@ namespace Dalsavik.Tests {
 			}
 		}
 		/// <summary>
+		/// A browser over a table that names no delete method (records are deleted) sets up its Delete command.
+		/// </summary>
+		[Fact]
+		public void BrowserOfADeletableTableSetsUpItsDeleteCommand() {
+			var schema = new ShopSchema();
+			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(Column(schema, "Code"))), new ETbl(ETbl.EditorAccess(true, EdtMode.Delete)) },
+				new TblLayoutNodeArray(TblColumnNode.New(Column(schema, "Code"), ECol.Normal)), new TblActionNode[0]);
+			using (var ui = new ListRecordingBrowseUI(tbl, NewShop(schema)))
+				ui.BrowserLogic.CreateDeleteCommand();
+		}
+		/// <summary>
 		/// An init acts per editor mode as its SelectiveActivity arguments say, else by its default activity; an init given
 		/// no activity is continuous.
 		/// </summary>
