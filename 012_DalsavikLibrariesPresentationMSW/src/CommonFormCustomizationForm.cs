@@ -21,7 +21,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			base.OnClosing(ea);
 			// The customizer is only asked to act on user-initiated closes that no earlier handler
 			// has already cancelled; it may still set Cancel itself.
-			if (!ea.Cancel && ea.CloseReason == FormClosingEventArgs.CloseReasons.UIAction) {
+			if (!ea.Cancel && ea.CloseReason == FormClosingEventArgs.CloseReasons.UserClose) {
 				MainCustomizerControl.OnControlClosing(ea);
 			}
 		}

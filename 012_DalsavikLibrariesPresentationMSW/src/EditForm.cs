@@ -13,7 +13,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		internal EditForm (EditControl editControl, SettingsControl sc) : base(editControl.UIFactory, editControl, sc) {
 			this.editControl = editControl;
 			Icon = editControl.UIFactory.ComposeFormIcon(editControl.LogicObject.TInfo.IdentificationIcon);
-			CancelButton = editControl.UIFactory.CreateButton(CommandContext.K("Cancel"), new XAF.UI.CallDelegateCommand(delegate {
+			CancelButton = editControl.UIFactory.CreateButton(CommandContext.K("Cancel"), new XAF.UI.CallDelegateCommand(delegate() {
 				CloseForm(XAF.UI.UIDialogResult.Cancel);
 			}));
 			editControl.EditorLogic.TitleTextChanged += new XAF.UI.ControlNotification(editControl_TextChanged);
@@ -35,8 +35,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		protected override void OnClosing(XAF.UI.FormClosingEventArgs e) {
 			base.OnClosing(e);
-			// The close prompt runs only if the base did not cancel and the close reason is None.
-			if (!e.Cancel && e.CloseReason == XAF.UI.FormClosingEventArgs.CloseReasons.None)
+			// The close prompt runs only if the base did not cancel and the user closed the form.
+			if (!e.Cancel && e.CloseReason == XAF.UI.FormClosingEventArgs.CloseReasons.UserClose)
 				editControl.OnEditControlClosing( e);
 		}
 		protected override void OnClosed() {
