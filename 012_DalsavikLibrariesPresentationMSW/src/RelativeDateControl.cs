@@ -214,7 +214,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// Panel visible when a range is defined.
 			UIPanel spanEntryRow = PanelHelper.NewCenterRowPanel(UIFactory, null);  // No need for enableable panel.
 			// Spans must be at least 1.
-			SpanCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, int.MaxValue).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null);
+			SpanCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, int.MaxValue).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null, null);
 			SpanCount.Value = 1;
 			SpanCount.Notify += ControlChanged;
 			spanEntryRow.Add(SpanCount);
@@ -242,7 +242,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			ModulusSwapPanel.RegisterChild(ModulusWeekdayPicker);
 
 			// DayInMonth modulus panel
-			ModulusDayInMonthCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 0, 28).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null);
+			ModulusDayInMonthCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 0, 28).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null, null);
 			ModulusDayInMonthCount.Value = 1;
 			ModulusDayInMonthCount.Notify += ControlChanged;
 			ModulusSwapPanel.RegisterChild(ModulusDayInMonthCount);
@@ -252,7 +252,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			ModulusMonthPicker = MakeChoiceControl(MonthNameEnumValues, ControlChanged);
 			ModulusMonthPicker.Value = Month.January;
 			DayInYearRow.Add(ModulusMonthPicker);
-			ModulusDayInMonthPicker = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, 31).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null);
+			ModulusDayInMonthPicker = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, 31).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null, null);
 			ModulusDayInMonthPicker.Value = 1;
 			ModulusDayInMonthPicker.Notify += ControlChanged;
 			DayInYearRow.Add(ModulusDayInMonthPicker);
@@ -268,7 +268,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 
 			// Offset amount panel
 			UIPanel offsetCountRow = PanelHelper.NewCenterRowPanel(UIFactory, null);  // No need for enableable panel.
-			OffsetCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, int.MaxValue).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null);
+			OffsetCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, int.MaxValue).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null, null);
 			OffsetCount.Value = 1;
 			OffsetCount.Notify += ControlChanged;
 			offsetCountRow.Add(OffsetCount);
@@ -293,7 +293,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			return MakeChoiceControl(evtr, notification, out IListColumn dontCare);
 		}
 		private IListComboDataControl MakeChoiceControl(EnumValueTextRepresentations evtr, ControlNotification notification, out IListColumn column) {
-			IListComboDataControl control = UIFactory.CreateList(evtr.ValueTypeInfo, null, UIListStyles.List | UIListStyles.ReadOnlyChoice | UIListStyles.ShowAsSingleSelect);
+			IListComboDataControl control = UIFactory.CreateList(evtr.ValueTypeInfo, null, UIListStyles.Line | UIListStyles.DisplaySingleSelect);
 			control.MinLineCount = (uint)evtr.Labels.Length;
 			control.PreferredLineCount = (uint)evtr.Labels.Length;
 			control.MaxLineCount = (uint)evtr.Labels.Length;
