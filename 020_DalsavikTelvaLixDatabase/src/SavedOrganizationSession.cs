@@ -37,8 +37,6 @@ namespace Dalsavik.TelvaLix.Database {
 					foreach (DBI_Variable v in Schema.Variables) {
 						DataRow r = st.NewRow();
 						r[Schema.VariablesTable.F.Name.Name] = v.Name;
-						if (t.InternalIdColumn != null)
-							r[t.InternalIdColumn.Name] = Guid.NewGuid();
 						st.Rows.Add(r);
 					}
 			}
@@ -64,6 +62,8 @@ namespace Dalsavik.TelvaLix.Database {
 		/// </summary>
 		public override DBIDataSet New(DBI_Table table, int numRows) {
 			var ds = new DBIDataSet(table.Database, Server);
+			// The new rows are not complete yet: their required fields are filled in by the caller.
+			ds.EnforceConstraints = false;
 			table.EnsureDataTableExists(ds);
 			DataTable dt = table.GetDataTable(ds);
 			while (numRows-- > 0) {
@@ -86,12 +86,12 @@ namespace Dalsavik.TelvaLix.Database {
 			PerformTransaction(commitBeforeReturn, trans);
 		}
 		/// <summary>
-		/// Added, changed and deleted rows are matched to the stored rows by Id (variables, which have none, by Name), then
-		/// the whole store is written.
+		/// Added, changed and deleted rows are matched to the stored rows by Id (the Name of a variable), then the whole
+		/// store is written.
 		/// </summary>
 		public override int UpdateGivenRowsInSingleTable(DBI_Table dbit, DataRow[] rows, DBILibrary.Server.UpdateOptions options) {
 			DataTable st = StoredTable(dbit);
-			string idName = (dbit.InternalIdColumn ?? dbit.Columns["Name"]).Name;
+			string idName = dbit.InternalIdColumn.Name;
 			foreach (DataRow row in rows) {
 				object id = row[idName, row.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Current];
 				DataRow stored = st.Rows.Cast<DataRow>().FirstOrDefault(r => id.Equals(r[idName]));
