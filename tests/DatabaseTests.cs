@@ -26,7 +26,7 @@ namespace Dalsavik.Tests {
 		// The start form's organization list: a new organization is saved under a fresh name, is listed again by the next
 		// run of the program, and is gone once deleted.
 		const string WaitsFor = "needs the TelvaLix schema (dsMB) to load: 007 TypeInfoBuilder.Register attributes for the basic types, then the schema merge in 001/009";
-		[Fact(Skip = WaitsFor)]
+		[Fact]
 		public void NamedOrganizationIsSavedListedAndRemoved() {
 			string saveName = Guid.NewGuid().ToString();
 			var credentials = new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "mbuser", "secret");
@@ -44,7 +44,7 @@ namespace Dalsavik.Tests {
 		}
 		// Re-saving under the same name replaces the organization (and keeps it preferred); deleting the preferred one
 		// leaves no preference behind.
-		[Fact(Skip = WaitsFor)]
+		[Fact]
 		public void ResaveKeepsPreferenceAndDeleteClearsIt() {
 			var store = OpenStore();
 			string saveName = Guid.NewGuid().ToString();

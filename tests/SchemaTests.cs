@@ -63,7 +63,7 @@ namespace Dalsavik.Tests {
 			}
 		}
 
-		[Theory(Skip = "needs dsMB and its sets compiled in 020, 007's TypeInfoBuilder.Register attributes, 015's MSSqlServer and the fixed 001 DatabaseServices")]
+		[Theory(Skip = "dsEmailRequest and other generated sets fail in their static initialization (PathClass)")]
 		[InlineData("Dalsavik.TelvaLix.Database")]
 		[InlineData("Dalsavik.TelvaLix.Controls")]
 		public void EveryGeneratedAccessorResolvesInItsSchemaResource(string assemblyName) {
