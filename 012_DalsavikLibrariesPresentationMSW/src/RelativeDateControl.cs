@@ -214,7 +214,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// Panel visible when a range is defined.
 			UIPanel spanEntryRow = PanelHelper.NewCenterRowPanel(UIFactory, null);  // No need for enableable panel.
 			// Spans must be at least 1.
-			SpanCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, int.MaxValue).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null);
+			SpanCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, int.MaxValue).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null, null);
 			SpanCount.Value = 1;
 			SpanCount.Notify += ControlChanged;
 			spanEntryRow.Add(SpanCount);
@@ -242,7 +242,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			ModulusSwapPanel.RegisterChild(ModulusWeekdayPicker);
 
 			// DayInMonth modulus panel
-			ModulusDayInMonthCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 0, 28).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null);
+			ModulusDayInMonthCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 0, 28).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null, null);
 			ModulusDayInMonthCount.Value = 1;
 			ModulusDayInMonthCount.Notify += ControlChanged;
 			ModulusSwapPanel.RegisterChild(ModulusDayInMonthCount);
@@ -252,7 +252,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			ModulusMonthPicker = MakeChoiceControl(MonthNameEnumValues, ControlChanged);
 			ModulusMonthPicker.Value = Month.January;
 			DayInYearRow.Add(ModulusMonthPicker);
-			ModulusDayInMonthPicker = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, 31).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null);
+			ModulusDayInMonthPicker = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, 31).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null, null);
 			ModulusDayInMonthPicker.Value = 1;
 			ModulusDayInMonthPicker.Notify += ControlChanged;
 			DayInYearRow.Add(ModulusDayInMonthPicker);
@@ -268,7 +268,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 
 			// Offset amount panel
 			UIPanel offsetCountRow = PanelHelper.NewCenterRowPanel(UIFactory, null);  // No need for enableable panel.
-			OffsetCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, int.MaxValue).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null);
+			OffsetCount = UIFactory.CreateTextEdit(new IntegralTypeInfo(false, 1, int.MaxValue).GetTypeEditTextHandler(Application.Instance.FormatCultureInfo), null, null);
 			OffsetCount.Value = 1;
 			OffsetCount.Notify += ControlChanged;
 			offsetCountRow.Add(OffsetCount);
@@ -293,7 +293,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			return MakeChoiceControl(evtr, notification, out IListColumn dontCare);
 		}
 		private IListComboDataControl MakeChoiceControl(EnumValueTextRepresentations evtr, ControlNotification notification, out IListColumn column) {
-			IListComboDataControl control = UIFactory.CreateList(evtr.ValueTypeInfo, null, UIListStyles.List | UIListStyles.ReadOnlyChoice | UIListStyles.ShowAsSingleSelect);
+			IListComboDataControl control = UIFactory.CreateList(evtr.ValueTypeInfo, null, UIListStyles.Line | UIListStyles.DisplaySingleSelect);
 			control.MinLineCount = (uint)evtr.Labels.Length;
 			control.PreferredLineCount = (uint)evtr.Labels.Length;
 			control.MaxLineCount = (uint)evtr.Labels.Length;
@@ -745,13 +745,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			value = null;
 			switch (e.Op) {
 				case SqlExpression.OpName.And: {
-						if (e.Left.Op != SqlExpression.OpName.GEq)
+						if (e.Left.Op != SqlExpression.OpName.GreaterEq)
 							return null;
 						value = e.Left.Left;
 					}
 					break;
-				case SqlExpression.OpName.Lt:
-				case SqlExpression.OpName.GEq:
+				case SqlExpression.OpName.Less:
+				case SqlExpression.OpName.GreaterEq:
 					value = e.Left;
 					break;
 				default:
@@ -766,7 +766,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			int spanDays, spanMonths;
 			switch (e.Op) {
 				case SqlExpression.OpName.And: {
-						if (e.Left.Op != SqlExpression.OpName.GEq || !SqlExpression.EqualityComparer.Instance.Equals(e.Left.Left, valuePlaceholder) || e.Right.Op != SqlExpression.OpName.Lt || !SqlExpression.EqualityComparer.Instance.Equals(e.Right.Left, valuePlaceholder))
+						if (e.Left.Op != SqlExpression.OpName.GreaterEq || !SqlExpression.EqualityComparer.Instance.Equals(e.Left.Left, valuePlaceholder) || e.Right.Op != SqlExpression.OpName.Less || !SqlExpression.EqualityComparer.Instance.Equals(e.Right.Left, valuePlaceholder))
 							return null;
 						// Code as a span, closed-on-left, open-on-right range.
 						modulus = AnalyzeLimitExpression(e.Left.Right, out postDays, out postMonths, out preDays, out preMonths);
@@ -789,14 +789,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						rangeType = RangeType.InRange;
 						break;
 					}
-				case SqlExpression.OpName.GEq:
-				case SqlExpression.OpName.Lt: {
+				case SqlExpression.OpName.GreaterEq:
+				case SqlExpression.OpName.Less: {
 						if (!SqlExpression.EqualityComparer.Instance.Equals(e.Left, valuePlaceholder))
 							return null;
 						modulus = AnalyzeLimitExpression(e.Right, out postDays, out postMonths, out preDays, out preMonths);
 						if (modulus == ParsingError)
 							return null;
-						if (e.Op == SqlExpression.OpName.GEq) {
+						if (e.Op == SqlExpression.OpName.GreaterEq) {
 							rangeType = RangeType.OnOrAfter;
 						}
 						else {

@@ -24,7 +24,7 @@ namespace Dalsavik.TelvaLix.Database {
 		public override DBI_Database Schema { get; set; }
 		public override string ServerIdentification => GeneralKeyBuilder.I("Saved Organizations Store");
 		/// <summary>
-		/// The stored table for the given schema table, added (empty) the first time it is asked for.
+		/// The stored table for the given schema table, added the first time it is asked for.
 		/// </summary>
 		private DataTable StoredTable(DBI_Table t) {
 			DataTable st = Store.Tables[t.Name];
@@ -32,6 +32,13 @@ namespace Dalsavik.TelvaLix.Database {
 				st = Store.Tables.Add(t.Name);
 				foreach (DBI_Column c in t.Columns)
 					st.Columns.Add(c.Name, Server.DataColumnType(c.EffectiveType));
+				// As in a newly created database, every variable of the schema has its (unset) row.
+				if (t == Schema.VariablesTable)
+					foreach (DBI_Variable v in Schema.Variables) {
+						DataRow r = st.NewRow();
+						r[Schema.VariablesTable.F.Name.Name] = v.Name;
+						st.Rows.Add(r);
+					}
 			}
 			return st;
 		}
@@ -55,11 +62,14 @@ namespace Dalsavik.TelvaLix.Database {
 		/// </summary>
 		public override DBIDataSet New(DBI_Table table, int numRows) {
 			var ds = new DBIDataSet(table.Database, Server);
+			// The new rows are not complete yet: their required fields are filled in by the caller.
+			ds.EnforceConstraints = false;
 			table.EnsureDataTableExists(ds);
 			DataTable dt = table.GetDataTable(ds);
 			while (numRows-- > 0) {
 				DataRow r = dt.NewRow();
-				table.InternalIdColumn[r] = Guid.NewGuid();
+				if (table.InternalIdColumn != null)
+					table.InternalIdColumn[r] = Guid.NewGuid();
 				dt.Rows.Add(r);
 			}
 			return ds;
@@ -76,7 +86,8 @@ namespace Dalsavik.TelvaLix.Database {
 			PerformTransaction(commitBeforeReturn, trans);
 		}
 		/// <summary>
-		/// Added, changed and deleted rows are matched to the stored rows by Id, then the whole store is written.
+		/// Added, changed and deleted rows are matched to the stored rows by Id (the Name of a variable), then the whole
+		/// store is written.
 		/// </summary>
 		public override int UpdateGivenRowsInSingleTable(DBI_Table dbit, DataRow[] rows, DBILibrary.Server.UpdateOptions options) {
 			DataTable st = StoredTable(dbit);
