@@ -25,6 +25,9 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			new Libraries.XAF.UI.MSWindows.Application.GUIApplicationIdentification(this, "Dalsavik.TelvaLix.TelvaLix.Resources.TelvaLix300.ico");
 			new HelpUsingFolderOfHtml(this, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help"), InstanceMessageCultureInfo, null);
 		}
+		protected override void CreateUIFactory() {
+			new MSWindowsUIFactory(this);
+		}
 		public override void SetupApplication() {
 			base.SetupApplication();
 			Libraries.XAF.UI.MSWindows.Application.ApplicationExecution.SetupApplication();

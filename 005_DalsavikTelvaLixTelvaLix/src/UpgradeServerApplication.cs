@@ -28,6 +28,9 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			UpgradeServer = new DBUpgrader(MBUpgrader.UpgradeInformation, organizationName, connection, Licensing.DeemedReleaseDate, dsMB.Schema);
 		}
 
+		protected override void CreateUIFactory() {
+			new MSWindowsUIFactory(this);
+		}
 		/// <summary>
 		/// Sets up this Application such that the main form and its required thread is ready.
 		/// </summary>

@@ -78,6 +78,9 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			HelpUsingFolderOfHtml.CopyFromOtherApplication(this, Libraries.Application.Instance);
 			Upgrader = new DBUpgrader(MBUpgrader.UpgradeInformation, organizationName, connection, Licensing.DeemedReleaseDate, dsMB.Schema);
 		}
+		protected override void CreateUIFactory() {
+			new MSWindowsUIFactory(this);
+		}
 		public override void SetupApplication() {
 			base.SetupApplication();
 			Libraries.XAF.UI.MSWindows.Application.ApplicationExecution.SetupApplication();
