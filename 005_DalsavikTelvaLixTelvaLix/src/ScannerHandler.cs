@@ -29,7 +29,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			InputTimeoutTimer.Tick += delegate {
 				StopKeystrokeInput();
 				if (TextCollector.Length < MinLength) {
-					Libraries.Application.Instance.DisplayError(new GeneralException("Insufficient data was scanned; at least {1} characters are required but only {0} were found.".K(), TextCollector.Length, MinLength));
+					Libraries.Application.Instance.DisplayError(new GeneralException(KB.K("Insufficient data was scanned; at least {1} characters are required but only {0} were found."), TextCollector.Length, MinLength));
 				} else {
 					HandleScannedText(TextCollector.ToString());
 				}
@@ -73,13 +73,13 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 							StopKeystrokeInput();
 							// Stopping the timer here means the collected text is never delivered.
 							// The next StartKeystrokeInput clears it.
-							Libraries.Application.Instance.DisplayError(new GeneralException("Scanned data was not all sent to same control".K()));
+							Libraries.Application.Instance.DisplayError(new GeneralException(KB.K("Scanned data was not all sent to same control")));
 						} else if (TextCollector.Length > MaxLength) {
 							// This text is so long there is probably something very wrong, like the wrong character being scanned.
 							StopKeystrokeInput();
 							// Length is checked before appending, so the buffer can hold MaxLength
 							// + 1 characters. The character after that ends input.
-							Libraries.Application.Instance.DisplayError(new GeneralException("Too much data (more than {0} characters) was scanned".K(), MaxLength));
+							Libraries.Application.Instance.DisplayError(new GeneralException(KB.K("Too much data (more than {0} characters) was scanned"), MaxLength));
 						} else {
 							// Lparam is repeat count, scan code, various flags. Wparam is the character.
 							TextCollector.Append((char)(int)m.WParam);
@@ -131,7 +131,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			if (Libraries.Application.Instance is Libraries.Presentation.ITagDataReceiptHandler handler)
 				handler.HandleTagData(scannedText);
 			else
-				Libraries.Application.Instance.DisplayError(new GeneralException("The current form cannot handle scanned text".K()));
+				Libraries.Application.Instance.DisplayError(new GeneralException(KB.K("The current form cannot handle scanned text")));
 		}
 
 		public void Dispose() {
