@@ -84,7 +84,7 @@ namespace Dalsavik.Tests
 			Assert.Equal(new[] { "HIGH|Urgent", "LOW|When convenient" }, Read("I" + dest, "SELECT CODE, [DESC] FROM Priorities ORDER BY CODE"));
 		}
 
-		[Fact(Skip = "the SQL Server stand-in runs db.dbo.table (three-part names) in the current database, so the script's cross-database INSERT ... SELECT finds no table")]
+		[Fact]
 		public void Convert29CopiesTheImportIntoTheOrganization()
 		{
 			var log = new StringBuilder();

@@ -100,6 +100,25 @@ namespace Dalsavik.Tests
 		}
 
 		[Fact]
+		public void ThreePartNamesReachTheNamedDatabases()
+		{
+			using (var a = NewDatabase())
+			using (var b = NewDatabase())
+			using (var master = Fixture.Open("master")) {
+				Execute(a, null, Insert, Guid.NewGuid(), "Pump 1", DBNull.Value, 5m, false);
+				using (var tx = master.BeginTransaction()) {
+					Assert.Equal(1, Execute(master, tx, $"INSERT INTO \"{b.Database}\".dbo.\"Unit\" (\"Id\", \"Code\", \"Cost\", \"Hidden\") SELECT \"Id\", \"Code\" + '*', \"Cost\" * 2, 1 FROM [{a.Database}]..[Unit]"));
+					tx.Commit();
+				}
+				using (var cmd = new SqlCommand("SELECT \"Code\", \"Cost\" FROM \"Unit\"", b))
+				using (var r = cmd.ExecuteReader()) {
+					Assert.True(r.Read());
+					Assert.Equal("Pump 1*|10.0000", r.GetString(0) + "|" + r.GetDecimal(1));
+				}
+			}
+		}
+
+		[Fact]
 		public void RollbackUndoesAndRowCountsAreExact()
 		{
 			using (var c = NewDatabase()) {

@@ -44,6 +44,7 @@ public class Session : IDisposable {
 		Db = Server.Connect(path);
 		Database = Server.NameOf(path);
 		Catalog.Clear();
+		Attached.Clear();
 		// deterministic, for SQLite, means evaluated once per statement where it can: GETDATE() is such a constant in SQL Server,
 		// and SQLite takes only deterministic functions in computed columns, which SQL Server does not ask of them
 		Fn("_getdate", a => Values.FormatDateTime(DateTime.Now));
@@ -85,12 +86,33 @@ public class Session : IDisposable {
 	}
 	public void Commit() {
 		if (TranCount == 0) throw new SqlError(3902, "The COMMIT TRANSACTION request has no corresponding BEGIN TRANSACTION.");
-		if (--TranCount == 0) { Sql("COMMIT"); TransactionId = 0; LastEndWasCommit = true; }
+		if (--TranCount == 0) { Sql("COMMIT"); TransactionId = 0; LastEndWasCommit = true; Detach(); }
 	}
 	public void Rollback() {
 		if (TranCount == 0) throw new SqlError(3903, "The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.");
 		TranCount = 0; TransactionId = 0; LastEndWasCommit = false;
 		if (SQLitePCL.raw.sqlite3_get_autocommit(Db.Handle) == 0) Sql("ROLLBACK"); // SQLite may have ended it already
+		Detach();
+	}
+	#endregion
+
+	#region Other databases
+	/// <summary>The databases that three-part names (db.dbo.Table, db..Table) name, attached under their own names until
+	/// the batch or the transaction ends (SQLite cannot detach a database in a transaction that used it).</summary>
+	readonly HashSet<string> Attached = new(StringComparer.OrdinalIgnoreCase);
+
+	public string Attach(string database) {
+		var path = Server.PathOf(database);
+		if (!File.Exists(path)) throw new SqlError(911, $"Database '{database}' does not exist. Make sure that the name is entered correctly.");
+		if (Attached.Add(Server.NameOf(path))) Sql($"ATTACH DATABASE {Translator.Str(path)} AS {Translator.Id(Server.NameOf(path))}");
+		return Server.NameOf(path);
+	}
+
+	void Detach() {
+		if (Attached.Count == 0 || SQLitePCL.raw.sqlite3_get_autocommit(Db.Handle) == 0) return;
+		foreach (var name in Attached) Sql($"DETACH DATABASE {Translator.Id(name)}");
+		Attached.Clear();
+		Catalog.Clear();
 	}
 	#endregion
 
@@ -204,12 +226,14 @@ public class Session : IDisposable {
 	#endregion
 
 	#region The catalog
-	public List<(string Name, string Type)> Columns(string table) {
-		if (!Catalog.TryGetValue(table, out var cols) && MetaDefinition(table, "V") is string view) Catalog[table] = cols = view.Split('|').Select(c => (c.Split(' ')[0], c.Split(' ')[1] == "" ? null : c.Split(' ')[1])).ToList();
+	/// <summary>A table's columns, in the current database or (<paramref name="schema"/>) in an attached one.</summary>
+	public List<(string Name, string Type)> Columns(string table, string schema = null) {
+		var key = schema == null ? table : schema + "|" + table;
+		if (!Catalog.TryGetValue(key, out var cols) && schema == null && MetaDefinition(table, "V") is string view) Catalog[table] = cols = view.Split('|').Select(c => (c.Split(' ')[0], c.Split(' ')[1] == "" ? null : c.Split(' ')[1])).ToList();
 		if (cols == null) {
-			cols = Rows($"SELECT name, nullif(type, '') FROM pragma_table_xinfo({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
-			if (cols.Count == 0) cols = Rows($"SELECT name, nullif(type, '') FROM temp.pragma_table_xinfo({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
-			if (cols.Count > 0) Catalog[table] = cols;
+			cols = Rows($"SELECT name, nullif(type, '') FROM pragma_table_xinfo({Translator.Str(table)}{(schema == null ? "" : ", " + Translator.Str(schema))})").Select(r => ((string)r[0], (string)r[1])).ToList();
+			if (cols.Count == 0 && schema == null) cols = Rows($"SELECT name, nullif(type, '') FROM temp.pragma_table_xinfo({Translator.Str(table)})").Select(r => ((string)r[0], (string)r[1])).ToList();
+			if (cols.Count > 0) Catalog[key] = cols;
 		}
 		return cols;
 	}
@@ -241,7 +265,7 @@ public class Session : IDisposable {
 		Out = writer;
 		Vars = new(StringComparer.OrdinalIgnoreCase);
 		if (parameters != null) foreach (var (k, v) in parameters) Vars[k] = (Values.ToStorage(v), types[k]);
-		foreach (var s in Parse(sql)) Exec(s);
+		try { foreach (var s in Parse(sql)) Exec(s); } finally { Detach(); }
 	}
 
 	public static IList<TSqlStatement> Parse(string sql) {

@@ -43,8 +43,13 @@ public class Translator {
 			foreach (var r in rows) S.Sql($"INSERT INTO temp.{Id(full)} VALUES ({string.Join(", ", r.Select(Literal))})");
 			return "temp." + Id(full);
 		}
-		return Id(name);
+		return Q(Schema(n), name);
 	}
+
+	/// <summary>The SQLite schema of a table named with its database (db.dbo.Table, db..Table): that database, attached
+	/// to the session under its own name; null for the current database.</summary>
+	string Schema(SchemaObjectName n) => n.DatabaseIdentifier?.Value is { } db && !db.Equals(S.Database, StringComparison.OrdinalIgnoreCase) ? S.Attach(db) : null;
+	static string Q(string schema, string table) => (schema == null ? "" : Id(schema) + ".") + Id(table);
 
 	static string Literal(object v) => v switch { null => "NULL", string s => Str(s), long l => l.ToString(I), double d => d.ToString("R", I), _ => Str(Convert.ToString(v, I)) };
 
@@ -134,7 +139,7 @@ public class Translator {
 			case NamedTableReference n: {
 				var name = Table(n.SchemaObject);
 				var alias = n.Alias?.Value ?? n.SchemaObject.BaseIdentifier.Value;
-				Scope[alias] = S.Columns(name.StartsWith("temp.") ? name[6..^1] : n.SchemaObject.BaseIdentifier.Value);
+				Scope[alias] = name.StartsWith("temp.") ? S.Columns(name[6..^1]) : S.Columns(n.SchemaObject.BaseIdentifier.Value, Schema(n.SchemaObject));
 				return name + " AS " + Id(alias);
 			}
 			case SchemaObjectFunctionTableReference f: {
@@ -275,34 +280,35 @@ public class Translator {
 	public string Insert(InsertSpecification ins, out string table) {
 		var target = (NamedTableReference)ins.Target;
 		table = target.SchemaObject.BaseIdentifier.Value;
-		var tcols = S.Columns(table);
+		var schema = Schema(target.SchemaObject);
+		var tcols = S.Columns(table, schema);
 		if (tcols.Count == 0) throw Session.Error(208, table);
 		var names = ins.Columns.Count > 0 ? ins.Columns.Select(c => c.MultiPartIdentifier.Identifiers[^1].Value).ToList() : tcols.Select(c => c.Name).ToList();
 		var types = names.Select(n => tcols.FirstOrDefault(c => c.Name.Equals(n, StringComparison.OrdinalIgnoreCase)).Type ?? throw Session.Error(207, n)).ToArray();
-		var head = $"INSERT INTO {Id(table)} ({string.Join(", ", names.Select(Id))}) ";
+		var head = $"INSERT INTO {Q(schema, table)} ({string.Join(", ", names.Select(Id))}) ";
 		S.InsertColumns = names;
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase));
 		try {
 			switch (ins.InsertSource) {
-				case ValuesInsertSource v when v.IsDefaultValues: return $"INSERT INTO {Id(table)} DEFAULT VALUES";
+				case ValuesInsertSource v when v.IsDefaultValues: return $"INSERT INTO {Q(schema, table)} DEFAULT VALUES";
 				case ValuesInsertSource v: return head + (S.InsertSource = "VALUES " + string.Join(", ", v.RowValues.Select(r => "(" + string.Join(", ", r.ColumnValues.Select((e, i) => Assign(Expr(e), TypeOf(e), i < types.Length ? types[i] : null))) + ")")));
 				case SelectInsertSource s: return head + (S.InsertSource = Select(s.Select, out _, types));
 			}
-		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
+		} finally { Scopes.RemoveAt(Scopes.Count - 1); if (schema != null) table = null; } // another database's triggers are not run
 		throw Unsupported(ins.InsertSource);
 	}
 
-	/// <summary>The table an UPDATE or DELETE changes, and, when it has a FROM, the alias that stands for it there.</summary>
-	(string Table, string Alias) Target(TableReference target, FromClause from) {
+	/// <summary>The table an UPDATE or DELETE changes (and its schema), and, when it has a FROM, the alias that stands for it there.</summary>
+	(string Table, string Alias, string Schema) Target(TableReference target, FromClause from) {
 		var name = ((NamedTableReference)target).SchemaObject.BaseIdentifier.Value;
-		if (from == null) return (name, null);
+		if (from == null) return (name, null, Schema(((NamedTableReference)target).SchemaObject));
 		var all = new List<NamedTableReference>();
 		void Walk(TableReference t) { if (t is NamedTableReference n) all.Add(n); else if (t is JoinTableReference j) { Walk(j.FirstTableReference); Walk(j.SecondTableReference); } else if (t is JoinParenthesisTableReference p) Walk(p.Join); }
 		foreach (var t in from.TableReferences) Walk(t);
 		var byAlias = all.FirstOrDefault(n => n.Alias != null && n.Alias.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
-		if (byAlias != null) return (byAlias.SchemaObject.BaseIdentifier.Value, byAlias.Alias.Value);
+		if (byAlias != null) return (byAlias.SchemaObject.BaseIdentifier.Value, byAlias.Alias.Value, Schema(byAlias.SchemaObject));
 		var byName = all.First(n => n.SchemaObject.BaseIdentifier.Value.Equals(name, StringComparison.OrdinalIgnoreCase));
-		return (name, byName.Alias?.Value ?? name);
+		return (name, byName.Alias?.Value ?? name, Schema(byName.SchemaObject));
 	}
 
 	string Rows(string alias, FromClause from, WhereClause where) {
@@ -315,8 +321,8 @@ public class Translator {
 
 	/// <summary>An UPDATE; <paramref name="rows"/> selects the rowids of the rows it changes (for triggers).</summary>
 	public string Update(UpdateSpecification u, out string table, out string rows, out List<string> columns) {
-		(table, var alias) = Target(u.Target, u.FromClause);
-		var tcols = S.Columns(table);
+		(table, var alias, var schema) = Target(u.Target, u.FromClause);
+		var tcols = S.Columns(table, schema);
 		columns = u.SetClauses.OfType<AssignmentSetClause>().Select(a => a.Column?.MultiPartIdentifier.Identifiers[^1].Value).ToList();
 		Scopes.Add(new(StringComparer.OrdinalIgnoreCase) { [alias ?? table] = tcols });
 		try {
@@ -327,20 +333,20 @@ public class Translator {
 			Scopes.Add(new(StringComparer.OrdinalIgnoreCase));
 			var where = Rows(alias, u.FromClause, u.WhereClause);
 			Scopes.RemoveAt(Scopes.Count - 1);
-			var target = Id(table) + (alias != null ? " AS " + Id(alias) : "");
+			var target = Q(schema, table) + (alias != null ? " AS " + Id(alias) : "");
 			rows = $"SELECT rowid FROM {target}{where}";
 			return $"UPDATE {target} SET {string.Join(", ", sets)}{where}";
-		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
+		} finally { Scopes.RemoveAt(Scopes.Count - 1); if (schema != null) table = null; }
 	}
 
 	public string Delete(DeleteSpecification d, out string table, out string rows) {
-		(table, var alias) = Target(d.Target, d.FromClause);
-		Scopes.Add(new(StringComparer.OrdinalIgnoreCase) { [table] = S.Columns(table) });
+		(table, var alias, var schema) = Target(d.Target, d.FromClause);
+		Scopes.Add(new(StringComparer.OrdinalIgnoreCase) { [table] = S.Columns(table, schema) });
 		try {
 			var where = Rows(alias, d.FromClause, d.WhereClause);
-			rows = $"SELECT rowid FROM {Id(table)}{where}";
-			return $"DELETE FROM {Id(table)}{where}";
-		} finally { Scopes.RemoveAt(Scopes.Count - 1); }
+			rows = $"SELECT rowid FROM {Q(schema, table)}{where}";
+			return $"DELETE FROM {Q(schema, table)}{where}";
+		} finally { Scopes.RemoveAt(Scopes.Count - 1); if (schema != null) table = null; }
 	}
 	#endregion
 
