@@ -63,7 +63,7 @@ namespace Dalsavik.Tests {
 			}
 		}
 
-		[Theory(Skip = "dsEmailRequest and other generated sets fail in their static initialization (PathClass)")]
+		[Theory]
 		[InlineData("Dalsavik.TelvaLix.Database")]
 		[InlineData("Dalsavik.TelvaLix.Controls")]
 		public void EveryGeneratedAccessorResolvesInItsSchemaResource(string assemblyName) {

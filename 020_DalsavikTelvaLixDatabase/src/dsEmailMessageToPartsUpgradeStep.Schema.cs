@@ -1782,14 +1782,14 @@ namespace Dalsavik.TelvaLix.Database {
             public readonly TAccessor T;
 
             /// <summary>
-            /// These root paths read Schema.T as they are initialized, so Schema must already be
-            /// set (see the Path field).
+            /// These root paths read SchemaClass.Instance.T as they are initialized; the Schema field of
+            /// the data set may not be set yet when PathClass is initialized.
             /// </summary>
-            private PathToRequestRow __pRequest = new PathToRequestRow(Schema.T.Request);
+            private PathToRequestRow __pRequest = new PathToRequestRow(SchemaClass.Instance.T.Request);
 
-            private PathToEmailRequestRow __pEmailRequest = new PathToEmailRequestRow(Schema.T.EmailRequest);
+            private PathToEmailRequestRow __pEmailRequest = new PathToEmailRequestRow(SchemaClass.Instance.T.EmailRequest);
 
-            private PathToEmailPartRow __pEmailPart = new PathToEmailPartRow(Schema.T.EmailPart);
+            private PathToEmailPartRow __pEmailPart = new PathToEmailPartRow(SchemaClass.Instance.T.EmailPart);
 
             // "L" stuff - stands for LINK, used to get a DBI_PathToReferencedByParent or DBI_PathToChildrenReferencingParent instances
             public class LAccessorBase {
