@@ -5,9 +5,6 @@ using System.Reflection;
 using Dalsavik.Libraries.DBILibrary;
 using Xunit;
 
-// The tests share one process and Application.Instance: XafUiTests replaces it while ServiceConfigurationTests uses the
-// services it registered on it, so test classes run one after another.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Dalsavik.Tests {
 	/// <summary>
