@@ -11,7 +11,11 @@ namespace Dalsavik.Tests {
 	/// Each generated data set (dsMB and the upgrade, client and service sets) loads its .xafdb schema resource with CompleteDBI,
 	/// and every table, column and variable accessor the generated code offers must then resolve to a schema object.
 	/// </summary>
-	public class SchemaTests {
+	public class SchemaTests : IClassFixture<SqlServerStandInFixture> {
+		readonly SqlServerStandInFixture Fixture;
+		public SchemaTests(SqlServerStandInFixture fixture) {
+			Fixture = fixture;
+		}
 		const BindingFlags Public = BindingFlags.Public | BindingFlags.Instance;
 		static object Member(object o, string name) {
 			Type t = o.GetType();
@@ -75,5 +79,17 @@ namespace Dalsavik.Tests {
 			Assert.NotEmpty(dataSets);
 			Assert.Empty(dataSets.SelectMany(Unresolved));
 		}
-	}
+	
+		/// <summary>A new organization's database is created from dsMB's schema through MSSqlServer on the SQL Server stand-in.</summary>
+		[Fact]
+		public void ANewOrganizationDatabaseIsCreatedFromTheSchema() {
+			var schema = Dalsavik.TelvaLix.Database.dsMB.Schema;
+			var connection = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), null,
+				new Dalsavik.Libraries.DBILibrary.AuthenticationCredentials(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, "sa", "pw"));
+			connection.CreateServer().CreateDatabase(connection, schema).CloseDatabase();
+			using (var c = Fixture.Open(connection.DBName))
+			using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM sys.tables WHERE name IN ('WorkOrder', 'Request', 'User', 'Contact')", c))
+				Assert.Equal(4, (int)cmd.ExecuteScalar());
+		}
+}
 }
