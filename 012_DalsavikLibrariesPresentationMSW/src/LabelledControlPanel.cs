@@ -18,15 +18,15 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			BorderStyle = System.Windows.Forms.BorderStyle.None;
 			this.rightAlignLabels = rightAlignLabels;
 			// The labels in the first column are left or right aligned depending on rightAlignLabels.
-			ArrangerData.Engine.CreateColumns(0, 1, new XAF.UI.Arranger.JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerData.Engine.ColumnCountProvider, rightAlignLabels ? XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.Right : XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.Left)));
-			ArrangerData.Engine.CreateColumns(1, headers.Length, new XAF.UI.Arranger.JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerData.Engine.ColumnCountProvider, XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.Stretch)));
-			ArrangerData.Engine.RowArranger.Gutters.SetSameDefault(3);
-			ArrangerData.Engine.ApportioningColumnArranger.Portions.DefaultChildValue = 1;
+			ArrangerData.Engine.CreateColumns(0, 1, new XAF.UI.Arranger.JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerData.Engine.ColumnCountProvider, rightAlignLabels ? XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.JustifyToEnd : XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
+			ArrangerData.Engine.CreateColumns(1, headers.Length, new XAF.UI.Arranger.JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerData.Engine.ColumnCountProvider, XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.Center)));
+			((VirtualArray<OneDimensionalArrangerInformation>)ArrangerData.Engine.RowArranger.Gutters).DefaultValue = new OneDimensionalArrangerInformation(3);
+			((VirtualArray<uint>)ArrangerData.Engine.ApportioningColumnArranger.ChildPortions).DefaultValue = 1;
 			// The label column gets no share of extra width; each control column gets an equal
 			// share.
-			ArrangerData.Engine.ApportioningColumnArranger.Portions[1] = 0;
-			ArrangerData.Engine.RowArranger.Portions.DefaultChildValue = 1;
-			ArrangerData.Engine.ApportioningColumnArranger.Gutters.SetSameDefault(3);
+			((VirtualArray<uint>)ArrangerData.Engine.ApportioningColumnArranger.ChildPortions).SetException(0, 0);
+			((VirtualArray<uint>)ArrangerData.Engine.RowArranger.ChildPortions).DefaultValue = 1;
+			((VirtualArray<OneDimensionalArrangerInformation>)ArrangerData.Engine.ApportioningColumnArranger.Gutters).DefaultValue = new OneDimensionalArrangerInformation(3);
 
 			// The header row is added only when at least one header is non-null; the loop finds
 			// any such header and then stops.
@@ -66,7 +66,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					// The first row creates the row arranger; later rows are appended after the
 					// last one.
 					if (i == 0) {
-						ArrangerData.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerData.Engine.RowCountProvider, XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.Top)));
+						ArrangerData.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArrayJustificationsProvider(ArrangerData.Engine.RowCountProvider, XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
 					}
 					else
 						ArrangerData.Engine.AppendRows(i - 1, 1);

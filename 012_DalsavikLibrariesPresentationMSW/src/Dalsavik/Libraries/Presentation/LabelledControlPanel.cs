@@ -15,15 +15,15 @@ namespace Dalsavik.Libraries.Presentation {
 			this.SetupMatrixPanel();
 			ArrangerData=new MatrixPanelArrangerData(this);
 			this.rightAlignLabels=rightAlignLabels;
-			ArrangerData.Engine.CreateColumns(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, rightAlignLabels ? JustifyingOneDimensionalArranger.Justifications.Right:JustifyingOneDimensionalArranger.Justifications.Left
+			ArrangerData.Engine.CreateColumns(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, rightAlignLabels ? JustifyingOneDimensionalArranger.Justifications.JustifyToEnd:JustifyingOneDimensionalArranger.Justifications.JustifyToStart
 			)));
-			ArrangerData.Engine.CreateColumns(1, headers.Length, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Centers)));
-			ArrangerData.Engine.RowArranger.Gutters.DefaultValue=new OneDimensionalArrangerInformation(3);
-			ArrangerData.Engine.ApportioningColumnArranger.ChildPortions.DefaultValue=1;
+			ArrangerData.Engine.CreateColumns(1, headers.Length, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Center)));
+			((VirtualArray<OneDimensionalArrangerInformation>)ArrangerData.Engine.RowArranger.Gutters).DefaultValue=new OneDimensionalArrangerInformation(3);
+			((VirtualArray<uint>)ArrangerData.Engine.ApportioningColumnArranger.ChildPortions).DefaultValue=1;
 			// The label column gets no share of spare width; control columns share it equally.
-			ArrangerData.Engine.ApportioningColumnArranger.ChildPortions.SetException(0, 0);
-			ArrangerData.Engine.RowArranger.ChildPortions.DefaultValue=1;
-			ArrangerData.Engine.ApportioningColumnArranger.Gutters.DefaultValue=new OneDimensionalArrangerInformation(3);
+			((VirtualArray<uint>)ArrangerData.Engine.ApportioningColumnArranger.ChildPortions).SetException(0, 0);
+			((VirtualArray<uint>)ArrangerData.Engine.RowArranger.ChildPortions).DefaultValue=1;
+			((VirtualArray<OneDimensionalArrangerInformation>)ArrangerData.Engine.ApportioningColumnArranger.Gutters).DefaultValue=new OneDimensionalArrangerInformation(3);
 			// A header row is added only when at least one header is non-null; null headers leave
 			// empty cells.
 			for (int i = headers.Length; --i >= 0; )
@@ -63,7 +63,7 @@ namespace Dalsavik.Libraries.Presentation {
 				if (!RowCreated) {
 					int rowCount=this.CurrentRowIndex+1;
 					if (rowCount==0)
-						ArrangerData.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.Left)));
+						ArrangerData.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
 					else
 						ArrangerData.Engine.AppendRows(rowCount-1, 1);
 					if (this.RowLabel!=null) {
