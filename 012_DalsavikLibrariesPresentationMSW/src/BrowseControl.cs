@@ -861,7 +861,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					DBI_Path p = null;
 					if (curView.EditTbl.Schema != null && curView.EditTbl.Schema.PathToHiddenColumn != null)
 						p = BrowserLogic.MapContextPathToTblPath(curView.EditTbl.Schema.PathToHiddenColumn, 0);
-					DCol.Layouts thisTime = whichParts & (DCol.Layouts.OtherPart | DCol.Layouts.ListPart);
+					DCol.Layouts thisTime = whichParts & (DCol.Layouts.VisibleInNonBrowsetteArea | DCol.Layouts.VisibleInBrowsetteArea);
 					// Exported commands come only from views that may contain records and that
 					// both the view and its edit table permit the user to view.
 					if (ViewCanContainRecords[i] && curView.GetPermissionBasedDisabler(TableOperationRightsGroup.TableOperation.View).Enabled && curView.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View).Enabled) {
@@ -870,7 +870,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						// A view that cannot show primary records exports only from its OtherPart.
 						// Its ListPart falls through to the hidden processing below.
 						if (!BrowserLogic.ViewMightShowPrimaryRecords[i])
-							g3 = DCol.Layouts.OtherPart;
+							g3 = DCol.Layouts.VisibleInNonBrowsetteArea;
 						BrowserLogic.ProcessDColsForExportedCommands(g3, p, i);
 						// Parts already handled are removed so they are not processed a second
 						// time.
@@ -914,11 +914,11 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					// A deletion column is added only when the hidden-display source can be
 					// non-null, that is, when some record can be deleted-but-kept.
 					if (!CompositeRecordHiddenDisplaySource.TypeInfo.SubtypeOf(NullTypeInfo.Universe)) {
-						HiddenColumn = (IListColumn)AddListColumn(KB.K("Deleted on"), new Fmt(CompositeRecordHiddenDisplaySource.TypeInfo), CompositeRecordHiddenDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchCol | BTbl.ListColumnArg.Contexts.SortableHiddenColumn | BTbl.ListColumnArg.Contexts.ListCol | BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.SortCol, null, -1);
+						HiddenColumn = (IListColumn)AddListColumn(KB.K("Deleted on"), new Fmt(CompositeRecordHiddenDisplaySource.TypeInfo), CompositeRecordHiddenDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchAndFilter | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.List | BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.SortNormal, null, -1);
 						HiddenColumn.Visible = !IsBrowsingActiveOnly;
 					}
 					if (CompositeRecordLastUpdateDisplaySource != null && !CompositeRecordLastUpdateDisplaySource.TypeInfo.SubtypeOf(NullTypeInfo.Universe)) {
-						LastUpdateColumn = (IListColumn)AddListColumn(KB.K("Last updated"), new Fmt(CompositeRecordLastUpdateDisplaySource.TypeInfo), CompositeRecordLastUpdateDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchCol | BTbl.ListColumnArg.Contexts.SortableHiddenColumn | BTbl.ListColumnArg.Contexts.ListCol | BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.SortCol, null, -1);
+						LastUpdateColumn = (IListColumn)AddListColumn(KB.K("Last updated"), new Fmt(CompositeRecordLastUpdateDisplaySource.TypeInfo), CompositeRecordLastUpdateDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchAndFilter | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.List | BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.SortNormal, null, -1);
 						LastUpdateColumn.Visible = !IsBrowsingActiveOnly;
 					}
 				}
@@ -1162,23 +1162,23 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				default:
 					break;
 				case OverallLayouts.PanelBelowListWithPermanentCommandButtons:
-					BottomPanel = CreatePanel(DCol.Layouts.ListPart | DCol.Layouts.OtherPart);
+					BottomPanel = CreatePanel(DCol.Layouts.VisibleInBrowsetteArea | DCol.Layouts.VisibleInNonBrowsetteArea);
 					break;
 				case OverallLayouts.PanelBesideListWithPopupCommandButtons:
 				case OverallLayouts.PanelBesideListWithPermanentCommandButtons:
-					SidePanel = CreatePanel(DCol.Layouts.OtherPart);
+					SidePanel = CreatePanel(DCol.Layouts.VisibleInNonBrowsetteArea);
 					if (WantLocalCommands)
-						ObtainExportedCommandsWhenNoPanel(DCol.Layouts.ListPart);
+						ObtainExportedCommandsWhenNoPanel(DCol.Layouts.VisibleInBrowsetteArea);
 					else
 						// Instantiate the hidden controls because they might provide hidden columns in a browsette that will be used in other context
-						CreateHiddenPanel(DCol.Layouts.ListPart);
+						CreateHiddenPanel(DCol.Layouts.VisibleInBrowsetteArea);
 					break;
 				case OverallLayouts.NoPanelNoCommandButtons:
 					if (WantLocalCommands) {
-						ObtainExportedCommandsWhenNoPanel(DCol.Layouts.OtherPart | DCol.Layouts.ListPart);
+						ObtainExportedCommandsWhenNoPanel(DCol.Layouts.VisibleInNonBrowsetteArea | DCol.Layouts.VisibleInBrowsetteArea);
 					} else {
 						// Instantiate the hidden controls because they might provide hidden columns in a browsette that will be used in other context
-						CreateHiddenPanel(DCol.Layouts.OtherPart | DCol.Layouts.ListPart);
+						CreateHiddenPanel(DCol.Layouts.VisibleInNonBrowsetteArea | DCol.Layouts.VisibleInBrowsetteArea);
 					}
 					break;
 			}
@@ -1219,26 +1219,26 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 									var dcol = TblLayoutNode.GetDCol(node);
 									// Nodes without a DCol are left out of the common panel.
 									if (dcol == null)
-										return CommonLogicBase.TraversalVisibility.None;
+										return CommonLogicBase.TraversalVisibility.Omit;
 									var v = BrowserLogic.GetLayoutVisibility(node, dcol);
 									// Immediately reject cases in layout that aren't for this DCol.Layout
 									if ((v & whichParts) == 0)
-										return CommonLogicBase.TraversalVisibility.None;
+										return CommonLogicBase.TraversalVisibility.Omit;
 									// The application customizer can hide individual leaf nodes,
 									// but only while its enabler is enabled.
 									if (node is TblLeafNode && customizer != null && customizer.Enabler.Enabled && !customizer.GetTblLeafNodeVisibility(BrowserLogic.LeafNodeVisibilityIdentification(node, null)))
-										return CommonLogicBase.TraversalVisibility.NotVisible;
-									// Only nodes that are Required and fully Visible get real
+										return CommonLogicBase.TraversalVisibility.Hide;
+									// Only nodes that are Normal and fully Visible get real
 									// controls. All others are created hidden.
-									if (visibility != CommonLogicBase.TraversalVisibility.Required || node.Visibility != Tbl.Visibilities.Visible)
-										return CommonLogicBase.TraversalVisibility.NotVisible;
-									return CommonLogicBase.TraversalVisibility.Required;
+									if (visibility != CommonLogicBase.TraversalVisibility.Normal || node.Visibility != Tbl.Visibilities.Visible)
+										return CommonLogicBase.TraversalVisibility.Hide;
+									return CommonLogicBase.TraversalVisibility.Normal;
 								},
 								(TblLeafNode leafNode, CommonLogicBase.TraversalVisibility nodeVisibility, Key labelContext) =>
 								{
 									return BrowserLogic.CreateAndBindControl(leafNode, nodeVisibility, null, -1, labelContext);
 								},
-								CommonLogicBase.TraversalVisibility.Required,
+								CommonLogicBase.TraversalVisibility.Normal,
 								null
 						)
 					);
@@ -1268,7 +1268,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						p = BrowserLogic.MapContextPathToTblPath(curView.EditTbl.Schema.PathToHiddenColumn, 0);
 					int useOtherIndex;
 					IControl panelControl;
-					DCol.Layouts thisTime = whichParts & (DCol.Layouts.OtherPart | DCol.Layouts.ListPart);
+					DCol.Layouts thisTime = whichParts & (DCol.Layouts.VisibleInNonBrowsetteArea | DCol.Layouts.VisibleInBrowsetteArea);
 					// SamePanelAs refers to an earlier view, whose mapping and commands were
 					// already set in an earlier pass of this loop.
 					if ((useOtherIndex = curView.SamePanelAs) >= 0) {
@@ -1284,7 +1284,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 							if (editTblDisabler.Enabled && viewDisabler.Enabled) {
 								DCol.Layouts thisTime2 = thisTime;
 								if (!BrowserLogic.ViewMightShowPrimaryRecords[i])
-									thisTime2 = DCol.Layouts.OtherPart;
+									thisTime2 = DCol.Layouts.VisibleInNonBrowsetteArea;
 								// Views that might show records provide panel content and commands
 
 								CommonLogicBase.ContainerNodeContent display = BrowserLogic.ProcessDColsForPanel(thisTime2, false, p, i);
@@ -2018,7 +2018,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			/// <summary>
 			/// Return the contexts for which AddColumn is prepared to create a column
 			/// </summary>
-			public virtual BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ListCol; } }
+			public virtual BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.List; } }
 			public virtual IListColumn AddColumn(BTbl.ListColumnArg.Contexts context, TypeFormatter tf, Key label, ref bool sortable) {
 				return ListControl.AddColumn(tf, label, sortable);
 			}
@@ -2381,9 +2381,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.NoTail | UIListStyles.AutoSearch | UIListStyles.View, Owner.ChangeEnabler);
+				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplaySingleSelect, Owner.ChangeEnabler);
 				result.DoubleClick = Owner.BrowserLogic.DefaultCommand;
-				result.Border = UIBorders.All;
+				result.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();
 				return result;
 			}
@@ -2395,9 +2395,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.NoTail | UIListStyles.AutoSearch | UIListStyles.View | UIListStyles.Multi, Owner.ChangeEnabler);
+				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplayMultiSelect, Owner.ChangeEnabler);
 				result.DoubleClick = Owner.BrowserLogic.DefaultCommand;
-				result.Border = UIBorders.All;
+				result.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();
 				return result;
 			}
@@ -2409,14 +2409,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.AutoSearch | UIListStyles.Header | UIListStyles.View | UIListStyles.Check, Owner.ChangeEnabler);
+				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplayMultiValues, Owner.ChangeEnabler);
 				list.DoubleClick = Owner.BrowserLogic.DefaultCommand;
-				list.Border = UIBorders.All;
+				list.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();
 				return list;
 			}
 			protected override void SetupControlSelectionNotify() {
-				ListControl.SelectionChanged += delegate () {
+				((IControlWithSelection)ListControl).SelectionChanged += delegate () {
 					if (SelectionNotify != null)
 						SelectionNotify();
 				};
@@ -2427,17 +2427,17 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			public override bool SuspendMembershipCheck {
 				set {
 					if (ListExists) {
-						ListControl.SuspendSelectionMembershipCheck = value;
+						((IControlWithSelection)ListControl).SuspendSelectionMembershipCheck = value;
 					}
 					base.SuspendMembershipCheck = value;
 				}
 			}
 			protected override object ControlSelection {
 				get {
-					return ListControl.Selection;
+					return ((IControlWithSelection)ListControl).Selection;
 				}
 				set {
-					ListControl.Selection = value;
+					((IControlWithSelection)ListControl).Selection = value;
 				}
 			}
 			#endregion
@@ -2448,22 +2448,22 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.NoTail | UIListStyles.Header | UIListStyles.AutoSearch, Owner.ChangeEnabler);
+				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplaySingleSelect, Owner.ChangeEnabler);
 				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return dd;
 			}
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			public override IListColumn AddColumn(BTbl.ListColumnArg.Contexts context, TypeFormatter tf, Key label, ref bool sortable) {
 				IListColumn curColumn;
 				// ClosedCol alone is a non-sortable closed-part column. Both flags give a normal
 				// column. Any other combination gives a drop-down-only column.
-				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol)) {
-					case BTbl.ListColumnArg.Contexts.ClosedCol:
+				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo)) {
+					case BTbl.ListColumnArg.Contexts.ClosedCombo:
 						curColumn = ListControl.AddClosedColumn(tf);
 						sortable = false;
 						break;
-					case BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol:
+					case BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo:
 						curColumn = ListControl.AddColumn(tf, label, sortable);
 						break;
 					default:
@@ -2480,20 +2480,20 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.NoTail | UIListStyles.Header | UIListStyles.AutoSearch | UIListStyles.Multi, Owner.ChangeEnabler);
+				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplayMultiSelect, Owner.ChangeEnabler);
 				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return dd;
 			}
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			public override IListColumn AddColumn(BTbl.ListColumnArg.Contexts context, TypeFormatter tf, Key label, ref bool sortable) {
 				IListColumn curColumn;
-				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol)) {
-					case BTbl.ListColumnArg.Contexts.ClosedCol:
+				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo)) {
+					case BTbl.ListColumnArg.Contexts.ClosedCombo:
 						curColumn = ListControl.AddClosedColumn(tf);
 						sortable = false;
 						break;
-					case BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol:
+					case BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo:
 						curColumn = ListControl.AddColumn(tf, label, sortable);
 						break;
 					default:
@@ -2510,26 +2510,26 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.Header | UIListStyles.AutoSearch | UIListStyles.Check, Owner.ChangeEnabler);
+				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplayMultiValues, Owner.ChangeEnabler);
 				((XAF.UI.Arranger.IArrangeableProvider)list).Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return list;
 			}
 			protected override void SetupControlSelectionNotify() {
-				ListControl.SelectionChanged += delegate () {
+				((IControlWithSelection)ListControl).SelectionChanged += delegate () {
 					if (SelectionNotify != null)
 						SelectionNotify();
 				};
 			}
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			public override IListColumn AddColumn(BTbl.ListColumnArg.Contexts context, TypeFormatter tf, Key label, ref bool sortable) {
 				IListColumn curColumn;
-				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol)) {
-					case BTbl.ListColumnArg.Contexts.ClosedCol:
+				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo)) {
+					case BTbl.ListColumnArg.Contexts.ClosedCombo:
 						curColumn = ListControl.AddClosedColumn(tf);
 						sortable = false;
 						break;
-					case BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol:
+					case BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo:
 						curColumn = ListControl.AddColumn(tf, label, sortable);
 						break;
 					default:
@@ -2541,17 +2541,17 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			public override bool SuspendMembershipCheck {
 				set {
 					if (ListExists) {
-						ListControl.SuspendSelectionMembershipCheck = value;
+						((IControlWithSelection)ListControl).SuspendSelectionMembershipCheck = value;
 					}
 					base.SuspendMembershipCheck = value;
 				}
 			}
 			protected override object ControlSelection {
 				get {
-					return ListControl.Selection;
+					return ((IControlWithSelection)ListControl).Selection;
 				}
 				set {
-					ListControl.Selection = value;
+					((IControlWithSelection)ListControl).Selection = value;
 				}
 			}
 			#endregion
@@ -2566,14 +2566,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.View | UIListStyles.NoTail, null);
+				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.Line | UIListStyles.DisplaySingleSelect, null);
 				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
 				return dd;
 			}
 			/// <summary>
 			/// Return the contexts for which AddColumn is prepared to create a column
 			/// </summary>
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			#endregion
 		}
 		protected sealed class MultipleSelectionDisplayListCreationHandler : MultipleValueListCreationHandler {
@@ -2582,14 +2582,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.View | UIListStyles.NoTail | UIListStyles.Multi, null);
+				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.Line | UIListStyles.DisplayMultiSelect, null);
 				((XAF.UI.Arranger.IArrangeableProvider)list).Arranger.HorizontalInfiniteGrowth = true;
 				return list;
 			}
 			/// <summary>
 			/// Return the contexts for which AddColumn is prepared to create a column
 			/// </summary>
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			#endregion
 		}
 		/// <summary>
@@ -3203,13 +3203,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// be sorted.
 		/// </summary>
 		public IListSortColumn AddListColumn(Key label, Fmt fmt, Source colSource, Source colHiddenSource, BTbl.ListColumnArg.Contexts contexts, DBI_Path boundPath, int boundViewIndex) {
-			if (label != null && (contexts & BTbl.ListColumnArg.Contexts.SearchCol) != 0)
+			if (label != null && (contexts & BTbl.ListColumnArg.Contexts.SearchAndFilter) != 0)
 				AddSearchValue(label, colSource, fmt, boundPath, boundViewIndex);
 			// Columns hidden in this list style can still give sort values to a visible column
 			// with the same label, which sorts by hidden value.
-			if ((contexts & cq.RelevantContexts) == BTbl.ListColumnArg.Contexts.None) {
+			if ((contexts & cq.RelevantContexts) == BTbl.ListColumnArg.Contexts.NotSpecified) {
 				// We will not show this column, but it may provide the sort values for another column that is shown.
-				if (label != null && (contexts & BTbl.ListColumnArg.Contexts.SortableHiddenColumn) == BTbl.ListColumnArg.Contexts.SortableHiddenColumn && (contexts & (BTbl.ListColumnArg.Contexts.SortCol | BTbl.ListColumnArg.Contexts.SortByHiddenValue)) == BTbl.ListColumnArg.Contexts.SortCol)
+				if (label != null && (contexts & BTbl.ListColumnArg.Contexts.TaggedValueProvider) == BTbl.ListColumnArg.Contexts.TaggedValueProvider && (contexts & (BTbl.ListColumnArg.Contexts.SortNormal | BTbl.ListColumnArg.Contexts.SortNever)) == BTbl.ListColumnArg.Contexts.SortNormal)
 					HiddenSortableValues[label] = colSource;
 				return null;
 			}
@@ -3291,10 +3291,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// A sort flag alone, or no flags, sorts by the column's own source. Both flags sort by
 			// a hidden value registered under the same label. Any other combination is not
 			// sortable.
-			BTbl.ListColumnArg.Contexts colMask = contexts & (BTbl.ListColumnArg.Contexts.SortByHiddenValue | BTbl.ListColumnArg.Contexts.SortCol);
-			if (colMask == BTbl.ListColumnArg.Contexts.SortCol || colMask == BTbl.ListColumnArg.Contexts.None) {
+			BTbl.ListColumnArg.Contexts colMask = contexts & (BTbl.ListColumnArg.Contexts.SortNever | BTbl.ListColumnArg.Contexts.SortNormal);
+			if (colMask == BTbl.ListColumnArg.Contexts.SortNormal || colMask == BTbl.ListColumnArg.Contexts.NotSpecified) {
 				sortSource = colSource;
-			} else if (colMask != (BTbl.ListColumnArg.Contexts.SortByHiddenValue | BTbl.ListColumnArg.Contexts.SortCol) || label == null || !HiddenSortableValues.TryGetValue(label, out sortSource)) {
+			} else if (colMask != (BTbl.ListColumnArg.Contexts.SortNever | BTbl.ListColumnArg.Contexts.SortNormal) || label == null || !HiddenSortableValues.TryGetValue(label, out sortSource)) {
 				sortSource = null;
 			}
 			EnumValueTextRepresentations evtr = Fmt.GetEnumText(fmt);

@@ -92,8 +92,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					Tbl browsetteTbl = showReferences.BasisTbl;
 					// A browsette is built only for an available table the session may read;
 					// otherwise no control results and null is returned.
-					if (browsetteTbl.Visibility == Tbl.Visibilities.Available && browsetteTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Read).Enabled) {
-						CustomSessionTbl customSessionTbl = CustomSessionTbl.Find(fmt);
+					if (browsetteTbl.Visibility == Tbl.Visibilities.Visible && browsetteTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View).Enabled) {
+						CustomSessionTbl customSessionTbl = CustomSessionTbl.Find(browsetteTbl);
 						bool takeCustody = false;
 						if (customSessionTbl != null)
 							xSN = customSessionTbl.CreateCustomSession(xSN, (browsetteTbl.Schema == null) ? null : browsetteTbl.Schema.Database, out takeCustody);
@@ -107,7 +107,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					if (writeableDisabler != null)
 						geometricControl = XAFControls.CreateXAFControl(UIFactory, xSN, referencedType, enabledDisabler, writeableDisabler, ref label, fmt, settingsContainer);
 					else
-						geometricControl = XAFControls.CreateXAFDisplayControl(UIFactory, xSN, referencedType, enabledDisabler, fmt, settingsContainer, out label);
+						geometricControl = XAFControls.CreateXAFDisplayControl(UIFactory, xSN, referencedType, enabledDisabler, fmt, settingsContainer, ref label);
 				}
 			}
 			// Null means nothing could be shown, such as an unreadable browsette, so no layout
@@ -116,22 +116,22 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				return null;
 			CommonLogicBase.TblLayoutNodeInfoBase info = CreateTblLayoutNodeInfo(leafNode, fmt, geometricControl, writeableDisabler, enabledDisabler);
 			info.BareControl = geometricControl;
-			// An unset positioning counts as Default; Omitted variants drop the label, and InLine
+			// An unset positioning counts as LabelOnSide; BlankOnSide and ExtendControlNoLabel drop the label, and Extend...
 			// variants place the control on its own line outside the labelled columns.
-			switch (Fmt.GetLabelPositioning(fmt) ?? Fmt.LabelPositioning.Default) {
-				case Fmt.LabelPositioning.Default:
+			switch (Fmt.GetLabelPositioning(fmt) ?? Fmt.LabelPositioning.LabelOnSide) {
+				case Fmt.LabelPositioning.LabelOnSide:
 					info.Label = label;
 					info.InLine = false;
 					break;
-				case Fmt.LabelPositioning.Omitted:
+				case Fmt.LabelPositioning.BlankOnSide:
 					info.Label = null;
 					info.InLine = false;
 					break;
-				case Fmt.LabelPositioning.OmittedInLine:
+				case Fmt.LabelPositioning.ExtendControlNoLabel:
 					info.Label = null;
 					info.InLine = true;
 					break;
-				case Fmt.LabelPositioning.InLine:
+				case Fmt.LabelPositioning.ExtendControlLabelAbove:
 					info.Label = label;
 					info.InLine = true;
 					break;
@@ -188,20 +188,20 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		public CommonLogicBase.TblLayoutNodeInfoBase CreateRow(CommonLogicBase.ContainerNodeContent contents, Key labelContext) {
 			CommonLogicBase.TblLayoutNodeInfoBase info = CreateRowTblLayoutNodeInfo(contents);
-			switch (Fmt.GetLabelPositioning(contents.Node) ?? Fmt.LabelPositioning.Default) {
-				case Fmt.LabelPositioning.Default:
+			switch (Fmt.GetLabelPositioning(contents.Node) ?? Fmt.LabelPositioning.LabelOnSide) {
+				case Fmt.LabelPositioning.LabelOnSide:
 					info.Label = XKey.StripContext(((TblLayoutNode)contents.Node).Label, labelContext);
 					info.InLine = false;
 					break;
-				case Fmt.LabelPositioning.Omitted:
+				case Fmt.LabelPositioning.BlankOnSide:
 					info.Label = null;
 					info.InLine = false;
 					break;
-				case Fmt.LabelPositioning.OmittedInLine:
+				case Fmt.LabelPositioning.ExtendControlNoLabel:
 					info.Label = null;
 					info.InLine = true;
 					break;
-				case Fmt.LabelPositioning.InLine:
+				case Fmt.LabelPositioning.ExtendControlLabelAbove:
 					info.Label = XKey.StripContext(((TblLayoutNode)contents.Node).Label, labelContext);
 					info.InLine = true;
 					break;
@@ -215,18 +215,18 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// </summary>
 		protected UIPanel CreateGroupContent(CommonLogicBase.ContainerNodeContent contents) {
 			UIPanel result = null;
-			LabelledControlPanel currentControlPanel = null;
+			Presentation.LabelledControlPanel currentControlPanel = null;
 			foreach (CommonLogicBase.TblLayoutNodeInfoBase info in contents) {
 				// A null entry adds an empty cell to the labelled columns.
 				if (info == null) {
 					if (currentControlPanel == null)
-						currentControlPanel = new LabelledControlPanel(UIFactory, true, contents.NonEmptyColumnHeaders);
+						currentControlPanel = new Presentation.LabelledControlPanel(UIFactory, true, contents.NonEmptyColumnHeaders);
 					currentControlPanel.AddControl(null, null);
 					continue;
 				}
 				if (info.RowContents != null) {
 					if (currentControlPanel == null)
-						currentControlPanel = new LabelledControlPanel(UIFactory, true, contents.NonEmptyColumnHeaders);
+						currentControlPanel = new Presentation.LabelledControlPanel(UIFactory, true, contents.NonEmptyColumnHeaders);
 					// Flushing before and after keeps a row's cells apart from any partial row
 					// around it.
 					currentControlPanel.FlushRow();
@@ -248,7 +248,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				if (!info.InLine) {
 					// Columnar format with labels on the left
 					if (currentControlPanel == null)
-						currentControlPanel = new LabelledControlPanel(UIFactory, true, contents.NonEmptyColumnHeaders);
+						currentControlPanel = new Presentation.LabelledControlPanel(UIFactory, true, contents.NonEmptyColumnHeaders);
 					currentControlPanel.AddControl(info.Label, info.WrappedControl(UIFactory));
 				}
 				else {

@@ -27,25 +27,25 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// Using a conditional here avoids a warning from prefix about possible null pointer uses within a Block.
 			if (db != null) {
 				{
-					Tbl t = fmt.GetPickFrom();
+					Tbl t = Fmt.GetPickFrom(fmt);
 					if (t != null) {
-						// A pick-from table more visible than ReadOnly cannot act as a pick-list;
+						// A pick-from table more hidden than Disabled cannot act as a pick-list;
 						// null tells the caller no control is made rather than falling back to a
 						// text edit.
-						if (t.Visibility > Tbl.Visibilities.ReadOnly) {
+						if (t.Visibility > Tbl.Visibilities.Disabled) {
 							// We cannot use it as a pick-list.
 							return null;
 						}
-						CustomSessionTbl sc = CustomSessionTbl.Find(fmt);
+						CustomSessionTbl sc = CustomSessionTbl.Find(t);
 						bool scChanged = false;
 						// A custom session may replace db; scChanged reports whether it did, so
 						// the picker knows what session it is using.
 						if (sc != null)
-							db = sc.CreateCustomSession(db, t.Schema.Database, ref scChanged);
+							db = sc.CreateCustomSession(db, t.Schema.Database, out scChanged);
 						if (enablingDisabler == null)
 							// enablingDisabler normally has priority
-							enablingDisabler = fmt.GetPickFromDisabler();
-						BrowseControlWithValue bc = BrowseControlWithValue.NewCompactPicker(uiFactory, t, settingsContainer, db, scChanged, controlTypeInfo, fmt.GetUseChecks(), enablingDisabler, changeEnabler);
+							enablingDisabler = Fmt.GetPickFromDisabler(fmt);
+						BrowseControlWithValue bc = BrowseControlWithValue.NewCompactPicker(uiFactory, t, settingsContainer, db, scChanged, controlTypeInfo, Fmt.GetUseChecks(fmt), enablingDisabler, changeEnabler);
 						// The picker is fully set up here, before the caller gets it.
 						bc.ForceCompleteSetup();
 						return bc;
@@ -58,21 +58,21 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					controlTypeInfo = (controlTypeInfo as LinkedTypeInfo).BaseType;
 			}
 			// Enum text wins over every type-based choice below, including a custom edit handler.
-			EnumValueTextRepresentations enumText = fmt.GetEnumText();
+			EnumValueTextRepresentations enumText = Fmt.GetEnumText(fmt);
 			if (enumText != null) {
 				var result = uiFactory.CreateChoiceControl(controlTypeInfo, enablingDisabler, changeEnabler, enumText.Columns);
 				result.AddChoices(enumText);
 				return result;
 			}
-			DBI_Value.UsageType usage = fmt.GetUsage();
+			DBI_Value.UsageType usage = Fmt.GetUsage(fmt);
 			// Check for special-use TextEditTextHandler (special characters handling)
-			TextEditTextHandler editFormatter = fmt.GetEditTextHandler(controlTypeInfo);
+			TypeEditTextHandler editFormatter = Fmt.GetEditTextHandler(fmt, controlTypeInfo);
 			// A handler from fmt overrides the type's own handler and is always shown as a
 			// single-line edit.
 			if (editFormatter != null) {
 				// Pre-made formatter takes precedence over default handler -- Make new
 				// single-line edit box
-				return fmt.ApplyAttributes(uiFactory.CreateTextEdit(editFormatter, enablingDisabler, changeEnabler, usage == DBI_Value.UsageType.ReadOnly, null), uiFactory);
+				return Fmt.ApplyAttributes(uiFactory.CreateTextEdit(editFormatter, enablingDisabler, changeEnabler, usage == DBI_Value.UsageType.Password, null), uiFactory, fmt);
 			}
 			// Ignore the Nullability of the value while we check the underlying kind of input to use.
 			editFormatter = controlTypeInfo.GetTypeEditTextHandler(Application.InstanceFormatCultureInfo);
@@ -80,20 +80,20 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				StringTypeInfo sti = (controlTypeInfo as StringTypeInfo);
 				IInputControl inputControl;
 				if (usage == DBI_Value.UsageType.Image)
-					inputControl = uiFactory.CreateNamePicker(sti, enablingDisabler, changeEnabler, UINamePickerOptions.UseSource | UINamePickerOptions.ImageStyle);
+					inputControl = uiFactory.CreateNamePicker(sti, enablingDisabler, changeEnabler, UINamePickerOptions.FileOptions);
 				else { // Others such as URL_MAILTO_HTML get handled later, we'll default to a single-line edit box.
 					// The line count from fmt is both the preferred maximum and the default
 					// height.
-					uint LineCount = fmt.GetLineCount();
+					uint LineCount = Fmt.GetLineCount(fmt);
 					var TextSizePreferences = new TextSizePreference { MaxPreferredLineCount = LineCount, DefaultLineCount = LineCount };
-					inputControl = uiFactory.CreateTextEdit(editFormatter, enablingDisabler, changeEnabler, usage == DBI_Value.UsageType.ReadOnly, TextSizePreferences);
+					inputControl = uiFactory.CreateTextEdit(editFormatter, enablingDisabler, changeEnabler, usage == DBI_Value.UsageType.Password, TextSizePreferences);
 				}
-				return fmt.ApplyAttributes(inputControl, uiFactory);
+				return Fmt.ApplyAttributes(inputControl, uiFactory, fmt);
 			} else if (controlTypeInfo is TranslationKeyTypeInfo) {
 				// TKIs are not yet known to have valid format masks for input, hence we will not allow input if there's a mask on this.
-				uint LineCount = fmt.GetLineCount();
+				uint LineCount = Fmt.GetLineCount(fmt);
 				var TextSizePreferences = new TextSizePreference { MaxPreferredLineCount = LineCount, DefaultLineCount = LineCount };
-				return fmt.ApplyAttributes(uiFactory.CreateTextEdit(editFormatter, enablingDisabler, changeEnabler, false, TextSizePreferences), uiFactory);
+				return Fmt.ApplyAttributes(uiFactory.CreateTextEdit(editFormatter, enablingDisabler, changeEnabler, false, TextSizePreferences), uiFactory, fmt);
 			}
 			else {
 				// Booleans move the caption into the check box itself; caption is set to null
@@ -101,7 +101,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				if (controlTypeInfo is BoolTypeInfo) {
 					Key usedForTextCaption = caption;
 					caption = null;
-					return fmt.ApplyAttributes(uiFactory.CreateCheckBoxControl(controlTypeInfo as BoolTypeInfo, enablingDisabler, changeEnabler, usedForTextCaption), uiFactory);
+					return Fmt.ApplyAttributes(uiFactory.CreateCheckBoxControl(controlTypeInfo as BoolTypeInfo, enablingDisabler, changeEnabler, usedForTextCaption), uiFactory, fmt);
 				} else if (controlTypeInfo is DateTimeTypeInfo)
 					return uiFactory.CreateDateTimePicker(controlTypeInfo as DateTimeTypeInfo, enablingDisabler, changeEnabler);
 				else if (controlTypeInfo is BlobTypeInfo) {
@@ -119,30 +119,30 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			// Fallback for every type not handled above, including a NullTypeInfo that allows
 			// null.
-			return fmt.ApplyAttributes(uiFactory.CreateTextEdit(editFormatter, enablingDisabler, changeEnabler), uiFactory);
+			return Fmt.ApplyAttributes(uiFactory.CreateTextEdit(editFormatter, enablingDisabler, changeEnabler), uiFactory, fmt);
 		}
 		public static IDataControl CreateXAFDisplayControl(UIFactory uiFactory, XAFClient db, TypeInfo.TypeInfo controlTypeInfo, IDisablerProperties enablingDisabler, Fmt fmt, Settings.Container settingsContainer, ref Key caption) {
 			if (fmt == null)
 				fmt = new Fmt();
 			// Unlike the input version, enum text is checked before the pick-list here, so a field
 			// with both shows its choice text rather than a browse display.
-			EnumValueTextRepresentations enumText = fmt.GetEnumText();
+			EnumValueTextRepresentations enumText = Fmt.GetEnumText(fmt);
 			if (enumText != null) {
 				var result = uiFactory.CreateChoiceDisplay(controlTypeInfo);
 				result.AddChoices(enumText);
 				return result;
 			}
 			if (db != null) {
-				var t = fmt.GetPickFrom();
+				var t = Fmt.GetPickFrom(fmt);
 				if (t != null) {
-					if (t.Visibility > Tbl.Visibilities.ReadOnly) {
+					if (t.Visibility > Tbl.Visibilities.Disabled) {
 						// We cannot use it as a pick-list.
 						return null;
 					}
-					var sc = CustomSessionTbl.Find(fmt);
+					var sc = CustomSessionTbl.Find(t);
 					bool scChanged = false;
 					if (sc != null)
-						db = sc.CreateCustomSession(db, t.Schema.Database, ref scChanged);
+						db = sc.CreateCustomSession(db, t.Schema.Database, out scChanged);
 					var bc = BrowseControlWithValue.NewDisplay(uiFactory, t, settingsContainer, db, scChanged, controlTypeInfo, enablingDisabler);
 					bc.ForceCompleteSetup();
 					return bc;
@@ -151,13 +151,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				if (controlTypeInfo is LinkedTypeInfo)
 					controlTypeInfo = (controlTypeInfo as LinkedTypeInfo).BaseType;
 			}
-			var usage = fmt.GetUsage();
+			var usage = Fmt.GetUsage(fmt);
 			// Check for special-use TypeTextFormatter (special characters handling)
-			var formatter = fmt.GetTypeFormatter(controlTypeInfo);
+			var formatter = Fmt.GetTypeFormatter(fmt, controlTypeInfo);
 			if (formatter != null) {
 				// Pre-made formatter takes precedence over default handler -- Make new
 				// single-line edit box
-				return fmt.ApplyAttributes(uiFactory.CreateTextDisplay(formatter, enablingDisabler, usage == DBI_Value.UsageType.ReadOnly, null), uiFactory);
+				return Fmt.ApplyAttributes(uiFactory.CreateTextDisplay(formatter, enablingDisabler, usage == DBI_Value.UsageType.Password, null), uiFactory, fmt);
 			}
 
 			// Ignore the Nullability of the value while we check the underlying kind of input to use.
@@ -165,7 +165,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			if (controlTypeInfo is StringTypeInfo) {
 				IDataControl dataControl = null;
 				switch (usage) {
-				case DBI_Value.UsageType.URL:
+				case DBI_Value.UsageType.WebLink:
 					dataControl = uiFactory.CreateLinkDisplay(formatter,
 						delegate(TypeFormatter tf, object value) {
 							// Include the leading http:// to be sure we 'open' a web page
@@ -173,7 +173,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						}
 						);
 					break;
-				case DBI_Value.UsageType.MAILTO:
+				case DBI_Value.UsageType.EMailLink:
 					dataControl = uiFactory.CreateLinkDisplay(formatter,
 						delegate(TypeFormatter tf, object value) {
 							// Since this is an e-mail response string, set the implied protocol as such. If the given string itself has a protocol
@@ -186,27 +186,27 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					// Images stored by name are shown as a link with no URL conversion.
 					dataControl = uiFactory.CreateLinkDisplay(formatter, null);
 					break;
-				case DBI_Value.UsageType.HTML:
+				case DBI_Value.UsageType.Html:
 					// Without settings from fmt, the value is treated as HTML text rather than a
 					// URI and script errors are suppressed.
-					dataControl = uiFactory.CreateHtmlDisplay(fmt.GetHtmlDisplaySettings() ?? new HtmlDisplaySettings(null) { ValueIsURI = false, SuppressScriptErrors = true });
+					dataControl = uiFactory.CreateHtmlDisplay(Fmt.GetHtmlDisplaySettings(fmt) ?? new HtmlDisplaySettings(null) { ValueIsURI = false, SuppressScriptErrors = true });
 					break;
 				default:
-					uint LineCount = fmt.GetLineCount();
+					uint LineCount = Fmt.GetLineCount(fmt);
 					var TextSizePreferences = new TextSizePreference { MaxPreferredLineCount = LineCount, DefaultLineCount = LineCount };
-					dataControl = uiFactory.CreateTextDisplay(formatter, enablingDisabler, usage == DBI_Value.UsageType.ReadOnly, TextSizePreferences);
+					dataControl = uiFactory.CreateTextDisplay(formatter, enablingDisabler, usage == DBI_Value.UsageType.Password, TextSizePreferences);
 					break;
 				}
-				return fmt.ApplyAttributes(dataControl, uiFactory);
+				return Fmt.ApplyAttributes(dataControl, uiFactory, fmt);
 			} else if (controlTypeInfo is TranslationKeyTypeInfo) {
-				uint LineCount = fmt.GetLineCount();
+				uint LineCount = Fmt.GetLineCount(fmt);
 				var TextSizePreferences = new TextSizePreference { MaxPreferredLineCount = LineCount, DefaultLineCount = LineCount };
-				return fmt.ApplyAttributes(uiFactory.CreateTextDisplay(formatter, enablingDisabler, false, TextSizePreferences), uiFactory);
+				return Fmt.ApplyAttributes(uiFactory.CreateTextDisplay(formatter, enablingDisabler, false, TextSizePreferences), uiFactory, fmt);
 			} else {
 				if (controlTypeInfo is BoolTypeInfo) {
 					Key usedForTextCaption = caption;
 					caption = null;
-					return fmt.ApplyAttributes(uiFactory.CreateBoolDisplay(controlTypeInfo as BoolTypeInfo, enablingDisabler, usedForTextCaption), uiFactory);
+					return Fmt.ApplyAttributes(uiFactory.CreateBoolDisplay(controlTypeInfo as BoolTypeInfo, enablingDisabler, usedForTextCaption), uiFactory, fmt);
 				} else if (controlTypeInfo is BlobTypeInfo) {
 					if (usage == DBI_Value.UsageType.Image) {
 						var UIImageDisplay = uiFactory.CreateImageDisplay();
@@ -223,7 +223,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return null;
 				}
 			}
-			return fmt.ApplyAttributes(uiFactory.CreateTextDisplay(formatter, enablingDisabler), uiFactory);
+			return Fmt.ApplyAttributes(uiFactory.CreateTextDisplay(formatter, enablingDisabler), uiFactory, fmt);
 		}
 	}
 }
