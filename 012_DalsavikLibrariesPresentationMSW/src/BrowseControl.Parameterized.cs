@@ -60,7 +60,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			// is wrapped in a SetTypeInfo whose third argument is 0 when the value allows null and
 			// 1 otherwise.
 			if (setValueTypeInfo == null)
-				return new BrowseControlWithValue(uiFactory, tbl, settingsContainer, db, false, new MultipleSelectionListListCreationHandler(new SetTypeInfo(false, valueTypeInfo, valueTypeInfo.AllowNull ? 0 : 1, null)), (owner, creationHandler) => { return new WithUncheckedSingleValueBrowseListHandler(owner, creationHandler); }, OverallLayouts.NoPanelNoCommandButtons, true, false, false, valueTypeInfo, enabler, changeEnabler);
+				return new BrowseControlWithValue(uiFactory, tbl, settingsContainer, db, false, new MultipleSelectionListListCreationHandler(new SetTypeInfo(false, valueTypeInfo, valueTypeInfo.AllowNull ? 0ul : 1ul, null)), (owner, creationHandler) => { return new WithUncheckedSingleValueBrowseListHandler(owner, creationHandler); }, OverallLayouts.NoPanelNoCommandButtons, true, false, false, valueTypeInfo, enabler, changeEnabler);
 			else if (distinctValueAndSelection)
 				return new BrowseControlWithValue(uiFactory, tbl, settingsContainer, db, false, new CheckedListListCreationHandler(setValueTypeInfo), (owner, creationHandler) => { return new WithCheckedSetValueBrowseListHandler(owner, creationHandler); }, OverallLayouts.NoPanelNoCommandButtons, true, false, false, valueTypeInfo, enabler, changeEnabler);
 			else
@@ -108,7 +108,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			// Same single-value wrapping as the large picker. This layout adds the panel and
 			// permanent command buttons, and turns on print and delete commands.
 			if (setValueTypeInfo == null)
-				return new BrowseControlWithValue(uiFactory, tbl, settingsContainer, db, false, new MultipleSelectionListListCreationHandler(new SetTypeInfo(false, valueTypeInfo, valueTypeInfo.AllowNull ? 0 : 1, null)), (owner, creationHandler) => { return new WithUncheckedSingleValueBrowseListHandler(owner, creationHandler); }, OverallLayouts.PanelBelowListWithPermanentCommandButtons, true, true, true, valueTypeInfo, enabler, changeEnabler);
+				return new BrowseControlWithValue(uiFactory, tbl, settingsContainer, db, false, new MultipleSelectionListListCreationHandler(new SetTypeInfo(false, valueTypeInfo, valueTypeInfo.AllowNull ? 0ul : 1ul, null)), (owner, creationHandler) => { return new WithUncheckedSingleValueBrowseListHandler(owner, creationHandler); }, OverallLayouts.PanelBelowListWithPermanentCommandButtons, true, true, true, valueTypeInfo, enabler, changeEnabler);
 			else if (distinctValueAndSelection)
 				return new BrowseControlWithValue(uiFactory, tbl, settingsContainer, db, false, new CheckedListListCreationHandler(setValueTypeInfo), (owner, creationHandler) => { return new WithCheckedSetValueBrowseListHandler(owner, creationHandler); }, OverallLayouts.PanelBelowListWithPermanentCommandButtons, true, true, true, valueTypeInfo, enabler, changeEnabler);
 			else

@@ -480,7 +480,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				// Reacts only when the deleted position had nothing before or after it in the
 				// selection positioner, meaning the whole selection was deleted. Deletions caused
 				// by this control pushing the list value into the browse context are ignored.
-				if (!SettingBrowseContextFromListValue && whatHappened == DataChangedEvent.PositionDeleted && affectedPosition.Previous.IsStart && affectedPosition.Next.IsEnd) {
+				if (!SettingBrowseContextFromListValue && whatHappened == DataChangedEvent.Deleted && affectedPosition.Previous.IsStart && affectedPosition.Next.IsEnd) {
 					// The current record has been deleted and there is nothing else in the selection;
 					// select the nearest remaining primary record if there is one.
 					var newRecordId = IdOfNearestAdjacentRecord(affectedPosition);
@@ -567,7 +567,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// The defaults table offers only an edit-defaults command, and only if Create mode is
 			// allowed.
 			if (IsBrowsingDefault) {
-				if (BrowserLogic.RequireEditMode(EdtMode.Create))
+				if (BrowserLogic.RequireEditMode(EdtMode.New))
 					BrowserLogic.CreateEditDefaultsCommand();
 			} else {
 				// Needs to be before we create the per-row nested commands since the latter work off a value provided by this one.
@@ -589,10 +589,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					}
 					BrowserLogic.CreateLocalNewCommands(CommandExportTarget == null, (object sender, EditLogic.SavedEventArgs ea) => EditorSavedRecord((object[])ea.Ids), ChangeEnabler);
 					// The SelectedRecord command node has no UI creation handler itself, just contains commands
-					CommonLogicBase.CommandNodeContainer selectedCommandNode = LogicObject.Commands.CreateNestedNode(CommandContext.K("Selected Record"), null);
-					if (BrowserLogic.RequireEditMode(EdtMode.Change))
+					CommonLogicBase.CommandNode selectedCommandNode = LogicObject.Commands.CreateNestedNode(CommandContext.K("Selected Record"), null);
+					if (BrowserLogic.RequireEditMode(EdtMode.Edit))
 						BrowserLogic.DefaultCommand = BrowserLogic.CreateEditCommand(selectedCommandNode);
-					if (BrowserLogic.RequireEditMode(EdtMode.Access)) {
+					if (BrowserLogic.RequireEditMode(EdtMode.View)) {
 						ICommand viewCommand = BrowserLogic.CreateViewCommand(selectedCommandNode);
 						if (viewCommand != null) {
 							// View becomes the default command when Edit is absent. Otherwise the
@@ -605,7 +605,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					}
 					BrowserLogic.CreateAdditionalContextualCommands();
 					// Restore is offered only alongside delete commands.
-					if (WantDeleteCommands && BrowserLogic.RequireEditMode(EdtMode.Restore))
+					if (WantDeleteCommands && BrowserLogic.RequireEditMode(EdtMode.UnDelete))
 						BrowserLogic.CreateRestoreCommand(selectedCommandNode);
 				}
 				if (WantDeleteCommands && BrowserLogic.RequireEditMode(EdtMode.Delete))
@@ -619,13 +619,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					for (int i = NQueryCompositeViews; --i >= 0; ) {
 						var compositeView = CompositeViews[i];
 						if (BrowserLogic.ViewMightShowPrimaryRecords[i] && compositeView.EditTbl.Schema != null) {
-							if (pTbl.GetReportTbl().Visibility != Tbl.Visibilities.Nowhere) {
+							if (pTbl.GetReportTbl().Visibility != Tbl.Visibilities.Hidden) {
 								// There's some printout of primary records visible
 								ICommand cr;
 								Tbl reportTbl = pTbl.GetReportTbl();
 								// A report that is NotForEdit shows as a permanently disabled
 								// entry, with the report's own tip explaining why.
-								if (reportTbl.Visibility == Tbl.Visibilities.NotForEdit) {
+								if (reportTbl.Visibility == Tbl.Visibilities.Disabled) {
 									cr = new PermanentlyDisabledCommand(pTbl.GetReportTbl().TipWhenNotVisible);
 								} else {
 									cr = BrowserLogic.CreateBasicBrowserCommand(new PrintCommand(this, pTbl), reportTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View));
@@ -685,7 +685,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				RefreshContents();
 				this.VisitChildren<BrowseControl>(bc => bc.RefreshContents());
 			});
-			RefreshCommandNode = new CommonLogicBase.CommandNode.Entry(cmdId.Image, null, cmdId.Caption, BrowserLogic.RefreshCommand, null);
+			RefreshCommandNode = new CommonLogicBase.CommandNode.Entry(cmdId.Image, null, cmdId.Caption, BrowserLogic.RefreshCommand, null, null);
 			// F5 invokes Refresh from the keyboard.
 			RegisterKeystrokeHandler(UIKeys.F5, BrowserLogic.RefreshCommand);
 		}
@@ -712,7 +712,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					new CallDelegateCommand(KB.K("Clear the selected information."), wvlh.ClearSelection)
 					, wvlh.Owner.ChangeEnabler == null ? new IDisablerProperties[0] : new IDisablerProperties[] { wvlh.Owner.ChangeEnabler }
 					);
-			LogicObject.Commands.AddCommand(CommandContext.K("Clear Selection"), null, ClearCommand);
+			LogicObject.Commands.AddCommand(CommandContext.K("Clear Selection"), null, ClearCommand, null);
 		}
 		/// <summary>
 		/// Create the search and filter commands that operate on the list.
@@ -898,7 +898,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				SetColumnPanelMargins(4, 4);
 			} else {
 				SetupCenterRowPanel();
-				SetRowPanelGaps(4);
+				SetRowPanelGaps(4, 4);
 			}
 
 			// Hidden controls must be registered before columns and panels are created, because
@@ -914,11 +914,11 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					// A deletion column is added only when the hidden-display source can be
 					// non-null, that is, when some record can be deleted-but-kept.
 					if (!CompositeRecordHiddenDisplaySource.TypeInfo.SubtypeOf(NullTypeInfo.Universe)) {
-						HiddenColumn = (IListColumn)AddListColumn(KB.K("Deleted on"), new Fmt(CompositeRecordHiddenDisplaySource.TypeInfo), CompositeRecordHiddenDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchAndFilter | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.List | BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.SortNormal, null, -1);
+						HiddenColumn = (IListColumn)AddListColumn(KB.K("Deleted on"), new Fmt(CompositeRecordHiddenDisplaySource.TypeInfo, null), CompositeRecordHiddenDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchAndFilter | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.List | BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.SortNormal, null, -1);
 						HiddenColumn.Visible = !IsBrowsingActiveOnly;
 					}
 					if (CompositeRecordLastUpdateDisplaySource != null && !CompositeRecordLastUpdateDisplaySource.TypeInfo.SubtypeOf(NullTypeInfo.Universe)) {
-						LastUpdateColumn = (IListColumn)AddListColumn(KB.K("Last updated"), new Fmt(CompositeRecordLastUpdateDisplaySource.TypeInfo), CompositeRecordLastUpdateDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchAndFilter | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.List | BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.SortNormal, null, -1);
+						LastUpdateColumn = (IListColumn)AddListColumn(KB.K("Last updated"), new Fmt(CompositeRecordLastUpdateDisplaySource.TypeInfo, null), CompositeRecordLastUpdateDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchAndFilter | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.List | BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.SortNormal, null, -1);
 						LastUpdateColumn.Visible = !IsBrowsingActiveOnly;
 					}
 				}
@@ -969,7 +969,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			if (EditUserFilterCommand != null) {
 				// Row of controls used to control searching and application of filters.
 				FilterControlRow = PanelHelper.NewCenterRowPanel(UIFactory, null);
-				PanelHelper.SetRowPanelGaps(FilterControlRow, 8);
+				PanelHelper.SetRowPanelGaps(FilterControlRow, 8, 8);
 				if (OverallLayout == OverallLayouts.PanelBelowListWithPermanentCommandButtons && BottomPanel != null) {
 					// The image is cloned before flipping so the shared resource bitmap is left
 					// unchanged. The flipped copy shows the "hide" state.
@@ -1152,7 +1152,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// their own deleted image.
 		/// </summary>
 		private static ImageWithTip GenericDeletedImage(Size s) {
-			return new ImageWithTip(MakeDeletedImage(new Bitmap(s.Width, s.Height)));
+			return new ImageWithTip(MakeDeletedImage(new Bitmap(s.Width, s.Height)), null);
 		}
 		/// <summary>
 		/// Create the record detail panels according to the overall layout.
@@ -1568,7 +1568,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 								// Only columns of the current record carry a path. That path lets
 								// their ancestor rows, deletion and update values, be added as
 								// well.
-								if (col == null || col.RecordSet != TblColumnNode.RecordSets.Current) {
+								if (col == null || col.RecordSet != 0) {
 									AddSearchValue(identification, ((CommonLogicBase.TblLayoutNodeInfo)o).BoundSource, o.ControlFmt);
 								} else {
 									// Fields of the current record also record their path
@@ -2039,7 +2039,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				if (NoListMembershipCheckSuspended)
 					return;
 				switch (whatHappened) {
-					case DataChangedEvent.PositionDeleted:
+					case DataChangedEvent.Deleted:
 						RowDeleted(toWhat.Id);
 						break;
 					case DataChangedEvent.Reset:
@@ -2091,7 +2091,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				get { return Value; }
 				set { Value = value; }
 			}
-			public virtual Exception SingletonValueStatus { get { return ValueStatus; } }
+			public virtual System.Exception SingletonValueStatus { get { return ValueStatus; } }
 			public virtual Set<object> SetValue {
 				get {
 					var result = NewEmptySet();
@@ -2105,7 +2105,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					Value = (result.Count == 0) ? null : result.AnyElement;
 				}
 			}
-			public virtual Exception SetValueStatus { get { return ValueStatus; } }
+			public virtual System.Exception SetValueStatus { get { return ValueStatus; } }
 			public virtual object Selection {
 				get { return (ValueStatus != null) ? null : Value; }
 				set { Value = value; }
@@ -2279,7 +2279,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					Value = s;
 				}
 			}
-			public override Exception SingletonValueStatus {
+			public override System.Exception SingletonValueStatus {
 				get {
 					if (ValueStatus != null)
 						return ValueStatus;
@@ -2297,7 +2297,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					Value = value;
 				}
 			}
-			public override Exception SetValueStatus { get { return ValueStatus; } }
+			public override System.Exception SetValueStatus { get { return ValueStatus; } }
 			public override object Selection {
 				// An invalid value reads as an empty selection, never null, so set casts below
 				// stay valid.
@@ -2640,7 +2640,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						Position p = Owner.BrowsePositioner.StartPosition.Next;
 						// A deleted first row is skipped, because it is still at that position
 						// during the event.
-						if (whatHappened == DataChangedEvent.PositionDeleted && p == toWhat)
+						if (whatHappened == DataChangedEvent.Deleted && p == toWhat)
 							p = p.Next;
 
 						// No rows left, so the selection is cleared.
@@ -2649,7 +2649,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						} else {
 							Position p2 = Owner.BrowsePositioner.PositionOfId(ListCreationHandler.AnyOfSelection);
 							// If the position is being deleted, the currently selected object doesn't count
-							if (whatHappened == DataChangedEvent.PositionDeleted && p2 == toWhat)
+							if (whatHappened == DataChangedEvent.Deleted && p2 == toWhat)
 								p2 = null;
 							// Only a selection that no longer points at a row is replaced by the
 							// first row.
@@ -2915,7 +2915,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			public readonly Fmt ControlFmt;
 			public override ECol.ValidationTypes ValidationType {
 				get {
-					return ECol.ValidationTypes.RequireDBReferenced;
+					return ECol.ValidationTypes.ErrorsFatal;
 				}
 			}
 		}
@@ -3141,7 +3141,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		static BrowseControl() {
 			Bitmap m = new Bitmap(1, 1);
 			m.MakeTransparent();
-			EmptyImage = new ImageWithTip(m);
+			EmptyImage = new ImageWithTip(m, null);
 		}
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
@@ -3257,7 +3257,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 								ForceMinSize(iselect.Image.Size, ref imgSize);
 							if ((iselect = curCV.RowDeletedImage()) != null) {
 								ForceMinSize(iselect.Image.Size, ref imgSize);
-							} else if (curCV.EditTbl.Schema != null && curCV.EditTbl.Schema.DeleteMethod == DBI_Table.DeleteMethods.Bitfield) {
+							} else if (curCV.EditTbl.Schema != null && curCV.EditTbl.Schema.DeleteMethod == DBI_Table.DeleteMethods.Hide) {
 								// Make room for a generic deleted image
 								ForceMinSize(new Size(10, 10), ref imgSize);
 							}
@@ -3310,7 +3310,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			if (tf == null) {
 				// Use the default formatter for list usage, along with any other attributes in the fmt
-				var tfmt = new Fmt(Fmt.SetUsage(DBI_Value.UsageType.ListQuery));
+				var tfmt = new Fmt(Fmt.SetUsage(DBI_Value.UsageType.Normal));
 				// The default list-query formatter gets the column's format attributes added on
 				// top.
 				tf = XAFGetTypeFormatter.FromTypeInfoAndFmt(colSource.TypeInfo, (Fmt)((CtorArgCollection)tfmt).CloneWithChanges(((CtorArgCollection)fmt).AllAttributes.ToArray()));
@@ -3377,7 +3377,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}
 		public override bool HandleConcurrencyError(XAFClient db, DBConcurrencyException e) {
-			return ConcurrencyError.Show(db, e, ((CommonLogicBase)BrowserLogic)) == UIDialogResult.Yes;
+			return ConcurrencyError.Show(db, e, ((CommonLogic)BrowserLogic)) == UIDialogResult.Yes;
 		}
 
 		public override NotifyingSource GetControlNotifyingSource(object Id, out bool needsContext) {

@@ -42,7 +42,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			var table = uiFactory.CreateList(
 					ObjectTypeInfo.Universe,
 					null,
-					XAF.UI.UIListStyles.Details | XAF.UI.UIListStyles.FullRowSelection | XAF.UI.UIListStyles.ShowHeaderInDetailsMode,
+					XAF.UI.UIListStyles.Line | XAF.UI.UIListStyles.DisplaySingleSelect,
 					null
 				)
 				;

@@ -142,7 +142,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					if (CallingBrowser.TypeInfo is SetTypeInfo)
 						MustBeAllowedRecordTypeDisabler.Enabled = true;
 					else
-						MustBeAllowedRecordTypeDisabler.Enabled = MainBrowseControl.IsPrimarySource.GetValue() ?? true;
+						MustBeAllowedRecordTypeDisabler.Enabled = (bool?)MainBrowseControl.IsPrimarySource.GetValue() ?? true;
 				}
 				else
 					MustBeAllowedRecordTypeDisabler.Enabled = true;

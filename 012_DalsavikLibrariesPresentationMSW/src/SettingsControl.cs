@@ -30,6 +30,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				return this.pRoot;
 			}
 		}
+		public SettingsControl(UIFactory uiFactory, [Invariant] string name, Right globalChangeRight, ICommand formCustomizationCommand)
+			: base(uiFactory.CreatePanel()) {
+			UIFactory = uiFactory;
+			GlobalChangeRight = globalChangeRight;
+			FormCustomizationCommand = formCustomizationCommand;
+			pRoot = new Settings.RootContainer(this, name);
+		}
 		private Dictionary<string, byte[]> Values;
 		public byte[] GetSavedBytes(string name) {
 			if (this.Values == null)
@@ -58,7 +65,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				Key helpTip = KB.K("Pick to load saved settings");
 				// NoEmptySelectionAllowed together with the invalid-value display means a value
 				// not in the list shows as invalid rather than as blank.
-				this.pPicker = this.UIFactory.CreateList(this.Customizer.SettingsEnumerationID.TypeInfo.UnionCompatible(NullTypeInfo.Universe), new SettableDisablerProperties(helpTip), UIListStyles.NoMousePointerInvalidValueDisplay | UIListStyles.NoEmptySelectionAllowed, null);
+				this.pPicker = this.UIFactory.CreateList(this.Customizer.SettingsEnumerationID.TypeInfo.UnionCompatible(NullTypeInfo.Universe), new SettableDisablerProperties(helpTip), UIListStyles.Showing | UIListStyles.DisplaySingleSelect, null);
 				Add(this.pPicker);
 				this.CodeColumn = this.pPicker.AddColumn(this.Customizer.SettingsEnumerationCode.TypeInfo.GetTypeFormatter(Application.InstanceFormatCultureInfo), null, false);
 				if (this.Customizer.SupportsPersonalSettings) {
@@ -272,7 +279,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 
 		private void DoSaveAs() {
-			Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(this.UIFactory, null, SaveNewSettingsEditLogic.SaveAsTbl(this), EdtMode.Insert, new object[][] { new object[] { null } }, NoSubsequentModes, new List<TblActionNode>[] { new List<TblActionNode>() }, this.ContainingForm, true, delegate(object sender, EditLogic.SavedEventArgs ea) {
+			Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(this.UIFactory, null, SaveNewSettingsEditLogic.SaveAsTbl(this), EdtMode.New, new object[][] { new object[] { null } }, NoSubsequentModes, new List<TblActionNode>[] { new List<TblActionNode>() }, this.ContainingForm, true, delegate(object sender, EditLogic.SavedEventArgs ea) {
 				// The new set's id comes from SaveRecord. It is selected first so that DoSave
 				// writes the current settings to that set.
 				this.FillListAndSetValueWithoutNotification(((object[])ea.Ids)[0]);
@@ -381,7 +388,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					controls.Add(TblUnboundControlNode.New(KB.K("Scope"), BoolTypeInfo.NonNullUniverse, new ECol(args.ToArray())));
 				}
 				return new Tbl(null, TId.Settings
-					, new Tbl.IAttr[] { new ETbl(ETbl.EditorDefaultAccess(false), ETbl.EditorAccess(true, EdtMode.Insert), new ETbl.CustomLogicClassArg(typeof(SaveNewSettingsEditLogic))) }
+					, new Tbl.IAttr[] { new ETbl(ETbl.EditorDefaultAccess(false), ETbl.EditorAccess(true, EdtMode.New), new ETbl.CustomLogicClassArg(typeof(SaveNewSettingsEditLogic))) }
 					, new TblLayoutNodeArray(controls)
 					, new TblActionNode[] { Init.OnLoadNew(new ControlTarget(CallingControlId), new ConstantValue(caller)) }
 				);
