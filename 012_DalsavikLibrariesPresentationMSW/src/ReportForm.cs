@@ -28,7 +28,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				reportControl.AddFormButton(b);
 			}
 			catch (Exception) { //Don't leave anything halfway done...
-				b.Dispose();
+				(b as IDisposable)?.Dispose();
 				throw;
 			}
 			// Making Close the cancel button lets Escape close the form.

@@ -46,7 +46,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				public delegate TypeInfo ParameterTypeFromSource(SearchValue searchValue);
 				public delegate Fmt ParameterFmtFromSource(SearchValue searchValue);
 				public delegate void ValueSuggestor(int index, object suggestedValue);
-				public delegate Exception ParameterValidator(ValueSuggestor vs, object parameterValue);
+				public delegate System.Exception ParameterValidator(ValueSuggestor vs, object parameterValue);
 				public delegate SqlExpression ParameterExprBuilder(object parameterValue);
 				public delegate bool ParameterExprRecognizer(SqlExpression expr);
 				public delegate object ParameterValueExtractor(SqlExpression expressionParameterValue);
@@ -72,7 +72,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return SqlExpression.Constant(parameterValue);
 					};
 					this.ExprRecognizer = exprRecognizer ?? delegate (SqlExpression expr) {
-						return expr.Op == SqlExpression.OpName.NodeConstant;
+						return expr.Op == SqlExpression.OpName.Constant;
 					};
 					this.ParameterExtractor = parameterExtractor ?? delegate (SqlExpression expressionParameterValue) {
 						return expressionParameterValue.ConstantVal;
@@ -89,7 +89,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						SqlExpressionTypeInfo exprtinfo = tinfo as SqlExpressionTypeInfo;
 						if (exprtinfo != null)
 							return new ExpressionControl(uiFactory, null, null, exprtinfo);
-						return XAFControls.CreateXAFControl(uiFactory, DB, tinfo, null, null, ref errorKey, fmt?.CloneWithChanges(Fmt.SetUseChecks(true)));
+						return XAFControls.CreateXAFControl(uiFactory, DB, tinfo, null, null, ref errorKey, (Fmt)fmt?.CloneWithChanges(Fmt.SetUseChecks(true)), null);
 					};
 				}
 				public ParameterInfoNode(TypeInfo typeInfo, ParameterValidator validator = null, ParameterExprBuilder exprBuilder = null, ParameterExprRecognizer exprRecognizer = null, ParameterValueExtractor parameterExtractor = null, ParameterFormatter formatter = null, PoolingTokenTester poolingTester = null, ControlMaker controlMaker = null)
@@ -361,7 +361,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				object[] defParams = null;
 				for (int i = Outer.UIHandlers.Length; --i >= 0; ) {
 					if (((Outer.ExpressionContext & Outer.UIHandlers[i].ValidContexts) == Outer.ExpressionContext) && Outer.UIHandlers[i].ExtractFromExpression(value, ref source, ref defParams)) {
-						SearchValue sVal = source.Op == SqlExpression.OpName.NodeCustomLeaf ? source.CustomLeafValue as SearchValue : null;
+						SearchValue sVal = source.Op == SqlExpression.OpName.CustomLeafNode ? source.CustomLeafValue as SearchValue : null;
 						if (sVal != null && Outer.UIHandlers[i].SearchValueChecker(sVal)) {
 							// The lookup throws if the SearchValue is not in NodeIndex. The
 							// SearchValues in expressions being loaded must therefore be the same
@@ -439,7 +439,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					new LegacyMapping(
 						UIHandler.SourcePlaceholder.Lt(UIHandler.ValuePlaceholders[0].Plus(SqlExpression.Constant(Dalsavik.Libraries.Extensions.TimeSpan.OneDay))),
 						UIHandler.SourcePlaceholder.Lt(UIHandler.ValuePlaceholders[0]),
-						new ParameterEligibilityChecker[] { expr =>  expr.Op == SqlExpression.OpName.NodeConstant && expr.ConstantVal is DateTime},
+						new ParameterEligibilityChecker[] { expr =>  expr.Op == SqlExpression.OpName.Constant && expr.ConstantVal is DateTime},
 						new ParameterMapper[] { expr => SqlExpression.Constant((DateTime)expr.ConstantVal + Dalsavik.Libraries.Extensions.TimeSpan.OneDay)}
 						),
 				};
@@ -730,7 +730,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					if (value != null) {
 						SqlExpression ex = (SqlExpression)value;
 						for (; ; ) {
-							if (ex.Op == SqlExpression.OpName.NodeAnd) {
+							if (ex.Op == SqlExpression.OpName.And) {
 								if (Terms[i].SetExpr(ex.Left))
 									i++;
 								ex = ex.Right;
@@ -882,7 +882,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			base.SetupMatrixPanel();
 
 			ArrangerData = new XAF.UI.PanelHelper.MatrixPanelArrangerData(this);
-			ArrangerData.Engine.CreateColumns(0, 2, new Dalsavik.Libraries.XAF.UI.Arranger.JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.FillCell, 0)));
+			ArrangerData.Engine.CreateColumns(0, 2, new Dalsavik.Libraries.XAF.UI.Arranger.JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Center, 0)));
 			ArrangerData.RowGapProvider.DefaultValue = new OneDimensionalArrangerInformation(4);
 			ArrangerData.ColumnGapProvider.DefaultValue = new OneDimensionalArrangerInformation(4);
 			ArrangerData.Arranger.HorizontalInfiniteGrowth = true;
@@ -1060,8 +1060,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				return null;
 			if (Fmt.GetLineCount(originalFmt) != Fmt.GetLineCount(newFmt))
 				return null;
-			if (CustomSessionTbl.Find(originalFmt) != CustomSessionTbl.Find(newFmt))
-				return null;
+			// A custom session now comes with the pick-from Tbl, which is compared above.
 			bool? oldMonospace = Fmt.GetMonospace(originalFmt);
 			bool? newMonospace = Fmt.GetMonospace(newFmt);
 			if (oldMonospace.HasValue && newMonospace.HasValue && oldMonospace.Value != newMonospace.Value)
@@ -1134,7 +1133,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return new GeneralException(KB.K("A search string is required"));
 					},
 					parameterValue => SqlExpression.Constant("%" + EscapeLiteralTextForLike(parameterValue) + "%"),
-					paramExpr => paramExpr.Op == SqlExpression.OpName.NodeConstant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
+					paramExpr => paramExpr.Op == SqlExpression.OpName.Constant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
 						&& ((string)paramExpr.ConstantVal).StartsWith("%") && ((string)paramExpr.ConstantVal).EndsWith("%")
 						&& TestEscapedLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(1, ((string)paramExpr.ConstantVal).Length - 2)),
 					paramExpr => UnEscapeLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(1, ((string)paramExpr.ConstantVal).Length - 2)))),
@@ -1159,7 +1158,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return new GeneralException(KB.K("A search string is required"));
 					},
 					parameterValue => SqlExpression.Constant("%" + EscapeLiteralTextForLike(parameterValue) + "%"),
-					paramExpr => paramExpr.Op == SqlExpression.OpName.NodeConstant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
+					paramExpr => paramExpr.Op == SqlExpression.OpName.Constant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
 						&& ((string)paramExpr.ConstantVal).StartsWith("%") && ((string)paramExpr.ConstantVal).EndsWith("%")
 						&& TestEscapedLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(1, ((string)paramExpr.ConstantVal).Length - 2)),
 					paramExpr => UnEscapeLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(1, ((string)paramExpr.ConstantVal).Length - 2)))),
@@ -1224,7 +1223,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return new GeneralException(KB.K("A search string is required"));
 					},
 					parameterValue => SqlExpression.Constant(EscapeLiteralTextForLike(parameterValue) + "%"),
-					paramExpr => paramExpr.Op == SqlExpression.OpName.NodeConstant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
+					paramExpr => paramExpr.Op == SqlExpression.OpName.Constant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
 						&& ((string)paramExpr.ConstantVal).EndsWith("%")
 						&& TestEscapedLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(0, ((string)paramExpr.ConstantVal).Length - 1)),
 					paramExpr => UnEscapeLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(0, ((string)paramExpr.ConstantVal).Length - 1)))),
@@ -1249,7 +1248,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return new GeneralException(KB.K("A search string is required"));
 					},
 					parameterValue => SqlExpression.Constant("%" + EscapeLiteralTextForLike(parameterValue)),
-					paramExpr => paramExpr.Op == SqlExpression.OpName.NodeConstant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
+					paramExpr => paramExpr.Op == SqlExpression.OpName.Constant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
 						&& ((string)paramExpr.ConstantVal).StartsWith("%")
 						&& TestEscapedLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(1)),
 					paramExpr => UnEscapeLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(1)))),
@@ -1274,7 +1273,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return new GeneralException(KB.K("A search string is required"));
 					},
 					parameterValue => SqlExpression.Constant(EscapeLiteralTextForLike(parameterValue) + "%"),
-					paramExpr => paramExpr.Op == SqlExpression.OpName.NodeConstant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
+					paramExpr => paramExpr.Op == SqlExpression.OpName.Constant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
 						&& ((string)paramExpr.ConstantVal).EndsWith("%")
 						&& TestEscapedLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(0, ((string)paramExpr.ConstantVal).Length - 1)),
 					paramExpr => UnEscapeLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(0, ((string)paramExpr.ConstantVal).Length - 1)))),
@@ -1299,7 +1298,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return new GeneralException(KB.K("A search string is required"));
 					},
 					parameterValue => SqlExpression.Constant("%" + EscapeLiteralTextForLike(parameterValue)),
-					paramExpr => paramExpr.Op == SqlExpression.OpName.NodeConstant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
+					paramExpr => paramExpr.Op == SqlExpression.OpName.Constant && paramExpr.ConstantVal is string && paramExpr.ResultType is StringTypeInfo
 						&& ((string)paramExpr.ConstantVal).StartsWith("%")
 						&& TestEscapedLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(1)),
 					paramExpr => UnEscapeLiteralTextForLike(((string)paramExpr.ConstantVal).Substring(1)))),
@@ -1319,7 +1318,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return null;
 					},
 					parameterValue => SqlExpression.Object(ObjectTypeInfo.NonNullUniverse, new Regex((string)parameterValue, RegexOptions.IgnoreCase | RegexOptions.Singleline)),
-					paramExpr => paramExpr.Op == SqlExpression.OpName.NodeConstant && paramExpr.ResultType is ObjectTypeInfo && paramExpr.ConstantVal is Regex,
+					paramExpr => paramExpr.Op == SqlExpression.OpName.Constant && paramExpr.ResultType is ObjectTypeInfo && paramExpr.ConstantVal is Regex,
 					paramExpr => ((Regex)paramExpr.ConstantVal).ToString())),
 			new UIHandler(sv => sv.TypeInfo is StringTypeInfo,
 				KB.K("Matches pattern"), KB.K("matches '{0}'"), null,
@@ -1347,7 +1346,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return null;
 					},
 					parameterValue => SqlExpression.Object(ObjectTypeInfo.NonNullUniverse, new Regex((string)parameterValue, RegexOptions.IgnoreCase | RegexOptions.Singleline)),
-					paramExpr => paramExpr.Op == SqlExpression.OpName.NodeConstant && paramExpr.ResultType is ObjectTypeInfo && paramExpr.ConstantVal is Regex,
+					paramExpr => paramExpr.Op == SqlExpression.OpName.Constant && paramExpr.ResultType is ObjectTypeInfo && paramExpr.ConstantVal is Regex,
 					paramExpr => ((Regex)paramExpr.ConstantVal).ToString())),
 			new UIHandler(sv => sv.TypeInfo is StringTypeInfo,
 				KB.K("Does not match pattern"), KB.K("does not match '{0}'"), null,

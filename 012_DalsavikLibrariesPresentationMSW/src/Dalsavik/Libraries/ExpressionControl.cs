@@ -384,7 +384,7 @@ namespace Dalsavik.Libraries {
 				protected readonly ExpressionControl Owner;
 				protected readonly TypeInfo ResultType;
 				public abstract XAF.UI.IContainable GetUI();
-				public abstract Exception GetStatusOrAnalysis(List<object> result);
+				public abstract System.Exception GetStatusOrAnalysis(List<object> result);
 				public abstract void SetAnalysis(IList<object> analysis, ref int rootIndex);
 				protected ValueNode(ExpressionControl owner, TypeInfo resultType) {
 					this.Owner = owner;
@@ -398,7 +398,7 @@ namespace Dalsavik.Libraries {
 					this.UI = XAFControls.CreateXAFControl(Owner.UIFactory, null, ResultType, null, Owner.ChangeEnabler, ref tag, null, null);
 					this.UI.Notify += new Dalsavik.Libraries.XAF.UI.ControlNotification(this.Owner.DoNotify);
 				}
-				public override Exception GetStatusOrAnalysis(List<object> result) {
+				public override System.Exception GetStatusOrAnalysis(List<object> result) {
 					if (UI.ValueStatus != null)
 						return UI.ValueStatus;
 					if (result != null) {
@@ -486,8 +486,8 @@ namespace Dalsavik.Libraries {
 					if (RootControl == null) {
 						// The operation picker is shown only when there is a choice to make.
 						if (Operations.Length > 1) {
-							OperationIndexPicker = Owner.UIFactory.CreateList(IntegralTypeInfo.NonNullUniverse, null, XAF.UI.UIListStyles.Details
-																								| XAF.UI.UIListStyles.ReadOnly | XAF.UI.UIListStyles.Excludability.Never, Owner.ChangeEnabler);
+							OperationIndexPicker = Owner.UIFactory.CreateList(IntegralTypeInfo.NonNullUniverse, null, XAF.UI.UIListStyles.Line
+																								| XAF.UI.UIListStyles.DisplaySingleSelect, Owner.ChangeEnabler);
 							var nameCol = OperationIndexPicker.AddColumn((new StringTypeInfo(0, Operations.Max(op => op.Name.Translate().Length), 0, false, false, false)).GetTypeFormatter(Application.InstanceFormatCultureInfo), null, false);
 							for (int i = 0; i < Operations.Length; ++i) {
 								OperationIndexPicker.Append(i);
@@ -590,7 +590,7 @@ namespace Dalsavik.Libraries {
 				/// the operation, matching the layout AnalyzeExpression produces. Returns the first
 				/// error found.
 				/// </summary>
-				public override Exception GetStatusOrAnalysis(List<object> result) {
+				public override System.Exception GetStatusOrAnalysis(List<object> result) {
 					if (CurrentOperationIndex < 0)
 						return new GeneralException(KB.K("Value is not allowed"));
 					for (int i = OperandNodes[CurrentOperationIndex].Length; --i >= 0; ) {
