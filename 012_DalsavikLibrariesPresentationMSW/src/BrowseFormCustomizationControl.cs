@@ -55,6 +55,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		#endregion
 		#region Form building methods
 
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, IControl geometricControl, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler) {
+			throw new System.NotImplementedException();
+		}
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(CommonLogicBase.ContainerNodeContent contents) {
+			throw new System.NotImplementedException();
+		}
 		protected override void CreateCommands() {
 		}
 

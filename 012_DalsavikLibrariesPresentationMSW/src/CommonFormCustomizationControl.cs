@@ -77,6 +77,25 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}
 		#endregion
+		#region CommonControl Members
+		public override bool HandleConcurrencyError(DBAccess.XAFClient db, System.Data.DBConcurrencyException e) {
+			throw new NotImplementedException();
+		}
+		public override DataFlow.NotifyingSource GetControlNotifyingSource(object Id, out bool needsContext) {
+			needsContext = false;
+			return ((CommonLogicBase.TblLayoutNodeInfo)LogicObject.TblLeafNodeInfoCollection.FindById(Id)).CheckedControlNotifyingValue;
+		}
+		public override DataFlow.NotifyingSource GetControlUncheckedNotifyingSource(object Id, out bool needsContext) {
+			needsContext = false;
+			return ((CommonLogicBase.TblLayoutNodeInfo)LogicObject.TblLeafNodeInfoCollection.FindById(Id)).UncheckedControlNotifyingSource;
+		}
+		/// <summary>
+		/// The customized form shows no browsettes; null leaves the node without a control.
+		/// </summary>
+		protected override IControl CreateBrowsette(TblLeafNode leafNode, Fmt.ShowReferencesArg browsetteArg, ref Key label, Tbl tbl, Settings.Container settingsContainer, DBAccess.XAFClient db, bool takeDBCustody, IDisablerProperties disabler, bool doExport) {
+			return null;
+		}
+		#endregion
 
 		// Properties.
 		protected Tbl TInfo {
