@@ -741,6 +741,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public readonly Key Key;
 		//Indicates the contexts in which this search value is applicable.
 		public readonly uint Contexts;
+		public const uint SortingContext = 0x1, GroupingContext = 0x2;	// Contexts bits: the value may be sorted / grouped by
 
 		/// <summary>
 		/// Contexts is a bit mask; the default with all bits set applies the value in every

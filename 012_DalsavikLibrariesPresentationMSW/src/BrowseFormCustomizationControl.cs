@@ -7,6 +7,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.Drawing;
+using Position = Dalsavik.Libraries.Drawing.Position;
 using static Dalsavik.Libraries.Presentation.KB;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows {

@@ -395,7 +395,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			/// <summary>
 			/// A control with a change enabler is validated for writing, otherwise for reading.
 			/// </summary>
-			public override ECol.ValidationTypes ValidationType => controlChangeEnabler != null ? ECol.ValidationTypes.Write : ECol.ValidationTypes.Read;
+			public override ECol.ValidationTypes ValidationType => controlChangeEnabler != null ? ECol.ValidationTypes.WarningsFatal : ECol.ValidationTypes.ErrorsFatal;
 			public MultiDisablerIfAllEnabled controlChangeEnabler;
 			public MultiDisablerIfAllEnabled controlEnabler;
 

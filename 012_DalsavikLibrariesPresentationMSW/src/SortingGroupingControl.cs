@@ -50,7 +50,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			ArrangerData = new MatrixPanelArrangerData(this);
 			// The two columns are a contents cell and a button container. Each gets a Fill
 			// justification for every row, so the grid can be set up before any rows exist.
-			ArrangerData.Engine.CreateColumns(0, 2, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Fill, 0))); // Initial setup as if there were no rows
+			ArrangerData.Engine.CreateColumns(0, 2, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Center, 0))); // Initial setup as if there were no rows
 			ArrangerData.RowGapProvider.DefaultValue = new OneDimensionalArrangerInformation(4);
 			ArrangerData.ColumnGapProvider.DefaultValue = new OneDimensionalArrangerInformation(4);
 			((Arrangeable)ArrangerData.Arranger).HorizontalInfiniteGrowth = true;
@@ -151,7 +151,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			Add(TermUIInfo);
 			// Row 0 holds the overall term. Its contents site is child 0, which is the first Add
 			// on this panel.
-			ArrangerData.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.Start, 0)));
+			ArrangerData.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart, 0)));
 			ArrangerData.Engine.Sites[0, 0] = 0;
 			// The value -1 leaves the button column empty for this row, because the overall term
 			// cannot be moved or dropped.
@@ -173,21 +173,21 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// Every button also needs DropTermDisabler, so a term with no field chosen yet cannot
 			// be moved or dropped.
 			var Command = new MultiCommandIfAllEnabled(
-					new CallDelegateCommand(KB.K("Move this sorting/grouping term up"), delegate {
+					new CallDelegateCommand(KB.K("Move this sorting/grouping term up"), delegate () {
 						this.MoveTermUp(TermUIInfo);
 					}),
 					TermUIInfo.NotFirstTermEnabler, TermUIInfo.DropTermDisabler
 				);
 			Container.Add(UIFactory.CreateButton(Resources.Images.MoveUp, KB.K("Move Up"), Command));
 			Command = new MultiCommandIfAllEnabled(
-					new CallDelegateCommand(KB.K("Drop this sorting/grouping term"), delegate {
+					new CallDelegateCommand(KB.K("Drop this sorting/grouping term"), delegate () {
 						this.DropTerm(TermUIInfo);
 					}),
 					TermUIInfo.DropTermDisabler
 				);
 			Container.Add(UIFactory.CreateButton(Resources.ImagesEx.DeleteBitmap, KB.K("Drop"), Command));
 			Command = new MultiCommandIfAllEnabled(
-					new CallDelegateCommand(KB.K("Move this sorting/grouping term down"), delegate {
+					new CallDelegateCommand(KB.K("Move this sorting/grouping term down"), delegate () {
 						this.MoveTermDown(TermUIInfo);
 					}),
 					TermUIInfo.NotLastTermEnabler, TermUIInfo.DropTermDisabler
@@ -203,7 +203,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			Terms.Add(TermUIInfo);
 			Add(TermUIInfo);
 			Add(Container);
-			ArrangerData.Engine.CreateRows(NewRowIndex, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.Start, 0)));
+			ArrangerData.Engine.CreateRows(NewRowIndex, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart, 0)));
 			ArrangerData.Engine.Sites[NewRowIndex, 0] = ContentsRow;
 			ArrangerData.Engine.Sites[NewRowIndex, 1] = ContentsRow + 1; // The Container for the left side
 			TermCountChanged();
@@ -1031,8 +1031,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 										// Position 0: goes by default onto next line
 										var headerStuff = PanelHelper.NewMatrixPanel(Outer.UIFactory);
 										var hsEnginer = new MatrixPanelArrangerData(headerStuff);
-										hsEnginer.Engine.CreateColumns(0, 2, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(hsEnginer.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Start, 0)));
-										hsEnginer.Engine.CreateRows(0, 2, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(hsEnginer.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.Fill, 0)));
+										hsEnginer.Engine.CreateColumns(0, 2, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(hsEnginer.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart, 0)));
+										hsEnginer.Engine.CreateRows(0, 2, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(hsEnginer.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.Center, 0)));
 										headerStuff.Add(CreateGroupingCheckbox(ref ShowHeaderControl, KB.K("Show a header identifying each group")));
 										hsEnginer.Engine.Sites[0, 0] = 0;
 										headerStuff.Add(CreateGroupingCheckbox(ref ShowPageBreakAfterHeaderControl, KB.K("Start a new page after the group header")));
@@ -1241,7 +1241,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			#region UISavedSetting
 			public void IndicateSavedSetting() {
 				// Indicate which pulldowns were changed from their saved settings
-				FieldPickerControl.ForegroundColour = UIFactorySettings.SettingIndicatorForegroundColour;
+				((UIForegroundColour)FieldPickerControl).ForegroundColour = UIFactorySettings.SettingIndicatorForegroundColour;
 				if (ClassificationControl != null)
 					ClassificationControl.ForegroundColour = UIFactorySettings.SettingIndicatorForegroundColour;
 				if (SortingDirectionControl != null)
@@ -1310,7 +1310,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					// does not belong to this handler.
 					var compared = SqlExpression.CompareExpressions(ClassifiedExpression, g.KeyExpression);
 					for (int i = compared.Count; --i >= 0;) {
-						if (compared[i].Key == SourcePlaceholder && compared[i].Value.Op == SqlExpression.OpName.CustomLeafValue && compared[i].Value.CustomLeafValue is SearchValue result) {
+						if (compared[i].Key == SourcePlaceholder && compared[i].Value.Op == SqlExpression.OpName.CustomLeafNode && compared[i].Value.CustomLeafValue is SearchValue result) {
 							if (sv == null)
 								sv = result;
 							else if (sv != result)
