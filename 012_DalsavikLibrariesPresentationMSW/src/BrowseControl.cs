@@ -480,7 +480,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				// Reacts only when the deleted position had nothing before or after it in the
 				// selection positioner, meaning the whole selection was deleted. Deletions caused
 				// by this control pushing the list value into the browse context are ignored.
-				if (!SettingBrowseContextFromListValue && whatHappened == DataChangedEvent.PositionDeleted && affectedPosition.Previous.IsStart && affectedPosition.Next.IsEnd) {
+				if (!SettingBrowseContextFromListValue && whatHappened == DataChangedEvent.Deleted && affectedPosition.Previous.IsStart && affectedPosition.Next.IsEnd) {
 					// The current record has been deleted and there is nothing else in the selection;
 					// select the nearest remaining primary record if there is one.
 					var newRecordId = IdOfNearestAdjacentRecord(affectedPosition);
@@ -567,7 +567,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// The defaults table offers only an edit-defaults command, and only if Create mode is
 			// allowed.
 			if (IsBrowsingDefault) {
-				if (BrowserLogic.RequireEditMode(EdtMode.Create))
+				if (BrowserLogic.RequireEditMode(EdtMode.New))
 					BrowserLogic.CreateEditDefaultsCommand();
 			} else {
 				// Needs to be before we create the per-row nested commands since the latter work off a value provided by this one.
@@ -589,10 +589,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					}
 					BrowserLogic.CreateLocalNewCommands(CommandExportTarget == null, (object sender, EditLogic.SavedEventArgs ea) => EditorSavedRecord((object[])ea.Ids), ChangeEnabler);
 					// The SelectedRecord command node has no UI creation handler itself, just contains commands
-					CommonLogicBase.CommandNodeContainer selectedCommandNode = LogicObject.Commands.CreateNestedNode(CommandContext.K("Selected Record"), null);
-					if (BrowserLogic.RequireEditMode(EdtMode.Change))
+					CommonLogicBase.CommandNode selectedCommandNode = LogicObject.Commands.CreateNestedNode(CommandContext.K("Selected Record"), null);
+					if (BrowserLogic.RequireEditMode(EdtMode.Edit))
 						BrowserLogic.DefaultCommand = BrowserLogic.CreateEditCommand(selectedCommandNode);
-					if (BrowserLogic.RequireEditMode(EdtMode.Access)) {
+					if (BrowserLogic.RequireEditMode(EdtMode.View)) {
 						ICommand viewCommand = BrowserLogic.CreateViewCommand(selectedCommandNode);
 						if (viewCommand != null) {
 							// View becomes the default command when Edit is absent. Otherwise the
@@ -605,7 +605,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					}
 					BrowserLogic.CreateAdditionalContextualCommands();
 					// Restore is offered only alongside delete commands.
-					if (WantDeleteCommands && BrowserLogic.RequireEditMode(EdtMode.Restore))
+					if (WantDeleteCommands && BrowserLogic.RequireEditMode(EdtMode.UnDelete))
 						BrowserLogic.CreateRestoreCommand(selectedCommandNode);
 				}
 				if (WantDeleteCommands && BrowserLogic.RequireEditMode(EdtMode.Delete))
@@ -619,13 +619,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					for (int i = NQueryCompositeViews; --i >= 0; ) {
 						var compositeView = CompositeViews[i];
 						if (BrowserLogic.ViewMightShowPrimaryRecords[i] && compositeView.EditTbl.Schema != null) {
-							if (pTbl.GetReportTbl().Visibility != Tbl.Visibilities.Nowhere) {
+							if (pTbl.GetReportTbl().Visibility != Tbl.Visibilities.Hidden) {
 								// There's some printout of primary records visible
 								ICommand cr;
 								Tbl reportTbl = pTbl.GetReportTbl();
 								// A report that is NotForEdit shows as a permanently disabled
 								// entry, with the report's own tip explaining why.
-								if (reportTbl.Visibility == Tbl.Visibilities.NotForEdit) {
+								if (reportTbl.Visibility == Tbl.Visibilities.Disabled) {
 									cr = new PermanentlyDisabledCommand(pTbl.GetReportTbl().TipWhenNotVisible);
 								} else {
 									cr = BrowserLogic.CreateBasicBrowserCommand(new PrintCommand(this, pTbl), reportTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View));
@@ -685,7 +685,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				RefreshContents();
 				this.VisitChildren<BrowseControl>(bc => bc.RefreshContents());
 			});
-			RefreshCommandNode = new CommonLogicBase.CommandNode.Entry(cmdId.Image, null, cmdId.Caption, BrowserLogic.RefreshCommand, null);
+			RefreshCommandNode = new CommonLogicBase.CommandNode.Entry(cmdId.Image, null, cmdId.Caption, BrowserLogic.RefreshCommand, null, null);
 			// F5 invokes Refresh from the keyboard.
 			RegisterKeystrokeHandler(UIKeys.F5, BrowserLogic.RefreshCommand);
 		}
@@ -712,7 +712,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					new CallDelegateCommand(KB.K("Clear the selected information."), wvlh.ClearSelection)
 					, wvlh.Owner.ChangeEnabler == null ? new IDisablerProperties[0] : new IDisablerProperties[] { wvlh.Owner.ChangeEnabler }
 					);
-			LogicObject.Commands.AddCommand(CommandContext.K("Clear Selection"), null, ClearCommand);
+			LogicObject.Commands.AddCommand(CommandContext.K("Clear Selection"), null, ClearCommand, null);
 		}
 		/// <summary>
 		/// Create the search and filter commands that operate on the list.
@@ -861,7 +861,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					DBI_Path p = null;
 					if (curView.EditTbl.Schema != null && curView.EditTbl.Schema.PathToHiddenColumn != null)
 						p = BrowserLogic.MapContextPathToTblPath(curView.EditTbl.Schema.PathToHiddenColumn, 0);
-					DCol.Layouts thisTime = whichParts & (DCol.Layouts.OtherPart | DCol.Layouts.ListPart);
+					DCol.Layouts thisTime = whichParts & (DCol.Layouts.VisibleInNonBrowsetteArea | DCol.Layouts.VisibleInBrowsetteArea);
 					// Exported commands come only from views that may contain records and that
 					// both the view and its edit table permit the user to view.
 					if (ViewCanContainRecords[i] && curView.GetPermissionBasedDisabler(TableOperationRightsGroup.TableOperation.View).Enabled && curView.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.View).Enabled) {
@@ -870,7 +870,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						// A view that cannot show primary records exports only from its OtherPart.
 						// Its ListPart falls through to the hidden processing below.
 						if (!BrowserLogic.ViewMightShowPrimaryRecords[i])
-							g3 = DCol.Layouts.OtherPart;
+							g3 = DCol.Layouts.VisibleInNonBrowsetteArea;
 						BrowserLogic.ProcessDColsForExportedCommands(g3, p, i);
 						// Parts already handled are removed so they are not processed a second
 						// time.
@@ -898,7 +898,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				SetColumnPanelMargins(4, 4);
 			} else {
 				SetupCenterRowPanel();
-				SetRowPanelGaps(4);
+				SetRowPanelGaps(4, 4);
 			}
 
 			// Hidden controls must be registered before columns and panels are created, because
@@ -914,11 +914,11 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					// A deletion column is added only when the hidden-display source can be
 					// non-null, that is, when some record can be deleted-but-kept.
 					if (!CompositeRecordHiddenDisplaySource.TypeInfo.SubtypeOf(NullTypeInfo.Universe)) {
-						HiddenColumn = (IListColumn)AddListColumn(KB.K("Deleted on"), new Fmt(CompositeRecordHiddenDisplaySource.TypeInfo), CompositeRecordHiddenDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchCol | BTbl.ListColumnArg.Contexts.SortableHiddenColumn | BTbl.ListColumnArg.Contexts.ListCol | BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.SortCol, null, -1);
+						HiddenColumn = (IListColumn)AddListColumn(KB.K("Deleted on"), new Fmt(CompositeRecordHiddenDisplaySource.TypeInfo, null), CompositeRecordHiddenDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchAndFilter | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.List | BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.SortNormal, null, -1);
 						HiddenColumn.Visible = !IsBrowsingActiveOnly;
 					}
 					if (CompositeRecordLastUpdateDisplaySource != null && !CompositeRecordLastUpdateDisplaySource.TypeInfo.SubtypeOf(NullTypeInfo.Universe)) {
-						LastUpdateColumn = (IListColumn)AddListColumn(KB.K("Last updated"), new Fmt(CompositeRecordLastUpdateDisplaySource.TypeInfo), CompositeRecordLastUpdateDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchCol | BTbl.ListColumnArg.Contexts.SortableHiddenColumn | BTbl.ListColumnArg.Contexts.ListCol | BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.SortCol, null, -1);
+						LastUpdateColumn = (IListColumn)AddListColumn(KB.K("Last updated"), new Fmt(CompositeRecordLastUpdateDisplaySource.TypeInfo, null), CompositeRecordLastUpdateDisplaySource, null, BTbl.ListColumnArg.Contexts.SearchAndFilter | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.List | BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.SortNormal, null, -1);
 						LastUpdateColumn.Visible = !IsBrowsingActiveOnly;
 					}
 				}
@@ -969,7 +969,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			if (EditUserFilterCommand != null) {
 				// Row of controls used to control searching and application of filters.
 				FilterControlRow = PanelHelper.NewCenterRowPanel(UIFactory, null);
-				PanelHelper.SetRowPanelGaps(FilterControlRow, 8);
+				PanelHelper.SetRowPanelGaps(FilterControlRow, 8, 8);
 				if (OverallLayout == OverallLayouts.PanelBelowListWithPermanentCommandButtons && BottomPanel != null) {
 					// The image is cloned before flipping so the shared resource bitmap is left
 					// unchanged. The flipped copy shows the "hide" state.
@@ -1152,7 +1152,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// their own deleted image.
 		/// </summary>
 		private static ImageWithTip GenericDeletedImage(Size s) {
-			return new ImageWithTip(MakeDeletedImage(new Bitmap(s.Width, s.Height)));
+			return new ImageWithTip(MakeDeletedImage(new Bitmap(s.Width, s.Height)), null);
 		}
 		/// <summary>
 		/// Create the record detail panels according to the overall layout.
@@ -1162,23 +1162,23 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				default:
 					break;
 				case OverallLayouts.PanelBelowListWithPermanentCommandButtons:
-					BottomPanel = CreatePanel(DCol.Layouts.ListPart | DCol.Layouts.OtherPart);
+					BottomPanel = CreatePanel(DCol.Layouts.VisibleInBrowsetteArea | DCol.Layouts.VisibleInNonBrowsetteArea);
 					break;
 				case OverallLayouts.PanelBesideListWithPopupCommandButtons:
 				case OverallLayouts.PanelBesideListWithPermanentCommandButtons:
-					SidePanel = CreatePanel(DCol.Layouts.OtherPart);
+					SidePanel = CreatePanel(DCol.Layouts.VisibleInNonBrowsetteArea);
 					if (WantLocalCommands)
-						ObtainExportedCommandsWhenNoPanel(DCol.Layouts.ListPart);
+						ObtainExportedCommandsWhenNoPanel(DCol.Layouts.VisibleInBrowsetteArea);
 					else
 						// Instantiate the hidden controls because they might provide hidden columns in a browsette that will be used in other context
-						CreateHiddenPanel(DCol.Layouts.ListPart);
+						CreateHiddenPanel(DCol.Layouts.VisibleInBrowsetteArea);
 					break;
 				case OverallLayouts.NoPanelNoCommandButtons:
 					if (WantLocalCommands) {
-						ObtainExportedCommandsWhenNoPanel(DCol.Layouts.OtherPart | DCol.Layouts.ListPart);
+						ObtainExportedCommandsWhenNoPanel(DCol.Layouts.VisibleInNonBrowsetteArea | DCol.Layouts.VisibleInBrowsetteArea);
 					} else {
 						// Instantiate the hidden controls because they might provide hidden columns in a browsette that will be used in other context
-						CreateHiddenPanel(DCol.Layouts.OtherPart | DCol.Layouts.ListPart);
+						CreateHiddenPanel(DCol.Layouts.VisibleInNonBrowsetteArea | DCol.Layouts.VisibleInBrowsetteArea);
 					}
 					break;
 			}
@@ -1219,26 +1219,26 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 									var dcol = TblLayoutNode.GetDCol(node);
 									// Nodes without a DCol are left out of the common panel.
 									if (dcol == null)
-										return CommonLogicBase.TraversalVisibility.None;
+										return CommonLogicBase.TraversalVisibility.Omit;
 									var v = BrowserLogic.GetLayoutVisibility(node, dcol);
 									// Immediately reject cases in layout that aren't for this DCol.Layout
 									if ((v & whichParts) == 0)
-										return CommonLogicBase.TraversalVisibility.None;
+										return CommonLogicBase.TraversalVisibility.Omit;
 									// The application customizer can hide individual leaf nodes,
 									// but only while its enabler is enabled.
 									if (node is TblLeafNode && customizer != null && customizer.Enabler.Enabled && !customizer.GetTblLeafNodeVisibility(BrowserLogic.LeafNodeVisibilityIdentification(node, null)))
-										return CommonLogicBase.TraversalVisibility.NotVisible;
-									// Only nodes that are Required and fully Visible get real
+										return CommonLogicBase.TraversalVisibility.Hide;
+									// Only nodes that are Normal and fully Visible get real
 									// controls. All others are created hidden.
-									if (visibility != CommonLogicBase.TraversalVisibility.Required || node.Visibility != Tbl.Visibilities.Visible)
-										return CommonLogicBase.TraversalVisibility.NotVisible;
-									return CommonLogicBase.TraversalVisibility.Required;
+									if (visibility != CommonLogicBase.TraversalVisibility.Normal || node.Visibility != Tbl.Visibilities.Visible)
+										return CommonLogicBase.TraversalVisibility.Hide;
+									return CommonLogicBase.TraversalVisibility.Normal;
 								},
 								(TblLeafNode leafNode, CommonLogicBase.TraversalVisibility nodeVisibility, Key labelContext) =>
 								{
 									return BrowserLogic.CreateAndBindControl(leafNode, nodeVisibility, null, -1, labelContext);
 								},
-								CommonLogicBase.TraversalVisibility.Required,
+								CommonLogicBase.TraversalVisibility.Normal,
 								null
 						)
 					);
@@ -1268,7 +1268,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						p = BrowserLogic.MapContextPathToTblPath(curView.EditTbl.Schema.PathToHiddenColumn, 0);
 					int useOtherIndex;
 					IControl panelControl;
-					DCol.Layouts thisTime = whichParts & (DCol.Layouts.OtherPart | DCol.Layouts.ListPart);
+					DCol.Layouts thisTime = whichParts & (DCol.Layouts.VisibleInNonBrowsetteArea | DCol.Layouts.VisibleInBrowsetteArea);
 					// SamePanelAs refers to an earlier view, whose mapping and commands were
 					// already set in an earlier pass of this loop.
 					if ((useOtherIndex = curView.SamePanelAs) >= 0) {
@@ -1284,7 +1284,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 							if (editTblDisabler.Enabled && viewDisabler.Enabled) {
 								DCol.Layouts thisTime2 = thisTime;
 								if (!BrowserLogic.ViewMightShowPrimaryRecords[i])
-									thisTime2 = DCol.Layouts.OtherPart;
+									thisTime2 = DCol.Layouts.VisibleInNonBrowsetteArea;
 								// Views that might show records provide panel content and commands
 
 								CommonLogicBase.ContainerNodeContent display = BrowserLogic.ProcessDColsForPanel(thisTime2, false, p, i);
@@ -1568,7 +1568,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 								// Only columns of the current record carry a path. That path lets
 								// their ancestor rows, deletion and update values, be added as
 								// well.
-								if (col == null || col.RecordSet != TblColumnNode.RecordSets.Current) {
+								if (col == null || col.RecordSet != 0) {
 									AddSearchValue(identification, ((CommonLogicBase.TblLayoutNodeInfo)o).BoundSource, o.ControlFmt);
 								} else {
 									// Fields of the current record also record their path
@@ -2018,7 +2018,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			/// <summary>
 			/// Return the contexts for which AddColumn is prepared to create a column
 			/// </summary>
-			public virtual BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ListCol; } }
+			public virtual BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.List; } }
 			public virtual IListColumn AddColumn(BTbl.ListColumnArg.Contexts context, TypeFormatter tf, Key label, ref bool sortable) {
 				return ListControl.AddColumn(tf, label, sortable);
 			}
@@ -2039,7 +2039,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				if (NoListMembershipCheckSuspended)
 					return;
 				switch (whatHappened) {
-					case DataChangedEvent.PositionDeleted:
+					case DataChangedEvent.Deleted:
 						RowDeleted(toWhat.Id);
 						break;
 					case DataChangedEvent.Reset:
@@ -2091,7 +2091,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				get { return Value; }
 				set { Value = value; }
 			}
-			public virtual Exception SingletonValueStatus { get { return ValueStatus; } }
+			public virtual System.Exception SingletonValueStatus { get { return ValueStatus; } }
 			public virtual Set<object> SetValue {
 				get {
 					var result = NewEmptySet();
@@ -2105,7 +2105,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					Value = (result.Count == 0) ? null : result.AnyElement;
 				}
 			}
-			public virtual Exception SetValueStatus { get { return ValueStatus; } }
+			public virtual System.Exception SetValueStatus { get { return ValueStatus; } }
 			public virtual object Selection {
 				get { return (ValueStatus != null) ? null : Value; }
 				set { Value = value; }
@@ -2279,7 +2279,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					Value = s;
 				}
 			}
-			public override Exception SingletonValueStatus {
+			public override System.Exception SingletonValueStatus {
 				get {
 					if (ValueStatus != null)
 						return ValueStatus;
@@ -2297,7 +2297,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					Value = value;
 				}
 			}
-			public override Exception SetValueStatus { get { return ValueStatus; } }
+			public override System.Exception SetValueStatus { get { return ValueStatus; } }
 			public override object Selection {
 				// An invalid value reads as an empty selection, never null, so set casts below
 				// stay valid.
@@ -2381,9 +2381,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.NoTail | UIListStyles.AutoSearch | UIListStyles.View, Owner.ChangeEnabler);
+				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplaySingleSelect, Owner.ChangeEnabler);
 				result.DoubleClick = Owner.BrowserLogic.DefaultCommand;
-				result.Border = UIBorders.All;
+				result.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();
 				return result;
 			}
@@ -2395,9 +2395,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.NoTail | UIListStyles.AutoSearch | UIListStyles.View | UIListStyles.Multi, Owner.ChangeEnabler);
+				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplayMultiSelect, Owner.ChangeEnabler);
 				result.DoubleClick = Owner.BrowserLogic.DefaultCommand;
-				result.Border = UIBorders.All;
+				result.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();
 				return result;
 			}
@@ -2409,14 +2409,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.AutoSearch | UIListStyles.Header | UIListStyles.View | UIListStyles.Check, Owner.ChangeEnabler);
+				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplayMultiValues, Owner.ChangeEnabler);
 				list.DoubleClick = Owner.BrowserLogic.DefaultCommand;
-				list.Border = UIBorders.All;
+				list.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();
 				return list;
 			}
 			protected override void SetupControlSelectionNotify() {
-				ListControl.SelectionChanged += delegate () {
+				((IControlWithSelection)ListControl).SelectionChanged += delegate () {
 					if (SelectionNotify != null)
 						SelectionNotify();
 				};
@@ -2427,17 +2427,17 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			public override bool SuspendMembershipCheck {
 				set {
 					if (ListExists) {
-						ListControl.SuspendSelectionMembershipCheck = value;
+						((IControlWithSelection)ListControl).SuspendSelectionMembershipCheck = value;
 					}
 					base.SuspendMembershipCheck = value;
 				}
 			}
 			protected override object ControlSelection {
 				get {
-					return ListControl.Selection;
+					return ((IControlWithSelection)ListControl).Selection;
 				}
 				set {
-					ListControl.Selection = value;
+					((IControlWithSelection)ListControl).Selection = value;
 				}
 			}
 			#endregion
@@ -2448,22 +2448,22 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.NoTail | UIListStyles.Header | UIListStyles.AutoSearch, Owner.ChangeEnabler);
+				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplaySingleSelect, Owner.ChangeEnabler);
 				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return dd;
 			}
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			public override IListColumn AddColumn(BTbl.ListColumnArg.Contexts context, TypeFormatter tf, Key label, ref bool sortable) {
 				IListColumn curColumn;
 				// ClosedCol alone is a non-sortable closed-part column. Both flags give a normal
 				// column. Any other combination gives a drop-down-only column.
-				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol)) {
-					case BTbl.ListColumnArg.Contexts.ClosedCol:
+				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo)) {
+					case BTbl.ListColumnArg.Contexts.ClosedCombo:
 						curColumn = ListControl.AddClosedColumn(tf);
 						sortable = false;
 						break;
-					case BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol:
+					case BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo:
 						curColumn = ListControl.AddColumn(tf, label, sortable);
 						break;
 					default:
@@ -2480,20 +2480,20 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.NoTail | UIListStyles.Header | UIListStyles.AutoSearch | UIListStyles.Multi, Owner.ChangeEnabler);
+				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplayMultiSelect, Owner.ChangeEnabler);
 				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return dd;
 			}
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			public override IListColumn AddColumn(BTbl.ListColumnArg.Contexts context, TypeFormatter tf, Key label, ref bool sortable) {
 				IListColumn curColumn;
-				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol)) {
-					case BTbl.ListColumnArg.Contexts.ClosedCol:
+				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo)) {
+					case BTbl.ListColumnArg.Contexts.ClosedCombo:
 						curColumn = ListControl.AddClosedColumn(tf);
 						sortable = false;
 						break;
-					case BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol:
+					case BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo:
 						curColumn = ListControl.AddColumn(tf, label, sortable);
 						break;
 					default:
@@ -2510,26 +2510,26 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.Header | UIListStyles.AutoSearch | UIListStyles.Check, Owner.ChangeEnabler);
+				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplayMultiValues, Owner.ChangeEnabler);
 				((XAF.UI.Arranger.IArrangeableProvider)list).Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return list;
 			}
 			protected override void SetupControlSelectionNotify() {
-				ListControl.SelectionChanged += delegate () {
+				((IControlWithSelection)ListControl).SelectionChanged += delegate () {
 					if (SelectionNotify != null)
 						SelectionNotify();
 				};
 			}
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.DroppedCol | BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.OpenCombo | BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			public override IListColumn AddColumn(BTbl.ListColumnArg.Contexts context, TypeFormatter tf, Key label, ref bool sortable) {
 				IListColumn curColumn;
-				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol)) {
-					case BTbl.ListColumnArg.Contexts.ClosedCol:
+				switch (context & (BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo)) {
+					case BTbl.ListColumnArg.Contexts.ClosedCombo:
 						curColumn = ListControl.AddClosedColumn(tf);
 						sortable = false;
 						break;
-					case BTbl.ListColumnArg.Contexts.ClosedCol | BTbl.ListColumnArg.Contexts.DroppedCol:
+					case BTbl.ListColumnArg.Contexts.ClosedCombo | BTbl.ListColumnArg.Contexts.OpenCombo:
 						curColumn = ListControl.AddColumn(tf, label, sortable);
 						break;
 					default:
@@ -2541,17 +2541,17 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			public override bool SuspendMembershipCheck {
 				set {
 					if (ListExists) {
-						ListControl.SuspendSelectionMembershipCheck = value;
+						((IControlWithSelection)ListControl).SuspendSelectionMembershipCheck = value;
 					}
 					base.SuspendMembershipCheck = value;
 				}
 			}
 			protected override object ControlSelection {
 				get {
-					return ListControl.Selection;
+					return ((IControlWithSelection)ListControl).Selection;
 				}
 				set {
-					ListControl.Selection = value;
+					((IControlWithSelection)ListControl).Selection = value;
 				}
 			}
 			#endregion
@@ -2566,14 +2566,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.View | UIListStyles.NoTail, null);
+				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.Line | UIListStyles.DisplaySingleSelect, null);
 				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
 				return dd;
 			}
 			/// <summary>
 			/// Return the contexts for which AddColumn is prepared to create a column
 			/// </summary>
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			#endregion
 		}
 		protected sealed class MultipleSelectionDisplayListCreationHandler : MultipleValueListCreationHandler {
@@ -2582,14 +2582,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.DropDownComboBox | UIListStyles.View | UIListStyles.NoTail | UIListStyles.Multi, null);
+				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.Line | UIListStyles.DisplayMultiSelect, null);
 				((XAF.UI.Arranger.IArrangeableProvider)list).Arranger.HorizontalInfiniteGrowth = true;
 				return list;
 			}
 			/// <summary>
 			/// Return the contexts for which AddColumn is prepared to create a column
 			/// </summary>
-			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ClosedCol; } }
+			public override BTbl.ListColumnArg.Contexts RelevantContexts { get { return BTbl.ListColumnArg.Contexts.ClosedCombo; } }
 			#endregion
 		}
 		/// <summary>
@@ -2640,7 +2640,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						Position p = Owner.BrowsePositioner.StartPosition.Next;
 						// A deleted first row is skipped, because it is still at that position
 						// during the event.
-						if (whatHappened == DataChangedEvent.PositionDeleted && p == toWhat)
+						if (whatHappened == DataChangedEvent.Deleted && p == toWhat)
 							p = p.Next;
 
 						// No rows left, so the selection is cleared.
@@ -2649,7 +2649,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						} else {
 							Position p2 = Owner.BrowsePositioner.PositionOfId(ListCreationHandler.AnyOfSelection);
 							// If the position is being deleted, the currently selected object doesn't count
-							if (whatHappened == DataChangedEvent.PositionDeleted && p2 == toWhat)
+							if (whatHappened == DataChangedEvent.Deleted && p2 == toWhat)
 								p2 = null;
 							// Only a selection that no longer points at a row is replaced by the
 							// first row.
@@ -2915,7 +2915,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			public readonly Fmt ControlFmt;
 			public override ECol.ValidationTypes ValidationType {
 				get {
-					return ECol.ValidationTypes.RequireDBReferenced;
+					return ECol.ValidationTypes.ErrorsFatal;
 				}
 			}
 		}
@@ -3141,7 +3141,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		static BrowseControl() {
 			Bitmap m = new Bitmap(1, 1);
 			m.MakeTransparent();
-			EmptyImage = new ImageWithTip(m);
+			EmptyImage = new ImageWithTip(m, null);
 		}
 		protected override void Dispose(bool disposing) {
 			if (disposing) {
@@ -3203,13 +3203,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// be sorted.
 		/// </summary>
 		public IListSortColumn AddListColumn(Key label, Fmt fmt, Source colSource, Source colHiddenSource, BTbl.ListColumnArg.Contexts contexts, DBI_Path boundPath, int boundViewIndex) {
-			if (label != null && (contexts & BTbl.ListColumnArg.Contexts.SearchCol) != 0)
+			if (label != null && (contexts & BTbl.ListColumnArg.Contexts.SearchAndFilter) != 0)
 				AddSearchValue(label, colSource, fmt, boundPath, boundViewIndex);
 			// Columns hidden in this list style can still give sort values to a visible column
 			// with the same label, which sorts by hidden value.
-			if ((contexts & cq.RelevantContexts) == BTbl.ListColumnArg.Contexts.None) {
+			if ((contexts & cq.RelevantContexts) == BTbl.ListColumnArg.Contexts.NotSpecified) {
 				// We will not show this column, but it may provide the sort values for another column that is shown.
-				if (label != null && (contexts & BTbl.ListColumnArg.Contexts.SortableHiddenColumn) == BTbl.ListColumnArg.Contexts.SortableHiddenColumn && (contexts & (BTbl.ListColumnArg.Contexts.SortCol | BTbl.ListColumnArg.Contexts.SortByHiddenValue)) == BTbl.ListColumnArg.Contexts.SortCol)
+				if (label != null && (contexts & BTbl.ListColumnArg.Contexts.TaggedValueProvider) == BTbl.ListColumnArg.Contexts.TaggedValueProvider && (contexts & (BTbl.ListColumnArg.Contexts.SortNormal | BTbl.ListColumnArg.Contexts.SortNever)) == BTbl.ListColumnArg.Contexts.SortNormal)
 					HiddenSortableValues[label] = colSource;
 				return null;
 			}
@@ -3257,7 +3257,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 								ForceMinSize(iselect.Image.Size, ref imgSize);
 							if ((iselect = curCV.RowDeletedImage()) != null) {
 								ForceMinSize(iselect.Image.Size, ref imgSize);
-							} else if (curCV.EditTbl.Schema != null && curCV.EditTbl.Schema.DeleteMethod == DBI_Table.DeleteMethods.Bitfield) {
+							} else if (curCV.EditTbl.Schema != null && curCV.EditTbl.Schema.DeleteMethod == DBI_Table.DeleteMethods.Hide) {
 								// Make room for a generic deleted image
 								ForceMinSize(new Size(10, 10), ref imgSize);
 							}
@@ -3291,10 +3291,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// A sort flag alone, or no flags, sorts by the column's own source. Both flags sort by
 			// a hidden value registered under the same label. Any other combination is not
 			// sortable.
-			BTbl.ListColumnArg.Contexts colMask = contexts & (BTbl.ListColumnArg.Contexts.SortByHiddenValue | BTbl.ListColumnArg.Contexts.SortCol);
-			if (colMask == BTbl.ListColumnArg.Contexts.SortCol || colMask == BTbl.ListColumnArg.Contexts.None) {
+			BTbl.ListColumnArg.Contexts colMask = contexts & (BTbl.ListColumnArg.Contexts.SortNever | BTbl.ListColumnArg.Contexts.SortNormal);
+			if (colMask == BTbl.ListColumnArg.Contexts.SortNormal || colMask == BTbl.ListColumnArg.Contexts.NotSpecified) {
 				sortSource = colSource;
-			} else if (colMask != (BTbl.ListColumnArg.Contexts.SortByHiddenValue | BTbl.ListColumnArg.Contexts.SortCol) || label == null || !HiddenSortableValues.TryGetValue(label, out sortSource)) {
+			} else if (colMask != (BTbl.ListColumnArg.Contexts.SortNever | BTbl.ListColumnArg.Contexts.SortNormal) || label == null || !HiddenSortableValues.TryGetValue(label, out sortSource)) {
 				sortSource = null;
 			}
 			EnumValueTextRepresentations evtr = Fmt.GetEnumText(fmt);
@@ -3310,7 +3310,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			if (tf == null) {
 				// Use the default formatter for list usage, along with any other attributes in the fmt
-				var tfmt = new Fmt(Fmt.SetUsage(DBI_Value.UsageType.ListQuery));
+				var tfmt = new Fmt(Fmt.SetUsage(DBI_Value.UsageType.Normal));
 				// The default list-query formatter gets the column's format attributes added on
 				// top.
 				tf = XAFGetTypeFormatter.FromTypeInfoAndFmt(colSource.TypeInfo, (Fmt)((CtorArgCollection)tfmt).CloneWithChanges(((CtorArgCollection)fmt).AllAttributes.ToArray()));
@@ -3377,7 +3377,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}
 		public override bool HandleConcurrencyError(XAFClient db, DBConcurrencyException e) {
-			return ConcurrencyError.Show(db, e, ((CommonLogicBase)BrowserLogic)) == UIDialogResult.Yes;
+			return ConcurrencyError.Show(db, e, ((CommonLogic)BrowserLogic)) == UIDialogResult.Yes;
 		}
 
 		public override NotifyingSource GetControlNotifyingSource(object Id, out bool needsContext) {
