@@ -7,6 +7,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.Drawing;
+using Position = Dalsavik.Libraries.Drawing.Position;
 using static Dalsavik.Libraries.Presentation.KB;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows {
@@ -55,6 +56,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		#endregion
 		#region Form building methods
 
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, IControl geometricControl, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler) {
+			throw new System.NotImplementedException();
+		}
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(CommonLogicBase.ContainerNodeContent contents) {
+			throw new System.NotImplementedException();
+		}
 		protected override void CreateCommands() {
 		}
 
