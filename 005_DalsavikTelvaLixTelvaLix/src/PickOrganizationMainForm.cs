@@ -12,7 +12,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.TelvaLix.Controls;
-using Dalsavik.TelvaLix.CustomConversion;
+using Dalsavik.TelvaLix.MB29Conversion;
 using static Dalsavik.TelvaLix.Database.MBUpgrader;
 using Exception = System.Exception;
 using ProgressForm = Dalsavik.Libraries.Presentation.MSWindows.ProgressForm;
