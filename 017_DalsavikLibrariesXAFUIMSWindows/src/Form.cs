@@ -616,7 +616,7 @@ partial             class DisablerClass : IDisablerProperties
             }
         }
         #region Implementation of IApplicationProxy
-        public string GetHelpContext()
+        public virtual string GetHelpContext()
         {
             return Proxy?.GetHelpContext();
         }
