@@ -13,6 +13,9 @@ namespace Dalsavik.TelvaLix.Database {
 		/// A collection of DataRow descendants that enable access to the connected data using named properties
 		/// </summary>
 		public partial class EmailRequestRow : global::System.Data.DataRow {
+			public void SetRequestIDNull() {
+				this[((EmailRequestDataTable)Table).F.RequestID] = System.Convert.DBNull;
+			}
 
 #pragma warning disable 0169
 #pragma warning disable 0649

@@ -15,6 +15,12 @@ using System.Collections.Generic;
 namespace Dalsavik.TelvaLix.Database {
 	public partial class dsMB : Dalsavik.Libraries.DBAccess.XAFDataSet {
 		public partial class ContactRow : DataRow {
+			public bool IsEmailNull() {
+				return this.IsNull(((ContactDataTable)Table).F.Email);
+			}
+			public bool IsHiddenNull() {
+				return this.IsNull(((ContactDataTable)Table).F.Hidden);
+			}
 			/// <summary>
 			/// Child rows are found through the ContactID relation. The result is typed to the
 			/// child row class, and a contact with no matches gets an empty array.

@@ -22,7 +22,7 @@ namespace Dalsavik.TelvaLix.Database.Service {
 		public bool Exists => ServiceName != null && ServiceMachineName != null;
 		public sbyte MailServerType => Row.F.MailServerType;
 		public string MailServer => Row.F.MailServer;
-		public int? MailPort => Row.F.MailPort;
+		public int MailPort => Row.F.MailPort ?? 0;
 		public string MailUserName => Row.F.MailUserName;
 		public string MailboxName => Row.F.MailboxName;
 		public byte[] MailEncryptedPassword => Row.F.MailEncryptedPassword;
