@@ -119,6 +119,16 @@ namespace Dalsavik.Libraries.Translation {
 		///<summary>The reason the marked strings are invariant.</summary>
 		public InvariantAttribute(string reason) : base() {}
 	}
+	///<summary>What a marked string is used for (a name given to the database).</summary>
+	public enum StringOperation { Database }
+	///<summary>What kind of text a marked string holds (text for debugging only).</summary>
+	public enum StringClass { Debugging }
+	///<summary>Marks strings for the compile-time string analysis: they are not translated.</summary>
+	[AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
+	public class CompileTimeAnalysisAttribute : Attribute {
+		public CompileTimeAnalysisAttribute(StringOperation operation) : base() {}
+		public CompileTimeAnalysisAttribute(StringClass stringClass) : base() {}
+	}
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public class Translated : Attribute {
 		///<summary>Use this attrubute to mark string parameters to methods/functions that

@@ -30,7 +30,7 @@ namespace Dalsavik.TelvaLix.Database.Service {
                 // empty string parses, and its blank server becomes the machine name.
                 SqlConnectionObject = new SqlConnectionStringBuilder(connection);
                 SqlConnectionObject.DataSource = globalName(SqlConnectionObject.DataSource);
-            } catch (Exception e) {
+            } catch (System.Exception e) {
                 throw new GeneralException(e, KB.K("SQL connection string '{0}' format is not valid "), connection);
             }
 
@@ -54,7 +54,7 @@ namespace Dalsavik.TelvaLix.Database.Service {
                     // A Type missing from TtoM throws here and is reported by the catch below.
                     SqlConnectionObject.Authentication = TtoM[authenticate.Type];
                 }
-            } catch (Exception e) {
+            } catch (System.Exception e) {
                 throw new GeneralException(e, KB.K("Could not construct a valid SQL connection string from server '{0}' database '{1}' and Authentication '{2}'"), server, database, authenticate);
             }
 
@@ -78,10 +78,10 @@ namespace Dalsavik.TelvaLix.Database.Service {
         /// Credentials reverses this map, so each SqlAuthenticationMethod must appear only once.
         /// </summary>
         private static Dictionary<AuthenticationMethod, SqlAuthenticationMethod> TtoM = new Dictionary<AuthenticationMethod, SqlAuthenticationMethod>() {
-            {AuthenticationMethod.Windows, SqlAuthenticationMethod.NotSpecified },
-            {AuthenticationMethod.Sql, SqlAuthenticationMethod.SqlPassword },
-            {AuthenticationMethod.ADPassword, SqlAuthenticationMethod.ActiveDirectoryPassword },
-            {AuthenticationMethod.ADWindows, SqlAuthenticationMethod.ActiveDirectoryIntegrated },
+            {AuthenticationMethod.WindowsAuthentication, SqlAuthenticationMethod.NotSpecified },
+            {AuthenticationMethod.SQLPassword, SqlAuthenticationMethod.SqlPassword },
+            {AuthenticationMethod.ActiveDirectoryPassword, SqlAuthenticationMethod.ActiveDirectoryPassword },
+            {AuthenticationMethod.ActiveDirectoryIntegrated, SqlAuthenticationMethod.ActiveDirectoryIntegrated },
             };
         public SqlConnectionStringBuilder SqlConnectionObject { get; }
 
