@@ -10,6 +10,7 @@ using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.Libraries.XAF.Database.Service;
 using System.Data;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Dalsavik.Libraries.DBAccess")]
 namespace Dalsavik.Libraries.DBILibrary
 {
 	/// <summary>

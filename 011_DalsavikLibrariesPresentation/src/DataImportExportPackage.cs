@@ -244,7 +244,7 @@ namespace Dalsavik.Libraries.Presentation
 		{
 			foreach (DBI_Column column in referencedTable.Columns)
 			{
-				if (column.IsConstrained && column.LinkageType != DBI_Relation.LinkageTypes.SetNull && column.Value == null)
+				if (column.IsConstrained && column.LinkageType != DBI_Relation.LinkageTypes.Base && column.Value == null)
 					// The explicit NULL refers to some table so we need to add that table to the export
 					addRows(column.ConstrainedBy.Table);
 			}
@@ -428,9 +428,9 @@ namespace Dalsavik.Libraries.Presentation
 								DataRow linkedRow = linkedTable.Rows.Find(linkedTableId);
 								if (linkedRow != null)
 								{
-									// SetNull links are not followed through variant derived
+									// Base links are not followed through variant derived
 									// tables, so their precedent is the row found directly.
-									if (fkColumn.LinkageType != DBI_Relation.LinkageTypes.SetNull)
+									if (fkColumn.LinkageType != DBI_Relation.LinkageTypes.Base)
 									{
 									// if the linked table is the base of a variant set, then the referenced row is in one of the variants derived tables.
 									linkedRow = UltimateDerivedRow(exportData, fkColumn.ConstrainedBy.Table, linkedRow);
