@@ -166,5 +166,47 @@ namespace Dalsavik.Tests {
 				Assert.Equal(3, schema.Unit.Columns["Quantity"][row]);
 			}
 		}
+			class ImportExportSettings : GroupedInterface<IApplicationInterfaceGroup>, IDataImportExport {
+			public ImportExportSettings(GroupedInterface<IApplicationInterfaceGroup> attachTo, IServer server) : base(attachTo) {
+				ServerProperties = server;
+				RegisterService<IDataImportExport>(this);
+			}
+			public string DataSetNamespace => "test";
+			public IServer ServerProperties { get; }
+		}
+		/// <summary>
+		/// A record exported to an XML package imports as a new record of another database, with its values.
+		/// </summary>
+		[Fact]
+		public void ExportedRecordImportsIntoAnotherDatabase() {
+			var schema = new ShopSchema();
+			XAFClient from = NewShop(schema), to = NewShop(schema);
+			if (Application.Instance.QueryInterface<IDataImportExport>() == null)
+				new ImportExportSettings(Application.Instance, from.Session.Server);
+			using (var ds = XAFDataSet.New(schema, from)) {
+				var row = from.AddNewRowAndBases(ds, schema.Unit);
+				schema.Unit.Columns["Code"][row] = "E1";
+				schema.Unit.Columns["Quantity"][row] = 4;
+				from.Update(ds);
+			}
+			DataImportExportPackage.DataImportExportCreator creator = id => new DataImportExport(id, schema.Unit, Column(schema, "Code"), Column(schema, "Quantity"));
+			string file = System.IO.Path.GetTempFileName();
+			try {
+				var export = new DataImportExportPackage();
+				export.AddExport(System.Tuple.Create("Units", new DelayedCreateTbl(UnitTbl(schema))));
+				export.ExportXml(file, from, schema, false, creator);
+				using (var ds = XAFDataSet.New(schema, to))
+					new DataImportExportPackage().ImportXml(file, ds, creator);
+			}
+			finally {
+				System.IO.File.Delete(file);
+			}
+			using (var ds = new DBDataSet(schema, to)) {
+				to.ViewOnlyRows(ds, schema.Unit, null, null, null);
+				var row = Assert.Single(schema.Unit.GetDataTable(ds).Rows.Cast<System.Data.DataRow>());
+				Assert.Equal("E1", schema.Unit.Columns["Code"][row]);
+				Assert.Equal(4, schema.Unit.Columns["Quantity"][row]);
+			}
+		}
 	}
 }

@@ -31,6 +31,7 @@ namespace Dalsavik.Libraries.DataFlow {
 		/// Copies the rows the positioner stands on (a positioner over cursorManager) into the helper's data set and returns it.
 		/// </summary>
 		public DataSet LoadDataSetFromDatabase(DynamicBufferManager bufferManager, PopulatingCursorManager cursorManager, Positioner rows) {
+			bufferManager.SetAllKeepUpdated(true);
 			var sources = Mappings.Select(m => new KeyValuePair<Source, string>(cursorManager.GetPathSource(m.Key), m.Value)).ToList();
 			DataHelper.DataTable.Clear();
 			for (Position p = rows.StartPosition.Next; !p.IsEnd; p = p.Next) {
