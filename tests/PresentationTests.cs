@@ -208,5 +208,16 @@ namespace Dalsavik.Tests {
 				Assert.Equal(4, schema.Unit.Columns["Quantity"][row]);
 			}
 		}
+			/// <summary>
+		/// The group picker's session lists no principals where no domain (or, under Mono, no AccountManagement) is found, rather than fail.
+		/// </summary>
+		[Fact]
+		public void PrincipalPickerListsNothingWithoutADomain() {
+			var db = new DBClient(new DBClient.Connection(new GroupPrincipalSession.Connection(), dsUserPrincipal.Schema));
+			using (var ds = new dsUserPrincipal(db.Session.Server)) {
+				db.ViewOnlyRows(ds, dsUserPrincipal.Schema.T.UserPrincipal, null, null, null);
+				Assert.Empty(dsUserPrincipal.Schema.T.UserPrincipal.GetDataTable(ds).Rows);
+			}
+		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.DirectoryServices;
 using System.DirectoryServices.AccountManagement;
 using Dalsavik.Libraries.DBILibrary;
@@ -14,8 +13,14 @@ namespace Dalsavik.Libraries.DBAccess {
 	/// </summary>
 	public class UserPrincipalSession : EnumerableDrivenSession<DirectoryEntry, DirectoryEntry> {
 		public UserPrincipalSession(IConnectionInformation connection, IServer server)
-			: base(connection, server) {
+			: this(connection, server, false) {
 		}
+		protected UserPrincipalSession(IConnectionInformation connection, IServer server, bool groups)
+			: base(connection, server) {
+			Groups = groups;
+		}
+		// Whether the groups rather than the users are listed (no AccountManagement type may stand in a member signature: Mono has no such assembly)
+		private readonly bool Groups;
 		public override DBI_Database Schema { get => dsUserPrincipal.Schema; set { throw new System.NotImplementedException(); } }
 		public override string ServerIdentification => GeneralKeyBuilder.I("User Principal Server");
 		protected override DirectoryEntry PrepareItemForRead(DirectoryEntry item) {
@@ -55,12 +60,12 @@ namespace Dalsavik.Libraries.DBAccess {
 		}
 		// Kept apart so that a missing System.DirectoryServices.AccountManagement fails here, inside GetItemEnumerable's catch.
 		private List<DirectoryEntry> FindAll() {
+			var entries = new List<DirectoryEntry>();
 			using (var context = new PrincipalContext(ContextType.Domain))
-			using (var searcher = new PrincipalSearcher(QueryFilter(context)))
-				return searcher.FindAll().Select(p => (DirectoryEntry)p.GetUnderlyingObject()).ToList();
-		}
-		protected virtual Principal QueryFilter(PrincipalContext context) {
-			return new UserPrincipal(context);
+			using (var searcher = new PrincipalSearcher(Groups ? (Principal)new GroupPrincipal(context) : new UserPrincipal(context)))
+				foreach (Principal p in searcher.FindAll())
+					entries.Add((DirectoryEntry)p.GetUnderlyingObject());
+			return entries;
 		}
 		/// <summary>
 		/// Convenience descendant for Connection
@@ -85,12 +90,9 @@ namespace Dalsavik.Libraries.DBAccess {
 	/// </summary>
 	public class GroupPrincipalSession : UserPrincipalSession {
 		public GroupPrincipalSession(IConnectionInformation connection, IServer server)
-			: base(connection, server) {
+			: base(connection, server, true) {
 		}
 		public override string ServerIdentification => GeneralKeyBuilder.I("Group Principal Server");
-		protected override Principal QueryFilter(PrincipalContext context) {
-			return new GroupPrincipal(context);
-		}
 		public new class Connection : UserPrincipalSession.Connection {
 			public override IServer CreateServer() {
 				return new GroupPrincipalServer();
