@@ -23,15 +23,15 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			this.rightAlignActions = rightAlignActions;
 			// Column 0 holds the controls and column 1 holds the labels. With rightAlignActions
 			// the controls are pushed to the right edge of their column.
-			ArrangerData.Engine.CreateColumns(0, 1, new JustifyingOneDimensionalArranger(ArrangerData.Engine.RowCountProvider, rightAlignActions?JustifyingOneDimensionalArranger.Justifications.Maximum:JustifyingOneDimensionalArranger.Justifications.Minimum));
-			ArrangerData.Engine.CreateColumns(1, 1, new JustifyingOneDimensionalArranger(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Minimum));
-			ArrangerData.Engine.RowArranger.Gutters.DefaultValue = new OneDimensionalArrangerInformation(3);
+			ArrangerData.Engine.CreateColumns(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, rightAlignActions?JustifyingOneDimensionalArranger.Justifications.JustifyToEnd:JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
+			ArrangerData.Engine.CreateColumns(1, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
+			((VirtualArray<OneDimensionalArrangerInformation>)ArrangerData.Engine.RowArranger.Gutters).DefaultValue = new OneDimensionalArrangerInformation(3);
 			// Column 0 gets a portion of zero, so spare width goes to the label column and the
 			// controls keep their own width.
-			ArrangerData.Engine.ApportioningColumnArranger.ChildPortions.DefaultValue = 1;
-			ArrangerData.Engine.ApportioningColumnArranger.ChildPortions.SetException(0, 0);
-			ArrangerData.Engine.RowArranger.ChildPortions.DefaultValue = 1;
-			ArrangerData.Engine.ApportioningColumnArranger.Gutters.DefaultValue = new OneDimensionalArrangerInformation(3);
+			((VirtualArray<uint>)ArrangerData.Engine.ApportioningColumnArranger.ChildPortions).DefaultValue = 1;
+			((VirtualArray<uint>)ArrangerData.Engine.ApportioningColumnArranger.ChildPortions).SetException(0, 0);
+			((VirtualArray<uint>)ArrangerData.Engine.RowArranger.ChildPortions).DefaultValue = 1;
+			((VirtualArray<OneDimensionalArrangerInformation>)ArrangerData.Engine.ApportioningColumnArranger.Gutters).DefaultValue = new OneDimensionalArrangerInformation(3);
 		}
 
 		// Use the current end of the rows as the index of the last row used for this purpose in ArrangerData.Engine and ArrangerData.Arranger.
@@ -50,7 +50,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// The first call creates row 0 together with its arranger; later calls append a row
 			// after the current last one, so each control gets its own row.
 			if (CurrentRowIndex < 0)
-				ArrangerData.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(ArrangerData.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.Minimum));
+				ArrangerData.Engine.CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
 			else
 				ArrangerData.Engine.AppendRows(CurrentRowIndex, 1);
 			ctrl.Arranger.HorizontalInfiniteGrowth = true;

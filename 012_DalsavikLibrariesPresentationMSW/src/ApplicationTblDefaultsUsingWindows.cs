@@ -62,7 +62,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			EditControl ec = null;
 			// Reuse applies only to a single record in a mode that does not create records;
 			// otherwise a new editor always opens.
-			if (IDs.Length == 1 && (mode == EdtMode.Edit || mode == EdtMode.Match || mode == EdtMode.View)) {
+			if (IDs.Length == 1 && (mode == EdtMode.Edit || mode == EdtMode.View)) {
 				// Try to find an existing editor
 				DBI_Table[] inTables = new DBI_Table[tbl.RecordSetCount];
 				// Each record set of the table is searched in the same schema.

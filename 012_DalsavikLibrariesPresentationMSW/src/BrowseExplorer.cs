@@ -75,8 +75,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				foreach (CompositeView v in ctbl.TblViews) {
 					// We can browse any table in a composite view that we can edit with specific defaults and
 					// is visible in the Explorer directly.
-					if (v.EditTblVisibility == Tbl.Visibilities.Explorer)
-						if (v.CanEdit(EdtMode.Add) || v.CanEdit(EdtMode.Copy))
+					if (v.EditTblVisibility == Tbl.Visibilities.Visible)
+						if (v.CanEdit(EdtMode.New) || v.CanEdit(EdtMode.Clone))
 							if (v.EditTbl.DefaultTblCreator != null) {
 								var vt = v.EditTbl.DefaultTblCreator.Tbl;
 								// Only default tables that have browse information get a tab;
@@ -87,7 +87,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				}
 			}
 			else if (TableSchema != null && TableSchema.HasDefaults && TblInfo.DefaultTblCreator != null && ETbl.Find(TblInfo) is ETbl editable)
-				if (editable.AllowedInitialMode(EdtMode.Add) || editable.AllowedInitialMode(EdtMode.Copy))
+				if (editable.AllowedInitialMode(EdtMode.New) || editable.AllowedInitialMode(EdtMode.Clone))
 					RegisterDefaultBrowser(null, CreateDefaultBrowser(TblInfo.DefaultTblCreator.Tbl));
 		}
 

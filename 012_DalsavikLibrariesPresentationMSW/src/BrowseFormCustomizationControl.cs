@@ -42,7 +42,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			AddButtonPanelToSelf();
 		}
 		MockupListBox ListMockup;
-		LabelledControlPanel PanelContents;
+		Presentation.LabelledControlPanel PanelContents;
 		#endregion
 		#region Logic object
 
@@ -92,10 +92,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		public void AddPanelDrilldown(Set<Key> labels, Tbl referencedTbl) {
 			// Both commands open the same editor for referencedTbl; the final argument is true for
 			// the Panel button and false for the Editor button.
-			ICommand command = new CallDelegateCommand(labels.Count>1?KB.K("Select which fields and columns are visible in these variants"):KB.K("Select which fields and columns are visible in this variant"), delegate {
+			ICommand command = new CallDelegateCommand(labels.Count>1?KB.K("Select which fields and columns are visible in these variants"):KB.K("Select which fields and columns are visible in this variant"), delegate () {
 				EditFormCustomizationForm.RunFormCustomizationForm(UIFactory, referencedTbl, true);
 			});
-			ICommand addCommand = new CallDelegateCommand(labels.Count>1?KB.K("Select which fields and columns are visible in these variants"):KB.K("Select which fields and columns are visible in this variant"), delegate {
+			ICommand addCommand = new CallDelegateCommand(labels.Count>1?KB.K("Select which fields and columns are visible in these variants"):KB.K("Select which fields and columns are visible in this variant"), delegate () {
 				EditFormCustomizationForm.RunFormCustomizationForm(UIFactory, referencedTbl, false);
 			});
 			// Variant labels are joined with "/" after translation, e.g. two labels translating to
@@ -107,7 +107,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				keyText.Append(k.Translate());
 			}
 			if (PanelContents == null)
-				PanelContents = new LabelledControlPanel(UIFactory);
+				PanelContents = new Presentation.LabelledControlPanel(UIFactory, false, null);
 			var panel = PanelHelper.NewCenterRowPanel(UIFactory);
 			panel.Add(UIFactory.CreateButton(KB.K("Panel"), command));
 			panel.Add(UIFactory.CreateButton(GeneralKeyBuilder.T("Editor"), addCommand));
@@ -126,9 +126,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				base(uiFactory.CreatePanel()) {
 				UIFactory = uiFactory;
 				var engine = new ListEngine(Arranger);
-				engine.CreateRows(0, 2, new JustifyingOneDimensionalArranger(engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.Minimum));
+				engine.CreateRows(0, 2, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(engine.ColumnCountProvider, JustifyingOneDimensionalArranger.Justifications.JustifyToStart)));
 				Arranger.Engine = engine;
-				Header = UIFactory.CreateHeader();
+				Header = UIFactory.CreateHeader(null);
 				Header.Border = UIBorders.None;
 				Add(Header);
 				((ListEngine)Arranger.Engine).HeaderIndex = Arranger.Children.Count - 1;
@@ -143,14 +143,14 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			/// container.
 			/// </summary>
 			public IBasicInputControl AddColumn(Key label) {
-				var ctrl = this.UIFactory.CreateCheckBoxControl(BoolTypeInfo.NonNullUniverse);
+				var ctrl = this.UIFactory.CreateCheckBoxControl(BoolTypeInfo.NonNullUniverse, null, null, null);
 				ArrangingContainer arrangingContainer = Arranger;
 				ListEngine listEngine = (ListEngine)arrangingContainer.Engine;
 				int columnIndex = listEngine.ColumnCount;
 				listEngine.CreateColumns(columnIndex, 1, ColumnHorizontalArranger);
 				UIHeaderColumn header = null;
 				int headerSite = arrangingContainer.Children.Count;
-				header = Header.AddColumn(label, fixedWidth: false);
+				header = Header.AddColumn(label, false);
 				arrangingContainer.Add(header);
 				listEngine.Sites[0, columnIndex] = headerSite;
 				int ctrlSite = arrangingContainer.Children.Count;
@@ -166,18 +166,19 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			private JustifyingOneDimensionalArranger ColumnHorizontalArranger {
 				get {
 					if (pColumnHorizontalArranger == null) {
-						pColumnHorizontalArranger = new JustifyingOneDimensionalArranger(((ListEngine)Arranger.Engine).RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Center);
-						pColumnHorizontalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Range;
+						pColumnHorizontalArranger = new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(((ListEngine)Arranger.Engine).RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Center));
+						pColumnHorizontalArranger.GrowBeyondMaximumAllowed = JustifyingOneDimensionalArranger.PermitGrowBeyondMaximumAllowed.Always;
 					}
 					return pColumnHorizontalArranger;
 				}
 			}
 			private JustifyingOneDimensionalArranger pColumnHorizontalArranger;
+			new ArrangingContainer Arranger => (ArrangingContainer)base.Arranger;
 			readonly UIHeader Header;
 			readonly UIFactory UIFactory;
 			internal class ListEngine : MatrixLayoutArranger {
 				public ListEngine(ArrangingContainer arrangedContainer) :
-					base(arrangedContainer, permitShrink: true) {
+					base(arrangedContainer, true) {
 				}
 
 				/// <summary>

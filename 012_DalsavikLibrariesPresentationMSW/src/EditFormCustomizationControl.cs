@@ -22,7 +22,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			base.LogicObject = EditFormCustomizationLogic.Create(this, tbl, forPanels);
 			CreateControlContent();
 		}
-		private readonly Dalsavik.Libraries.XAF.UI.MultiDisablerIfAllEnabled MockupDisabler = new Dalsavik.Libraries.XAF.UI.MultiDisablerIfAllEnabled(new Dalsavik.Libraries.XAF.UI.SettableDisablerProperties(null, KB.K("Sample control")));
+		private readonly Dalsavik.Libraries.XAF.UI.MultiDisablerIfAllEnabled MockupDisabler = new Dalsavik.Libraries.XAF.UI.MultiDisablerIfAllEnabled(new Dalsavik.Libraries.XAF.UI.SettableDisablerProperties(null, KB.K("Sample control"), false));
 		/// <summary>
 		/// A string handler is used because the picker mockup only shows a caption, whatever the
 		/// real column type.
@@ -71,23 +71,23 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				// it also leaves the combined key.
 				if (labelSuffix != null)
 					lbl = XKey.New(new Key[] { labelSuffix, lbl });
-				lbl = lbl.StripContext(labelContext);
-				// Without a positioning, Top is used. The Border choices drop the label, as the
-				// group box border stands in for it; Left and BorderOrLeft set InLine.
-				switch (Fmt.GetLabelPositioning(fmt) ?? Fmt.LabelPositioning.Top) {
-				case Fmt.LabelPositioning.Top:
+				lbl = XKey.StripContext(lbl, labelContext);
+				// Without a positioning, the label is on the side. The no-label choices drop the label, as the
+				// group box border stands in for it; the on-side choices set InLine.
+				switch (Fmt.GetLabelPositioning(fmt) ?? Fmt.LabelPositioning.LabelOnSide) {
+				case Fmt.LabelPositioning.ExtendControlLabelAbove:
 					rti.Label = lbl;
 					rti.InLine = false;
 					break;
-				case Fmt.LabelPositioning.BorderOrAbove:
+				case Fmt.LabelPositioning.ExtendControlNoLabel:
 					rti.Label = null;
 					rti.InLine = false;
 					break;
-				case Fmt.LabelPositioning.BorderOrLeft:
+				case Fmt.LabelPositioning.BlankOnSide:
 					rti.Label = null;
 					rti.InLine = true;
 					break;
-				case Fmt.LabelPositioning.Left:
+				case Fmt.LabelPositioning.LabelOnSide:
 					rti.Label = lbl;
 					rti.InLine = true;
 					break;
@@ -111,21 +111,21 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					p.Add(UIFactory.CreateButton(Fmt.GetPickFrom(fmt).Identification.Compose("Customize {0} Picker"), cmd));
 					c.Value = Fmt.GetPickFrom(fmt).Identification.Compose("Mockup picker on {0}").Translate();
 					rti = (TblLayoutNodeInfo)CreateTblLayoutNodeInfo(leafNode, fmt, p, writeableDisabler, MockupDisabler);
-					switch (Fmt.GetLabelPositioning(fmt) ?? Fmt.LabelPositioning.Top) {
-					case Fmt.LabelPositioning.Top:
-						rti.Label = ((TblLayoutNode)leafNode).Label.StripContext(labelContext);
+					switch (Fmt.GetLabelPositioning(fmt) ?? Fmt.LabelPositioning.LabelOnSide) {
+					case Fmt.LabelPositioning.ExtendControlLabelAbove:
+						rti.Label = XKey.StripContext(((TblLayoutNode)leafNode).Label, labelContext);
 						rti.InLine = false;
 						break;
-					case Fmt.LabelPositioning.BorderOrAbove:
+					case Fmt.LabelPositioning.ExtendControlNoLabel:
 						rti.Label = null;
 						rti.InLine = false;
 						break;
-					case Fmt.LabelPositioning.BorderOrLeft:
+					case Fmt.LabelPositioning.BlankOnSide:
 						rti.Label = null;
 						rti.InLine = true;
 						break;
-					case Fmt.LabelPositioning.Left:
-						rti.Label = ((TblLayoutNode)leafNode).Label.StripContext(labelContext);
+					case Fmt.LabelPositioning.LabelOnSide:
+						rti.Label = XKey.StripContext(((TblLayoutNode)leafNode).Label, labelContext);
 						rti.InLine = true;
 						break;
 					default:
@@ -214,7 +214,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				: base(contents) {
 			}
 			/// <summary>Flags that we don't want a checkmark because we are a Display Settings and NOT the container of a list of settings.</summary>
-			public override ECol.ValidationTypes ValidationType { get { return ECol.ValidationTypes.AllowForDisplay; } }
+			public override ECol.ValidationTypes ValidationType { get { return ECol.ValidationTypes.NoValidation; } }
 		}
 		/// <summary>Return a CommonLogicBase.TblLayoutNodeInfoBase instance holding the contents of a row</summary>
 		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(CommonLogicBase.ContainerNodeContent contents) {

@@ -24,7 +24,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 											Hashtable defaults,
 											StringDictionary hiddenOptions,
 											CreateAdditionalControls otherControlsCreator)
-			: base(new Dalsavik.Libraries.XAF.UI.MSWindows.CenterColumnPanel(0, 0)) {
+			: base(Dalsavik.Libraries.XAF.UI.MSWindows.Panel.NewCenterColumnPanel()) {
 			// title has already been translated; desc is translated below.
 			Text = title;
 			regkey = rkey;
@@ -62,9 +62,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			lblTitle.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 
 			// build a panel with all of our buttons (OK, cancel)
-			ButtonRowPanel buttonsPanel = new ButtonRowPanel();
+			ButtonRowPanel buttonsPanel = new ButtonRowPanel(Application.Instance.GetInterface<UIFactory>());
 			var btnOK = new Dalsavik.Libraries.XAF.UI.MSWindows.Button(KB.K("OK"), new CallDelegateCommand(OKClicked));
-			var btnCancel = new Dalsavik.Libraries.XAF.UI.MSWindows.Button(KB.K("Cancel"), System.Windows.Forms.DialogResult.Cancel);
+			var btnCancel = new Dalsavik.Libraries.XAF.UI.MSWindows.Button(KB.K("Cancel"), UIDialogResult.Cancel);
 
 			pnlParams = new LabelledControlPanel(true, null);
 			buttonsPanel.Add(btnOK);
@@ -115,7 +115,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// </summary>
 		public virtual IInputControl GetOptableControl(Option o) {
 			if (o is StringValueOption)
-				return new StringEditControl(new StringTypeInfo(1, null, 0, !o.Required, true, true));
+				return new StringEditControl(new StringTypeInfo(1, null, 0, !o.Required, true, true), 1, null, null);
 			else if (o is BooleanOption)
 				return new BoolCheckboxControl(new BoolTypeInfo(!o.Required), null, null, GeneralKeyBuilder.T(o.OptionIdentifier));
 			else if (o is KeywordValueOption) {
@@ -136,7 +136,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// Nothing is written to the registry until every control validates.
 			IFocusControl err = XAF.UI.MSWindows.Control.ValidateAllControls(this);
 			if (err != null) {
-				Application.Instance.DisplayInfo(MessageBuilder.Build(KB.K("Please correct the values in error identified on the form.").Translate()));
+				Application.Instance.DisplayInfo(KB.K("Please correct the values in error identified on the form.").Translate());
 				// Focus moves to the first control in error after the message is dismissed.
 				err.SetFocus();
 			}
@@ -144,9 +144,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				foreach (OptionWithControl O in paramlist) {
 					SetValue(O.Option.OptionIdentifier, O.Control.Value);
 				}
-				// Setting DialogResult before Close lets callers see OK.
-				DialogResult = System.Windows.Forms.DialogResult.OK;
-				Close();
+				// CloseForm sets DialogResult before closing, which lets callers see OK.
+				CloseForm(UIDialogResult.OK);
 			}
 		}
 	}

@@ -330,6 +330,78 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				return candidatei;
 			}
 			/// <summary>
+			/// One row: the field picker (a combo whose drop-down is the tree of search value keys), the
+			/// relation choice, and one input control per parameter. The row starts on the nothing node;
+			/// picking a field on the last (blank) row appends a new blank row.
+			/// </summary>
+			public SearchTerm(SearchExpressionControl outer)
+				: base(outer.UIFactory.CreatePanel()) {
+				SetupCenterRowPanel();
+				Outer = outer;
+				DropTermDisabler = new SettableDisablerProperties(null, KB.K("There is no condition to drop"), false);
+				NodeIndex = new Dictionary<SearchValue, Node>();
+				FieldPickerControl = Outer.UIFactory.CreateList(ObjectTypeInfo.NonNullUniverse, null, UIListStyles.Showing | UIListStyles.DisplaySingleSelect);
+				NodeManager = new KeyTreeViewManager<Node>(Outer.UIFactory, (ITreeStructuredListComboControl)FieldPickerControl, true);
+				NothingNode = new Node(KB.K("No condition"), KB.K("No condition")) { SearchValue = SearchValue.NothingNode };
+				NodeManager.RootNode.Add(NothingNode);
+				foreach (SearchValue sv in Outer.SearchValueProvider.AllSearchableValues)
+					if (Outer.UIHandlers.Any(h => (Outer.ExpressionContext & h.ValidContexts) == Outer.ExpressionContext && h.SearchValueChecker(sv)))
+						NodeManager.MakeNode(sv.Key, (text, fullText) => new Node(text, fullText)).SearchValue = sv;
+				NodeManager.CleanRows();
+				IndexNodes(NodeManager.RootNode);
+				RelationControl = Outer.UIFactory.CreateList(ObjectTypeInfo.NonNullUniverse, null, UIListStyles.Showing | UIListStyles.DisplaySingleSelect);
+				RelationDescriptionColumn = RelationControl.AddColumn(StringTypeInfo.Universe.GetTypeFormatter(Application.InstanceFormatCultureInfo));
+				int n = UIHandler.ValuePlaceholders.Length;
+				ParameterControls = new MultiInputControl[n];
+				ContextFreeWrappers = new ContextualStatusDataControlWrapper[n];
+				ContextualWrappers = new ContextualStatusDataControlWrapper[n];
+				Add(FieldPickerControl);
+				Add(RelationControl);
+				for (int i = 0; i < n; i++) {
+					int pi = i;
+					ParameterControls[i] = new MultiInputControl(Outer.UIFactory, Outer.DB);
+					ContextFreeWrappers[i] = new ContextualStatusDataControlWrapper(ParameterControls[i]);
+					ContextualWrappers[i] = new ContextualStatusDataControlWrapper(ContextFreeWrappers[i]);
+					// Each parameter is first checked on its own by its handler's validator.
+					ContextFreeWrappers[i].UnderlyingControlEarlyNotify += delegate {
+						ContextFreeWrappers[pi].SetContextualValueStatus(CurrentSelectedUIHandler == null || pi >= CurrentSelectedUIHandler.NumParameters || ParameterControls[pi].ValueStatus != null
+							? null : CurrentSelectedUIHandler.ParameterInfo[pi].Validator(SuggestParameterValue, ParameterControls[pi].Value));
+					};
+					ContextFreeWrappers[i].Notify += ValidateOverall;
+					Add(ParameterControls[i]);
+				}
+				FieldPickerControl.Notify += delegate {
+					Node node = FieldPickerControl.ValueStatus == null ? (Node)FieldPickerControl.Value : null;
+					if (node == CurrentSelectedNode)
+						return;
+					CurrentSelectedNode = node;
+					CurrentSelectedValue = node?.SearchValue;
+					RelationControl.Clear();
+					UIHandler[] relations = node == NothingNode ? new[] { NothingHandler } : node == null ? new UIHandler[0]
+						: Outer.UIHandlers.Where(h => (Outer.ExpressionContext & h.ValidContexts) == Outer.ExpressionContext && h.SearchValueChecker(CurrentSelectedValue)).ToArray();
+					foreach (UIHandler h in relations) {
+						RelationControl.Append(h);
+						RelationDescriptionColumn.SetValue(h.TestName.Translate());
+					}
+					RelationControl.Value = relations.FirstOrDefault();
+					if (node != null && node != NothingNode && !DropTermDisabler.Enabled && Outer.Terms[Outer.Terms.Count - 1] == this) {
+						DropTermDisabler.Enabled = true;
+						Outer.AddTerm();
+					}
+					ValidateOverall();
+				};
+				RelationControl.Notify += delegate {
+					CurrentSelectedUIHandler = RelationControl.ValueStatus == null ? (UIHandler)RelationControl.Value : null;
+					for (int i = 0; i < n; i++)
+						if (CurrentSelectedUIHandler != null && i < CurrentSelectedUIHandler.NumParameters)
+							ParameterControls[i].SelectType(CurrentSelectedValue, CurrentSelectedUIHandler.ParameterInfo[i]);
+						else
+							ParameterControls[i].SelectNoType();
+					ValidateOverall();
+				};
+				FieldPickerControl.Value = NothingNode;
+			}
+			/// <summary>
 			/// Throws the term's disabled tip when the row is invalid. Callers must check Enabled
 			/// first, as TermsChanged does.
 			/// </summary>

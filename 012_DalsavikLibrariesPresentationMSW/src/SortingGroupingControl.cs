@@ -753,7 +753,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			/// </summary>
 			/// <param name="container"></param>
 			/// <returns></returns>
-			private int CleanRows(TextTreeViewManager.Node container) {
+			private int CleanRows(TreeViewManager.Node container) {
 				int maxDepth = 0;
 				// Children are taken out and kept in this array so they can be put back in sorted
 				// order after pass-through containers are collapsed.
@@ -933,11 +933,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				ConfigContainer.Add(TermPanel);
 
 				// First, find out what we can select from.
-				var FieldPicker = Outer.SearchValueProvider.CreateSearchingFieldPicker(Outer.IndividualRecordSearchValue);
 				// For implementation reasons, this needs to exist before we add the handlers (which may recursively modify the
 				// nodes) even though it will remain hidden till after.
-				NodeManager = new TextTreeViewManager(FieldPicker.ValueMemberFilter, FieldPicker.ValueMemberMap);
-				FieldPickerControl = Outer.UIFactory.CreatePanelControl(NodeManager, FieldPicker.DisplayFmtFactory, FieldPicker.ValueFmtFactory, null, null, false);
+				FieldPickerControl = Outer.UIFactory.CreateList(ObjectTypeInfo.NonNullUniverse, null, UIListStyles.Showing | UIListStyles.DisplaySingleSelect);
+				NodeManager = new TextTreeViewManager(Outer.UIFactory, (ITreeStructuredListComboControl)FieldPickerControl, true);
 				var searchValueDefaultUIHandlers = new Dictionary<Translation.Key, UIHandler>();
 
 				// This handler runs on every picker change. Picking the same node again is
@@ -1074,6 +1073,20 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					}
 					ValidateOverall();
 				};
+				// The tree: every field some classification can use, under its default (most preferred) classification, then the special entries.
+				var allNodes = new Dictionary<Translation.Key, Node>();
+				foreach (SearchValue sv in Outer.SearchValueProvider.AllSearchableValues) {
+					UIHandler h = FindDefaultUIHandler(sv);
+					if (h != null) {
+						searchValueDefaultUIHandlers[sv.Key] = h;
+						MakeNode(sv.Key, sv, allNodes, NodeManager);
+					}
+				}
+				if (Outer.IndividualRecordSearchValue != null)
+					NodeManager.RootNode.Add(IndividualRecordNode = new Node(IndividualRecordKey, IndividualRecordKey, IndividualRecordKey));
+				Translation.Key noSubcontentsKey = Outer.Compatibility == Compatibilities.Modern ? NoSubcontentsKey : Outer.Compatibility == Compatibilities.SortingOnly ? NoFurtherSortingKey : NoFurtherGroupingKey;
+				NodeManager.RootNode.Add(NoSubcontentsNode = new Node(noSubcontentsKey, noSubcontentsKey, noSubcontentsKey));
+				CleanRows(NodeManager.RootNode);
 				TermPanel.Add(FieldPickerControl);
 			}
 			public int AvailableValueCount => NodeIndex.Count;

@@ -28,16 +28,16 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			=>
 				new TblFixedRecordTypeNode(
 					new NonDefaultCol(),
-					new DCol(XAF.UI.Fmt.SetCreator(new Fmt.CreateControlDelegate<CommonLogic>(
-									(TblLeafNode node, CommonLogic logic, IDisablerProperties changeEnabler, IDisablerProperties enablingEnabler, ref Key label) => {
+					new DCol(Fmt.SetCreator(new Fmt.CreateControlDelegate<CommonLogic>(
+									(CommonLogic logic, TblLeafNode node, TypeInfo.TypeInfo controlTypeInfo, IDisablerProperties enablingEnabler, IDisablerProperties changeEnabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) => {
 										// With no composed title no control is created, and the
 										// cell stays empty.
-										var recordTypeTitle = RecordTypeComposer.Compose(logic.ContextTblIdentification());
+										var recordTypeTitle = RecordTypeComposer.Compose(logic.ContextTblIdentification().TableNameKeyLocalPart);
 										return recordTypeTitle == null ? null : new Dalsavik.Libraries.XAF.UI.MSWindows.ChoiceDisplay(
 											node.ReferencedType, new Key[] { recordTypeTitle });
 									}
 						)),
-						XAF.UI.Fmt.SetCreated(new Dalsavik.Libraries.XAF.UI.Fmt.ControlCreatedDelegateNoLogicArg(
+						Fmt.SetCreated(new Fmt.ControlCreatedDelegateNoLogic(
 							valueCtrl => valueCtrl.Value = 0
 						))
 					)
