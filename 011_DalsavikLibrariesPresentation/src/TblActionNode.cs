@@ -91,7 +91,7 @@ namespace Dalsavik.Libraries.Presentation {
 		protected AddTblLayoutNodeAttributesTbl(params TblLayoutNode.ICtorArg[] attributes) {
 			Attributes = attributes;
 		}
-		public readonly TblLayoutNode.ICtorArg[] Attributes;
+		public virtual TblLayoutNode.ICtorArg[] Attributes { get; }
 		public abstract bool ShouldAdd(TblLayoutNode n);
 		public abstract bool ShouldAdd(BTbl.ListColumnArg c);
 		/// <summary>
@@ -99,7 +99,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// </summary>
 		public virtual void Initialize(Tbl tbl) {
 		}
-		public void AssignToTbl(Tbl tbl) {
+		public virtual void AssignToTbl(Tbl tbl) {
 		}
 	}
 	/// <summary>

@@ -7,6 +7,16 @@ using SAPermissionToView = Dalsavik.Libraries.Presentation.PermissionToView;
 using ICtorArg = Dalsavik.Libraries.Presentation.TblLayoutNode.ICtorArg;
 using Dalsavik.Libraries.DBILibrary;
 
+namespace Dalsavik.Libraries.Presentation {
+	/// <summary>
+	/// Adds its attributes (permissions to view costs) to the currency nodes and currency list columns of the Tbl, as AddCostCol does in a container.
+	/// </summary>
+	public class AddCostTblLayoutNodeAttributesTbl : AddTblLayoutNodeAttributesTbl {
+		public AddCostTblLayoutNodeAttributesTbl(params TblLayoutNode.ICtorArg[] attributes) : base(attributes) { }
+		public override bool ShouldAdd(TblLayoutNode n) => new AddCostCol().ShouldAdd(n);
+		public override bool ShouldAdd(BTbl.ListColumnArg c) => c is BTbl.PathListColumnArg p && p.Path.ReferencedType is Dalsavik.Libraries.TypeInfo.CurrencyTypeInfo;
+	}
+}
 namespace Dalsavik.TelvaLix.Controls {
 	public class AddSchemaCostTblLayoutNodeAttributesTbl : Dalsavik.Libraries.Presentation.AddCostTblLayoutNodeAttributesTbl {
 		ICtorArg[] pAttributes;

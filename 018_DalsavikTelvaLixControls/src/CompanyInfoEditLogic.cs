@@ -22,10 +22,10 @@ namespace Dalsavik.TelvaLix.Controls {
 	/// </summary>
 	public class CompanyInfoEditLogic : EditLogic
 	{
-		public FileOpenButton ChangeLogoControl;
+		internal FileOpenButton ChangeLogoControl;
 		public PictureBox LogoDisplayControl;
-		public CompanyInfoEditLogic(IEditUI control, Dalsavik.Libraries.DBAccess.XAFClient db, TblBase tbl, EdtMode initialEditMode, object[][] initRowIDs, bool[] subsequentModeRestrictions, System.Collections.Generic.List<TblActionNode>[] initLists)
-			: base(control, db, tbl, initialEditMode, initRowIDs, subsequentModeRestrictions, initLists) {
+		public CompanyInfoEditLogic(IEditUI control, Dalsavik.Libraries.DBAccess.XAFClient db, Tbl tbl, Settings.Container settingsContainer, EdtMode initialEditMode, object[][] initRowIDs, bool[] subsequentModeRestrictions, System.Collections.Generic.List<TblActionNode>[] initLists)
+			: base(control, db, tbl, settingsContainer, initialEditMode, initRowIDs, subsequentModeRestrictions, initLists) {
 		}
 		/// <summary>
 		/// Does nothing while the file button's value has a status set or no file path has been

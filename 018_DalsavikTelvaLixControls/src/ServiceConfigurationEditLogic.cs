@@ -14,11 +14,11 @@ namespace Dalsavik.TelvaLix.Controls {
     public class ServiceConfigurationEditLogic : EditLogic {
         [CultureInfoDependent]
         readonly private CustomizeEditTbl CustomizedEditTbl;
-        public ServiceConfigurationEditLogic(IEditUI control, XAFClient db, TblBase tbl, EdtMode initialEditMode, object[][] initRowIDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists)
-            : this(control, db, initialEditMode, initRowIDs, subsequentModeRestrictions, new CustomizeEditTbl(db, tbl, initialEditMode, initRowIDs, initLists)) {
+        public ServiceConfigurationEditLogic(IEditUI control, XAFClient db, Tbl tbl, Settings.Container settingsContainer, EdtMode initialEditMode, object[][] initRowIDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists)
+            : this(control, db, settingsContainer, initialEditMode, initRowIDs, subsequentModeRestrictions, new CustomizeEditTbl(db, tbl, initialEditMode, initRowIDs, initLists)) {
         }
-        private ServiceConfigurationEditLogic(IEditUI control, XAFClient db, EdtMode initialEditMode, object[][] initRowIDs, bool[] subsequentModeRestrictions, CustomizeEditTbl customEditTbl)
-            : base(control, db, customEditTbl.CustomizedTbl, initialEditMode, initRowIDs, subsequentModeRestrictions, customEditTbl.ModifiedInitLists) {
+        private ServiceConfigurationEditLogic(IEditUI control, XAFClient db, Settings.Container settingsContainer, EdtMode initialEditMode, object[][] initRowIDs, bool[] subsequentModeRestrictions, CustomizeEditTbl customEditTbl)
+            : base(control, db, customEditTbl.CustomizedTbl, settingsContainer, initialEditMode, initRowIDs, subsequentModeRestrictions, customEditTbl.ModifiedInitLists) {
             CustomizedEditTbl = customEditTbl;
         }
 
@@ -60,10 +60,10 @@ namespace Dalsavik.TelvaLix.Controls {
 
             public readonly List<TblActionNode>[] ModifiedInitLists;
 
-            public readonly TblBase CustomizedTbl;
+            public readonly Tbl CustomizedTbl;
 
             [CultureInfoDependent]
-            public CustomizeEditTbl(XAFClient xdb, TblBase tbl, EdtMode mode, object[][] rowIDs, List<TblActionNode>[] initLists) {
+            public CustomizeEditTbl(XAFClient xdb, Tbl tbl, EdtMode mode, object[][] rowIDs, List<TblActionNode>[] initLists) {
                 // Exactly one row ID set is accepted because the single ModifiedInitLists entry
                 // and the defaults below apply to one record.
                 if (rowIDs.Length != 1)
@@ -122,7 +122,7 @@ namespace Dalsavik.TelvaLix.Controls {
                 TraverseLayoutNodesAndReplace(updatedSnCol.ColumnArray, modifiedTb);
                 // The customized table keeps the original InitList. The service defaults travel
                 // separately in ModifiedInitLists, which the base constructor receives.
-                CustomizedTbl = new TblBase(tbl.Schema, tbl.Identification, tbl.Attributes, updatedSnCol, tbl.InitList);
+                CustomizedTbl = new Tbl(tbl.Schema, tbl.Identification, tbl.Attributes, updatedSnCol, tbl.InitList);
             }
         }
     }
