@@ -21,7 +21,7 @@ namespace Dalsavik.TelvaLix.Controls {
         /// of Key when declaring keys (it looks weird).
         /// </summary>
         /// <returns>The new Key.</returns>
-        public static Key K([Context(Level = ContextLevelType.Key)] string s) {
+        public static SimpleKey K([Context(Level = ContextLevelType.Key)] string s) {
             return Instance.BuildKey(s);
         }
         /// <summary>

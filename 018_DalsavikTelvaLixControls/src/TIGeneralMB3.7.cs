@@ -14,7 +14,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public Tbl SessionTables()
 		{
 			dsMB.SchemaClass.DBI_Session table = dsMB.Schema.T.Session;
-			const TId subformTId = TId.Session;
+			TId subformTId = TId.Session;
 			// Sessions have only a browse attribute and no ETbl, so they are listed but get no
 			// editor.
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
@@ -41,7 +41,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public Tbl ExternalTagTable()
 		{
 			dsMB.SchemaClass.DBI_ExternalTag table = dsMB.Schema.T.ExternalTag;
-			const TId subformTId = TId.ExternalTag;
+			TId subformTId = TId.ExternalTag;
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[] {
 				WorkOrdersGroup | RequestsGroup | PurchasingGroup | UnitsDependentGroup | PurchasingAssignmentsGroup | RequestsAssignmentsGroup | WorkOrdersAssignmentsGroup,
 				new BTbl(dsMB.Path.T.ExternalTag.F.ExternalTag.ListColumn())
@@ -68,7 +68,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public Tbl GetLocationTbl()
 		{
 			dsMB.SchemaClass.DBI_RelativeLocation table = dsMB.Schema.T.RelativeLocation;
-			const TId subformTId = TId.SubLocation;
+			TId subformTId = TId.SubLocation;
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
 				LocationGroup,
 				new BTbl(dsMB.Path.T.RelativeLocation.F.Code.ListColumn(),
@@ -93,7 +93,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		private Tbl EditablePostalAddressTable()
 		{
 			dsMB.SchemaClass.DBI_PostalAddress table = dsMB.Schema.T.PostalAddress;
-			const TId subformTId = TId.PostalAddress;
+			TId subformTId = TId.PostalAddress;
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
 				LocationGroup,
 				new BTbl(dsMB.Path.T.PostalAddress.F.Code.ListColumn(),

@@ -374,7 +374,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// Panel tools to disable any editing mode in a Custom Panel type that contains controls not visible in a table view. Interacts
 		/// with table views by causing some childrens' buttons to be labelled with 'inspect'.
 		/// </summary>
-		readonly protected static Presentation.CompositeView.ICtorArg ReadonlyView = Presentation.PanelHandler.AllowedEditorModes(Presentation.EdtMode.None);
+		readonly protected static Presentation.CompositeView.ICtorArg ReadonlyView = Presentation.PanelHandler.AllowedEditorModes();
 		/// <summary>
 		/// Panel tools to disable any editing mode (except for deleting, if you have privilege) in a Custom Panel type that contains controls not visible in a table view. Interacts
 		/// with table views by causing some childrens' buttons to be labelled with 'inspect'.

@@ -2,10 +2,10 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.TelvaLix.Database;
-using L = Dalsavik.TelvaLix.Database.dsMB.Path;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIWorkOrder : TIGeneralMB3 {
+		static readonly dsMB.PathClass L = dsMB.Path;
 
 		/// <summary>
 		/// Browse layout for inside tasks, built only when first needed. Rows come from

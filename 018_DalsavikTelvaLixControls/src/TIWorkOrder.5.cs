@@ -9,8 +9,6 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
 
-using T = Dalsavik.TelvaLix.Database.dsMB.Schema.T;
-using PT = Dalsavik.TelvaLix.Database.dsMB.PathTable;
 using B = Dalsavik.Libraries.Presentation.BTbl;
 
 
@@ -19,6 +17,7 @@ namespace Dalsavik.TelvaLix.Controls {
 	/// Provides methods, Delayed Instances, etc. used by more than one dbi class that describe WorkOrderRelated database objects
 	/// </summary>
 	public partial class TIWorkOrder : TIGeneralMB3 {
+		static readonly dsMB.SchemaClass.TAccessor T = dsMB.Schema.T;
 		#region Derived Demand Labor/Everything
 		/// <summary>
 		/// Builds the layout for planned in-house hourly labour on a work order. The quantity type
