@@ -7,7 +7,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// Creates a table info for the company information.
 		/// </summary>
 		/// <returns>info for company information</returns>
-		public override Dalsavik.Libraries.Presentation.Tbl CreateTable() {
+		public static Dalsavik.Libraries.Presentation.Tbl CompanyInformationTbl() {
 			object iMainFontPair, iMainFontName, iMainFontSize, iFWFontPair, iFWFontName, iFWFontSize;
 			return new Dalsavik.Libraries.Presentation.Tbl(
 				Database.dsMB.Schema.T.SingleRecordNoDataTable,

@@ -107,7 +107,7 @@ public partial class TIGeneralMB3 {
 	}
 	#endregion MB3Specific constructions
 	#region SAVE CHOOSE LOCATION - BACKUP DATABASE
-	public override void SelectBackupFileLocation(object sender) {
+	public void SelectBackupFileLocation(object sender) {
 		var browserLogic = (BrowseLogic)sender;
 		var pathSource = new Source();
 		var pathDef = SelectionLoggingFileDef.New(new TblLogic(browserLogic.UIFactory, browserLogic.DB, dsMB.Schema.V.DatabaseInformation).CreateSubReport(dsMB.Path.V.DatabaseInformation),dsMB.Path.V.DatabaseInformation.F.ServerName.E);
