@@ -7,6 +7,9 @@ using Dalsavik.TelvaLix.Database;
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class POChartCountBase : GenericChartReport {
 		private readonly DBI_Path GroupingPath;
+		public POChartCountBase(Report r, ReportViewLogic logic, DBI_Path groupingPath) : base(r, logic, dsMB.Path.T.PurchaseOrder.F.Id) {
+			GroupingPath = groupingPath;
+		}
 
 		protected override void MakeChartTemplates() {
 			// Counts purchase orders, split by whether they completed normally. With a null

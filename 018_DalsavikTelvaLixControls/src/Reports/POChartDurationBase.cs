@@ -7,6 +7,10 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class POChartDurationBase : GenericChartReport {
 		private readonly TblLeafNode YValueNode;
 		private readonly Expression.Function AggregateFunction;
+		public POChartDurationBase(Report r, ReportViewLogic logic, TblLeafNode yValueNode, Expression.Function aggregateFunction) : base(r, logic, dsMB.Path.T.PurchaseOrder.F.Id) {
+			YValueNode = yValueNode;
+			AggregateFunction = aggregateFunction;
+		}
 
 		protected override void MakeChartTemplates() {
 			// Aggregates YValueNode with AggregateFunction for each purchase order. The bars are

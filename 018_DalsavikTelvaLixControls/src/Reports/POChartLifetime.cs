@@ -6,6 +6,7 @@ using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class POChartLifetime : GenericChartReport {
+		public POChartLifetime(Report r, ReportViewLogic logic) : base(r, logic, dsMB.Path.T.PurchaseOrder.F.Id) { }
 		protected override void MakeChartTemplates() {
 			// The timeline starts at each order's creation date. The New stage is laid down before
 			// Issued, so stage order here is the order drawn.

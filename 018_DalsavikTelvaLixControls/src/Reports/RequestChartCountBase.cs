@@ -7,6 +7,9 @@ using Dalsavik.TelvaLix.Database;
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class RequestChartCountBase : GenericChartReport {
 		private readonly DBI_Path GroupingPath;
+		public RequestChartCountBase(Report r, ReportViewLogic logic, DBI_Path groupingPath) : base(r, logic, dsMB.Path.T.Request.F.Id) {
+			GroupingPath = groupingPath;
+		}
 
 		protected override void MakeChartTemplates() {
 			// Counts requests, split by how many work orders are linked to them. With a null

@@ -7,6 +7,10 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class RequestChartDurationBase : GenericChartReport {
 		private readonly TblLeafNode YValueNode;
 		private readonly Expression.Function AggregateFunction;
+		public RequestChartDurationBase(Report r, ReportViewLogic logic, TblLeafNode yValueNode, Expression.Function aggregateFunction) : base(r, logic, dsMB.Path.T.Request.F.Id) {
+			YValueNode = yValueNode;
+			AggregateFunction = aggregateFunction;
+		}
 
 		protected override void MakeChartTemplates() {
 			// Aggregates YValueNode with AggregateFunction for each request. The bars are split by

@@ -6,6 +6,7 @@ using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class RequestChartLifetime : GenericChartReport {
+		public RequestChartLifetime(Report r, ReportViewLogic logic) : base(r, logic, dsMB.Path.T.Request.F.Id) { }
 		protected override void MakeChartTemplates() {
 			// The timeline starts at each request's creation date. The New stage precedes In
 			// Progress, and that order is the order drawn.

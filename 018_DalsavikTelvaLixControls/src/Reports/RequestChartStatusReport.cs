@@ -4,13 +4,14 @@ using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class RequestChartStatusReport : GenericChartReport {
+		public RequestChartStatusReport(Libraries.RDL2010.Report r, Libraries.Presentation.ReportViewLogic logic) : base(r, logic, dsMB.Path.T.RequestStateHistory.F.RequestID) { }
 		protected override void MakeChartTemplates() {
 			var previousHistory = dsMB.Path.T.RequestStateHistory.F.Id.L.RequestStateHistoryReport.PreviousRequestStateHistoryID.F.RequestStateHistoryID.F.EffectiveDate;
 			// The X value is the interval from this history record's effective date to the
 			// previous record's. Coalesce uses the current time when no previous record exists.
 			MakeStatusChart(
-				series: TabularReport.MakeSearchValueFromPath(dsMB.Path.T.RequestStateHistory.F.RequestStateHistoryStatusID), // Defines the Series that will be plotted on the Chart
-				categoryX: TIReports.IntervalDifferenceQueryExpression(new SqlExpression(dsMB.Path.T.RequestStateHistory.F.EffectiveDate), SqlExpression.Coalesce(new SqlExpression(previousHistory), SqlExpression.Now(previousHistory.ReferencedColumn.EffectiveType))) // Defines the X-Axis
+				statusGroupingValue: TabularReport.MakeSearchValueFromPath(dsMB.Path.T.RequestStateHistory.F.RequestStateHistoryStatusID), // Defines the Series that will be plotted on the Chart
+				intervalCalculation: TIReports.IntervalDifferenceQueryExpression(new SqlExpression(dsMB.Path.T.RequestStateHistory.F.EffectiveDate), SqlExpression.Coalesce(new SqlExpression(previousHistory), SqlExpression.Now(previousHistory.ReferencedColumn.EffectiveType))) // Defines the X-Axis
 			);
 		}
 	}

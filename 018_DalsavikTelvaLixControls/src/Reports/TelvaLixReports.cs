@@ -21,6 +21,7 @@ using System.Drawing.Imaging;
 
 namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class WOChartLifetime : GenericChartReport {
+		public WOChartLifetime(Report r, ReportViewLogic logic) : base(r, logic, Database.dsMB.Path.T.WorkOrder.F.Id) { }
 		protected override void MakeChartTemplates() {
 			var openingDate = DateTimeField(Database.dsMB.Path.T.WorkOrder.F.Id.L.WorkOrderExtras.WorkOrderID.F.CreatedDate);
 			var earliestOpenDate = DateTimeField(Database.dsMB.Path.T.WorkOrder.F.Id.L.WorkOrderExtras.WorkOrderID.F.EarliestOpenDate);
@@ -71,6 +72,9 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 	}
 	public class WOChartCountBase : GenericChartReport {
 		readonly DBI_Path GroupingPath;
+		public WOChartCountBase(Report r, ReportViewLogic logic, DBI_Path groupingPath) : base(r, logic, Database.dsMB.Path.T.WorkOrder.F.Id) {
+			GroupingPath = groupingPath;
+		}
 		protected override void MakeChartTemplates() {
 			// Counts orders split by preventive or corrective, optionally grouped by the grouping
 			// path when one is set.
@@ -80,6 +84,10 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class WOChartDurationBase : GenericChartReport {
 		readonly TblLeafNode YValueNode;
 		readonly Expression.Function AggregateFunction;
+		public WOChartDurationBase(Report r, ReportViewLogic logic, TblLeafNode yValueNode, Expression.Function aggregateFunction) : base(r, logic, Database.dsMB.Path.T.WorkOrder.F.Id) {
+			YValueNode = yValueNode;
+			AggregateFunction = aggregateFunction;
+		}
 		protected override void MakeChartTemplates() {
 			MakeBarChart(YValueNode, AggregateFunction, TabularReport.MakeSearchValueFromNode((TIWorkOrder.IsPreventiveValueNodeBuilder(Database.dsMB.Path.T.WorkOrder))), null, false);
 		}
@@ -87,6 +95,13 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 	public class WOResourceChartBase : GenericChartReport {
 		readonly TblLeafNode Grouping;
 		readonly TblLeafNode YValueNode;
+		/// <summary>
+		/// The value is the demand's for rows without an accounting transaction, else the transaction's.
+		/// </summary>
+		public WOResourceChartBase(Report r, ReportViewLogic logic, Dalsavik.Libraries.Translation.Key title, SqlExpression demandValue, SqlExpression actualValue, TblLeafNode grouping) : base(r, logic, Database.dsMB.Path.T.WorkOrderFormReport.F.WorkOrderID) {
+			YValueNode = TblServerExprNode.New(title, SqlExpression.Select(new SqlExpression(Database.dsMB.Path.T.WorkOrderFormReport.F.AccountingTransactionID).IsNull(), demandValue, actualValue));
+			Grouping = grouping;
+		}
 		protected override void MakeChartTemplates() {
 			// Rows with no accounting transaction are demand, and the rest are actual, so each
 			// group shows demand beside actual.
@@ -95,6 +110,7 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 		}
 	}
 	public class WOChartStatusReport : GenericChartReport {
+		public WOChartStatusReport(Report r, ReportViewLogic logic) : base(r, logic, Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID) { }
 		protected override void MakeChartTemplates() {
 			Database.dsMB.PathClass.PathToField oldDate = Database.dsMB.Path.T.WorkOrderStateHistory.F.Id.L.WorkOrderStateHistoryReport.PreviousWorkOrderStateHistoryID.F.WorkOrderStateHistoryID.F.EffectiveDate;
 			var statusSVWD = TabularReport.MakeSearchValueFromPath(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateHistoryStatusID);
