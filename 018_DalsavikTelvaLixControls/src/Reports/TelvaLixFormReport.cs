@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using System.Drawing;
+using Image = System.Drawing.Image;
 using System.IO;
 using System.Linq;
 using Dalsavik.Libraries.DBAccess;
