@@ -87,7 +87,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// This opens the work-order lifetime chart for the given report definition.
 		/// </summary>
-		private RDLReport WOChartLifetime(Dalsavik.Libraries.RDL2010.Report r, ReportViewLogic logic) {
+		private RDLReport NewWOChartLifetime(Dalsavik.Libraries.RDL2010.Report r, ReportViewLogic logic) {
 			return new Reports.WOChartLifetime(r, logic);
 		}
 	}

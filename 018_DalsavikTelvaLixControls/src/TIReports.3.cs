@@ -42,7 +42,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			return ColumnBuilder.New(Request,
 				// 'Overview' on its line
 					TblColumnNode.New(Request.F.Number, FieldSelectMethods.ShowIfOneOf(effect, ShowForRequestSummary, ShowXID)))
-				.ColumnSection(RDLReport.LeftColumnFmtId,
+				.ColumnSection(TabularReport.LeftColumnFmtId,
 						// 'Where'
 						UnitColumns(Request.F.UnitLocationID, unitSelector),
 						// 'Status'
@@ -52,7 +52,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						TblColumnNode.New(requestReport.F.InProgressDate, RDLReport.DateOnlyFmt, FieldSelect.ShowNever),
 						TblColumnNode.New(requestReport.F.EndedDateIfEnded, RDLReport.DateOnlyFmt, FieldSelect.ShowNever)
 				)
-				.ColumnSection(RDLReport.RightColumnFmtId,
+				.ColumnSection(TabularReport.RightColumnFmtId,
 						ContactColumns(Request.F.RequestorID.F.ContactID, contactSelector),
 						// Codes
 						CodeDescColumnBuilder.New(Request.F.AccessCodeID, FieldSelectMethods.XIDIfOneOf(effect, ShowForRequest)),
@@ -65,8 +65,8 @@ namespace Dalsavik.TelvaLix.Controls {
 						TblColumnNode.New(Request.F.Id.L.RequestExtras.RequestID.F.CountOfLinkedWorkOrders, FieldSelect.ShowNever),
 						TblColumnNode.New(Request.F.SelectPrintFlag, FieldSelect.ShowNever)
 				)
-				.ColumnSection(RDLReport.LVPRowsFmtId)
-				.ColumnSection(RDLReport.MultiLineRowsFmtId,
+				.ColumnSection(TabularReport.LVPRowsFmtId)
+				.ColumnSection(TabularReport.MultiLineRowsFmtId,
 					TblColumnNode.New(Request.F.Subject, Fmt.SetFontStyle(FontStyle.Bold), FieldSelectMethods.ShowIfOneOf(effect, ShowForRequest, ShowForRequestSummary)),
 					TblColumnNode.New(Request.F.Description, Fmt.SetMonospace(true), FieldSelectMethods.ShowIfOneOf(effect, ShowForRequest)),
 					TblColumnNode.New(Request.F.Comment, Fmt.SetMonospace(true), FieldSelectMethods.ShowIfOneOf(effect, ShowForRequest))

@@ -95,13 +95,13 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// The text representations follow the order of the values: false maps to the first token
 		/// and true to the second.
 		/// </summary>
-		public static readonly EnumValueTextRepresentations IsCorrectionNames=new EnumValueTextRepresentations(typeof(bool), new object[] {false, true}, new KI(null,  new Key.Tokenized(new string[] {"Non cCorrection", "Correction"})));
+		public static readonly EnumValueTextRepresentations IsCorrectionNames=EnumValueTextRepresentations.NewForBool(KB.K("Non Correction"), null, KB.K("Correction"), null);
 
 		private static TblLayoutNode.ICtorArg[] NoAttr=TblLayoutNode.ICtorArgs(null);
 		#endregion
 		#region Node map for Report types that have InputViews
 
-		public static EnumValueTextRepresentations IsDemandEnumText = new EnumValueTextRepresentations( typeof( bool ), new object[] { false, true }, new KI( null, KI.IsResourceAsDemand ) );
+		public static EnumValueTextRepresentations IsDemandEnumText = EnumValueTextRepresentations.NewForBool(KB.K("Actual"), null, KB.K("Demand"), null);
 		#endregion
 		private static readonly char[] DayLetter = new char[] { 'S', 'M', 'T', 'W', 'H', 'F', 'B' };
 
@@ -232,7 +232,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static DelayedCreateTbl UnitReplacementSchedule;	// #3
 
 		//MB-60 Work Order reports and charts
-		public static EnumValueTextRepresentations WOTemplateRecordTypeNames=new EnumValueTextRepresentations(typeof(byte),new object[] {WOTemplate.ScheduledWOTemplate,WOTemplate.RecurringWOTemplate},new KI(null, new Key.Tokenized(new string[] {"Schedule W/O Template", "Periodic W/O Template"})));
+		public static EnumValueTextRepresentations WOTemplateRecordTypeNames=new EnumValueTextRepresentations(new Key[] {KB.K("Schedule W/O Template"), KB.K("Periodic W/O Template")}, null, new object[] {WOTemplate.ScheduledWOTemplate,WOTemplate.RecurringWOTemplate});
 		public static Tbl WorkOrderFormReport;
 		public static Tbl WorkOrderDraftFormReport;
 		public static Tbl WorkOrderOpenFormReport;	//actually OpenAndOpened
