@@ -13,6 +13,7 @@ using static Dalsavik.TelvaLix.Database.dsMB.PathClass;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIReports : TIGeneralMB3 {
+		private static readonly PathClass.TAccessor T = Path.T;
 		private Tbl InflatedSummationMatrix() {
 			// The rate is limited to 0 to 50% in steps of 0.01%, and defaults to 2%.
 			RTblBase.ReportParameterArg percentParam = RTblBase.ReportParameter(KB.K("Annual inflation rate"), new PercentTypeInfo(0.0001m, 0m, .50m, false),.02m);

@@ -94,7 +94,7 @@ namespace Dalsavik.TelvaLix.Controls {
         internal static RTbl TblDrivenReportRTbl(System.Type viewerControlType, params RTblBase.ICtorArg[] controls) {
             return new RTbl(typeof(TblDrivenReport), viewerControlType, controls);
         }
-        static Key Filters(Tbl.TblIdentification t) {
+        static Libraries.Translation.Key Filters(Tbl.TblIdentification t) {
             return KB.TOi(t);
         }
 

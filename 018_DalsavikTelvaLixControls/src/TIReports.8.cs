@@ -13,6 +13,7 @@ using RDL2010=Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
+using static Dalsavik.TelvaLix.Database.dsMB;
 using Dalsavik.Libraries.XAF.Database.Layout;
 
 namespace Dalsavik.TelvaLix.Controls {
