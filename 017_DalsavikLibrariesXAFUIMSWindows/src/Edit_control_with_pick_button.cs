@@ -14,7 +14,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// </summary>
 	internal partial class TextEditWithPickButton : Panel, UIInputControl, IInputControl, UISavedSetting {
 		public event ControlNotification? Notify;
-		protected readonly TextEdit TextEdit;
+		protected internal readonly TextEdit TextEdit;
 		private readonly DropDownButton btnPick;
 		private bool suppressNotification;
 		private readonly ContextMenuPanel EditWrapper;
@@ -48,7 +48,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			action!.Invoke(this);
 		})
 		);
-		protected void AddPickAction(Key? caption, Image commandIcon, ICommand? actionCommand) {
+		protected internal void AddPickAction(Key? caption, Image commandIcon, ICommand? actionCommand) {
 			this.btnPick.AddCommand(caption, actionCommand, commandIcon);
 			this.contextMenuCaptions.Add(caption);
 			this.contextMenuCommands.Add(actionCommand);

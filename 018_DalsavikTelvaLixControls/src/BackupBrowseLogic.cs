@@ -6,8 +6,8 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Constructor for the specialization of <see cref="BrowseLogic"/> for Backup file entities
 		/// </summary>
-		public BackupBrowseLogic(Libraries.Presentation.IBrowseUI/*!*/ control, Libraries.DBAccess.XAFClient/*!*/ db, bool takeDBCustody, Libraries.Presentation.TblBase/*!*/ tbl, BrowseDataStructure/*!*/ structure)
-			: base(control, db, takeDBCustody, tbl, structure) {
+		public BackupBrowseLogic(Libraries.Presentation.IBrowseUI/*!*/ control, Libraries.DBAccess.XAFClient/*!*/ db, bool takeDBCustody, Libraries.Presentation.Tbl/*!*/ tbl, Libraries.Presentation.Settings.Container settingsContainer, BrowseOptions/*!*/ structure)
+			: base(control, db, takeDBCustody, tbl, settingsContainer, structure) {
 		}
 
 		/// <summary>
@@ -21,8 +21,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			cmd.AddCommand(new Libraries.XAF.UI.CallDelegateCommand(
 				KB.K("Backup the organization data to a file"),
 				PerformTheBackup
-				), new int[] {
-				0 });
+				), 0);
 			var app = ((Libraries.GroupedInterface<Libraries.IApplicationInterfaceGroup>)Libraries.Presentation.MSWindows.Application.Instance).GetInterface<Libraries.Presentation.ITblDrivenApplication>();
 			// Backup is enabled only when the delegate command, the non-deleted-record check and
 			// the Create right on the backup file table are all enabled.
@@ -30,9 +29,9 @@ namespace Dalsavik.TelvaLix.Controls {
 				null,
 				new Libraries.XAF.UI.MultiCommandIfAllEnabled(
 					cmd,
-					NeedNonDeletedRecordDisabler,
-					app.PermissionsManager.GetPermission(Database.Root.Rights.Table[Database.dsMB.Schema.T.BackupFileName.MainTableName].Create)
-				), true);
+					new NeedNonDeletedRecordClass(this, ref RowContentChanged),
+					(Libraries.XAF.UI.IDisablerProperties)app.PermissionsManager.GetPermission(((Libraries.DBILibrary.TableOperationRightsGroup)app.TableRights.FindDirectChild(Database.dsMB.Schema.T.BackupFileName.MainTableName)).Create)
+				), null);
 
 		}
 		/// <summary>

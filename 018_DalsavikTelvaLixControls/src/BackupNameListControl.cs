@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using Form = System.Windows.Forms.Form;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Presentation;
@@ -21,7 +22,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				return ((BackupNameListControl)FormContents).Value;
 			}
 		}
-		public override Libraries.Translation.Key GetHelpContext() {
+		public override string GetHelpContext() {
 			return KB.HelpTopicKey("BackupList");
 		}
 		// Note: this Control has similar code to DatabaseNameListControl:
@@ -33,11 +34,11 @@ namespace Dalsavik.TelvaLix.Controls {
 
 				SetupButtons();
 
-				var col = new LeftColumnPanel();
+				var col = new LeftColumnPanel(1, 0);
 				var outer = Libraries.XAF.UI.MSWindows.Panel.NewCenterColumnPanel();
 				var arranger = new Libraries.XAF.UI.MSWindows.Panel.ColumnPanelArrangerData(col);
-				arranger.VerticalArranger.Gutters.SetSameDefault(1);
-				arranger.HorizontalJustification[-1] = Libraries.XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.LeftOrTop;
+				arranger.VerticalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(1);
+				arranger.HorizontalJustification.SetException(-1, Libraries.XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.JustifyToStart);
 
 
 				listBox = new SingleSelectionListBox(Dalsavik.Libraries.TypeInfo.ObjectTypeInfo.Universe, null, null, true, false);
@@ -78,7 +79,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			}
 			#region Setup Events
 			private void SetupButtons() {
-				Buttons = new ButtonRowPanel();
+				Buttons = new ButtonRowPanel(Dalsavik.Libraries.Application.Instance.GetInterface<UIFactory>());
 				escapeKeyCommand = new Dalsavik.Libraries.XAF.UI.CallDelegateCommand(KB.K("Cancel selection"), new EventHandler(EscapeKey_Handler));
 				selectCommand = new Dalsavik.Libraries.XAF.UI.CallDelegateCommand(KB.K("Use the selected backup"), null, new EventHandler(Select_Click), true);
 				Buttons.Add(new Dalsavik.Libraries.XAF.UI.MSWindows.Button(KB.K("Select"), selectCommand));
@@ -98,7 +99,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			#endregion
 			#region Common Events
 			void Select_Click(object sender, System.EventArgs args) {
-				FindForm().DialogResult = DialogResult.OK;
+				FindForm().DialogResult = System.Windows.Forms.DialogResult.OK;
 			}
 			void Refresh_Click(object sender, System.EventArgs args) {
 				RefreshBackupNameList();
@@ -107,7 +108,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			#region EscapeKey_Handler
 			void EscapeKey_Handler(object sender, System.EventArgs args) {
 				Form f = FindForm();
-				f.DialogResult = DialogResult.Cancel;
+				f.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			}
 			#endregion
 			void listBox_Notify() {

@@ -8,6 +8,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
+using Dalsavik.TelvaLix.Database;
 using FontStyle = System.Drawing.FontStyle;
 using Exception = System.Exception;
 
@@ -19,8 +20,8 @@ namespace Dalsavik.TelvaLix.Controls {
 	internal class DatabaseFileNameControl : Panel, IInputControl {
 		public DatabaseFileNameControl(OrganizationInfo info) {
 			SetupCenterRowPanel();
-			pickButton = new FileOpenButton(Resources.Images.PickWithBrowserBitmap, info, info.Filetype, info.SourceTip, null);
-			editBox = new StringEditControl(new StringTypeInfo(1, null, 0, false, true), 0, null, null);
+			pickButton = new FileOpenButton(Libraries.XAF.UI.MSWindows.Resources.Images.PickWithBrowserBitmap, info, info.Filetype, info.SourceTip, null);
+			editBox = new StringEditControl(new StringTypeInfo(1, null, 0, false, true, true), 0, null, null);
 
 			// Just after we construct both of these we'll setup what we really want to happen between them: an event.
 			ControlNotifyingValue PickButtonValue = new ControlNotifyingValue(pickButton), EditBoxValue = new ControlNotifyingValue(editBox);
@@ -31,7 +32,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			EditBoxValue.Notify += EditBoxToPickButtonChannel.Transfer;
 
 			// Add a 5 pixel gutter between the edit control and extra control
-			new RowPanelArrangerData(this).HorizontalGutters.SetSame(1, 5);
+			new RowPanelArrangerData(this).HorizontalGutters.SetException(1, new OneDimensionalArrangerInformation(5));
 
 			Add(editBox);
 			Add(pickButton);
@@ -107,7 +108,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			/// A source with no value yet (NonnullValueRequiredException) just skips the copy
 			/// instead of reporting. Any other exception still goes to the base handling.
 			/// </summary>
-			public override void HandleTransferSourceException(Exception ex) {
+			public override void HandleTransferSourceException(Libraries.Exception ex) {
 				if (ex is NonnullValueRequiredException)
 					return;
 				base.HandleTransferSourceException(ex);
@@ -120,10 +121,10 @@ namespace Dalsavik.TelvaLix.Controls {
 		public Key
 			Title,
 			Desc,
-			HelpContextKey,
 			SourceLabel,
 			SourceTip,
 			Filetype;
+		public string HelpContextKey;
 		public Key OrganizationLabel = KB.K("Organization Name");
 		public bool
 			CreateDatabase,

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.ServiceProcess;
 using System.Windows.Forms;
+using Form = System.Windows.Forms.Form;
 using System.Linq;
 
 using Dalsavik.Libraries;
@@ -56,11 +57,11 @@ namespace Dalsavik.TelvaLix.Controls
 
 			SetupButtons(allowselect);
 
-			var col = new LeftColumnPanel();
+			var col = new LeftColumnPanel(1, 0);
 			var outer = Libraries.XAF.UI.MSWindows.Panel.NewCenterColumnPanel();
 			var arranger = new Libraries.XAF.UI.MSWindows.Panel.ColumnPanelArrangerData(col);
-            arranger.VerticalArranger.Gutters.SetSameDefault(1);
-			arranger.HorizontalJustification[-1] = Libraries.XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.LeftOrTop;
+            arranger.VerticalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(1);
+			arranger.HorizontalJustification.SetException(-1, Libraries.XAF.UI.Arranger.JustifyingOneDimensionalArranger.Justifications.JustifyToStart);
 
 			listBox = new SingleSelectionListBox(Dalsavik.Libraries.TypeInfo.ObjectTypeInfo.Universe, null, null, true, false);
 			var serverTypeInfo = new Dalsavik.Libraries.TypeInfo.StringTypeInfo(0, 64, 0, false, true, true);
@@ -100,10 +101,10 @@ namespace Dalsavik.TelvaLix.Controls
 		#region Setup Events
 		void SetupButtons(bool allowselect)
 		{
-			Buttons = new ButtonRowPanel();
+			Buttons = new ButtonRowPanel(Dalsavik.Libraries.Application.Instance.GetInterface<UIFactory>());
 			escapeKeyCommand = new Dalsavik.Libraries.XAF.UI.CallDelegateCommand(allowselect ? KB.K("Cancel selection") : KB.K("Cancel View"), new EventHandler(EscapeKey_Handler));
 			if (allowselect) {
-				selectCommand = new Dalsavik.Libraries.XAF.UI.CallDelegateCommand(KB.K("Use the selected database"), null, delegate { FindForm().DialogResult = DialogResult.OK; }, true);
+				selectCommand = new Dalsavik.Libraries.XAF.UI.CallDelegateCommand(KB.K("Use the selected database"), null, delegate () { FindForm().DialogResult = System.Windows.Forms.DialogResult.OK; }, true);
 				Buttons.Add(new Dalsavik.Libraries.XAF.UI.MSWindows.Button(KB.K("Select"), selectCommand));
 			}
 			detailsCommand = new Dalsavik.Libraries.XAF.UI.CallDelegateCommand(KB.K("Show/Hide Details of All Databases"), null, new EventHandler(Details_Click), true);
@@ -150,7 +151,7 @@ namespace Dalsavik.TelvaLix.Controls
 		#region EscapeKey_Handler
 		void EscapeKey_Handler(object sender, System.EventArgs args) {
 			Form f = FindForm();
-			f.DialogResult = DialogResult.Cancel;
+			f.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 		}
 		#endregion
 
@@ -255,5 +256,55 @@ namespace Dalsavik.TelvaLix.Controls
 
 		Dalsavik.Libraries.XAF.UI.MSWindows.Button detailsButton;
 		#endregion
+	}
+	/// <summary>
+	/// One database on a database server, with the TelvaLix version and organization name it records (null if it is not a
+	/// TelvaLix database) and whether the user may use it (null when not checked).
+	/// </summary>
+	public class ServerDatabase {
+		internal string DBServer;
+		internal string Name;
+		internal string OrganizationName;
+		internal string TelvaLixVersion;
+		internal bool? Access;
+	}
+	/// <summary>
+	/// The databases on one server. With ignoreErrors a server that cannot be examined just gives no databases;
+	/// with checkUserAccess a TelvaLix database allows access when its User table holds the user's credential (domain\user or user).
+	/// </summary>
+	internal class DatabasesOnServer : System.Collections.Generic.List<ServerDatabase> {
+		internal DatabasesOnServer(string serverName, bool ignoreErrors, bool checkUserAccess, string userName, string domainName, Func<bool> quit) {
+			System.Collections.Generic.IEnumerable<Libraries.DBILibrary.MSSql.SqlClient.Connection> databases;
+			try {
+				databases = Libraries.DBILibrary.MSSql.SqlClient.SqlServer.ListDatabaseNames(serverName);
+			}
+			catch (System.Exception) when (ignoreErrors) {
+				return;
+			}
+			foreach (var c in databases) {
+				if (quit())
+					break;
+				var d = new ServerDatabase { DBServer = serverName, Name = c.DBName };
+				Add(d);
+				Libraries.DBILibrary.MSSql.SqlClient session = null;
+				try {
+					session = new Libraries.DBILibrary.MSSql.SqlClient(c, c.CreateServer(), new Libraries.DBILibrary.DBI_Database());
+					DataRow v = session.ExecuteCommandReturningTable(new Libraries.DBILibrary.MSSql.MSSqlLiteralCommandSpecification("SELECT dbo._vgetDBVersion(), dbo._vgetOrganizationName()")).Tables[0].Rows[0];
+					d.TelvaLixVersion = v[0] as string;
+					d.OrganizationName = v[1] as string;
+					if (checkUserAccess) {
+						var credentials = session.ExecuteCommandReturningTable(new Libraries.DBILibrary.MSSql.MSSqlLiteralCommandSpecification("SELECT AuthenticationCredential FROM [User] WHERE Hidden IS NULL")).Tables[0].Rows.Cast<DataRow>().Select(r => (r[0] as string ?? "").ToLowerInvariant());
+						d.Access = credentials.Contains(Strings.IFormat("{0}\\{1}", domainName, userName)) || credentials.Contains(domainName);
+					}
+				}
+				catch (System.Exception) {
+					// not a TelvaLix database, or one this user cannot open
+				}
+				finally {
+					if (session != null)
+						session.CloseDatabase();
+				}
+			}
+		}
 	}
 }

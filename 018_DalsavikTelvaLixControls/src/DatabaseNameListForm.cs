@@ -33,7 +33,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				return dbControl.ServerDatabase;
 			}
 		}
-		public override Key GetHelpContext () {
+		public override string GetHelpContext () {
 			return KB.HelpTopicKey ("DatabaseNameList");
 		}
 	}

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using Form = System.Windows.Forms.Form;
 
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Presentation;
@@ -15,6 +16,10 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.TelvaLix.Database;
+using Button = Dalsavik.Libraries.XAF.UI.MSWindows.Button;
+using Label = Dalsavik.Libraries.XAF.UI.MSWindows.Label;
+using Panel = Dalsavik.Libraries.XAF.UI.MSWindows.Panel;
+using ProgressForm = Dalsavik.Libraries.Presentation.MSWindows.ProgressForm;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public class DatabaseServerListForm : TblForm {
@@ -28,7 +33,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			}
 		}
 
-		public override Key GetHelpContext ()
+		public override string GetHelpContext ()
 		{
 			return KB.HelpTopicKey ("DatabaseServerList");
 		}
@@ -45,11 +50,11 @@ namespace Dalsavik.TelvaLix.Controls {
 			internal DatabaseServerListControl (ServerList servers) {
 				Servers = servers;
 				SetupButtons ();
-				var vPanel = new LeftColumnPanel ();
+				var vPanel = new LeftColumnPanel (3, 0);
 				var scRegion = Panel.NewCenterColumnPanel ();
 				Panel.ColumnPanelArrangerData panelData = new Panel.ColumnPanelArrangerData (vPanel);
-				panelData.VerticalArranger.Gutters.SetSameDefault (3); // Leave some space between controls.
-				panelData.HorizontalJustification[-1] = Panel.JustifyNone; // Do not expand to the panel width.
+				panelData.VerticalGutters.DefaultValue = new OneDimensionalArrangerInformation (3); // Leave some space between controls.
+				panelData.HorizontalJustification.SetException (-1, JustifyingOneDimensionalArranger.Justifications.JustifyToStart); // Do not expand to the panel width.
 				listBox = new SingleSelectionListBox (ObjectTypeInfo.Universe, null, null, true, false);
 				StringTypeInfo sType = new StringTypeInfo (0, 48, 0, false, true, true);
 				StringTypeInfo vType = new StringTypeInfo (0, 32, 0, false, true, true);
@@ -77,12 +82,12 @@ namespace Dalsavik.TelvaLix.Controls {
 			}
 
 			void SetupButtons () {
-				Buttons = new ButtonRowPanel ();
+				Buttons = new ButtonRowPanel (Dalsavik.Libraries.Application.Instance.GetInterface<UIFactory> ());
 				escapeKeyCommand = new CallDelegateCommand (KB.K ("Cancel selection"),
 												new EventHandler (EscapeKey_Handler));
 				// Setting DialogResult to OK closes the modal form; the selection is then read
 				// through Result.
-				selectCommand = new CallDelegateCommand (KB.K ("Use the selected database server"), null, new EventHandler ((e,a)=>FindForm ().DialogResult=DialogResult.OK), true);
+				selectCommand = new CallDelegateCommand (KB.K ("Use the selected database server"), null, new EventHandler ((e,a)=>FindForm ().DialogResult=System.Windows.Forms.DialogResult.OK), true);
 				Buttons.Add (new Button(KB.K ("Select"), selectCommand));
 				var cancelCommand = new CallDelegateCommand (KB.K ("Cancel selection"), null,  new EventHandler (EscapeKey_Handler), true);
 				Buttons.Add (new Button (KB.K ("Cancel"), cancelCommand));
@@ -106,7 +111,7 @@ namespace Dalsavik.TelvaLix.Controls {
 
 			void EscapeKey_Handler (object sender, EventArgs args) {
 				Form form = FindForm ();
-				form.DialogResult = DialogResult.Cancel;
+				form.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			}
 
 			void listBox_Notify () {

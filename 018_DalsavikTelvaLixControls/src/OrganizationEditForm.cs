@@ -25,7 +25,7 @@ namespace Dalsavik.TelvaLix.Controls {
 	public class OrganizationEditForm : TblForm {
 		readonly Dalsavik.Libraries.XAF.UI.MSWindows.Panel ButtonPanel;
 		readonly OrganizationEditPanel ControlPanel;
-		readonly Dalsavik.Libraries.Translation.Key HelpContextKey;
+		readonly string HelpContextKey;
 
 		OrganizationEditForm(OrganizationInfo info, bool checkUserAccess, IEnumerable<string> forbiddenNames, IEnumerable<DatabaseEnums.ApplicationModeID> allowedStartupModes)
 			: base(Dalsavik.Libraries.XAF.UI.MSWindows.Panel.NewCenterColumnPanel()) {
@@ -36,10 +36,10 @@ namespace Dalsavik.TelvaLix.Controls {
 			FormContents.Add(this.ButtonPanel = Dalsavik.Libraries.XAF.UI.MSWindows.Panel.NewCenterRowPanel());
 			// OK is enabled only while ControlsValid is enabled, meaning no registered control
 			// reports a value error.
-			Button okButton = new Button(KB.K("OK"), new MultiCommandIfAllEnabled(new CloseFormCommand(this, DialogResult.OK), this.ControlPanel.ControlsValid));
+			Button okButton = new Button(KB.K("OK"), new MultiCommandIfAllEnabled(new CloseFormCommand(this, UIDialogResult.OK), this.ControlPanel.ControlsValid));
 			ButtonPanel.Add(okButton);
 			AcceptButton = okButton;
-			Button cancelButton = new Button(KB.K("Cancel"), DialogResult.Cancel);
+			Button cancelButton = new Button(KB.K("Cancel"), UIDialogResult.Cancel);
 			ButtonPanel.Add(cancelButton);
 			CancelButton = cancelButton;
 		}
@@ -57,7 +57,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Returns the help key taken from the OrganizationInfo passed to the constructor.
 		/// </summary>
-		public override Dalsavik.Libraries.Translation.Key GetHelpContext() {
+		public override string GetHelpContext() {
 			return HelpContextKey;
 		}
 		class OrganizationEditPanel : Dalsavik.Libraries.XAF.UI.MSWindows.Panel {
@@ -91,7 +91,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				SetupLeftColumnPanel();
 				ServerControl = AddControl(new StringEditControlWithPickButton(new StringTypeInfo(1, null, 0, false, true, true), 0, null, null), null,
 					KB.K("Database Server"));
-				ServerControl.AddPickAction(KB.K("Select from available database servers"), Resources.Images.PickWithBrowserBitmap, new CallDelegateCommand(BrowseServersHandler));
+				ServerControl.AddPickAction(KB.K("Select from available database servers"), Libraries.XAF.UI.MSWindows.Resources.Images.PickWithBrowserBitmap, new CallDelegateCommand(BrowseServersHandler));
 				ServerControl.Notify += delegate() {
 					// Any value error (for example a blank entry) stores an empty string rather
 					// than a partial value, so Info never holds text the control considers
@@ -99,7 +99,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					Info.DBServer = ServerControl.ValueStatus != null ? "" : ServerControl.Value;
 				};
 				DatabaseNameControl = new StringEditControlWithPickButton(new StringTypeInfo(1, null, 0, false, true, true), 0, null, null);
-				DatabaseNameControl.AddPickAction(KB.K("Select from available databases on selected SQL Server"), Resources.Images.PickWithBrowserBitmap, new CallDelegateCommand(BrowseDatabasesHandler));
+				DatabaseNameControl.AddPickAction(KB.K("Select from available databases on selected SQL Server"), Libraries.XAF.UI.MSWindows.Resources.Images.PickWithBrowserBitmap, new CallDelegateCommand(BrowseDatabasesHandler));
 				DatabaseNameWrapper = new ContextualStatusDataControlWrapper(DatabaseNameControl);
 				DatabaseNameWrapper.UnderlyingControlEarlyNotify +=
 					delegate() {
@@ -121,7 +121,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					KB.K("Database Name"));
 				Key key = info.OrganizationLabel;
 				if (key != null) {
-					OrganizationNameControl = (Dalsavik.Libraries.Presentation.MSWindows.StringEditControl)((XAFControls.CreateXAFControl(null, new StringTypeInfo(1, null, 0, false, true, true), null, null, ref key)));
+					OrganizationNameControl = new Dalsavik.Libraries.Presentation.MSWindows.StringEditControl(new StringTypeInfo(1, null, 0, false, true, true), 0, null, null);
 					OrganizationNameWrapper = new ContextualStatusDataControlWrapper(OrganizationNameControl);
 					OrganizationNameWrapper.UnderlyingControlEarlyNotify +=
 						delegate() {
@@ -173,7 +173,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					// holds a valid value.
 					if (Info.Filetype == null) {
 						BackupNameControl = new StringEditControlWithPickButton(new StringTypeInfo(1, null, 0, false, true, true), 0, null, null);
-						BackupNameControl.AddPickAction(KB.K("Select from available backups"), Resources.Images.PickWithBrowserBitmap, new CallDelegateCommand(BrowseBackupsHandler));
+						BackupNameControl.AddPickAction(KB.K("Select from available backups"), Libraries.XAF.UI.MSWindows.Resources.Images.PickWithBrowserBitmap, new CallDelegateCommand(BrowseBackupsHandler));
 						n = delegate() {
 							if (BackupNameControl.ValueStatus != null)
 								return;
@@ -234,7 +234,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			private void BrowseServersHandler(object sender, EventArgs e) {
 				using (DatabaseServerListForm dlg = new DatabaseServerListForm(this.Info)) {
 					dlg.Text = KB.K("Available SQL servers").Translate();
-					if (dlg.ShowDialog() != DialogResult.Cancel) {
+					if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.Cancel) {
 						this.ServerControl.TextEdit.Value = dlg.Result;
 					}
 				}
@@ -262,7 +262,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						dlg.Text = Strings.Format(this.Info.CreateDatabase ? KB.K("View all databases on server '{0}'") : KB.K("Existing TelvaLix databases on server '{0}'"), server);
 					else
 						dlg.Text = Strings.Format(this.Info.CreateDatabase ? KB.K("View all databases all servers") : KB.K("Existing TelvaLix databases all servers"));
-					if (dlg.ShowDialog() != DialogResult.Cancel) {
+					if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.Cancel) {
 						this.DatabaseNameControl.TextEdit.Value = dlg.ServerDatabase.Name;
 						if (this.OrganizationNameControl != null)
 							this.OrganizationNameControl.Value = dlg.ServerDatabase.OrganizationName;
@@ -279,7 +279,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			private void BrowseBackupsHandler(object sender, EventArgs e) {
 				using (var dlg = new BackupNameListForm(Info)) {
 					dlg.Text = Dalsavik.Libraries.Strings.Format(KB.K("Backups done within TelvaLix on server '{0}' for database '{1}'"), Info.DBServer, Info.DBName);
-					if (dlg.ShowDialog() != DialogResult.Cancel)
+					if (dlg.ShowDialog() != System.Windows.Forms.DialogResult.Cancel)
 						this.BackupNameControl.TextEdit.Value = dlg.Value;
 				}
 			}
