@@ -66,8 +66,10 @@ namespace Dalsavik.TelvaLix.Controls {
 			Mode = mode;
 			OrganizationName = organizationName;
 			Connection = connection;
-			new MSWindowsUIFactory(this);
 			DatabaseConnection = new ApplicationWithSingleDatabaseConnection(this);
+		}
+		protected override void CreateUIFactory() {
+			new MSWindowsUIFactory(this);
 		}
 		/// <summary>
 		/// Opens the organization's database, then turns on the mode's group and the groups its licences (checked against
