@@ -113,8 +113,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 		}
 
+		/// <summary>
+		/// Mono has no native SysHeader32 control (its messages fail): no column goes into it, and the cells get a fixed padding.
+		/// </summary>
+		private static readonly bool NativeHeader = Type.GetType("Mono.Runtime") == null;
 		private Size CellExtraSpace {
 			get {
+				if (!NativeHeader)
+					return new Size(15, 6);
 				// Measured once through HDM_LAYOUT. wpos.cy is the height the control wants, and
 				// the font height is subtracted to leave the vertical padding. A result whose
 				// width and height are both 0 counts as empty and is measured again on the next
@@ -390,6 +396,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		private int TestSplitterHit(Point pt) {
 			// Returns: -2 = no splitbar hit, -1 = hit on the divider of the last column, >=0 = index of a splitbar that was hit
+			if (!NativeHeader)
+				return -2;
 			HDHITTESTINFO hdHitTestInfo = new HDHITTESTINFO();
 			hdHitTestInfo.pt.x = pt.X;
 			hdHitTestInfo.pt.y = pt.Y;
@@ -570,7 +578,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// Insert the column into the native control after the nearest preceding column that is already there.
 			/// </summary>
 			internal void AddToHWnd() {
-				if (!this.Owner.IsHandleCreated || !this.pVisible)
+				if (!this.Owner.IsHandleCreated || !this.pVisible || !NativeHeader)
 					return;
 				// The native position follows the nearest earlier column present in the native
 				// control, or is 0 if none is present. For example, with columns 0 and 2 present

@@ -1621,6 +1621,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				this.Control.Controls.Add(list);
 			}
 			public void AddHeader(UIHeader header) {
+				// WinForms' Control constructor already made this arranger (for its Controls collection), before the header existed: add its row.
+				if (((ListEngine)Engine).RowCount == 1)
+					((ListEngine)Engine).CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(((ListEngine)Engine).ColumnCountProvider, 0, 0)));
 				((ListEngine)Engine).HeaderIndex = Children.Count;
 				this.Control.Controls.Add((System.Windows.Forms.Control)((IContainable)header).RawUIObject);
 			}
