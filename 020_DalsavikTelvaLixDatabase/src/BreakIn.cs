@@ -33,7 +33,7 @@ namespace Dalsavik.TelvaLix.Database {
 
 			var versionHandler = MBUpgrader.UpgradeInformation.CheckDBVersion(db, Libraries.VersionInfo.ProductVersion, new Version(1, 0, 1, 0), null, GeneralKeyBuilder.I("User BreakIn"));
 			// We must logon in order to have permission to do this
-			db.ObtainSession(DBClient.ObtainReasons.AdministrationSession);
+			db.ObtainSession((int)DBClient.ObtainReasons.AdministrationSession);
 			// Log the attempt.
 			versionHandler.LogHistory(db, Strings.Format(KB.K("MBUtility BreakIn command attempt by {0}"), Application.Instance.UserName));
 			// Verify that the user holds CONTROL permission on the database.
@@ -97,7 +97,7 @@ namespace Dalsavik.TelvaLix.Database {
 			StringBuilder actionDetails = new StringBuilder();
 			// We perform all our work in a single transaction.
 			db.PerformTransaction(true, delegate {
-				using (dsBreakIn_1_0_1_0 ds = new dsBreakIn_1_0_1_0(db)) {
+				using (dsPermission_1_0_0_1_To_1_0_4_13 ds = new dsPermission_1_0_0_1_To_1_0_4_13(db)) {
 					// The name is lowercased before splitting, so "DOMAIN\Bob" becomes ["domain",
 					// "bob"]. The query below also lowercases the stored values, which makes
 					// matching case-insensitive. A name with no backslash, or more than one, is
@@ -109,21 +109,21 @@ namespace Dalsavik.TelvaLix.Database {
 
 					// Matches rows with the same user name and either the same scope or a null
 					// scope, so more than one row may come back.
-					db.ViewOnlyRows(ds, dsBreakIn_1_0_1_0.Schema.T.User, new SqlExpression(dsBreakIn_1_0_1_0.Path.T.User.F.UserName).Lower().Eq(SqlExpression.Constant(userName[1]))
+					db.ViewOnlyRows(ds, dsPermission_1_0_0_1_To_1_0_4_13.Schema.T.User, new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.User.F.UserName).Lower().Eq(SqlExpression.Constant(userName[1]))
 						.And(
-							new SqlExpression(dsBreakIn_1_0_1_0.Path.T.User.F.ScopeName).Lower().Eq(SqlExpression.Constant(userName[0])).Or(
-								new SqlExpression(dsBreakIn_1_0_1_0.Path.T.User.F.ScopeName).IsNull()
+							new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.User.F.ScopeName).Lower().Eq(SqlExpression.Constant(userName[0])).Or(
+								new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.User.F.ScopeName).IsNull()
 							)
 						), null, null);
 
-					dsBreakIn_1_0_1_0.UserRow currentRow = null;
-					dsBreakIn_1_0_1_0.UserRow deletedRow = null;
+					dsPermission_1_0_0_1_To_1_0_4_13.UserRow currentRow = null;
+					dsPermission_1_0_0_1_To_1_0_4_13.UserRow deletedRow = null;
 
 					// Selection order: a non-deleted row beats a deleted one, and among deleted
 					// rows the most recently hidden one wins. Among non-deleted rows, a scoped row
 					// beats an unscoped one. With forceCreate, deletedRow ends up as the last
 					// non-deleted scoped match.
-					foreach (dsBreakIn_1_0_1_0.UserRow r in ds.T.User.Rows) {
+					foreach (dsPermission_1_0_0_1_To_1_0_4_13.UserRow r in ds.T.User.Rows) {
 						if (forceCreate && r.F.ScopeName != null && !r.F.Hidden.HasValue) {
 							deletedRow = r;
 						}
@@ -164,7 +164,7 @@ namespace Dalsavik.TelvaLix.Database {
 							deletedRow.AcceptChanges();
 						}
 						// The new record gets the login's scope and name taken from the split.
-						currentRow = (dsBreakIn_1_0_1_0.UserRow)db.AddNewRowAndBases(ds, dsBreakIn_1_0_1_0.Schema.T.User);
+						currentRow = (dsPermission_1_0_0_1_To_1_0_4_13.UserRow)db.AddNewRowAndBases(ds, dsPermission_1_0_0_1_To_1_0_4_13.Schema.T.User);
 						currentRow.F.UserName = userName[1];
 						currentRow.F.ScopeName = userName[0];
 						currentRow.F.IsGroup = false;
@@ -183,14 +183,14 @@ namespace Dalsavik.TelvaLix.Database {
 						}
 					}
 					// Create (if needed) a permission to administer and make sure it is granted
-					db.ViewAdditionalRows(ds, dsBreakIn_1_0_1_0.Schema.T.Permission, new SqlExpression(dsBreakIn_1_0_1_0.Path.T.Permission.F.UserID).Eq(SqlExpression.Constant(currentRow.F.Id)).And(new SqlExpression(dsBreakIn_1_0_1_0.Path.T.Permission.F.PermissionPathPattern).Eq(SqlExpression.Constant("Action.Administration"))));
+					db.ViewAdditionalRows(ds, dsPermission_1_0_0_1_To_1_0_4_13.Schema.T.Permission, new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.Permission.F.UserID).Eq(SqlExpression.Constant(currentRow.F.Id)).And(new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.Permission.F.PermissionPathPattern).Eq(SqlExpression.Constant("Action.Administration"))));
 					// When no matching permission exists, a new granted one is created for this
 					// user.
 					if (ds.T.Permission.Rows.Count == 1) {
 						// The permission already exists; make sure it is granted
-						((dsBreakIn_1_0_1_0.PermissionRow)ds.T.Permission.Rows[0]).F.Grant = true;
+						((dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow)ds.T.Permission.Rows[0]).F.Grant = true;
 					} else {
-						dsBreakIn_1_0_1_0.PermissionRow row = (dsBreakIn_1_0_1_0.PermissionRow)db.AddNewRowAndBases(ds, dsBreakIn_1_0_1_0.Schema.T.Permission);
+						dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow row = (dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow)db.AddNewRowAndBases(ds, dsPermission_1_0_0_1_To_1_0_4_13.Schema.T.Permission);
 						row.F.Grant = true;
 						row.F.UserID = currentRow.F.Id;
 						row.F.PermissionPathPattern = GeneralKeyBuilder.I("Action.Administration");

@@ -67,7 +67,7 @@ namespace Dalsavik.TelvaLix.Database {
                         r1.EndEdit();
                         // Update runs only after EndEdit, so the new LastBackupDate is part of the
                         // row that gets written.
-                        db.Update(ds1, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.None);
+                        db.Update(ds1, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Normal);
                     }
                 }
             }
@@ -141,7 +141,7 @@ namespace Dalsavik.TelvaLix.Database {
                         new SqlExpression(dsUpgrade_1_0_4_14_To_1_0_8_1.Path.T.User.F.UserName),
                         new SqlExpression(dsUpgrade_1_0_4_14_To_1_0_8_1.Path.T.User.F.ScopeName),
                         new SqlExpression(dsUpgrade_1_0_4_14_To_1_0_8_1.Path.T.User.F.Hidden)
-                    });
+                    }, null);
                 // One row is taken as the user. When there are several, a single row with a
                 // non-null scope (an exact scope match) wins over rows with no scope. No rows, or
                 // an ambiguous set, falls through.

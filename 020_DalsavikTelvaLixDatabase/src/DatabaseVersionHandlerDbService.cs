@@ -124,7 +124,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// The version is stored as its full dotted text, so it reads back through the
 				// Version string constructor in LocalGetDBServerVersion.
 				uds.V.DBServerVersion.Value = serverVersion.ToString();
-				db.Update(uds, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.None);
+				db.Update(uds, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Normal);
 			}
 		}
 

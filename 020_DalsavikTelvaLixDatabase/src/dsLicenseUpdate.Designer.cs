@@ -446,7 +446,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public static readonly PathClass Instance = new PathClass();
 			#region Data Path Classes
 			[Dalsavik.Libraries.Translation.Invariant]
-			public class DBI_pLicense : Dalsavik.Libraries.DBILibrary.DBI_Path {
+			public class DBI_pLicense : DBI_pBase {
 				#region path Accessors
 				public FAccessor F;
 				[Dalsavik.Libraries.Translation.Invariant]

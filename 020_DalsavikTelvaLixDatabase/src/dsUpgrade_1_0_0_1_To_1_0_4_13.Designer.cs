@@ -1349,7 +1349,7 @@ namespace Dalsavik.TelvaLix.Database {
 			public static readonly PathClass Instance = new PathClass();
 
 			[Dalsavik.Libraries.Translation.Invariant]
-			public class DBI_pLicense : Dalsavik.Libraries.DBILibrary.DBI_Path {
+			public class DBI_pLicense : DBI_pBase {
 				public FAccessor F;
 				private Dalsavik.Libraries.DBILibrary.DBI_Path __FId {
 					get {
@@ -1476,7 +1476,7 @@ namespace Dalsavik.TelvaLix.Database {
 				}
 			}
 			[Dalsavik.Libraries.Translation.Invariant]
-			public class DBI_pDatabaseHistory : Dalsavik.Libraries.DBILibrary.DBI_Path {
+			public class DBI_pDatabaseHistory : DBI_pBase {
 				public FAccessor F;
 				private Dalsavik.Libraries.DBILibrary.DBI_Path __FId {
 					get {
@@ -1533,7 +1533,7 @@ namespace Dalsavik.TelvaLix.Database {
 				}
 			}
 			[Dalsavik.Libraries.Translation.Invariant]
-			public class DBI_pPermission : Dalsavik.Libraries.DBILibrary.DBI_Path {
+			public class DBI_pPermission : DBI_pBase {
 				public FAccessor F;
 				private Dalsavik.Libraries.DBILibrary.DBI_Path __FId {
 					get {
@@ -1590,7 +1590,7 @@ namespace Dalsavik.TelvaLix.Database {
 				}
 			}
 			[Dalsavik.Libraries.Translation.Invariant]
-			public class DBI_pUser : Dalsavik.Libraries.DBILibrary.DBI_Path {
+			public class DBI_pUser : DBI_pBase {
 				public FAccessor F;
 				private Dalsavik.Libraries.DBILibrary.DBI_Path __FId {
 					get {

@@ -2441,7 +2441,7 @@ namespace Dalsavik.TelvaLix.Database {
             public static readonly PathClass Instance = new PathClass();
             #region PathClass DBI_pPrincipal
             [Invariant]
-            public class DBI_pPrincipal : DBI_Path {
+            public class DBI_pPrincipal : DBI_pBase {
                 public FAccessor F;
                 /// <summary>
                 /// Each access builds a new DBI_Path. Two reads of the same field give different
@@ -2527,7 +2527,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pPrincipal
             #region PathClass DBI_pRole
             [Invariant]
-            public class DBI_pRole : DBI_Path {
+            public class DBI_pRole : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
@@ -2598,7 +2598,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pRole
             #region PathClass DBI_pUserRole
             [Invariant]
-            public class DBI_pUserRole : DBI_Path {
+            public class DBI_pUserRole : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
@@ -2649,7 +2649,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pUserRole
             #region PathClass DBI_pUser
             [Invariant]
-            public class DBI_pUser : DBI_Path {
+            public class DBI_pUser : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
@@ -2730,7 +2730,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pUser
             #region PathClass DBI_pLicense
             [Invariant]
-            public class DBI_pLicense : DBI_Path {
+            public class DBI_pLicense : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
@@ -2861,7 +2861,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pLicense
             #region PathClass DBI_pDatabaseHistory
             [Invariant]
-            public class DBI_pDatabaseHistory : DBI_Path {
+            public class DBI_pDatabaseHistory : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
@@ -2922,7 +2922,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pDatabaseHistory
             #region PathClass DBI_pPermission
             [Invariant]
-            public class DBI_pPermission : DBI_Path {
+            public class DBI_pPermission : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
@@ -2973,7 +2973,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pPermission
             #region PathClass DBI_pContact
             [Invariant]
-            public class DBI_pContact : DBI_Path {
+            public class DBI_pContact : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
@@ -3004,7 +3004,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pContact
             #region PathClass DBI_pUserPermission
             [Invariant]
-            public class DBI_pUserPermission : DBI_Path {
+            public class DBI_pUserPermission : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
@@ -3055,7 +3055,7 @@ namespace Dalsavik.TelvaLix.Database {
             #endregion PathClass DBI_pUserPermission
             #region PathClass DBI_pBackupFileName
             [Invariant]
-            public class DBI_pBackupFileName : DBI_Path {
+            public class DBI_pBackupFileName : DBI_pBase {
                 public FAccessor F;
                 private DBI_Path __FId {
                     get {
