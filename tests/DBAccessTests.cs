@@ -6,6 +6,7 @@ using System.Xml;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary.MSSql;
+using Dalsavik.Libraries.XAF.Database.Service.MSSql;
 using Xunit;
 
 namespace Dalsavik.Tests
@@ -221,6 +222,51 @@ namespace Dalsavik.Tests
 			}
 			finally {
 				db.CloseDatabase();
+			}
+		}
+
+		/// <summary>Logins made through SqlClient get the rights of the roles they are put in: a reader may neither drop the
+		/// database nor manage logins, an owner may drop it, a login with no user there is kept out, a Windows login must name an
+		/// account of the server's machine (MBUtility BreakIn asks these as fn_my_permissions and SUSER_SNAME under EXECUTE AS LOGIN).</summary>
+		[Fact]
+		public void ALoginsRightsFollowTheRolesItIsGiven()
+		{
+			string server = "127.0.0.1," + Fixture.Port, name = "D" + Guid.NewGuid().ToString("N"), tag = name.Substring(1, 8);
+			var sa = new SqlClient.Connection(server, name, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			var admin = (SqlClient)sa.CreateServer().CreateDatabase(sa, dsSession.Schema);
+			SqlClient Open(string login) => (SqlClient)sa.CreateServer().OpenSession(new SqlClient.Connection(server, name, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw")), dsSession.Schema);
+			try {
+				var reader = new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "reader" + tag, "pw");
+				var owner = new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "owner" + tag, "pw");
+				foreach (var (c, role) in new[] { (reader, "db_datareader"), (owner, "db_owner") }) {
+					admin.CreateUserLogin(c);
+					admin.CreateUserCredential(c, c.Username, role);
+				}
+				admin.CreateUserLogin(new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "outsider" + tag, "pw"));
+				Assert.True(admin.CanManageUserLogins());
+				var r = Open(reader.Username);
+				Assert.False(r.CanDropDatabase());
+				Assert.False(r.CanManageUserLogins());
+				r.CloseDatabase();
+				var o = Open(owner.Username);
+				Assert.True(o.CanDropDatabase());
+				Assert.Equal(1, Convert.ToInt32(o.ExecuteCommandReturningScalar(MSSqlServer.COUNT_TypeInfo, new MSSqlLiteralCommandSpecification("select count(*) from fn_my_permissions(null, 'DATABASE') where permission_name = 'CONTROL'"))));
+				o.CloseDatabase();
+				Assert.ThrowsAny<Exception>(() => Open("outsider" + tag));
+
+				string windows = Environment.MachineName + "\\" + Environment.UserName;
+				Assert.ThrowsAny<Exception>(() => admin.CreateUserLogin(new AuthenticationCredentials(AuthenticationMethod.WindowsAuthentication, "NOSUCHDOMAIN\\" + Environment.UserName, null)));
+				var w = new AuthenticationCredentials(AuthenticationMethod.WindowsAuthentication, windows, null);
+				admin.CreateUserLogin(w);
+				admin.CreateUserCredential(w, windows, "db_owner");
+				admin.ExecuteCommand(new MSSqlLiteralCommandSpecification("EXECUTE AS LOGIN = " + MSSqlServer.SqlLiteral(windows)));
+				Assert.Equal(windows, (string)admin.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, new MSSqlLiteralCommandSpecification("select Suser_Sname()")), StringComparer.OrdinalIgnoreCase);
+				Assert.True(admin.CanDropDatabase());
+				Assert.False(admin.CanManageUserLogins());
+				admin.ExecuteCommand(new MSSqlLiteralCommandSpecification("REVERT"));
+			}
+			finally {
+				admin.CloseDatabase();
 			}
 		}
 	}

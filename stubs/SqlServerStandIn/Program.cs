@@ -2,9 +2,8 @@
 // It listens on 127.0.0.1 (port from the command line, default 1433), speaks TDS 7.4 (no encryption) to
 // System.Data.SqlClient, parses T-SQL with Microsoft.SqlServer.TransactSql.ScriptDom and runs it on SQLite, one file
 // <name>.sqlite per database in the data folder. It carries only what the project's code sends (see
-// shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Every login has every
-// right (like a sysadmin): 'sa' with any password, or a login made by CREATE LOGIN. Triggers run
-// after their statement; INSTEAD OF triggers are not supported.
+// shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Logins: 'sa' with any password, or
+// those made by CREATE LOGIN, with the rights Security.cs tells. Triggers run after their statement; INSTEAD OF triggers are not supported.
 //   usage: dotnet SqlServerStandIn.dll [port] [data folder]
 using System.Collections.Concurrent;
 using System.Net;
@@ -14,7 +13,7 @@ using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace SqlServerStandIn;
 
-public class Server {
+public partial class Server {
 	public readonly string DataFolder;
 	public readonly ConcurrentDictionary<Session, byte> Sessions = new();
 	public readonly ConcurrentDictionary<string, string> UserAccess = new(StringComparer.OrdinalIgnoreCase);

@@ -9,9 +9,9 @@ using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace SqlServerStandIn;
 
-public class Session : IDisposable {
+public partial class Session : IDisposable {
 	public readonly Server Server;
-	public readonly string User;
+	public string User { get; private set; }
 	public string Database { get; private set; }
 	public SqliteConnection Db;
 	public long TransactionId;
@@ -26,10 +26,11 @@ public class Session : IDisposable {
 	readonly Dictionary<string, List<(string Name, string Type)>> Catalog = new(StringComparer.OrdinalIgnoreCase);
 	readonly Dictionary<string, TSqlFragment> ParsedRoutines = new(); // per session: translating may set names on a tree for a while
 
-	public Session(Server server, string user, string password, string database) {
+	/// <summary>A SQL login with its password, or (<paramref name="integrated"/>) the Windows login of an account of this machine.</summary>
+	public Session(Server server, string user, string password, string database, bool integrated = false) {
 		Server = server; User = user; Spid = Interlocked.Increment(ref NextSpid);
 		var login = server.Login(user);
-		if (!user.Equals("sa", StringComparison.OrdinalIgnoreCase) && (login == null || login.StartsWith("S|") && login[2..] != password))
+		if (!(integrated ? login == "U|" : user.Equals("sa", StringComparison.OrdinalIgnoreCase) || login == "S|" + password))
 			throw new SqlError(18456, $"Login failed for user '{user}'.", 14);
 		Open(database, 4060);
 		server.Sessions[this] = 0;
@@ -40,6 +41,7 @@ public class Session : IDisposable {
 		if (!File.Exists(path)) throw errorNumber == 4060
 			? new SqlError(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.", 11)
 			: new SqlError(911, $"Database '{database}' does not exist. Make sure that the name is entered correctly.");
+		var old = Database;
 		Db?.Dispose();
 		Db = Server.Connect(path);
 		Database = Server.NameOf(path);
@@ -72,7 +74,14 @@ public class Session : IDisposable {
 		Fn("_object_id", a => ObjectId((string)a[0], a.Length > 1 ? (string)a[1] : null), false);
 		Fn("_db_id", a => Server.DatabaseId(a.Length > 0 ? (string)a[0] : Database), false);
 		Sql("CREATE TABLE IF NOT EXISTS __StandIn (name TEXT COLLATE NOCASE PRIMARY KEY, kind TEXT, definition TEXT)");
+		Fn("_has_perms", a => HasPermission(a[0], a[1], a[2]), false);
+		Fn("_is_srvrolemember", a => IsServerRoleMember(a[0], a.Length > 1 ? a[1] : null), false);
+		Fn("_is_rolemember", a => IsRoleMember(a[0], a.Length > 1 ? a[1] : null), false);
 		foreach (var (name, _) in Meta("FN")) RegisterFunction(name);
+		if (Database.Equals("master", StringComparison.OrdinalIgnoreCase) || DbUser != null) return;
+		if (old != null) Open(old, 0); else Db.Dispose();
+		throw errorNumber == 4060 ? new SqlError(4060, $"Cannot open database \"{database}\" requested by the login. The login failed.", 11)
+			: new SqlError(916, $"The server principal \"{User}\" is not able to access the database \"{database}\" under the current security context.", 14);
 	}
 
 	public void Dispose() { Server.Sessions.TryRemove(this, out _); Db?.Dispose(); Db = null; }
@@ -340,6 +349,8 @@ public class Session : IDisposable {
 				break;
 			}
 			case ExecuteStatement e: return Execute(e.ExecuteSpecification);
+			case ExecuteAsStatement ea: ExecuteAs(ea); break;
+			case RevertStatement: Revert(); break;
 			default: Ddl(s, t); break;
 		}
 		return (false, null);
@@ -389,9 +400,23 @@ public class Session : IDisposable {
 				RoleMember(args["@rolename"], args["@membername"], name.Equals("sp_addrolemember", StringComparison.OrdinalIgnoreCase));
 				return (false, null);
 			}
-			case "xp_regread": case "xp_instance_regread": // there is no registry: every value reads as NULL
-				foreach (var p in ps.Where(p => p.IsOutput)) Vars[((VariableReference)p.ParameterValue).Name] = (null, Vars[((VariableReference)p.ParameterValue).Name].Type);
+			case "sp_addsrvrolemember": case "sp_dropsrvrolemember": {
+				var args = ps.Select((p, i) => (Name: p.Variable?.Name ?? (i == 0 ? "@loginame" : "@rolename"), Value: Convert.ToString(Eval(p.ParameterValue)))).ToDictionary(a => a.Name, a => a.Value, StringComparer.OrdinalIgnoreCase);
+				Server.ServerRoleMember(args["@rolename"], args["@loginame"], name.Equals("sp_addsrvrolemember", StringComparison.OrdinalIgnoreCase));
 				return (false, null);
+			}
+			case "xp_regread": case "xp_instance_regread": { // the registry values this instance has; any other reads as NULL
+				var args = ps.Select((p, i) => (Name: p.Variable?.Name ?? new[] { "@rootkey", "@key", "@value_name", "@value" }[i], p)).ToDictionary(a => a.Name, a => a.p, StringComparer.OrdinalIgnoreCase);
+				var key = Convert.ToString(Eval(args["@key"].ParameterValue)).TrimEnd('\\') + "\\" + Convert.ToString(Eval(args["@value_name"].ParameterValue));
+				var value = key.ToUpperInvariant() switch {
+					@"SYSTEM\CONTROLSET001\SERVICES\TCPIP\PARAMETERS\DOMAIN" or @"SYSTEM\CURRENTCONTROLSET\SERVICES\TCPIP\PARAMETERS\DOMAIN" => System.Net.NetworkInformation.IPGlobalProperties.GetIPGlobalProperties().DomainName,
+					@"SOFTWARE\MICROSOFT\MICROSOFT SQL SERVER\MSSQLSERVER\BACKUPDIRECTORY" => Server.DataFolder,
+					_ => null,
+				};
+				var output = ((VariableReference)args["@value"].ParameterValue).Name;
+				Vars[output] = (value, Vars[output].Type);
+				return (false, null);
+			}
 		}
 		var routine = Routine(name, "P") as ProcedureStatementBody ?? throw Error(2812, name);
 		var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
@@ -403,6 +428,8 @@ public class Session : IDisposable {
 	}
 
 	public List<string> UpdatedColumns;
+	/// <summary>The arguments of the table-valued function being named (fn_my_permissions).</summary>
+	public object[] TableArguments = Array.Empty<object>();
 
 	TriggerStatementBody Trigger(string name) => (TriggerStatementBody)(Routine(name, "TR") ?? Routine(name, "TR-"));
 
@@ -512,13 +539,16 @@ public class Session : IDisposable {
 				break;
 			case BackupDatabaseStatement b: Server.Backup(this, b); break;
 			case RestoreStatement r: Server.Restore(this, r); break;
-			case CreateLoginStatement cl: Server.SetLogin(cl.Name.Value, cl.Source is PasswordCreateLoginSource pw ? "S|" + Convert.ToString(Eval(pw.Password)) : cl.Source is WindowsCreateLoginSource ? "U|" : "E|"); break;
+			case CreateLoginStatement cl when cl.Source is WindowsCreateLoginSource: Server.SetLogin(Server.WindowsAccount(cl.Name.Value), "U|"); break;
+			case CreateLoginStatement cl: Server.SetLogin(cl.Name.Value, cl.Source is PasswordCreateLoginSource pw ? "S|" + Convert.ToString(Eval(pw.Password)) : "E|"); break;
 			case DropLoginStatement dl: Server.SetLogin(dl.Name.Value, null); break;
 			case CreateUserStatement cu:
 				SetMeta(cu.Name.Value, "USER", cu.UserLoginOption?.UserLoginOptionType switch { UserLoginOptionType.Login => (Server.Login(cu.UserLoginOption.Identifier.Value)?.Split('|')[0] ?? throw new SqlError(15007, $"'{cu.UserLoginOption.Identifier.Value}' is not a valid login or you do not have permission.")) + "|" + cu.UserLoginOption.Identifier.Value, UserLoginOptionType.External => "E|", _ => "S|" });
 				break;
 			case DropUserStatement du: if (MetaKind(du.Name.Value) != "USER") throw new SqlError(15151, $"Cannot drop the user '{du.Name.Value}', because it does not exist or you do not have permission."); Sql($"DELETE FROM __StandIn WHERE name = {Translator.Str(du.Name.Value)} OR name LIKE {Translator.Str("%|" + du.Name.Value)}"); break;
 			case CreateRoleStatement cr: SetMeta(cr.Name.Value, "ROLE", ""); break;
+			case AlterServerRoleStatement { Action: AddMemberAlterRoleAction add } ar: Server.ServerRoleMember(ar.Name.Value, add.Member.Value, true); break;
+			case AlterServerRoleStatement { Action: DropMemberAlterRoleAction drop } ar: Server.ServerRoleMember(ar.Name.Value, drop.Member.Value, false); break;
 			case AlterRoleStatement { Action: AddMemberAlterRoleAction add } ar: RoleMember(ar.Name.Value, add.Member.Value, true); break;
 			case AlterRoleStatement { Action: DropMemberAlterRoleAction drop } ar: RoleMember(ar.Name.Value, drop.Member.Value, false); break;
 			case CreateTriggerStatement ct:

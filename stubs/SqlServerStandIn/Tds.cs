@@ -124,9 +124,10 @@ public class TdsConnection {
 		}
 		PacketSize = Math.Clamp(BinaryPrimitives.ReadInt32LittleEndian(m.AsSpan(8)), 512, 32767);
 		string user = Field(40), database = Field(68);
-		if (user == "") user = Environment.UserName; // integrated login
+		bool integrated = user == ""; // the Windows login of the account the stand-in runs as
+		if (integrated) user = Environment.MachineName + "\\" + Environment.UserName;
 		try {
-			Session = new Session(Server, user, Field(44, true), database == "" ? "master" : database);
+			Session = new Session(Server, user, Field(44, true), database == "" ? "master" : database, integrated);
 		} catch (SqlError e) {
 			Message(0xAA, e.Number, e.State, e.Class, e.Message);
 			Done(0xFD, 2, 0, 0);

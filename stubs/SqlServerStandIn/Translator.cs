@@ -62,13 +62,13 @@ public class Translator {
 		["sys.dm_exec_connections"] = s => (new[] { "session_id SMALLINT", "net_transport NVARCHAR", "auth_scheme NVARCHAR" }, s.Server.Sessions.Keys.Select(x => new object[] { (long)x.Spid, "TCP", "SQL" })),
 		["sys.dm_server_services"] = s => (new[] { "servicename NVARCHAR", "service_account NVARCHAR" }, new[] { new object[] { "SQL Server (MSSQLSERVER)", Environment.UserName } }),
 		["fn_my_permissions"] = s => (new[] { "entity_name NVARCHAR", "subentity_name NVARCHAR", "permission_name NVARCHAR" },
-			new[] { "CONTROL", "ALTER ANY USER", "ALTER ANY LOGIN", "ALTER ANY DATABASE", "VIEW DATABASE STATE", "VIEW SERVER STATE" }.Select(p => new object[] { "", "", p })),
+			s.Permissions(s.TableArguments.ElementAtOrDefault(1) as string).Order().Select(p => new object[] { (s.TableArguments.ElementAtOrDefault(1) as string)?.ToLowerInvariant() ?? "server", "", p })),
 		["sys.server_principals"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "is_disabled BIT" },
 			s.Server.Logins().Select((l, i) => new object[] { i + 1L, l.Name, l.Name, l.Type, LoginType(l.Type), 0L })),
 		["sys.sql_logins"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "is_disabled BIT" },
 			s.Server.Logins().Select((l, i) => new object[] { i + 1L, l.Name, l.Name, l.Type, LoginType(l.Type), 0L }).Where(r => (string)r[3] == "S")),
 		["sys.syslogins"] = s => (new[] { "sid NVARCHAR", "name NVARCHAR", "loginname NVARCHAR", "sysadmin INT", "securityadmin INT", "hasaccess INT", "isntname INT" },
-			s.Server.Logins().Select(l => new object[] { l.Name, l.Name, l.Name, 1L, 1L, 1L, l.Type == "U" ? 1L : 0L })),
+			s.Server.Logins().Select(l => new object[] { l.Name, l.Name, l.Name, s.Server.InServerRole(l.Name, "sysadmin") ? 1L : 0L, s.Server.InServerRole(l.Name, "securityadmin") ? 1L : 0L, 1L, l.Type == "U" ? 1L : 0L })),
 		["sys.database_principals"] = s => (new[] { "principal_id INT", "sid NVARCHAR", "name NVARCHAR", "type CHAR", "type_desc NVARCHAR", "default_schema_name NVARCHAR" }, Principals(s)),
 		["sys.sysusers"] = s => (new[] { "uid SMALLINT", "sid NVARCHAR", "name NVARCHAR", "hasdbaccess INT", "islogin INT", "issqlrole INT" },
 			Principals(s).Select(p => new object[] { p[0], p[1], p[2], (string)p[3] == "R" ? 0L : 1L, (string)p[3] == "R" ? 0L : 1L, (string)p[3] == "R" ? 1L : 0L })),
@@ -143,6 +143,7 @@ public class Translator {
 				return name + " AS " + Id(alias);
 			}
 			case SchemaObjectFunctionTableReference f: {
+				S.TableArguments = f.Parameters.Select(S.Eval).ToArray();
 				var name = Table(f.SchemaObject);
 				Scope[f.Alias?.Value ?? f.SchemaObject.BaseIdentifier.Value] = S.Columns(name[6..^1]);
 				return name + " AS " + Id(f.Alias?.Value ?? f.SchemaObject.BaseIdentifier.Value);
@@ -551,7 +552,7 @@ public class Translator {
 			case ScalarSubquery q: return "(" + Select(q.QueryExpression, out _) + ")";
 			case LeftFunctionCall l: return $"substr({Expr(l.Parameters[0])}, 1, {Expr(l.Parameters[1])})";
 			case RightFunctionCall r: return $"CASE WHEN {Expr(r.Parameters[1])} > 0 THEN substr({Expr(r.Parameters[0])}, -({Expr(r.Parameters[1])})) ELSE '' END";
-			case ParameterlessCall p: return p.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "_getdate()" : Str(p.ParameterlessCallType == ParameterlessCallType.SystemUser ? S.User : "dbo");
+			case ParameterlessCall p: return p.ParameterlessCallType == ParameterlessCallType.CurrentTimestamp ? "_getdate()" : Str(p.ParameterlessCallType == ParameterlessCallType.SystemUser ? S.User : S.DbUser);
 			case FunctionCall f: return Call(f);
 		}
 		throw Unsupported(e);
@@ -598,9 +599,11 @@ public class Translator {
 			case "DB_ID": return $"_db_id({Args()})";
 			case "DB_NAME": return a.Count == 0 ? Str(S.Database) : throw Unsupported(f);
 			case "SUSER_SNAME": case "SUSER_NAME": case "ORIGINAL_LOGIN": return Str(S.User);
-			case "USER_NAME": return Str("dbo");
+			case "USER_NAME": return a.Count == 0 ? Str(S.DbUser) : throw Unsupported(f);
 			case "DEFAULT_DOMAIN": return Str(Environment.MachineName);
-			case "HAS_PERMS_BY_NAME": case "IS_SRVROLEMEMBER": case "IS_MEMBER": case "IS_ROLEMEMBER": return "1"; // every login of the stand-in has every right
+			case "HAS_PERMS_BY_NAME": return $"_has_perms({Args()})";
+			case "IS_SRVROLEMEMBER": return $"_is_srvrolemember({Args()})";
+			case "IS_MEMBER": case "IS_ROLEMEMBER": return $"_is_rolemember({Args()})";
 		}
 		throw new SqlError(195, $"'{f.FunctionName.Value}' is not a recognized built-in function name.");
 	}
