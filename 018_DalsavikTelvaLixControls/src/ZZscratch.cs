@@ -1,1 +1,0 @@
-namespace Dalsavik.TelvaLix.Controls { public partial class TIGeneralMB3 : xyzzy { } public class ReportViewerControl {} }
