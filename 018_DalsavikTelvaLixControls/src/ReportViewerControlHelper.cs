@@ -11,7 +11,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// One permission per cost right in the schema, each a direct child of ViewCost. A schema
 		/// with no cost rights gives an empty array.
 		/// </summary>
-		public static IEnumerable<IDisablerProperties> SecurityPermissionsForTbl(ReportTbl tbl) {
+		public static IEnumerable<IDisablerProperties> SecurityPermissionsForTbl(Tbl tbl) {
 			IRightGrantor gr = Dalsavik.Libraries.Presentation.MSWindows.Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager;
 			List<IDisablerProperties> l = new List<IDisablerProperties>();
 			foreach (var cr in tbl.Schema.CostRights)
