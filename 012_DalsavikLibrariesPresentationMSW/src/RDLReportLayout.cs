@@ -296,23 +296,23 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			int groupLevelIndex = GroupContentSections.Count - groupLevel - 1;
 			// Level 0 is the body outside any grouping, which has only one section.
 			if (groupLevel == 0)
-				section = GroupSections.Header;
+				section = GroupSections.GroupIdentification;
 			switch (section) {
-			case GroupSections.Header:
+			case GroupSections.GroupIdentification:
 				insertAt = groupLevelIndex * 3;
 				break;
-			case GroupSections.Contents:
+			case GroupSections.GroupInvariants:
 				insertAt = groupLevelIndex * 3 + 1;
 				break;
-			case GroupSections.Footer:
+			case GroupSections.GroupSummaries:
 				insertAt = groupLevelIndex * 3 + 2;
 				break;
-			case GroupSections.PageEject:
+			case GroupSections.GroupContentHeader:
 				// For example with 2 sections and level index 0, page eject goes in row 9 and the
 				// footer hider in row 10.
 				insertAt = GroupContentSections.Count * 5 - groupLevelIndex * 2 - 1;
 				break;
-			case GroupSections.FooterHiderForGroup:
+			case GroupSections.GroupIdentificationForSummaries:
 				insertAt = GroupContentSections.Count * 5 - groupLevelIndex * 2;
 				break;
 			}
@@ -321,7 +321,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			var cell = new TablixCell((ReportItem)(object)container);
 			MainTable.TablixBody.TablixRows[insertAt].TablixCells.Add(cell);
 			// Row height is the container's preferred vertical size, taken in points.
-			MainTable.TablixBody.TablixRows[insertAt].Height = new Size(((XAF.Arranger.IArrangeableProvider)container).Arranger.Info.Vertical.Preferred.Value, Size.Units.Point);
+			MainTable.TablixBody.TablixRows[insertAt].Height = new Size(((XAF.UI.Arranger.IArrangeableProvider)container).Arranger.Info.Vertical.Preferred.Value, Size.Units.Point);
 		}
 
 		public void SetMapText(int groupLevel, SqlExpression textExpression) {
@@ -365,7 +365,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		private static void CreatAdditionalSubreportLinkages(Subreport subreport, TblLayoutNode node) {
 		}
 
-		protected override XAF.IControl CreateBrowsette(TblLeafNode leafNode, Fmt.ShowReferencesArg browsetteArg, ref Key label, Tbl tbl, Settings.Container settingsContainer, XAFClient db, bool takeDBCustody, XAF.IDisablerProperties disabler, bool doExport) {
+		protected override XAF.UI.IControl CreateBrowsette(TblLeafNode leafNode, Fmt.ShowReferencesArg browsetteArg, ref Key label, Tbl tbl, Settings.Container settingsContainer, XAFClient db, bool takeDBCustody, XAF.UI.IDisablerProperties disabler, bool doExport) {
 			// Need to construct a subreport
 			NewReportViewLogic child = ReporterLogic.ViewerLogic.GetChildAreaViewerLogic(leafNode);
 			if (child == null)
@@ -374,15 +374,15 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// the subreport reference.
 			RDLReportLayout r = new RDLReportLayout(DB, child, Owner);
 			r.ReporterLogic.CreateQuery();
-			XAF.IControl area = (XAF.IControl)(object)new Subreport(r.Name);
-			XAF.IControl label2 = UIFactory.CreateGroupBox(label, area);
+			XAF.UI.IControl area = (XAF.UI.IControl)(object)new Subreport(r.Name);
+			XAF.UI.IControl label2 = UIFactory.CreateGroupBox(label, area);
 			// The group box now owns the label, so the caller must not also place it.
 			label = null; // Don't pass responsibility for label to parent
 			r.CreateLayout();
 			return label2;
 		}
 
-		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, XAF.IControl geometricControl, XAF.MultiDisablerIfAllEnabled writeableDisabler, XAF.MultiDisablerIfAllEnabled enabledDisabler) {
+		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, XAF.UI.IControl geometricControl, XAF.UI.MultiDisablerIfAllEnabled writeableDisabler, XAF.UI.MultiDisablerIfAllEnabled enabledDisabler) {
 			TblLayoutNodeInfo info = new TblLayoutNodeInfo(leafNode);
 			return info;
 		}

@@ -51,7 +51,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		public class TblLayoutNodeInfo : ReportFormCustomizationLogic.TblLayoutNodeInfo {
 			public override ECol.ValidationTypes ValidationType {
 				get {
-					return ECol.ValidationTypes.Exclude;
+					return ECol.ValidationTypes.NoValidation;
 				}
 			}
 			public TblLayoutNodeInfo(TblLayoutNode definingLayoutNode)

@@ -18,7 +18,6 @@ using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
-using Settings = Dalsavik.Libraries.XAF.Database.Layout.Settings;
 
 namespace Dalsavik.Libraries.Presentation.MSWindows
 {
@@ -28,7 +27,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 	/// Control to allow the selection of information to go in a report. After the selections have been made,
 	/// the user views the final report in a Preview window from which the user can also print it.
 	/// </summary>
-	public class ReportViewControl : CommonControl, IReportViewControl, UISavedSetting {
+	public class ReportViewControl : CommonControl, IReportViewControl, IReportViewUI, UISavedSetting {
 		public class ReportViewControlInfo : ReportViewLogic.ReportViewControlInfo {
 			public MultiDisablerIfAllEnabled	controlChangeEnabler;
 			public MultiDisablerIfAllEnabled	controlEnabler;
@@ -38,12 +37,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			}
 			public override ECol.ValidationTypes ValidationType {
 				get {
-					// Without a change enabler the control is treated as read-only, so its edits
-					// are discarded rather than validated.
+					// Without a change enabler the control is treated as read-only, so only
+					// errors are fatal (as in ReportSettingsControl).
 					if (controlChangeEnabler == null)
-						return ECol.ValidationTypes.DiscardUpdates;
+						return ECol.ValidationTypes.ErrorsFatal;
 					else
-						return ECol.ValidationTypes.Always;
+						return ECol.ValidationTypes.WarningsFatal;
 				}
 			}
 			public override bool PlaceInDoubleColumnLayout {
@@ -136,7 +135,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 									var currentLinkedType = path.ReferencedTypeWithSelfLinkage as TypeInfo.LinkedTypeInfo;
 									// Keeps the earlier path when the new path's table is a
 									// variant of the earlier path's table.
-									if (previousLinkedType != null && currentLinkedType != null && currentLinkedType.LinkTo.Table.VariantBaseLevelsFrom(previousLinkedType.LinkTo.Table) >= 0)
+									if (previousLinkedType != null && currentLinkedType != null && ((DBI_Column)currentLinkedType.LinkTo).Table.VariantBaseLevelsFrom(((DBI_Column)previousLinkedType.LinkTo).Table) >= 0)
 										break;
 								}
 								keyToPath[pathKey] = path;
@@ -298,7 +297,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 				new CallDelegateCommand(KB.K("Refresh the report using current settings"), delegate() {
 					TabControl.Value = PreviewTabPageIndex;
 				}), new IDisablerProperties[] { reportViewerControl.DuringRenderingDisabler });
-			RefreshCommandNode = new CommonLogicBase.CommandNode.Entry(ImagesEx.RefreshBitmap, null, CommandContext.K("Refresh"), ReportViewerLogic.RefreshCommand);
+			RefreshCommandNode = new CommonLogicBase.CommandNode.Entry(ImagesEx.RefreshBitmap, null, CommandContext.K("Refresh"), ReportViewerLogic.RefreshCommand, null, null);
 			RegisterKeystrokeHandler(UIKeys.F5, ReportViewerLogic.RefreshCommand);
 		}
 
@@ -326,7 +325,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			CreateParameterControls();
 			// The preview page index is taken before AddPage, so it equals the new page's position
 			// as the last tab.
-			PreviewTabPageIndex = TabControl.Arranger.Children.Count;
+			PreviewTabPageIndex = (int)TabControl.PageCount;
 			// The preview page goes after all the other pages.
 			TabControl.AddPage(KB.K("Preview"), reportViewerControl, new DisablerPropertiesWithEnabledTip(KB.K("Preview the report with current settings"), reportViewerControl.DuringRenderingDisabler));
 
@@ -409,12 +408,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			if (RTbl.UserGroupingAllowed && GroupingControl.AvailableValueCount > 0) {
 				// The tab index is recorded only when the tab is added. If the tab is left out,
 				// the index stays 0 and a validation failure switches to the first tab instead.
-				GroupingTabPageIndex = TabControl.Arranger.Children.Count;
+				GroupingTabPageIndex = (int)TabControl.PageCount;
 				TabControl.AddPage(KB.K("Grouping"), GroupingControl, new DisablerPropertiesWithEnabledTip(KB.K("Select how the report is organized into groups"), reportViewerControl.DuringRenderingDisabler));
 			}
 			SortingControl = new SortingGroupingControl(UIFactory, ReportViewerLogic.DB, SortingGroupingValueProviderObject, IndividualRecordSearchValue, SortingGroupingControl.Compatibilities.SortingOnly, true);
 			if (RTbl.UserSortingAllowed && SortingControl.AvailableValueCount > 0) {
-				SortingTabPageIndex = TabControl.Arranger.Children.Count;
+				SortingTabPageIndex = (int)TabControl.PageCount;
 				TabControl.AddPage(KB.K("Sorting"), SortingControl, new DisablerPropertiesWithEnabledTip(KB.K("Select how the contents of the report are sorted"), reportViewerControl.DuringRenderingDisabler));
 			}
 			SortingGrouping[] defaultValue;
@@ -496,7 +495,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 				filterPage.Add(searchControl);
 				// The tab's page index is taken before AddPage, so the adapter can select this tab
 				// when the filter is invalid.
-				ReportViewerLogic.Filters.Add(new ReportFilterAdapter(searchControl, TabControl, TabControl.Arranger.Children.Count));
+				ReportViewerLogic.Filters.Add(new ReportFilterAdapter(searchControl, TabControl, (int)TabControl.PageCount));
 				TabControl.AddPage(KB.K("Filters"), filterPage, new DisablerPropertiesWithEnabledTip(KB.K("Select which records should be included in the report"), reportViewerControl.DuringRenderingDisabler));
 				firstFilterPage = filterPage;
 			}
@@ -654,6 +653,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			public SqlExpression Path(DBI_Path path, int currentScopeDepth, int netScopeDepth) {
 				return null;
 			}
+			public SqlExpression DataFlowSource(DataFlow.Source dataFlowSource, int currentScopeDepth) => null;
 		}
 
 		/// <summary>
@@ -667,6 +667,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			public SqlExpression CustomLeafNode(object customLeafValue, TypeInfo.TypeInfo resultType, int currentScopeDepth) {
 				return SqlExpression.CustomLeafNode(ReportDocument.DisplayValueQueryColumn(((TblQueryValueNode)((SearchValueWithData<TabularReport.GroupingValueExtraData>)customLeafValue).Data.Node).Expression), resultType);
 			}
+			public SqlExpression Path(DBI_Path path, int currentScopeDepth, int netScopeDepth) => null;
+			public SqlExpression DataFlowSource(DataFlow.Source dataFlowSource, int currentScopeDepth) => null;
 		}
 
 		/// <summary>
@@ -682,6 +684,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			public SqlExpression CustomLeafNode(object customLeafValue, TypeInfo.TypeInfo resultType, int currentScopeDepth) {
 				return new SqlExpression(Positioner.GetDataColumnSource(Table.Columns[((RDLReport.QueryColumnManager.QueryColumn)customLeafValue).ColumnName]));
 			}
+			public SqlExpression Path(DBI_Path path, int currentScopeDepth, int netScopeDepth) => null;
+			public SqlExpression DataFlowSource(DataFlow.Source dataFlowSource, int currentScopeDepth) => null;
 		}
 
 		/// <summary>
@@ -714,7 +718,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 				}
 			}
 			SqlExpression filterExpression = ReportDocument.ResolveParameterValues(ReportViewerLogic.GetReportServerFilter());
-			System.Data.DataSet data = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(pReportInfo.Schema, columns.ToArray(), filterExpression));
+			System.Data.DataSet data = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(pReportInfo.Schema, columns.ToArray(), filterExpression, null));
 			DataTable table = data.Tables[0];
 			table.TableName = ReportDocument.Report.DataSets[0].Name;
 			table.AcceptChanges();
@@ -763,7 +767,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 					// A null filter result counts as false, so rows where the client-side filter
 					// cannot be decided are removed.
 					if (!((bool?)filter.Evaluate() ?? false))
-						p.CurrentPosition.Row.Delete();
+						((DataTablePositionerBase.Node)p.CurrentPosition).Row.Delete();
 					p.CurrentPosition = p.CurrentPosition.Next;
 				}
 				table.AcceptChanges();
@@ -965,7 +969,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 	#region IReportViewUI Members
 
 		protected virtual void ExportClick() {
-			UISelectedFileInformation? fileInfo = UIFactory.SelectFileToSaveTo(null, new UIFileSelectorPattern(KB.K("XML Files (*.xml)"), "*.xml"));
+			UISelectedFileInformation? fileInfo = UIFactory.SelectFileToSaveTo(null, new[] { new UIFileSelectorPattern(KB.K("XML Files (*.xml)"), "*.xml") });
 			if (fileInfo == null)
 				return;
 			// Export uses no grouping or sorting, and stops without writing a file when no columns
@@ -1036,6 +1040,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			return SortingGroupingValueProviderObject.FindSearchValueFromPath(groupingPath);
 		}
 
+		public override bool HandleConcurrencyError(XAFClient db, System.Data.DBConcurrencyException e) {
+			throw new System.NotImplementedException();
+		}
+		protected override IControl CreateBrowsette(TblLeafNode leafNode, Fmt.ShowReferencesArg browsetteArg, ref Key label, Tbl tbl, Settings.Container settingsContainer, XAFClient db, bool takeDBCustody, IDisablerProperties disabler, bool doExport) {
+			throw new System.NotImplementedException();
+		}
 		public override NotifyingSource GetControlNotifyingSource(object Id, out bool needsContext) {
 			needsContext = false;
 			CommonLogicBase.TblLayoutNodeInfo info = (CommonLogicBase.TblLayoutNodeInfo)ReportViewerLogic.TblLeafNodeInfoCollection.FindById(Id);
@@ -1067,86 +1077,4 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 	}
 	#endregion
 
-	public abstract class GenericSchemaBasedReportViewControl : ReportViewControl {
-		public GenericSchemaBasedReportViewControl(XAFClient db, Tbl tbl)
-			: base(db, tbl) {
-		}
-		protected override void genericSetup(Dalsavik.Libraries.RDLReports.RDLReport report) {
-			// Columns and options are set before BasicRDLLayout so the layout is built from them;
-			// the base setup runs last, on the laid-out report.
-			BuildColumns(report);
-			report.BasicRDLLayout();
-
-			base.genericSetup(report);
-		}
-
-		private void BuildColumns(Dalsavik.Libraries.RDLReports.RDLReport report) {
-			Dalsavik.Libraries.RDLReports.GenericSchemaBasedReport matrixreport = report as Dalsavik.Libraries.RDLReports.GenericSchemaBasedReport;
-			matrixreport.Options(Options.AsColumn == true, Options.Summary, Options.CountRecords);
-			// Entries that are not TblReportGenericDetail become null under the cast and are
-			// dropped, so only those details become report fields.
-			matrixreport.ReportFields(pReportInfo.InitList.Select(t => t as TblReportGenericDetail).Where(t => !object.ReferenceEquals(t,null)));
-
-		}
-
-		protected override TblReportOption Options {
-			get {
-				// Without stored options, a default set is built on each read.
-				return base.Options != null ? base.Options : new TblReportOption(false,false,false,true,true);
-			}
-		}
-
-	}
-	public abstract class ReportViewControlBase : CommonControl {
-		public const string DebugReportViewer = null;
-		protected abstract Tbl pReportInfo { get; }
-
-		internal static readonly System.Type[] RDLReportClassCtorSigTypes = new System.Type[] { typeof(RDL2010.Report), typeof(ReportViewLogic) };
-		internal static readonly System.Type[] ReportViewControlClassCtorSigTypes = new System.Type[] { typeof(XAFClient), typeof(Tbl) };
-		internal static readonly System.Type[] ReportViewControlPrintNowSigTypes = new System.Type[] { typeof(XAFClient), typeof(Tbl) };
-
-		public static ReportViewControlBase New(Tbl tbl,XAFClient db) {
-			RTbl r = RTbl.Find(tbl);
-			try {
-				// The report control class must expose a public constructor taking exactly
-				// (XAFClient, Tbl), in that order, because the argument array is built in
-				// the same order as ReportViewControlClassCtorSigTypes.
-				return (ReportViewControlBase)r.ReportControlClass.GetConstructor(ReportViewControlClassCtorSigTypes).Invoke(new object[]{db,tbl});
-			}
-			catch (System.Reflection.TargetInvocationException e) {throw e.InnerException;} // Rethrow the *inner* exception no matter WHAT type it is.
-		}
-		public static void PrintNow(Tbl tbl,XAFClient db) {
-			RTbl r = RTbl.Find(tbl);
-			// DoPrintNow must be a static, non-public method taking (XAFClient, Tbl).
-			// FlattenHierarchy lets a protected static declared on a base class be found as well.
-			System.Reflection.MethodInfo m = r.ReportControlClass.GetMethod("DoPrintNow",System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.FlattenHierarchy,null,ReportViewControlPrintNowSigTypes,null);
-			// A report class without DoPrintNow gets a translated error here instead of failing at
-			// Invoke.
-			if (m == null)
-				throw new GeneralException(Dalsavik.Libraries.Translation.GeneralKeyBuilder.T("This Report Control does not support 'PrintNow'"));
-			try {
-				m.Invoke(null,new object[] { db,tbl });
-			}
-			catch (System.Reflection.TargetInvocationException e) { throw e.InnerException; } // Rethrow the *inner* exception no matter WHAT type it is.
-		}
-
-		protected ReportViewControlBase(IDisablerProperties enabler) : base(enabler) {
-		}
-		public void AddFormButton(Dalsavik.Libraries.XAF.UI.MSWindows.Button b) {
-			AddButton(b);
-		}
-		#region ReportViewFormI methods
-		public Dalsavik.Libraries.Translation.Key GetHelpContext() {
-			// The help key is built from the report's Identification, so each report has its own
-			// help topic.
-			return HelpTopicComposer.Compose("Report.{0}",pReportInfo.Identification);
-		}
-		public void Activate() {}
-		public void Deactivate() {}
-		#region Methods to satisfy FormI enough without needing to the code into TblForm and ListForm
-		public void SetMatchingContext(ReportViewControlBase from) {
-		}
-		#endregion
-		#endregion
-	}
 }
