@@ -62,6 +62,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId Requestor = new TId("Requestor", Images.Contact);
 		public static readonly TId ResourceGroup = new TId("Resource Group");
 		public static readonly TId Session = new TId("Session");
+		public static readonly TId Settings = new TId("Settings");
 		public static readonly TId Storeroom = new TId("Storeroom", Images.PermanentStorage);
 		public static readonly TId SubLocation = new TId("Sub Location", Images.PlainRelativeLocation);
 		public static readonly TId Task = new TId("Task", Images.Task);
