@@ -4,11 +4,12 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public class PMGenerationBatchEditControl : EditControl {
-        public PMGenerationBatchEditControl(XAFClient db, TblBase tbl, EdtMode mode, object[][] rowIDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists)
-            : base(db, tbl, mode, rowIDs, subsequentModeRestrictions, initLists) {
+        public PMGenerationBatchEditControl(UIFactory uiFactory, XAFClient db, Tbl tbl, Settings.Container settingsContainer, EdtMode mode, object[][] rowIDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists)
+            : base(uiFactory, db, tbl, settingsContainer, mode, rowIDs, subsequentModeRestrictions, initLists) {
         }
         /// <summary>
         /// Warns before closing when generated work orders would be lost.

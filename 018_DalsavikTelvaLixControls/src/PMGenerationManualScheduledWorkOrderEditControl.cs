@@ -4,13 +4,14 @@ using Dalsavik.Libraries;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.XAF.UI;
 
 namespace Dalsavik.TelvaLix.Controls
 {
 	public class PMGenerationManualScheduledWorkOrderEditControl : EditControl
 	{
-        public PMGenerationManualScheduledWorkOrderEditControl(XAFClient db, TblBase tbl, EdtMode mode, object[][] rowIDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists)
-            : base(db, tbl, mode, rowIDs, subsequentModeRestrictions, initLists) {
+        public PMGenerationManualScheduledWorkOrderEditControl(UIFactory uiFactory, XAFClient db, Tbl tbl, Settings.Container settingsContainer, EdtMode mode, object[][] rowIDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists)
+            : base(uiFactory, db, tbl, settingsContainer, mode, rowIDs, subsequentModeRestrictions, initLists) {
         }
         /// <summary>
         /// In New mode every close asks first, whether or not anything was entered.
