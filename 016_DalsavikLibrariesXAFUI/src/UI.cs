@@ -718,7 +718,15 @@ namespace Dalsavik.Libraries.XAF.UI {
 		HorizontalBars = ChartStackedBar,
 		ChangesChoicesColumn = 0x400,
 		DisplayFitHeight = 0x800,	// the list is as high as its rows need
-		DisplayIncludeExtraBlankLines = 0x1000
+		DisplayIncludeExtraBlankLines = 0x1000,
+		// Chart names the TelvaLix screens use; the chart always draws its axes and legend
+		ChartUnattributedColumn = VerticalBars,
+		ChartUnattributedRow = HorizontalBars,
+		GroupAll = VerticalBars,
+		GroupSeries = VerticalBars,
+		ShowXAxis = 0,
+		ShowLegend = 0,
+		LegendShowSeries = 0
 	}
 	public interface UIMultiRenderingButton : UIButton {
 		/// <summary>

@@ -285,7 +285,7 @@ namespace Dalsavik.TelvaLix.Controls {
 																	null
 																)
 															},
-															CommonExpressions.OverdueWorkOrderExpression
+															CommonExpressions.OverdueWorkOrderExpression, null
 														)
 													)
 												),

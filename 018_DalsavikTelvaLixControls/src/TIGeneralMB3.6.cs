@@ -32,7 +32,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						Dalsavik.Libraries.Presentation.DCol.Image,
 						new Dalsavik.Libraries.Presentation.ECol(
 							Dalsavik.Libraries.Presentation.Fmt.SetUsage(
-								Dalsavik.Libraries.DBILibrary.DBI_Value.UsageType.Picture)
+								Dalsavik.Libraries.DBILibrary.DBI_Value.UsageType.Image)
 						) ),
 					Dalsavik.Libraries.Presentation.TblVariableNode.New(KB.K("Purchasing Contact"),
 						Database.dsMB.Schema.V.PurchaserContactID,

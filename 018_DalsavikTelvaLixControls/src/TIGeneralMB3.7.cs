@@ -50,12 +50,12 @@ namespace Dalsavik.TelvaLix.Controls {
 			// opens in the editor for the request, work order, purchase order, item location, unit
 			// or storeroom it points at.
 			CompositeView[] basicLayout = new CompositeView[] {
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.RequestID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.WorkOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.PurchaseOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.UnitID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.PermanentStorageID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false))               
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.RequestID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.WorkOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.PurchaseOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.UnitID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.PermanentStorageID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false))               
 																  };		
 			// No primary editing view is given here; every row is routed through one of the
 			// composite views above.

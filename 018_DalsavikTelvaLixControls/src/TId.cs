@@ -88,6 +88,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId WorkOrder = new TId("Work Order", Images.WorkOrder);
 		public static readonly TId WorkOrderAssignee = new TId("Work Order Assignee");
 		public static readonly TId WorkOrderAssignment = new TId("Work Order Assignment");
+		public static readonly TId WorkOrderEndDateHistogram = new TId("Work Order End Date Histogram");
 		public static readonly TId WorkOrderBrowsetteTitle = new TId("Work Order Browsette Title");
 		public static readonly TId WorkOrderFromTask = new TId("Work Order From Task");
 		public static readonly TId WorkOrderHistoryTitle = new TId("Work Order History Title");

@@ -90,7 +90,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			TIReports defs = new TIReports();
 			return new MenuDef[] {
 				Group("93a35cc9-7534-4c3b-810f-94861b3c3a22", KB.K("Overview"), new MenuDef[] {
-					new BrowseMenuDef("115529da-5fe7-4dbe-8530-aeb26ca24c50", KB.TOi(TId.TelvaLixOverview), TelvaLixOverviewTblCreator, TelvaLixModeGroup) }),
+					new BrowseMenuDef("115529da-5fe7-4dbe-8530-aeb26ca24c50", KB.TOi(TId.TelvaLixOverview), TelvaLixOverviewTblCreator, TelvaLixModeGroup),
+					new BrowseMenuDef("cc930958-057b-4d4d-a320-c7b9c427033c", KB.TOi(TId.MyAssignmentOverview), AssignmentStatusTblCreator, AssignmentsGroup) }),
 				Group("0db6b0cc-0abc-4f3f-aff8-b60f28c4e649", KB.K("Requests"), new MenuDef[] {
 					Report("3482c00e-181c-44eb-b28d-4afdb15f253a", BuildEmailRequestReport(TId.Request), RequestsGroup) }),
 				Group("b544f71c-8191-4a2e-91b2-f8a77de309cc", KB.K("Work Orders"), TIWorkOrder.WorkOrderMenuNodes(), new MenuDef[] {
