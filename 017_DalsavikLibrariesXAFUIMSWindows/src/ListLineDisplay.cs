@@ -605,13 +605,13 @@ partial 	class MultipleSelectionListLineDisplay : ListLineDisplayBase {
 		}
 		/// <summary>
 		/// Clears every row first, so the resulting selection is exactly the given set. Ids with no
-		/// row are skipped, which drops them from the value on the next read. A value that is not a
-		/// Set&lt;object&gt; throws here.
+		/// row are skipped, which drops them from the value on the next read. The set may be of any element type (the type's
+		/// ClosestValueTo gives a set of its minimal native type).
 		/// </summary>
 		protected override void NeverNotifyingSetListFromValue(object val) {
 			for (ListData.Row i = (ListData.Row)Data.Start; i != null; i = (ListData.Row)i.Next)
 				((ListData.Row)i).Selected = false;
-			foreach (object i in (Set<object>)val) {
+			foreach (object i in (System.Collections.IEnumerable)val) {
 				ListData.Row r = (ListData.Row)Data[i];
 				if (r != null)
 					r.Selected = true;

@@ -92,7 +92,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// The native handle is freed even during finalization, because the garbage collector
 			// does not reclaim GDI objects.
 			if (ImageHandle != IntPtr.Zero) {
-				WinUser.DeleteObject(ImageHandle);
+				try {
+					WinUser.DeleteObject(ImageHandle);
+				}
+				catch (TypeLoadException) { // no gdi32 (Mono): its GetHbitmap made no GDI object
+				}
 				ImageHandle = IntPtr.Zero;
 			}
 
