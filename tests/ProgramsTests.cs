@@ -4,6 +4,11 @@ using System.IO;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.TelvaLix.TelvaLixServiceConfiguration;
+using Dalsavik.TelvaLix.Database;
+using BreakInVerb = Dalsavik.TelvaLix.MBUtility.BreakInVerb;
+using AuthenticationCredentials = Dalsavik.Libraries.DBILibrary.AuthenticationCredentials;
+using AuthenticationMethod = Dalsavik.Libraries.DBILibrary.AuthenticationMethod;
+using SqlCommand = System.Data.SqlClient.SqlCommand;
 using Microsoft.Win32;
 using Xunit;
 
@@ -75,6 +80,77 @@ namespace Dalsavik.Tests
 			finally {
 				Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
 				try { Directory.Delete(store, true); } catch (IOException) { }
+			}
+		}
+	}
+
+	/// <summary>
+	/// The verbs of MBUtility (006), each parsed and run through its Definition, against an organization on the SQL Server stand-in.
+	/// </summary>
+	public class MBUtilityTests : IClassFixture<SqlServerStandInFixture>
+	{
+		readonly SqlServerStandInFixture Fixture;
+		public MBUtilityTests(SqlServerStandInFixture fixture)
+		{
+			Fixture = fixture;
+			if (Application.Instance == null)
+				new Dalsavik.TelvaLix.MBUtility.Program();
+		}
+
+		[Fact]
+		public void BreakInNeedsAnOrganizationOrAServerAndDatabase()
+		{
+			var verb = new BreakInVerb.Definition();
+			verb.Parse("/DataBaseName:Org1");
+			verb.CheckRequired();
+			var e = Assert.Throws<GeneralException>(() => verb.RunVerb());
+			Assert.Equal("You must specify an Organization Name or both a Database Name and Server Name", e.Message);
+		}
+
+		static void Execute(System.Data.SqlClient.SqlConnection c, string sql, params object[] values)
+		{
+			using (var cmd = new SqlCommand(sql, c)) {
+				for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@P" + i, values[i]);
+				cmd.ExecuteNonQuery();
+			}
+		}
+
+		/// <summary>
+		/// BreakIn on a 1.0.10.16 database, as the SQL login TST\bob whose User record was deleted: the user is undeleted and
+		/// given the IT administrator role, which is created with its permissions; a second BreakIn adds no second role.
+		/// </summary>
+		[Fact]
+		public void BreakInUndeletesTheLoginsUserAndGivesItTheAdministratorRoleOnce()
+		{
+			string server = "127.0.0.1," + Fixture.Port, dbName = "BreakIn" + Guid.NewGuid().ToString("N");
+			var sa = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection(server, dbName, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			sa.CreateServer().CreateDatabase(sa, dsBreakIn_1_0_10_16.Schema).CloseDatabase();
+			Guid user = Guid.NewGuid(), principal = Guid.NewGuid(), contact = Guid.NewGuid();
+			using (var master = Fixture.Open("master"))
+				Execute(master, "IF NOT EXISTS (SELECT * FROM sys.server_principals WHERE name = 'TST\\bob') CREATE LOGIN [TST\\bob] FROM WINDOWS");
+			using (var c = Fixture.Open(dbName)) {
+				Execute(c, "CREATE USER [TST\\bob] FOR LOGIN [TST\\bob]");
+				Execute(c, "INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@P0, 'Bob')", contact);
+				Execute(c, "INSERT INTO \"Principal\" (\"Id\") VALUES (@P0)", principal);
+				Execute(c, "INSERT INTO \"User\" (\"Id\", \"ContactID\", \"PrincipalID\", \"ScopeName\", \"UserName\", \"Hidden\") VALUES (@P0, @P1, @P2, 'TST', 'Bob', '2020-01-01')", user, contact, principal);
+				Execute(c, "UPDATE \"Principal\" SET \"UserID\" = @P0", user);
+			}
+			var bob = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection(server, dbName, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "TST\\bob", "x"));
+			var version = new Dalsavik.Libraries.DBAccess.DBVersionHandler { CurrentVersion = new Version(1, 0, 10, 16) };
+			for (int run = 0; run < 2; ++run) {
+				var db = new Dalsavik.Libraries.DBAccess.XAFClient(new Dalsavik.Libraries.DBAccess.DBClient.Connection(bob, dsBreakIn_1_0_10_16.Schema));
+				string done = new BreakIn(null).AsCreateAfterRestore(db, version);
+				db.CloseDatabase();
+				Assert.Equal(run == 0 ? "Undeleted a user record for User 'Bob', Scope 'TST'" : "Modified permissions on existing user record for User 'Bob', Scope 'TST'", done.Trim());
+			}
+			using (var c = Fixture.Open(dbName))
+			using (var cmd = new SqlCommand("SELECT (SELECT COUNT(*) FROM \"User\" WHERE \"Hidden\" IS NULL), (SELECT COUNT(*) FROM \"UserRole\" WHERE \"UserID\" = @P0), "
+				+ "(SELECT COUNT(*) FROM \"UserRole\" UR JOIN \"Role\" R ON R.\"PrincipalID\" = UR.\"PrincipalID\" JOIN \"Permission\" P ON P.\"PrincipalID\" = R.\"PrincipalID\" WHERE UR.\"UserID\" = @P0 AND P.\"PermissionPathPattern\" IN ('Table.*.*', 'Action.*'))", c)) {
+				cmd.Parameters.AddWithValue("@P0", user);
+				using (var r = cmd.ExecuteReader()) {
+					Assert.True(r.Read());
+					Assert.Equal("1 1 2", r.GetInt32(0) + " " + r.GetInt32(1) + " " + r.GetInt32(2));
+				}
 			}
 		}
 	}

@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Dalsavik.Libraries.CommandLineParsing;
 
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Dalsavik.Tests")]
+
 namespace Dalsavik.TelvaLix.MBUtility {
 	/// <summary>
 	/// The console program: "Dalsavik.TelvaLix.MBUtility verb [option]*". Errors and, for a bad command line, the usage go

@@ -24,7 +24,7 @@ namespace Dalsavik.TelvaLix.Database {
 			foreach (var role in new RightSet(dsMB.Schema, rightSetLocation).RolesAndPermissionsFor(RightSet.ITAdminUser)) {
 				if (ds.T.UserRole.Rows.Cast<DataRow>().Any(r => role.Id.Equals(T.UserRole.F.RoleID[r])))
 					continue;
-				EnsureRole(ds, role, T.Role, T.Role.F.Id, T.Role.F.PrincipalID, T.Principal, T.Principal.F.RoleID, T.Permission, T.Permission.F.PrincipalID, T.Permission.F.PermissionPathPattern);
+				EnsureRole(ds, role, T.Role, T.Role.F.Id, T.Role.F.PrincipalID, T.Principal, T.Permission, T.Permission.F.PrincipalID, T.Permission.F.PermissionPathPattern);
 				DataRow ur = ds.DB.AddNewRowAndBases(ds, T.UserRole);
 				T.UserRole.F.RoleID[ur] = role.Id;
 				T.UserRole.F.UserID[ur] = userId;
@@ -34,7 +34,7 @@ namespace Dalsavik.TelvaLix.Database {
 		public static void GrantBreakInAccess_1_0_10_16(dsBreakIn_1_0_10_16 ds, Guid userId, [Invariant] string rightSetLocation) {
 			var T = dsBreakIn_1_0_10_16.Schema.T;
 			foreach (var role in new RightSet(dsMB.Schema, rightSetLocation).RolesAndPermissionsFor(RightSet.ITAdminUser)) {
-				object principal = EnsureRole(ds, role, T.Role, T.Role.F.Id, T.Role.F.PrincipalID, T.Principal, T.Principal.F.RoleID, T.Permission, T.Permission.F.PrincipalID, T.Permission.F.PermissionPathPattern);
+				object principal = EnsureRole(ds, role, T.Role, T.Role.F.Id, T.Role.F.PrincipalID, T.Principal, T.Permission, T.Permission.F.PrincipalID, T.Permission.F.PermissionPathPattern);
 				if (ds.T.UserRole.Rows.Cast<DataRow>().Any(r => principal.Equals(T.UserRole.F.PrincipalID[r])))
 					continue;
 				DataRow ur = ds.DB.AddNewRowAndBases(ds, T.UserRole);
@@ -46,13 +46,14 @@ namespace Dalsavik.TelvaLix.Database {
 		/// <summary>
 		/// The role's principal id, the role (with its principal and permissions) being added to ds if the database lacks it.
 		/// </summary>
-		static object EnsureRole(Libraries.DBAccess.XAFDataSet ds, RightSet.Role role, DBI_Table roleTable, DBI_Column roleId, DBI_Column rolePrincipal, DBI_Table principalTable, DBI_Column principalRole, DBI_Table permissionTable, DBI_Column permissionPrincipal, DBI_Column permissionPattern) {
+		static object EnsureRole(Libraries.DBAccess.XAFDataSet ds, RightSet.Role role, DBI_Table roleTable, DBI_Column roleId, DBI_Column rolePrincipal, DBI_Table principalTable, DBI_Table permissionTable, DBI_Column permissionPrincipal, DBI_Column permissionPattern) {
 			ds.DB.ViewAdditionalRows(ds, roleTable, new SqlExpression(new DBI_Path(roleId)).Eq(SqlExpression.Constant(role.Id)));
 			DataRow r = roleTable.GetDataTable(ds).Rows.Cast<DataRow>().FirstOrDefault(x => role.Id.Equals(roleId[x]));
 			if (r != null)
 				return rolePrincipal[r];
+			ds.EnsureDataTableExists(principalTable, permissionTable);
+			// The principal is not linked back to its role (Principal.RoleID): the two new rows would then each wait for the other to be saved.
 			DataRow p = ds.DB.AddNewRowAndBases(ds, principalTable);
-			principalRole[p] = role.Id;
 			p.EndEdit();
 			r = ds.DB.AddNewRowAndBases(ds, roleTable);
 			roleId[r] = role.Id;
