@@ -484,6 +484,9 @@ namespace Dalsavik.TelvaLix.Database {
 		/// </summary>
 		[Dalsavik.Libraries.Translation.Invariant()]
 		public partial class RequestorRow : global::System.Data.DataRow {
+			public bool IsHiddenNull() {
+				return this.IsNull(((RequestorDataTable)Table).F.Hidden);
+			}
 			private FAccessor _F;
 			/// <summary>
 			/// The F object provides you with schema safe access to the Row contents.

@@ -506,6 +506,7 @@ namespace Dalsavik.TelvaLix.Database {
                 private D.DBI_Column __InstalledServiceVersion;
                 private D.DBI_Column __AcceptAutoCreateEmailPattern;
                 private D.DBI_Column __RejectAutoCreateEmailPattern;
+                private D.DBI_Column __RequestorNotificationSubjectPrefix;
 
                 internal DBI_ServiceConfiguration()
                         : base("ServiceConfiguration", delegate(D.DBI_Table tableSchema, D.IServer s) {
@@ -556,6 +557,7 @@ namespace Dalsavik.TelvaLix.Database {
                     __InstalledServiceVersion = Columns["InstalledServiceVersion"];
                     __AcceptAutoCreateEmailPattern = Columns["AcceptAutoCreateEmailPattern"];
                     __RejectAutoCreateEmailPattern = Columns["RejectAutoCreateEmailPattern"];
+                    __RequestorNotificationSubjectPrefix = Columns["RequestorNotificationSubjectPrefix"];
                     F = new FAccessor(this);
                 }
 
@@ -810,6 +812,12 @@ namespace Dalsavik.TelvaLix.Database {
                     public D.DBI_Column RejectAutoCreateEmailPattern {
                         get {
                             return this_table.__RejectAutoCreateEmailPattern;
+                        }
+                    }
+
+                    public D.DBI_Column RequestorNotificationSubjectPrefix {
+                        get {
+                            return this_table.__RequestorNotificationSubjectPrefix;
                         }
                     }
                 }

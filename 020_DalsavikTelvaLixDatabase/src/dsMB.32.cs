@@ -16,26 +16,29 @@ namespace Dalsavik.TelvaLix.Database {
 			public void SetRequestIDNull() {
 				this[((EmailRequestDataTable)Table).F.RequestID] = System.Convert.DBNull;
 			}
+			/// <summary>
+			/// The stored ProcessingState values; a new (not yet processed) request is 0.
+			/// </summary>
+			public enum ProcessingStateEnum : short { PNew, PCompleted, PRejected, PNoRequestors }
 
 #pragma warning disable 0169
 #pragma warning disable 0649
 			public partial class FAccessor {
 				/// <summary>
 				/// The getter converts the stored column value through the schema type's
-				/// GenericAsNativeType and then casts it to short. If the schema type ever yields
+				/// GenericAsNativeType and then casts it to short and the enum. If the schema type ever yields
 				/// null or another boxed type, the cast throws.
 				/// </summary>
-				public short ProcessingState {
+				public ProcessingStateEnum ProcessingState {
 					get {
-						return (short)global::Dalsavik.TelvaLix.Database.dsMB.Schema.T.EmailRequest.F.ProcessingState.EffectiveType.GenericAsNativeType(
+						return (ProcessingStateEnum)(short)global::Dalsavik.TelvaLix.Database.dsMB.Schema.T.EmailRequest.F.ProcessingState.EffectiveType.GenericAsNativeType(
 							this_table.F.ProcessingState[this_row]
 							, typeof(short)
 						);
 					}
-					// The setter stores the value as given, with no conversion. Reads and writes
-					// therefore only agree if the column accepts the native value directly.
+					// The setter stores the enum's short value, the column's native type.
 					set {
-						this_table.F.ProcessingState[this_row] = value;
+						this_table.F.ProcessingState[this_row] = (short)value;
 					}
 				}
 

@@ -321,6 +321,7 @@ namespace Dalsavik.TelvaLix.Database {
 				public readonly DBIDataColumn InstalledServiceVersion;
 				public readonly DBIDataColumn AcceptAutoCreateEmailPattern;
 				public readonly DBIDataColumn RejectAutoCreateEmailPattern;
+				public readonly DBIDataColumn RequestorNotificationSubjectPrefix;
 				/// <summary>
 				/// Columns are looked up by name and cast to DBIDataColumn. A name missing from the
 				/// table yields null, and any later read or write through that field then fails. A
@@ -369,6 +370,7 @@ namespace Dalsavik.TelvaLix.Database {
 					this.InstalledServiceVersion = (DBIDataColumn)t.Columns["InstalledServiceVersion"];
 					this.AcceptAutoCreateEmailPattern = (DBIDataColumn)t.Columns["AcceptAutoCreateEmailPattern"];
 					this.RejectAutoCreateEmailPattern = (DBIDataColumn)t.Columns["RejectAutoCreateEmailPattern"];
+					this.RequestorNotificationSubjectPrefix = (DBIDataColumn)t.Columns["RequestorNotificationSubjectPrefix"];
 				}
 			}
 		}

@@ -262,6 +262,14 @@ namespace Dalsavik.TelvaLix.Database {
 						this_table.F.RejectAutoCreateEmailPattern[this_row] = value;
 					}
 				}
+				public string RequestorNotificationSubjectPrefix {
+					get {
+						return ((string)Schema.T.ServiceConfiguration.F.RequestorNotificationSubjectPrefix.EffectiveType.GenericAsNativeType(this_table.F.RequestorNotificationSubjectPrefix[this_row], typeof(string)));
+					}
+					set {
+						this_table.F.RequestorNotificationSubjectPrefix[this_row] = value;
+					}
+				}
 			}
 
 		}

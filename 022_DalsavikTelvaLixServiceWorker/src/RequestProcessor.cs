@@ -208,7 +208,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 			:
 			base(serviceBase, dbSession) {
 			rejectedForReply = new Dictionary<string, List<RejectionMessage>>();
-			dsmb.EnsureDataTableExists(dsMB.Schema.T.EmailRequest, dsMB.Schema.T.ContactWithRequestor, dsMB.Schema.T.Requestor, dsMB.Schema.T.RequestState, dsMB.Schema.T.RequestStateHistory, dsMB.Schema.T.Request, dsMB.Schema.T.Contact, dsMB.Schema.T.RequestAcknowledgement, dsMB.Schema.T.RequestAcknowledgementStatus);
+			dsmb.EnsureDataTableExists(dsMB.Schema.T.EmailRequest, dsMB.Schema.T.ActiveRequestor, dsMB.Schema.T.Requestor, dsMB.Schema.T.RequestState, dsMB.Schema.T.RequestStateHistory, dsMB.Schema.T.Request, dsMB.Schema.T.Contact, dsMB.Schema.T.RequestAcknowledgement);
 		}
 
 		string GetTextDescription(EmailMessage mm) {
@@ -335,7 +335,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 						dsMB.EmailRequestRow newReq = dsmb.T.EmailRequest.AddNewEmailRequestRow();
 						newReq.F.ProcessingState = dsMB.EmailRequestRow.ProcessingStateEnum.PNew;
 						newReq.F.MailMessage = message;
-						newReq.F.FromEmailAddress = fromAddress.ToString();
+						newReq.F.RequestorEmailAddress = fromAddress.ToString();
 						// The row is saved before the message is marked for deletion. If the save
 						// throws, nothing is deleted and the message is not lost.
 						DB.Update(dsmb);
@@ -400,7 +400,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 			// A separate dataset per email keeps one failed email's pending changes out of the
 			// others.
 			using (dsMB ds = new dsMB(DB)) {
-				ds.EnsureDataTableExists(dsMB.Schema.T.EmailRequest, dsMB.Schema.T.ContactWithRequestor, dsMB.Schema.T.Requestor, dsMB.Schema.T.RequestState, dsMB.Schema.T.RequestStateHistory, dsMB.Schema.T.Request, dsMB.Schema.T.Contact, dsMB.Schema.T.RequestAcknowledgement, dsMB.Schema.T.RequestAcknowledgementStatus);
+				ds.EnsureDataTableExists(dsMB.Schema.T.EmailRequest, dsMB.Schema.T.ActiveRequestor, dsMB.Schema.T.Requestor, dsMB.Schema.T.RequestState, dsMB.Schema.T.RequestStateHistory, dsMB.Schema.T.Request, dsMB.Schema.T.Contact, dsMB.Schema.T.RequestAcknowledgement);
 				// Re-read the EmailRequest row, since it might have be changed (by ourselves or some other clients) on the server
 				DB.ViewAdditionalRows(ds, dsMB.Schema.T.EmailRequest, new SqlExpression(dsMB.Path.T.EmailRequest.F.Id).Eq(SqlExpression.Constant(emailRequestID)));
 				// Exactly one row is expected for the Id. Anything else aborts the whole
@@ -415,7 +415,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 					// the state as it was on entry.
 					SequenceCountManager.CheckpointData rollback = rsm.Checkpoint();
 					EmailMessage message = new EmailMessage(emailRequestRow.F.MailMessage);
-					EmailAddress fromAddress = new EmailAddress(emailRequestRow.F.FromEmailAddress);
+					EmailAddress fromAddress = new EmailAddress(emailRequestRow.F.RequestorEmailAddress);
 
 					// The do-while runs at most 10 attempts. Success returns. Setting the count to
 					// 0 makes the next decrement -1 and ends the loop. Only a unique-constraint violation uses
@@ -431,13 +431,13 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 							}
 							// Only contacts whose Hidden is null are considered, and both parent
 							// rows are fetched so Requestor and Code are available below.
-							DB.ViewAdditionalRows(ds, dsMB.Schema.T.ContactWithRequestor, new SqlExpression(dsMB.Path.T.ContactWithRequestor.F.ContactID.F.Hidden).IsNull()
-								.And(new SqlExpression(dsMB.Path.T.ContactWithRequestor.F.ContactID.F.Email).Eq(SqlExpression.Constant(fromAddress.Address.ToLower()))), (SqlExpression[])null, (DBI_Column[])null,
-								new DBI_Path[] { dsMB.Path.T.ContactWithRequestor.F.ContactID, dsMB.Path.T.ContactWithRequestor.F.RequestorID });
-							if (ds.T.ContactWithRequestor.Rows.Count > 0) {
+							DB.ViewAdditionalRows(ds, dsMB.Schema.T.ActiveRequestor, new SqlExpression(dsMB.Path.T.ActiveRequestor.F.ContactID.F.Hidden).IsNull()
+								.And(new SqlExpression(dsMB.Path.T.ActiveRequestor.F.ContactID.F.Email).Eq(SqlExpression.Constant(fromAddress.Address.ToLower()))), (SqlExpression[])null,
+								new DBI_PathToRow[] { dsMB.Path.T.ActiveRequestor.F.ContactID.PathToReferencedRow, dsMB.Path.T.ActiveRequestor.F.RequestorID.PathToReferencedRow });
+							if (ds.T.ActiveRequestor.Rows.Count > 0) {
 								// Some pre-existing customer... do we match to a Requestor?
 								var addrNames = new List<string>();
-								foreach (dsMB.ContactWithRequestorRow l in ds.T.ContactWithRequestor.Rows) {
+								foreach (dsMB.ActiveRequestorRow l in ds.T.ActiveRequestor.Rows) {
 									// Only non-hidden Requestors count. The first one found is
 									// used, and every match is listed for the duplicate warning.
 									if (l.RequestorIDParentRow != null && l.RequestorIDParentRow.IsHiddenNull()) {
@@ -450,7 +450,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 								if (requestor == null) {
 									SetNoRequestor(emailRequestRow, fromAddress.Address, message, new GeneralException(
 										KB.K("E-mail request from {0} matches e-mail address of Contact '{1}', but that Contact is not a Requestor."), 
-										fromAddress.Address, ds.T.ContactWithRequestor[0].ContactIDParentRow.F.Code));
+										fromAddress.Address, ds.T.ActiveRequestor[0].ContactIDParentRow.F.Code));
 								} else if (addrNames.Count > 1) {
 									// More than one Requestor with this as their e-mail address... we continue with the use the first
 									StringBuilder addrNamesBuilder = new StringBuilder();

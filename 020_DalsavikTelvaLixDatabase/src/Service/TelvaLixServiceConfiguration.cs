@@ -36,5 +36,6 @@ namespace Dalsavik.TelvaLix.Database.Service {
 		public string SMTPUserDomain => Row.F.SMTPUserDomain;
 		public string SMTPUserName => Row.F.SMTPUserName;
 		public byte[] SMTPEncryptedPassword => Row.F.SMTPEncryptedPassword;
+		public string RequestorNotificationSubjectPrefix => Row.F.RequestorNotificationSubjectPrefix;
 	}
 }
