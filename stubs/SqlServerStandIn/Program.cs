@@ -99,11 +99,26 @@ public partial class Server {
 
 	static void Delete(string path) { foreach (var x in new[] { "", "-wal", "-shm" }) File.Delete(path + x); }
 
-	public void CreateDatabase(string name) {
+	/// <summary>A new database, owned by the login that creates it (kept in its __StandIn as OWNER).</summary>
+	public void CreateDatabase(string name, string owner) {
 		lock (FileLock) {
 			if (File.Exists(PathOf(name))) throw Session.Error(1801, name);
-			Connect(PathOf(name)).Dispose();
+			using var c = Connect(PathOf(name));
+			using var cmd = c.CreateCommand();
+			cmd.CommandText = "CREATE TABLE __StandIn (name TEXT COLLATE NOCASE PRIMARY KEY, kind TEXT, definition TEXT); INSERT INTO __StandIn VALUES ('', 'OWNER', $o)";
+			cmd.Parameters.AddWithValue("$o", owner);
+			cmd.ExecuteNonQuery();
 		}
+	}
+
+	/// <summary>The SID of a database's owner as sys.databases shows it: sa's is 0x01 (as sa owns master), another login's its own.</summary>
+	public long OwnerSid(string database) {
+		if (database.Equals("master", StringComparison.OrdinalIgnoreCase)) return 1;
+		using var c = Connect(PathOf(database));
+		using var cmd = c.CreateCommand();
+		cmd.CommandText = "SELECT definition FROM __StandIn WHERE kind = 'OWNER'";
+		var owner = cmd.ExecuteScalar() as string ?? "sa";
+		return owner.Equals("sa", StringComparison.OrdinalIgnoreCase) ? 1 : Translator.Oid(owner);
 	}
 
 	public void DropDatabase(string name, bool ifExists) {

@@ -1,7 +1,7 @@
 // SQL Server stand-in: who a session is and what it may do, as a single SQL Server instance on a machine in no domain
 // answers it. A login (master's __StandIn, LOGIN) is a SQL login (S|password) or a Windows login (U|) of an account of
 // this machine, named MACHINE\account; sa and the members of a fixed server role (SRVMEMBER, role|login) hold that
-// role's permissions. In a database a sysadmin is dbo (db_owner); any other login is the user made FROM LOGIN for it,
+// role's permissions. In a database a sysadmin or the login that made it is dbo (db_owner); any other login is the user made FROM LOGIN for it,
 // with the fixed or own roles it is a member of (MEMBER). EXECUTE AS LOGIN and REVERT change the login. The stand-in
 // answers these permissions (fn_my_permissions, HAS_PERMS_BY_NAME, IS_SRVROLEMEMBER, IS_MEMBER, IS_ROLEMEMBER) and
 // keeps logins out of databases they have no user in; it does not check each statement against them.
@@ -68,8 +68,8 @@ public partial class Session {
 	/// <summary>What CONTROL of a database holds.</summary>
 	static readonly string[] AllDatabasePermissions = DatabaseRolePermissions.Values.SelectMany(p => p).Concat(new[] { "ALTER", "BACKUP DATABASE", "CONNECT", "EXECUTE", "VIEW DATABASE STATE" }).Distinct().ToArray();
 
-	/// <summary>The database user the login is in the current database: dbo for a sysadmin, else the user made for the login (null: none).</summary>
-	public string DbUser => Server.InServerRole(User, "sysadmin") ? "dbo" : Meta("USER").FirstOrDefault(u => u.Definition.Split('|') is { Length: > 1 } d && d[1].Equals(User, StringComparison.OrdinalIgnoreCase)).Name;
+	/// <summary>The database user the login is in the current database: dbo for a sysadmin or the database's owner, else the user made for the login (null: none).</summary>
+	public string DbUser => Server.InServerRole(User, "sysadmin") || User.Equals(MetaDefinition("", "OWNER"), StringComparison.OrdinalIgnoreCase) ? "dbo" : Meta("USER").FirstOrDefault(u => u.Definition.Split('|') is { Length: > 1 } d && d[1].Equals(User, StringComparison.OrdinalIgnoreCase)).Name;
 
 	public bool InRole(string user, string role) => role.Equals("public", StringComparison.OrdinalIgnoreCase)
 		|| user.Equals("dbo", StringComparison.OrdinalIgnoreCase) && role.Equals("db_owner", StringComparison.OrdinalIgnoreCase) || MetaKind(role + "|" + user) == "MEMBER";
@@ -78,7 +78,7 @@ public partial class Session {
 		var user = DbUser;
 		if (user == null) return new();
 		var p = DatabaseRolePermissions.Where(r => InRole(user, r.Key)).SelectMany(r => r.Value).Append("CONNECT").ToHashSet();
-		return p.Contains("CONTROL") || Server.InServerRole(User, "sysadmin") ? AllDatabasePermissions.ToHashSet() : p;
+		return p.Contains("CONTROL") ? AllDatabasePermissions.ToHashSet() : p;
 	}
 
 	/// <summary>The permissions of the session on the server (class SERVER, or none) or the current database (DATABASE).</summary>

@@ -532,7 +532,7 @@ public partial class Session : IDisposable {
 				}
 				break;
 			case CreateTypeUddtStatement ct: SetMeta(ct.Name.BaseIdentifier.Value, "TYPE", Translator.TypeName(this, ct.DataType)); break;
-			case CreateDatabaseStatement cd: Server.CreateDatabase(cd.DatabaseName.Value); break;
+			case CreateDatabaseStatement cd: Server.CreateDatabase(cd.DatabaseName.Value, User); break;
 			case DropDatabaseStatement dd: foreach (var d in dd.Databases) Server.DropDatabase(d.Value, dd.IsIfExists); break;
 			case AlterDatabaseStatement ad: // compatibility level, user access, statistics options: SQLite has none of them
 				foreach (var access in new[] { "SINGLE_USER", "RESTRICTED_USER", "MULTI_USER" }) if (Text(s).Contains(access, StringComparison.OrdinalIgnoreCase)) Server.UserAccess[ad.DatabaseName.Value] = access;

@@ -55,7 +55,7 @@ public class Translator {
 
 	static readonly Dictionary<string, Func<Session, (string[] Columns, IEnumerable<object[]> Rows)>> SystemViews = new() {
 		["sys.databases"] = s => (new[] { "name NVARCHAR", "database_id INT", "owner_sid INT", "user_access_desc NVARCHAR", "state_desc NVARCHAR", "is_auto_update_stats_async_on BIT", "compatibility_level TINYINT" },
-			s.Server.Databases.Select(d => new object[] { d, s.Server.DatabaseId(d), d == "master" ? 1L : 2L, s.Server.UserAccess.GetValueOrDefault(d, "MULTI_USER"), "ONLINE", 0L, 100L })),
+			s.Server.Databases.Select(d => new object[] { d, s.Server.DatabaseId(d), s.Server.OwnerSid(d), s.Server.UserAccess.GetValueOrDefault(d, "MULTI_USER"), "ONLINE", 0L, 100L })),
 		["sysdatabases"] = s => (new[] { "name NVARCHAR", "dbid SMALLINT", "filename NVARCHAR" }, s.Server.Databases.Select(d => new object[] { d, s.Server.DatabaseId(d), s.Server.PathOf(d) })),
 		["sysfiles"] = s => (new[] { "fileid SMALLINT", "name NVARCHAR", "filename NVARCHAR" }, new[] { new object[] { 1L, s.Database, s.Server.PathOf(s.Database) } }),
 		["sys.messages"] = s => (new[] { "message_id INT", "language_id SMALLINT", "severity TINYINT", "text NVARCHAR" }, Session.Messages.Select(m => new object[] { (long)m.Key, 1033L, 16L, m.Value })),
