@@ -28,7 +28,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsideNonPOID.F.DemandLaborOutsideID.F.Quantity);
 			// The formatter follows the coalesced result type, so a change to any labour Quantity
 			// type changes how this column prints.
-			var estimatedTimeFormatter = estimatedRowsExpression.ResultType.GetTypeFormatter(Application.InstanceFormatCultureInfo);
+			var estimatedTimeFormatter = estimatedRowsExpression.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Item and other-work demand quantities share one count type, kept apart from the
 			// labour time expression above.
 			var estimatedRowsExpression2 = SqlExpression.Coalesce(
@@ -37,7 +37,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsidePOID.F.POLineOtherWorkID.F.DemandOtherWorkOutsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsideNonPOID.F.DemandOtherWorkOutsideID.F.Quantity);
 			// Formats the count branch; the calculation only uses it when the time value is null.
-			var estimatedCountFormatter = estimatedRowsExpression2.ResultType.GetTypeFormatter(Application.InstanceFormatCultureInfo);
+			var estimatedCountFormatter = estimatedRowsExpression2.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Count and time formatters differ in width, so the shared string column takes the
 			// smaller minimum and larger maximum of the two to fit whichever one a row uses.
 			StringTypeInfo estimatedCountTypeInfo = new StringTypeInfo(Math.Min(estimatedTimeFormatter.SizingInformation.MinWidth, estimatedCountFormatter.SizingInformation.MinWidth),
@@ -51,7 +51,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsideNonPOID.F.Quantity);
 			// Used only when the row is a labour row; otherwise the count formatter handles the
 			// value.
-			var actualTimeFormatter = actualRowsExpression.ResultType.GetTypeFormatter(Application.InstanceFormatCultureInfo);
+			var actualTimeFormatter = actualRowsExpression.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Miscellaneous costs have no quantity path here, so for those rows both actual
 			// expressions are null and the Actual Quantity shows blank.
 			var actualRowsExpression2 = SqlExpression.Coalesce(
@@ -61,7 +61,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsideNonPOID.F.Quantity);
 			// Paired with actualTimeFormatter; the Actual Quantity calculation reads values[0]
 			// from the time expression and values[1] from this count expression, in that order.
-			var actualCountFormatter = actualRowsExpression2.ResultType.GetTypeFormatter(Application.InstanceFormatCultureInfo);
+			var actualCountFormatter = actualRowsExpression2.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Sized the same way as the demanded column, so switching between time and count rows
 			// never overflows the column.
 			StringTypeInfo actualCountTypeInfo = new StringTypeInfo(Math.Min(actualTimeFormatter.SizingInformation.MinWidth, actualCountFormatter.SizingInformation.MinWidth),

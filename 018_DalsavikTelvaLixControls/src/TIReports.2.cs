@@ -109,7 +109,7 @@ namespace Dalsavik.TelvaLix.Controls {
         /// </summary>
         internal static TblQueryCalculation ValueAsBarcode(DBI_Path textPath, bool includeCodeInDisplay = false) {
             return new TblQueryCalculation(
-                clientEvaluatorInitializer: rl => {
+                clientExpressionEvaluatorProvider: rl => {
                     // The symbology comes from the report's barcode option when that option
                     // exists; if it is absent or unset, BarCodeSymbology.None is used.
                     BarCodeSymbology sym = rl.BarCodeSymbologyNodeInfo != null ? (BarCodeSymbology)(rl.BarCodeSymbologyNodeInfo.CheckedControl.Value ?? BarCodeSymbology.None) : BarCodeSymbology.None;

@@ -131,11 +131,19 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// description for ShowAll.
 		/// </summary>
 		public static class CodeDescColumnBuilder {
-			public static ColumnBuilder New(DBI_Path link, FieldSelect effect = null) {
-				DBI_PathToRow row = link.PathToReferencedRow;
-				return ColumnBuilder.New(link,
-					TblColumnNode.New(new DBI_Path(row, row.ReferencedTable.Columns["Code"]), FieldSelectMethods.ShowIfOneOf(effect, ShowXID, ShowXIDBold, ShowAll)),
-					TblColumnNode.New(new DBI_Path(row, row.ReferencedTable.Columns["Desc"]), FieldSelectMethods.ShowIfOneOf(effect, ShowAll)));
+			public static ColumnBuilder New(DBI_Path link, FieldSelect effect = null, params TblLayoutNode.ICtorArg[] attrs) {
+				return New(ColumnBuilder.New(link), link.PathToReferencedRow, effect, attrs);
+			}
+			/// <summary>
+			/// The Code and Desc columns of the row itself; attrs go on both columns.
+			/// </summary>
+			public static ColumnBuilder New(DBI_PathToRow row, FieldSelect effect = null, params TblLayoutNode.ICtorArg[] attrs) {
+				return New(ColumnBuilder.New(row), row, effect, attrs);
+			}
+			private static ColumnBuilder New(ColumnBuilder columns, DBI_PathToRow row, FieldSelect effect, TblLayoutNode.ICtorArg[] attrs) {
+				return columns.Concat(
+					TblColumnNode.New(new DBI_Path(row, row.ReferencedTable.Columns["Code"]), attrs.Append(FieldSelectMethods.ShowIfOneOf(effect, ShowXID, ShowXIDBold, ShowAll)).ToArray()),
+					TblColumnNode.New(new DBI_Path(row, row.ReferencedTable.Columns["Desc"]), attrs.Append(FieldSelectMethods.ShowIfOneOf(effect, ShowAll)).ToArray()));
 			}
 		}
 	}
