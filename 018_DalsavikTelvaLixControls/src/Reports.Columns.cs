@@ -96,7 +96,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						, TblQueryValueNode.New(rowContext.K(KB.K("End Late Estimate")), pEndLateEstimate, RDLReport.DHMFmt, FieldSelect.ShowNever)
 						, TblQueryValueNode.New(rowContext.K(KB.K("End Early")), pEndEarly, RDLReport.DHMFmt, FieldSelect.ShowNever)
 						, TblQueryValueNode.New(rowContext.K(KB.K("End Early Estimate")), pEndEarlyEstimate, FieldSelect.ShowNever)
-						, TblQueryValueNode.New(rowContext.K(TIGeneralMB3.OverdueLabelKey), pOverdue, Fmt.SetUsage(DBI_Value.UsageType.Overdue), Fmt.SetColor(Color.Red), FieldSelectMethods.ShowIfOneOf(effect, ShowForOverdueWorkOrder), Fmt.SetId(TIGeneralMB3.OverdueLabelKey))
+						, TblQueryValueNode.New(rowContext.K(TIGeneralMB3.OverdueLabelKey), pOverdue, Fmt.SetUsage(DBI_Value.UsageType.IntervalDays), Fmt.SetColor(Color.Red), FieldSelectMethods.ShowIfOneOf(effect, ShowForOverdueWorkOrder), Fmt.SetId(TIGeneralMB3.OverdueLabelKey))
 						, TblQueryValueNode.New(rowContext.K(KB.K("Actual Duration")), pQEDuration, RDLReport.DHMFmt, FooterAggregateCol.Sum(), FooterAggregateCol.Average(), FieldSelectMethods.ShowIfOneOf(effect, ShowForWorkOrder, ShowForMaintenanceHistory))
 						, TblQueryValueNode.New(rowContext.K(KB.K("Minimum Duration")), pQEMinDur, RDLReport.DHMFmt, FooterAggregateCol.Sum(), FooterAggregateCol.Average(), FieldSelectMethods.ShowIfOneOf(effect, ShowForWorkOrderSummary))
 						, TblQueryValueNode.New(rowContext.K(KB.K("Minimum Lifetime")), pQEMinLifetime, RDLReport.DHMFmt, FieldSelect.ShowNever)

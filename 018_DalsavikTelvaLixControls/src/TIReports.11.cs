@@ -57,7 +57,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					, TblColumnNode.New(T.Unit.F.Serial)
 					, TblColumnNode.New(T.Unit.F.Drawing)
 					, TblColumnNode.New(T.Unit.F.RelativeLocationID.F.ExternalTag)
-					, TblQueryValueNode.New(unitSorting.K(KB.K("External Tag Bar Code")), ValueAsBarcode(T.Unit.F.RelativeLocationID.F.ExternalTag, false), Fmt.SetUsage(DBI_Value.UsageType.Uncommon), FieldSelect.ShowNever)
+					, TblQueryValueNode.New(unitSorting.K(KB.K("External Tag Bar Code")), ValueAsBarcode(T.Unit.F.RelativeLocationID.F.ExternalTag, false), Fmt.SetUsage(DBI_Value.UsageType.Image), FieldSelect.ShowNever)
 					, WorkOrderExpenseModelColumns(T.Unit.F.WorkOrderExpenseModelID, null, false)
 					, CodeDescColumnBuilder.New(T.Unit.F.SystemCodeID)
 					, CodeDescColumnBuilder.New(T.Unit.F.UnitCategoryID)

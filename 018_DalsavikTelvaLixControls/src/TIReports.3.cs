@@ -159,7 +159,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					TblColumnNode.New(unit.Drawing, FieldSelectMethods.ShowIfOneOf(effect, ShowForUnit)),
 					TblColumnNode.New(unitLocation.F.RelativeLocationID.F.ExternalTag, FieldSelectMethods.ShowIfOneOf(effect, ShowForUnit)),
 					//Hyperlink to user's external tool - for the reporting tool it is useless so never show it
-					TblQueryValueNode.New(sameKey.K(KB.K("External Tag Bar Code")), ValueAsBarcode(unitLocation.F.RelativeLocationID.F.ExternalTag, false), Fmt.SetUsage(DBI_Value.UsageType.Hyperlink), FieldSelect.ShowNever),
+					TblQueryValueNode.New(sameKey.K(KB.K("External Tag Bar Code")), ValueAsBarcode(unitLocation.F.RelativeLocationID.F.ExternalTag, false), Fmt.SetUsage(DBI_Value.UsageType.Image), FieldSelect.ShowNever),
 					WorkOrderExpenseModelColumns(unit.WorkOrderExpenseModelID, FieldSelectMethods.XIDIfOneOf(effect, ShowForUnit), false),
 					CodeDescColumnBuilder.New(unit.UnitCategoryID, FieldSelectMethods.XIDIfOneOf(effect, ShowForUnit, ShowForUnitSummary)),
 					CodeDescColumnBuilder.New(unit.UnitUsageID, FieldSelectMethods.XIDIfOneOf(effect, ShowForUnit, ShowForUnitSummary)),

@@ -141,7 +141,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				RTblBase.SetReportTitle(title.Compose(FormReportTitle)),
 				RTblBase.SetRecordHeader(null,
 					TblQueryValueNode.New(null, ValueAsBarcode(Request.F.Number, false),
-						Fmt.SetUsage(DBI_Value.UsageType.Code128A),
+						Fmt.SetUsage(DBI_Value.UsageType.Image),
 						FieldSelect.ShowNever
 					),
 					TblQueryValueNode.New(null, new TblQueryPath(Request.F.Number))

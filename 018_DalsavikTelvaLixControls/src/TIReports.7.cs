@@ -25,7 +25,7 @@ namespace Dalsavik.TelvaLix.Controls {
             var CoverLabor = KB.TOi(TId.Labor).Translate();
 			// Sized for both translated words plus the single separating space, the longest text
 			// the calculation can return; e.g. words of 5 and 6 characters give a maximum of 12.
-			TypeInfo Coverage = new StringTypeInfo(0, CoverParts.Length + CoverLabor.Length + 1); //Max Possible Length of result
+			TypeInfo Coverage = new StringTypeInfo(0, CoverParts.Length + CoverLabor.Length + 1, 0, true, true, true); //Max Possible Length of result
 			TblQueryValueNode CoverageCalculation =
 				TblQueryValueNode.New(
 					SameKeyContextAs.K(KB.K("Coverage"), ServiceContract),

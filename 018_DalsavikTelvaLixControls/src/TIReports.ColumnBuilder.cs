@@ -115,6 +115,13 @@ namespace Dalsavik.TelvaLix.Controls {
 				Nodes.Add(TblSectionNode.New(new TblLayoutNode.ICtorArg[] { Fmt.SetId(sectionId) }, NodesOf(parts).ToArray()));
 				return this;
 			}
+			/// <summary>
+			/// Adds the parts as one group labelled by the identification.
+			/// </summary>
+			public ColumnBuilder Group(Tbl.TblIdentification label, TblLayoutNode.ICtorArg[] attrs, params object[] parts) {
+				Nodes.Add(TblGroupNode.New(label.TranslationKey, attrs, NodesOf(parts).ToArray()));
+				return this;
+			}
 			public TblLayoutNodeArray LayoutArray() {
 				return new TblLayoutNodeArray(Nodes);
 			}
