@@ -29,7 +29,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <returns></returns>
 		private static Tbl WOSummaryBase(Tbl.TblIdentification title, PathToWorkOrderRow WO, FieldSelect fieldSelect, PathToWorkOrderAssigneeRow assignee = null) {
 			// This value is computed but not used anywhere below.
-			PathToIntExpr workOrderID = WO.F.Id.L.WorkOrderExtras.WorkOrderID;
+			var workOrderID = WO.F.Id.L.WorkOrderExtras.WorkOrderID;
 			// Build and collect the "row filtering" attributes to be added to the page.
 			var reportRtblArgs = new List<RTblBase.ICtorArg>() {
 				RTblBase.SetAllowSummaryFormat(true),
@@ -40,7 +40,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				fieldSelect == ShowForMaintenanceHistory ? RTblBase.SetFilter(new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsClosed)) : null,
 				fieldSelect == ShowForOverdueWorkOrder ? RTblBase.SetSortingGrouping(new SortingGrouping(
 					SqlExpression.CustomLeafNode(TIGeneralMB3.OverdueLabelKey, ObjectTypeInfo.Universe),
-					SortingGrouping.Orderings.ByComparisonAscendingTrueFirst,
+					SortingGrouping.Orderings.Descending,
 					false, false, false, false, false, false, false)) : null,
 				fieldSelect == ShowForOverdueWorkOrder ? RTblBase.SetFilter(CommonExpressions.OverdueWorkOrderExpression, KB.K("Non Overdue WorkOrders"), true
 				, null
@@ -151,7 +151,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// operation; a null or empty list adds none.
 			if (rights != null)
 				foreach (var right in rights)
-					tblAttributes.Add(new ViewCostPermissionImpliesTablePermissionsTbl(right, TableOperationRightsGroup.TableOperation.ViewCost));
+					tblAttributes.Add(new ViewCostPermissionImpliesTablePermissionsTbl(right, TableOperationRightsGroup.TableOperation.View));
 
 			// Build the analysis variance report layout
 			var resultColumns = new List<TblLayoutNode>();
@@ -216,7 +216,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					, new SqlExpression(Path.T.WorkOrderFormReport.F.AccountingTransactionID.F.ActualLaborOutsidePOID.F.Quantity)
 					),
 					grouping);
-			}, preventResourceCategoryGrouping, recordTypeFilterExpr, IntervalSettings.Time, rights, resourceFilter: resourceFilter);
+			}, preventResourceCategoryGrouping, recordTypeFilterExpr, IntervalSettings.Hours, rights, resourceFilter: resourceFilter);
 		}
 		#region ChargebackColumns
 		/// <summary>
@@ -246,13 +246,13 @@ namespace Dalsavik.TelvaLix.Controls {
 			// and Comment spans multi-line rows, shown only for the full chargeback report.
 			return ColumnBuilder.New(CB)
 				.ColumnSection(TabularReport.LeftColumnFmtId,
-					WorkOrderColumns(CB.F.WorkOrderID, FieldSelectMethods.XIDIfOneOf(effect, ShowForChargeback, ShowForChargebackSummary, ShowXID), isChargeback: true)
+					WorkOrderColumns(CB.F.WorkOrderID, FieldSelectMethods.XIDIfOneOf(effect, ShowForChargeback, ShowForChargebackSummary, ShowXID), excludeUnits: true)
 				)
 				.ColumnSection(TabularReport.RightColumnFmtId,
 					TblColumnNode.New(CB.F.Code, FieldSelectMethods.ShowIfOneOf(effect, ShowForChargeback, ShowForChargebackSummary, ShowXID)),
 					ContactColumns(CB.F.BillableRequestorID.F.ContactID, requestorOption),
 					UnitColumns(CB.F.WorkOrderID.F.UnitLocationID, unitOption),
-					TblColumnNode.New(CB.F.TotalCost, Fmt.SetColAlign(ColAlign.Right), FooterAggregateCol.Sum(), FooterAggregateCol.Average(), FieldSelectMethods.ShowIfOneOf(effect, ShowForChargebackSummary))
+					TblColumnNode.New(CB.F.TotalCost, Fmt.SetHorizontalAlignment(System.Drawing.StringAlignment.Far), FooterAggregateCol.Sum(), FooterAggregateCol.Average(), FieldSelectMethods.ShowIfOneOf(effect, ShowForChargebackSummary))
 				)
 				.ColumnSection(TabularReport.MultiLineRowsFmtId,
 					TblColumnNode.New(CB.F.Comment, FieldSelectMethods.ShowIfOneOf(effect, ShowForChargeback))
