@@ -34,7 +34,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				// specify the parent-child info
 				RTblBase.SetParentChildInformation(
 					KB.TOi(TId.ChargebackActivity),
-					RTblBase.ColumnsRowType.Heading,
+					RTblBase.ColumnsRowType.UnionWithChildren,
 					Path.T.ChargebackFormReport.F.ChargebackLineID,
 					ChargebackDetailsColumns.LayoutArray(),
 					new TblLeafNode[] { TblColumnNode.New(Path.T.ChargebackFormReport.F.ChargebackID.F.Code) },

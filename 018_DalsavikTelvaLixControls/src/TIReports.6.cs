@@ -124,7 +124,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		private static RTblBase.ICtorArg RequestStateHistoryChildDefinition(dsMB.PathClass.PathToRequestStateHistoryRow RSH, IEnumerable<TblLeafNode> customGrouping = null) {
 			// State history rows are attached as grouping-row children of each request and ordered
 			// by effective date. When no custom grouping is supplied, null is passed through.
-			return RTblBase.SetParentChildInformation(StateHistoryKey, RTblBase.ColumnsRowType.GroupingRow, null,
+			return RTblBase.SetParentChildInformation(StateHistoryKey, RTblBase.ColumnsRowType.JoinWithChildren, null,
 				RequestStateHistoryWithDurationColumns(RSH, ShowStateHistory).LayoutArray(),
 				customGrouping,
 				new DBI_Path[] { RSH.F.EffectiveDate });

@@ -81,7 +81,7 @@ namespace Dalsavik.TelvaLix.Controls {
         private static RTblBase.ICtorArg PurchaseOrderStateHistoryChildDefinition(Database.dsMB.PathClass.PathToPurchaseOrderStateHistoryRow POSH, System.Collections.Generic.IEnumerable<TblLeafNode> customGrouping = null) {
             // The child rows are ordered by EffectiveDate, and customGrouping, when given,
             // replaces the default grouping columns.
-            return RTblBase.SetParentChildInformation(StateHistoryKey, RTblBase.ColumnsRowType.HistoryForHeaderOrDetail, null,
+            return RTblBase.SetParentChildInformation(StateHistoryKey, RTblBase.ColumnsRowType.JoinWithChildren, null,
                 PurchaseOrderStateHistoryAndExtraColumns(POSH, ShowStateHistory).LayoutArray(),
                 customGrouping, new List<DBI_Path> { POSH.F.EffectiveDate });
         }

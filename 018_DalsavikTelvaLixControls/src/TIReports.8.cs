@@ -67,7 +67,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						RTblBase.SetPrimaryRecord(Path.T.ReceiptReport.F.ReceiptID.PathToReferencedRow, Path.T.ReceiptReport.F.ReceiptID.F.Waybill),
 						RTblBase.SetAllowSummaryFormat(false),
 						RTblBase.SetPreferWidePage(false),
-						RTblBase.SetParentChildInformation(KB.TOi(TId.ReceiptActivity), RTblBase.ColumnsRowType.Second, Path.T.ReceiptReport.F.AccountingTransactionID,
+						RTblBase.SetParentChildInformation(KB.TOi(TId.ReceiptActivity), RTblBase.ColumnsRowType.UnionWithChildren, Path.T.ReceiptReport.F.AccountingTransactionID,
 							ColumnBuilder.New(Path.T.ReceiptReport.F.ReceiptID.PathToReferencedRow,
 								TblColumnNode.New(receiptReportPath.F.Code,						DefaultShowInDetailsCol.Show()),
 								ItemColumns(receiptReportPath.F.ItemLocationID.F.ItemID),
