@@ -40,8 +40,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			var estimatedCountFormatter = estimatedRowsExpression2.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Count and time formatters differ in width, so the shared string column takes the
 			// smaller minimum and larger maximum of the two to fit whichever one a row uses.
-			StringTypeInfo estimatedCountTypeInfo = new StringTypeInfo(Math.Min(estimatedTimeFormatter.SizingInformation.MinWidth, estimatedCountFormatter.SizingInformation.MinWidth),
-										Math.Max(estimatedTimeFormatter.SizingInformation.MaxWidth, estimatedCountFormatter.SizingInformation.MaxWidth), StringTypeInfo.NoRegularExpression,
+			StringTypeInfo estimatedCountTypeInfo = new StringTypeInfo(Math.Min((int)estimatedTimeFormatter.SizingInformation.MinWidth, (int)estimatedCountFormatter.SizingInformation.MinWidth),
+										Math.Max((int)estimatedTimeFormatter.SizingInformation.MaxWidth, (int)estimatedCountFormatter.SizingInformation.MaxWidth), 0,
 										true, true, true);
 			// Same split as the demanded expressions, but read from the actual rows rather than
 			// their demands.
@@ -64,8 +64,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			var actualCountFormatter = actualRowsExpression2.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Sized the same way as the demanded column, so switching between time and count rows
 			// never overflows the column.
-			StringTypeInfo actualCountTypeInfo = new StringTypeInfo(Math.Min(actualTimeFormatter.SizingInformation.MinWidth, actualCountFormatter.SizingInformation.MinWidth),
-										Math.Max(actualTimeFormatter.SizingInformation.MaxWidth, actualCountFormatter.SizingInformation.MaxWidth), StringTypeInfo.NoRegularExpression,
+			StringTypeInfo actualCountTypeInfo = new StringTypeInfo(Math.Min((int)actualTimeFormatter.SizingInformation.MinWidth, (int)actualCountFormatter.SizingInformation.MinWidth),
+										Math.Max((int)actualTimeFormatter.SizingInformation.MaxWidth, (int)actualCountFormatter.SizingInformation.MaxWidth), 0,
 										true, true, true);
 			// The classifier supplies both the per-row record type expression and the enum text
 			// used by the Resource Type column.

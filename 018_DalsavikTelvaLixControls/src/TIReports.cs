@@ -430,7 +430,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						return timeFormatter.Format(values[1]);
 					return null;
 				},
-														new StringTypeInfo(1, Math.Max(longFormatter.SizingInformation.MaxWidth,timeFormatter.SizingInformation.MaxWidth),0,(longQuantityExpression.ResultType.AllowNull||timeQuantityExpression.ResultType.AllowNull),true,true),
+														new StringTypeInfo(1, Math.Max((int)longFormatter.SizingInformation.MaxWidth,(int)timeFormatter.SizingInformation.MaxWidth),0,(longQuantityExpression.ResultType.AllowNull||timeQuantityExpression.ResultType.AllowNull),true,true),
 														new TblQueryExpression(longQuantityExpression),
 														new TblQueryExpression(timeQuantityExpression)
 				),
@@ -481,14 +481,14 @@ namespace Dalsavik.TelvaLix.Controls {
 						// A zero quantity gives an empty cell rather than a division by zero.
 						if (q==0)
 							return null;
-						return unitCostFormatter.Format(ItemUnitCostTypeOnServer.ClosestValueTo(Compute.Divide((decimal)(values[0]), q)));
+						return unitCostFormatter.Format(ItemUnitCostTypeOnServer.ClosestValueTo(Compute.Divide<long>((decimal)(values[0]), q)));
 					}
 					else {
 						// A zero time span likewise gives an empty cell. Otherwise the cost is
 						// divided by the time span and rounded to the hourly cost type.
 						if (((TimeSpan)(values[1])).TotalSeconds==0.0)
 							return null;
-						return hourlyCostFormatter.Format(HourlyCostTypeOnServer.ClosestValueTo(Compute.Divide((decimal)(values[0]), (TimeSpan)(values[1]))));
+						return hourlyCostFormatter.Format(HourlyCostTypeOnServer.ClosestValueTo(Compute.Divide<TimeSpan>((decimal)(values[0]), (TimeSpan)(values[1]))));
 					}
 				},
 														new StringTypeInfo(1, 100,0,true,true,false),
