@@ -8,7 +8,7 @@ namespace Dalsavik.Libraries.Presentation {
 	/// if the database version is too low.</para>
 	/// </summary>
 	/// <param name="minimumVersion">The minimum version that must be present for items tagged with this attribute to be visible.</param>
-	public class MinimumDBVersionTbl : HideNode, BTbl.ListColumnArg.IAttr {
+	public class MinimumDBVersionTbl : HideNode, BTbl.ListColumnArg.IAttr, Tbl.IAttr {
         /// <summary>
         /// Compared against the current database version on every query, so a version change is
         /// reflected without rebuilding the attribute.

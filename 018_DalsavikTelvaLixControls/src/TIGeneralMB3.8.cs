@@ -15,6 +15,7 @@ using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Controls;
 using Dalsavik.TelvaLix.Database;
+using Application = Dalsavik.Libraries.Application;
 
 namespace Dalsavik.TelvaLix.Controls;
 
@@ -74,12 +75,12 @@ public partial class TIGeneralMB3 {
 		// appears in that history.
 		return new CompositeTbl(dsMB.Schema.T.DatabaseHistory, TId.DatabaseManagement, [
 			AdminGroup,
-			new BTbl(BTbl.ListColumn(dsMB.Path.T.DatabaseHistory.F.EntryDate, BTbl.ListColumnArg.AllContexts), BTbl.ListColumn(dsMB.Path.T.DatabaseHistory.F.Subject)),
+			new BTbl(BTbl.ListColumn(dsMB.Path.T.DatabaseHistory.F.EntryDate, BTbl.ListColumnArg.Contexts.AllLists), BTbl.ListColumn(dsMB.Path.T.DatabaseHistory.F.Subject)),
 			TIReports.NewRemotePTbl(new DelayedCreateTbl(()=>TIReports.DatabaseHistoryReport))],
 			null, new CompositeView[]{
-				CompositeView.ChangeEditTbl(UpdateStatisticsTbl, CompositeView.AdditionalVerb(KB.K("Update Database Statistics"), (sender)=>{
+				CompositeView.ChangeEditTbl(UpdateStatisticsTbl, CompositeView.AdditionalVerb(KB.K("Update Database Statistics"), (sender, viewIndex)=>{
 					var browserLogic=(BrowseLogic)sender;
-					ISession session=browserLogic.DBSession;
+					ISession session=browserLogic.DB.Session;
 					return new CallDelegateCommand(()=>{
 						try {
 							// Statistics are refreshed and the run logged only while unfettered
@@ -110,7 +111,7 @@ public partial class TIGeneralMB3 {
 	public void SelectBackupFileLocation(object sender) {
 		var browserLogic = (BrowseLogic)sender;
 		var pathSource = new Source();
-		var pathDef = SelectionLoggingFileDef.New(new TblLogic(browserLogic.UIFactory, browserLogic.DB, dsMB.Schema.V.DatabaseInformation).CreateSubReport(dsMB.Path.V.DatabaseInformation),dsMB.Path.V.DatabaseInformation.F.ServerName.E);
+		var pathDef = SelectionLoggingFileDef.New(new TblLogic(browserLogic.CommonUI.UIFactory, browserLogic.DB, dsMB.Schema.V.DatabaseInformation).CreateSubReport(dsMB.Path.V.DatabaseInformation),dsMB.Path.V.DatabaseInformation.F.ServerName.E);
 		// Runs when the user confirms the form; pathSource then holds the chosen file path, read
 		// only at that moment.
 		void saveDelegate() {
@@ -127,7 +128,7 @@ public partial class TIGeneralMB3 {
 			// pre-backup data.
 			browserLogic.SetAllOutOfDate();
 		}
-		((FormProxy)SelectionLoggingForm.NewSelectionLoggingFormForDatabaseBackup(browserLogic.UIFactory, williamsSetting, pathDef, pathSource, saveDelegate)).ShowForm();
+		((FormProxy)SelectionLoggingForm.NewSelectionLoggingFormForDatabaseBackup(browserLogic.CommonUI.UIFactory, williamsSetting, pathDef, pathSource, saveDelegate)).ShowForm();
 	}
 	#endregion SAVE CHOOSE LOCATION - BACKUP DATABASE
 	#region SHOW LICENSE ANALYSIS
