@@ -126,52 +126,25 @@ namespace Dalsavik.TelvaLix.Controls {
                 });
 
         }
-        // Sets up the button to call ReportViewerControl.CallWithReportViewerControl to do the actual clearing.
+        // Sets up the report button that does the actual clearing.
         static private TblActionNode ClearSelectForPrintCommand(DBI_Path selectForPrintFlagPath, DBI_Path reportLinkToRecord) {
             return new TblReportCustomAction(
-                Key: KB.K("Clear Select for Printing"),
-                Help: KB.K("Clear the select for printing flag on all records that match the current print filter"),
-                callWithReportViewerControl: rvc => {
+                buttonText: KB.K("Clear Select for Printing"),
+                tip: KB.K("Clear the select for printing flag on all records that match the current print filter"),
+                delegateCommand: rl => {
                     // To ensure that only the records whose print flag should be cleared we need to clear just the
                     // "currently active set" (eg those records left after you did the selective printing/exporting)
                     // If that is the same as all print flagged then the where clause is not necessary but if there
                     // is a print filter it would ensure only the right ones are cleared.
-                    // The safe way to make the update generally available is to make the DBCommand composable. It is
-                    // not now, but for theseinteractively run reports, we can trust that we can replace the entire
-                    // command and we have one that was built to get the data out of the client so all we need to do
-                    // is change it to an Update command instead of a Select command.
                     // Because the interactive reports must have only one table, we can only have UPDATE the flags
                     // if the target OT is the same as the reporting OT.
                     // but only if the reported OT is the flagged OT so we just use the flag path to get the table
-                    DBI_Command cmd = rvc.TblDrivenViewerControlNode.DataSourceRoot.Source.DBCommand; // BEWARE: We are counting on UpdatableLink(DBI_Path.Key) giving us the path back
-                    // The update is built by reusing the report's own select, so it only works
-                    // when that select is a single-table path select; anything else means the flag
-                    // is not on the reported table and the rewrite cannot be trusted.
-                    if (!(cmd.Exec is DBI_Execution_SelectFromPathUnary)) {
-                        // This means that we have a status flag path that isn't part of the reported OT and all bets are off..
-                        throw new ProgrammingErrorException("Unexpected nonunary SelectFromPathUnary");
-                    }
-                    var keyPath = (DBI_Execution_SelectFromPathUnary)cmd.Exec;
-                    // Modify the root table of the reported path, so the rows updated are exactly
-                    // the rows the current print filter selected, not every flagged row.
-                    BaseTableModificationExec mod = new BaseTableModificationExec(cmd, keyPath.RootPath, BaseTableUsageType.Modify);
-					// We need two entries in the settings list, one for the relation condition and one for the flag setting.
-					// However, setting rows that don't have the relation condition may or may not trig an error depending on the database 
-					// temporalization mode and whether the condition col allows nulls during temp-off mode.
-					// We do need the assignment to be part of the settings list or we get screwed up for some magic modification conditions.
-                    DBI_Execution newCmd = new DBI_Execution_Modify(
-						new ObjectList<DBI_Setting>(
-							new DBI_Setting[] {
-								new DBI_Setting(key:keyPath.RootPath.Id, value: DBLiteral.New(DBT.Bool, false), excludeFromNormalUpdateFirstEntry:false),
-								new DBI_Setting(key:selectForPrintFlagPath, value: DBLiteral.New(DBT.Bool, false), excludeFromNormalUpdateFirstEntry:false),
-							}),
-						mod
-						);
-                    // The command is queued on the viewer and then executed directly; without the
-                    // NotePending call, DoJustExecute would have no update to run.
-                    newCmd.MachineDesc = "Update print flag";
-                    rvc.NotePending(newCmd.DBCommand());
-                    rvc.DoJustExecute();
+                    // Only the server can apply the filter in the update, so a filter the client has to evaluate is refused.
+                    if (!rl.GetReportClientFilter().IsConstant(true))
+                        throw new NotImplementedException(Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("Unable to apply client-side filtering to Clear Select for Printing"));
+                    // The flag is cleared on the flagged table's rows whose ids the report's server filter selects through reportLinkToRecord.
+                    rl.DB.Session.ExecuteCommand(new UpdateSpecification(selectForPrintFlagPath.ReferencedTable, new DBI_Column[] { selectForPrintFlagPath.ReferencedColumn }, new SqlExpression[] { SqlExpression.Constant(false) },
+                        new SqlExpression(selectForPrintFlagPath.ReferencedTable.InternalId).In(new SelectSpecification(reportLinkToRecord.Table, new SqlExpression[] { new SqlExpression(reportLinkToRecord) }, rl.GetReportServerFilter(), null))), null);
                 }
             );
         }
