@@ -1340,10 +1340,10 @@ namespace Dalsavik.TelvaLix.Database {
 
 			private PathClass() {
 				_T = new TAccessor(this);
-				__pLicense = new DBI_pLicense(Schema.T.License);
-				__pDatabaseHistory = new DBI_pDatabaseHistory(Schema.T.DatabaseHistory);
-				__pPermission = new DBI_pPermission(Schema.T.Permission);
-				__pUser = new DBI_pUser(Schema.T.User);
+				__pLicense = new DBI_pLicense(SchemaClass.Instance.T.License);
+				__pDatabaseHistory = new DBI_pDatabaseHistory(SchemaClass.Instance.T.DatabaseHistory);
+				__pPermission = new DBI_pPermission(SchemaClass.Instance.T.Permission);
+				__pUser = new DBI_pUser(SchemaClass.Instance.T.User);
 			}
 
 			public static readonly PathClass Instance = new PathClass();

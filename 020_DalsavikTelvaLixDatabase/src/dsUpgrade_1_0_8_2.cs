@@ -28,6 +28,12 @@ namespace Dalsavik.TelvaLix.Database {
 		}
 		[Invariant]
 		public class SchemaClass : DBI_Database {
+			/// <summary>
+			/// The data set has no tables, only variables.
+			/// </summary>
+			public struct TAccessor {
+			}
+			public readonly TAccessor T;
 			public readonly VAccessor V;
 			private SchemaClass() {
 				CompleteDBI(System.Reflection.Assembly.GetExecutingAssembly(), @"manifest://localhost/Dalsavik/TelvaLix/Database/Upgrade/Schema/dsUpgrade_1_0_8_2.xafdb", typeof(dsUpgrade_1_0_8_2));
