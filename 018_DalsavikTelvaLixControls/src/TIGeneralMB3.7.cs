@@ -14,7 +14,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public Tbl SessionTables()
 		{
 			dsMB.SchemaClass.DBI_Session table = dsMB.Schema.T.Session;
-			const TId subformTId = TId.Session;
+			TId subformTId = TId.Session;
 			// Sessions have only a browse attribute and no ETbl, so they are listed but get no
 			// editor.
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
@@ -41,7 +41,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public Tbl ExternalTagTable()
 		{
 			dsMB.SchemaClass.DBI_ExternalTag table = dsMB.Schema.T.ExternalTag;
-			const TId subformTId = TId.ExternalTag;
+			TId subformTId = TId.ExternalTag;
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[] {
 				WorkOrdersGroup | RequestsGroup | PurchasingGroup | UnitsDependentGroup | PurchasingAssignmentsGroup | RequestsAssignmentsGroup | WorkOrdersAssignmentsGroup,
 				new BTbl(dsMB.Path.T.ExternalTag.F.ExternalTag.ListColumn())
@@ -50,12 +50,12 @@ namespace Dalsavik.TelvaLix.Controls {
 			// opens in the editor for the request, work order, purchase order, item location, unit
 			// or storeroom it points at.
 			CompositeView[] basicLayout = new CompositeView[] {
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.RequestID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.WorkOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.PurchaseOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.UnitID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false)),
-																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.PermanentStorageID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,Fmt.SetExport(false))               
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.RequestID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.WorkOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.PurchaseOrderID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.UnitID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false)),
+																	new CompositeView(dsMB.Path.T.ExternalTag.F.LocationID.F.RelativeLocationID.F.PermanentStorageID, CompositeView.RecognizeByValidEditLinkage(),OnlyViewEdit,CompositeView.ExportNewVerb(false))               
 																  };		
 			// No primary editing view is given here; every row is routed through one of the
 			// composite views above.
@@ -68,7 +68,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public Tbl GetLocationTbl()
 		{
 			dsMB.SchemaClass.DBI_RelativeLocation table = dsMB.Schema.T.RelativeLocation;
-			const TId subformTId = TId.SubLocation;
+			TId subformTId = TId.SubLocation;
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
 				LocationGroup,
 				new BTbl(dsMB.Path.T.RelativeLocation.F.Code.ListColumn(),
@@ -93,7 +93,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		private Tbl EditablePostalAddressTable()
 		{
 			dsMB.SchemaClass.DBI_PostalAddress table = dsMB.Schema.T.PostalAddress;
-			const TId subformTId = TId.PostalAddress;
+			TId subformTId = TId.PostalAddress;
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
 				LocationGroup,
 				new BTbl(dsMB.Path.T.PostalAddress.F.Code.ListColumn(),

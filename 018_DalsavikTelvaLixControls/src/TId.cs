@@ -62,6 +62,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId Requestor = new TId("Requestor", Images.Contact);
 		public static readonly TId ResourceGroup = new TId("Resource Group");
 		public static readonly TId Session = new TId("Session");
+		public static readonly TId Settings = new TId("Settings");
 		public static readonly TId Storeroom = new TId("Storeroom", Images.PermanentStorage);
 		public static readonly TId SubLocation = new TId("Sub Location", Images.PlainRelativeLocation);
 		public static readonly TId Task = new TId("Task", Images.Task);
@@ -87,6 +88,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId WorkOrder = new TId("Work Order", Images.WorkOrder);
 		public static readonly TId WorkOrderAssignee = new TId("Work Order Assignee");
 		public static readonly TId WorkOrderAssignment = new TId("Work Order Assignment");
+		public static readonly TId WorkOrderEndDateHistogram = new TId("Work Order End Date Histogram");
 		public static readonly TId WorkOrderBrowsetteTitle = new TId("Work Order Browsette Title");
 		public static readonly TId WorkOrderFromTask = new TId("Work Order From Task");
 		public static readonly TId WorkOrderHistoryTitle = new TId("Work Order History Title");

@@ -2,9 +2,8 @@
 // It listens on 127.0.0.1 (port from the command line, default 1433), speaks TDS 7.4 (no encryption) to
 // System.Data.SqlClient, parses T-SQL with Microsoft.SqlServer.TransactSql.ScriptDom and runs it on SQLite, one file
 // <name>.sqlite per database in the data folder. It carries only what the project's code sends (see
-// shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Every login has every
-// right (like a sysadmin): 'sa' with any password, or a login made by CREATE LOGIN. Triggers run
-// after their statement; INSTEAD OF triggers are not supported.
+// shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Logins: 'sa' with any password, or
+// those made by CREATE LOGIN, with the rights Security.cs tells. Triggers run after their statement; INSTEAD OF triggers are not supported.
 //   usage: dotnet SqlServerStandIn.dll [port] [data folder]
 using System.Collections.Concurrent;
 using System.Net;
@@ -14,7 +13,7 @@ using Microsoft.SqlServer.TransactSql.ScriptDom;
 
 namespace SqlServerStandIn;
 
-public class Server {
+public partial class Server {
 	public readonly string DataFolder;
 	public readonly ConcurrentDictionary<Session, byte> Sessions = new();
 	public readonly ConcurrentDictionary<string, string> UserAccess = new(StringComparer.OrdinalIgnoreCase);
@@ -100,11 +99,26 @@ public class Server {
 
 	static void Delete(string path) { foreach (var x in new[] { "", "-wal", "-shm" }) File.Delete(path + x); }
 
-	public void CreateDatabase(string name) {
+	/// <summary>A new database, owned by the login that creates it (kept in its __StandIn as OWNER).</summary>
+	public void CreateDatabase(string name, string owner) {
 		lock (FileLock) {
 			if (File.Exists(PathOf(name))) throw Session.Error(1801, name);
-			Connect(PathOf(name)).Dispose();
+			using var c = Connect(PathOf(name));
+			using var cmd = c.CreateCommand();
+			cmd.CommandText = "CREATE TABLE __StandIn (name TEXT COLLATE NOCASE PRIMARY KEY, kind TEXT, definition TEXT); INSERT INTO __StandIn VALUES ('', 'OWNER', $o)";
+			cmd.Parameters.AddWithValue("$o", owner);
+			cmd.ExecuteNonQuery();
 		}
+	}
+
+	/// <summary>The SID of a database's owner as sys.databases shows it: sa's is 0x01 (as sa owns master), another login's its own.</summary>
+	public long OwnerSid(string database) {
+		if (database.Equals("master", StringComparison.OrdinalIgnoreCase)) return 1;
+		using var c = Connect(PathOf(database));
+		using var cmd = c.CreateCommand();
+		cmd.CommandText = "SELECT definition FROM __StandIn WHERE kind = 'OWNER'";
+		var owner = cmd.ExecuteScalar() as string ?? "sa";
+		return owner.Equals("sa", StringComparison.OrdinalIgnoreCase) ? 1 : Translator.Oid(owner);
 	}
 
 	public void DropDatabase(string name, bool ifExists) {
