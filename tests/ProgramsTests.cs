@@ -116,32 +116,33 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>
-		/// BreakIn on a 1.0.10.16 database, as the SQL login TST\bob whose User record was deleted: the user is undeleted and
-		/// given the IT administrator role, which is created with its permissions; a second BreakIn adds no second role.
+		/// BreakIn on a 1.0.10.16 database, as the Windows login MACHINE\account whose User record was deleted: the user is
+		/// undeleted and given the IT administrator role, which is created with its permissions; a second BreakIn adds no second role.
 		/// </summary>
 		[Fact]
 		public void BreakInUndeletesTheLoginsUserAndGivesItTheAdministratorRoleOnce()
 		{
 			string server = "127.0.0.1," + Fixture.Port, dbName = "BreakIn" + Guid.NewGuid().ToString("N");
+			string scope = Environment.MachineName, account = Environment.UserName, login = scope + "\\" + account;
 			var sa = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection(server, dbName, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
 			sa.CreateServer().CreateDatabase(sa, dsBreakIn_1_0_10_16.Schema).CloseDatabase();
 			Guid user = Guid.NewGuid(), principal = Guid.NewGuid(), contact = Guid.NewGuid();
 			using (var master = Fixture.Open("master"))
-				Execute(master, "IF NOT EXISTS (SELECT * FROM sys.server_principals WHERE name = 'TST\\bob') CREATE LOGIN [TST\\bob] FROM WINDOWS");
+				Execute(master, "CREATE LOGIN [" + login + "] FROM WINDOWS");
 			using (var c = Fixture.Open(dbName)) {
-				Execute(c, "CREATE USER [TST\\bob] FOR LOGIN [TST\\bob]");
-				Execute(c, "INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@P0, 'Bob')", contact);
+				Execute(c, "CREATE USER [" + login + "] FOR LOGIN [" + login + "]");
+				Execute(c, "INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@P0, 'Me')", contact);
 				Execute(c, "INSERT INTO \"Principal\" (\"Id\") VALUES (@P0)", principal);
-				Execute(c, "INSERT INTO \"User\" (\"Id\", \"ContactID\", \"PrincipalID\", \"ScopeName\", \"UserName\", \"Hidden\") VALUES (@P0, @P1, @P2, 'TST', 'Bob', '2020-01-01')", user, contact, principal);
+				Execute(c, "INSERT INTO \"User\" (\"Id\", \"ContactID\", \"PrincipalID\", \"ScopeName\", \"UserName\", \"Hidden\") VALUES (@P0, @P1, @P2, @P3, @P4, '2020-01-01')", user, contact, principal, scope, account);
 				Execute(c, "UPDATE \"Principal\" SET \"UserID\" = @P0", user);
 			}
-			var bob = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection(server, dbName, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "TST\\bob", "x"));
 			var version = new Dalsavik.Libraries.DBAccess.DBVersionHandler { CurrentVersion = new Version(1, 0, 10, 16) };
 			for (int run = 0; run < 2; ++run) {
-				var db = new Dalsavik.Libraries.DBAccess.XAFClient(new Dalsavik.Libraries.DBAccess.DBClient.Connection(bob, dsBreakIn_1_0_10_16.Schema));
+				var db = new Dalsavik.Libraries.DBAccess.XAFClient(new Dalsavik.Libraries.DBAccess.DBClient.Connection(sa, dsBreakIn_1_0_10_16.Schema));
+				db.Session.ExecuteCommand(new Dalsavik.Libraries.DBILibrary.MSSql.MSSqlLiteralCommandSpecification("EXECUTE AS LOGIN = " + Dalsavik.Libraries.XAF.Database.Service.MSSql.MSSqlServer.SqlLiteral(login)));
 				string done = new BreakIn(null).AsCreateAfterRestore(db, version);
 				db.CloseDatabase();
-				Assert.Equal(run == 0 ? "Undeleted a user record for User 'Bob', Scope 'TST'" : "Modified permissions on existing user record for User 'Bob', Scope 'TST'", done.Trim());
+				Assert.Equal((run == 0 ? "Undeleted a user record" : "Modified permissions on existing user record") + " for User '" + account + "', Scope '" + scope + "'", done.Trim());
 			}
 			using (var c = Fixture.Open(dbName))
 			using (var cmd = new SqlCommand("SELECT (SELECT COUNT(*) FROM \"User\" WHERE \"Hidden\" IS NULL), (SELECT COUNT(*) FROM \"UserRole\" WHERE \"UserID\" = @P0), "
