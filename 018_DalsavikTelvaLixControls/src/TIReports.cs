@@ -97,7 +97,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// </summary>
 		public static readonly EnumValueTextRepresentations IsCorrectionNames=EnumValueTextRepresentations.NewForBool(KB.K("Non Correction"), null, KB.K("Correction"), null);
 
-		private static TblLayoutNode.ICtorArg[] NoAttr=TblLayoutNode.ICtorArgs(null);
+		private static TblLayoutNode.ICtorArg[] NoAttr=new TblLayoutNode.ICtorArg[0];
 		#endregion
 		#region Node map for Report types that have InputViews
 
