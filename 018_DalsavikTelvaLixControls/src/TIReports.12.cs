@@ -15,6 +15,10 @@ namespace Dalsavik.TelvaLix.Controls {
 		#region WorkOrderResourceActual Table
 
 		/// <summary>
+		/// The first of the paths' values that is not null.
+		/// </summary>
+		static SqlExpression Coalesce(params DBI_Path[] paths) => SqlExpression.Coalesce(Array.ConvertAll(paths, p => new SqlExpression(p)));
+		/// <summary>
 		/// Each row is an AccountingTransaction joined to exactly one Actual* variant, so every
 		/// Coalesce below picks the single non-null path for that row's resource type and yields
 		/// null when no path matches.
@@ -22,7 +26,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl WorkOrderResourceActualTable() {
 			// Labour quantities are durations while item and other-work quantities are counts, so
 			// the two kinds are coalesced separately, as one Coalesce cannot mix result types.
-			var estimatedRowsExpression = SqlExpression.Coalesce(
+			var estimatedRowsExpression = Coalesce(
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborInsideID.F.DemandLaborInsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsidePOID.F.POLineLaborID.F.DemandLaborOutsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsideNonPOID.F.DemandLaborOutsideID.F.Quantity);
@@ -31,7 +35,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			var estimatedTimeFormatter = estimatedRowsExpression.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Item and other-work demand quantities share one count type, kept apart from the
 			// labour time expression above.
-			var estimatedRowsExpression2 = SqlExpression.Coalesce(
+			var estimatedRowsExpression2 = Coalesce(
 				dsMB.Path.T.AccountingTransaction.F.ActualItemID.F.DemandItemID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkInsideID.F.DemandOtherWorkInsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsidePOID.F.POLineOtherWorkID.F.DemandOtherWorkOutsideID.F.Quantity,
@@ -45,7 +49,7 @@ namespace Dalsavik.TelvaLix.Controls {
 										true, true, true);
 			// Same split as the demanded expressions, but read from the actual rows rather than
 			// their demands.
-			var actualRowsExpression = SqlExpression.Coalesce(
+			var actualRowsExpression = Coalesce(
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborInsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsidePOID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsideNonPOID.F.Quantity);
@@ -54,7 +58,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			var actualTimeFormatter = actualRowsExpression.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Miscellaneous costs have no quantity path here, so for those rows both actual
 			// expressions are null and the Actual Quantity shows blank.
-			var actualRowsExpression2 = SqlExpression.Coalesce(
+			var actualRowsExpression2 = Coalesce(
 				dsMB.Path.T.AccountingTransaction.F.ActualItemID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkInsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsidePOID.F.Quantity,
@@ -83,7 +87,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					dsMB.Path.T.Demand,
 					TblServerExprNode.New(KB.K("Resource Type"), tacType.RecordTypeExpression, Fmt.SetEnumText(tacType.EnumValueProvider), DefaultShowInDetailsCol.Show()),
 					TblServerExprNode.New(KB.K("Resource Code"),
-						SqlExpression.Coalesce(
+						Coalesce(
 						dsMB.Path.T.AccountingTransaction.F.ActualItemID.F.DemandItemID.F.ItemLocationID.F.Code,
 						dsMB.Path.T.AccountingTransaction.F.ActualLaborInsideID.F.DemandLaborInsideID.F.LaborInsideID.F.Code,
 						dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsidePOID.F.POLineLaborID.F.DemandLaborOutsideID.F.LaborOutsideID.F.Code,
@@ -92,7 +96,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsidePOID.F.POLineOtherWorkID.F.DemandOtherWorkOutsideID.F.OtherWorkOutsideID.F.Code,
 						dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsideNonPOID.F.DemandOtherWorkOutsideID.F.OtherWorkOutsideID.F.Code,
 						dsMB.Path.T.AccountingTransaction.F.ActualMiscellaneousWorkOrderCostID.F.DemandMiscellaneousWorkOrderCostID.F.MiscellaneousWorkOrderCostID.F.Code),
-						SqlExpression.Coalesce(
+						Coalesce(
 						dsMB.Path.T.AccountingTransaction.F.ActualItemID.F.DemandItemID.F.ItemLocationID.F.Hidden,
 						dsMB.Path.T.AccountingTransaction.F.ActualLaborInsideID.F.DemandLaborInsideID.F.LaborInsideID.F.Hidden,
 						dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsidePOID.F.POLineLaborID.F.DemandLaborOutsideID.F.LaborOutsideID.F.Hidden,
