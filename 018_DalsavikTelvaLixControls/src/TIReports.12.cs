@@ -7,6 +7,7 @@ using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.TelvaLix.Database;
 
@@ -14,6 +15,20 @@ namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIReports : TIGeneralMB3 {
 		#region WorkOrderResourceActual Table
 
+		/// <summary>
+		/// The resource kind of a work order demand, by the one demand variant linked to it.
+		/// </summary>
+		static RecordTypeClassifierByLinkages WOReportResourceDemandCategoryClassifier(dsMB.PathClass.PathToDemandRow.FAccessor D) => new RecordTypeClassifierByLinkages(true,
+			Tuple.Create<DBI_Path, Key>(D.DemandItemID, KB.K("Item")), Tuple.Create<DBI_Path, Key>(D.DemandLaborInsideID, KB.K("Hourly Inside")), Tuple.Create<DBI_Path, Key>(D.DemandLaborOutsideID, KB.K("Hourly Outside")),
+			Tuple.Create<DBI_Path, Key>(D.DemandOtherWorkInsideID, KB.K("Per Job Inside")), Tuple.Create<DBI_Path, Key>(D.DemandOtherWorkOutsideID, KB.K("Per Job Outside")), Tuple.Create<DBI_Path, Key>(D.DemandMiscellaneousWorkOrderCostID, KB.K("Miscellaneous")));
+		/// <summary>
+		/// The resource kind of an accounting transaction, by the actual variant linked to it (none for other transactions).
+		/// </summary>
+		static RecordTypeClassifierByLinkages WOReportResourceActualCategoryClassifier(dsMB.PathClass.PathToAccountingTransactionRow.FAccessor A) => new RecordTypeClassifierByLinkages(false,
+			Tuple.Create<DBI_Path, Key>(A.ActualItemID, KB.K("Item")), Tuple.Create<DBI_Path, Key>(A.ActualLaborInsideID, KB.K("Hourly Inside")),
+			Tuple.Create<DBI_Path, Key>(A.ActualLaborOutsidePOID, KB.K("Hourly Outside PO")), Tuple.Create<DBI_Path, Key>(A.ActualLaborOutsideNonPOID, KB.K("Hourly Outside Non PO")),
+			Tuple.Create<DBI_Path, Key>(A.ActualOtherWorkInsideID, KB.K("Per Job Inside")), Tuple.Create<DBI_Path, Key>(A.ActualOtherWorkOutsidePOID, KB.K("Per Job Outside PO")),
+			Tuple.Create<DBI_Path, Key>(A.ActualOtherWorkOutsideNonPOID, KB.K("Per Job Outside Non PO")), Tuple.Create<DBI_Path, Key>(A.ActualMiscellaneousWorkOrderCostID, KB.K("Miscellaneous")));
 		/// <summary>
 		/// The first of the paths' values that is not null.
 		/// </summary>
