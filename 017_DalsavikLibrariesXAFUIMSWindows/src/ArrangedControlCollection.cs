@@ -24,12 +24,15 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                 WinUser.SetWindowPos(child.Handle, (IntPtr)1/*HWND_BOTTOM*/, 0, 0, 0, 0, WinUser.SWP_NOMOVE | WinUser.SWP_NOSIZE | WinUser.SWP_NOACTIVATE);
             }
 			base.Add(child);
-            pArranger.Add(child);
+			// Controls WinForms adds by itself (Mono's ErrorProvider puts its icon window beside the control) are not arranged.
+			if (child is Arranger.IArrangeableProvider)
+				pArranger.Add(child);
 		}
 		public override void Remove(System.Windows.Forms.Control child) {
 			// The arranger drops the child first, so it never holds a control the collection has
 			// already released.
-			pArranger.Remove(child);
+			if (child is Arranger.IArrangeableProvider)
+				pArranger.Remove(child);
 			base.Remove(child);
 		}
         private Arranger.ArrangingContainer pArranger;
