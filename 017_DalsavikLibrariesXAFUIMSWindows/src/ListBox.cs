@@ -455,6 +455,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 			set {
 				pSortKey = value;
+				// A list without a header only keeps the key.
+				if (Header == null)
+					return;
 				try {
 					// Turned off while the header gets the converted key so the header's change
 					// callback does not convert it back and overwrite pSortKey.
