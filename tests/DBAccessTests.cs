@@ -6,6 +6,7 @@ using System.Xml;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.DBILibrary.MSSql;
+using Dalsavik.Libraries.XAF.Database.Service.MSSql;
 using Xunit;
 
 namespace Dalsavik.Tests
@@ -222,6 +223,120 @@ namespace Dalsavik.Tests
 			finally {
 				db.CloseDatabase();
 			}
+		}
+
+		/// <summary>Logins made through SqlClient get the rights of the roles they are put in: a reader may neither drop the
+		/// database nor manage logins, an owner may drop it, a login with no user there is kept out, a Windows login must name an
+		/// account of the server's machine (MBUtility BreakIn asks these as fn_my_permissions and SUSER_SNAME under EXECUTE AS LOGIN).</summary>
+		[Fact]
+		public void ALoginsRightsFollowTheRolesItIsGiven()
+		{
+			string server = "127.0.0.1," + Fixture.Port, name = "D" + Guid.NewGuid().ToString("N"), tag = name.Substring(1, 8);
+			var sa = new SqlClient.Connection(server, name, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			var admin = (SqlClient)sa.CreateServer().CreateDatabase(sa, dsSession.Schema);
+			SqlClient Open(string login) => (SqlClient)sa.CreateServer().OpenSession(new SqlClient.Connection(server, name, null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw")), dsSession.Schema);
+			try {
+				var reader = new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "reader" + tag, "pw");
+				var owner = new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "owner" + tag, "pw");
+				foreach (var (c, role) in new[] { (reader, "db_datareader"), (owner, "db_owner") }) {
+					admin.CreateUserLogin(c);
+					admin.CreateUserCredential(c, c.Username, role);
+				}
+				admin.CreateUserLogin(new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "outsider" + tag, "pw"));
+				Assert.True(admin.CanManageUserLogins());
+				var r = Open(reader.Username);
+				Assert.False(r.CanDropDatabase());
+				Assert.False(r.CanManageUserLogins());
+				r.CloseDatabase();
+				var o = Open(owner.Username);
+				Assert.True(o.CanDropDatabase());
+				Assert.Equal(1, Convert.ToInt32(o.ExecuteCommandReturningScalar(MSSqlServer.COUNT_TypeInfo, new MSSqlLiteralCommandSpecification("select count(*) from fn_my_permissions(null, 'DATABASE') where permission_name = 'CONTROL'"))));
+				o.CloseDatabase();
+				Assert.ThrowsAny<Exception>(() => Open("outsider" + tag));
+
+				string windows = Environment.MachineName + "\\" + Environment.UserName;
+				Assert.ThrowsAny<Exception>(() => admin.CreateUserLogin(new AuthenticationCredentials(AuthenticationMethod.WindowsAuthentication, "NOSUCHDOMAIN\\" + Environment.UserName, null)));
+				var w = new AuthenticationCredentials(AuthenticationMethod.WindowsAuthentication, windows, null);
+				admin.CreateUserLogin(w);
+				admin.CreateUserCredential(w, windows, "db_owner");
+				admin.ExecuteCommand(new MSSqlLiteralCommandSpecification("EXECUTE AS LOGIN = " + MSSqlServer.SqlLiteral(windows)));
+				Assert.Equal(windows, (string)admin.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, new MSSqlLiteralCommandSpecification("select Suser_Sname()")), StringComparer.OrdinalIgnoreCase);
+				Assert.True(admin.CanDropDatabase());
+				Assert.False(admin.CanManageUserLogins());
+				admin.ExecuteCommand(new MSSqlLiteralCommandSpecification("REVERT"));
+			}
+			finally {
+				admin.CloseDatabase();
+			}
+		}
+
+		SqlClient.Connection NewConnection() => new SqlClient.Connection("127.0.0.1," + Fixture.Port, "D" + Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+
+#pragma warning disable CS0618
+		[Fact]
+		public void ABrowserListsRowsWithColumnsReachedThroughLinks()
+		{
+			var schema = new ShopSchema();
+			var connection = NewConnection();
+			connection.CreateServer().CreateDatabase(connection, schema).CloseDatabase();
+			var db = new XAFClient(new DBClient.Connection(connection, schema));
+			try {
+				object north = AddRow(db, schema.Location, "North", null);
+				object pump = AddRow(db, schema.Unit, "Pump", 1, north);
+				using (var browser = new FlattenedNonSchemaPopulatingCursorManager(db, schema.Unit)) {
+					var code = browser.GetPathSource(new DBI_Path(new DBI_Path(schema.Unit.Columns["LocationID"]).PathToReferencedRow, schema.Location.Columns["Code"]));
+					browser.SetRootFilters(SqlExpression.Constant(true));
+					browser.SetAllKeepUpdated(true);
+					browser.CurrentPosition = browser.PositionOfId(pump);
+					Assert.Equal("North", code.GetValue());
+				}
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
+#pragma warning restore CS0618
+
+		/// <summary>A dataset of a schema read from its .xafdb alone (generic tables) saves rows and reads them back by a name.</summary>
+		[Fact]
+		public void ADataSetOfALoadedSchemaSavesAndFindsRowsByName()
+		{
+			string path = Path.GetTempFileName();
+			var schema = new DBI_Database();
+			try {
+				File.WriteAllText(path, Shop);
+				var loaded = new DBI_Database();
+				loaded.LoadFromXml(new Uri(path).AbsoluteUri, new XmlUrlResolver());
+				schema.CompleteDBI(loaded, null);
+			}
+			finally {
+				File.Delete(path);
+			}
+			var unit = (DBI_Table)schema.Tables["Unit"];
+			var connection = NewConnection();
+			var db = new DBClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+			try {
+				AddRow(db, unit, "Pump", 4);
+				using (var ds = new DBDataSet(schema, db)) {
+					db.ViewAdditionalRows(ds, unit, new SqlExpression(new DBI_Path(unit.Columns["Code"])).Eq("Pump"));
+					Assert.Equal(4, unit.Columns["Quantity"][unit.GetDataTable(ds).Rows[0]]);
+				}
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
+
+		/// <summary>The culture pseudo-database lists the cultures (language pickers).</summary>
+		[Fact]
+		public void TheCulturePseudoDatabaseListsCultures()
+		{
+			var db = new DBClient(new DBClient.Connection(new CultureInfoSession.Connection(), dsCultureInfo.Schema.T.CultureInfo.Database));
+			using (var ds = new dsCultureInfo(db.Session.Server)) {
+				db.ViewOnlyRows(ds, dsCultureInfo.Schema.T.CultureInfo, null, null, null);
+				Assert.Contains(dsCultureInfo.Schema.T.CultureInfo.GetDataTable(ds).Rows.Cast<System.Data.DataRow>(), r => ((dsCultureInfo.CultureInfoRow)r).F.Name == "en-US");
+			}
+			Assert.NotNull(dsSqlServers.Schema.T.SqlServers.F.Name);
 		}
 	}
 }
