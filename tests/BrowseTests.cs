@@ -1,0 +1,117 @@
+using System.Collections.Generic;
+using System.Linq;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DataFlow;
+using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.DBILibrary.MSSql;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.Libraries.Translation;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.Libraries.XAF.UI.MSWindows;
+using Xunit;
+using Application = Dalsavik.Libraries.Application;
+
+namespace Dalsavik.Tests {
+	/// <summary>
+	/// 012's browser (BrowseControl) over a Tbl for a small table on the SQL Server stand-in, in a window of the WinForms UI factory.
+	/// </summary>
+	public class BrowseTests : IClassFixture<SqlServerStandInFixture> {
+		class TestApplication : Libraries.Presentation.MSWindows.Application {
+			protected override void CreateUIFactory() {
+				new MSWindowsUIFactory(this);
+			}
+		}
+		/// <summary>
+		/// The browser as NewBrowser builds it, recording the columns its logic asks it to list.
+		/// </summary>
+		class RecordingBrowser : BrowseControl, IBrowseUI {
+			public readonly List<string> Columns = new List<string>();
+			public RecordingBrowser(UIFactory ui, Tbl tbl, XAFClient db)
+				: base(ui, tbl, null, db, false, new MultipleSelectionListListCreationHandler(new Libraries.TypeInfo.SetTypeInfo(false, tbl.Schema.InternalIdColumn.EffectiveType, 1, null)),
+					(owner, creationHandler) => new BrowseListHandler(owner, creationHandler), OverallLayouts.PanelBelowListWithPermanentCommandButtons, null, false, true, false, true) {
+			}
+			public new IListSortColumn AddListColumn(Key label, Fmt fmt, Source colSource, Source colHiddenSource, BTbl.ListColumnArg.Contexts contexts, DBI_Path boundPath, int viewIndex) {
+				Columns.Add(label.IdentifyingName);
+				return base.AddListColumn(label, fmt, colSource, colHiddenSource, contexts, boundPath, viewIndex);
+			}
+			public Libraries.Collections.Set<object> ListedIds => cq.ListCreationHandler.ListControl.Contents;
+		}
+		const string Shop = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<database name=""Shop"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/XAF"">
+	<table name=""Unit"">
+		<field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)"" unique=""true""/>
+		<field name=""Quantity"" type=""integer(signed 32, null)""/>
+	</table>
+</database>";
+		class ShopSchema : DBI_Database {
+			public readonly DBI_Table Unit = new UnitTable();
+			public ShopSchema() {
+				Tables.Add(Unit);
+				string path = System.IO.Path.GetTempFileName();
+				try {
+					System.IO.File.WriteAllText(path, Shop);
+					var loaded = new DBI_Database();
+					loaded.LoadFromXml(new System.Uri(path).AbsoluteUri, new System.Xml.XmlUrlResolver());
+					CompleteDBI(loaded, null);
+				}
+				finally {
+					System.IO.File.Delete(path);
+				}
+			}
+		}
+		class UnitTable : DBI_Table {
+			public UnitTable() : base("Unit", (schema, server) => { var t = new DBIDataTable(schema, server); schema.InitColumns(t); return t; }) {
+			}
+		}
+		class UnitIdentification : Tbl.TblIdentification {
+			public UnitIdentification() : base("Unit") {
+			}
+		}
+		readonly SqlServerStandInFixture Fixture;
+		public BrowseTests(SqlServerStandInFixture fixture) {
+			Fixture = fixture;
+		}
+
+		/// <summary>
+		/// The browser lists the BTbl's columns in order and, once its window has been idle, shows exactly the records its BTbl filter keeps.
+		/// </summary>
+		[Fact]
+		public void TblDrivenBrowserListsColumnsAndFilteredRecords() {
+			var app = new TestApplication();
+			Application.SetApplicationObject(app);
+			new ApplicationTblDefaultsUsingWindows(app, new ETbl(), null, null, null, null);
+			new FormsPresentationApplication(app, false);
+			UIFactory ui = app.GetInterface<UIFactory>();
+			var schema = new ShopSchema();
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "B" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			var db = new XAFClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+			var ids = new Dictionary<string, object>();
+			using (var ds = XAFDataSet.New(schema, db)) {
+				foreach (var (c, q) in new[] { ("A", 5), ("B", 7), ("C", 5) }) {
+					var row = db.AddNewRowAndBases(ds, schema.Unit);
+					schema.Unit.Columns["Code"][row] = c;
+					schema.Unit.Columns["Quantity"][row] = q;
+					ids[c] = schema.Unit.InternalIdColumn[row];
+				}
+				db.Update(ds);
+			}
+			DBI_Path code = new DBI_Path(schema.Unit.Columns["Code"]), quantity = new DBI_Path(schema.Unit.Columns["Quantity"]);
+			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(code), BTbl.ListColumn(quantity), BTbl.EqFilter(quantity, 5L)) },
+				new TblLayoutNodeArray(TblColumnNode.New(code, DCol.Normal), TblColumnNode.New(quantity, DCol.Normal)), new TblActionNode[0]);
+			var browser = new RecordingBrowser(ui, tbl, db);
+			var form = new DataForm(ui, browser);
+			browser.ForceCompleteSetup();
+			form.ShowForm();
+			try {
+				app.GetInterface<IIdleCallback>().ProcessCallbacks();
+				Assert.Equal(new[] { "Code", "Quantity" }, browser.Columns);
+				Assert.Equal(new[] { ids["A"], ids["C"] }.OrderBy(i => i.ToString()), browser.ListedIds.OrderBy(i => i.ToString()));
+			}
+			finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+		}
+	}
+}
