@@ -77,12 +77,16 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// The browser lists the BTbl's columns in order and, once its window has been idle, shows exactly the records its BTbl filter keeps.
 		/// </summary>
-		[Fact]
-		public void TblDrivenBrowserListsColumnsAndFilteredRecords() {
+		static TestApplication NewApplication() {
 			var app = new TestApplication();
 			Application.SetApplicationObject(app);
 			new ApplicationTblDefaultsUsingWindows(app, new ETbl(), null, null, null, null);
 			new FormsPresentationApplication(app, false);
+			return app;
+		}
+		[Fact]
+		public void TblDrivenBrowserListsColumnsAndFilteredRecords() {
+			var app = NewApplication();
 			UIFactory ui = app.GetInterface<UIFactory>();
 			var schema = new ShopSchema();
 			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "B" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
@@ -112,6 +116,22 @@ namespace Dalsavik.Tests {
 			finally {
 				form.CloseForm(UIDialogResult.Cancel);
 			}
+		}
+
+		/// <summary>
+		/// The search control reads a condition back into its rows (field picked from the tree, relation, parameter), gives it
+		/// back unchanged and describes it with the parameter.
+		/// </summary>
+		[Fact]
+		public void SearchControlReadsBackItsCondition() {
+			var app = NewApplication();
+			var code = new SearchValue(GeneralKeyBuilder.T("Code"), null, new Libraries.TypeInfo.StringTypeInfo(1, 50, 0, true, false, false));
+			var control = new SearchExpressionControl(app.GetInterface<UIFactory>(), null, new SearchValueProvider(new[] { code }), SearchExpressionControl.Context.Server);
+			var condition = SqlExpression.CustomLeafNode(code).Like(SqlExpression.Constant("%B%")).And(SqlExpression.Constant(true));
+			control.Value = condition;
+			Assert.Null(control.ValueStatus);
+			Assert.Empty(SqlExpression.CompareExpressions(condition, (SqlExpression)control.Value));
+			Assert.Contains("%B%", control.SearchExpressionLongDescription);
 		}
 	}
 }
