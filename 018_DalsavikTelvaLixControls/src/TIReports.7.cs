@@ -25,7 +25,7 @@ namespace Dalsavik.TelvaLix.Controls {
             var CoverLabor = KB.TOi(TId.Labor).Translate();
 			// Sized for both translated words plus the single separating space, the longest text
 			// the calculation can return; e.g. words of 5 and 6 characters give a maximum of 12.
-			TypeInfo Coverage = new StringTypeInfo(0, CoverParts.Length + CoverLabor.Length + 1); //Max Possible Length of result
+			TypeInfo Coverage = new StringTypeInfo(0, CoverParts.Length + CoverLabor.Length + 1, 0, true, true, true); //Max Possible Length of result
 			TblQueryValueNode CoverageCalculation =
 				TblQueryValueNode.New(
 					SameKeyContextAs.K(KB.K("Coverage"), ServiceContract),
@@ -81,7 +81,7 @@ namespace Dalsavik.TelvaLix.Controls {
         private static RTblBase.ICtorArg PurchaseOrderStateHistoryChildDefinition(Database.dsMB.PathClass.PathToPurchaseOrderStateHistoryRow POSH, System.Collections.Generic.IEnumerable<TblLeafNode> customGrouping = null) {
             // The child rows are ordered by EffectiveDate, and customGrouping, when given,
             // replaces the default grouping columns.
-            return RTblBase.SetParentChildInformation(StateHistoryKey, RTblBase.ColumnsRowType.HistoryForHeaderOrDetail, null,
+            return RTblBase.SetParentChildInformation(StateHistoryKey, RTblBase.ColumnsRowType.JoinWithChildren, null,
                 PurchaseOrderStateHistoryAndExtraColumns(POSH, ShowStateHistory).LayoutArray(),
                 customGrouping, new List<DBI_Path> { POSH.F.EffectiveDate });
         }
