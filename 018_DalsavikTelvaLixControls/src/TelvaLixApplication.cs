@@ -88,7 +88,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			DatabaseConnection.CheckLicensesAndSetFeatureGroups(new[] { new[] { new LicenseRequirement(Licenses.TelvaLix) } }, features.ToArray(), new Database.Licensing.MBLicensedObjectSet(db), licenses, null, 30);
 		}
 		/// <summary>
-		/// The main window: the TelvaLix tree in a TreeViewExplorer, a browser for each screen and a report viewer for each report.
+		/// The main window: a DataForm with the TelvaLix tree in a TreeViewExplorer, a browser for each screen and a report viewer for each report.
 		/// </summary>
 		protected override Dalsavik.Libraries.XAF.UI.MSWindows.Form CreateMainForm(MB3Client db) {
 			UIFactory uiFactory = GetInterface<UIFactory>();
@@ -100,7 +100,9 @@ namespace Dalsavik.TelvaLix.Controls {
 					return new ReportExplorer(uiFactory, item.Id, db, new SettableValueManager.DefaultProvider(report.Tbl), report.UserTip);
 				return null;
 			}, TIReports.TelvaLixMainMenu());
-			return new Dalsavik.Libraries.XAF.UI.MSWindows.Form(explorer) { Text = OrganizationName };
+			var form = new DataForm(uiFactory, explorer);
+			form.Text = OrganizationName;
+			return (Dalsavik.Libraries.XAF.UI.MSWindows.Form)form.ContainingForm;
 		}
 	}
 }
