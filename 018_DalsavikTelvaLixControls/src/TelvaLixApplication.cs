@@ -100,9 +100,9 @@ namespace Dalsavik.TelvaLix.Controls {
 					return new ReportExplorer(uiFactory, item.Id, db, new SettableValueManager.DefaultProvider(report.Tbl), report.UserTip);
 				return null;
 			}, TIReports.TelvaLixMainMenu());
-			var form = new DataForm(uiFactory, explorer);
+			var form = (Dalsavik.Libraries.XAF.UI.MSWindows.Form)new DataForm(uiFactory, explorer).ContainingForm;
 			form.Text = OrganizationName;
-			return (Dalsavik.Libraries.XAF.UI.MSWindows.Form)form.ContainingForm;
+			return form;
 		}
 	}
 }
