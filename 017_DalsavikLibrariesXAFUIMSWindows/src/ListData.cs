@@ -111,7 +111,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				DrawStringFormat = new StringFormat(StringFormat.GenericDefault);
 				// Word wrapping is left on and only whole lines are drawn, with overflow trimmed
 				// to an ellipsis.
-				DrawStringFormat.FormatFlags |= StringFormatFlags.LineLimit;  // Don't set NoWrap - then long words don't show tails
+				// Not on Mono: libgdiplus' line is taller than the font's Height the rows get, so with LineLimit no line is drawn.
+				if (System.Type.GetType("Mono.Runtime") == null)
+					DrawStringFormat.FormatFlags |= StringFormatFlags.LineLimit;  // Don't set NoWrap - then long words don't show tails
 				DrawStringFormat.Trimming = StringTrimming.EllipsisCharacter;
 				DrawStringFormat.Alignment = ((FormatterProperties)Formatter).PreferredAlignment;
 			}

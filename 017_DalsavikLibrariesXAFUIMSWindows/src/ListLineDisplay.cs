@@ -526,7 +526,8 @@ partial 	class MultipleSelectionListLineDisplay : ListLineDisplayBase {
 			public static readonly StringFormat DrawStringFormat;
 			static ListData() {
 				DrawStringFormat = new StringFormat(StringFormat.GenericDefault);
-				DrawStringFormat.FormatFlags |= StringFormatFlags.LineLimit;
+				if (System.Type.GetType("Mono.Runtime") == null)	// as ListData's columns
+					DrawStringFormat.FormatFlags |= StringFormatFlags.LineLimit;
 				DrawStringFormat.Trimming = StringTrimming.EllipsisCharacter;
 			}
 			public ListData(TypeInfo tinfo, ListLineDisplayBase owner) : base(tinfo, owner) {
