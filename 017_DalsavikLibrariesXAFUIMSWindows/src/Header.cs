@@ -93,6 +93,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 			ResetSortGlyphs();
 		}
+		protected override void OnPaint(PaintEventArgs e) {
+			base.OnPaint(e);
+			// Without the native control (Mono) the captions are drawn here, side by side at the columns' widths.
+			int x = 0;
+			for (int i = 0; !NativeHeader && i < Columns.Count; x += Columns[i].Visible ? (int)Columns[i].Width : 0, i++)
+				if (Columns[i].Visible)
+					TextRenderer.DrawText(e.Graphics, Columns[i].Caption, Font, new Rectangle(x, 0, (int)Columns[i].Width, Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+		}
 		public UIHeaderColumn ColumnFromIndex(int index) {
 			return this.Columns[index];
 		}
