@@ -99,5 +99,10 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId WorkOrderState = new TId("Work Order State");
 		public static readonly TId WorkOrderStateHistory = new TId("Work Order State History");
 		public static readonly TId WorkOrderTemporaryStorage = new TId("Work Order Temporary Storage", Images.TemporaryStorage);
+		public static readonly TId AccountingTransaction = new TId("Accounting Transaction");
+		public static readonly TId Administration = new TId("Administration");
+		public static readonly TId News = new TId("News");
+		public static readonly TId UserMessageKey = new TId("User Message");
+		public static readonly TId UserMessageTranslation = new TId("User Message Translation");
 	}
 }

@@ -5,12 +5,6 @@ using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIGeneralMB3 {
-		/// <summary>
-		/// The Database Management browser: the database history, whose editor also offers Update Database Statistics.
-		/// </summary>
-		static Tbl DatabaseManagementTbl() {
-			return DatabaseHistoryTbl(FindDelayedEditTbl(dsMB.Schema.T.DatabaseHistory));
-		}
 		internal static readonly DelayedCreateTbl TelvaLixOverviewTblCreator = new DelayedCreateTbl(() => new DelayedTbls().TelvaLixOverviewTbl());
 		internal MenuDef[] UnitsMenuNodes() {
 			return new MenuDef[] {
