@@ -272,10 +272,48 @@ namespace Dalsavik.Tests
 
 		SqlClient.Connection NewConnection() => new SqlClient.Connection("127.0.0.1," + Fixture.Port, "D" + Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
 
+		/// <summary>A schema read from a .xafdb alone (generic tables).</summary>
+		static DBI_Database Loaded(string xafdb)
+		{
+			string path = Path.GetTempFileName();
+			var schema = new DBI_Database();
+			try {
+				File.WriteAllText(path, xafdb);
+				var loaded = new DBI_Database();
+				loaded.LoadFromXml(new Uri(path).AbsoluteUri, new XmlUrlResolver());
+				schema.CompleteDBI(loaded, null);
+			}
+			finally {
+				File.Delete(path);
+			}
+			return schema;
+		}
+
 #pragma warning disable CS0618
+		/// <summary>A browser shows columns of linked rows, and of a derived record's base row (TelvaLix's PostalAddress, User, Demand... and their base tables).</summary>
 		[Fact]
 		public void ABrowserListsRowsWithColumnsReachedThroughLinks()
 		{
+			var places = Loaded(Shop.Replace("</database>", @"<table name=""PostalAddress""><field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)""/><field name=""LocationID"" type=""link(nonnull)"" base=""Location""/></table></database>"));
+			var pc = NewConnection();
+			var pdb = new XAFClient(new DBClient.Connection(pc, places), pc.CreateServer().CreateDatabase(pc, places));
+			try {
+				Guid location = Guid.NewGuid(), address = Guid.NewGuid();
+				pdb.Session.ExecuteCommand(new MSSqlLiteralCommandSpecification($"INSERT INTO dbo.\"Location\" (\"Id\", \"Code\") VALUES ('{location}', 'Plant')"));
+				pdb.Session.ExecuteCommand(new MSSqlLiteralCommandSpecification($"INSERT INTO dbo.\"PostalAddress\" (\"Id\", \"Code\", \"LocationID\") VALUES ('{address}', '1 Main St', '{location}')"));
+				var postalAddress = (DBI_Table)places.Tables["PostalAddress"];
+				using (var browser = new FlattenedNonSchemaPopulatingCursorManager(pdb, postalAddress)) {
+					var code = browser.GetPathSource(new DBI_Path(new DBI_Path(postalAddress.Columns["LocationID"]).PathToReferencedRow, ((DBI_Table)places.Tables["Location"]).Columns["Code"]));
+					browser.SetRootFilters(SqlExpression.Constant(true));
+					browser.SetAllKeepUpdated(true);
+					browser.CurrentPosition = browser.PositionOfId(address);
+					Assert.Equal("Plant", code.GetValue());
+				}
+			}
+			finally {
+				pdb.CloseDatabase();
+			}
+
 			var schema = new ShopSchema();
 			var connection = NewConnection();
 			connection.CreateServer().CreateDatabase(connection, schema).CloseDatabase();
@@ -301,17 +339,7 @@ namespace Dalsavik.Tests
 		[Fact]
 		public void ADataSetOfALoadedSchemaSavesAndFindsRowsByName()
 		{
-			string path = Path.GetTempFileName();
-			var schema = new DBI_Database();
-			try {
-				File.WriteAllText(path, Shop);
-				var loaded = new DBI_Database();
-				loaded.LoadFromXml(new Uri(path).AbsoluteUri, new XmlUrlResolver());
-				schema.CompleteDBI(loaded, null);
-			}
-			finally {
-				File.Delete(path);
-			}
+			var schema = Loaded(Shop);
 			var unit = (DBI_Table)schema.Tables["Unit"];
 			var connection = NewConnection();
 			var db = new DBClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));

@@ -1110,8 +1110,8 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 								if (re.LinkageType == DBI_Relation.LinkageTypes.Base) {
 									//	This is a special case that is not within the personality of the path tree
 									//	because it is more of a worm hole than a synonym.
-									re = re.Table.InternalIdColumn;
-									ed = ed.Table.VariantBaseRecordIDColumn;
+									re = re.Table.VariantBaseRecordIDColumn;
+									ed = ed.Table.InternalIdColumn;
 								}
 								_ = output.Append(" ON ").Append("T").Append(p.ReferencingRowNode.CorrelationIndex).Append(".").Append(MSSqlServer.SqlIdentifier(re)).Append(" = ").Append("T").Append(p.CorrelationIndex).Append(".").Append(MSSqlServer.SqlIdentifier(ed));
 							}
@@ -1160,8 +1160,8 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 								if (re.LinkageType == DBI_Relation.LinkageTypes.Base) {
 									//	This is a special case that is not within the personality of the path tree
 									//	because it is more of a worm hole than a synonym.
-									re = re.Table.InternalIdColumn;
-									ed = ed.Table.VariantBaseRecordIDColumn;
+									re = re.Table.VariantBaseRecordIDColumn;
+									ed = ed.Table.InternalIdColumn;
 								}
 								_ = output.Append(" ON ").Append("T").Append(p.ReferencingRowNode.CorrelationIndex).Append(".").Append(MSSqlServer.SqlIdentifier(re)).Append(" = ").Append("T").Append(p.CorrelationIndex).Append(".").Append(MSSqlServer.SqlIdentifier(ed));
 							}
