@@ -244,6 +244,9 @@ namespace Dalsavik.Tests
 				}
 				admin.CreateUserLogin(new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "outsider" + tag, "pw"));
 				Assert.True(admin.CanManageUserLogins());
+				var users = SqlClient.SqlServer.ListDatabaseUsers(admin, "db_datareader").ToList();
+				Assert.Contains(users, u => u.DBUsername == reader.Username && u.InUserRole && !u.IsDBO && !u.IsSysAdmin);
+				Assert.Contains(users, u => u.DBUsername == owner.Username && !u.InUserRole && u.IsDBO);
 				var r = Open(reader.Username);
 				Assert.False(r.CanDropDatabase());
 				Assert.False(r.CanManageUserLogins());

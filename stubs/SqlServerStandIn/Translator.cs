@@ -109,9 +109,9 @@ public class Translator {
 
 	static string LoginType(string t) => t switch { "S" => "SQL_LOGIN", "U" => "WINDOWS_LOGIN", _ => "EXTERNAL_LOGIN" };
 
-	/// <summary>dbo (the owner, for sa), the fixed roles, and the users and roles kept in __StandIn.</summary>
+	/// <summary>dbo (the owner's login), the fixed roles, and the users and roles kept in __StandIn.</summary>
 	static List<object[]> Principals(Session s) {
-		var list = new List<object[]> { new object[] { 1L, "sa", "dbo", "S", "SQL_USER", "dbo" } };
+		var list = new List<object[]> { new object[] { 1L, s.MetaDefinition("", "OWNER") ?? "sa", "dbo", "S", "SQL_USER", "dbo" } };
 		list.AddRange(Session.FixedRoles.Select((r, i) => new object[] { i == 0 ? 0L : 16383L + i, null, r, "R", "DATABASE_ROLE", null }));
 		list.AddRange(s.Meta("USER").Concat(s.Meta("ROLE")).Select((u, i) => { var d = u.Definition.Split('|'); return new object[] { 5L + i, d.Length > 1 && d[1] != "" ? d[1] : u.Name, u.Name, d[0] == "" ? "R" : d[0], d[0] switch { "" => "DATABASE_ROLE", "S" => "SQL_USER", "U" => "WINDOWS_USER", _ => "EXTERNAL_USER" }, d[0] == "" ? null : "dbo" }; }));
 		return list;
