@@ -33,7 +33,7 @@ namespace Dalsavik.TelvaLix.Controls {
 
         /// <summary>
         /// Builds a copy of the table layout and the init list for the service configuration
-        /// editor, with the service name, display name and description pre-filled from the services
+        /// editor, with the service name (Code) and description pre-filled from the services
         /// found on this computer.
         /// </summary>
         private class CustomizeEditTbl {
@@ -84,7 +84,7 @@ namespace Dalsavik.TelvaLix.Controls {
                 DBClient.Connection connection = new DBClient.Connection(new ServiceSession.Connection(System.Environment.MachineName), dsServiceController.Schema);
                 XAFClient serviceClient = new XAFClient(connection, new ServiceSession(connection.ConnectionInformation, connection.ConnectionInformation.CreateServer()));
                 using (dsServiceController db = new dsServiceController(serviceClient)) {
-                    db.DB.ViewOnlyRows(db, dsServiceController.Schema.T.ServiceController);
+                    db.DB.ViewOnlyRows(db, dsServiceController.Schema.T.ServiceController, null, null, null);
                     dsServiceController.ServiceControllerDataTable serviceTable = (dsServiceController.ServiceControllerDataTable)dsServiceController.Schema.T.ServiceController.GetDataTable(db);
                     // Zero rows uses the prefix as the name and leaves display name and
                     // description null. One row takes all three values from it. Two or more rows
@@ -106,10 +106,10 @@ namespace Dalsavik.TelvaLix.Controls {
                         break;
                     }
                 }
+                // The service is named by the configuration's Code (the schema keeps no display name).
                 // These OnLoadNew entries are added before the table's own init list, so they come
                 // first in ModifiedInitLists. They only fill new records.
-                ModifiedInitLists[0].Add(Init.OnLoadNew(new PathTarget(dsMB.Path.T.ServiceConfiguration.F.ServiceName), new ConstantValue(serviceName)));
-                ModifiedInitLists[0].Add(Init.OnLoadNew(new PathTarget(dsMB.Path.T.ServiceConfiguration.F.Code), new ConstantValue(displayName)));
+                ModifiedInitLists[0].Add(Init.OnLoadNew(new PathTarget(dsMB.Path.T.ServiceConfiguration.F.Code), new ConstantValue(serviceName)));
                 ModifiedInitLists[0].Add(Init.OnLoadNew(new PathTarget(dsMB.Path.T.ServiceConfiguration.F.Desc), new ConstantValue(description)));
                 ModifiedInitLists[0].AddRange(tbl.InitList.ToArray());
 
@@ -117,7 +117,7 @@ namespace Dalsavik.TelvaLix.Controls {
                 TblLayoutNodeArray updatedSnCol = (TblLayoutNodeArray)tbl.Columns.Clone();
                 // Read-only unless more than one matching service was found. In that case the user
                 // must choose which one this record names.
-                TblColumnNode modifiedTb = TblColumnNode.New(KB.K("Service Name"), dsMB.Path.T.ServiceConfiguration.F.ServiceName, !serviceExists ? ECol.AllReadonly : ECol.Normal);
+                TblColumnNode modifiedTb = TblColumnNode.New(KB.K("Service Name"), dsMB.Path.T.ServiceConfiguration.F.Code, !serviceExists ? ECol.AllReadonly : ECol.Normal);
                 
                 TraverseLayoutNodesAndReplace(updatedSnCol.ColumnArray, modifiedTb);
                 // The customized table keeps the original InitList. The service defaults travel
