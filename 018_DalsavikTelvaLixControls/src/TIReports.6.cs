@@ -124,7 +124,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		private static RTblBase.ICtorArg RequestStateHistoryChildDefinition(dsMB.PathClass.PathToRequestStateHistoryRow RSH, IEnumerable<TblLeafNode> customGrouping = null) {
 			// State history rows are attached as grouping-row children of each request and ordered
 			// by effective date. When no custom grouping is supplied, null is passed through.
-			return RTblBase.SetParentChildInformation(StateHistoryKey, RTblBase.ColumnsRowType.GroupingRow, null,
+			return RTblBase.SetParentChildInformation(StateHistoryKey, RTblBase.ColumnsRowType.JoinWithChildren, null,
 				RequestStateHistoryWithDurationColumns(RSH, ShowStateHistory).LayoutArray(),
 				customGrouping,
 				new DBI_Path[] { RSH.F.EffectiveDate });
@@ -141,7 +141,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				RTblBase.SetReportTitle(title.Compose(FormReportTitle)),
 				RTblBase.SetRecordHeader(null,
 					TblQueryValueNode.New(null, ValueAsBarcode(Request.F.Number, false),
-						Fmt.SetUsage(DBI_Value.UsageType.Code128A),
+						Fmt.SetUsage(DBI_Value.UsageType.Image),
 						FieldSelect.ShowNever
 					),
 					TblQueryValueNode.New(null, new TblQueryPath(Request.F.Number))
