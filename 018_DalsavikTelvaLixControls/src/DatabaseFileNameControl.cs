@@ -139,6 +139,8 @@ namespace Dalsavik.TelvaLix.Controls {
 		public string DBName = "";
 		public DatabaseEnums.ApplicationModeID Mode = DatabaseEnums.ApplicationModeID.Normal;
 		private bool localFile;
+		// The dialog does not show them: an edited organization keeps the credentials it was saved with.
+		private Libraries.DBILibrary.AuthenticationCredentials Credentials;
 
 		/// <summary>
 		/// The key is the tip shown when browsing is not allowed.
@@ -173,7 +175,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		public TelvaLix.Database.MB3Client.MBConnectionDefinition Connection {
 			get {
-				return new TelvaLix.Database.MB3Client.MBConnectionDefinition(Mode, CompactBrowsers, DBServer, DBName);
+				return new TelvaLix.Database.MB3Client.MBConnectionDefinition(Mode, CompactBrowsers, DBServer, DBName, Credentials);
 			}
 			// Null restores defaults. Null names become empty so SetEnabled never splits a null
 			// server.
@@ -183,11 +185,13 @@ namespace Dalsavik.TelvaLix.Controls {
 					DBName = string.Empty;
 					CompactBrowsers = false;
 					Mode = DatabaseEnums.ApplicationModeID.Normal;
+					Credentials = null;
 				} else {
 					DBServer = value.DBServer ?? string.Empty;
 					DBName = value.DBName ?? string.Empty;
 					CompactBrowsers = value.CompactBrowsers;
 					Mode = value.ApplicationMode;
+					Credentials = value.DBCredentials;
 				}
 			}
 		}
