@@ -1,91 +1,131 @@
 using System;
 using System.Linq;
 using System.Net.Mail;
+using System.Text;
 using System.Threading;
 using Briderix.PowerTCP.Mail;
+using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Tcpip;
+using Dalsavik.TelvaLix.Database;
+using Dalsavik.TelvaLix.ServiceWorker;
 using Xunit;
 
 namespace Dalsavik.Tests
 {
 	/// <summary>
-	/// The service's mail retrieval through the Briderix.PowerTCP.Mail stand-in, driven as RequestProcessor's adapters drive
-	/// it, against the local mail server of build/mailserver.sh (user telvalix, password secret, on 127.0.0.1).
+	/// The service's request worker (RequestProcessor) against an organization on the SQL Server stand-in whose service
+	/// configuration points at the local mail server of build/mailserver.sh (users telvalix and requestor, password secret).
 	/// </summary>
-	public class ServiceTests
+	public class ServiceTests : IClassFixture<SqlServerStandInFixture>
 	{
-		const string Server = "127.0.0.1", User = "telvalix", Password = "secret";
+		const string Server = "127.0.0.1", Password = "secret";
+		readonly SqlServerStandInFixture Fixture;
+		public ServiceTests(SqlServerStandInFixture fixture) { Fixture = fixture; }
 
-		/// <summary>Empties the service mailbox, then mails it two requests and waits until both are delivered.</summary>
-		static void MailTwoRequests()
+		/// <summary>The user's messages, deleted from the server if <paramref name="empty"/>.</summary>
+		static EmailMessage[] Mailbox(string user, bool empty)
 		{
 			using (var pop = new Pop()) {
-				pop.Login(Server, 110, null, 0, User, Password, PopLoginMethod.Clear);
-				foreach (var m in pop.Messages)
-					m.Delete = true;
+				pop.Login(Server, 110, null, 0, user, Password, PopLoginMethod.Clear);
+				var messages = pop.Messages.Select(m => new EmailMessage(m.Get().Message.ToString())).ToArray();
+				if (empty)
+					foreach (var m in pop.Messages)
+						m.Delete = true;
 				pop.Logout();
+				return messages;
 			}
-			using (var smtp = new System.Net.Mail.SmtpClient(Server, 25))
-				for (int i = 1; i <= 2; ++i)
-					smtp.Send(new MailMessage("\"Jo Requestor\" <requestor@localhost>", "telvalix@localhost", "Request " + i, "Leaking tap " + i));
-			for (var until = DateTime.Now.AddSeconds(30); ; Thread.Sleep(300)) {
-				using (var pop = new Pop()) {
-					pop.Login(Server, 110, null, 0, User, Password, PopLoginMethod.Clear);
-					if (pop.Messages.Length == 2 || DateTime.Now > until)
-						return;
-				}
+		}
+		static void WaitForMail(string user, int count)
+		{
+			for (var until = DateTime.Now.AddSeconds(30); Mailbox(user, false).Length < count && DateTime.Now < until; Thread.Sleep(300)) { }
+		}
+
+		/// <summary>An organization database whose service reads the telvalix mailbox by POP3, with the requestor Jo (requestor@localhost).</summary>
+		MB3Client NewOrganization()
+		{
+			var connection = new MB3Client.ConnectionDefinition("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema).CloseDatabase();
+			var db = new MB3Client(connection);
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.ServiceConfiguration, dsMB.Schema.T.Contact, dsMB.Schema.T.Requestor);
+				var s = ds.T.ServiceConfiguration.AddNewServiceConfigurationRow();
+				s.F.Code = "TelvaLixService";
+				s.F.MailServerType = (sbyte)DatabaseEnums.MailServerType.POP3NoSecurity;
+				s.F.MailServer = s.F.SMTPServer = Server;
+				s.F.SMTPPort = 25;
+				s.F.MailUserName = "telvalix";
+				s.F.MailEncryptedPassword = Encoding.UTF8.GetBytes(Password);
+				s.F.MailEncryptedClientSecret = s.F.SMTPEncryptedPassword = new byte[0];
+				s.F.ReturnEmailAddress = "telvalix@localhost";
+				s.F.AutomaticallyCreateRequestors = s.F.ProcessRequestorIncomingEmail = true;
+				s.F.HtmlEmailNotification = s.F.AutomaticallyCreateRequestorsFromLDAP = s.F.AutomaticallyCreateRequestorsFromEmail = s.F.ProcessNotificationEmail = s.F.SMTPUseSSL = false;
+				s.F.MailAuthenticationType = s.F.SMTPCredentialType = 0;
+				s.F.RequestorNotificationSubjectPrefix = "[TelvaLix]";
+				var jo = ds.T.Contact.AddNewContactRow();
+				jo.F.Code = "Jo Requestor";
+				jo.F.Email = "requestor@localhost";
+				var r = ds.T.Requestor.AddNewRequestorRow();
+				r.F.ContactID = jo.F.Id;
+				r.F.ReceiveAcknowledgement = false;
+				db.EditVariable(ds, dsMB.Schema.V.WRSequence, dsMB.Schema.V.WRSequenceFormat);
+				ds.DataVariables[dsMB.Schema.V.WRSequence].Value = 1L;
+				ds.DataVariables[dsMB.Schema.V.WRSequenceFormat].Value = "WR{0:0000}";
+				db.Update(ds);
 			}
+			// What an organization's database holds for new requests: a New request state, and the defaults of new requestors and state histories.
+			using (var ds = new Dalsavik.Libraries.DBAccess.DBDataSet(dsMB.Schema, db) { EnforceConstraints = false }) {
+				var state = db.AddNewRowAndBases(ds, dsMB.Schema.T.RequestState);
+				dsMB.Schema.T.RequestState.F.Code[state] = Dalsavik.Libraries.Translation.GeneralKeyBuilder.T("New");
+				dsMB.Schema.T.RequestState.F.FilterAsNew[state] = true;
+				dsMB.Schema.T.RequestState.F.FilterAsInProgress[state] = dsMB.Schema.T.RequestState.F.FilterAsClosed[state] = false;
+				var history = db.EditSingleRow(ds, dsMB.Schema.T.RequestStateHistory.Default, null);
+				dsMB.Schema.T.RequestStateHistory.Default.Columns["RequestStateID"][history] = dsMB.Schema.T.RequestState.F.Id[state];
+				dsMB.Schema.T.RequestStateHistory.Default.Columns["EffectiveDateReadonly"][history] = false;
+				dsMB.Schema.T.Requestor.Default.Columns["ReceiveAcknowledgement"][db.EditSingleRow(ds, dsMB.Schema.T.Requestor.Default, null)] = false;
+				db.Update(ds);
+			}
+			return db;
 		}
 
 		[Fact]
-		public void ImapReadsAndPurgesTheMailbox()
+		public void MailedRequestsBecomeRequestsANewSenderARequestorAndARejectedOneIsAnswered()
 		{
-			MailTwoRequests();
-			using (var imap = new Imap { Security = Security.None, UseAuthentication = false }) {
-				var r = imap.Login(Server, 143, null, 0, User, Password);
-				Assert.True(r.ResponseType == ImapResponseType.Status && r.Status == ImapStatus.Ok, r.ToString());
-				imap.CurrentMailbox = imap.Mailboxes["INBOX"];
-				Assert.Equal(2, imap.CurrentMailbox.Messages.Count);
-				for (int i = 1; i <= 2; ++i) {
-					var mm = new EmailMessage(imap.CurrentMailbox.Messages[i - 1].Get().Message.ToString());
-					Assert.Equal("requestor@localhost", mm.From.Address);
-					Assert.Equal("Request " + i, mm.Subject);
-					imap.CurrentMailbox.Messages[i - 1].Delete = true;
-				}
-				imap.CurrentMailbox.Purge();
-				Assert.Empty(imap.CurrentMailbox.Messages);
-				imap.Logout();
+			Mailbox("telvalix", true);
+			Mailbox("requestor", true);
+			using (var smtp = new System.Net.Mail.SmtpClient(Server, 25)) {
+				smtp.Send(new MailMessage("\"Jo Requestor\" <requestor@localhost>", "telvalix@localhost", "Leaking tap", "The kitchen tap leaks."));
+				smtp.Send(new MailMessage("\"Pat Newcomer\" <newcomer@localhost>", "telvalix@localhost", "Broken window", "Room 12."));
+				smtp.Send(new MailMessage("\"Jo Requestor\" <requestor@localhost>", "telvalix@localhost", "Bad form", "<?xml version=\"1.0\"?><Request Description="));
 			}
-		}
+			WaitForMail("telvalix", 3);
+			// ServiceBase takes the running Service.Application from Application.Instance (kept if no other test made one).
+			var previous = Dalsavik.Libraries.Application.Instance;
+			Dalsavik.Libraries.Application.SetApplicationObject(new TelvaLixServiceApplication());
+			var service = new Dalsavik.Libraries.Service.ServiceBase();
+			Dalsavik.Libraries.Application.SetApplicationObject(previous ?? Dalsavik.Libraries.Application.Instance);
+			var db = NewOrganization();
+			using (var p = new RequestProcessor(service, db))
+				p.DoEmailRequests();
 
-		[Fact]
-		public void PopFallsBackFromApopAndDeletesOnlyOnLogout()
-		{
-			MailTwoRequests();
-			var traced = new System.Text.StringBuilder();
-			using (var pop = new Pop { UseAuthentication = false, AutoLogout = false, AutoDelete = false }) {
-				pop.Trace += (sender, e) => traced.Append(e.Segment);
-				// dovecot offers no APOP: the adapter relies on this exact message to fall back to a clear login.
-				var err = Assert.Throws<ProtocolException>(() => pop.Login(Server, 110, null, 0, User, Password, PopLoginMethod.Apop));
-				Assert.Equal("This server does not appear to support APOP", err.Message);
-				pop.Login(Server, 110, null, 0, User, Password, PopLoginMethod.Clear);
-				Assert.Equal(2, pop.Messages.Length);
-				Assert.Equal("Request 1", new EmailMessage(pop.Messages[0].Get().Message.ToString()).Subject);
-				pop.Messages[0].Delete = true;
-				// Disposed without Logout (as when retrieval fails): the server keeps the message.
+			Assert.Empty(Mailbox("telvalix", false));
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.EmailRequest, dsMB.Schema.T.Request, dsMB.Schema.T.Requestor, dsMB.Schema.T.Contact);
+				db.ViewAdditionalRows(ds, dsMB.Schema.T.EmailRequest);
+				db.ViewAdditionalRows(ds, dsMB.Schema.T.Request);
+				db.ViewAdditionalRows(ds, dsMB.Schema.T.Requestor);
+				db.ViewAdditionalRows(ds, dsMB.Schema.T.Contact);
+				var requests = ds.T.Request.Rows.Cast<dsMB.RequestRow>().ToDictionary(r => r.F.Subject, r => ds.T.Requestor.Rows.Cast<dsMB.RequestorRow>().Single(q => q.F.Id == r.F.RequestorID).ContactIDParentRow);
+				Assert.Equal(new[] { "Broken window", "Leaking tap" }, requests.Keys.OrderBy(k => k));
+				Assert.Equal("Jo Requestor", requests["Leaking tap"].F.Code);
+				Assert.Equal("newcomer@localhost", requests["Broken window"].F.Email);
+				Assert.Equal("Pat Newcomer", requests["Broken window"].F.Code);
+				var states = ds.T.EmailRequest.Rows.Cast<dsMB.EmailRequestRow>().Select(e => e.F.ProcessingState).OrderBy(s => s).ToArray();
+				Assert.Equal(new[] { dsMB.EmailRequestRow.ProcessingStateEnum.PCompleted, dsMB.EmailRequestRow.ProcessingStateEnum.PCompleted, dsMB.EmailRequestRow.ProcessingStateEnum.PRejected }, states);
 			}
-			Assert.Contains("USER telvalix", traced.ToString());
-			using (var pop = new Pop { AutoLogout = false }) {
-				pop.Login(Server, 110, null, 0, User, Password, PopLoginMethod.Clear);
-				Assert.Equal(2, pop.Messages.Length);
-				foreach (var m in pop.Messages)
-					m.Delete = true;
-				pop.Logout();
-			}
-			using (var pop = new Pop()) {
-				pop.Login(Server, 110, null, 0, User, Password, PopLoginMethod.Clear);
-				Assert.Empty(pop.Messages);
-			}
+			WaitForMail("requestor", 1);
+			var reply = Mailbox("requestor", true).Single();
+			Assert.Equal("[TelvaLix]Bad form", reply.Subject);
+			Assert.Contains("Error parsing XML Request", reply.Body);
 		}
 	}
 }

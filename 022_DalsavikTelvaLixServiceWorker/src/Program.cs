@@ -6,14 +6,15 @@ using Dalsavik.TelvaLix.Database.Service;
 namespace Dalsavik.TelvaLix.ServiceWorker {
 	/// <summary>
 	/// The TelvaLix service program: "Dalsavik.TelvaLix.ServiceWorker dbServer dbName [serviceName]", under mono-service
-	/// or started from a console (then it works until Enter is pressed). Its worker reads the request mailbox into requests.
+	/// or started from a console (then it works until Enter is pressed); messages go to the console. Its worker reads the request mailbox into requests.
 	/// </summary>
 	public class TelvaLixServiceApplication : Dalsavik.Libraries.Service.Application {
+		public TelvaLixServiceApplication() {
+			// Messages and errors go to the console (mono-service's output when run as a service).
+			new Dalsavik.Libraries.Console.UserInterface(this);
+		}
 		public override ServiceDescriptor ServiceDefinition { get { throw new NotSupportedException(); } }
 		protected override void CreateUIFactory() {
-		}
-		protected override void DisplayMessage(string m) {
-			Console.WriteLine(m);
 		}
 		[STAThread]
 		static void Main(string[] args) {

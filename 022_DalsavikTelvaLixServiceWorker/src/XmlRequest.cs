@@ -21,7 +21,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker
 
 		public static bool SetRequest(dsMB.RequestRow rrow, string xml)
 		{
-			if (xml.StartsWith(GeneralKeyBuilder.I("")) || xml.StartsWith(GeneralKeyBuilder.I("<?XML")))
+			if (xml.StartsWith(GeneralKeyBuilder.I("<?xml")) || xml.StartsWith(GeneralKeyBuilder.I("<?XML")))
 			{
 				try
 				{
