@@ -133,5 +133,36 @@ namespace Dalsavik.Tests {
 			Assert.Empty(SqlExpression.CompareExpressions(condition, (SqlExpression)control.Value));
 			Assert.Contains("%B%", control.SearchExpressionLongDescription);
 		}
+
+		/// <summary>
+		/// The main window's explorer (in a DataForm, as it needs) shows the browser of a browse menu item when that item's command runs.
+		/// </summary>
+		[Fact]
+		public void ExplorerShowsABrowserForABrowseMenuItem() {
+			var app = NewApplication();
+			UIFactory ui = app.GetInterface<UIFactory>();
+			var schema = new ShopSchema();
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "E" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			var db = new XAFClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+			DBI_Path code = new DBI_Path(schema.Unit.Columns["Code"]);
+			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(code)) }, new TblLayoutNodeArray(TblColumnNode.New(code, DCol.Normal)), new TblActionNode[0]);
+			var explorer = new TreeViewExplorer(ui, null, null);
+			IExplorerItem shown = null;
+			explorer.SetTreeViewMenu(item => shown = item is BrowseMenuDef browse ? new BrowseExplorer(ui, item.Id, db, new SettableValueManager.DefaultProvider(browse.TblCreator.Tbl)) : null,
+				new MenuDef("5e3c7a0e-0000-4000-8000-000000000001", GeneralKeyBuilder.T("Main"), new BrowseMenuDef("5e3c7a0e-0000-4000-8000-000000000002", GeneralKeyBuilder.T("Units"), new DelayedCreateTbl(tbl))));
+			var form = new DataForm(ui, explorer);
+			form.ShowForm();
+			try {
+				app.GetInterface<IIdleCallback>().ProcessCallbacks();
+				new TreeViewExplorer.ShowExplorerItemCommand(explorer, shown).Execute();
+				app.GetInterface<IIdleCallback>().ProcessCallbacks();
+				var browsers = new List<BrowseControl>();
+				form.VisitChildren<BrowseControl>(b => browsers.Add(b));
+				Assert.Equal(tbl, Assert.Single(browsers).TInfo);
+			}
+			finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+		}
 	}
 }

@@ -29,8 +29,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			pnlTitle = PanelHelper.NewCenterRowPanel(UIFactory);
 			// Put in some whitespace to size the row so the whole title bar is easier to mouse hit on.
 			pnlTitle.Add(new XAF.UI.Arranger.Placeholder(new Size(0, 25)));
-			// The complement of the default value sets every border flag.
-			pnlTitle.Border = ~default(UIBorders);
+			// A border all round the title bar.
+			pnlTitle.Border = UIBorders.Solid;
 			CreateTitle(StringAlignment.Center);
 			// Create the panel that will parent the content for a view-item, with its 'vanilla' state.
 			pnlContent = PanelHelper.NewCenterRowPanel(UIFactory);
