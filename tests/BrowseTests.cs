@@ -164,5 +164,35 @@ namespace Dalsavik.Tests {
 				form.CloseForm(UIDialogResult.Cancel);
 			}
 		}
+
+		/// <summary>
+		/// An editor window (with its settings control in the status bar) opened for a new record fills it from its init list and saves it.
+		/// </summary>
+		[Fact]
+		public void EditorWindowSavesANewRecord() {
+			var app = NewApplication();
+			UIFactory ui = app.GetInterface<UIFactory>();
+			var schema = new ShopSchema();
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "N" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			var db = new XAFClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+			DBI_Path code = new DBI_Path(schema.Unit.Columns["Code"]), quantity = new DBI_Path(schema.Unit.Columns["Quantity"]);
+			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new ETbl(ETbl.EditorAccess(true, EdtMode.New)) },
+				new TblLayoutNodeArray(TblColumnNode.New(code, ECol.Normal), TblColumnNode.New(quantity, ECol.Normal)), new TblActionNode[0]);
+			var inits = new List<TblActionNode> { Init.OnLoad(new PathTarget(code), new ConstantValue("N1")), Init.OnLoad(new PathTarget(quantity), new ConstantValue(3)) };
+			app.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, EdtMode.New, new object[][] { new object[] { null } }, ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
+			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+			try {
+				app.GetInterface<IIdleCallback>().ProcessCallbacks();
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			}
+			finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+			using (var ds = new DBDataSet(schema, db)) {
+				db.ViewOnlyRows(ds, schema.Unit, null, null, null);
+				var row = Assert.Single(schema.Unit.GetDataTable(ds).Rows.Cast<System.Data.DataRow>());
+				Assert.Equal("N1", schema.Unit.Columns["Code"][row]);
+			}
+		}
 	}
 }

@@ -32,6 +32,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		public SettingsControl(UIFactory uiFactory, [Invariant] string name, Right globalChangeRight, ICommand formCustomizationCommand)
 			: base(uiFactory.CreatePanel()) {
+			// The picker and its drop-down button, when built, go side by side.
+			SetupCenterRowPanel();
 			UIFactory = uiFactory;
 			GlobalChangeRight = globalChangeRight;
 			FormCustomizationCommand = formCustomizationCommand;
