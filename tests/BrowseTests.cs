@@ -133,5 +133,66 @@ namespace Dalsavik.Tests {
 			Assert.Empty(SqlExpression.CompareExpressions(condition, (SqlExpression)control.Value));
 			Assert.Contains("%B%", control.SearchExpressionLongDescription);
 		}
+
+		/// <summary>
+		/// The main window's explorer (in a DataForm, as it needs) shows the browser of a browse menu item when that item's command runs.
+		/// </summary>
+		[Fact]
+		public void ExplorerShowsABrowserForABrowseMenuItem() {
+			var app = NewApplication();
+			UIFactory ui = app.GetInterface<UIFactory>();
+			var schema = new ShopSchema();
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "E" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			var db = new XAFClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+			DBI_Path code = new DBI_Path(schema.Unit.Columns["Code"]);
+			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(code)) }, new TblLayoutNodeArray(TblColumnNode.New(code, DCol.Normal)), new TblActionNode[0]);
+			var explorer = new TreeViewExplorer(ui, null, null);
+			IExplorerItem shown = null;
+			explorer.SetTreeViewMenu(item => shown = item is BrowseMenuDef browse ? new BrowseExplorer(ui, item.Id, db, new SettableValueManager.DefaultProvider(browse.TblCreator.Tbl)) : null,
+				new MenuDef("5e3c7a0e-0000-4000-8000-000000000001", GeneralKeyBuilder.T("Main"), new BrowseMenuDef("5e3c7a0e-0000-4000-8000-000000000002", GeneralKeyBuilder.T("Units"), new DelayedCreateTbl(tbl))));
+			var form = new DataForm(ui, explorer);
+			form.ShowForm();
+			try {
+				app.GetInterface<IIdleCallback>().ProcessCallbacks();
+				new TreeViewExplorer.ShowExplorerItemCommand(explorer, shown).Execute();
+				app.GetInterface<IIdleCallback>().ProcessCallbacks();
+				var browsers = new List<BrowseControl>();
+				form.VisitChildren<BrowseControl>(b => browsers.Add(b));
+				Assert.Equal(tbl, Assert.Single(browsers).TInfo);
+			}
+			finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+		}
+
+		/// <summary>
+		/// An editor window (with its settings control in the status bar) opened for a new record fills it from its init list and saves it.
+		/// </summary>
+		[Fact]
+		public void EditorWindowSavesANewRecord() {
+			var app = NewApplication();
+			UIFactory ui = app.GetInterface<UIFactory>();
+			var schema = new ShopSchema();
+			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "N" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			var db = new XAFClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+			DBI_Path code = new DBI_Path(schema.Unit.Columns["Code"]), quantity = new DBI_Path(schema.Unit.Columns["Quantity"]);
+			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new ETbl(ETbl.EditorAccess(true, EdtMode.New)) },
+				new TblLayoutNodeArray(TblColumnNode.New(code, ECol.Normal), TblColumnNode.New(quantity, ECol.Normal)), new TblActionNode[0]);
+			var inits = new List<TblActionNode> { Init.OnLoad(new PathTarget(code), new ConstantValue("N1")), Init.OnLoad(new PathTarget(quantity), new ConstantValue(3)) };
+			app.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, EdtMode.New, new object[][] { new object[] { null } }, ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
+			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+			try {
+				app.GetInterface<IIdleCallback>().ProcessCallbacks();
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			}
+			finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+			using (var ds = new DBDataSet(schema, db)) {
+				db.ViewOnlyRows(ds, schema.Unit, null, null, null);
+				var row = Assert.Single(schema.Unit.GetDataTable(ds).Rows.Cast<System.Data.DataRow>());
+				Assert.Equal("N1", schema.Unit.Columns["Code"][row]);
+			}
+		}
 	}
 }
