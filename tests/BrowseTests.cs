@@ -125,7 +125,7 @@ namespace Dalsavik.Tests {
 		[Fact]
 		public void SearchControlReadsBackItsCondition() {
 			var app = NewApplication();
-			var code = new SearchValue(GeneralKeyBuilder.T("Code"), null, new Libraries.TypeInfo.StringTypeInfo(1, 50, 0, true, false, false));
+			var code = new SearchValue(GeneralKeyBuilder.T("Code"), null, new Libraries.TypeInfo.StringTypeInfo(1, 50, 0, false, false, false));
 			var control = new SearchExpressionControl(app.GetInterface<UIFactory>(), null, new SearchValueProvider(new[] { code }), SearchExpressionControl.Context.Server);
 			var condition = SqlExpression.CustomLeafNode(code).Like(SqlExpression.Constant("%B%")).And(SqlExpression.Constant(true));
 			control.Value = condition;

@@ -433,7 +433,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		private static void Compare(SqlExpression a, SqlExpression b, List<KeyValuePair<SqlExpression, SqlExpression>> result) {
 			if (a == b)
 				return;
-			if (a == null || b == null || a.Op != b.Op || !a.ResultType.TypeEquals(b.ResultType) || !SameNonOperand(a.pLeft, b.pLeft) || !SameNonOperand(a.pRight, b.pRight)
+			if (a == null || b == null || a.Op != b.Op || !SameNonOperand(a.pLeft, b.pLeft) || !SameNonOperand(a.pRight, b.pRight)
 					|| (a.pRight is SqlExpression[] al && al.Length != ((SqlExpression[])b.pRight).Length)) {
 				result.Add(new KeyValuePair<SqlExpression, SqlExpression>(a, b));
 				return;
