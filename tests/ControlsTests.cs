@@ -1,5 +1,6 @@
 using System.Linq;
 using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.TelvaLix.Controls;
 using Xunit;
 
@@ -7,6 +8,18 @@ namespace Dalsavik.Tests
 {
 	public class ControlsTests
 	{
+		class TestApplication : Dalsavik.Libraries.Application
+		{
+			protected override void CreateUIFactory() { }
+		}
+		public ControlsTests()
+		{
+			if (Dalsavik.Libraries.Application.Instance == null)
+				new TestApplication();
+			if (Dalsavik.Libraries.Application.Instance.QueryInterface<ITblDrivenApplication>() == null)
+				new ApplicationTblDefaultsUsingWindows(Dalsavik.Libraries.Application.Instance, new ETbl(), null, null, null, null);
+		}
+
 		// An organization in Administration mode with no licence: the administration screens build and show; the news page
 		// (TelvaLix mode) and the accounting transactions (Accounting licence) stay hidden.
 		[Fact]
