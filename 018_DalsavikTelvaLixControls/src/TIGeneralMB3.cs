@@ -18,15 +18,15 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Text representations used for Yes/No values of boolean columns in reports.
 		/// </summary>
-		static public Dalsavik.Libraries.EnumValueTextRepresentations YesOrNoForBoolColumnReportText;
+		static public Dalsavik.Libraries.EnumValueTextRepresentations YesOrNoForBoolColumnReportText = EnumValueTextRepresentations.NewForBool(KB.K("No"), null, KB.K("Yes"), null);
 		/// <summary>
 		/// Layout argument indicating the accounting functionality offered by the system.
 		/// </summary>
-		static public Dalsavik.Libraries.Presentation.TblLayoutNode.ICtorArg AccountingFeatureArg;
+		static public Dalsavik.Libraries.Presentation.TblLayoutNode.ICtorArg AccountingFeatureArg = new Presentation.FeatureGroupArg(xyzzy.AccountingGroup);
 		/// <summary>
 		/// Key for email address
 		/// </summary>
-		internal static readonly object EmailAddressId;
+		internal static readonly object EmailAddressId = new object();
 		/// <summary>
 		/// This controls the standard validation Caused for email addresses
 		/// </summary>
@@ -34,7 +34,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Key for web url address
 		/// </summary>
-		internal static readonly object WebUrlAddressId;
+		internal static readonly object WebUrlAddressId = new object();
 
 		/// <summary>
 		/// This controls the standard validation caused for website/URL values
@@ -49,45 +49,45 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// This key is used in views which show StateHistory elements. It is tagged to the EffectiveDate.
 		/// </summary>
-		internal static readonly object StateHistoryEffectiveDateId;
+		internal static readonly object StateHistoryEffectiveDateId = new object();
 		/// <summary>
 		/// This key is used in views which show StateHistory elements. It is tagged to the PreviousEffectiveDate.
 		/// </summary>
-		internal static readonly object StateHistoryPreviousEffectiveDateId;
+		internal static readonly object StateHistoryPreviousEffectiveDateId = new object();
 		/// <summary>
 		/// This key is used in views which show StateHistory elements. It is tagged to the NextEffectiveDate.
 		/// </summary>
-		internal static readonly object StateHistoryNextEffectiveDateId;
+		internal static readonly object StateHistoryNextEffectiveDateId = new object();
 		/// <summary>
 		/// This key is used in views which show StateHistory elements. It is tagged to the value of the state history id at the time the StateHistory group was called.
 		/// </summary>
-		internal static readonly object CurrentStateHistoryIdWhenCalledId;
+		internal static readonly object CurrentStateHistoryIdWhenCalledId = new object();
 		/// <summary>
 		/// This key is used in views which show StateHistory elements. It is tagged to the Code whose value is used to determine validity of the StateHistory rows.
 		/// </summary>
-		internal static readonly object CurrentStateHistoryCodeWhenLoadedId;
+		internal static readonly object CurrentStateHistoryCodeWhenLoadedId = new object();
 
 
 		/// <summary>
 		/// This key is used in views for various bits of information, including the inventory value of an ItemLocation.
 		/// </summary>
-		internal static readonly object ItemLocationMinimumId;
+		internal static readonly object ItemLocationMinimumId = new object();
 		/// <summary>
 		/// This key is used in views for various bits of information, including the inventory value of an ItemLocation.
 		/// </summary>
-		internal static readonly object ItemLocationMaximumId;
+		internal static readonly object ItemLocationMaximumId = new object();
 		/// <summary>
 		/// This key is used in views for various bits of information, including the inventory value of an ItemLocation.
 		/// </summary>
-		internal static readonly object ItemLocationAvailableId;
+		internal static readonly object ItemLocationAvailableId = new object();
 		/// <summary>
 		/// This key is used in views for various bits of information, including the inventory value of an ItemLocation.
 		/// </summary>
-		internal static readonly object POLineDemandedId;
+		internal static readonly object POLineDemandedId = new object();
 		/// <summary>
 		/// This key is used in views for various bits of information, including the inventory value of an ItemLocation.
 		/// </summary>
-		internal static readonly object POLineOrderedId;
+		internal static readonly object POLineOrderedId = new object();
 
 		/// <summary>
 		/// This key is used to label controls that permit the user to mandate using the Demanded value rather than the Calculated cost.
@@ -142,71 +142,71 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// This key, together with QuantityId, ValueId and UnitCostId, are used to label the controls in the usage, return and job custom material panels
 		/// that are used to display values whose units are determined by the type of usage/return; it is unknown until after the row is loaded. 
 		/// </summary>
-		protected static readonly object AvailableQuantityId;
+		protected static readonly object AvailableQuantityId = new object();
 		/// <summary>
 		/// This key is used in all custom usage, return, job costing and PO Receipt panels to indicate the the value of the doc row being edited. In PO Receipt panels it is
 		/// applied in the right-hand column (in the space led by the Demanded column header), and the Quantity Ordered colum (which is hidden) shows the value that goes there in the other panels.
 		/// </summary>
-		protected static readonly object ThisEntryQuantityId;
+		protected static readonly object ThisEntryQuantityId = new object();
 		/// <summary>
 		/// Used in all custom usage, return, job costing and PO Receipt panels to indicate the predicted unit value of the doc row being edited.
 		/// </summary>
-		protected static readonly object ThisEntryUnitCostId;
+		protected static readonly object ThisEntryUnitCostId = new object();
 		/// <summary>
 		/// Used in all custom usage, return, job costing and PO Receipt panels to indicate the estimated total cost of the doc row being edited. This node is expensed if/and/because a sibling node
 		/// is marked as visible (generally job costing only).
 		/// </summary>
-		protected static readonly object ThisEntryCostId;
+		protected static readonly object ThisEntryCostId = new object();
 		/// <summary>
 		/// Provides tag for the 'source' value (which is the original quantity in the case of a correction, and zero in the case of a new usage/return or receipt detail) of the doc row being edited in the 
 		/// custom entry panels.
 		/// </summary>
-		protected static readonly object BeforeCorrectionQuantityId;
+		protected static readonly object BeforeCorrectionQuantityId = new object();
 		/// <summary>
 		/// Provides tag for the quantity on hand in the custom usage panel, for use with ItemLogic controls.
 		/// </summary>
-		protected static readonly object OnHandQuantityId;
+		protected static readonly object OnHandQuantityId = new object();
 		/// <summary>
 		/// Provides tag for the value on hand in the custom usage panel, for use with ItemLogic controls.
 		/// </summary>
-		protected static readonly object OnHandValueId;
+		protected static readonly object OnHandValueId = new object();
 		/// <summary>
 		/// Provides tag for the unit cost on hand in the custom usage panel, for use with ItemLogic controls.
 		/// </summary>
-		protected static readonly object OnHandUnitCostId;
+		protected static readonly object OnHandUnitCostId = new object();
 		/// <summary>
 		/// For use in job costing panels only, the modelled quantity on hand for the entry being edited.
 		/// </summary>
-		protected static readonly object PricingQuantityId;
-		protected static readonly object PricingCostId;
-		protected static readonly object PricingUnitCostId;
+		protected static readonly object PricingQuantityId = new object();
+		protected static readonly object PricingCostId = new object();
+		protected static readonly object PricingUnitCostId = new object();
 		/// <summary>
 		/// In the panels applying to usage, return and job costing, this label is placed on the line showing the estimate of the new balance after the entry is made. If the
 		/// editing is not correcting, the value being recalculated (leading to the balance amount) arrives via the Available... set of UIToken ID numbers. It is tagged with the label used
 		/// for tabular display of the calcualted amounts.
 		/// </summary>
-		protected static readonly Key Remaining;
+		protected static readonly Key Remaining = KB.K("Remaining");
 		/// <summary>
 		/// In the panels applying to usage and return, this provides the tag for the recalculated amount of Available after the entry is made.
 		/// </summary>
-		protected static readonly object RemainingQuantityId;
+		protected static readonly object RemainingQuantityId = new object();
 		/// <summary>
 		/// In the panels applying to usage, return and job costing, this label is placed on the first line showing the estimate of the net change to be made by the entry. It is tagged with the label
 		/// used for tabular display of the calcualted amounts.
 		/// </summary>
-		protected static readonly Key AlreadyUsed;
+		protected static readonly Key AlreadyUsed = KB.K("Already Used");
 		/// <summary>
 		/// In the panels applying to usage, return and job costing, this UIToken ID provides the tag for the recalculated net change amount.
 		/// </summary>
-		protected static readonly object AlreadyUsedQuantityId;
+		protected static readonly object AlreadyUsedQuantityId = new object();
 		/// <summary>
 		/// In the panels applying to usage, return and job costing, this is the UIToken ID which provides the tag for the recalculated unit cost of the net change task being performed by the entry being edited.
 		/// </summary>
-		protected static readonly object AlreadyUsedValueId;
+		protected static readonly object AlreadyUsedValueId = new object();
 		/// <summary>
 		/// In the panels applying to usage, return and job costing, this is the UIToken ID which provides the tag for the recalculated total cost amount of the net change task being performed by the entry being edited.
 		/// </summary>
-		protected static readonly object AlreadyUsedUnitCostId;
+		protected static readonly object AlreadyUsedUnitCostId = new object();
 		/// <summary>
 		/// Text for the value of the column indicating the base price of a job or PO Line.
 		/// </summary>
@@ -218,27 +218,27 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// The UIToken ID used in job and PO line entry panels that permit the user to invoke the use of the computed cost.
 		/// </summary>
-		protected static readonly object CalculatedUnitCostId;
+		protected static readonly object CalculatedUnitCostId = new object();
 		/// <summary>
 		/// The UIToken ID used in job and PO line entry panels that permit the user to invoke the use of the computed cost.
 		/// </summary>
-		protected static readonly object CalculatedQuantityId;
+		protected static readonly object CalculatedQuantityId = new object();
 		/// <summary>
 		/// The UIToken ID used in item location receipt panels to announce the PO Line minimum quantity to the ItemLocation inventory view.
 		/// </summary>
-		protected static readonly object MinimumId;
+		protected static readonly object MinimumId = new object();
 		/// <summary>
 		/// The UIToken ID used in item location receipt panels to announce the PO Line maximum quantity to the ItemLocation inventory view.
 		/// </summary>
-		protected static readonly object MaximumId;
+		protected static readonly object MaximumId = new object();
 		/// <summary>
 		/// The UIToken ID used in item location receipt panels to announce the PO Line quantity to the ItemLocation inventory view.
 		/// </summary>
-		protected static readonly object RequiredQuantityId;
+		protected static readonly object RequiredQuantityId = new object();
 		/// <summary>
 		/// The UIToken ID used in item location receipt panels to announce the PO Line unit cost to the ItemLocation inventory view.
 		/// </summary>
-		protected static readonly object RequiredUnitCostId;
+		protected static readonly object RequiredUnitCostId = new object();
 		/// <summary>
 		/// Provides row label for the total column of transactions entry panels that provide tabular transaction sources for use with ItemLogic.
 		/// </summary>
@@ -246,7 +246,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Provides tag for the Unit Access Code shown in the Use Cost dialogs in job and PO line editing panels
 		/// </summary>
-		protected static readonly object AccessCodeId;
+		protected static readonly object AccessCodeId = new object();
 		/// <summary>
 		/// Used to prompt the user to invoke the use of the indicated cost basis in Job Cost Estimation panel rows 
 		/// </summary>
@@ -294,23 +294,23 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Used to tag the basis quantity in the Custom Transactions panels used to estimated job costs.
 		/// </summary>
-		protected static readonly object CostEstimateBasisValueId;
+		protected static readonly object CostEstimateBasisValueId = new object();
 		/// <summary>
 		/// Used to tab informational display fields in the Custom Transactions panels used to estimated job costs.
 		/// </summary>
-		protected static readonly object CostEstimateBasisQuantityId;
+		protected static readonly object CostEstimateBasisQuantityId = new object();
 		/// <summary>
 		/// Used to tab informational display fields in the Custom Transactions panels used to estimated job costs.
 		/// </summary>
-		protected static readonly object CostEstimateBasisUnitCostId;
+		protected static readonly object CostEstimateBasisUnitCostId = new object();
 		/// <summary>
 		/// Used to tab informational display fields in the Custom Transactions panels used to estimated job costs.
 		/// </summary>
-		protected static readonly object CostCalculationValueSuggestedSourceId;
+		protected static readonly object CostCalculationValueSuggestedSourceId = new object();
 		/// <summary>
 		/// Used to tab informational display fields in the Custom Transactions panels used to estimated job costs.
 		/// </summary>
-		protected static readonly object CostEstimationValueId;
+		protected static readonly object CostEstimationValueId = new object();
 		/// <summary>
 		/// Used to key indirections to per-use-type labels for logic used to provide batches of values to ItemLogic controls, from dialogs providing the
 		/// Quantity, UnitCost and ExtendedPrice in the columns under the 3-column header painted over the Demanded and Ordered columns.
@@ -357,11 +357,11 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Used by each panel to announce to the PO Line panel that it is applying to a hidden field and can thus take responsibility for its size.
 		/// </summary>
-		protected static Presentation.BTbl.ListColumnArg.Contexts NonPerViewColumn;
+		protected static Presentation.BTbl.ListColumnArg.Contexts NonPerViewColumn = Presentation.BTbl.ListColumnArg.Contexts.DisplayMask & ~Presentation.BTbl.ListColumnArg.Contexts.TaggedValueProvider;
 		/// <summary>
 		/// Prevents performing improper operations on read-only fields in the Job Costing panels.
 		/// </summary>
-		protected static Presentation.EdtMode[] NewAndCloneOnly;
+		protected static Presentation.EdtMode[] NewAndCloneOnly = new[] { Presentation.EdtMode.New, Presentation.EdtMode.Clone };
 		/// <summary>
 		/// Panel tools to control new-field context free editing in Return Custom panels.
 		/// </summary>
@@ -442,7 +442,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		///<summary>
 		///This key is used as the Tablular View column header for the New Contact Name exception column.
 		///</summary>		
-		internal static readonly object ContactNameId;
+		internal static readonly object ContactNameId = new object();
 
 		/// <summary>
 		/// The constructor is protected, so only derived types can create instances; the members
