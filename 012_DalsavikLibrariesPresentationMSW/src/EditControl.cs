@@ -121,7 +121,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// Implement that part of "closing" the UI that deals with the ETbl.CloseHandlerClassArg and deals with user changes which we don't want to lose when closing.
 		/// </summary>
 		/// <param name="e"></param>
-		public void OnEditControlClosing(XAF.UI.FormClosingEventArgs e) {
+		public virtual void OnEditControlClosing(XAF.UI.FormClosingEventArgs e) {
 			// A table-specific close handler takes precedence. DoNotClose and Close return at
 			// once and skip the save prompt, while YouDecide falls through to it.
 			var closeHandler = ETbl.CloseHandler(EditorLogic.ETbl);

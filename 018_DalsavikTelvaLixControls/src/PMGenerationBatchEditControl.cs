@@ -14,10 +14,10 @@ namespace Dalsavik.TelvaLix.Controls {
         /// <summary>
         /// Warns before closing when generated work orders would be lost.
         /// </summary>
-        public override void OnEditControlClosing(System.ComponentModel.CancelEventArgs e) {
+        public override void OnEditControlClosing(FormClosingEventArgs e) {
             // A session id in Edit mode means a generated set exists that has not been committed
             // yet.
-            if (EditMode == EdtMode.Edit && EditorLogic.SessionIdSource.GetValue() != null) {
+            if (EditorLogic.EditMode == EdtMode.Edit && EditorLogic.SessionIdSource.GetValue() != null) {
                 Ask.Result answer = Ask.Question(KB.K("You have not committed the generated work orders. Are you sure you want to quit?").Translate());
                 switch (answer) {
                     case Ask.Result.Yes:
@@ -34,7 +34,7 @@ namespace Dalsavik.TelvaLix.Controls {
             }
             // In New mode, with user changes, the user is warned that nothing has been generated
             // yet.
-            if (EditorLogic.userChanges && EditMode == EdtMode.New) {
+            if (EditorLogic.userChanges && EditorLogic.EditMode == EdtMode.New) {
                 switch (Ask.Question(KB.K("You have not generated the work orders. Are you sure you want to quit?").Translate())) {
                     case Ask.Result.Yes:
                         return;

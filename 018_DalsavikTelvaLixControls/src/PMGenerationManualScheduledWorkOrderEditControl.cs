@@ -16,8 +16,8 @@ namespace Dalsavik.TelvaLix.Controls
         /// <summary>
         /// In New mode every close asks first, whether or not anything was entered.
         /// </summary>
-        public override void OnEditControlClosing(System.ComponentModel.CancelEventArgs e) {
-            if (EditMode == EdtMode.New) {
+        public override void OnEditControlClosing(FormClosingEventArgs e) {
+            if (EditorLogic.EditMode == EdtMode.New) {
                 switch (Ask.Question(KB.K("You have not created the work order. Are you sure you want to quit?").Translate())) {
                     case Ask.Result.Yes:
                         // A Yes answer closes without running the base closing handling.
