@@ -5,7 +5,7 @@ using Dalsavik.TelvaLix.Database.Service;
 
 namespace Dalsavik.TelvaLix.ServiceWorker {
 	/// <summary>
-	/// The TelvaLix service program: "Dalsavik.TelvaLix.ServiceWorker dbServer dbName [serviceName]", under mono-service
+	/// The TelvaLix service program: "Dalsavik.TelvaLix.ServiceWorker dbServer dbName [serviceName [sqlLogin sqlPassword]]", under mono-service
 	/// or started from a console (then it works until Enter is pressed); messages go to the console. Its worker reads the request mailbox into requests.
 	/// </summary>
 	public class TelvaLixServiceApplication : Dalsavik.Libraries.Service.Application {
@@ -19,7 +19,9 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 		[STAThread]
 		static void Main(string[] args) {
 			new TelvaLixServiceApplication { ServiceName = args.Length > 2 ? args[2] : KB.I("TelvaLixService") };
-			ServiceBase.Run(new TelvaLixService(new MB3Client.ConnectionDefinition(args[0], args[1])));
+			// Without a SQL login the service logs in to SQL Server as its own (Windows) account.
+			var credentials = args.Length > 4 ? new Dalsavik.Libraries.DBILibrary.AuthenticationCredentials(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, args[3], args[4]) : null;
+			ServiceBase.Run(new TelvaLixService(new MB3Client.ConnectionDefinition(args[0], args[1], credentials)));
 			if (!UserInterface.IsRunningAsAService)
 				Console.ReadLine();
 		}
