@@ -40,8 +40,8 @@ namespace Dalsavik.Tests
 			for (var until = DateTime.Now.AddSeconds(30); Mailbox(user, false).Length < count && DateTime.Now < until; Thread.Sleep(300)) { }
 		}
 
-		/// <summary>An organization database whose service reads the telvalix mailbox by POP3, with the requestor Jo (requestor@localhost).</summary>
-		MB3Client NewOrganization()
+		/// <summary>An organization database whose service reads the telvalix mailbox, with the requestor Jo (requestor@localhost).</summary>
+		MB3Client NewOrganization(DatabaseEnums.MailServerType mailServerType)
 		{
 			var connection = new MB3Client.ConnectionDefinition("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
 			connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema).CloseDatabase();
@@ -50,7 +50,7 @@ namespace Dalsavik.Tests
 				ds.EnsureDataTableExists(dsMB.Schema.T.ServiceConfiguration, dsMB.Schema.T.Contact, dsMB.Schema.T.Requestor);
 				var s = ds.T.ServiceConfiguration.AddNewServiceConfigurationRow();
 				s.F.Code = "TelvaLixService";
-				s.F.MailServerType = (sbyte)DatabaseEnums.MailServerType.POP3NoSecurity;
+				s.F.MailServerType = (sbyte)mailServerType;
 				s.F.MailServer = s.F.SMTPServer = Server;
 				s.F.SMTPPort = 25;
 				s.F.MailUserName = "telvalix";
@@ -87,8 +87,10 @@ namespace Dalsavik.Tests
 			return db;
 		}
 
-		[Fact]
-		public void MailedRequestsBecomeRequestsANewSenderARequestorAndARejectedOneIsAnswered()
+		[Theory]
+		[InlineData(DatabaseEnums.MailServerType.POP3NoSecurity)]
+		[InlineData(DatabaseEnums.MailServerType.IMAPNoSecurity)]
+		public void MailedRequestsBecomeRequestsANewSenderARequestorAndARejectedOneIsAnswered(DatabaseEnums.MailServerType mailServerType)
 		{
 			Mailbox("telvalix", true);
 			Mailbox("requestor", true);
@@ -103,7 +105,7 @@ namespace Dalsavik.Tests
 			Dalsavik.Libraries.Application.SetApplicationObject(new TelvaLixServiceApplication());
 			var service = new Dalsavik.Libraries.Service.ServiceBase();
 			Dalsavik.Libraries.Application.SetApplicationObject(previous ?? Dalsavik.Libraries.Application.Instance);
-			var db = NewOrganization();
+			var db = NewOrganization(mailServerType);
 			using (var p = new RequestProcessor(service, db))
 				p.DoEmailRequests();
 
