@@ -7,6 +7,7 @@ using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
 using Dalsavik.Libraries.RDLReports;
 using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.XAF.Database.Service;
 using Dalsavik.TelvaLix.Database;
 
@@ -15,6 +16,24 @@ namespace Dalsavik.TelvaLix.Controls {
 		#region WorkOrderResourceActual Table
 
 		/// <summary>
+		/// The resource kind of a work order demand, by the one demand variant linked to it.
+		/// </summary>
+		static RecordTypeClassifierByLinkages WOReportResourceDemandCategoryClassifier(dsMB.PathClass.PathToDemandRow.FAccessor D) => new RecordTypeClassifierByLinkages(true,
+			Tuple.Create<DBI_Path, Key>(D.DemandItemID, KB.K("Item")), Tuple.Create<DBI_Path, Key>(D.DemandLaborInsideID, KB.K("Hourly Inside")), Tuple.Create<DBI_Path, Key>(D.DemandLaborOutsideID, KB.K("Hourly Outside")),
+			Tuple.Create<DBI_Path, Key>(D.DemandOtherWorkInsideID, KB.K("Per Job Inside")), Tuple.Create<DBI_Path, Key>(D.DemandOtherWorkOutsideID, KB.K("Per Job Outside")), Tuple.Create<DBI_Path, Key>(D.DemandMiscellaneousWorkOrderCostID, KB.K("Miscellaneous")));
+		/// <summary>
+		/// The resource kind of an accounting transaction, by the actual variant linked to it (none for other transactions).
+		/// </summary>
+		static RecordTypeClassifierByLinkages WOReportResourceActualCategoryClassifier(dsMB.PathClass.PathToAccountingTransactionRow.FAccessor A) => new RecordTypeClassifierByLinkages(false,
+			Tuple.Create<DBI_Path, Key>(A.ActualItemID, KB.K("Item")), Tuple.Create<DBI_Path, Key>(A.ActualLaborInsideID, KB.K("Hourly Inside")),
+			Tuple.Create<DBI_Path, Key>(A.ActualLaborOutsidePOID, KB.K("Hourly Outside PO")), Tuple.Create<DBI_Path, Key>(A.ActualLaborOutsideNonPOID, KB.K("Hourly Outside Non PO")),
+			Tuple.Create<DBI_Path, Key>(A.ActualOtherWorkInsideID, KB.K("Per Job Inside")), Tuple.Create<DBI_Path, Key>(A.ActualOtherWorkOutsidePOID, KB.K("Per Job Outside PO")),
+			Tuple.Create<DBI_Path, Key>(A.ActualOtherWorkOutsideNonPOID, KB.K("Per Job Outside Non PO")), Tuple.Create<DBI_Path, Key>(A.ActualMiscellaneousWorkOrderCostID, KB.K("Miscellaneous")));
+		/// <summary>
+		/// The first of the paths' values that is not null.
+		/// </summary>
+		static SqlExpression Coalesce(params DBI_Path[] paths) => SqlExpression.Coalesce(Array.ConvertAll(paths, p => new SqlExpression(p)));
+		/// <summary>
 		/// Each row is an AccountingTransaction joined to exactly one Actual* variant, so every
 		/// Coalesce below picks the single non-null path for that row's resource type and yields
 		/// null when no path matches.
@@ -22,7 +41,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl WorkOrderResourceActualTable() {
 			// Labour quantities are durations while item and other-work quantities are counts, so
 			// the two kinds are coalesced separately, as one Coalesce cannot mix result types.
-			var estimatedRowsExpression = SqlExpression.Coalesce(
+			var estimatedRowsExpression = Coalesce(
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborInsideID.F.DemandLaborInsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsidePOID.F.POLineLaborID.F.DemandLaborOutsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsideNonPOID.F.DemandLaborOutsideID.F.Quantity);
@@ -31,7 +50,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			var estimatedTimeFormatter = estimatedRowsExpression.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Item and other-work demand quantities share one count type, kept apart from the
 			// labour time expression above.
-			var estimatedRowsExpression2 = SqlExpression.Coalesce(
+			var estimatedRowsExpression2 = Coalesce(
 				dsMB.Path.T.AccountingTransaction.F.ActualItemID.F.DemandItemID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkInsideID.F.DemandOtherWorkInsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsidePOID.F.POLineOtherWorkID.F.DemandOtherWorkOutsideID.F.Quantity,
@@ -45,7 +64,7 @@ namespace Dalsavik.TelvaLix.Controls {
 										true, true, true);
 			// Same split as the demanded expressions, but read from the actual rows rather than
 			// their demands.
-			var actualRowsExpression = SqlExpression.Coalesce(
+			var actualRowsExpression = Coalesce(
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborInsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsidePOID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsideNonPOID.F.Quantity);
@@ -54,7 +73,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			var actualTimeFormatter = actualRowsExpression.ResultType.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo);
 			// Miscellaneous costs have no quantity path here, so for those rows both actual
 			// expressions are null and the Actual Quantity shows blank.
-			var actualRowsExpression2 = SqlExpression.Coalesce(
+			var actualRowsExpression2 = Coalesce(
 				dsMB.Path.T.AccountingTransaction.F.ActualItemID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkInsideID.F.Quantity,
 				dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsidePOID.F.Quantity,
@@ -83,7 +102,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					dsMB.Path.T.Demand,
 					TblServerExprNode.New(KB.K("Resource Type"), tacType.RecordTypeExpression, Fmt.SetEnumText(tacType.EnumValueProvider), DefaultShowInDetailsCol.Show()),
 					TblServerExprNode.New(KB.K("Resource Code"),
-						SqlExpression.Coalesce(
+						Coalesce(
 						dsMB.Path.T.AccountingTransaction.F.ActualItemID.F.DemandItemID.F.ItemLocationID.F.Code,
 						dsMB.Path.T.AccountingTransaction.F.ActualLaborInsideID.F.DemandLaborInsideID.F.LaborInsideID.F.Code,
 						dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsidePOID.F.POLineLaborID.F.DemandLaborOutsideID.F.LaborOutsideID.F.Code,
@@ -92,7 +111,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsidePOID.F.POLineOtherWorkID.F.DemandOtherWorkOutsideID.F.OtherWorkOutsideID.F.Code,
 						dsMB.Path.T.AccountingTransaction.F.ActualOtherWorkOutsideNonPOID.F.DemandOtherWorkOutsideID.F.OtherWorkOutsideID.F.Code,
 						dsMB.Path.T.AccountingTransaction.F.ActualMiscellaneousWorkOrderCostID.F.DemandMiscellaneousWorkOrderCostID.F.MiscellaneousWorkOrderCostID.F.Code),
-						SqlExpression.Coalesce(
+						Coalesce(
 						dsMB.Path.T.AccountingTransaction.F.ActualItemID.F.DemandItemID.F.ItemLocationID.F.Hidden,
 						dsMB.Path.T.AccountingTransaction.F.ActualLaborInsideID.F.DemandLaborInsideID.F.LaborInsideID.F.Hidden,
 						dsMB.Path.T.AccountingTransaction.F.ActualLaborOutsidePOID.F.POLineLaborID.F.DemandLaborOutsideID.F.LaborOutsideID.F.Hidden,
