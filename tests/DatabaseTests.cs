@@ -61,4 +61,58 @@ namespace Dalsavik.Tests {
 			Assert.Null(OpenStore().PreferredOrganizationName);
 		}
 	}
+
+	/// <summary>
+	/// The handler MBUpgrader gives for an organization database at the current schema version (dsMB).
+	/// </summary>
+	public class CurrentVersionHandlerTests : IClassFixture<SqlServerStandInFixture> {
+		readonly SqlServerStandInFixture Fixture;
+		public CurrentVersionHandlerTests(SqlServerStandInFixture fixture) {
+			Fixture = fixture;
+			if (Dalsavik.Libraries.Application.Instance == null)
+				new Dalsavik.TelvaLix.MBUtility.Program();
+		}
+		static void Execute(System.Data.SqlClient.SqlConnection c, string sql, params object[] values) {
+			using (var cmd = new System.Data.SqlClient.SqlCommand(sql, c)) {
+				for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@P" + i, values[i]);
+				cmd.ExecuteNonQuery();
+			}
+		}
+		// On a new organization (1.1.5.5) the handler logs history, reads the License table (whose keys are refused), identifies the
+		// user by AuthenticationCredential (case aside, hidden users not) and loads the user's permissions.
+		[Fact]
+		public void CurrentHandlerLogsHistoryReadsLicensesIdentifiesTheUserAndLoadsPermissions() {
+			var sa = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), null,
+				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			sa.CreateServer().CreateDatabase(sa, dsMB.Schema).CloseDatabase();
+			var db = new Dalsavik.Libraries.DBAccess.XAFClient(new Dalsavik.Libraries.DBAccess.DBClient.Connection(sa, dsMB.Schema));
+			var created = new Dalsavik.Libraries.DBAccess.DBVersionHandler { CurrentVersion = new Version(1, 1, 5, 5) };
+			created.StoreDBVersion(db);
+			created.StoreDBServerVersion(db, db.Session.EffectiveDBServerVersion);
+			Guid user = Guid.NewGuid(), principal = Guid.NewGuid(), contact = Guid.NewGuid();
+			using (var c = Fixture.Open(sa.DBName)) {
+				Execute(c, "INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@P0, 'Me')", contact);
+				Execute(c, "INSERT INTO \"Principal\" (\"Id\") VALUES (@P0)", principal);
+				Execute(c, "INSERT INTO \"User\" (\"Id\", \"ContactID\", \"PrincipalID\", \"AuthenticationCredential\") VALUES (@P0, @P1, @P2, @P3)", user, contact, principal, Dalsavik.Libraries.Application.Instance.UserName.ToUpper());
+				Execute(c, "INSERT INTO \"UserPermission\" (\"Id\", \"UserID\", \"PermissionPathPattern\") VALUES (@P0, @P1, 'Table.*.*')", Guid.NewGuid(), user);
+			}
+			var handler = MBUpgrader.UpgradeInformation.CheckDBVersion(db, Dalsavik.Libraries.VersionInfo.ProductVersion, new Version(1, 0, 1, 0), null, "Test");
+			Assert.Equal(new Version(1, 1, 5, 5), handler.CurrentVersion);
+			handler.LogHistory(db, "Opened", "by the test");
+			Assert.Empty(handler.GetLicenses(db));
+			Assert.Equal(user, handler.IdentifyUser(db));
+			var granted = new System.Collections.Generic.List<string>();
+			handler.LoadPermissions(db, user, true, (pattern, grant) => granted.Add(pattern + (grant ? "+" : "-")));
+			Assert.Equal(new[] { "table.*.*+" }, granted);
+			using (var c = Fixture.Open(sa.DBName)) {
+				Execute(c, "INSERT INTO \"License\" (\"Id\", \"License\", \"ApplicationID\", \"ExpiryModel\", \"LicenseCount\", \"LicenseModel\", \"LicenseID\") VALUES (@P0, 'KEY-1', 1, 0, 1, 0, 0)", Guid.NewGuid());
+				Execute(c, "UPDATE \"User\" SET \"Hidden\" = '2020-01-01'");
+				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT \"Subject\" + '/' + \"Description\" FROM \"DatabaseHistory\"", c))
+					Assert.Equal("Opened/by the test", cmd.ExecuteScalar());
+			}
+			Assert.Equal("License key 'KEY-1' cannot be read", Assert.Throws<Dalsavik.Libraries.GeneralException>(() => handler.GetLicenses(db)).Message);
+			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => handler.IdentifyUser(db));
+			db.CloseDatabase();
+		}
+	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Translation;
@@ -8,7 +9,8 @@ namespace Dalsavik.Libraries.DBAccess {
 	/// <summary>
 	/// Knows how to operate on a database whose version lies in [FirstVersion, FirstExpiredVersion).
 	/// Each public operation is done by the handler for CurrentVersion: this one, or the one CreatePreviousHandler gives
-	/// (recursively) for older versions. A Local* operation a handler does not override is the one of its previous handler.
+	/// (recursively) for older versions. The Local* operations of this class work on the tables and variables of the current schema,
+	/// found by name; the rest are those of the previous handler.
 	/// </summary>
 	public class DBVersionHandler {
 		public delegate void HandlePermissionPattern([Invariant]string pattern, bool grant);
@@ -121,22 +123,63 @@ namespace Dalsavik.Libraries.DBAccess {
 			return new Version((string)GetVariable(db, minAppVersionVariable));
 		}
 		protected virtual void LocalLogHistory(DBClient db, [Translated]string subject, [Translated]string text) {
-			PreviousHandler.LocalLogHistory(db, subject, text);
+			DBI_Table t = db.Schema.Tables["DatabaseHistory"];
+			using (XAFDataSet ds = XAFDataSet.New(db.Schema, (XAFClient)db)) {
+				DataRow r = db.AddNewRowAndBases(ds, t);
+				t.Columns["Subject"][r] = subject;
+				if (text != null)
+					t.Columns["Description"][r] = text;
+				r.EndEdit();
+				db.Update(ds, 0);
+			}
 		}
 		protected virtual void LocalLogBackup(DBClient db, string backupName, DateTime? backupDateTime, string statement, string errText) {
 			PreviousHandler.LocalLogBackup(db, backupName, backupDateTime, statement, errText);
 		}
 		protected virtual List<Licensing.License> LocalGetLicenses(DBClient db) {
-			return PreviousHandler.LocalGetLicenses(db);
+			var licenses = new List<Licensing.License>();
+			DBI_Table t = db.Schema.Tables["License"];
+			using (XAFDataSet ds = XAFDataSet.New(db.Schema, (XAFClient)db)) {
+				db.ViewAdditionalRows(ds, t);
+				foreach (DataRow s in t.GetDataTable(ds).Rows) {
+					var l = new Licensing.License((string)t.Columns["License"][s]);
+					// The licence decoded from the key must agree with the one its columns record.
+					var k = new Licensing.License((int)t.Columns["ApplicationID"][s], (DateTime?)t.Columns["Expiry"][s], (Licensing.License.ExpiryModels)(short)t.Columns["ExpiryModel"][s], (uint)(long)t.Columns["LicenseCount"][s], (Licensing.License.LicenseModels)(short)t.Columns["LicenseModel"][s], (uint)(long)t.Columns["LicenseID"][s]);
+					try {
+						l.Match(k);
+					}
+					catch (System.Exception e) {
+						throw new GeneralException(e, KB.K("License key {0} record for application {1} contains inconsistent data"), t.Columns["License"][s], k.ApplicationID);
+					}
+					licenses.Add(l);
+				}
+			}
+			return licenses;
 		}
 		protected virtual Guid LocalIdentifyUser(DBClient db) {
-			return PreviousHandler.LocalIdentifyUser(db);
+			string id = Application.Instance.UserName;
+			DBI_Table t = db.Schema.Tables["User"];
+			using (XAFDataSet ds = XAFDataSet.New(db.Schema, (XAFClient)db)) {
+				// The credential is unique among the users not hidden, and compared without regard to case.
+				SqlExpression credential = new SqlExpression(new DBI_Path(t.Columns["AuthenticationCredential"])), hidden = new SqlExpression(new DBI_Path(t.Columns["Hidden"]));
+				db.ViewAdditionalRows(ds, t, hidden.IsNull().And(credential.Lower().Eq(SqlExpression.Constant(id.ToLower()))),
+					new SqlExpression[] { new SqlExpression(new DBI_Path(t.InternalIdColumn)), credential, hidden }, null);
+				DataRowCollection rows = t.GetDataTable(ds).Rows;
+				if (rows.Count == 1)
+					return (Guid)t.InternalIdColumn[rows[0]];
+			}
+			throw new GeneralException(KB.K("The current user \"{0}\" is not a registered user of this database"), id);
 		}
 		protected virtual void LocalVerifyUpgradePermission(DBClient db, Guid currentUserID) {
 			PreviousHandler.LocalVerifyUpgradePermission(db, currentUserID);
 		}
 		protected virtual void LocalLoadPermissions(DBClient db, Guid currentUserID, HandlePermissionPattern handler) {
-			PreviousHandler.LocalLoadPermissions(db, currentUserID, handler);
+			DBI_Table t = db.Schema.Tables["UserPermission"];
+			using (XAFDataSet ds = XAFDataSet.New(db.Schema, (XAFClient)db)) {
+				db.ViewAdditionalRows(ds, t, new SqlExpression(new DBI_Path(t.Columns["UserID"])).Eq(SqlExpression.Constant(currentUserID)));
+				foreach (DataRow r in t.GetDataTable(ds).Rows)
+					handler(((string)t.Columns["PermissionPathPattern"][r]).ToLower(), true);
+			}
 		}
 		protected virtual IDisposable LocalGetUnfetteredDatabaseAccess(DBClient db) {
 			return PreviousHandler.LocalGetUnfetteredDatabaseAccess(db);
