@@ -15,7 +15,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			IRightGrantor gr = Dalsavik.Libraries.Presentation.MSWindows.Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager;
 			List<IDisablerProperties> l = new List<IDisablerProperties>();
 			foreach (var cr in tbl.Schema.CostRights)
-				l.Add(gr.GetPermission(Root.Rights.ViewCost.FindDirectChild(cr)));
+				l.Add((IDisablerProperties)gr.GetPermission((Right)Root.Rights.ViewCost.FindDirectChild(cr)));
 			return l.ToArray();
 		}
 	}

@@ -11,6 +11,10 @@ namespace Dalsavik.TelvaLix.Database {
 		public static readonly Key OpenCode = Dalsavik.TelvaLix.Controls.KB.K("Open");
 		public static readonly Key IssuedCode = Dalsavik.TelvaLix.Controls.KB.K("Issued");
 		public static readonly Key OverdueCode = Dalsavik.TelvaLix.Controls.KB.K("Overdue");
+		public static readonly Key EarlyCode = Dalsavik.TelvaLix.Controls.KB.K("Early");
+		public static readonly Key LateCode = Dalsavik.TelvaLix.Controls.KB.K("Late");
+		public static readonly Key EndEarlyCode = Dalsavik.TelvaLix.Controls.KB.K("Ended Early");
+		public static readonly Key EndLateCode = Dalsavik.TelvaLix.Controls.KB.K("Ended Late");
 	}
 	/// <summary>
 	/// The kinds of work order (and task) expense lines, as the integer values the resource pickers show.

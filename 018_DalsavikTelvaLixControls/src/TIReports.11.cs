@@ -14,6 +14,26 @@ using static Dalsavik.TelvaLix.Database.dsMB.PathClass;
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIReports : TIGeneralMB3 {
 		private static readonly PathClass.TAccessor T = Path.T;
+		/// <summary>
+		/// The server's POWER(base, exponent); the result keeps the base's type.
+		/// </summary>
+		sealed class PowerCallee : SqlExpression.INamedCallable, SqlExpression.ICallableOperandBasedResultType {
+			public static readonly PowerCallee Instance = new PowerCallee();
+			public string Name { get { return "POWER"; } }
+			public TypeInfo GetResultType(SqlExpression[] operands) {
+				return operands[1].ResultType.AllowNull ? operands[0].ResultType.UnionCompatible(NullTypeInfo.Universe) : operands[0].ResultType;
+			}
+		}
+		/// <summary>
+		/// How many times the second interval goes into the first, as a number (the schema's dbo._IRatio).
+		/// </summary>
+		sealed class IntervalRatioCallee : SqlExpression.INamedCallable, SqlExpression.ICallableOperandBasedResultType {
+			public static readonly IntervalRatioCallee Instance = new IntervalRatioCallee();
+			public string Name { get { return "dbo._IRatio"; } }
+			public TypeInfo GetResultType(SqlExpression[] operands) {
+				return operands[0].ResultType.AllowNull || operands[1].ResultType.AllowNull ? FixedPointTypeInfo.Universe : FixedPointTypeInfo.NonNullUniverse;
+			}
+		}
 		private Tbl InflatedSummationMatrix() {
 			// The rate is limited to 0 to 50% in steps of 0.01%, and defaults to 2%.
 			RTblBase.ReportParameterArg percentParam = RTblBase.ReportParameter(KB.K("Annual inflation rate"), new PercentTypeInfo(0.0001m, 0m, .50m, false),.02m);

@@ -14,6 +14,7 @@ using Dalsavik.Libraries.DataFlow;
 using Expression=Dalsavik.Libraries.RDL2010.Expression;
 using ICtorArg=Dalsavik.Libraries.Presentation.TblLayoutNode.ICtorArg;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIReports : TIGeneralMB3 {
@@ -263,4 +264,15 @@ namespace Dalsavik.TelvaLix.Controls {
         }
         #endregion
     }
+	/// <summary>
+	/// The report of a code/description table, made from the table's own Tbl (TIReports.NewCodeDescPTbl): the Code, Desc and
+	/// (where the table has one) Comment of each record, under the feature groups of the table reported.
+	/// </summary>
+	public class CodeDescReportTbl : Tbl {
+		public CodeDescReportTbl(DBI_Table schema, TblIdentification identification, IAttr[] attributes, TblLayoutNodeArray columns, TblActionNode[] initList)
+			: base(schema, identification, attributes.Where(a => a is FeatureGroup).Append(TIReports.TblDrivenReportRtbl()).ToArray(),
+				columns ?? TIReports.CodeDescColumnBuilder.New(new DBI_PathToRow(schema), TIReports.ShowAll)
+					.Concat(schema.Columns["Comment"] == null ? null : TblColumnNode.New(new DBI_Path(schema.Columns["Comment"]))).LayoutArray(), initList) {
+		}
+	}
 }

@@ -198,16 +198,6 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl StorageLocationStatus;
 		public static Tbl InventoryActivity;
 		public static Tbl InventoryUsageAsParts;
-		// Classification of source records for restocking
-		static RecordTypeClassifierByLinkages RestockingSourceTypes=new RecordTypeClassifierByLinkages(
-				KI.Restock,
-				new RecordTypeClassifierByLinkages.LinkageClassification[] {
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.PO,TblRectangleNode.New(PO.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.Receipt,TblRectangleNode.New(Receipt.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.InvAdjust,TblRectangleNode.New(Dalsavik.TelvaLix.Database.InventoryAdjustment.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.InvUse,TblRectangleNode.New(Dalsavik.TelvaLix.Database.InventoryIssue.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.InvTransfer,TblRectangleNode.New(Dalsavik.TelvaLix.Database.InventoryAdjustment.BaseTable))
-				});
 		public static Tbl InventoryRestocking;
 		public static Tbl TemporaryInventoryLocation;
 		public static Tbl PermanentInventoryLocation;
@@ -223,16 +213,10 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl ScheduledWorkOrderSummary;	// Summarize work orders in the forecast
 		public static Tbl MaterialForecast;
 		public static Tbl LaborForecast;
-		/// <summary>
-		/// The forecasting record-type filter is evaluated once, when the class is initialized. It
-		/// is then held as a constant expression, so later changes to the filter do not affect it.
-		/// </summary>
-		private static readonly SqlExpression ForecastRecordTypes = SqlExpression.Constant( WOTemplate.RecordTypeFilter.Eval( ViewMode.Forecasting ) );
 		public static Tbl MaintenanceForecast;
 		public static DelayedCreateTbl UnitReplacementSchedule;	// #3
 
 		//MB-60 Work Order reports and charts
-		public static EnumValueTextRepresentations WOTemplateRecordTypeNames=new EnumValueTextRepresentations(new Key[] {KB.K("Schedule W/O Template"), KB.K("Periodic W/O Template")}, null, new object[] {WOTemplate.ScheduledWOTemplate,WOTemplate.RecurringWOTemplate});
 		public static Tbl WorkOrderFormReport;
 		public static Tbl WorkOrderDraftFormReport;
 		public static Tbl WorkOrderOpenFormReport;	//actually OpenAndOpened
@@ -250,17 +234,6 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl WOChartCountByOpenedDate;
 		public static Tbl WOChartCountByEndedDate;
 		public static Tbl WOChartCount;
-		/// <summary>
-		/// Elapsed time runs from the work order's start to its end or, while it has no end, to the
-		/// current time. The result is changed to a Days interval type so that charts can average
-		/// and total it as one numeric measure.
-		/// </summary>
-		private static SqlExpression actualDurationExpression = SqlExpression.Coalesce( new SqlExpression( WO.Fields.EndedDateTime ), new SqlExpression( WO.Fields.CurrentDateTime ) ).MinusDateTime( new SqlExpression( WO.Fields.StartDateTime ), DateTimeIntervalType.AllBits ).ChangeType( IntervalTypeInfo.Type( DateTimeIntervalType.Days ), DateTimeIntervalType.AllBits, false );
-		/// <summary>
-		/// Filled in from actualDurationExpression. It is the decimal number of days, including
-		/// fractions, that the average and total duration charts use.
-		/// </summary>
-		private static TblQueryValueNode actualDuration;	// decimal computed value: Days.*n from the WO start date until the WO end date or the current time.
 		public static Tbl WOChartAverageDuration;
 		public static Tbl WOChartTotalDuration;
 		public static Tbl WOChartAverageDowntime;
@@ -285,21 +258,6 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl WOActualMiscellaneousWorkOrderCost;
 		//WO Resource Costs Charts
 		public static Tbl WOChartCosts;
-		/// <summary>
-		/// Each linkage maps a resource table to the cost category that labels it in the cost
-		/// charts. A new work order resource table needs an entry here to appear in those charts.
-		/// </summary>
-		private static RecordTypeClassifierByLinkages ChartWOResourceClassifier=new RecordTypeClassifierByLinkages(
-				KI.WOResource,
-				new RecordTypeClassifierByLinkages.LinkageClassification[] {
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.ItemCost,TblRectangleNode.New(WOItem.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.TradeHourly,TblRectangleNode.New(WOHourlyTrade.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.TradePerJob,TblRectangleNode.New(WOPerJobTrade.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.EmployeeHourly,TblRectangleNode.New(WOHourlyEmployee.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.EmployeePerJob,TblRectangleNode.New(WOPerJobEmployee.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.VendorHourly,TblRectangleNode.New(WOHourlyVendor.BaseTable)),
-					new RecordTypeClassifierByLinkages.LinkageClassification(KI.VendorPerJob,TblRectangleNode.New(WOPerJobVendor.BaseTable))
-				});
 		public static Tbl WOChartCostsByResourceType;
 		public static Tbl WOChartCostsByTrade;
 		public static Tbl WOChartCostsByEmployee;
@@ -325,8 +283,6 @@ namespace Dalsavik.TelvaLix.Controls {
 		//WO Template reports and sorting report: Only used for sorting out report types, these do not really have content of their own
 		public static Tbl WorkOrderTemplateReport;
 		public static Tbl WorkOrderTemplateSummary;
-		// MB-368 use the record type name provider for a WO
-		static EnumValueTextRepresentations WorkOrderTemplateResourceTypeProvider=new WO.ResourceTypeEnumText();
 		public static Tbl WOTemplateResource;
 		public static Tbl WOTemplateItem;
 		public static Tbl WOTemplateHourlyInside;
@@ -362,11 +318,9 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl BackupFileReport;
 
 		//Admin Reports
-		private static readonly SqlExpression ExpenseCategoryUsages=SqlExpression.Nz(SqlExpression.Width(ExpenseCategory.VendorCreditRatios.UnclassedSubQuery(null,SqlExpression.True,ExpenseCategory.VendorCreditRatio.BaseTable.RowKeyExpression)),0).Plus(SqlExpression.Width(ExpenseCategory.ChargebackLines.UnclassedSubQuery(null,SqlExpression.True,ChargebackLine.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.InventoryAdjustments.UnclassedSubQuery(null,SqlExpression.True,Dalsavik.TelvaLix.Database.InventoryAdjustment.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.InventoryTransactionReasons.UnclassedSubQuery(null,SqlExpression.True,InventoryTransactionReason.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.POLines.UnclassedSubQuery(null,SqlExpression.True,POLine.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.Requests.UnclassedSubQuery(null,SqlExpression.True,Request.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOCategories.UnclassedSubQuery(null,SqlExpression.True,WOCategory.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOLabors.UnclassedSubQuery(null,SqlExpression.True,WOLabor.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOMisces.UnclassedSubQuery(null,SqlExpression.True,WOMisc.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOParts.UnclassedSubQuery(null,SqlExpression.True,WOPart.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOTasks.UnclassedSubQuery(null,SqlExpression.True,WOTask.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOTemplateCategories.UnclassedSubQuery(null,SqlExpression.True,WOTemplateCategory.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOTemplateLabors.UnclassedSubQuery(null,SqlExpression.True,WOTemplateLabor.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOTemplateMisces.UnclassedSubQuery(null,SqlExpression.True,WOTemplateMisc.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOTemplateParts.UnclassedSubQuery(null,SqlExpression.True,WOTemplatePart.BaseTable.RowKeyExpression))).Plus(SqlExpression.Width(ExpenseCategory.WOTemplateTasks.UnclassedSubQuery(null,SqlExpression.True,WOTemplateTask.BaseTable.RowKeyExpression)));
 		public static Tbl ExpenseCategoryReport;	// MB-55
 		public static Tbl ExpenseModelReport;	// MB-54
 		//Accounting reports
-		private static readonly object DefaultSortNode=DataSourceNode.XlateKindNode(TblBoundedNode.Kind.AdminReport, new DBI_GroupConcat(Dalsavik.TelvaLix.Database.Util.ExpressionToSortKey(TblGrouped.SortedCollator), null, DBI_GroupConcat.Concatenator.CharAccumulator, new DBI_SortSpecification(Translator.Descriptors.AccountingLedger.Name.SortExpression, true)));
 		public static Tbl AccountingLedgerReport;
 		public static Tbl AccountingTransactionReport;
 
