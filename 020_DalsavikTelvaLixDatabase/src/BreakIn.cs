@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Linq;
 using System.Text;
 using Dalsavik.Libraries;
@@ -86,7 +87,10 @@ namespace Dalsavik.TelvaLix.Database {
 			if (versionHandler.CurrentVersion >= new Version(1, 0, 4, 14) && versionHandler.CurrentVersion < new Version(1, 0, 10, 16)) {
 				return BreakIn_1_0_4_14(db, versionHandler, forceCreate);
 			}
-			return BreakIn_1_0_10_16(db, versionHandler, forceCreate);
+			if (versionHandler.CurrentVersion < new Version(1, 1, 4, 2)) {
+				return BreakIn_1_0_10_16(db, versionHandler, forceCreate);
+			}
+			return BreakIn_1_1_4_2(db, versionHandler, forceCreate);
 		}
 
 		/// <summary>
@@ -392,6 +396,53 @@ namespace Dalsavik.TelvaLix.Database {
 						// against what is already assigned.
 						db.ViewAdditionalRows(ds, dsBreakIn_1_0_10_16.Schema.T.UserRole, new SqlExpression(dsBreakIn_1_0_10_16.Path.T.UserRole.F.UserID).Eq(SqlExpression.Constant(currentRow.F.Id)));
 						SecurityCreation.GrantBreakInAccess_1_0_10_16(ds, currentRow.F.Id, SecurityCreation.RightSetLocation);
+						db.Update(ds, 0);
+					}
+				}
+			});
+			return actionDetails.ToString();
+		}
+
+		/// <summary>
+		/// Handles schemas that name a user by its AuthenticationCredential (the login, "SCOPE\USER").
+		/// </summary>
+		string BreakIn_1_1_4_2(XAFClient db, DBVersionHandler versionHandler, bool forceCreate) {
+			StringBuilder actionDetails = new StringBuilder();
+			var T = dsMB.Schema.T;
+			// We perform all our work in a single transaction.
+			db.PerformTransaction(true, delegate {
+				using (dsMB ds = new dsMB(db)) {
+					// A principal is saved before the user or role that is a variant of it.
+					ds.EnsureDataTableExists(T.Principal, T.Contact);
+					string userName = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, new MSSqlLiteralCommandSpecification("select Suser_Sname()")), typeof(string));
+					db.ViewOnlyRows(ds, T.User, new SqlExpression(new DBI_Path(T.User.F.AuthenticationCredential)).Lower().Eq(SqlExpression.Constant(userName.ToLower())),
+						new[] { T.User.F.Id, T.User.F.AuthenticationCredential, T.User.F.Hidden, T.User.F.ContactID, T.User.F.Desc, T.User.F.Comment }.Select(c => new SqlExpression(new DBI_Path(c))).ToArray(), null);
+					// The one not deleted, else the one deleted most recently.
+					DataRow currentRow = T.User.GetDataTable(ds).Rows.Cast<DataRow>().OrderBy(r => (DateTime?)T.User.F.Hidden[r] ?? DateTime.MaxValue).LastOrDefault();
+					if (forceCreate) {
+						if (ContactCode == null) {
+							throw new GeneralException(KB.K("A User record and associated Contact record must be created but the ContactCode option was not provided"));
+						}
+						if (currentRow != null && T.User.F.Hidden[currentRow] == null) {
+							T.User.F.Hidden[currentRow] = DateTime.Now;
+							actionDetails.AppendLine(Strings.Format(KB.K("Deleted the user record for '{0}'"), T.User.F.AuthenticationCredential[currentRow]));
+							db.Update(ds, 0);
+							currentRow.AcceptChanges();
+						}
+						DataRow cic = db.AddNewRowAndBases(ds, T.Contact);
+						T.Contact.F.Code[cic] = ContactCode;
+						currentRow = db.AddNewRowAndBases(ds, T.User);
+						T.User.F.AuthenticationCredential[currentRow] = userName;
+						T.User.F.ContactID[currentRow] = T.Contact.F.Id[cic];
+						actionDetails.AppendLine(Strings.Format(KB.K("Created a user record for '{0}', Contact Code '{1}'"), userName, ContactCode));
+					} else if (currentRow != null) {
+						actionDetails.AppendLine(Strings.Format(T.User.F.Hidden[currentRow] != null ? KB.K("Undeleted a user record for '{0}'") : KB.K("Modified permissions on existing user record for '{0}'"), T.User.F.AuthenticationCredential[currentRow]));
+						T.User.F.Hidden[currentRow] = null;
+					}
+					// Create(if needed) a userrole to give administrative rights
+					if (currentRow != null) {
+						db.ViewAdditionalRows(ds, T.UserRole, new SqlExpression(new DBI_Path(T.UserRole.F.UserID)).Eq(SqlExpression.Constant(T.User.F.Id[currentRow])));
+						SecurityCreation.GrantBreakInAccess_1_1_4_2(ds, (Guid)T.User.F.Id[currentRow], SecurityCreation.RightSetLocation);
 						db.Update(ds, 0);
 					}
 				}

@@ -44,6 +44,35 @@ namespace Dalsavik.TelvaLix.Database {
 			}
 		}
 		/// <summary>
+		/// As GrantBreakInAccess_1_0_10_16 on the current schema, where a role is a variant of its principal and has a code and name.
+		/// </summary>
+		public static void GrantBreakInAccess_1_1_4_2(dsMB ds, Guid userId, [Invariant] string rightSetLocation) {
+			var T = dsMB.Schema.T;
+			foreach (var role in new RightSet(dsMB.Schema, rightSetLocation).RolesAndPermissionsFor(RightSet.ITAdminUser)) {
+				ds.DB.ViewAdditionalRows(ds, T.Role, new SqlExpression(new DBI_Path(T.Role.F.Id)).Eq(SqlExpression.Constant(role.Id)), new[] { new SqlExpression(new DBI_Path(T.Role.F.Id)), new SqlExpression(new DBI_Path(T.Role.F.PrincipalID)) }, null);
+				DataRow r = T.Role.GetDataTable(ds).Rows.Cast<DataRow>().FirstOrDefault(x => role.Id.Equals(T.Role.F.Id[x]));
+				if (r == null) {
+					r = ds.DB.AddNewRowAndBases(ds, T.Role);
+					T.Role.F.Id[r] = role.Id;
+					T.Role.F.Code[r] = role.Name;
+					T.Role.F.RoleName[r] = KB.K(role.Name);
+					r.EndEdit();
+					foreach (string pattern in new RightSet.RolePermissionStrings(role.Permission)) {
+						DataRow g = ds.DB.AddNewRowAndBases(ds, T.Permission);
+						T.Permission.F.PrincipalID[g] = T.Role.F.PrincipalID[r];
+						T.Permission.F.PermissionPathPattern[g] = pattern;
+						g.EndEdit();
+					}
+				}
+				if (ds.T.UserRole.Rows.Cast<DataRow>().Any(u => T.Role.F.PrincipalID[r].Equals(T.UserRole.F.PrincipalID[u])))
+					continue;
+				DataRow ur = ds.DB.AddNewRowAndBases(ds, T.UserRole);
+				T.UserRole.F.PrincipalID[ur] = T.Role.F.PrincipalID[r];
+				T.UserRole.F.UserID[ur] = userId;
+				ur.EndEdit();
+			}
+		}
+		/// <summary>
 		/// The role's principal id, the role (with its principal and permissions) being added to ds if the database lacks it.
 		/// </summary>
 		static object EnsureRole(Libraries.DBAccess.XAFDataSet ds, RightSet.Role role, DBI_Table roleTable, DBI_Column roleId, DBI_Column rolePrincipal, DBI_Table principalTable, DBI_Table permissionTable, DBI_Column permissionPrincipal, DBI_Column permissionPattern) {
