@@ -16,6 +16,24 @@ using static Dalsavik.TelvaLix.Database.dsMB;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIReports : TIGeneralMB3 {
+		/// <summary>
+		/// The report Tbls other screens name (their print commands) and the columns the report bases share, built once from
+		/// the report bases of the other TIReports parts, as TIWorkOrder's static constructor builds its Tbls.
+		/// </summary>
+		static TIReports() {
+			var CBL = dsMB.Path.T.ChargebackFormReport.F.ChargebackLineID;
+			ChargebackDetailsColumns = ColumnBuilder.New(CBL, CodeDescColumnBuilder.New(CBL.F.ChargebackLineCategoryID, ShowXID),
+				AccountingTransactionColumns(CBL.F.AccountingTransactionID, ShowXID), TblColumnNode.New(CBL.F.Comment));
+			ChargebackFormReport = MakeChargebackFormReport(TId.Chargeback);
+			WOHistory = WOSummaryBase(TId.WorkOrderHistoryTitle, dsMB.Path.T.WorkOrder, ShowForWorkOrder);
+			ReceiptReport = ReceiptReportTbl();
+			ExpenseModelReport = new Tbl(dsMB.Schema.T.WorkOrderExpenseModel, TId.ExpenseModel, new Tbl.IAttr[] { xyzzy.AccountingGroup, TblDrivenReportRtbl() },
+				WorkOrderExpenseModelColumns(dsMB.Path.T.WorkOrderExpenseModel, ShowAll).LayoutArray());
+			OtherWorkOutsideReport = new Tbl(dsMB.Schema.T.OtherWorkOutside, TId.PerJobOutside, new Tbl.IAttr[] { xyzzy.LaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema, TblDrivenReportRtbl() },
+				OtherWorkOutsideColumns(dsMB.Path.T.OtherWorkOutside, ShowAll).LayoutArray());
+			WorkOrderTemplateReport = new Tbl(dsMB.Schema.T.WorkOrderTemplate, TId.Task, new Tbl.IAttr[] { xyzzy.SchedulingGroup, CommonTblAttrs.ViewCostsDefinedBySchema, TblDrivenReportRtbl() },
+				TaskColumns(dsMB.Path.T.WorkOrderTemplate, ShowForTask).LayoutArray());
+		}
 		#region Chargeback Form
 		/// <summary>
 		/// The Tbl identity comes from TId.Chargeback or its ReportSingle form, chosen by

@@ -36,7 +36,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				RTblBase.SetDualLayoutDefault(true),
 				RTblBase.SetPreferWidePage(true),
 				RTblBase.SetPrimaryRecord(WO),
-				RTblBase.SetGrouping(fieldSelect == ShowForMaintenanceHistory ? WO.F.UnitLocationID.F.RelativeLocationID.F.UnitID.F.Id : null),
+				fieldSelect == ShowForMaintenanceHistory ? RTblBase.SetGrouping(WO.F.UnitLocationID.F.RelativeLocationID.F.UnitID.F.Id) : null,
 				fieldSelect == ShowForMaintenanceHistory ? RTblBase.SetFilter(new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsClosed)) : null,
 				fieldSelect == ShowForOverdueWorkOrder ? RTblBase.SetSortingGrouping(new SortingGrouping(
 					SqlExpression.CustomLeafNode(TIGeneralMB3.OverdueLabelKey, ObjectTypeInfo.Universe),

@@ -71,8 +71,11 @@ namespace Dalsavik.TelvaLix.Controls {
 			public static Key K(Key k, DBI_PathToRow row) {
 				return XKey.New(k, row.PathToReferencedRowId.Key());
 			}
-			public static Key K(Key k, DBI_Path link) {
-				return K(k, link.PathToReferencedRow);
+			/// <summary>
+			/// The key in the context of the row a link leads to, or of the row holding any other column.
+			/// </summary>
+			public static Key K(Key k, DBI_Path path) {
+				return K(k, path.ReferencedColumn.IsConstrained ? path.PathToReferencedRow : path.PathToContainingRow);
 			}
 		}
 
