@@ -358,6 +358,40 @@ namespace Dalsavik.Tests
 			}
 		}
 
+		/// <summary>A new unit saved with its new base records (relative location, location) goes in base first, and the schema's
+		/// triggers give the locations the codes of their derived records (TelvaLix's main window adding locations and units).</summary>
+		[Fact]
+		public void ANewDerivedRecordSavesWithItsBasesAndItsLocationTakesItsCode()
+		{
+			var schema = Dalsavik.TelvaLix.Database.dsMB.Schema;
+			var connection = NewConnection();
+			var db = new XAFClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
+			try {
+				object unitLocation;
+				using (var ds = new Dalsavik.TelvaLix.Database.dsMB(db)) {
+					DataRow address = db.AddNewRowAndBases(ds, schema.T.PostalAddress);
+					schema.T.PostalAddress.F.Code[address] = "Plant";
+					address.EndEdit();
+					DataRow unit = db.AddNewRowAndBases(ds, schema.T.Unit);
+					unit.EndEdit();
+					DataRow relative = schema.T.RelativeLocation.GetDataTable(ds).Rows[0];
+					schema.T.RelativeLocation.F.Code[relative] = "Pump";
+					schema.T.RelativeLocation.F.ContainingLocationID[relative] = schema.T.PostalAddress.F.LocationID[address];
+					relative.EndEdit();
+					unitLocation = schema.T.RelativeLocation.F.LocationID[relative];
+					db.Update(ds);
+				}
+				using (var c = Fixture.Open(connection.DBName))
+				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT \"Code\" FROM \"Location\" WHERE \"Id\" = @Id", c)) {
+					cmd.Parameters.AddWithValue("@Id", unitLocation);
+					Assert.Equal("Pump", cmd.ExecuteScalar());
+				}
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
+
 		/// <summary>The culture pseudo-database lists the cultures (language pickers).</summary>
 		[Fact]
 		public void TheCulturePseudoDatabaseListsCultures()

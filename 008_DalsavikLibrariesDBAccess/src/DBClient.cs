@@ -837,11 +837,9 @@ namespace Dalsavik.Libraries.DBAccess {
 					// Check for all constraint or link type columns if there are the appropriate entries. To do this we need to examine
 					// the type of the column, and its constraint - if it is not properly set up, no constraints/links are necessary.
 					foreach(DBILibrary.DBI_Column col in rowtoUpdate.Value.Schema.Columns) {
-						// the linkage type != related handling is for Variant tables whose ids should all have identical constraint
-						// rules - thus choosing any one of them to look up in the dataset gives an appropriate constraint. If
-						// the variant tables need updating, all of them will have to be updated anyway. Otherwise the bias
-						// of which table we check in which order will matter to the result.
-						if(col.IsConstrained && col.LinkageType!=DBILibrary.DBI_Relation.LinkageTypes.Base) {
+						// A derived record's base link makes it wait for its new base record; the base record's Derived back-link
+						// (not stored) is left out, or the pair would wait for each other.
+						if(col.IsConstrained && col.LinkageType!=DBILibrary.DBI_Relation.LinkageTypes.Derived) {
 							// a constraint of a column column 'x' in the schema lets us find the DBI_Table 't' that is constrained; we have to look in the dataset for the
 							// corresponding data table (since we only put data tables in that are involved in this update). 't' in the dataset may not be present at all if no rows referencing it have been modified. Otherwise we can
 							// find out constraint logic by looking up the given foreign key value (obtained from 'x' in the row 'r' of the row we are examining).
@@ -883,7 +881,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					// Check for all constraint links in Modified and Unchanged (i.e. to-be-deleted) rows: a row that this row originally
 					// referenced and that is itself to be deleted must wait until this row has been updated.
 					foreach(DBILibrary.DBI_Column col in rowtoUpdate.Value.Schema.Columns) {
-						if(col.IsConstrained && col.LinkageType!=DBILibrary.DBI_Relation.LinkageTypes.Base) {
+						if(col.IsConstrained && col.LinkageType!=DBILibrary.DBI_Relation.LinkageTypes.Derived) {
 							DataTable tableMightConstrain=changes.Tables[col.ConstrainedBy.Table.Name];
 							if(tableMightConstrain!=null) {
 								// The Original version is read because the stored database value,
