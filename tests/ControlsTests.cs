@@ -20,6 +20,34 @@ namespace Dalsavik.Tests
 				new ApplicationTblDefaultsUsingWindows(Dalsavik.Libraries.Application.Instance, new ETbl(), null, null, null, null);
 		}
 
+		static System.Collections.Generic.IEnumerable<string> Shown(System.Collections.Generic.IEnumerable<MenuDef> items, string path)
+		{
+			foreach (var item in items.Where(i => i.ItemVisible)) {
+				string p = path + item.name.IdentifyingName;
+				if (item.subMenu == null || item.subMenu.Length == 0)
+					yield return p;
+				else
+					foreach (var s in Shown(item.subMenu, p + "/"))
+						yield return s;
+			}
+		}
+
+		// An organization opened in Administration mode with no licence: the main window's tree has the feature groups that
+		// hold screens, and shows only the administration screens that the Administration mode group turns on.
+		[Fact]
+		public void MainWindowTreeShowsWhatTheModeTurnsOn()
+		{
+			SettableFeatureGroup.SetAllDisabled();
+			try {
+				TelvaLixApplication.Modes[3].ModeGroup.SetEnabled(true);
+				var tree = TIGeneralMB3.TelvaLixMainMenu();
+				Assert.Equal(new[] { "Overview", "Units", "Contacts", "Administration" }, tree.Select(m => m.name.IdentifyingName));
+				Assert.Equal(new[] { "Administration/Company Information", "Administration/Settings", "Administration/User Messages", "Administration/Database Management" }, Shown(tree, "").ToArray());
+			} finally {
+				SettableFeatureGroup.SetAllDisabled();
+			}
+		}
+
 		// An organization in Administration mode with no licence: the administration screens build and show; the news page
 		// (TelvaLix mode) and the accounting transactions (Accounting licence) stay hidden.
 		[Fact]

@@ -99,7 +99,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				if (item is Dalsavik.Libraries.Presentation.ReportMenuDef report)
 					return new ReportExplorer(uiFactory, item.Id, db, new SettableValueManager.DefaultProvider(report.Tbl), report.UserTip);
 				return null;
-			}, TIReports.TelvaLixMainMenu());
+			}, TIGeneralMB3.TelvaLixMainMenu());
 			var form = (Dalsavik.Libraries.XAF.UI.MSWindows.Form)new DataForm(uiFactory, explorer).ContainingForm;
 			form.Text = OrganizationName;
 			return form;

@@ -44,43 +44,52 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 	}
 
-	public partial class TIReports {
+	public partial class TIGeneralMB3 {
 		static ReportMenuDef Report([Invariant]string id, Tbl tbl, FeatureGroup group) {
 			return new ReportMenuDef(id, KB.TOi(tbl.Identification), tbl, null, group);
 		}
-		static MenuDef Group([Invariant]string id, Key name, params MenuDef[][] nodes) {
-			return new MenuDef(id, name, System.Linq.Enumerable.ToArray(System.Linq.Enumerable.SelectMany(nodes, n => n)));
-		}
 		/// <summary>
-		/// The tree of an opened organization's main window: one node per screen or report that TelvaLix defines, under the
-		/// feature group that names it. Each node (and a group whose nodes all hide) shows only while its feature group
-		/// (set by the application mode and the licences) is enabled.
+		/// The work order screens and the reports of each feature group of the main window's tree.
 		/// </summary>
-		public static MenuDef[] TelvaLixMainMenu() {
+		static partial void AddMenuNodes(string group, System.Collections.Generic.List<MenuDef> nodes) {
 			TIReports defs = new TIReports();
-			return new MenuDef[] {
-				Group("93a35cc9-7534-4c3b-810f-94861b3c3a22", KB.K("Overview"), new MenuDef[] {
-					new BrowseMenuDef("115529da-5fe7-4dbe-8530-aeb26ca24c50", KB.TOi(TId.TelvaLixOverview), TelvaLixOverviewTblCreator, TelvaLixModeGroup),
-					new BrowseMenuDef("cc930958-057b-4d4d-a320-c7b9c427033c", KB.TOi(TId.MyAssignmentOverview), AssignmentStatusTblCreator, AssignmentsGroup) }),
-				Group("0db6b0cc-0abc-4f3f-aff8-b60f28c4e649", KB.K("Requests"), new MenuDef[] {
-					Report("3482c00e-181c-44eb-b28d-4afdb15f253a", BuildEmailRequestReport(TId.Request), RequestsGroup) }),
-				Group("b544f71c-8191-4a2e-91b2-f8a77de309cc", KB.K("Work Orders"), TIWorkOrder.WorkOrderMenuNodes(), new MenuDef[] {
-					Report("237efddb-a742-4164-83b3-fc7d4b779ed4", MakeChargebackFormReport(TId.Chargeback), WorkOrdersGroup),
-					Report("9b6e5897-b427-481c-bcbf-b7bea82baf7f", WorkOrderResourceActualTable(), WorkOrdersGroup) }),
-				Group("9f26f4b6-35d9-4a81-a19a-2f985f437864", KB.K("Units"), defs.UnitsMenuNodes(), new MenuDef[] {
-					Report("f7e2483f-a4c8-4401-aade-9b85756ee7da", UnitReportOrSummary(false).Tbl, UnitsDependentGroup),
-					Report("50c722b4-9ee3-438e-8abe-8c2ab89d0cd6", UnitReportOrSummary(true).Tbl, UnitsDependentGroup) }),
-				Group("9340a118-0785-47ca-b352-ddd4cd39a187", KB.K("Scheduled Maintenance"), TIWorkOrder.SchedulingMenuNodes()),
-				Group("e581ccf5-b14a-417b-a08f-a973de0ae136", KB.K("Inventory"), TIWorkOrder.InventoryMenuNodes()),
-				Group("51ccdc23-d0b7-40a8-900a-7e0f20fef31b", KB.K("Purchasing"), new MenuDef[] {
-					Report("9c7b6489-b487-46eb-8519-9bbe41bde14b", ReceiptReportTbl(), PurchasingGroup),
-					Report("51dcb94a-06f4-4fe7-8653-c00da5d19d1e", MakeReceivingTbl(PurchasingGroup), PurchasingGroup) }),
-				Group("85ffd5d9-5e25-4a11-837a-1d193f333ffa", KB.K("Resources"), TIWorkOrder.ResourcesMenuNodes()),
-				Group("c4872836-2513-4080-953d-50c8442c79a4", KB.K("Accounting"), TIWorkOrder.AccountingMenuNodes()),
-				Group("438cc0be-a3eb-42f5-9f21-061dc2f89f53", KB.K("Contacts"), defs.ContactsMenuNodes()),
-				Group("2dc07cf8-d8a0-4b15-aef0-bf8ab4c82c33", KB.K("Coding Definitions"), TIWorkOrder.CodingMenuNodes()),
-				Group("5e0d2c7a-0f53-4f0e-9a36-7d1b2a4c8e11", KB.K("Administration"), defs.AdministrationMenuNodes())
-			};
+			switch (group) {
+			case "Requests":
+				nodes.Add(Report("3482c00e-181c-44eb-b28d-4afdb15f253a", TIReports.BuildEmailRequestReport(TId.Request), RequestsGroup));
+				break;
+			case "Work Orders":
+				nodes.AddRange(TIWorkOrder.WorkOrderMenuNodes());
+				nodes.Add(Report("237efddb-a742-4164-83b3-fc7d4b779ed4", TIReports.MakeChargebackFormReport(TId.Chargeback), WorkOrdersGroup));
+				nodes.Add(Report("9b6e5897-b427-481c-bcbf-b7bea82baf7f", TIReports.WorkOrderResourceActualTable(), WorkOrdersGroup));
+				break;
+			case "Units":
+				nodes.Add(Report("f7e2483f-a4c8-4401-aade-9b85756ee7da", TIReports.UnitReportOrSummary(false).Tbl, UnitsDependentGroup));
+				nodes.Add(Report("50c722b4-9ee3-438e-8abe-8c2ab89d0cd6", TIReports.UnitReportOrSummary(true).Tbl, UnitsDependentGroup));
+				break;
+			case "Scheduled Maintenance":
+				nodes.AddRange(TIWorkOrder.SchedulingMenuNodes());
+				break;
+			case "Inventory":
+				nodes.AddRange(TIWorkOrder.InventoryMenuNodes());
+				break;
+			case "Purchasing":
+				nodes.Add(Report("9c7b6489-b487-46eb-8519-9bbe41bde14b", TIReports.ReceiptReportTbl(), PurchasingGroup));
+				nodes.Add(Report("51dcb94a-06f4-4fe7-8653-c00da5d19d1e", TIReports.MakeReceivingTbl(PurchasingGroup), PurchasingGroup));
+				break;
+			case "Resources":
+				nodes.AddRange(TIWorkOrder.ResourcesMenuNodes());
+				break;
+			case "Accounting":
+				nodes.AddRange(TIWorkOrder.AccountingMenuNodes());
+				break;
+			case "Coding Definitions":
+				nodes.AddRange(TIWorkOrder.CodingMenuNodes());
+				break;
+			case "Administration":
+				// External tags open the editors that TIWorkOrder registers.
+				nodes.Add(new BrowseMenuDef("8b3a5fad-3c86-4c31-ad69-a04e5d7fb144", KB.TOi(TId.ExternalTag), new DelayedCreateTbl(ExternalTagTable)));
+				break;
+			}
 		}
 	}
 }

@@ -1,4 +1,3 @@
-// Pending: builds once part 005 compiles (it waits for 018's TelvaLixApplication, whose main window needs TIReports.TelvaLixMainMenu); rename to .cs and reference 005 from Dalsavik.Tests.csproj.
 using System;
 using System.Collections.Generic;
 using System.IO;
