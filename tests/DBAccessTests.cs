@@ -359,7 +359,8 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>A new unit saved with its new base records (relative location, location) goes in base first, and the schema's
-		/// triggers give the locations the codes of their derived records (TelvaLix's main window adding locations and units).</summary>
+		/// triggers give the locations the codes of their derived records (TelvaLix's main window adding locations and units); the
+		/// location views show the new unit inside its containing location.</summary>
 		[Fact]
 		public void ANewDerivedRecordSavesWithItsBasesAndItsLocationTakesItsCode()
 		{
@@ -385,6 +386,9 @@ namespace Dalsavik.Tests
 				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT \"Code\" FROM \"Location\" WHERE \"Id\" = @Id", c)) {
 					cmd.Parameters.AddWithValue("@Id", unitLocation);
 					Assert.Equal("Pump", cmd.ExecuteScalar());
+					// the containment view (location trees and filters) puts the unit in the plant
+					cmd.CommandText = "SELECT \"Depth\" FROM \"LocationContainment\" AS LC JOIN \"Location\" AS P ON P.\"Id\" = LC.\"ContainingLocationID\" WHERE LC.\"ContainedLocationID\" = @Id AND P.\"Code\" = 'Plant'";
+					Assert.Equal(1, cmd.ExecuteScalar());
 				}
 			}
 			finally {

@@ -90,6 +90,14 @@ namespace Dalsavik.Tests {
 			using (var c = Fixture.Open(connection.DBName))
 			using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM sys.tables WHERE name IN ('WorkOrder', 'Request', 'User', 'Contact')", c))
 				Assert.Equal(4, (int)cmd.ExecuteScalar());
+			// Every view of the schema is a view there and reads (trees, reports and the service read them).
+			using (var c = Fixture.Open(connection.DBName))
+				foreach (DBI_Table view in Enumerable.Range(0, schema.Tables.Count).Select(i => schema.Tables[i]).Where(t => t.SqlQueryText != null))
+					using (var cmd = new System.Data.SqlClient.SqlCommand($"SELECT COUNT(*) FROM sys.objects WHERE type = 'V' AND name = '{view.Name}'; SELECT * FROM \"{view.Name}\"", c))
+					using (var reader = cmd.ExecuteReader()) {
+						Assert.True(reader.Read() && reader.GetInt32(0) == 1, view.Name);
+						Assert.True(reader.NextResult(), view.Name);
+					}
 		}
 }
 }
