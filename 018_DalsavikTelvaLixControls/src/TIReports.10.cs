@@ -33,6 +33,8 @@ namespace Dalsavik.TelvaLix.Controls {
 				OtherWorkOutsideColumns(dsMB.Path.T.OtherWorkOutside, ShowAll).LayoutArray());
 			WorkOrderTemplateReport = new Tbl(dsMB.Schema.T.WorkOrderTemplate, TId.Task, new Tbl.IAttr[] { xyzzy.SchedulingGroup, CommonTblAttrs.ViewCostsDefinedBySchema, TblDrivenReportRtbl() },
 				TaskColumns(dsMB.Path.T.WorkOrderTemplate, ShowForTask).LayoutArray());
+			DatabaseHistoryReport = new Tbl(dsMB.Schema.T.DatabaseHistory, TId.DatabaseManagement, new Tbl.IAttr[] { xyzzy.AdminGroup, TblDrivenReportRtbl() },
+				new TblLayoutNodeArray(TblColumnNode.New(dsMB.Path.T.DatabaseHistory.F.EntryDate), TblColumnNode.New(dsMB.Path.T.DatabaseHistory.F.Subject), TblColumnNode.New(dsMB.Path.T.DatabaseHistory.F.Description)));
 		}
 		#region Chargeback Form
 		/// <summary>
