@@ -8,13 +8,15 @@ namespace Dalsavik.TelvaLix.Controls {
 		internal static readonly DelayedCreateTbl TelvaLixOverviewTblCreator = new DelayedCreateTbl(() => new DelayedTbls().TelvaLixOverviewTbl());
 		static MenuDef Group([Invariant]string id, [Invariant]string name, params MenuDef[] nodes) {
 			var all = new System.Collections.Generic.List<MenuDef>(nodes);
-			AddMenuNodes(name, all);
+			AddWorkOrderNodes(name, all);
+			AddReportNodes(name, all);
 			return new MenuDef(id, KB.K(name), all.ToArray());
 		}
 		/// <summary>
-		/// Adds the nodes that the work order screens (TIWorkOrder) and the reports (TIReports) give a feature group.
+		/// Add the nodes that the work order screens (TIWorkOrder, TelvaLixMainMenu.cs) and the reports (TIReports.MainMenu.cs) give a feature group.
 		/// </summary>
-		static partial void AddMenuNodes(string group, System.Collections.Generic.List<MenuDef> nodes);
+		static partial void AddWorkOrderNodes(string group, System.Collections.Generic.List<MenuDef> nodes);
+		static partial void AddReportNodes(string group, System.Collections.Generic.List<MenuDef> nodes);
 		/// <summary>
 		/// The tree of an opened organization's main window: one node per screen or report that TelvaLix defines, under the
 		/// feature group that names it. Each node (and a group whose nodes all hide) shows only while its feature group

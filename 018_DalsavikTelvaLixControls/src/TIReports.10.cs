@@ -41,7 +41,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// The Tbl identity comes from TId.Chargeback or its ReportSingle form, chosen by
 		/// singleRecord. The caption, title and primary record are the same for both variants.
 		/// </summary>
-		private static Tbl MakeChargebackFormReport(TId identification, bool singleRecord = false) {
+		internal static Tbl MakeChargebackFormReport(TId identification, bool singleRecord = false) {
 			var specificArgs = new List<RTblBase.ICtorArg> {
 				RTblBase.SetReportCaptionText(TId.Chargeback.Compose(FormReportCaption)),
 				RTblBase.SetReportTitle(TId.Chargeback.Compose(FormReportTitle)),
@@ -86,7 +86,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		#endregion
 		#region EmailRequest report
-		private static Tbl BuildEmailRequestReport(TId identification, bool singleRecord = false) {
+		internal static Tbl BuildEmailRequestReport(TId identification, bool singleRecord = false) {
 			var specificRtblArgs = new List<RTblBase.ICtorArg> {
 													// Do not format as a summary, as that causes all heading text to be reversed out.
 													RTblBase.SetAllowSummaryFormat(false),

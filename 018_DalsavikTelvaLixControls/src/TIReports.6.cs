@@ -258,7 +258,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Returns a Tbl set for a Unit (Summary) report
 		/// </summary>
-		private static DelayedCreateTbl UnitReportOrSummary(bool summary) {
+		internal static DelayedCreateTbl UnitReportOrSummary(bool summary) {
 			// Building the Tbl is put off until the delegate is invoked.
 			return new DelayedCreateTbl(
 						delegate () {

@@ -25,7 +25,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		// These are placed here in a functional grouping
 
 		#region Receipt and Receiving reports
-		private static Tbl ReceiptReportTbl() {
+		internal static Tbl ReceiptReportTbl() {
 			// Every per-line column in the receipt report reaches the receiving row through this
 			// path: from the receipt report's accounting transaction, back to the receiving report
 			// row with the same transaction. The parent/child layout below relies on that match to
@@ -120,7 +120,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// line is null and "Non-PO Receiving" tests that it is not null. The filter flags differ
 		/// for the non-PO filter, which gets false where the others get true.
 		/// </summary>
-		private static Tbl MakeReceivingTbl(FeatureGroup controlGroup) {
+		internal static Tbl MakeReceivingTbl(FeatureGroup controlGroup) {
 			return new Tbl(
 				Schema.T.ReceivingReport,
 				TId.ReceiptActivity,

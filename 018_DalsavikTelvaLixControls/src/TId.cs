@@ -10,6 +10,13 @@ namespace Dalsavik.TelvaLix.Controls {
 		protected TId([Context("TableObjects", Translatable = true)]string ident, Icon primaryIcon = null, Icon secondaryIcon = null)
 			: base(ident, primaryIcon, secondaryIcon) {
 		}
+		protected TId(Key ident) : base(ident) {
+		}
+		/// <summary>
+		/// The identifications of this table's report on a single record (printed from its editor) and of its summary report.
+		/// </summary>
+		public TId ReportSingle => new TId(Compose("Single {0}"));
+		public TId ReportSummary => new TId(Compose("{0} Summary"));
 		public static readonly TId ActualMiscellaneousCost = new TId("Actual Miscellaneous Cost", Images.MiscellaneousCost);
 		public static readonly TId ActualPerJobOutsideNoPO = new TId("Actual Per Job Outside no PO");
 		public static readonly TId ActualPerJobOutsideWithPO = new TId("Actual Per Job Outside with PO");
