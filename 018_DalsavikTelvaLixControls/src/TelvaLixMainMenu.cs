@@ -70,7 +70,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				break;
 			case "Administration":
 				// External tags open the editors that TIWorkOrder registers.
-				nodes.Add(new BrowseMenuDef("8b3a5fad-3c86-4c31-ad69-a04e5d7fb144", KB.TOi(TId.ExternalTag), new DelayedCreateTbl(ExternalTagTable)));
+				nodes.Add(new BrowseMenuDef("8b3a5fad-3c86-4c31-ad69-a04e5d7fb144", KB.TOi(TId.ExternalTag), new DelayedCreateTbl(new TIGeneralMB3().ExternalTagTable)));
 				break;
 			}
 		}
