@@ -12,7 +12,7 @@ using WinForms = System.Windows.Forms;
 
 namespace Dalsavik.Tests
 {
-	/// <summary>The start form: "Add Existing Organization" through the organization dialog, then "Remove from list"; "Import TelvaLix 2.9 Organization".</summary>
+	/// <summary>The start form: "Add Existing Organization" through the organization dialog, then "Remove from list"; "Import TelvaLix 2.9 Organization", then "Open Organization".</summary>
 	public class StartFormTests : IClassFixture<SqlServerStandInFixture>
 	{
 		readonly SqlServerStandInFixture Fixture;
@@ -123,6 +123,20 @@ namespace Dalsavik.Tests
 				using (var r = cmd.ExecuteReader()) {
 					Assert.True(r.Read());
 					Assert.Equal("HIGH|1", r[0] + "|" + r[1]);
+				}
+				// "Open Organization" on it: the organization opens on the server and passes the version check; with no licence
+				// in the new database the licence check stops it.
+				new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Imported");
+				var opening = new PickOrganizationMainForm();
+				try {
+					opening.Contents.GetType().GetMethod("Open_Click", BindingFlags.Instance | BindingFlags.NonPublic, null, Type.EmptyTypes, null).Invoke(opening.Contents, null);
+					Assert.Fail("opened without a licence");
+				}
+				catch (TargetInvocationException e) {
+					Assert.Contains("licen", Dalsavik.Libraries.Exception.FullMessage(e.InnerException, false), StringComparison.OrdinalIgnoreCase);
+				}
+				finally {
+					opening.Dispose();
 				}
 			}
 			finally {
