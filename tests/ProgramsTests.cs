@@ -118,6 +118,8 @@ namespace Dalsavik.Tests
 		/// <summary>
 		/// BreakIn on a 1.0.10.16 database, as the Windows login MACHINE\account whose User record was deleted: the user is
 		/// undeleted and given the IT administrator role, which is created with its permissions; a second BreakIn adds no second role.
+		/// Then the verb on a current (1.1.5.5) organization saved with the SQL login sa: +ForceCreate makes sa a user with a new
+		/// contact and the administrator role, a second run finds that user and adds no second role, and both runs are logged.
 		/// </summary>
 		[Fact]
 		public void BreakInUndeletesTheLoginsUserAndGivesItTheAdministratorRoleOnce()
@@ -152,6 +154,31 @@ namespace Dalsavik.Tests
 					Assert.True(r.Read());
 					Assert.Equal("1 1 2", r.GetInt32(0) + " " + r.GetInt32(1) + " " + r.GetInt32(2));
 				}
+			}
+			string orgDb = "Org" + Guid.NewGuid().ToString("N");
+			var credentials = new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw");
+			var org = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection(server, orgDb, null, credentials);
+			org.CreateServer().CreateDatabase(org, dsMB.Schema).CloseDatabase();
+			var mb = new MB3Client(new MB3Client.ConnectionDefinition(server, orgDb, credentials));
+			var created = new Dalsavik.Libraries.DBAccess.DBVersionHandler { CurrentVersion = new Version(1, 1, 5, 5) };
+			created.StoreDBVersion(mb);
+			created.StoreDBServerVersion(mb, mb.Session.EffectiveDBServerVersion);
+			mb.CloseDatabase();
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "mbutility-" + Guid.NewGuid().ToString("N")));
+			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, server, orgDb, credentials), "Plant " + orgDb);
+			foreach (var args in new[] { new[] { "/OrganizationName:plant " + orgDb, "/ContactCode:admin", "+ForceCreate" }, new[] { "/OrganizationName:Plant " + orgDb } }) {
+				var verb = new BreakInVerb.Definition();
+				verb.Parse(args);
+				verb.CheckRequired();
+				verb.RunVerb();
+			}
+			using (var c = Fixture.Open(orgDb))
+			using (var cmd = new SqlCommand("SELECT (SELECT COUNT(*) FROM \"User\" U JOIN \"Contact\" C ON C.\"Id\" = U.\"ContactID\" WHERE U.\"AuthenticationCredential\" = 'sa' AND U.\"Hidden\" IS NULL AND C.\"Code\" = 'admin'), "
+				+ "(SELECT COUNT(*) FROM \"UserRole\"), (SELECT COUNT(*) FROM \"DatabaseHistory\" WHERE \"Subject\" LIKE 'MBUtility BreakIn command completed%' AND "
+				+ "(\"Description\" LIKE 'Created a user record for ''sa'', Contact Code ''admin''%' OR \"Description\" LIKE 'Modified permissions on existing user record for ''sa''%'))", c))
+			using (var r = cmd.ExecuteReader()) {
+				Assert.True(r.Read());
+				Assert.Equal("1 1 2", r.GetInt32(0) + " " + r.GetInt32(1) + " " + r.GetInt32(2));
 			}
 		}
 	}
