@@ -326,6 +326,11 @@ namespace Dalsavik.Libraries.DBILibrary {
 			// Replicate references in the new database
 			foreach (var e in from.DependencyObjectImplementation.References)
 				References.Add(e.ReferenceInOtherDatabase(ManagedObject.Database));
+			// Names not yet resolved in the source (a schema merged as loaded) are resolved in the new database
+			if (from.DependencyObjectImplementation.DependencyStrings != null)
+				(DependencyStrings ?? (DependencyStrings = new List<string>())).AddRange(from.DependencyObjectImplementation.DependencyStrings);
+			if (from.DependencyObjectImplementation.ReferenceStrings != null)
+				(ReferenceStrings ?? (ReferenceStrings = new List<string>())).AddRange(from.DependencyObjectImplementation.ReferenceStrings);
 		}
 
 		#endregion

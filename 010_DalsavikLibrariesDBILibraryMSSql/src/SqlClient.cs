@@ -1961,6 +1961,10 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				}
 			}
 
+			// and the variables, made with the tables
+			foreach (DBI_Variable v in givenDB.Variables)
+				schemaObjects.AddUnique(v);
+
 			// gather queried tables, their columns and the dependencies required to create them
 			foreach (DBI_Table t in givenDB.Tables) {
 				if (t.SqlQueryText != null) {
@@ -1972,6 +1976,9 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 						dependencies.UnionWith(c.DependencyObjectImplementation.References);
 					}
 					dependencies.ExceptWith(schemaObjects);
+					// a view linking to itself (a tree's ParentID) does not wait for itself
+					dependencies.Remove(t);
+					dependencies.ExceptWith(t.Columns.Cast<IDBI_DependencyObject>());
 					// table is to be waited for
 					waitingObjects[t] = dependencies;
 				}
