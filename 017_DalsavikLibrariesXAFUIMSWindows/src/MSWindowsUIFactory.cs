@@ -238,7 +238,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		public IListComboDataControl CreateList(TypeInfo.TypeInfo t, IDisablerProperties? enabler, UIListStyles style, IDisablerProperties? changeEnabler)
 		{
 			// FitHeight and IncludeExtraBlankLines are removed before matching and passed on as
-			// booleans, so they may be combined with any supported style.
+			// booleans, so they may be combined with any supported style. A style naming no presentation is a plain list.
+			if ((style & UIListStyles.ClosedDisplayPresentation) == 0)
+				style |= UIListStyles.Line;
 			switch (style & ~(UIListStyles.DisplayFitHeight | UIListStyles.DisplayIncludeExtraBlankLines)) {
 			case UIListStyles.Line | UIListStyles.DisplaySingleSelect: return new SingleSelectionListBox(t, enabler, changeEnabler, (style & UIListStyles.DisplayFitHeight) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
 			case UIListStyles.Line | UIListStyles.DisplayMultiSelect: return new MultipleSelectionListBox(t, enabler, changeEnabler, (style & UIListStyles.DisplayFitHeight) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
