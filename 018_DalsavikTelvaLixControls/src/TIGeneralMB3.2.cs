@@ -14,13 +14,13 @@ using Dalsavik.TelvaLix.Database;
 namespace Dalsavik.TelvaLix.Controls {
     public partial class TIGeneralMB3 {
         protected class AssignmentDerivationTblCreator : DerivationTblCreatorBase {
-            public AssignmentDerivationTblCreator(TblIdentification identification, DBI_Table mostDerivedTable)
+            public AssignmentDerivationTblCreator(Tbl.TblIdentification identification, DBI_Table mostDerivedTable)
                 : base(identification, mostDerivedTable) {
             }
 
             public override Tbl GetTbl(params Tbl.IAttr[] tblAttrs) {
                 // Assignment records can never be opened in Update mode by the editor.
-                TblAttributes.Add(new ETbl(ETbl.EditorAccess(false, EdtMode.Update)));
+                TblAttributes.Add(new ETbl(ETbl.EditorAccess(false, EdtMode.Edit)));
                 return base.GetTbl(tblAttrs);
             }
         }
@@ -261,7 +261,7 @@ namespace Dalsavik.TelvaLix.Controls {
                     // table, copying every copyable column from the original record. It stops at
                     // the table that has no base.
                     while (true) {
-                        foreach (var column in pathToRow.ReferencedTable.Columns) {
+                        foreach (DBI_Column column in pathToRow.ReferencedTable.Columns) {
                             var p = new DBI_Path(pathToRow, column);
                             // Columns that must not be copied, such as unique fields, are skipped
                             // so that the correction record stays valid.

@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Permissions;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Translation;
+using Dalsavik.Libraries.TypeInfo;
+
+namespace Dalsavik.TelvaLix.Controls {
+	public partial class TIGeneralMB3 {
+		/// <summary>
+		/// Collects the layout, actions and attributes of the editor/browser Tbl for one derived record type (MostDerivedTable)
+		/// and produces that Tbl in GetTbl.
+		/// </summary>
+		public class DerivationTblCreatorBase {
+			/// <summary>
+			/// A value that can be suggested for a control: the choice label, the id of the control holding the value, and the
+			/// tip shown on the controls made readonly while the suggestion is used.
+			/// </summary>
+			public class SuggestedValueSource {
+				public readonly Key Label;
+				public readonly object SourceValueId;
+				public readonly Key UsingTip;
+				public SuggestedValueSource(Key label, object sourceValueId, Key usingTip) {
+					Label = label;
+					SourceValueId = sourceValueId;
+					UsingTip = usingTip;
+				}
+			}
+			protected readonly Tbl.TblIdentification Identification;
+			public readonly DBI_Table MostDerivedTable;
+			public readonly List<TblLayoutNode> DetailColumns = new List<TblLayoutNode>();
+			public readonly List<TblActionNode> Actions = new List<TblActionNode>();
+			protected readonly List<Tbl.IAttr> TblAttributes = new List<Tbl.IAttr>();
+			public DerivationTblCreatorBase(Tbl.TblIdentification identification, DBI_Table mostDerivedTable) {
+				Identification = identification;
+				MostDerivedTable = mostDerivedTable;
+			}
+			public virtual Tbl GetTbl(params Tbl.IAttr[] tblAttrs) {
+				TblAttributes.AddRange(tblAttrs);
+				return new Tbl(MostDerivedTable, Identification, TblAttributes.ToArray(), new TblLayoutNodeArray(DetailColumns), Actions);
+			}
+			/// <summary>
+			/// With any sources, make a choice control (manual entry, then each source) that copies the chosen source's value into
+			/// target and makes the target's controls readonly (through setReadonly) while a source is chosen. Returns null with no sources.
+			/// </summary>
+			protected TblLayoutNode CreateSuggestedValueSelectorControl(EditInitTarget target, Action<EditorInitValue, Key> setReadonly, List<SuggestedValueSource> sources,
+					object defaultSource, Key manualLabel, object controlId) {
+				if (sources.Count == 0)
+					return null;
+				var labels = new Key[sources.Count + 1];
+				var values = new object[sources.Count + 1];
+				labels[0] = manualLabel;
+				values[0] = 0;
+				int defaultChoice = 0;
+				for (int i = 0; i < sources.Count; ++i) {
+					labels[i + 1] = sources[i].Label;
+					values[i + 1] = i + 1;
+					if (Equals(sources[i].SourceValueId, defaultSource))
+						defaultChoice = i + 1;
+					int choice = i + 1;
+					Actions.Add(Init.New(target, new ControlValue(sources[i].SourceValueId),
+						new EditorCalculatedInitValue(BoolTypeInfo.NonNullUniverse, v => IntegralTypeInfo.Equals(v[0], choice), new ControlValue(controlId)),
+						TblActionNode.Activity.Disabled, TblActionNode.SelectiveActivity(TblActionNode.Activity.Continuous, EdtMode.New, EdtMode.Clone)));
+				}
+				var choiceTypeInfo = new IntegralTypeInfo(false, 0, sources.Count);
+				Actions.Add(Init.OnLoadNew(new ControlTarget(controlId), new ConstantValue(choiceTypeInfo, defaultChoice)));
+				var tipSource = defaultChoice > 0 ? sources[defaultChoice - 1] : sources[0];
+				setReadonly(new EditorCalculatedInitValue(BoolTypeInfo.NonNullUniverse, v => !IntegralTypeInfo.Equals(v[0], 0), new ControlValue(controlId)), tipSource.UsingTip);
+				return TblUnboundControlNode.New(choiceTypeInfo, new ECol(ECol.AllReadonlyAccess, ECol.ReadonlyInUpdateAccess, Fmt.SetId(controlId),
+					Fmt.SetEnumText(new EnumValueTextRepresentations(labels, null, values, 1u, null))));
+			}
+		}
+
+		abstract protected partial class DerivationTblCreatorWithQuantityAndCostBase {
+			protected readonly bool Correction;
+			protected readonly TypeInfo UnitCostTypeInfo;
+			readonly DBI_Path pQuantityPath;
+			protected readonly DBI_Path OriginalRecordPath;
+			protected readonly DBI_Path CostPath;
+			protected readonly DBI_Path NetCostPath;
+			readonly object pThisQuantityId;
+			readonly object pNewNetQuantityId;
+			protected readonly object ThisUnitCostId;
+			protected readonly object ThisCostId;
+			protected readonly object NewNetCostId;
+			protected readonly List<SuggestedValueSource> SuggestedQuantitySources = new List<SuggestedValueSource>();
+			protected readonly List<SuggestedValueSource> SuggestedCostSources = new List<SuggestedValueSource>();
+			// The costing rows pending to go into one multi-column group of DetailColumns, and the controls of the row being built.
+			List<TblRowNode> CostingRows;
+			Key CostingRowLabel;
+			List<TblLayoutNode> CostingRowControls;
+			protected DerivationTblCreatorWithQuantityAndCostBase(Tbl.TblIdentification identification, TypeInfo unitCostTypeInfo, DBI_Path quantityPath,
+					object thisCostId, bool correction, DBI_Path originalRecordPath, object thisQuantityId, object newQuantityId, DBI_Path costPath,
+					object thisCostEditorReadonlyId, object newCostEditorReadonlyId, DBI_Path netCostPath, DBI_Table mostDerivedTable)
+				: base(identification, mostDerivedTable) {
+				UnitCostTypeInfo = unitCostTypeInfo;
+				pQuantityPath = quantityPath;
+				ThisUnitCostId = thisCostId;
+				Correction = correction;
+				OriginalRecordPath = originalRecordPath;
+				pThisQuantityId = thisQuantityId;
+				pNewNetQuantityId = newQuantityId;
+				CostPath = costPath;
+				ThisCostId = thisCostEditorReadonlyId;
+				NewNetCostId = newCostEditorReadonlyId;
+				NetCostPath = netCostPath;
+			}
+			public void StartCostingLayout() {
+				FlushCostingLayout();
+				CostingRows = new List<TblRowNode>();
+			}
+			public void StartCostingRow(Key label) {
+				if (CostingRows == null)
+					CostingRows = new List<TblRowNode>();
+				CostingRowLabel = label;
+				CostingRowControls = new List<TblLayoutNode>();
+			}
+			public void AddCostingControl(TblLayoutNode node) {
+				if (CostingRowControls != null)
+					CostingRowControls.Add(node);
+				else
+					DetailColumns.Add(node);
+			}
+			public void EndCostingRow() {
+				CostingRows.Add(TblRowNode.New(CostingRowLabel, new TblLayoutNode.ICtorArg[] { DCol.Normal, ECol.Normal }, CostingRowControls.ToArray()));
+				CostingRowControls = null;
+			}
+			protected void AddWholeRowCostingEditControl(TblLayoutNode node) {
+				FlushCostingLayout();
+				DetailColumns.Add(node);
+			}
+			protected void FlushCostingLayout() {
+				if (CostingRowControls != null)
+					EndCostingRow();
+				if (CostingRows != null && CostingRows.Count > 0)
+					DetailColumns.Add(TblMultiColumnNode.New(new TblLayoutNode.ICtorArg[] { DCol.Normal, ECol.Normal }, null, CostingRows.ToArray()));
+				CostingRows = null;
+			}
+			/// <summary>
+			/// Refuse negative values in the "this" quantity and cost.
+			/// </summary>
+			protected void ForbidNonNegativeValues() {
+				Actions.Add(new Check1<decimal?>(c => c.HasValue && c.Value < 0 ? new EditLogic.ValidatorAndCorrector.ValidatorStatus(0, new GeneralException(KB.K("Value must not be negative"))) : null).Operand1(ThisCostId));
+			}
+			/// <summary>
+			/// A correction copies from the original record all but its identity, the link to the original, unique columns and the
+			/// values the correction itself holds (quantities and costs).
+			/// </summary>
+			protected bool PathShouldNotBeCopiedToCorrection(DBI_Path p) {
+				var c = p.ReferencedColumn;
+				return c == c.Table.InternalIdColumn || c == c.Table.VariantBaseRecordIDColumn || c.UConstrainedBy != null && c.UConstrainedBy.Unique
+					|| c == OriginalRecordPath.ReferencedColumn || c == pQuantityPath?.ReferencedColumn || c == CostPath?.ReferencedColumn || c == NetCostPath?.ReferencedColumn
+					|| c.Table.VariantDerivedRecordIDColumns.ContainsValue(c);
+			}
+		}
+
+		protected partial class AccountingTransactionDerivationTblCreator {
+			public enum ValueInterpretations { AnyDelta, PositiveDelta }
+			protected static object EffectiveDateId { get { return TIWorkOrder.EffectiveDateId; } }
+		}
+	}
+	/// <summary>
+	/// Layout node attributes shared by the screens. Accounting (cost center) values need the Accounting view-cost right; the
+	/// rights tree has no separate right to edit them, so editing needs the same right.
+	/// </summary>
+	public static class CommonNodeAttrs {
+		static Right AccountingRight { get { return (Right)Database.Root.Rights.ViewCost.FindDirectChild("Accounting"); } }
+		public static TblLayoutNode.ICtorArg PermissionToViewAccounting { get { return new PermissionToView(AccountingRight); } }
+		public static TblLayoutNode.ICtorArg PermissionToEditAccounting { get { return new PermissionToEdit(AccountingRight); } }
+	}
+}
