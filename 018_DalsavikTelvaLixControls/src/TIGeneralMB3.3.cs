@@ -11,7 +11,6 @@ using Dalsavik.TelvaLix.Database;
 
 
 namespace Dalsavik.TelvaLix.Controls {
-	using BFI = BooleanFormatInfo;
 
 	public partial class TIGeneralMB3 {
 		protected partial class AccountingTransactionWithQuantityDerivationTblCreator<QT> : AccountingTransactionDerivationTblCreator where QT : struct, IComparable<QT> {
@@ -98,7 +97,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				// feel comfortable using the given total rather than rounded calculated total because the application should always be aware
 				// of whether it is working with the rounded or not depending on whether staff see this control being edited (not rounded) or
 				// the control being viewed (and automatically filled in).
-				Actions.Add(new Check3I<Check3<QT?, decimal?, decimal?>, EditLogic.ValidatorAndCorrector3<QT?, decimal?, decimal?>.Validator, EditLogic.ValidatorAndCorrector3<QT?, decimal?, decimal?>.Corrector1, EditLogic.ValidatorAndCorrector3<QT?, decimal?, decimal?>.Corrector2, EditLogic.ValidatorAndCorrector3<QT?, decimal?, decimal?>.Corrector3>(new Check3<QT?, decimal?, decimal?>())
+				Actions.Add(new Check3<QT?, decimal?, decimal?>()
 					.Operand1(ThisQuantityId, (unit, total) => unit != null && !Compute.IsZero(unit) && total != null ? Compute.Divide<QT>(total, unit) : null, EdtMode.New)
 					.Operand2(ThisUnitCostId, (quantity, total) => quantity != null && !Compute.IsZero(quantity) && total != null ? Compute.Divide<QT>(total, quantity) : null)
 					.Operand3(ThisCostId, (quantity, unit) => quantity != null && unit != null ? Compute.Multiply<QT>(unit, quantity) : null, EdtMode.New));
@@ -124,7 +123,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				AddUnitCostBrowserDisplayAndEditControl<QT>(KB.K("As Corrected Unit Cost"), NetQuantityPath, NewUnitNetCostId, NetCostPath, Correction ? ECol.ReadonlyInUpdateAccess : ECol.AllReadonlyAccess, ECol.RestrictPerGivenPath(QuantityPath, 0));
 				// The constraint at this point is that Total is the amount indicated, and both quantity and unit cost are known.
 				Actions.Add(
-					new Check3I<Check3<QT?, decimal?, decimal?>, EditLogic.ValidatorAndCorrector3<QT?, decimal?, decimal?>.Validator, EditLogic.ValidatorAndCorrector3<QT?, decimal?, decimal?>.Corrector1, EditLogic.ValidatorAndCorrector3<QT?, decimal?, decimal?>.Corrector2, EditLogic.ValidatorAndCorrector3<QT?, decimal?, decimal?>.Corrector3>(new Check3<QT?, decimal?, decimal?>())
+					new Check3<QT?, decimal?, decimal?>()
 						.Operand1(NewNetQuantityId, (total, unit) => unit != null && !Compute.IsZero(unit) && total != null ? Compute.Divide<QT>(total, unit) : null, EdtMode.New)
 						.Operand2(NewNetCostId, (quantity, unit) => quantity != null && unit != null ? Compute.Multiply<QT>(unit, quantity) : null, EdtMode.New)
 						.Operand3(NewUnitNetCostId, (quantity, total) => quantity != null && !Compute.IsZero(quantity) && total != null ? Compute.Divide<QT>(total, quantity) : null));

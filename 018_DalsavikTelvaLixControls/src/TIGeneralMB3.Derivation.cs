@@ -7,6 +7,7 @@ using Dalsavik.Libraries.Permissions;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIGeneralMB3 {
@@ -86,6 +87,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			protected readonly object ThisUnitCostId;
 			protected readonly object ThisCostId;
 			protected readonly object NewNetCostId;
+			protected DBI_Path NetQuantityPath;
+			protected TypeInfo NetQuantityTypeInfo { get { return NetQuantityPath.ReferencedColumn.EffectiveType; } }
 			protected readonly List<SuggestedValueSource> SuggestedQuantitySources = new List<SuggestedValueSource>();
 			protected readonly List<SuggestedValueSource> SuggestedCostSources = new List<SuggestedValueSource>();
 			// The costing rows pending to go into one multi-column group of DetailColumns, and the controls of the row being built.
@@ -107,6 +110,13 @@ namespace Dalsavik.TelvaLix.Controls {
 				ThisCostId = thisCostEditorReadonlyId;
 				NewNetCostId = newCostEditorReadonlyId;
 				NetCostPath = netCostPath;
+			}
+			/// <summary>
+			/// The controls that precede the "this" total cost, and the as-corrected (new net) total cost, in their costing rows.
+			/// </summary>
+			protected virtual void PrefaceThisTotalCostControl() {
+			}
+			protected virtual void PrefaceNewNetTotalCostControl() {
 			}
 			public void StartCostingLayout() {
 				FlushCostingLayout();
@@ -160,6 +170,86 @@ namespace Dalsavik.TelvaLix.Controls {
 		protected partial class AccountingTransactionDerivationTblCreator {
 			public enum ValueInterpretations { AnyDelta, PositiveDelta }
 			protected static object EffectiveDateId { get { return TIWorkOrder.EffectiveDateId; } }
+			/// <summary>
+			/// The creator for an accounting transaction table laid out the usual way: Quantity (when quantityPath is given),
+			/// CorrectionID, CorrectedQuantity, CorrectedCost and the AccountingTransaction's Cost.
+			/// </summary>
+			public AccountingTransactionDerivationTblCreator(Tbl.TblIdentification identification, bool correction, DBI_Table mostDerivedTable, ValueInterpretations valueInterpretation,
+					DBI_Path quantityPath = null, TypeInfo unitCostTypeInfo = null)
+				: this(identification, unitCostTypeInfo, quantityPath, GeneralKeyBuilder.I("ThisUnitCostId"), correction, new DBI_Path(mostDerivedTable.Columns["CorrectionID"]), valueInterpretation,
+					GeneralKeyBuilder.I("ThisQuantityId"), GeneralKeyBuilder.I("NewNetQuantityId"), dsMB.Path.T.AccountingTransaction.F.Cost.ReOrientFromRelatedTable(mostDerivedTable),
+					GeneralKeyBuilder.I("ThisCostId"), GeneralKeyBuilder.I("NewNetCostId"), new DBI_Path(mostDerivedTable.Columns["CorrectedCost"]),
+					dsMB.Path.T.AccountingTransaction.F.Cost.ReOrientFromRelatedTable(mostDerivedTable), mostDerivedTable) {
+				if (quantityPath != null)
+					NetQuantityPath = new DBI_Path(mostDerivedTable.Columns["CorrectedQuantity"]);
+			}
+		}
+
+		protected partial class AccountingTransactionWithQuantityDerivationTblCreator<QT> {
+			readonly bool EchoQuantity;
+			object pBasisQuantityId;
+			static readonly object EchoThisQuantityId = GeneralKeyBuilder.I("EchoThisQuantityId");
+			static readonly object QuantityForNetCostingId = GeneralKeyBuilder.I("QuantityForNetCostingId");
+			static readonly object NewUnitNetCostId = GeneralKeyBuilder.I("NewUnitNetCostId");
+			public AccountingTransactionWithQuantityDerivationTblCreator(Tbl.TblIdentification identification, bool correction, DBI_Table mostDerivedTable, ValueInterpretations valueInterpretation,
+					bool echoQuantity, TypeInfo unitCostTypeInfo)
+				: base(identification, correction, mostDerivedTable, valueInterpretation, new DBI_Path(mostDerivedTable.Columns[QuantityColumnName]), unitCostTypeInfo) {
+				EchoQuantity = echoQuantity;
+			}
+			/// <summary>
+			/// Add a unit cost control to the costing row, readonly or editable.
+			/// </summary>
+			public void AddUnitCostEditDisplay(object unitCostId, bool readOnly) {
+				AddCostingControl(TblUnboundControlNode.New(UnitCostTypeInfo, new ECol(readOnly ? ECol.AllReadonlyAccess : ECol.NormalAccess, Fmt.SetId(unitCostId))));
+			}
+			/// <summary>
+			/// While the condition control has a value, set the destination control to the source control's value, less (when
+			/// subtractPathValue) the record's value at path.
+			/// </summary>
+			void AddConditionalCopyOperation<T>(object conditionId, object sourceId, DBI_Path path, bool subtractPathValue, object destinationId) where T : struct {
+				Actions.Add(Init.Continuous(new ControlTarget(destinationId), new EditorCalculatedInitValue(path.ReferencedColumn.EffectiveType, v => {
+					if (v[0] == null)
+						return null;
+					return subtractPathValue ? Compute.Subtract((T?)v[1], (T?)v[2]) : (T?)v[1];
+				}, new ControlValue(conditionId), new ControlValue(sourceId), new EditorPathValue(path))));
+			}
+			/// <summary>
+			/// The quantity moved (out of the storage assignment for sign 1, into it for sign -1) may not leave its on-hand quantity negative.
+			/// </summary>
+			void AddOverdraftLimitAction(int sign, DBI_PathToRow itemLocation) {
+				Actions.Add(new Check2<QT?, QT?>(delegate(QT? quantity, QT? onHand) {
+					if (quantity == null || onHand == null)
+						return null;
+					var left = sign > 0 ? Compute.Subtract(onHand, quantity) : Compute.Add(onHand, quantity);
+					if (left.Value.CompareTo(Compute.Zero<QT>()) < 0)
+						return new EditLogic.ValidatorAndCorrector.ValidatorStatus(0, new GeneralException(KB.K("The quantity is more than the storage assignment has on hand")));
+					return null;
+				}).Operand1(ThisQuantityId).Operand2(KB.K("On Hand"), new DBI_Path(itemLocation, dsMB.Path.T.ItemLocation.F.ActualItemLocationID.F.OnHand)));
+			}
+			/// <summary>
+			/// The transaction may not take effect before the storage assignment's current physical count.
+			/// </summary>
+			void AddEffectiveDateRestrictions(DBI_PathToRow itemLocation) {
+				Actions.Add(new Check2<DateTime?, DateTime?>(delegate(DateTime? effective, DateTime? counted) {
+					if (effective != null && counted != null && effective.Value < counted.Value)
+						return new EditLogic.ValidatorAndCorrector.ValidatorStatus(0, new GeneralException(KB.K("The effective date is before the current physical count of the storage assignment")));
+					return null;
+				}).Operand1(EffectiveDateId).Operand2(KB.K("Physical Count Effective Date"), new DBI_Path(itemLocation, dsMB.Path.T.ItemLocation.F.ActualItemLocationID.F.PermanentItemLocationID.F.CurrentItemCountValueID.F.AccountingTransactionID.F.EffectiveDate)));
+			}
+		}
+		/// <summary>
+		/// Return an object that sets a unit cost column from a quantity column and a total cost column.
+		/// </summary>
+		public static Check UnitCostFromQuantityAndTotalCalculator<T>(object quantityCol, object totalCostCol, object unitCostCol) where T : struct, IComparable<T> {
+			return new Check3<T?, decimal?, decimal?>().
+				Operand1(quantityCol).
+				Operand2(totalCostCol).
+				Operand3(unitCostCol, (EditLogic.ValidatorAndCorrector3<T?, decimal?, decimal?>.Corrector3)delegate (T? quantity, decimal? total) {
+					if (quantity.HasValue && !quantity.IsZero() && total.HasValue)
+						return Compute.Divide(total, quantity);
+					else
+						return null;
+				});
 		}
 	}
 	/// <summary>
