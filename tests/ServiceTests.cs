@@ -44,7 +44,9 @@ namespace Dalsavik.Tests
 		MB3Client NewOrganization(DatabaseEnums.MailServerType mailServerType)
 		{
 			var connection = new MB3Client.ConnectionDefinition("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
-			connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema).CloseDatabase();
+			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
+			Dalsavik.TelvaLix.TelvaLix.DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			created.CloseDatabase();
 			var db = new MB3Client(connection);
 			using (var ds = new dsMB(db)) {
 				ds.EnsureDataTableExists(dsMB.Schema.T.ServiceConfiguration, dsMB.Schema.T.Contact, dsMB.Schema.T.Requestor);
@@ -67,21 +69,6 @@ namespace Dalsavik.Tests
 				var r = ds.T.Requestor.AddNewRequestorRow();
 				r.F.ContactID = jo.F.Id;
 				r.F.ReceiveAcknowledgement = false;
-				db.EditVariable(ds, dsMB.Schema.V.WRSequence, dsMB.Schema.V.WRSequenceFormat);
-				ds.DataVariables[dsMB.Schema.V.WRSequence].Value = 1L;
-				ds.DataVariables[dsMB.Schema.V.WRSequenceFormat].Value = "WR{0:0000}";
-				db.Update(ds);
-			}
-			// What an organization's database holds for new requests: a New request state, and the defaults of new requestors and state histories.
-			using (var ds = new Dalsavik.Libraries.DBAccess.DBDataSet(dsMB.Schema, db) { EnforceConstraints = false }) {
-				var state = db.AddNewRowAndBases(ds, dsMB.Schema.T.RequestState);
-				dsMB.Schema.T.RequestState.F.Code[state] = Dalsavik.Libraries.Translation.GeneralKeyBuilder.T("New");
-				dsMB.Schema.T.RequestState.F.FilterAsNew[state] = true;
-				dsMB.Schema.T.RequestState.F.FilterAsInProgress[state] = dsMB.Schema.T.RequestState.F.FilterAsClosed[state] = false;
-				var history = db.EditSingleRow(ds, dsMB.Schema.T.RequestStateHistory.Default, null);
-				dsMB.Schema.T.RequestStateHistory.Default.Columns["RequestStateID"][history] = dsMB.Schema.T.RequestState.F.Id[state];
-				dsMB.Schema.T.RequestStateHistory.Default.Columns["EffectiveDateReadonly"][history] = false;
-				dsMB.Schema.T.Requestor.Default.Columns["ReceiveAcknowledgement"][db.EditSingleRow(ds, dsMB.Schema.T.Requestor.Default, null)] = false;
 				db.Update(ds);
 			}
 			return db;

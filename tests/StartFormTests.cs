@@ -124,6 +124,26 @@ namespace Dalsavik.Tests
 					Assert.True(r.Read());
 					Assert.Equal("HIGH|1", r[0] + "|" + r[1]);
 				}
+				// The new organization holds a value for each required variable, and the New request state that new requests' histories default to.
+				var db = new MB3Client(connection);
+				try {
+					using (var ds = new dsMB(db)) {
+						db.ViewAdditionalVariables(ds, dsMB.Schema.V.ReportFont, dsMB.Schema.V.ReportFontFixedWidth, dsMB.Schema.V.ReportFontSize, dsMB.Schema.V.ReportFontSizeFixedWidth,
+							dsMB.Schema.V.WRSequence, dsMB.Schema.V.WRSequenceFormat, dsMB.Schema.V.WOSequenceFormat, dsMB.Schema.V.POSequenceFormat, dsMB.Schema.V.MinMBAppVersion, dsMB.Schema.V.PmGenerateInterval);
+						Assert.Equal(new object[] { "Verdana", "Courier New", 8, 8, 1L, "WR{0:0000}", "WO{0:0000}", "PO{0:0000}", "0.0.0.0", TimeSpan.Zero },
+							new object[] { ds.V.ReportFont.Value, ds.V.ReportFontFixedWidth.Value, ds.V.ReportFontSize.Value, ds.V.ReportFontSizeFixedWidth.Value, ds.V.WRSequence.Value,
+								ds.V.WRSequenceFormat.Value, ds.V.WOSequenceFormat.Value, ds.V.POSequenceFormat.Value, ds.V.MinMBAppVersion.Value, ds.V.PmGenerateInterval.Value });
+						var history = db.EditSingleRow(ds, dsMB.Schema.T.RequestStateHistory.Default, null);
+						db.ViewAdditionalRows(ds, dsMB.Schema.T.RequestState);
+						var state = ds.T.RequestState.Rows.Cast<dsMB.RequestStateRow>().Single();
+						Assert.Equal(state.F.Id, dsMB.Schema.T.RequestStateHistory.Default.Columns["RequestStateID"][history]);
+						Assert.Equal("New", state.F.Code.Translate());
+						Assert.True(state.F.FilterAsNew);
+					}
+				}
+				finally {
+					db.CloseDatabase();
+				}
 				// "Open Organization" on it: the organization opens on the server and passes the version check; with no licence
 				// in the new database the licence check stops it.
 				new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Imported");

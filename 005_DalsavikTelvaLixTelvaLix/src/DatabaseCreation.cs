@@ -9,7 +9,8 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 	/// </summary>
 	public static class DatabaseCreation {
 		/// <summary>
-		/// Records the database version, the server version of the session, the organization name and the given licences.
+		/// Records the database version, the server version of the session, the organization name and the given licences,
+		/// a value for each required variable, and the New request state that new requests and their histories start in.
 		/// </summary>
 		public static void SetMinimalData(MB3Client db, Version version, string organizationName, params License[] licenses) {
 			DBVersionHandler handler = new DBVersionHandler();
@@ -17,8 +18,33 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			handler.StoreDBVersion(db);
 			handler.StoreDBServerVersion(db, db.Session.EffectiveDBServerVersion);
 			using (dsMB ds = new dsMB(db)) {
-				db.EditVariable(ds, dsMB.Schema.V.OrganizationName);
+				db.EditVariable(ds, dsMB.Schema.V.OrganizationName, dsMB.Schema.V.MinMBAppVersion, dsMB.Schema.V.MinAReqAppVersion, dsMB.Schema.V.MinMBRemoteAppVersion,
+					dsMB.Schema.V.ReportFont, dsMB.Schema.V.ReportFontFixedWidth, dsMB.Schema.V.ReportFontSize, dsMB.Schema.V.ReportFontSizeFixedWidth, dsMB.Schema.V.BarCodeSymbology,
+					dsMB.Schema.V.WRSequence, dsMB.Schema.V.WRSequenceFormat, dsMB.Schema.V.WOSequence, dsMB.Schema.V.WOSequenceFormat, dsMB.Schema.V.POSequence, dsMB.Schema.V.POSequenceFormat,
+					dsMB.Schema.V.ManageRequestStates, dsMB.Schema.V.CopyWSHCommentToRSH, dsMB.Schema.V.PhonePrefix, dsMB.Schema.V.PmGenerateInterval);
 				ds.V.OrganizationName.Value = organizationName;
+				// Any application version may open it, as when no minimum is asked for.
+				ds.V.MinMBAppVersion.Value = ds.V.MinAReqAppVersion.Value = ds.V.MinMBRemoteAppVersion.Value = new Version(0, 0, 0, 0).ToString();
+				ds.V.ReportFont.Value = Dalsavik.Libraries.RDL2010.Defaults.Font;
+				ds.V.ReportFontFixedWidth.Value = Dalsavik.Libraries.RDL2010.Defaults.FontFixedWidth;
+				ds.V.ReportFontSize.Value = ds.V.ReportFontSizeFixedWidth.Value = Dalsavik.Libraries.RDL2010.Defaults.FontSize;
+				ds.V.BarCodeSymbology.Value = (sbyte)Dalsavik.Libraries.Presentation.BarCodeSymbology.None;
+				ds.V.WRSequence.Value = ds.V.WOSequence.Value = ds.V.POSequence.Value = 1;
+				ds.V.WRSequenceFormat.Value = "WR{0:0000}";
+				ds.V.WOSequenceFormat.Value = "WO{0:0000}";
+				ds.V.POSequenceFormat.Value = "PO{0:0000}";
+				ds.V.ManageRequestStates.Value = ds.V.CopyWSHCommentToRSH.Value = false;
+				ds.V.PhonePrefix.Value = "+";
+				ds.V.PmGenerateInterval.Value = TimeSpan.Zero;
+				// New requests (the service's) start in the New state; new requestors get no acknowledgements.
+				var state = db.AddNewRowAndBases(ds, dsMB.Schema.T.RequestState);
+				dsMB.Schema.T.RequestState.F.Code[state] = StateContext.NewCode;
+				dsMB.Schema.T.RequestState.F.FilterAsNew[state] = true;
+				dsMB.Schema.T.RequestState.F.FilterAsInProgress[state] = dsMB.Schema.T.RequestState.F.FilterAsClosed[state] = false;
+				var history = db.EditSingleRow(ds, dsMB.Schema.T.RequestStateHistory.Default, null);
+				dsMB.Schema.T.RequestStateHistory.Default.Columns["RequestStateID"][history] = dsMB.Schema.T.RequestState.F.Id[state];
+				dsMB.Schema.T.RequestStateHistory.Default.Columns["EffectiveDateReadonly"][history] = false;
+				dsMB.Schema.T.Requestor.Default.Columns["ReceiveAcknowledgement"][db.EditSingleRow(ds, dsMB.Schema.T.Requestor.Default, null)] = false;
 				foreach (License l in licenses) {
 					var r = db.AddNewRowAndBases(ds, dsMB.Schema.T.License);
 					dsMB.Schema.T.License.F.ApplicationID[r] = l.ApplicationID;
