@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Permissions;
@@ -63,14 +62,14 @@ namespace Dalsavik.TelvaLix.Controls {
 						defaultChoice = i + 1;
 					int choice = i + 1;
 					Actions.Add(Init.New(target, new ControlValue(sources[i].SourceValueId),
-						new EditorCalculatedInitValue(BoolTypeInfo.NonNullUniverse, v => IntegralTypeInfo.Equals(v[0], choice), new ControlValue(controlId)),
+						new EditorCalculatedInitValue(BoolTypeInfo.NonNullUniverse, v => v[0] != null && Convert.ToInt64(v[0]) == choice, new ControlValue(controlId)),
 						TblActionNode.Activity.Disabled, TblActionNode.SelectiveActivity(TblActionNode.Activity.Continuous, EdtMode.New, EdtMode.Clone)));
 				}
 				var choiceTypeInfo = new IntegralTypeInfo(false, 0, sources.Count);
 				Actions.Add(Init.OnLoadNew(new ControlTarget(controlId), new ConstantValue(choiceTypeInfo, defaultChoice)));
 				var tipSource = defaultChoice > 0 ? sources[defaultChoice - 1] : sources[0];
-				setReadonly(new EditorCalculatedInitValue(BoolTypeInfo.NonNullUniverse, v => !IntegralTypeInfo.Equals(v[0], 0), new ControlValue(controlId)), tipSource.UsingTip);
-				return TblUnboundControlNode.New(choiceTypeInfo, new ECol(ECol.AllReadonlyAccess, ECol.ReadonlyInUpdateAccess, Fmt.SetId(controlId),
+				setReadonly(new EditorCalculatedInitValue(BoolTypeInfo.NonNullUniverse, v => v[0] != null && Convert.ToInt64(v[0]) != 0, new ControlValue(controlId)), tipSource.UsingTip);
+				return TblUnboundControlNode.New(choiceTypeInfo, new ECol(ECol.ReadonlyInUpdateAccess, Fmt.SetId(controlId),
 					Fmt.SetEnumText(new EnumValueTextRepresentations(labels, null, values, 1u, null))));
 			}
 		}
@@ -162,7 +161,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			protected bool PathShouldNotBeCopiedToCorrection(DBI_Path p) {
 				var c = p.ReferencedColumn;
 				return c == c.Table.InternalIdColumn || c == c.Table.VariantBaseRecordIDColumn || c.UConstrainedBy != null && c.UConstrainedBy.Unique
-					|| c == OriginalRecordPath.ReferencedColumn || c == pQuantityPath?.ReferencedColumn || c == CostPath?.ReferencedColumn || c == NetCostPath?.ReferencedColumn
+					|| c == OriginalRecordPath?.ReferencedColumn || c == pQuantityPath?.ReferencedColumn || c == NetQuantityPath?.ReferencedColumn || c == CostPath?.ReferencedColumn || c == NetCostPath?.ReferencedColumn
 					|| c.Table.VariantDerivedRecordIDColumns.ContainsValue(c);
 			}
 		}
