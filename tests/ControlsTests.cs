@@ -33,7 +33,7 @@ namespace Dalsavik.Tests
 		}
 
 		// An organization opened in Administration mode with no licence: the main window's tree has the feature groups that
-		// hold screens, and shows only the administration screens that the Administration mode group turns on.
+		// hold screens or reports, and shows only the administration screens that the Administration mode group turns on.
 		[Fact]
 		public void MainWindowTreeShowsWhatTheModeTurnsOn()
 		{
@@ -41,7 +41,7 @@ namespace Dalsavik.Tests
 			try {
 				TelvaLixApplication.Modes[3].ModeGroup.SetEnabled(true);
 				var tree = TIGeneralMB3.TelvaLixMainMenu();
-				Assert.Equal(new[] { "Overview", "Units", "Contacts", "Administration" }, tree.Select(m => m.name.IdentifyingName));
+				Assert.Equal(new[] { "Overview", "Requests", "Work Orders", "Units", "Purchasing", "Contacts", "Administration" }, tree.Select(m => m.name.IdentifyingName));
 				Assert.Equal(new[] { "Administration/Company Information", "Administration/Settings", "Administration/User Messages", "Administration/Database Management" }, Shown(tree, "").ToArray());
 			} finally {
 				SettableFeatureGroup.SetAllDisabled();

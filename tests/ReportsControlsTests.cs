@@ -45,5 +45,37 @@ namespace Dalsavik.Tests {
 			Assert.Contains("=Fields!Request_Subject.Value", Values("ChartCategoryHierarchy"));
 			Assert.Contains("Number of Request grouped by Subject", chart.Descendants().First(e => e.Name.LocalName == "ChartTitle").Value);
 		}
+		/// <summary>
+		/// The main window's work order resource report, its RDL built as the report viewer builds it (the Tbl's RTbl, then 013):
+		/// each row is an accounting transaction classified by the actual variant it links, with its date and quantities.
+		/// </summary>
+		[Fact]
+		public void WorkOrderResourceReportRdl() {
+			if (Dalsavik.Libraries.Application.Instance == null)
+				new TestApplication();
+			var tbl = Dalsavik.TelvaLix.Controls.TIReports.WorkOrderResourceActualTable();
+			var logic = ReportViewLogic.Create(null, null, tbl, new Settings.Container(null), null);
+			var rdl = new RDL.Report();
+			var source = new RDL.DataSource(new RDL.ConnectionProperties("TELVALIX", ""));
+			rdl.DataSources.Add(source);
+			rdl.DataSets.Add(new RDL.DataSet(new RDL.Query(source)));
+			var report = ((Dalsavik.Libraries.Presentation.MSWindows.RTbl)logic.RTbl).BuildReportObject(rdl, logic);
+			logic.CreateReportParameters();
+			report.CreateReportParameters();
+			report.StartDataSchemaGeneration(new[] { SortingGrouping.OverallGrouping(true, true) });
+			report.FinishDataSchemaGeneration();
+			report.StartLayoutGeneration();
+			report.FinishLayoutGeneration();
+			XDocument doc;
+			using (var reader = new StreamReader(rdl.ValueAsStream(Encoding.UTF8)))
+				doc = XDocument.Parse(reader.ReadToEnd());
+			var values = doc.Descendants().Where(e => e.Name.LocalName == "Value").Select(e => e.Value).ToList();
+			// Each row is one accounting transaction: its resource kind (classified on the server), its effective date, and the
+			// actual and demanded quantities (time for labor, a count otherwise) as one column each.
+			Assert.Equal("=Fields!C1.Value", values[values.IndexOf("Resource Type") + 1]);
+			Assert.Contains("=Fields!AccountingTransaction_EffectiveDate.Value", values);
+			Assert.Contains("Actual Quantity", values);
+			Assert.Contains("Demanded Quantity", values);
+		}
 	}
 }

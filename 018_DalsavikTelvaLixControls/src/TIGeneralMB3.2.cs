@@ -17,6 +17,44 @@ namespace Dalsavik.TelvaLix.Controls {
             public AssignmentDerivationTblCreator(Tbl.TblIdentification identification, DBI_Table mostDerivedTable)
                 : base(identification, mostDerivedTable) {
             }
+            // The filters and displays of the picker being described, which CreateBoundPickerControl puts into the layout.
+            readonly List<ECol.ICtorArg> PickerFilters = new List<ECol.ICtorArg>();
+            readonly List<TblLayoutNode.ICtorArg> PickerFilterBinds = new List<TblLayoutNode.ICtorArg>();
+            readonly List<TblLayoutNode> PickerPanelDisplays = new List<TblLayoutNode>();
+            /// <summary>
+            /// Add an editor control whose value decides which of the next picker's filters apply; returns its id.
+            /// </summary>
+            public object AddPickerFilterControl(Key label, TypeInfo typeInfo, params Fmt.ICtorArg[] attrs) {
+                object id = new object();
+                DetailColumns.Add(TblUnboundControlNode.New(label, typeInfo, new ECol(attrs), Fmt.SetId(id)));
+                return id;
+            }
+            /// <summary>
+            /// Add a filter to the next picker, applied while enabled(value of the filter control) is true.
+            /// </summary>
+            public void AddPickerFilter(BTbl.IBTblFilterArg filter, object filterControlId, Func<object, bool> enabled) {
+                object filterId = new object();
+                PickerFilters.Add(Fmt.SetBrowserFilter(BTbl.TaggedDisableableFilter(filter, false, filterId)));
+                PickerFilterBinds.Add(new BrowsetteFilterBind(filterId, new EditorCalculatedInitValue(BoolTypeInfo.NonNullUniverse, v => enabled(v[0]), new Libraries.Presentation.ControlValue(filterControlId)), null));
+            }
+            /// <summary>
+            /// Show the value at path (in the record the next picker picks) under that picker.
+            /// </summary>
+            public void AddPickerPanelDisplay(DBI_Path path) {
+                PickerPanelDisplays.Add(TblColumnNode.New(path, DCol.Normal, ECol.AllReadonly));
+            }
+            /// <summary>
+            /// Add the picker for path with the filters and displays gathered since the last picker.
+            /// </summary>
+            public void CreateBoundPickerControl(object id, DBI_Path path) {
+                PickerFilters.Add(Fmt.SetId(id));
+                PickerFilterBinds.Add(new ECol(PickerFilters.ToArray()));
+                DetailColumns.Add(TblColumnNode.New(path, PickerFilterBinds.ToArray()));
+                DetailColumns.AddRange(PickerPanelDisplays);
+                PickerFilters.Clear();
+                PickerFilterBinds.Clear();
+                PickerPanelDisplays.Clear();
+            }
 
             public override Tbl GetTbl(params Tbl.IAttr[] tblAttrs) {
                 // Assignment records can never be opened in Update mode by the editor.
