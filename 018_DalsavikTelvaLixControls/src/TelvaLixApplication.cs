@@ -66,6 +66,12 @@ namespace Dalsavik.TelvaLix.Controls {
 			Mode = mode;
 			OrganizationName = organizationName;
 			Connection = connection;
+			// The opening application (the start form's) lends its icon and help.
+			new StandardApplicationIdentification(this, "TelvaLix", "TelvaLix");
+			new Dalsavik.Libraries.XAF.UI.MSWindows.Application.GUIApplicationIdentification(this, Dalsavik.Libraries.Application.Instance.GetInterface<Dalsavik.Libraries.XAF.UI.MSWindows.Application.IGUIApplicationIdentification>().DefaultFormIcon);
+			HelpUsingFolderOfHtml.CopyFromOtherApplication(this, Dalsavik.Libraries.Application.Instance);
+			new ApplicationTblDefaultsUsingWindows(this, new ETbl(), null, null, null, null);
+			new FormsPresentationApplication(this, browsersHavePanel);
 			DatabaseConnection = new ApplicationWithSingleDatabaseConnection(this);
 		}
 		protected override void CreateUIFactory() {
