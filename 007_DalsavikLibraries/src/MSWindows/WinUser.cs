@@ -211,39 +211,155 @@ namespace Dalsavik.Libraries.MSWindows {
 		#endregion
 
 		#region Functions
-		[DllImport("user32.dll")]
-		public static extern IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
-		[DllImport("user32.dll")]
-		public static extern IntPtr SendMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam);
-		[DllImport("user32.dll")]
-		public static extern IntPtr SendMessage(IntPtr hWnd, uint msg, int wParam, [In, Out] int[] lParam);
-		[DllImport("user32.dll")]
+		/// <summary>
+		/// Mono's WinForms has no user32: its windows are reached through their Controls and Mono's own message queue (XplatUI).
+		/// </summary>
+		static readonly bool Native = Type.GetType("Mono.Runtime") == null;
+		static System.Windows.Forms.Control ControlOf(IntPtr hWnd) {
+			return System.Windows.Forms.Control.FromChildHandle(hWnd);
+		}
+		static readonly Type XplatUI = typeof(System.Windows.Forms.Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+		static object XplatUICall(string name, IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam) {
+			var method = XplatUI.GetMethod(name, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic,
+				null, new[] { typeof(IntPtr), XplatUI.Assembly.GetType("System.Windows.Forms.Msg"), typeof(IntPtr), typeof(IntPtr) }, null);
+			return method.Invoke(null, new object[] { hWnd, Enum.ToObject(XplatUI.Assembly.GetType("System.Windows.Forms.Msg"), msg), wParam, lParam });
+		}
+		[DllImport("user32.dll", EntryPoint = "SendMessage")]
+		static extern IntPtr SendMessageNative(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+		public static IntPtr SendMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam) {
+			return Native ? SendMessageNative(hWnd, msg, wParam, lParam) : (IntPtr)XplatUICall("SendMessage", hWnd, msg, wParam, lParam);
+		}
+		public static IntPtr SendMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam) {
+			return SendMessage(hWnd, unchecked((int)msg), wParam, lParam);
+		}
+		[DllImport("user32.dll", EntryPoint = "SendMessage")]
+		static extern IntPtr SendMessageNative(IntPtr hWnd, uint msg, int wParam, [In, Out] int[] lParam);
+		/// <summary>
+		/// On Mono (whose controls hold no native status bar to ask) lParam is left as it is.
+		/// </summary>
+		public static IntPtr SendMessage(IntPtr hWnd, uint msg, int wParam, [In, Out] int[] lParam) {
+			return Native ? SendMessageNative(hWnd, msg, wParam, lParam) : IntPtr.Zero;
+		}
+		[DllImport("user32.dll", EntryPoint = "PostMessage")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
-		[DllImport("user32.dll")]
-		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool PostMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam);
-		[DllImport("user32.dll", CharSet = CharSet.Auto)]
-		public static extern uint RegisterWindowMessage(string lpString);
+		static extern bool PostMessageNative(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam);
+		public static bool PostMessage(IntPtr hWnd, int msg, IntPtr wParam, IntPtr lParam) {
+			return Native ? PostMessageNative(hWnd, msg, wParam, lParam) : (bool)XplatUICall("PostMessage", hWnd, msg, wParam, lParam);
+		}
+		public static bool PostMessage(IntPtr hWnd, uint msg, IntPtr wParam, IntPtr lParam) {
+			return PostMessage(hWnd, unchecked((int)msg), wParam, lParam);
+		}
+		[DllImport("user32.dll", EntryPoint = "RegisterWindowMessage", CharSet = CharSet.Auto)]
+		static extern uint RegisterWindowMessageNative(string lpString);
+		static readonly System.Collections.Generic.Dictionary<string, uint> RegisteredMessages = new System.Collections.Generic.Dictionary<string, uint>(StringComparer.OrdinalIgnoreCase);
+		/// <summary>
+		/// On Mono the registered messages are numbered from 0xC000 up, as Windows does, within this process.
+		/// </summary>
+		public static uint RegisterWindowMessage(string lpString) {
+			if (Native)
+				return RegisterWindowMessageNative(lpString);
+			lock (RegisteredMessages) {
+				if (!RegisteredMessages.TryGetValue(lpString, out uint msg))
+					RegisteredMessages.Add(lpString, msg = 0xC000 + (uint)RegisteredMessages.Count);
+				return msg;
+			}
+		}
 
-		[DllImport("user32.dll")]
+		[DllImport("user32.dll", EntryPoint = "ClientToScreen")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool ClientToScreen(IntPtr hWnd, ref POINT lpPoint);
-		[DllImport("user32.dll")]
-		public static extern IntPtr WindowFromPoint(POINT point);
+		static extern bool ClientToScreenNative(IntPtr hWnd, ref POINT lpPoint);
+		public static bool ClientToScreen(IntPtr hWnd, ref POINT lpPoint) {
+			if (Native)
+				return ClientToScreenNative(hWnd, ref lpPoint);
+			var c = ControlOf(hWnd);
+			if (c == null)
+				return false;
+			Point p = c.PointToScreen(lpPoint.ToPoint());
+			lpPoint = new POINT(p.X, p.Y);
+			return true;
+		}
+		[DllImport("user32.dll", EntryPoint = "WindowFromPoint")]
+		static extern IntPtr WindowFromPointNative(POINT point);
+		/// <summary>
+		/// On Mono: the deepest visible control under the screen point, in the topmost of the process's open forms that holds it.
+		/// </summary>
+		public static IntPtr WindowFromPoint(POINT point) {
+			if (Native)
+				return WindowFromPointNative(point);
+			System.Windows.Forms.Control found = null;
+			var forms = System.Windows.Forms.Application.OpenForms;
+			for (int i = forms.Count; --i >= 0 && found == null;)
+				if (forms[i].Visible && forms[i].Bounds.Contains(point.ToPoint()))
+					found = forms[i];
+			for (var c = found; c != null; c = c.GetChildAtPoint(c.PointToClient(point.ToPoint()), System.Windows.Forms.GetChildAtPointSkip.Invisible))
+				found = c;
+			return found?.Handle ?? IntPtr.Zero;
+		}
 		[DllImport("user32.dll", EntryPoint = "ChildWindowFromPointEx")]
 		private static extern IntPtr ChildWindowFromPointEx(IntPtr hwndParent, POINT pt, uint uFlags);
+		/// <summary>
+		/// On Mono: the direct child at the client point (CWP_SKIPINVISIBLE skipping hidden ones), the parent itself if none, zero outside the parent.
+		/// </summary>
 		public static IntPtr ChildWindowFromPointEx(IntPtr hwndParent, int x, int y, uint uFlags) {
-			return ChildWindowFromPointEx(hwndParent, new POINT(x, y), uFlags);
+			if (Native)
+				return ChildWindowFromPointEx(hwndParent, new POINT(x, y), uFlags);
+			var parent = ControlOf(hwndParent);
+			if (parent == null || !parent.ClientRectangle.Contains(x, y))
+				return IntPtr.Zero;
+			var child = parent.GetChildAtPoint(new Point(x, y), (uFlags & CWP_SKIPINVISIBLE) != 0 ? System.Windows.Forms.GetChildAtPointSkip.Invisible : System.Windows.Forms.GetChildAtPointSkip.None);
+			return child == null ? hwndParent : child.Handle;
 		}
-		[DllImport("user32.dll")]
-		public static extern IntPtr GetFocus();
-		[DllImport("user32.dll")]
+		[DllImport("user32.dll", EntryPoint = "GetFocus")]
+		static extern IntPtr GetFocusNative();
+		/// <summary>
+		/// On Mono: the focused control of the process's open forms.
+		/// </summary>
+		public static IntPtr GetFocus() {
+			if (Native)
+				return GetFocusNative();
+			foreach (System.Windows.Forms.Form f in System.Windows.Forms.Application.OpenForms) {
+				System.Windows.Forms.Control c = f;
+				while (c is System.Windows.Forms.ContainerControl cc && cc.ActiveControl != null)
+					c = cc.ActiveControl;
+				if (c.Focused)
+					return c.Handle;
+			}
+			return IntPtr.Zero;
+		}
+		[DllImport("user32.dll", EntryPoint = "ShowWindow")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool ShowWindow(IntPtr hWnd, int nCmdShow);
-		[DllImport("user32.dll")]
+		static extern bool ShowWindowNative(IntPtr hWnd, int nCmdShow);
+		public static bool ShowWindow(IntPtr hWnd, int nCmdShow) {
+			if (Native)
+				return ShowWindowNative(hWnd, nCmdShow);
+			var c = ControlOf(hWnd);
+			bool wasVisible = c != null && c.Visible;
+			if (c != null)
+				c.Visible = nCmdShow != 0;	// SW_HIDE
+			return wasVisible;
+		}
+		[DllImport("user32.dll", EntryPoint = "SetWindowPos")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags);
+		static extern bool SetWindowPosNative(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags);
+		/// <summary>
+		/// On Mono: the z-order (HWND_BOTTOM or HWND_TOP), and the position and size unless SWP_NOMOVE/SWP_NOSIZE.
+		/// </summary>
+		public static bool SetWindowPos(IntPtr hWnd, IntPtr hWndInsertAfter, int x, int y, int cx, int cy, uint uFlags) {
+			if (Native)
+				return SetWindowPosNative(hWnd, hWndInsertAfter, x, y, cx, cy, uFlags);
+			var c = ControlOf(hWnd);
+			if (c == null)
+				return false;
+			if (hWndInsertAfter == oneIntPtr)
+				c.SendToBack();
+			else if (hWndInsertAfter == zeroIntPtr)
+				c.BringToFront();
+			if ((uFlags & SWP_NOMOVE) == 0)
+				c.Location = new Point(x, y);
+			if ((uFlags & SWP_NOSIZE) == 0)
+				c.Size = new Size(cx, cy);
+			return true;
+		}
 		[DllImport("user32.dll", EntryPoint = "SystemParametersInfo")]
 		[return: MarshalAs(UnmanagedType.Bool)]
 		private static extern bool SystemParametersInfoNative(uint uiAction, uint uiParam, ref int pvParam, uint fWinIni);
@@ -258,31 +374,72 @@ namespace Dalsavik.Libraries.MSWindows {
 			}
 		}
 
-		[DllImport("user32.dll")]
-		public static extern IntPtr TrackPopupMenuEx(HandleRef hmenu, uint fuFlags, int x, int y, HandleRef hwnd, ref TPMPARAMS lptpm);
+		[DllImport("user32.dll", EntryPoint = "TrackPopupMenuEx")]
+		static extern IntPtr TrackPopupMenuExNative(HandleRef hmenu, uint fuFlags, int x, int y, HandleRef hwnd, ref TPMPARAMS lptpm);
+		public static IntPtr TrackPopupMenuEx(HandleRef hmenu, uint fuFlags, int x, int y, HandleRef hwnd, ref TPMPARAMS lptpm) {
+			return Native ? TrackPopupMenuExNative(hmenu, fuFlags, x, y, hwnd, ref lptpm) : ShowMenu(hmenu, x, y, hwnd);
+		}
 		[DllImport("user32.dll", EntryPoint = "TrackPopupMenuEx")]
 		private static extern IntPtr TrackPopupMenuEx(HandleRef hmenu, uint fuFlags, int x, int y, HandleRef hwnd, IntPtr lptpm);
 		/// <summary>
 		/// TrackPopupMenuEx with optional TPMPARAMS (null: no rectangle to avoid).
 		/// </summary>
 		public static IntPtr TrackPopupMenuEx(HandleRef hmenu, uint fuFlags, int x, int y, HandleRef hwnd, TPMPARAMS? lptpm) {
+			if (!Native)
+				return ShowMenu(hmenu, x, y, hwnd);
 			if (lptpm == null)
 				return TrackPopupMenuEx(hmenu, fuFlags, x, y, hwnd, IntPtr.Zero);
 			TPMPARAMS p = lptpm.Value;
 			return TrackPopupMenuEx(hmenu, fuFlags, x, y, hwnd, ref p);
 		}
-		[DllImport("user32.dll")]
+		/// <summary>
+		/// On Mono the menu (the handle's wrapper, a ContextMenu or a ContextMenuStrip) shows itself at the screen point over the window's control.
+		/// </summary>
+		static IntPtr ShowMenu(HandleRef hmenu, int x, int y, HandleRef hwnd) {
+			var owner = (System.Windows.Forms.Control)hwnd.Wrapper;
+			Point at = owner.PointToClient(new Point(x, y));
+			if (hmenu.Wrapper is System.Windows.Forms.ContextMenu menu)
+				menu.Show(owner, at);
+			else
+				((System.Windows.Forms.ToolStripDropDown)hmenu.Wrapper).Show(owner, at);
+			return IntPtr.Zero;
+		}
+		[DllImport("user32.dll", EntryPoint = "GetMenuItemRect")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool GetMenuItemRect(IntPtr hWnd, IntPtr hMenu, uint uItem, out RECT lprcItem);
-		[DllImport("user32.dll", CharSet = CharSet.Auto)]
+		static extern bool GetMenuItemRectNative(IntPtr hWnd, IntPtr hMenu, uint uItem, out RECT lprcItem);
+		/// <summary>
+		/// Mono's menus are drawn by WinForms itself: no native item rectangle, so an empty one.
+		/// </summary>
+		public static bool GetMenuItemRect(IntPtr hWnd, IntPtr hMenu, uint uItem, out RECT lprcItem) {
+			if (Native)
+				return GetMenuItemRectNative(hWnd, hMenu, uItem, out lprcItem);
+			lprcItem = new RECT();
+			return false;
+		}
+		[DllImport("user32.dll", EntryPoint = "SetMenuItemInfo", CharSet = CharSet.Auto)]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool SetMenuItemInfo(IntPtr hMenu, int item, [MarshalAs(UnmanagedType.Bool)] bool fByPosition, ref MENUITEMINFO lpmii);
+		static extern bool SetMenuItemInfoNative(IntPtr hMenu, int item, [MarshalAs(UnmanagedType.Bool)] bool fByPosition, ref MENUITEMINFO lpmii);
+		/// <summary>
+		/// Mono's menu items hold no native item to change (their bitmap is not shown).
+		/// </summary>
+		public static bool SetMenuItemInfo(IntPtr hMenu, int item, [MarshalAs(UnmanagedType.Bool)] bool fByPosition, ref MENUITEMINFO lpmii) {
+			return Native && SetMenuItemInfoNative(hMenu, item, fByPosition, ref lpmii);
+		}
 
-		[DllImport("gdi32.dll")]
+		[DllImport("gdi32.dll", EntryPoint = "DeleteObject")]
 		[return: MarshalAs(UnmanagedType.Bool)]
-		public static extern bool DeleteObject(IntPtr hObject);
-		[DllImport("oleacc.dll")]
-		public static extern int CreateStdAccessibleObject(HandleRef hwnd, int idObject, ref Guid riid, [MarshalAs(UnmanagedType.Interface)] ref object ppvObject);
+		static extern bool DeleteObjectNative(IntPtr hObject);
+		public static bool DeleteObject(IntPtr hObject) {
+			return !Native || DeleteObjectNative(hObject);
+		}
+		[DllImport("oleacc.dll", EntryPoint = "CreateStdAccessibleObject")]
+		static extern int CreateStdAccessibleObjectNative(HandleRef hwnd, int idObject, ref Guid riid, [MarshalAs(UnmanagedType.Interface)] ref object ppvObject);
+		/// <summary>
+		/// Mono has no oleacc: E_NOTIMPL, and ppvObject stays null.
+		/// </summary>
+		public static int CreateStdAccessibleObject(HandleRef hwnd, int idObject, ref Guid riid, [MarshalAs(UnmanagedType.Interface)] ref object ppvObject) {
+			return Native ? CreateStdAccessibleObjectNative(hwnd, idObject, ref riid, ref ppvObject) : unchecked((int)0x80004001);
+		}
 		#endregion
 	}
 }
