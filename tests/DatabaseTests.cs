@@ -94,7 +94,7 @@ namespace Dalsavik.Tests {
 				Execute(c, "INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@P0, 'Me')", contact);
 				Execute(c, "INSERT INTO \"Principal\" (\"Id\") VALUES (@P0)", principal);
 				Execute(c, "INSERT INTO \"User\" (\"Id\", \"ContactID\", \"PrincipalID\", \"AuthenticationCredential\") VALUES (@P0, @P1, @P2, @P3)", user, contact, principal, Dalsavik.Libraries.Application.Instance.UserName.ToUpper());
-				Execute(c, "INSERT INTO \"UserPermission\" (\"Id\", \"UserID\", \"PermissionPathPattern\") VALUES (@P0, @P1, 'Table.*.*')", Guid.NewGuid(), user);
+				Execute(c, "INSERT INTO \"Permission\" (\"Id\", \"PrincipalID\", \"PermissionPathPattern\") VALUES (@P0, @P1, 'Table.*.*')", Guid.NewGuid(), principal);
 			}
 			var handler = MBUpgrader.UpgradeInformation.CheckDBVersion(db, Dalsavik.Libraries.VersionInfo.ProductVersion, new Version(1, 0, 1, 0), null, "Test");
 			Assert.Equal(new Version(1, 1, 5, 5), handler.CurrentVersion);
@@ -102,8 +102,11 @@ namespace Dalsavik.Tests {
 			Assert.Empty(handler.GetLicenses(db));
 			Assert.Equal(user, handler.IdentifyUser(db));
 			var granted = new System.Collections.Generic.List<string>();
-			handler.LoadPermissions(db, user, true, (pattern, grant) => granted.Add(pattern + (grant ? "+" : "-")));
+			handler.LoadPermissions(db, user, false, (pattern, grant) => granted.Add(pattern + (grant ? "+" : "-")));
 			Assert.Equal(new[] { "table.*.*+" }, granted);
+			granted.Clear();
+			handler.LoadPermissions(db, user, true, (pattern, grant) => granted.Add(pattern + (grant ? "+" : "-")));
+			Assert.Equal(Dalsavik.Libraries.Application.LoggedInUserActsAs(System.Security.Principal.WindowsBuiltInRole.Administrator) ? new[] { "table.*.*+", "action.administration+" } : new[] { "table.*.*+" }, granted);
 			using (var c = Fixture.Open(sa.DBName)) {
 				Execute(c, "INSERT INTO \"License\" (\"Id\", \"License\", \"ApplicationID\", \"ExpiryModel\", \"LicenseCount\", \"LicenseModel\", \"LicenseID\") VALUES (@P0, 'KEY-1', 1, 0, 1, 0, 0)", Guid.NewGuid());
 				Execute(c, "UPDATE \"User\" SET \"Hidden\" = '2020-01-01'");

@@ -89,8 +89,13 @@ namespace Dalsavik.Libraries.DBAccess {
 		public void LoadPermissions(DBClient db, Guid currentUserID, HandlePermissionPattern handler) {
 			Handler.LocalLoadPermissions(db, currentUserID, handler);
 		}
+		/// <summary>
+		/// With applyAdminAccess (the logged-in user's own permissions), a Windows administrator is also granted Action.Administration.
+		/// </summary>
 		public void LoadPermissions(DBClient db, Guid currentUserID, bool applyAdminAccess, HandlePermissionPattern handler) {
 			LoadPermissions(db, currentUserID, handler);
+			if (applyAdminAccess && Application.LoggedInUserActsAs(System.Security.Principal.WindowsBuiltInRole.Administrator))
+				handler(GeneralKeyBuilder.I("action.administration"), true);
 		}
 		public IDisposable GetUnfetteredDatabaseAccess(DBClient db) {
 			return Handler.LocalGetUnfetteredDatabaseAccess(db);

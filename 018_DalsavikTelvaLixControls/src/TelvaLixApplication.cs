@@ -70,7 +70,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			new StandardApplicationIdentification(this, "TelvaLix", "TelvaLix");
 			new Dalsavik.Libraries.XAF.UI.MSWindows.Application.GUIApplicationIdentification(this, Dalsavik.Libraries.Application.Instance.GetInterface<Dalsavik.Libraries.XAF.UI.MSWindows.Application.IGUIApplicationIdentification>().DefaultFormIcon);
 			HelpUsingFolderOfHtml.CopyFromOtherApplication(this, Dalsavik.Libraries.Application.Instance);
-			new ApplicationTblDefaultsUsingWindows(this, new ETbl(), null, null, null, null);
+			new ApplicationTblDefaultsUsingWindows(this, new ETbl(), new PermissionDisablerManager(), null, null, null);
 			new FormsPresentationApplication(this, browsersHavePanel);
 			DatabaseConnection = new ApplicationWithSingleDatabaseConnection(this);
 		}
@@ -82,10 +82,21 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// the database) allow; a missing or invalid TelvaLix licence throws.
 		/// </summary>
 		public override void SetupApplication() {
+			MB3Client db = OpenDatabase();
+			SetFeatureGroups(db, DatabaseConnection.VersionHandler.GetLicenses(db));
+			OpenMainWindow();
+		}
+		protected MB3Client OpenDatabase() {
 			MB3Client db = new MB3Client(Connection);
 			DatabaseConnection.SetVersionHandler(MBUpgrader.UpgradeInformation.CheckDBVersion(db, VersionInfo.ProductVersion, new System.Version(1, 0, 1, 0), null, KB.K("TelvaLix").Translate()));
 			DatabaseConnection.SetAppAndOrganizationAndSession(OrganizationName, db);
-			SetFeatureGroups(db, DatabaseConnection.VersionHandler.GetLicenses(db));
+			return db;
+		}
+		/// <summary>
+		/// Behind the licence check: identifies the user (loading the user's permissions) and shows the main window.
+		/// </summary>
+		protected void OpenMainWindow() {
+			DatabaseConnection.InitializeUserId();
 			base.SetupApplication();
 		}
 		internal void SetFeatureGroups(MB3Client db, System.Collections.Generic.IEnumerable<License> licenses) {
