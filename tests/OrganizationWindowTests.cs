@@ -1,0 +1,114 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.TelvaLix.Controls;
+using Dalsavik.TelvaLix.Database;
+using Dalsavik.TelvaLix.TelvaLix;
+using Xunit;
+using BreakInVerb = Dalsavik.TelvaLix.MBUtility.BreakInVerb;
+
+namespace Dalsavik.Tests {
+	/// <summary>
+	/// An opened organization's main window, begun just behind the licence check (which refuses every key).
+	/// </summary>
+	public class OrganizationWindowTests : IClassFixture<SqlServerStandInFixture> {
+		/// <summary>
+		/// The organization's application as Open makes it, set up as it is once its licence check has passed: the Normal
+		/// mode and the TelvaLix and Requests licence groups are on.
+		/// </summary>
+		class BehindTheLicenceCheck : TelvaLixApplication {
+			public BehindTheLicenceCheck(string organizationName, MB3Client.MBConnectionDefinition connection)
+				: base(Modes[0], true, organizationName, connection) {
+			}
+			public override void SetupApplication() {
+				OpenDatabase();
+				SettableFeatureGroup.SetAllDisabled();
+				Mode.ModeGroup.SetEnabled(true);
+				xyzzy.CoreLicenseGroup.SetEnabled(true);
+				xyzzy.RequestsLicenseGroup.SetEnabled(true);
+				OpenMainWindow();
+			}
+		}
+		readonly SqlServerStandInFixture Fixture;
+		public OrganizationWindowTests(SqlServerStandInFixture fixture) {
+			Fixture = fixture;
+		}
+		static void Execute(System.Data.SqlClient.SqlConnection c, string sql) {
+			using (var cmd = new System.Data.SqlClient.SqlCommand(sql, c))
+				cmd.ExecuteNonQuery();
+		}
+		static TreeViewMenu.Node Node(TreeViewManager.Node container, params string[] path) {
+			for (int i = 0; i < container.Count; ++i) {
+				var node = (TreeViewMenu.Node)container[i];
+				if (node.Text == path[0])
+					return path.Length == 1 ? node : Node(node, path.Skip(1).ToArray());
+			}
+			throw new InvalidOperationException("no node " + path[0] + " in " + string.Join(", ", Enumerable.Range(0, container.Count).Select(i => ((TreeViewMenu.Node)container[i]).Text)));
+		}
+		static List<object> Listed(BrowseControl browser) {
+			var ids = new List<object>();
+			for (var p = browser.BrowserLogic.BrowserDataPositioner.StartPosition.Next; !p.IsEnd; p = p.Next)
+				ids.Add(p.Id);
+			return ids;
+		}
+
+		/// <summary>
+		/// An organization saved with a SQL login named as the account, whose user record MBUtility's BreakIn made: its main window
+		/// shows the tree; a screen picked from the tree opens its browser; My Assignment Overview shows that user's record; and the
+		/// user holds the Administration role's permissions.
+		/// </summary>
+		[Fact]
+		public void MainWindowOpensABrowserAndTheUsersAssignmentOverview() {
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "organization-" + Guid.NewGuid().ToString("N")));
+			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			string login = Dalsavik.Libraries.Application.Instance.UserName, server = "127.0.0.1," + Fixture.Port, orgDb = "Org" + Guid.NewGuid().ToString("N");
+			using (var master = Fixture.Open("master")) {
+				Execute(master, "CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'");
+				Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
+			}
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, server, orgDb, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
+			var sql = (Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection)connection.ConnectionInformation;
+			var created = new MB3Client(connection, sql.CreateServer().CreateDatabase(sql, dsMB.Schema));
+			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Plant");
+			created.CloseDatabase();
+			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Plant " + orgDb);
+			var breakIn = new BreakInVerb.Definition();
+			breakIn.Parse(new[] { "/OrganizationName:Plant " + orgDb, "/ContactCode:admin", "+ForceCreate" });
+			breakIn.CheckRequired();
+			breakIn.RunVerb();
+			object user;
+			using (var c = Fixture.Open(orgDb))
+			using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT \"Id\" FROM \"User\"", c))
+				user = cmd.ExecuteScalar();
+
+			var app = new BehindTheLicenceCheck("Plant " + orgDb, connection);
+			Dalsavik.Libraries.Application.ReplaceActiveApplication(app);
+			var main = System.Windows.Forms.Application.OpenForms.OfType<Dalsavik.Libraries.XAF.UI.MSWindows.Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
+			try {
+				var permissions = app.GetInterface<ITblDrivenApplication>().PermissionsManager;
+				var contactRights = (TableOperationRightsGroup)new TableRightsGroup(new Root.RightsRoot(), "Table").FindDirectChild("Contact");
+				Assert.True(((IDisablerProperties)permissions.GetPermission(contactRights.Edit)).Enabled);
+				TreeViewMenu tree = null;
+				main.VisitChildren<TreeViewMenu>(t => tree = t);
+				var browsers = new List<BrowseControl>();
+				foreach (var (path, table) in new (string[], DBI_Table)[] { (new[] { "Units", "Sub Location" }, dsMB.Schema.T.RelativeLocation), (new[] { "Overview", "My Assignment Overview" }, dsMB.Schema.T.AttentionStatus) }) {
+					tree.SelectMatchingCommand(Node(tree.RootNode, path));
+					app.GetInterface<IIdleCallback>().ProcessCallbacks();
+					browsers.Clear();
+					main.VisitChildren<BrowseControl>(b => browsers.Add(b));
+					Assert.Contains(table.Name, browsers.Select(b => b.TblSchema.Name));
+				}
+				var overview = browsers.Single(b => b.TblSchema == dsMB.Schema.T.AttentionStatus);
+				Assert.Equal(new[] { user }, Listed(overview));
+			}
+			finally {
+				main.CloseForm(UIDialogResult.Cancel);
+			}
+		}
+	}
+}
