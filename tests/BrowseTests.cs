@@ -18,11 +18,6 @@ namespace Dalsavik.Tests {
 	/// 012's browser (BrowseControl) over a Tbl for a small table on the SQL Server stand-in, in a window of the WinForms UI factory.
 	/// </summary>
 	public class BrowseTests : IClassFixture<SqlServerStandInFixture> {
-		class TestApplication : Libraries.Presentation.MSWindows.Application {
-			protected override void CreateUIFactory() {
-				new MSWindowsUIFactory(this);
-			}
-		}
 		/// <summary>
 		/// The browser as NewBrowser builds it, recording the columns its logic asks it to list.
 		/// </summary>
@@ -82,13 +77,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// The browser lists the BTbl's columns in order and, once its window has been idle, shows exactly the records its BTbl filter keeps.
 		/// </summary>
-		static TestApplication NewApplication() {
-			var app = new TestApplication();
-			Application.SetApplicationObject(app);
-			new ApplicationTblDefaultsUsingWindows(app, new ETbl(), null, null, null, null);
-			new FormsPresentationApplication(app, false);
-			return app;
-		}
+		static Application NewApplication() => OrganizationWindowTests.NewOrganizationApplication();
 		[Fact]
 		public void TblDrivenBrowserListsColumnsAndFilteredRecords() {
 			var app = NewApplication();

@@ -8,16 +8,9 @@ namespace Dalsavik.Tests
 {
 	public class ControlsTests
 	{
-		class TestApplication : Dalsavik.Libraries.Application
-		{
-			protected override void CreateUIFactory() { }
-		}
 		public ControlsTests()
 		{
-			if (Dalsavik.Libraries.Application.Instance == null)
-				new TestApplication();
-			if (Dalsavik.Libraries.Application.Instance.QueryInterface<ITblDrivenApplication>() == null)
-				new ApplicationTblDefaultsUsingWindows(Dalsavik.Libraries.Application.Instance, new ETbl(), null, null, null, null);
+			OrganizationWindowTests.NewOrganizationApplication();
 		}
 
 		static System.Collections.Generic.IEnumerable<string> Shown(System.Collections.Generic.IEnumerable<MenuDef> items, string path)

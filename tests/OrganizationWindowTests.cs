@@ -34,6 +34,15 @@ namespace Dalsavik.Tests {
 				OpenMainWindow();
 			}
 		}
+		/// <summary>
+		/// The application of an organization (on no database) as the start form's Open makes it, made the running one.
+		/// </summary>
+		internal static TelvaLixApplication NewOrganizationApplication() {
+			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			var app = TelvaLixApplication.CreateTelvaLixApplication(TelvaLixApplication.Modes[0], false, "Plant", null);
+			Dalsavik.Libraries.Application.SetApplicationObject(app);
+			return app;
+		}
 		readonly SqlServerStandInFixture Fixture;
 		public OrganizationWindowTests(SqlServerStandInFixture fixture) {
 			Fixture = fixture;

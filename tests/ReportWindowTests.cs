@@ -14,11 +14,6 @@ using RTbl = Dalsavik.Libraries.Presentation.MSWindows.RTbl;
 
 namespace Dalsavik.Tests {
 	public class ReportWindowTests : IClassFixture<SqlServerStandInFixture> {
-		class TestApplication : Dalsavik.Libraries.Presentation.MSWindows.Application {
-			protected override void CreateUIFactory() {
-				new MSWindowsUIFactory(this);
-			}
-		}
 		// A two-column table and the report font variables the report window takes its default fonts from.
 		const string Shop = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <database name=""Shop"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/XAF"">
@@ -64,10 +59,8 @@ namespace Dalsavik.Tests {
 		[Fact]
 		public void NewReportFormOpensTheReportControlOfTheTbl() {
 			var previous = Dalsavik.Libraries.Application.Instance;
-			var app = new TestApplication();
-			new FormsPresentationApplication(app);
 			// The report controls find the application's services through Application.Instance.
-			Dalsavik.Libraries.Application.SetApplicationObject(app);
+			var app = OrganizationWindowTests.NewOrganizationApplication();
 			var ui = app.GetInterface<UIFactory>();
 			var schema = new ShopSchema();
 			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "R" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
