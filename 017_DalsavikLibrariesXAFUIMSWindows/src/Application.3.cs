@@ -280,7 +280,17 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
                 // The new algorithm can allow the loss of the main process window at any arbitrary time and continue running until the KeepMainMessageLoopAlive flag
                 // indicates it is safe to be done. The same loop-count logic is used.
                 if (a.VisibleForms.Count == 0 && !a.KeepMainMessageLoopAlive)
-                    System.Windows.Forms.Application.Exit(); // Says everything closed so exit the message loop and the process.
+                {
+                    // Mono's loop of a closing modal form takes the quit message that Exit posts: exit the main loop once that loop is done.
+                    if (f.Modal && MainMessageLoopRunning && Type.GetType("Mono.Runtime") != null)
+                    {
+                        EventHandler exit = null;
+                        exit = (s, e) => { System.Windows.Forms.Application.Idle -= exit; System.Windows.Forms.Application.Exit(); };
+                        System.Windows.Forms.Application.Idle += exit;
+                    }
+                    else
+                        System.Windows.Forms.Application.Exit(); // Says everything closed so exit the message loop and the process.
+                }
             }
 
             /// <summary>
@@ -298,9 +308,18 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
                 ((ApplicationExecution)Dalsavik.Libraries.Application.Instance.GetInterface<IApplicationExecution>()).KeepMainMessageLoopAlive = false;
                 // Run with no form blocks until Application.Exit is called. Returning null means
                 // no next application follows.
-                System.Windows.Forms.Application.Run();
+                MainMessageLoopRunning = true;
+                try
+                {
+                    System.Windows.Forms.Application.Run();
+                }
+                finally
+                {
+                    MainMessageLoopRunning = false;
+                }
                 return null;
             }
+            static bool MainMessageLoopRunning;
         }
 
 
