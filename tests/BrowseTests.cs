@@ -108,7 +108,7 @@ namespace Dalsavik.Tests {
 				Assert.Equal(new[] { ids["A"], ids["C"] }.OrderBy(i => i.ToString()), browser.ListedIds.OrderBy(i => i.ToString()));
 			}
 			finally {
-				form.CloseForm(UIDialogResult.Cancel);
+				OrganizationWindowTests.CloseWindows(app);
 			}
 		}
 
@@ -155,7 +155,7 @@ namespace Dalsavik.Tests {
 				Assert.Equal(tbl, Assert.Single(browsers).TInfo);
 			}
 			finally {
-				form.CloseForm(UIDialogResult.Cancel);
+				OrganizationWindowTests.CloseWindows(app);
 			}
 		}
 
@@ -180,7 +180,7 @@ namespace Dalsavik.Tests {
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			}
 			finally {
-				form.CloseForm(UIDialogResult.Cancel);
+				OrganizationWindowTests.CloseWindows(app);
 			}
 			using (var ds = new DBDataSet(schema, db)) {
 				db.ViewOnlyRows(ds, schema.Unit, null, null, null);
@@ -225,7 +225,7 @@ namespace Dalsavik.Tests {
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			}
 			finally {
-				form.CloseForm(UIDialogResult.Cancel);
+				OrganizationWindowTests.CloseWindows(app);
 			}
 			using (var ds = new DBDataSet(schema, db)) {
 				db.ViewOnlyRows(ds, schema.Item, null, null, null);

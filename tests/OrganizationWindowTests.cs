@@ -43,6 +43,12 @@ namespace Dalsavik.Tests {
 			Dalsavik.Libraries.Application.SetApplicationObject(app);
 			return app;
 		}
+		/// <summary>
+		/// Closes the application's windows as Open does when another application follows it: the message loop (here none) goes on.
+		/// </summary>
+		internal static void CloseWindows(Dalsavik.Libraries.Application app) {
+			app.TeardownApplication(app);
+		}
 		readonly SqlServerStandInFixture Fixture;
 		public OrganizationWindowTests(SqlServerStandInFixture fixture) {
 			Fixture = fixture;
@@ -116,7 +122,7 @@ namespace Dalsavik.Tests {
 				Assert.Equal(new[] { user }, Listed(overview));
 			}
 			finally {
-				main.CloseForm(UIDialogResult.Cancel);
+				CloseWindows(app);
 			}
 		}
 	}
