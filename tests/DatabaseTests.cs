@@ -79,7 +79,8 @@ namespace Dalsavik.Tests {
 			}
 		}
 		// On a new organization (1.1.5.5) the handler logs history, reads the License table (whose keys are refused), identifies the
-		// user by AuthenticationCredential (case aside, hidden users not) and loads the user's permissions.
+		// user by AuthenticationCredential (case aside, hidden users not) and loads the user's permissions (its own Permission rows,
+		// through the UserPermission view; with admin access a Windows administrator also gets Action.Administration).
 		[Fact]
 		public void CurrentHandlerLogsHistoryReadsLicensesIdentifiesTheUserAndLoadsPermissions() {
 			var sa = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), null,
