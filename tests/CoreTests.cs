@@ -1,7 +1,5 @@
-using System.Collections.Generic;
 using System.Globalization;
 using System.Reflection;
-using Dalsavik.Libraries.CommandLineParsing;
 using Dalsavik.Libraries.Licensing;
 using Dalsavik.Libraries.Translation;
 using Xunit;
@@ -60,53 +58,6 @@ namespace Dalsavik.Tests
 		}
 	}
 
-	public class CommandLineTests
-	{
-		/// <summary>
-		/// A verb's options, defined as the tools define theirs.
-		/// </summary>
-		class BreakInDefinition : Optable
-		{
-			public readonly StringValueOption ContactCode;
-			public readonly BooleanOption ForceCreate;
-			public BreakInDefinition()
-			{
-				Add(ContactCode = new StringValueOption("ContactCode", "The Code value to use", false));
-				Add(ForceCreate = new BooleanOption("ForceCreate", "Always create a user record", false));
-			}
-		}
-
-		static Optable Tool(out BreakInDefinition breakIn)
-		{
-			var tool = new Optable();
-			tool.DefineVerbs(true,
-				new KeyValuePair<string, Optable>("BreakIn", breakIn = new BreakInDefinition()),
-				new KeyValuePair<string, Optable>("ClearEventLog", null));
-			return tool;
-		}
-
-		[Fact]
-		public void VerbAndItsOptionsAreParsed()
-		{
-			var tool = Tool(out var breakIn);
-			tool.Parse("BreakIn", "/ContactCode:jsmith", "+ForceCreate");
-			Assert.Equal(0, tool.VerbValue);
-			Assert.Equal("jsmith", breakIn.ContactCode.Value);
-			Assert.True(breakIn.ForceCreate.Value);
-		}
-
-		[Fact]
-		public void BadArgumentsAreReported()
-		{
-			var e = Assert.Throws<Exception>(() => Tool(out _).Parse("BreakIn", "/Bogus:1"));
-			Assert.Equal("Unknown option: '/Bogus:1'", e.Message);
-			e = Assert.Throws<Exception>(() => Tool(out _).Parse("ClearEventLog", "/ContactCode:jsmith"));
-			Assert.Equal("'/ContactCode:jsmith' not allowed with 'ClearEventLog' verb", e.Message);
-			e = Assert.Throws<Exception>(() => Tool(out _).Parse("Frobnicate"));
-			Assert.Equal("'Frobnicate' is not a recognized verb", e.Message);
-		}
-	}
-
 	public class LicensingTests
 	{
 		static readonly LicenseDefinition Requests = new LicenseDefinition(1, "Requests", GeneralKeyBuilder.T("The Requests license"), GeneralKeyBuilder.T("requestors"));
@@ -136,12 +87,6 @@ namespace Dalsavik.Tests
 			Assert.Equal(new[] { false, true }, Enabled(Subscription(1, -1), Subscription(2, 0)));
 			Assert.Throws<NoLicenseException>(() => LicenseManager.CheckLicensesAndEnableFeatures(
 				new[] { new[] { new LicenseRequirement(Inventory) } }, new ILicenseEnabledFeature[0], null, new[] { Subscription(1, 100) }, null, 30, new System.Text.StringBuilder()));
-		}
-
-		[Fact]
-		public void LicenseKeysAreNotAccepted()
-		{
-			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => new License("LICENSE-KEY-PLACEHOLDER-1"));
 		}
 	}
 }

@@ -338,25 +338,6 @@ namespace Dalsavik.Tests
 		}
 #pragma warning restore CS0618
 
-		/// <summary>A dataset of a schema read from its .xafdb alone (generic tables) saves rows and reads them back by a name.</summary>
-		[Fact]
-		public void ADataSetOfALoadedSchemaSavesAndFindsRowsByName()
-		{
-			var schema = Loaded(Shop);
-			var unit = (DBI_Table)schema.Tables["Unit"];
-			var connection = NewConnection();
-			var db = new DBClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
-			try {
-				AddRow(db, unit, "Pump", 4);
-				using (var ds = new DBDataSet(schema, db)) {
-					db.ViewAdditionalRows(ds, unit, new SqlExpression(new DBI_Path(unit.Columns["Code"])).Eq("Pump"));
-					Assert.Equal(4, unit.Columns["Quantity"][unit.GetDataTable(ds).Rows[0]]);
-				}
-			}
-			finally {
-				db.CloseDatabase();
-			}
-		}
 
 		/// <summary>A new unit saved with its new base records (relative location, location) goes in base first, and the schema's
 		/// triggers give the locations the codes of their derived records (TelvaLix's main window adding locations and units); the

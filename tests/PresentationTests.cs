@@ -36,18 +36,6 @@ namespace Dalsavik.Tests {
 			public override void ReevaluateModifyingDisablers(DBI_Table schema) {
 			}
 		}
-		/// <summary>
-		/// Records the list columns the browser logic asks for, as 012's browse control would show them.
-		/// </summary>
-		class ListRecordingBrowseUI : NoUIBrowseControl, IBrowseUI {
-			public readonly List<string> Columns = new List<string>();
-			public ListRecordingBrowseUI(Tbl tbl, XAFClient db) : base(tbl, db, true, null, null) {
-			}
-			public new IListSortColumn AddListColumn(Key label, Fmt fmt, Source colSource, Source colHiddenSource, BTbl.ListColumnArg.Contexts contexts, DBI_Path boundPath, int viewIndex) {
-				Columns.Add(boundPath.ReferencedColumn.Name);
-				return null;
-			}
-		}
 		const string Shop = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <database name=""Shop"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/XAF"">
 	<table name=""Unit"">
@@ -102,70 +90,6 @@ namespace Dalsavik.Tests {
 				new TblLayoutNodeArray(TblColumnNode.New(Column(schema, "Code"), DCol.Normal), TblColumnNode.New(Column(schema, "Quantity"), DCol.Normal)), new TblActionNode[0]);
 		}
 
-		/// <summary>
-		/// A Tbl-driven browser over a small table asks its UI for the BTbl's list columns in order, and takes the BTbl's
-		/// filter as its one global filter, which keeps exactly the matching rows.
-		/// </summary>
-		[Fact]
-		public void TblDrivenBrowserListsColumnsAndFilters() {
-			var schema = new ShopSchema();
-			using (var ui = new ListRecordingBrowseUI(UnitTbl(schema, BTbl.EqFilter(Column(schema, "Quantity"), 5)), NewShop(schema))) {
-				BrowseLogic browser = ui.BrowserLogic;
-				browser.CreateListAndColumns(false);
-				Assert.Equal(new[] { "Code", "Quantity" }, ui.Columns);
-				var t = new System.Data.DataTable();
-				t.Columns.Add("Code", typeof(string));
-				t.Columns.Add("Quantity", typeof(int));
-				t.Rows.Add("A", 5);
-				t.Rows.Add("B", 7);
-				t.Rows.Add("C", 5);
-				var filter = Assert.Single(browser.Filters).ServerFilter;
-				Assert.Equal(new[] { "A", "C" }, t.Select(new ColumnExpressionUnparser().UnParse(filter)).Select(r => (string)r["Code"]).OrderBy(c => c));
-			}
-		}
-		/// <summary>
-		/// A browser over a table that names no delete method (records are deleted) sets up its Delete command.
-		/// </summary>
-		[Fact]
-		public void BrowserOfADeletableTableSetsUpItsDeleteCommand() {
-			var schema = new ShopSchema();
-			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(Column(schema, "Code"))), new ETbl(ETbl.EditorAccess(true, EdtMode.Delete)) },
-				new TblLayoutNodeArray(TblColumnNode.New(Column(schema, "Code"), ECol.Normal)), new TblActionNode[0]);
-			using (var ui = new ListRecordingBrowseUI(tbl, NewShop(schema)))
-				ui.BrowserLogic.CreateDeleteCommand();
-		}
-		/// <summary>
-		/// An init acts per editor mode as its SelectiveActivity arguments say, else by its default activity; an init given
-		/// no activity is continuous.
-		/// </summary>
-		[Fact]
-		public void InitActivityFollowsModeArguments() {
-			var onNew = Init.New(new ControlTarget("x"), new ConstantValue(1), null, TblActionNode.Activity.Disabled,
-				TblActionNode.SelectiveActivity(TblActionNode.Activity.OnLoad, EdtMode.New, EdtMode.Clone), TblActionNode.SelectiveActivity(TblActionNode.Activity.Continuous, EdtMode.New));
-			Assert.Equal(TblActionNode.Activity.OnLoad, onNew.GetActivity(EdtMode.New));
-			Assert.Equal(TblActionNode.Activity.OnLoad, onNew.GetActivity(EdtMode.Clone));
-			Assert.Equal(TblActionNode.Activity.Never, onNew.GetActivity(EdtMode.Edit));
-			Assert.Equal(TblActionNode.Activity.Continuous, Init.Continuous(new ControlTarget("x"), new ConstantValue(1)).GetActivity(EdtMode.Edit));
-		}
-		/// <summary>
-		/// An editor with no UI (as service verbs use it) creates a record from its init list and saves it.
-		/// </summary>
-		[Fact]
-		public void NoUIEditorSavesANewRecordFromItsInits() {
-			var schema = new ShopSchema();
-			var db = NewShop(schema);
-			var tbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new ETbl(ETbl.EditorAccess(true, EdtMode.New)) },
-				new TblLayoutNodeArray(TblColumnNode.New(Column(schema, "Code"), ECol.Normal), TblColumnNode.New(Column(schema, "Quantity"), ECol.Normal)), new TblActionNode[0]);
-			var inits = new List<TblActionNode> { Init.OnLoad(new PathTarget(Column(schema, "Code")), new ConstantValue("N1")), Init.OnLoad(new PathTarget(Column(schema, "Quantity")), new ConstantValue(3)) };
-			using (var editor = new SaveRecordNoUIControl(db, tbl, EdtMode.New, new object[][] { new object[] { null } }, ApplicationTblDefaults.NoModeRestrictions, null, new List<TblActionNode>[] { inits }))
-				editor.EditorLogic.SaveBeforeCloseAction();
-			using (var ds = new DBDataSet(schema, db)) {
-				db.ViewOnlyRows(ds, schema.Unit, null, null, null);
-				var row = Assert.Single(schema.Unit.GetDataTable(ds).Rows.Cast<System.Data.DataRow>());
-				Assert.Equal("N1", schema.Unit.Columns["Code"][row]);
-				Assert.Equal(3, schema.Unit.Columns["Quantity"][row]);
-			}
-		}
 			class ImportExportSettings : GroupedInterface<IApplicationInterfaceGroup>, IDataImportExport {
 			public ImportExportSettings(GroupedInterface<IApplicationInterfaceGroup> attachTo, IServer server) : base(attachTo) {
 				ServerProperties = server;

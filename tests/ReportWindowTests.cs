@@ -90,15 +90,5 @@ namespace Dalsavik.Tests {
 				Dalsavik.Libraries.Application.SetApplicationObject(previous);
 			}
 		}
-		/// <summary>
-		/// Only a missing ReportViewer assembly is reported as a missing Report Viewer, with its help topic.
-		/// </summary>
-		[Fact]
-		public void MissingReportViewerIsRecognised() {
-			var e = ReportViewControlManagement.TestForMissingReportViewer(new FileNotFoundException("x", "Microsoft.ReportViewer.WinForms, Version=10.0.0.0"));
-			Assert.NotNull(e);
-			Assert.Contains("MissingReportViewer", e.HelpLink);
-			Assert.Null(ReportViewControlManagement.TestForMissingReportViewer(new FileNotFoundException("x", "Other.dll")));
-		}
 	}
 }

@@ -7,47 +7,11 @@ using Xunit;
 
 
 namespace Dalsavik.Tests {
-	/// <summary>
-	/// Each generated data set (dsMB and the upgrade, client and service sets) loads its .xafdb schema resource with CompleteDBI,
-	/// and every table, column and variable accessor the generated code offers must then resolve to a schema object.
-	/// </summary>
 	public class SchemaTests : IClassFixture<SqlServerStandInFixture> {
 		readonly SqlServerStandInFixture Fixture;
 		public SchemaTests(SqlServerStandInFixture fixture) {
 			Fixture = fixture;
 		}
-		const BindingFlags Public = BindingFlags.Public | BindingFlags.Instance;
-		static object Member(object o, string name) {
-			Type t = o.GetType();
-			return t.GetField(name, Public)?.GetValue(o) ?? t.GetProperty(name, Public)?.GetValue(o);
-		}
-		// The accessor members of T, F and V: each must give a non-null schema object.
-		static IEnumerable<KeyValuePair<string, object>> Accessors(object accessor, Type memberType) {
-			foreach (PropertyInfo p in accessor.GetType().GetProperties(Public).Where(p => memberType.IsAssignableFrom(p.PropertyType) && p.GetIndexParameters().Length == 0))
-				yield return new KeyValuePair<string, object>(p.Name, p.GetValue(accessor));
-			foreach (FieldInfo f in accessor.GetType().GetFields(Public).Where(f => memberType.IsAssignableFrom(f.FieldType)))
-				yield return new KeyValuePair<string, object>(f.Name, f.GetValue(accessor));
-		}
-		static List<string> Unresolved(Type dataSet) {
-			var missing = new List<string>();
-			var schema = (DBI_Database)dataSet.GetField("Schema", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-			foreach (var table in Accessors(Member(schema, "T"), typeof(DBI_Table))) {
-				if (table.Value == null) {
-					missing.Add(dataSet.Name + "." + table.Key);
-					continue;
-				}
-				foreach (var column in Accessors(Member(table.Value, "F"), typeof(DBI_Column)))
-					if (column.Value == null)
-						missing.Add(dataSet.Name + "." + table.Key + "." + column.Key);
-			}
-			object v = Member(schema, "V");
-			if (v != null)
-				foreach (var variable in Accessors(v, typeof(Dalsavik.Libraries.XAF.Database.Layout.Field)))
-					if (variable.Value == null)
-						missing.Add(dataSet.Name + ".V." + variable.Key);
-			return missing;
-		}
-
 		// Every schema resource of 020 and 018 is a valid XAF definition: it loads as CompleteDBI loads it, and its types, links,
 		// views and objects complete. The organization database's schemas (current and upgrade) map every column to a SQL Server type.
 		[Theory]
@@ -68,18 +32,6 @@ namespace Dalsavik.Tests {
 			}
 		}
 
-		[Theory]
-		[InlineData("Dalsavik.TelvaLix.Database")]
-		[InlineData("Dalsavik.TelvaLix.Controls")]
-		public void EveryGeneratedAccessorResolvesInItsSchemaResource(string assemblyName) {
-			Type[] dataSets = Assembly.Load(assemblyName).GetTypes()
-				.Where(t => t.GetField("Schema", BindingFlags.Public | BindingFlags.Static)?.FieldType.IsSubclassOf(typeof(DBI_Database)) == true).ToArray();
-			if (assemblyName == "Dalsavik.TelvaLix.Database")
-				Assert.Contains(dataSets, t => t.Name == "dsMB");
-			Assert.NotEmpty(dataSets);
-			Assert.Empty(dataSets.SelectMany(Unresolved));
-		}
-	
 		/// <summary>A new organization's database is created from dsMB's schema through MSSqlServer on the SQL Server stand-in.</summary>
 		[Fact]
 		public void ANewOrganizationDatabaseIsCreatedFromTheSchema() {

@@ -1,0 +1,49 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+
+namespace Dalsavik.Tests
+{
+	/// <summary>Starts stubs/SqlServerStandIn (built beside the tests by Dalsavik.Tests.csproj) on a free port with a temp data folder.</summary>
+	public class SqlServerStandInFixture : IDisposable
+	{
+		readonly Process Server;
+		readonly string DataFolder = Path.Combine(Path.GetTempPath(), "standin-" + Guid.NewGuid().ToString("N"));
+		public readonly int Port;
+
+		public SqlServerStandInFixture()
+		{
+			var probe = new TcpListener(IPAddress.Loopback, 0);
+			probe.Start();
+			Port = ((IPEndPoint)probe.LocalEndpoint).Port;
+			probe.Stop();
+			var dll = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SqlServerStandIn", "SqlServerStandIn.dll");
+			Server = Process.Start(new ProcessStartInfo("dotnet", $"\"{dll}\" {Port} \"{DataFolder}\"") { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+			for (var until = DateTime.Now.AddSeconds(30); ; Thread.Sleep(200)) {
+				if (Server.HasExited) throw new InvalidOperationException("The SQL Server stand-in stopped: " + Server.StandardError.ReadToEnd());
+				try { using (new TcpClient("127.0.0.1", Port)) break; } catch (SocketException) when (DateTime.Now < until) { }
+			}
+		}
+
+		public SqlConnection Open(string database)
+		{
+			var c = new SqlConnection($"Data Source=127.0.0.1,{Port};User ID=sa;Password=pw;Initial Catalog={database};Pooling=false;Connect Timeout=10");
+			c.Open();
+			return c;
+		}
+
+		public void Dispose()
+		{
+			if (!Server.HasExited) Server.Kill();
+			Server.WaitForExit(5000);
+			try { Directory.Delete(DataFolder, true); } catch (IOException) { }
+		}
+	}
+}
