@@ -41,9 +41,9 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>An organization database whose service reads the telvalix mailbox, with the requestor Jo (requestor@localhost).</summary>
-		MB3Client NewOrganization(DatabaseEnums.MailServerType mailServerType)
+		MB3Client NewOrganization(DatabaseEnums.MailServerType mailServerType, out MB3Client.ConnectionDefinition connection)
 		{
-			var connection = new MB3Client.ConnectionDefinition("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			connection = new MB3Client.ConnectionDefinition("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
 			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
 			Dalsavik.TelvaLix.TelvaLix.DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
 			created.CloseDatabase();
@@ -74,6 +74,25 @@ namespace Dalsavik.Tests
 			return db;
 		}
 
+		/// <summary>The service as the program makes it: ServiceBase takes the running Service.Application from Application.Instance (kept if no other test made one).</summary>
+		static T NewService<T>(Func<T> create)
+		{
+			var previous = Dalsavik.Libraries.Application.Instance;
+			Dalsavik.Libraries.Application.SetApplicationObject(new TelvaLixServiceApplication());
+			var service = create();
+			Dalsavik.Libraries.Application.SetApplicationObject(previous ?? Dalsavik.Libraries.Application.Instance);
+			return service;
+		}
+
+		static string[] RequestSubjects(MB3Client db)
+		{
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.Request);
+				db.ViewAdditionalRows(ds, dsMB.Schema.T.Request);
+				return ds.T.Request.Rows.Cast<dsMB.RequestRow>().Select(r => r.F.Subject).OrderBy(r => r).ToArray();
+			}
+		}
+
 		[Theory]
 		[InlineData(DatabaseEnums.MailServerType.POP3NoSecurity)]
 		[InlineData(DatabaseEnums.MailServerType.IMAPNoSecurity)]
@@ -87,12 +106,8 @@ namespace Dalsavik.Tests
 				smtp.Send(new MailMessage("\"Jo Requestor\" <requestor@localhost>", "telvalix@localhost", "Bad form", "<?xml version=\"1.0\"?><Request Description="));
 			}
 			WaitForMail("telvalix", 3);
-			// ServiceBase takes the running Service.Application from Application.Instance (kept if no other test made one).
-			var previous = Dalsavik.Libraries.Application.Instance;
-			Dalsavik.Libraries.Application.SetApplicationObject(new TelvaLixServiceApplication());
-			var service = new Dalsavik.Libraries.Service.ServiceBase();
-			Dalsavik.Libraries.Application.SetApplicationObject(previous ?? Dalsavik.Libraries.Application.Instance);
-			var db = NewOrganization(mailServerType);
+			var service = NewService(() => new Dalsavik.Libraries.Service.ServiceBase());
+			var db = NewOrganization(mailServerType, out _);
 			using (var p = new RequestProcessor(service, db))
 				p.DoEmailRequests();
 
@@ -115,6 +130,41 @@ namespace Dalsavik.Tests
 			var reply = Mailbox("requestor", true).Single();
 			Assert.Equal("[TelvaLix]Bad form", reply.Subject);
 			Assert.Contains("Error parsing XML Request", reply.Body);
+		}
+	
+		/// <summary>
+		/// The running service's worker reads the mailbox at start and then again at the wake-up interval of the organization's
+		/// service configuration (changed on the saved record; a minute is the shortest the schema allows).
+		/// </summary>
+		[Fact]
+		public void TheRunningServiceTurnsMailThatArrivesLaterIntoARequestAtItsWakeUpInterval()
+		{
+			Mailbox("telvalix", true);
+			var service = NewService(() => new Dalsavik.Libraries.Service.ServiceWithServiceWorkers());
+			var db = NewOrganization(DatabaseEnums.MailServerType.POP3NoSecurity, out var connection);
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.ServiceConfiguration);
+				db.ViewAdditionalRows(ds, dsMB.Schema.T.ServiceConfiguration);
+				ds.T.ServiceConfiguration[0].F.WakeUpInterval = TimeSpan.FromMinutes(1);
+				db.Update(ds);
+			}
+			using (var smtp = new System.Net.Mail.SmtpClient(Server, 25))
+				smtp.Send(new MailMessage("requestor@localhost", "telvalix@localhost", "Leaking tap", "The kitchen tap leaks."));
+			WaitForMail("telvalix", 1);
+			var worker = new RequestWorker(service, connection);
+			worker.Start(service);
+			worker.DoServiceCommand(worker.OnStartCommand);
+			try {
+				for (var until = DateTime.Now.AddSeconds(30); RequestSubjects(db).Length == 0 && DateTime.Now < until; Thread.Sleep(300)) { }
+				Assert.Equal(new[] { "Leaking tap" }, RequestSubjects(db));
+				using (var smtp = new System.Net.Mail.SmtpClient(Server, 25))
+					smtp.Send(new MailMessage("requestor@localhost", "telvalix@localhost", "Broken window", "Room 12."));
+				for (var until = DateTime.Now.AddSeconds(90); RequestSubjects(db).Length == 1 && DateTime.Now < until; Thread.Sleep(1000)) { }
+				Assert.Equal(new[] { "Broken window", "Leaking tap" }, RequestSubjects(db));
+			}
+			finally {
+				worker.Stop();
+			}
 		}
 	}
 }

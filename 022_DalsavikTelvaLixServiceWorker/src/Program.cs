@@ -18,7 +18,12 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 		}
 		[STAThread]
 		static void Main(string[] args) {
-			new TelvaLixServiceApplication { ServiceName = args.Length > 2 ? args[2] : KB.I("TelvaLixService") };
+			var application = new TelvaLixServiceApplication { ServiceName = args.Length > 2 ? args[2] : KB.I("TelvaLixService") };
+			if (args.Length < 2) {
+				application.DisplayError(KB.K("The database server and the database name must be given: Dalsavik.TelvaLix.ServiceWorker dbServer dbName [serviceName [sqlLogin sqlPassword]]").Translate());
+				Environment.ExitCode = 1;
+				return;
+			}
 			// Without a SQL login the service logs in to SQL Server as its own (Windows) account.
 			var credentials = args.Length > 4 ? new Dalsavik.Libraries.DBILibrary.AuthenticationCredentials(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, args[3], args[4]) : null;
 			ServiceBase.Run(new TelvaLixService(new MB3Client.ConnectionDefinition(args[0], args[1], credentials)));
@@ -45,15 +50,18 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 		protected override void DoWork(int command) {
 			if (command != OnStartCommand)
 				return;
-			MB3Client db = new MB3Client(connection);
+			MB3Client db = null;
 			try {
+				db = new MB3Client(connection);
+				// The worker wakes up again to read the mailbox at the interval the organization's service configuration gives.
+				SetWakeUpInterval(new TelvaLixServiceConfiguration(db, null).WakeUpInterval);
 				using (RequestProcessor p = new RequestProcessor(ServiceBase, db))
 					p.DoEmailRequests();
 			} catch (System.Exception e) {
 				if (!HandleWorkException(e))
 					throw;
 			} finally {
-				db.CloseDatabase();
+				db?.CloseDatabase();
 			}
 		}
 		protected override bool HandleWorkException(System.Exception e) {

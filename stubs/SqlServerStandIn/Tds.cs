@@ -364,6 +364,16 @@ public class TdsConnection {
 					if (b == null) return null;
 					return !text ? b : unicode ? U.GetString(b) : Encoding.Latin1.GetString(b);
 				}
+				case 0x23: case 0x63: case 0x22: { // TEXT, NTEXT, IMAGE: a 4-byte maximum and length (-1 for null)
+					I32();
+					bool text = t != 0x22;
+					if (text) Take(5);
+					type = text ? "NVARCHAR" : "VARBINARY";
+					int len = I32();
+					if (len == -1) return null;
+					var b = Take(len);
+					return !text ? b : t == 0x63 ? U.GetString(b) : Encoding.Latin1.GetString(b);
+				}
 				case 0x28: { type = "DATE"; int len = Byte(); if (len == 0) return null; var b = Take(3); return DateTime.MinValue.AddDays(b[0] | b[1] << 8 | b[2] << 16); }
 				case 0x30: type = "TINYINT"; return (long)Byte();
 				case 0x34: type = "SMALLINT"; return (long)(short)U16();

@@ -37,5 +37,6 @@ namespace Dalsavik.TelvaLix.Database.Service {
 		public string SMTPUserName => Row.F.SMTPUserName;
 		public byte[] SMTPEncryptedPassword => Row.F.SMTPEncryptedPassword;
 		public string RequestorNotificationSubjectPrefix => Row.F.RequestorNotificationSubjectPrefix;
+		public System.TimeSpan WakeUpInterval => Row.F.WakeUpInterval;
 	}
 }
