@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Net.Mail;
+using System.IO;
 using System.Text;
 using System.Threading;
 using Briderix.PowerTCP.Mail;
@@ -165,6 +166,28 @@ namespace Dalsavik.Tests
 			finally {
 				worker.Stop();
 			}
+		}
+	
+		/// <summary>A worker whose organization cannot be opened says so through the service's messages (its console) rather than idling silently.</summary>
+		[Fact]
+		public void AnOrganizationThatCannotBeOpenedIsReportedByTheWorker()
+		{
+			var service = NewService(() => new Dalsavik.Libraries.Service.ServiceWithServiceWorkers());
+			var worker = new RequestWorker(service, new MB3Client.ConnectionDefinition("127.0.0.1," + Fixture.Port, "NoSuchOrg", new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw")));
+			var console = new StringWriter();
+			var previous = Console.Out;
+			Console.SetOut(TextWriter.Synchronized(console));
+			try {
+				worker.Start(service);
+				worker.DoServiceCommand(worker.OnStartCommand);
+				for (var until = DateTime.Now.AddSeconds(30); !console.ToString().Contains("NoSuchOrg") && DateTime.Now < until; Thread.Sleep(300)) { }
+			}
+			finally {
+				Console.SetOut(previous);
+				worker.Stop();
+			}
+			Assert.Contains("Error: ", console.ToString());
+			Assert.Contains("Cannot open database \"NoSuchOrg\"", console.ToString());
 		}
 	}
 }

@@ -37,6 +37,9 @@ namespace Dalsavik.TelvaLix.Database.Service {
 		public string SMTPUserName => Row.F.SMTPUserName;
 		public byte[] SMTPEncryptedPassword => Row.F.SMTPEncryptedPassword;
 		public string RequestorNotificationSubjectPrefix => Row.F.RequestorNotificationSubjectPrefix;
-		public System.TimeSpan WakeUpInterval => Row.F.WakeUpInterval;
+		/// <summary>
+		/// No interval (null) is zero: the service then wakes up only when it starts or is asked.
+		/// </summary>
+		public System.TimeSpan WakeUpInterval => Row.IsNull(((dsMB.ServiceConfigurationDataTable)Row.Table).F.WakeUpInterval) ? System.TimeSpan.Zero : Row.F.WakeUpInterval;
 	}
 }
