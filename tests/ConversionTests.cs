@@ -98,6 +98,8 @@ namespace Dalsavik.Tests
 			Assert.Equal(new[] { "HIGH|1", "LOW|2" }, Read(dest, "SELECT Code, [Rank] FROM WorkOrderPriority ORDER BY Code"));
 			Assert.Equal(new[] { "Ann|555-0101|1", "Bob||0" }, Read(dest, "SELECT Code, BusinessPhone, CASE WHEN Hidden IS NULL THEN 1 ELSE 0 END FROM Contact ORDER BY Code"));
 			Assert.Equal(new[] { "MAIN|Main plant|Halifax" }, Read(dest, "SELECT l.Code, l.[Desc], a.City FROM PostalAddress a JOIN Location l ON l.Id = a.LocationID"));
+			// The scratch database the export was loaded into is dropped.
+			Assert.DoesNotContain("I" + dest, Read("master", "SELECT name FROM sysdatabases"));
 		}
 	}
 }

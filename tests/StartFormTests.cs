@@ -69,7 +69,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		/// <summary>The dialog shows no credentials: editing an organization keeps the SQL login it was saved with.</summary>
+		/// <summary>The dialog shows no credentials: editing an organization keeps the SQL login it was saved with, and a new one after it gets none.</summary>
 		[Fact]
 		public void EditingAnOrganizationKeepsItsLogin()
 		{
@@ -85,6 +85,10 @@ namespace Dalsavik.Tests
 				Assert.Equal("Plant Two", displayName);
 				Assert.Equal(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, definition.DBCredentials.Type);
 				Assert.Equal("sa", definition.DBCredentials.Username);
+				// The next new organization does not carry that login.
+				RunDialog(form, "AddNew_Click", null, "PlantThree", "Plant Three");
+				saved = new MB3Client.SavedConnectionDefinitions();
+				Assert.Equal(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.WindowsAuthentication, saved.GetConnectionNames().Select(n => saved.Load(n, out displayName)).Single(d => d.DBName == "PlantThree").DBCredentials.Type);
 			}
 			finally {
 				form.Dispose();

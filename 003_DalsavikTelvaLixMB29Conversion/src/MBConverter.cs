@@ -59,7 +59,8 @@ namespace Dalsavik.TelvaLix.MB29Conversion
 			}
 		}
 		/// <summary>
-		/// Run the 2.9 conversion script from the source database into the destination database.
+		/// Run the 2.9 conversion script from the source database into the destination database; the source database,
+		/// a scratch copy of the export, is dropped afterwards.
 		/// </summary>
 		public void Convert29()
 		{
@@ -71,6 +72,7 @@ namespace Dalsavik.TelvaLix.MB29Conversion
 			finally {
 				if (s != null)
 					s.CloseDatabase();
+				ServerObject.DeleteDatabase(srcSqlConnection);
 			}
 		}
 	}

@@ -66,6 +66,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 		private class MainForm : TblForm {
 			public MainForm()
 				: base(Panel.NewCenterColumnPanel()) {
+				Text = UpgradeServerApplication.Instance.UpgradeServer.OrganizationName;
 				SetupControls();
 				UpdateDisplay();
 			}

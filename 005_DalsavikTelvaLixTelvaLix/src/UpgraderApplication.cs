@@ -23,8 +23,11 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 		readonly DBVersionInformation UpgradeInformation;
 		readonly DBVersionHandler VersionHandler;
 		readonly DBI_Database UpgradeSchema;
+		// The upgrade windows' title.
+		public readonly string OrganizationName;
 		public DBUpgrader(DBVersionInformation upgradeInformation, string organizationName, MB3Client.ConnectionDefinition connection, DateTime deemedReleaseDate, DBI_Database upgradeSchema) {
 			UpgradeInformation = upgradeInformation;
+			OrganizationName = organizationName;
 			UpgradeSchema = upgradeSchema;
 			BasicDBConnection = connection;
 			BasicDB = new XAFClient(connection, connection.ConnectionInformation.CreateServer().OpenSession(connection.ConnectionInformation, upgradeSchema));
@@ -98,6 +101,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			public MainForm(UpgraderApplication app)
 				: base(Panel.NewCenterColumnPanel()) {
 				Upgrader = app.Upgrader;
+				Text = Upgrader.OrganizationName;
 				new Panel.ColumnPanelArrangerData(FormContents).VerticalGutters.DefaultValue = new Libraries.XAF.UI.Arranger.OneDimensionalArrangerInformation(5);
 				FormContents.Add(Label.NewCenter(GeneralKeyBuilder.T(Strings.Format(KB.K("TelvaLix {0}"), Upgrader.BasicDBConnection.DisplayNameLowercase))));
 				FormContents.Add(CurrentVersionLabel);

@@ -158,10 +158,11 @@ namespace Dalsavik.TelvaLix.Controls {
 			}
 		}
 		/// <summary>
-		/// Resets only the source details and flags. Filename, Organization, server, database name
-		/// and mode are kept. SetEnabled runs again because localFile changed.
+		/// Resets only the source details, flags and the saved credentials (the dialog does not show them). Filename, Organization,
+		/// server, database name and mode are kept. SetEnabled runs again because localFile changed.
 		/// </summary>
 		public void Clear() {
+			Credentials = null;
 			SourceLabel = null;
 			SourceTip = null;
 			Filetype = null;
