@@ -128,6 +128,10 @@ namespace Dalsavik.Tests
 					Assert.True(r.Read());
 					Assert.Equal("HIGH|1", r[0] + "|" + r[1]);
 				}
+				// The scratch database the export was loaded into is dropped.
+				using (var c = Fixture.Open("master"))
+				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM sysdatabases WHERE name = '#" + dbName + "ImportData'", c))
+					Assert.Equal(0, cmd.ExecuteScalar());
 				// The new organization holds a value for each required variable, and the New request state that new requests' histories default to.
 				var db = new MB3Client(connection);
 				try {
