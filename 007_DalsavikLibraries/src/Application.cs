@@ -725,6 +725,18 @@ namespace Dalsavik.Libraries {
 			new HelpUsingFolderOfHtml(attachTo, p.InvariantHelpPath, p.CultureHelpPath, p.GeneralCultureHelpPath, p.OnlineHelpUrl);
 		}
 		/// <summary>
+		/// Process.Start opens a file with its associated program; Mono starts only programs that way, so there an existing
+		/// file is handed to the desktop's opener, xdg-open.
+		/// </summary>
+		static void Open(string file) {
+			if (System.Type.GetType("Mono.Runtime") == null)
+				System.Diagnostics.Process.Start(file);
+			else if (!System.IO.File.Exists(file))
+				throw new System.IO.FileNotFoundException(null, file);
+			else
+				System.Diagnostics.Process.Start(GeneralKeyBuilder.I("xdg-open"), "\"" + file + "\"");
+		}
+		/// <summary>
 		/// Implementation of IHelp.ShowTopic. Tries the specific culture folder, then the general culture folder,
 		/// then the invariant folder and finally the online help, starting the first help file that can be opened.
 		/// </summary>
@@ -745,7 +757,7 @@ namespace Dalsavik.Libraries {
 				// recorded and the next location is tried.
 				tryfile = System.IO.Path.ChangeExtension(System.IO.Path.Combine(CultureHelpPath, topic), GeneralKeyBuilder.I(".htm"));
 				try {
-					System.Diagnostics.Process.Start(tryfile);
+					Open(tryfile);
 					return;
 				} catch (System.Exception ex1) {
 					exceptionCult = ex1;
@@ -754,7 +766,7 @@ namespace Dalsavik.Libraries {
 			if (GeneralCultureHelpPath != null) {
 				tryfile = System.IO.Path.ChangeExtension(System.IO.Path.Combine(GeneralCultureHelpPath, topic), GeneralKeyBuilder.I(".htm"));
 				try {
-					System.Diagnostics.Process.Start(tryfile);
+					Open(tryfile);
 					return;
 				} catch (System.Exception ex1) {
 					exceptionCult = ex1;
@@ -764,7 +776,7 @@ namespace Dalsavik.Libraries {
 			// null like the culture folders are.
 			string tryfile2 = System.IO.Path.ChangeExtension(System.IO.Path.Combine(InvariantHelpPath, topic), GeneralKeyBuilder.I(".htm"));
 			try {
-				System.Diagnostics.Process.Start(tryfile2);
+				Open(tryfile2);
 				return;
 			} catch (System.Exception ex2) {
 				exceptionGeneral = ex2;
@@ -774,7 +786,7 @@ namespace Dalsavik.Libraries {
 				// path separator.
 				string tryfile3 = System.IO.Path.ChangeExtension(System.IO.Path.Combine(OnlineHelpUrl, topic), GeneralKeyBuilder.I(".htm"));
 				try {
-					System.Diagnostics.Process.Start(tryfile3);
+					Open(tryfile3);
 					return;
 				} catch (System.Exception ex3) {
 					exceptionOnline = ex3;
