@@ -19,6 +19,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 			EditDefault,
 			Browse,
 			Report = View,
+			Modify = Edit,
 		}
 
 		public Right View;

@@ -487,7 +487,16 @@ namespace Dalsavik.Libraries.Presentation {
 				/// </summary>
 				SortMask = 0x1E0,
 				SortSourceMask = (SortNever | SortNormal),
+				// The contexts as the older screens name them: the browser's list (also what is printed from it) and a picker's open list.
+				ListColumn = List,
+				Browse = List,
+				Print = List,
+				InfoColumn = OpenCombo,
 			}
+			/// <summary>
+			/// A long descriptive text column: listed and searched, not sorted, not shown in pickers.
+			/// </summary>
+			public const Contexts Dtext = Contexts.List | Contexts.SearchAndFilter;
 			public bool IsVisible {
 				get {
 					// The column is hidden if any hiding attribute reports something other than

@@ -170,6 +170,9 @@ namespace Dalsavik.Libraries.Presentation {
 			);
 		}
 
+		static public Init New(EditInitTarget dest, EditorInitValue source) {
+			return New(dest, source, null);
+		}
 		static public Init New(EditInitTarget dest, EditorInitValue source, EditorInitValue enabler, params TblActionNode.IArg[] eArguments) {
 			return new Init(
 				dest,

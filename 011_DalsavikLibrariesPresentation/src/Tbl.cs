@@ -46,6 +46,9 @@ namespace Dalsavik.Libraries.Presentation {
 		/// </param>
 		/// <param name="attrs">Layout attributes that apply directly to the group, rather than being passed on to any children.</param>
 		/// <returns>The new TblGroupNode</returns>
+		public static TblGroupNode New(Key label, TblLayoutNode.ICtorArg attr1, TblLayoutNode.ICtorArg attr2, params TblLayoutNode[] columns) {
+			return New(label, new[] { attr1, attr2 }, columns);
+		}
 		public static TblGroupNode New(Key label, TblLayoutNode.ICtorArg[] attrs, params TblLayoutNode[] columns) {
 			// The label may be null. The group is then created with no label text, and the
 			// children still have to provide somewhere to place childless subcommands.
@@ -144,6 +147,9 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <returns>The node with the requested properties. Access its Label property but tread lightly.</returns>
 		/// <remarks>The node itself contributes no label. Labels are used by the containing rows of columns which, even when the columns are
 		/// separately arranged, are constructed to hold space for laying out their labels together.</remarks>
+		public static TblMultiColumnNode New(TblLayoutNode.ICtorArg attr, Key[] columnHeaders, params TblRowNode[] columns) {
+			return New(new[] { attr }, columnHeaders, columns);
+		}
 		public static TblMultiColumnNode New(TblLayoutNode.ICtorArg[] attrs, Key[] columnHeaders, params TblRowNode[] columns) {
 			// These locals only pass the arguments through unchanged.
 			TblLayoutNode.ICtorArg[] attrs1 = attrs;
@@ -227,6 +233,12 @@ namespace Dalsavik.Libraries.Presentation {
 		/// Childless subcommands are placed with any preceding Columns.
 		/// </param>
 		/// <returns>The new TblRowNode</returns>
+		public static TblRowNode New(Key label, TblLayoutNode.ICtorArg attr, params TblLayoutNode[] columns) {
+			return New(label, new[] { attr }, columns);
+		}
+		public static TblRowNode New(Key label, TblLayoutNode.ICtorArg attr1, TblLayoutNode.ICtorArg attr2, params TblLayoutNode[] columns) {
+			return New(label, new[] { attr1, attr2 }, columns);
+		}
 		public static TblRowNode New(Key label, TblLayoutNode.ICtorArg[] attrs, params TblLayoutNode[] columns) {
 			return new TblRowNode(label, attrs, columns);
 		}

@@ -669,6 +669,15 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <param name="pricingCostCol"></param>
 		/// <param name="totalCostCol"></param>
 		/// <returns></returns>
+		/// <summary>
+		/// The calculators for whole-number (item) quantities.
+		/// </summary>
+		public static Presentation.Check TotalFromQuantityAndPricingCalculator(object quantityCol, object pricingQuantityCol, object pricingCostCol, object totalCostCol) {
+			return TotalFromQuantityAndPricingCalculator<long>(quantityCol, pricingQuantityCol, pricingCostCol, totalCostCol);
+		}
+		public static Presentation.Check UnitCostFromQuantityAndTotalCalculator(object quantityCol, object totalCostCol, object unitCostCol) {
+			return UnitCostFromQuantityAndTotalCalculator<long>(quantityCol, totalCostCol, unitCostCol);
+		}
 		public static Presentation.Check TotalFromQuantityAndPricingCalculator<T>(object quantityCol, object pricingQuantityCol, object pricingCostCol, object totalCostCol) where T : struct, IComparable<T> {
 			// The total is the only derived operand. Quantity, pricing quantity and pricing cost
 			// are inputs, and all three are passed to the corrector, including any nulls.

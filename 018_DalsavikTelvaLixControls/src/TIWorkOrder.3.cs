@@ -161,5 +161,124 @@ namespace Dalsavik.TelvaLix.Controls {
 				new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.ActualMiscellaneousWorkOrderCost.F.CorrectedCost))
 				);
 		}
+
+		/// <summary>
+		/// Builds the form for an item taken from the demand's storage assignment (or its correction). The cost may follow the
+		/// storage assignment's on-hand value or the demand's cost estimate.
+		/// </summary>
+		private static Tbl ActualItemTbl(bool correction) {
+			var c = new AccountingTransactionWithQuantityDerivationTblCreator<long>(correction ? TId.CorrectionofActualItem : TId.ActualItem, correction, Database.dsMB.Schema.T.ActualItem,
+				AccountingTransactionDerivationTblCreator.ValueInterpretations.PositiveDelta, true, ItemUnitCostTypeOnClient);
+			c.BuildCommonAccountingHeaderControls();
+			c.BuildCommonNonPOActualControls(Database.dsMB.Path.T.ActualItem.F.DemandItemID, new DBI_Path[] { Database.dsMB.Path.T.DemandItem.F.ItemLocationID.F.Code });
+			c.BuildDemandQuantityDisplaysAndSuggestRemainingQuantity(Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.Quantity, Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.ActualQuantity);
+			c.StartCostingLayout();
+			c.StartCostingRow(KB.K("On Hand"));
+			c.AddCostingControl(TblColumnNode.New(Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.OnHand, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(OnHandQuantityId))));
+			c.AddUnitCostEditDisplay(OnHandUnitCostId, true);
+			c.AddCostingControl(TblColumnNode.New(Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.TotalCost, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(OnHandValueId))));
+			c.EndCostingRow();
+			c.Actions.Add(UnitCostFromQuantityAndTotalCalculator<long>(OnHandQuantityId, OnHandValueId, OnHandUnitCostId));
+			c.HandleCostSuggestionWithBasisCost(CalculatedCost, OnHandQuantityId, OnHandValueId, new DerivationTblCreatorBase.SuggestedValueSource(UseCalculatedCost, CostCalculationValueSuggestedSourceId, UsingCalculatedCost));
+			AddDemandedCostSuggestion(c, Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.Quantity, Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.DemandID.F.CostEstimate);
+			c.BuildCostControls(Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.DemandID.F.DemandActualCalculationInitValue);
+			// The item leaves the storage assignment: its cost center, with the on-hand and physical count checks that come with it.
+			c.SetFromCCSourcePath(Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.ItemLocationID);
+			AddActualToCCSetup(c, Database.dsMB.Path.T.ActualItem.F.DemandItemID.F.DemandID);
+			return c.GetTbl(xyzzy.ItemResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.ActualItem.F.Quantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualItem.F.CorrectedQuantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualItem.F.CorrectedCost)));
+		}
+		/// <summary>
+		/// Builds the form for hours of inside labor (or its correction); the cost may follow the hourly rate or the demand's estimate.
+		/// </summary>
+		private static Tbl ActualLaborInsideTbl(bool correction) {
+			var c = new AccountingTransactionWithQuantityDerivationTblCreator<TimeSpan>(correction ? TId.CorrectionofActualHourlyInside : TId.ActualHourlyInside, correction, Database.dsMB.Schema.T.ActualLaborInside,
+				AccountingTransactionDerivationTblCreator.ValueInterpretations.PositiveDelta, true, HourlyUnitCostTypeOnClient);
+			c.BuildCommonAccountingHeaderControls();
+			c.BuildCommonNonPOActualControls(Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, new DBI_Path[] { Database.dsMB.Path.T.DemandLaborInside.F.LaborInsideID.F.Code });
+			c.DetailColumns.Add(TblColumnNode.New(Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID.F.LaborInsideID.F.Cost, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(PricingUnitCostId))));
+			c.BuildDemandQuantityDisplaysAndSuggestRemainingQuantity(Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID.F.Quantity, Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID.F.ActualQuantity);
+			c.StartCostingLayout();
+			c.HandleCostSuggestionWithUnitCost(CalculatedCost, TimeSpan.FromHours(1), PricingUnitCostId, new DerivationTblCreatorBase.SuggestedValueSource(UseCalculatedCost, CostCalculationValueSuggestedSourceId, UsingCalculatedCost));
+			AddDemandedCostSuggestion(c, Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID.F.Quantity, Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID.F.DemandID.F.CostEstimate);
+			c.BuildCostControls(Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID.F.DemandID.F.DemandActualCalculationInitValue);
+			c.SetFromCCSourcePath(Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID.F.LaborInsideID.F.CostCenterID);
+			AddActualToCCSetup(c, Database.dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID.F.DemandID);
+			return c.GetTbl(xyzzy.LaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborInside.F.Quantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborInside.F.CorrectedQuantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborInside.F.CorrectedCost)));
+		}
+		/// <summary>
+		/// Builds the form for inside per-job work (or its correction); the cost may follow the per-job rate or the demand's estimate.
+		/// </summary>
+		private static Tbl ActualOtherWorkInsideTbl(bool correction) {
+			var c = new AccountingTransactionWithQuantityDerivationTblCreator<long>(correction ? TId.CorrectionofActualPerJobInside : TId.ActualPerJobInside, correction, Database.dsMB.Schema.T.ActualOtherWorkInside,
+				AccountingTransactionDerivationTblCreator.ValueInterpretations.PositiveDelta, false, PerJobUnitCostTypeOnClient);
+			c.BuildCommonAccountingHeaderControls();
+			c.BuildCommonNonPOActualControls(Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID, new DBI_Path[] { Database.dsMB.Path.T.DemandOtherWorkInside.F.OtherWorkInsideID.F.Code });
+			c.DetailColumns.Add(TblColumnNode.New(Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID.F.OtherWorkInsideID.F.Cost, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(PricingUnitCostId))));
+			c.BuildDemandQuantityDisplaysAndSuggestRemainingQuantity(Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID.F.Quantity, Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID.F.ActualQuantity);
+			c.StartCostingLayout();
+			c.HandleCostSuggestionWithUnitCost(KB.K("Calculated Job Cost"), 1L, PricingUnitCostId, new DerivationTblCreatorBase.SuggestedValueSource(KB.K("Use calculated job cost"), CostCalculationValueSuggestedSourceId, KB.K("Using calculated job cost")));
+			AddDemandedCostSuggestion(c, Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID.F.Quantity, Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID.F.DemandID.F.CostEstimate);
+			c.BuildCostControls(Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID.F.DemandID.F.DemandActualCalculationInitValue);
+			c.SetFromCCSourcePath(Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID.F.OtherWorkInsideID.F.CostCenterID);
+			AddActualToCCSetup(c, Database.dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID.F.DemandID);
+			return c.GetTbl(xyzzy.LaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.ActualOtherWorkInside.F.Quantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualOtherWorkInside.F.CorrectedQuantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualOtherWorkInside.F.CorrectedCost)));
+		}
+		/// <summary>
+		/// Builds the form for hours of outside labor charged without a purchase order (or its correction), from the vendor's payables.
+		/// </summary>
+		private static Tbl ActualLaborOutsideNonPOTbl(bool correction) {
+			var c = new AccountingTransactionWithQuantityDerivationTblCreator<TimeSpan>(correction ? TId.CorrectionofActualHourlyOutsideNoPO : TId.ActualHourlyOutsideNoPO, correction, Database.dsMB.Schema.T.ActualLaborOutsideNonPO,
+				AccountingTransactionDerivationTblCreator.ValueInterpretations.PositiveDelta, true, HourlyUnitCostTypeOnClient);
+			c.BuildCommonAccountingHeaderControls();
+			c.BuildCommonNonPOActualControls(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID, new DBI_Path[] { Database.dsMB.Path.T.DemandLaborOutside.F.LaborOutsideID.F.Code, Database.dsMB.Path.T.DemandLaborOutside.F.LaborOutsideID.F.VendorID.F.Code });
+			c.DetailColumns.Add(TblColumnNode.New(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID.F.LaborOutsideID.F.Cost, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(PricingUnitCostId))));
+			c.ActualSubstitution(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.VendorID, Database.dsMB.Path.T.Vendor.F.Code, Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID.F.LaborOutsideID.F.VendorID);
+			c.BuildDemandQuantityDisplaysAndSuggestRemainingQuantity(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID.F.Quantity, Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID.F.ActualQuantity);
+			c.StartCostingLayout();
+			c.HandleCostSuggestionWithUnitCost(CalculatedCost, TimeSpan.FromHours(1), PricingUnitCostId, new DerivationTblCreatorBase.SuggestedValueSource(UseCalculatedCost, CostCalculationValueSuggestedSourceId, UsingCalculatedCost));
+			AddDemandedCostSuggestion(c, Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID.F.Quantity, Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID.F.DemandID.F.CostEstimate);
+			c.BuildCostControls(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID.F.DemandID.F.DemandActualCalculationInitValue);
+			c.SetFromCCSourcePath(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.VendorID.F.AccountsPayableCostCenterID);
+			AddActualToCCSetup(c, Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID.F.DemandID);
+			return c.GetTbl(xyzzy.LaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.Quantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.CorrectedQuantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborOutsideNonPO.F.CorrectedCost)));
+		}
+		/// <summary>
+		/// Builds the form for hours of outside labor received against a purchase order line (or its correction).
+		/// </summary>
+		private static Tbl ActualLaborOutsidePOTbl(bool correction) {
+			var c = new AccountingTransactionWithQuantityDerivationTblCreator<TimeSpan>(correction ? TId.CorrectionofActualHourlyOutsideWithPO : TId.ActualHourlyOutsideWithPO, correction, Database.dsMB.Schema.T.ActualLaborOutsidePO,
+				AccountingTransactionDerivationTblCreator.ValueInterpretations.PositiveDelta, true, HourlyUnitCostTypeOnClient);
+			c.BuildCommonAccountingHeaderControls();
+			c.BuildCommonPOReceivingControls(Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID, Database.dsMB.Path.T.ActualLaborOutsidePO.F.ReceiptID, new DBI_Path[] { Database.dsMB.Path.T.POLineLabor.F.DemandLaborOutsideID.F.LaborOutsideID.F.Code, Database.dsMB.Path.T.POLineLabor.F.DemandLaborOutsideID.F.DemandID.F.WorkOrderID.F.Number });
+			c.BuildPOLineQuantityDisplaysAndSuggestRemainingQuantity(Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID.F.Quantity
+				, Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID.F.ReceiveQuantity
+				, Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID.F.POLineID.F.Cost
+				, Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID.F.POLineID.F.ReceiveCost
+				, Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID.F.DemandLaborOutsideID.F.DemandID.PathToReferencedRow
+				, Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID.F.DemandLaborOutsideID.F.Quantity
+			);
+			c.SetFromCCSourcePath(Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID.F.POLineID.F.PurchaseOrderID.F.VendorID.F.AccountsPayableCostCenterID);
+			AddActualToCCSetup(c, Database.dsMB.Path.T.ActualLaborOutsidePO.F.POLineLaborID.F.DemandLaborOutsideID.F.DemandID);
+			return c.GetTbl(xyzzy.PurchasingAndLaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema,
+				new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborOutsidePO.F.Quantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborOutsidePO.F.CorrectedQuantity, NonPerViewColumn), BTbl.ListColumn(Database.dsMB.Path.T.ActualLaborOutsidePO.F.CorrectedCost)));
+		}
+		/// <summary>
+		/// The demand's quantity and cost estimate as a costing row, and the cost they give for the actual's quantity as a suggestion.
+		/// </summary>
+		static void AddDemandedCostSuggestion<QT>(AccountingTransactionWithQuantityDerivationTblCreator<QT> c, DBI_Path demandedQuantity, DBI_Path costEstimate) where QT : struct, IComparable<QT> {
+			c.StartCostingRow(DemandedColumnKey);
+			c.AddCostingControl(TblColumnNode.New(demandedQuantity, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(CostEstimateBasisQuantityId))));
+			c.AddUnitCostEditDisplay(CostEstimateBasisUnitCostId, true);
+			c.AddCostingControl(TblColumnNode.New(costEstimate, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(CostEstimateBasisValueId))));
+			c.EndCostingRow();
+			c.Actions.Add(UnitCostFromQuantityAndTotalCalculator<QT>(CostEstimateBasisQuantityId, CostEstimateBasisValueId, CostEstimateBasisUnitCostId));
+			c.HandleCostSuggestionWithBasisCost(DemandedCostColumnKey, CostEstimateBasisQuantityId, CostEstimateBasisValueId, new DerivationTblCreatorBase.SuggestedValueSource(UseDemandedCost, CostEstimationValueId, UsingDemandedCost));
+		}
+		/// <summary>
+		/// The actual's cost goes to the cost center its work order's expense model gives the demand's expense category.
+		/// </summary>
+		static void AddActualToCCSetup(AccountingTransactionDerivationTblCreator c, DBI_Path demand) {
+			c.Actions.Add(Init.ContinuousNewClone(Database.dsMB.Path.T.AccountingTransaction.F.ToCostCenterID.ReOrientFromRelatedTable(c.MostDerivedTable), new DemandExpenseCostCenterValue(demand)));
+		}
 	}
 }

@@ -10,6 +10,7 @@ using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.Database.Layout;
 using Dalsavik.TelvaLix.Database;
 using static Dalsavik.TelvaLix.Database.dsMB;
+using ControlValue = Dalsavik.Libraries.Presentation.ControlValue;
 
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIWorkOrder : TIGeneralMB3 {

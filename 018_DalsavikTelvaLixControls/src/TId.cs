@@ -17,7 +17,12 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// </summary>
 		public TId ReportSingle => new TId(Compose("Single {0}"));
 		public TId ReportSummary => new TId(Compose("{0} Summary"));
+		public static readonly TId ActualHourlyInside = new TId("Actual Hourly Inside");
+		public static readonly TId ActualHourlyOutsideNoPO = new TId("Actual Hourly Outside no PO");
+		public static readonly TId ActualHourlyOutsideWithPO = new TId("Actual Hourly Outside with PO");
+		public static readonly TId ActualItem = new TId("Actual Item", Images.Item);
 		public static readonly TId ActualMiscellaneousCost = new TId("Actual Miscellaneous Cost", Images.MiscellaneousCost);
+		public static readonly TId ActualPerJobInside = new TId("Actual Per Job Inside");
 		public static readonly TId ActualPerJobOutsideNoPO = new TId("Actual Per Job Outside no PO");
 		public static readonly TId ActualPerJobOutsideWithPO = new TId("Actual Per Job Outside with PO");
 		public static readonly TId AssignmentsOfPersonnel = new TId("Assignments of Personnel");
@@ -29,7 +34,12 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId ClosedWorkOrder = new TId("Closed Work Order", Images.WorkOrderClosed);
 		public static readonly TId CompanyInformation = new TId("Company Information");
 		public static readonly TId Contact = new TId("Contact", Images.Contact);
+		public static readonly TId CorrectionofActualHourlyInside = new TId("Correction of Actual Hourly Inside");
+		public static readonly TId CorrectionofActualHourlyOutsideNoPO = new TId("Correction of Actual Hourly Outside no PO");
+		public static readonly TId CorrectionofActualHourlyOutsideWithPO = new TId("Correction of Actual Hourly Outside with PO");
+		public static readonly TId CorrectionofActualItem = new TId("Correction of Actual Item");
 		public static readonly TId CorrectionofActualMiscellaneousCost = new TId("Correction of Actual Miscellaneous Cost");
+		public static readonly TId CorrectionofActualPerJobInside = new TId("Correction of Actual Per Job Inside");
 		public static readonly TId CorrectionofActualPerJobOutsideNoPO = new TId("Correction of Actual Per Job Outside no PO");
 		public static readonly TId CorrectionofActualPerJobOutsideWithPO = new TId("Correction of Actual Per Job Outside with PO");
 		public static readonly TId CorrectionofChargebackActivity = new TId("Correction of Chargeback Activity", Images.Correction);
