@@ -249,7 +249,7 @@ namespace Dalsavik.TelvaLix.Controls {
         /// Derivation branch for Accounting transactions.
         /// </summary>
         protected partial class AccountingTransactionDerivationTblCreator : DerivationTblCreatorWithQuantityAndCostBase {
-            public List<ETbl.ICtorArg> ETblArgs;
+            public readonly List<ETbl.ICtorArg> ETblArgs = new List<ETbl.ICtorArg>();
             public readonly ValueInterpretations ValueInterpretation;
             // paths used in derived tables.
             public readonly DBI_Path AccountingCostPath;
@@ -265,6 +265,9 @@ namespace Dalsavik.TelvaLix.Controls {
                     );
                 DetailColumns.Add(TblColumnNode.New(dsMB.Path.T.AccountingTransaction.F.UserID.F.ContactID.F.Code.ReOrientFromRelatedTable(this.MostDerivedTable), DCol.Normal, ECol.AllReadonly, new NonDefaultCol())
                     );
+                // A new transaction is entered, and by default takes effect, now.
+                foreach (var date in new[] { dsMB.Path.T.AccountingTransaction.F.EntryDate, dsMB.Path.T.AccountingTransaction.F.EffectiveDate })
+                    Actions.Add(Init.OnLoadNew(new PathTarget(date.ReOrientFromRelatedTable(this.MostDerivedTable)), new EditorCalculatedInitValue(date.ReferencedColumn.EffectiveType, v => DateTime.Now)));
             }
             public virtual void SetFromCCSourcePath(DBI_Path path) {
                 this.FromCCSourcePath = path;
@@ -273,8 +276,8 @@ namespace Dalsavik.TelvaLix.Controls {
                 this.ToCCSourcePath = path;
             }
             public override Tbl GetTbl(params Tbl.IAttr[] tblAttrs) {
-                // The ETbl attribute is built from ETblArgs at this point, so ETblArgs must be set
-                // and complete before GetTbl is called. A null list would throw here.
+                // The ETbl attribute is built from ETblArgs at this point, so ETblArgs must be
+                // complete before GetTbl is called.
                 this.TblAttributes.Add(new ETbl(this.ETblArgs.ToArray()));
                 // The pending costing layout is flushed before the cost-center and cloning actions
                 // below are added.

@@ -58,8 +58,11 @@ namespace Dalsavik.TelvaLix.Controls {
 					EndCostingRow();
 					SetupOldThisNewValues(KB.K("Cost before correction"), new DBI_Path(OriginalRecordPath.PathToReferencedRow, NetCostPath), ThisCostId, NewNetCostId);
 				}
-				else
+				else {
+					// An original record's corrected cost starts as its own cost.
+					DetailColumns.Add(TblColumnNode.New(NetCostPath, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(NewNetCostId))));
 					SetupOldThisNewValues(KB.K("Cost before correction"), NetCostPath, ThisCostId, NewNetCostId);
+				}
 			}
 		}
 		protected partial class AccountingTransactionWithQuantityDerivationTblCreator<QT> {
@@ -122,6 +125,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					SetupOldThisNewValues(QuantityBeforeCorrectionLabel, new DBI_Path(OriginalRecordPath.PathToReferencedRow, NetQuantityPath), ThisQuantityId, NewNetQuantityId);
 				}
 				else {
+					DetailColumns.Add(TblColumnNode.New(NetQuantityPath, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(NewNetQuantityId))));
 					SetupOldThisNewValues(QuantityBeforeCorrectionLabel, NetQuantityPath, ThisQuantityId, NewNetQuantityId);
 					AddQuantitySuggestion(new SuggestedValueSource(useRemaining, RemainingQuantityId, usingRemaining));
 					CreateSuggestedQuantitySelectorControl(RemainingQuantityId);

@@ -16,7 +16,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// </summary>
 		static EnumValueTextRepresentations DemandActualCalculationInitValueText {
 			get {
-				return new EnumValueTextRepresentations(new Key[] { KB.K("Manually Enter Cost"), UseCalculatedCost, UseDemandedCost }, null, new object[] { 0, 1, 2 }, 1u, null);
+				return new EnumValueTextRepresentations(new Key[] { KB.K("Manually Enter Cost"), UseCalculatedCost, UseDemandedCost }, null, new object[] { 0L, 1L, 2L }, 1u, null);
 			}
 		}
 		/// <summary>
@@ -44,8 +44,10 @@ namespace Dalsavik.TelvaLix.Controls {
 			protected void BuildHeaderControls(DBI_Path owner, DBI_Path ownerDisplay, DBI_Path actualCalculationInitValue) {
 				DetailColumns.Add(TblFixedRecordTypeNode.New());
 				DetailColumns.Add(TblColumnNode.New(owner.ReOrientFromRelatedTable(MostDerivedTable), new DCol(Fmt.SetDisplayPath(ownerDisplay)), new ECol(ECol.ReadonlyInUpdateAccess, Fmt.SetDisplayPath(ownerDisplay)), new NonDefaultCol()));
-				DetailColumns.Add(TblColumnNode.New(KB.K("Actual Cost Default"), actualCalculationInitValue.ReOrientFromRelatedTable(MostDerivedTable),
-					new DCol(Fmt.SetEnumText(DemandActualCalculationInitValueText)), new ECol(Fmt.SetEnumText(DemandActualCalculationInitValueText))));
+				var initValue = actualCalculationInitValue.ReOrientFromRelatedTable(MostDerivedTable);
+				DetailColumns.Add(TblColumnNode.New(KB.K("Actual Cost Default"), initValue, new DCol(Fmt.SetEnumText(DemandActualCalculationInitValueText)), new ECol(Fmt.SetEnumText(DemandActualCalculationInitValueText))));
+				// A new demand's actuals use the calculated cost unless the demand defaults say otherwise.
+				Actions.Add(Init.OnLoadNew(new PathTarget(initValue), new EditorCalculatedInitValue(initValue.ReferencedColumn.EffectiveType, v => v[0] ?? 1L, new EditorPathValue(initValue))));
 			}
 			/// <summary>
 			/// The picker of the storage assignment (item and storeroom) the item comes from.
@@ -104,7 +106,9 @@ namespace Dalsavik.TelvaLix.Controls {
 			}
 			public void BuildCommonDemandHeaderControls() {
 				BuildHeaderControls(dsMB.Path.T.Demand.F.WorkOrderID, dsMB.Path.T.WorkOrder.F.Number, dsMB.Path.T.Demand.F.DemandActualCalculationInitValue);
-				DetailColumns.Add(TblColumnNode.New(dsMB.Path.T.Demand.F.EntryDate.ReOrientFromRelatedTable(MostDerivedTable), DCol.Normal, ECol.AllReadonly, new NonDefaultCol()));
+				var entryDate = dsMB.Path.T.Demand.F.EntryDate.ReOrientFromRelatedTable(MostDerivedTable);
+				DetailColumns.Add(TblColumnNode.New(entryDate, DCol.Normal, ECol.AllReadonly, new NonDefaultCol()));
+				Actions.Add(Init.OnLoadNew(new PathTarget(entryDate), new EditorCalculatedInitValue(entryDate.ReferencedColumn.EffectiveType, v => DateTime.Now)));
 			}
 			/// <summary>
 			/// The browsette of the actuals recorded against this demand (not in the defaults editor).
@@ -137,7 +141,9 @@ namespace Dalsavik.TelvaLix.Controls {
 			/// </summary>
 			public void BuildDemandQuantityControls(params TblRowNode[] rows) {
 				DetailColumns.Add(TblUnboundControlNode.StoredEditorValue(BeforeCorrectionQuantityId, QuantityTypeInfo));
-				Actions.Add(Init.OnLoad(new ControlTarget(BeforeCorrectionQuantityId), new EditorPathValue(QuantityPath)));
+				// The quantity the demand held before this edit (none for a new demand).
+				Actions.Add(Init.New(new ControlTarget(BeforeCorrectionQuantityId), new EditorPathValue(QuantityPath), null, TblActionNode.Activity.OnLoad,
+					TblActionNode.SelectiveActivity(TblActionNode.Activity.Disabled, EdtMode.New, EdtMode.Clone)));
 				var allRows = new List<TblRowNode> {
 					TblRowNode.New(AlreadyUsed, new TblLayoutNode.ICtorArg[] { ECol.Normal },
 						TblColumnNode.New(NetQuantityPath, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(AlreadyUsedQuantityId))),

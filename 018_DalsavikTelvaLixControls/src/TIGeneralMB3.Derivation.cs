@@ -53,11 +53,11 @@ namespace Dalsavik.TelvaLix.Controls {
 				var labels = new Key[sources.Count + 1];
 				var values = new object[sources.Count + 1];
 				labels[0] = manualLabel;
-				values[0] = 0;
+				values[0] = 0L;
 				int defaultChoice = 0;
 				for (int i = 0; i < sources.Count; ++i) {
 					labels[i + 1] = sources[i].Label;
-					values[i + 1] = i + 1;
+					values[i + 1] = (long)(i + 1);
 					if (Equals(sources[i].SourceValueId, defaultSource))
 						defaultChoice = i + 1;
 					int choice = i + 1;
@@ -141,11 +141,21 @@ namespace Dalsavik.TelvaLix.Controls {
 				FlushCostingLayout();
 				DetailColumns.Add(node);
 			}
+			/// <summary>
+			/// The costing rows' columns: quantity (or hours), unit cost (or hourly rate) and total; the total alone without a quantity.
+			/// </summary>
+			Key[] CostingColumnHeaders {
+				get {
+					if (pQuantityPath == null)
+						return new Key[] { TotalCostLabel };
+					return pQuantityPath.ReferencedColumn.EffectiveType is IntervalTypeInfo ? MulticolumnHoursHourlyRateTotalLabels : MulticolumnQuantityUnitCostTotalLabels;
+				}
+			}
 			protected void FlushCostingLayout() {
 				if (CostingRowControls != null)
 					EndCostingRow();
 				if (CostingRows != null && CostingRows.Count > 0)
-					DetailColumns.Add(TblMultiColumnNode.New(new TblLayoutNode.ICtorArg[] { DCol.Normal, ECol.Normal }, null, CostingRows.ToArray()));
+					DetailColumns.Add(TblMultiColumnNode.New(new TblLayoutNode.ICtorArg[] { DCol.Normal, ECol.Normal }, CostingColumnHeaders, CostingRows.ToArray()));
 				CostingRows = null;
 			}
 			/// <summary>

@@ -450,6 +450,17 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// </summary>
 		protected TIGeneralMB3() {
 		}
+		/// <summary>
+		/// Unit costs are edited and calculated to four decimals (the totals they give are rounded to the cent of the Currency
+		/// columns); the costing rows' columns are the quantity, the unit cost and the total.
+		/// </summary>
+		static TIGeneralMB3() {
+			ItemUnitCostTypeOnClient = HourlyUnitCostTypeOnClient = PerJobUnitCostTypeOnClient = POMiscellaneousUnitCostTypeOnClient =
+				ItemUnitCostTypeOnServer = HourlyCostTypeOnServer = new CurrencyTypeInfo(0.0001m, -922337203685477.5808m, 922337203685477.5807m, true);
+			TotalCostLabel = KB.K("Total Cost");
+			MulticolumnQuantityUnitCostTotalLabels = new Key[] { KB.K("Quantity"), KB.K("Unit Cost"), TotalCostLabel };
+			MulticolumnHoursHourlyRateTotalLabels = new Key[] { KB.K("Hours"), KB.K("Hourly Rate"), TotalCostLabel };
+		}
 
 		/// <summary>
 		/// Returns a key built from the key of <paramref name="endPath"/> together with the label of its table and the key of the

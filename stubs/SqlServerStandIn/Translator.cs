@@ -468,9 +468,11 @@ public class Translator {
 				string Match(string child, string par) => string.Join(" AND ", cols.Select((c, i) => $"{Id(keys[i])} = {child}.{Id(c)}"));
 				string ChildMatch = string.Join(" AND ", cols.Select((c, i) => $"{Id(c)} = OLD.{Id(keys[i])}"));
 				string NotNull = string.Join(" AND ", cols.Select(c => $"NEW.{Id(c)} IS NOT NULL"));
+				// SQL Server checks a foreign key after the statement, so a row may reference itself.
+				string Self = parent.Equals(table, StringComparison.OrdinalIgnoreCase) ? " AND NOT (" + string.Join(" AND ", cols.Select((c, i) => $"NEW.{Id(keys[i])} = NEW.{Id(c)}")) + ")" : "";
 				string Raise(string verb, string t, IEnumerable<string> c) => $"SELECT RAISE(ABORT, 'FK|{verb}|{name.Replace("'", "''")}|{t}|{string.Join(", ", c)}')";
 				foreach (var (when, verb) in new[] { ("INSERT", "INSERT"), ($"UPDATE OF {string.Join(", ", cols.Select(Id))}", "UPDATE") })
-					yield return $"CREATE TRIGGER {Id("FK:" + name + ":" + verb)} BEFORE {when} ON {Id(table)} WHEN {NotNull} AND NOT EXISTS (SELECT 1 FROM {Id(parent)} WHERE {Match("NEW", null)}) BEGIN {Raise(verb, parent, keys)}; END";
+					yield return $"CREATE TRIGGER {Id("FK:" + name + ":" + verb)} BEFORE {when} ON {Id(table)} WHEN {NotNull}{Self} AND NOT EXISTS (SELECT 1 FROM {Id(parent)} WHERE {Match("NEW", null)}) BEGIN {Raise(verb, parent, keys)}; END";
 				if (f.DeleteAction == DeleteUpdateAction.Cascade)
 					yield return $"CREATE TRIGGER {Id("FK:" + name + ":DELETE")} AFTER DELETE ON {Id(parent)} BEGIN DELETE FROM {Id(table)} WHERE {ChildMatch}; END";
 				else if (f.DeleteAction == DeleteUpdateAction.SetNull)

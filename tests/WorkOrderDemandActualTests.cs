@@ -1,0 +1,172 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.Libraries.XAF.UI.MSWindows;
+using Dalsavik.TelvaLix.Controls;
+using Dalsavik.TelvaLix.Database;
+using Dalsavik.TelvaLix.TelvaLix;
+using Xunit;
+
+namespace Dalsavik.Tests {
+	/// <summary>
+	/// 018's work order demand and actual editors (TIWorkOrder's own builders) on an organization on the SQL Server stand-in,
+	/// opened behind the licence check.
+	/// </summary>
+	public class WorkOrderDemandActualTests : IClassFixture<SqlServerStandInFixture> {
+		readonly SqlServerStandInFixture Fixture;
+		public WorkOrderDemandActualTests(SqlServerStandInFixture fixture) {
+			Fixture = fixture;
+		}
+		static void Execute(System.Data.SqlClient.SqlConnection c, string sql, params object[] values) {
+			using (var cmd = new System.Data.SqlClient.SqlCommand(sql, c)) {
+				for (int i = 0; i < values.Length; i++)
+					cmd.Parameters.AddWithValue("@P" + i, values[i]);
+				cmd.ExecuteNonQuery();
+			}
+		}
+		static object[] Row(System.Data.SqlClient.SqlConnection c, string sql) {
+			using (var cmd = new System.Data.SqlClient.SqlCommand(sql, c))
+			using (var r = cmd.ExecuteReader()) {
+				Assert.True(r.Read());
+				var values = new object[r.FieldCount];
+				r.GetValues(values);
+				Assert.False(r.Read());
+				return values;
+			}
+		}
+		static Tbl Builder(string name, params object[] args) {
+			return (Tbl)typeof(TIWorkOrder).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
+		}
+		/// <summary>
+		/// Open a new record of tbl in its editor with the given path values, and save it.
+		/// </summary>
+		static void SaveNew(UIFactory ui, XAFClient db, Tbl tbl, params (DBI_Path path, object value)[] values) {
+			var inits = values.Select(v => (TblActionNode)Init.OnLoad(new PathTarget(v.path), new ConstantValue(v.value))).ToList();
+			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, EdtMode.New, new object[][] { new object[] { null } },
+				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
+			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+			try {
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			}
+			finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+		}
+
+		// A work order whose expense model charges labor to the Shop cost center: an item demand of 12 from a storeroom holding 10
+		// (worth 25.00), the other 2 bought at 30.00 for 10, gets the calculated cost 31.00 as its estimate; 3 hours of a 20.00/hour tradesman against a labor demand
+		// of 3 hours cost 60.00, from the tradesman's cost center to the one the expense model gives the demand's category.
+		/// <summary>
+		/// The organization's application as Open makes it, set up as it is once its licence check has passed: the Normal mode and
+		/// the TelvaLix, work order labor, inventory and accounting licence groups are on.
+		/// </summary>
+		class BehindTheLicenceCheck : TelvaLixApplication {
+			public BehindTheLicenceCheck(string organizationName, MB3Client.MBConnectionDefinition connection)
+				: base(Modes[0], false, organizationName, connection) {
+			}
+			public override void SetupApplication() {
+				OpenDatabase();
+				SettableFeatureGroup.SetAllDisabled();
+				foreach (var group in new[] { Mode.ModeGroup, xyzzy.CoreLicenseGroup, xyzzy.WorkOrderLaborLicenseGroup, xyzzy.InventoryLicenseGroup, xyzzy.AccountingLicenseGroup })
+					group.SetEnabled(true);
+				OpenMainWindow();
+			}
+		}
+		/// <summary>
+		/// A browse Tbl listing table's records by code, for the links whose tables' own browse Tbls TIWorkOrder's static constructor and
+		/// TIItem register (issues 26, 27; not yet in the build).
+		/// </summary>
+		static void RegisterPicker(DBI_Table table, DBI_Path code) {
+			TblRegistry.DefineBrowseTbl(table, new DelayedCreateTbl(new Tbl(table, Dalsavik.TelvaLix.Controls.TId.DemandItem, new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(code)) },
+				new TblLayoutNodeArray(TblColumnNode.New(code, DCol.Normal)))));
+		}
+
+		// A work order whose expense model charges labor to the Shop cost center: an item demand of 12 from a storeroom holding 10
+		// (worth 25.00), the other 2 bought at 30.00 for 10, gets the calculated cost 31.00 as its estimate and the model's item
+		// category; 3 hours of a 20.00/hour tradesman against a labor demand of 3 hours (whose actuals use the calculated cost) cost
+		// 60.00, from the tradesman's cost center to the one the expense model gives the demand's category.
+		[Fact]
+		public void ItemDemandAndLaborInsideActualAreCostedAndCharged() {
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
+			Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			string login = Libraries.Application.Instance.UserName, dbName = "WO" + Guid.NewGuid().ToString("N");
+			using (var master = Fixture.Open("master")) {
+				Execute(master, "CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'");
+				Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
+			}
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
+				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
+			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
+			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			created.CloseDatabase();
+			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Org " + dbName);
+			var breakIn = new Dalsavik.TelvaLix.MBUtility.BreakInVerb.Definition();
+			breakIn.Parse(new[] { "/OrganizationName:Org " + dbName, "/ContactCode:admin", "+ForceCreate" });
+			breakIn.CheckRequired();
+			breakIn.RunVerb();
+			Guid shop = Guid.NewGuid(), stores = Guid.NewGuid(), trades = Guid.NewGuid(), labor = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(),
+				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), state = Guid.NewGuid(), history = Guid.NewGuid(), workOrder = Guid.NewGuid(),
+				tradesman = Guid.NewGuid(), demand = Guid.NewGuid(), demandLabor = Guid.NewGuid();
+			using (var c = Fixture.Open(dbName)) {
+				foreach (var (id, code) in new[] { (shop, "Shop"), (stores, "Stores"), (trades, "Trades") })
+					Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, @P1)", id, code);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Labor', 1, 0, 0)", labor);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Parts', 0, 1, 0)", items);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, stores);
+				Guid laborEntry = Guid.NewGuid(), itemEntry = Guid.NewGuid();
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", laborEntry, model, labor, shop);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", itemEntry, model, items, stores);
+				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1", itemEntry, laborEntry);
+				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
+				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt')", item);
+				Guid vendor = Guid.NewGuid(), price = Guid.NewGuid();
+				Execute(c, "INSERT INTO \"Vendor\" (\"Id\", \"Code\", \"AccountsPayableCostCenterID\") VALUES (@P0, 'Acme', @P1)", vendor, stores);
+				Execute(c, "INSERT INTO \"ItemPrice\" (\"Id\", \"ItemID\", \"VendorID\", \"Quantity\", \"Cost\") VALUES (@P0, @P1, @P2, 10, 30)", price, item, vendor);
+				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\", \"ItemPriceID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2, @P3)", itemLocation, item, location, price);
+				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\", \"CostCenterID\", \"OnHand\", \"Available\", \"TotalCost\") VALUES (@P0, @P1, @P2, 10, 10, 25)", Guid.NewGuid(), itemLocation, stores);
+				Execute(c, "INSERT INTO \"WorkOrderState\" (\"Id\", \"Code\", \"FilterAsDraft\", \"FilterAsClosed\", \"FilterAsVoid\", \"DemandCountsActive\", \"TemporaryStorageActive\", \"CanModifyDemands\", \"CanModifyActuals\", \"CanModifyPOLines\", \"CanModifyChargebacks\", \"CanModifyChargebackLines\", \"CanModifyDefinitionFields\", \"CanModifyOperationalFields\", \"AffectsFuturePMGeneration\", \"FilterAsOpen\") VALUES (@P0, 'Open', 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1)", state);
+				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO1', @P1, @P2, '2026-01-05', '2026-01-06', 0)", workOrder, location, model);
+				Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") VALUES (@P0, @P1, '2026-01-05', '2026-01-05', 0, @P2)", history, workOrder, state);
+				Execute(c, "UPDATE \"WorkOrder\" SET \"CurrentWorkOrderStateHistoryID\" = @P0", history);
+				Execute(c, "INSERT INTO \"LaborInside\" (\"Id\", \"Code\", \"CostCenterID\", \"Cost\") VALUES (@P0, 'Fitter', @P1, 20)", tradesman, trades);
+				Execute(c, "INSERT INTO \"Demand\" (\"Id\", \"WorkOrderID\", \"DemandActualCalculationInitValue\", \"WorkOrderExpenseCategoryID\", \"EntryDate\", \"CostEstimate\") VALUES (@P0, @P1, 1, @P2, '2026-01-05', 60)", demand, workOrder, labor);
+				Execute(c, "INSERT INTO \"DemandLaborInside\" (\"Id\", \"DemandID\", \"LaborInsideID\", \"Quantity\") VALUES (@P0, @P1, @P2, '1900-01-01T03:00:00')", demandLabor, demand, tradesman);
+			}
+			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
+			Libraries.Application.ReplaceActiveApplication(app);
+			var main = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
+			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
+			try {
+				foreach (var (table, code) in new (DBI_Table, DBI_Path)[] { (dsMB.Schema.T.WorkOrder, dsMB.Path.T.WorkOrder.F.Number), (dsMB.Schema.T.ItemLocation, dsMB.Path.T.ItemLocation.F.Code),
+						(dsMB.Schema.T.WorkOrderExpenseCategory, dsMB.Path.T.WorkOrderExpenseCategory.F.Code) })
+					RegisterPicker(table, code);
+				// The demand browse Tbl and the actuals' browse creators as TIWorkOrder's static constructor defines them.
+				TblRegistry.DefineBrowseTbl(dsMB.Schema.T.DemandLaborInside, new DelayedCreateTbl(() => Builder("DemandLaborInsideTbl", true, false)));
+				foreach (var (field, builder) in new[] { ("ActualItemBrowseTblCreator", "ActualItemTbl"), ("ActualLaborInsideBrowseTblCreator", "ActualLaborInsideTbl") })
+					typeof(TIWorkOrder).GetField(field).SetValue(null, new DelayedCreateTbl(() => Builder(builder, false)));
+				var ui = app.GetInterface<UIFactory>();
+				SaveNew(ui, db, Builder("DemandItemTbl", false, false), (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
+					(dsMB.Path.T.DemandItem.F.Quantity, 12L));
+				SaveNew(ui, db, Builder("ActualLaborInsideTbl", false), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
+			}
+			finally {
+				main.CloseForm(UIDialogResult.Cancel);
+				SettableFeatureGroup.SetAllDisabled();
+			}
+			using (var c = Fixture.Open(dbName)) {
+				Assert.Equal(new object[] { 12L, 31m, items, 1L }, Row(c, "SELECT DI.\"Quantity\", D.\"CostEstimate\", D.\"WorkOrderExpenseCategoryID\", D.\"DemandActualCalculationInitValue\" FROM \"DemandItem\" AS DI JOIN \"Demand\" AS D ON D.\"Id\" = DI.\"DemandID\" WHERE DI.\"ItemLocationID\" = '" + itemLocation + "'")
+					.Select(v => v is int i ? (long)i : v is short s ? (long)s : v is byte b ? (long)b : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+				Assert.Equal(new object[] { 60m, trades, shop }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ActualLaborInside\" AS A JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\"")
+					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+			}
+		}
+	}
+}
