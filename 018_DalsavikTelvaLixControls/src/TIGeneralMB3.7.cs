@@ -67,25 +67,49 @@ namespace Dalsavik.TelvaLix.Controls {
 
 		public Tbl GetLocationTbl()
 		{
-			dsMB.SchemaClass.DBI_RelativeLocation table = dsMB.Schema.T.RelativeLocation;
+			dsMB.SchemaClass.DBI_PlainRelativeLocation table = dsMB.Schema.T.PlainRelativeLocation;
 			TId subformTId = TId.SubLocation;
 			Tbl.IAttr[] tblAttrs = new Tbl.IAttr[]{
 				LocationGroup,
-				new BTbl(dsMB.Path.T.RelativeLocation.F.Code.ListColumn(),
-				dsMB.Path.T.RelativeLocation.F.LocationID.F.Desc.ListColumn(NonPerViewColumn)),
+				new BTbl(dsMB.Path.T.PlainRelativeLocation.F.RelativeLocationID.F.Code.ListColumn(),
+				dsMB.Path.T.PlainRelativeLocation.F.RelativeLocationID.F.LocationID.F.Desc.ListColumn(NonPerViewColumn)),
 				new ETbl()
 			};
 			// The fixed record type node comes first so the record type is shown above the code
-			// and location fields.
+			// and location fields. A sub location is a PlainRelativeLocation: its RelativeLocation
+			// and Location base rows are made with it, where the RelativeLocation base table alone
+			// would get no new row.
 			TblLayoutNodeArray basicLayout = new TblLayoutNodeArray(
 				TblFixedRecordTypeNode.New(),
-				dsMB.Path.T.RelativeLocation.F.Code.New(DCol.Normal),
-				dsMB.Path.T.RelativeLocation.F.LocationID.F.Desc.New(DCol.Normal),
-				dsMB.Path.T.RelativeLocation.F.LocationID.F.Comment.New(DCol.Normal),
-				dsMB.Path.T.RelativeLocation.F.LocationID.F.Code.New(DCol.Normal),
-				dsMB.Path.T.RelativeLocation.F.LocationID.F.GISLocation.New(DCol.Normal, ECol.Normal)
+				dsMB.Path.T.PlainRelativeLocation.F.RelativeLocationID.F.Code.New(DCol.Normal, ECol.Normal),
+				dsMB.Path.T.PlainRelativeLocation.F.RelativeLocationID.F.LocationID.F.Desc.New(DCol.Normal, ECol.Normal),
+				dsMB.Path.T.PlainRelativeLocation.F.RelativeLocationID.F.ContainingLocationID.New(DCol.Normal, ECol.Normal),
+				dsMB.Path.T.PlainRelativeLocation.F.RelativeLocationID.F.LocationID.F.Comment.New(DCol.Normal, ECol.Normal),
+				dsMB.Path.T.PlainRelativeLocation.F.RelativeLocationID.F.LocationID.F.Code.New(DCol.Normal),
+				dsMB.Path.T.PlainRelativeLocation.F.RelativeLocationID.F.LocationID.F.GISLocation.New(DCol.Normal, ECol.Normal)
 			);
 			return new Tbl(table, subformTId, tblAttrs, basicLayout, new TblActionNode[0]);
+		}
+		#endregion
+
+		#region Registered browse Tbls
+		/// <summary>
+		/// The contacts, by code, with their business phone and email.
+		/// </summary>
+		public static readonly DelayedCreateTbl ContactBrowseTblCreator = new DelayedCreateTbl(delegate () {
+			var C = dsMB.Path.T.Contact.F;
+			return new Tbl(dsMB.Schema.T.Contact, TId.Contact, new Tbl.IAttr[] { ContactsDependentGroup, new BTbl(C.Code.ListColumn(), C.BusinessPhone.ListColumn(), C.Email.ListColumn()) },
+				new TblLayoutNodeArray(C.Code.New(DCol.Normal), C.BusinessPhone.New(DCol.Normal), C.Email.New(DCol.Normal), C.LocationID.F.Code.New(DCol.Normal)));
+		});
+		/// <summary>
+		/// The browser that a link to each table picks from, and that a browsette on it falls back to (011 Fmt).
+		/// </summary>
+		static TIGeneralMB3() {
+			DefineBrowseTbl(dsMB.Schema.T.Contact, ContactBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.Location, TILocations.AllLocationBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.Unit, TILocations.UnitBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.PermanentStorage, TILocations.PermanentStorageBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.ActiveTemporaryStorageWithItemAssignments, TILocations.ActiveTemporaryStorageWithItemAssignmentsBrowseTblCreator);
 		}
 		#endregion
 

@@ -50,6 +50,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId InProgressRequestInProgressDateHistogram = new TId("In Progress Request In Progress Date Histogram");
 		public static readonly TId Item = new TId("Item", Images.Item);
 		public static readonly TId Labor = new TId("Labor", Images.LaborInside);
+		public static readonly TId Location = new TId("Location", Images.PlainRelativeLocation);
 		public static readonly TId MiscellaneousCost = new TId("Miscellaneous Cost", Images.MiscellaneousCost);
 		public static readonly TId MyAssignmentOverview = new TId("My Assignment Overview");
 		public static readonly TId OpenWorkOrder = new TId("Open Work Order", Images.WorkOrderOpen);
@@ -72,6 +73,8 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId Settings = new TId("Settings");
 		public static readonly TId Storeroom = new TId("Storeroom", Images.PermanentStorage);
 		public static readonly TId SubLocation = new TId("Sub Location", Images.PlainRelativeLocation);
+		public static readonly TId TemporaryItemLocation = new TId("Temporary Item Location", Images.TemporaryStorage);
+		public static readonly TId TemporaryStorage = new TId("Temporary Storage", Images.TemporaryStorage);
 		public static readonly TId Task = new TId("Task", Images.Task);
 		public static readonly TId TaskDemandHourlyInside = new TId("Task Demand Hourly Inside");
 		public static readonly TId TaskDemandHourlyOutside = new TId("Task Demand Hourly Outside");

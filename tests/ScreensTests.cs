@@ -1,0 +1,94 @@
+using System.Linq;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.Libraries.XAF.UI.MSWindows;
+using Dalsavik.TelvaLix.Controls;
+using Dalsavik.TelvaLix.Database;
+using Xunit;
+
+namespace Dalsavik.Tests {
+	/// <summary>
+	/// The main window's screens (TIGeneralMB3.TelvaLixMainMenu) edit records of an organization on the SQL Server stand-in.
+	/// </summary>
+	[Collection("Screens")]
+	public class ScreensTests : IClassFixture<SqlServerStandInFixture> {
+		readonly SqlServerStandInFixture Fixture;
+		public ScreensTests(SqlServerStandInFixture fixture) {
+			Fixture = fixture;
+		}
+		/// <summary>
+		/// A new organization opened as the start form opens it, up to its licence check (which refuses every key): the
+		/// TelvaLix application with its services, the mode's and the core licence's feature groups on.
+		/// </summary>
+		MB3Client Open(out UIFactory ui) {
+			Libraries.Application.SetApplicationObject(new Dalsavik.TelvaLix.TelvaLix.PickOrganizationApplication());
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, "Org" + System.Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
+			Dalsavik.TelvaLix.TelvaLix.DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			created.CloseDatabase();
+			var app = TelvaLixApplication.CreateTelvaLixApplication(TelvaLixApplication.Modes[0], true, "Org", connection);
+			Libraries.Application.SetApplicationObject(app);
+			SettableFeatureGroup.SetAllDisabled();
+			TelvaLixApplication.Modes[0].ModeGroup.SetEnabled(true);
+			xyzzy.CoreLicenseGroup.SetEnabled(true);
+			ui = app.GetInterface<UIFactory>();
+			return new MB3Client(connection);
+		}
+		static Tbl Screen(string group, string screen) {
+			return ((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == group).subMenu.Single(m => m.name.IdentifyingName == screen)).TblCreator.Tbl;
+		}
+		static EditForm Edit(UIFactory ui, MB3Client db, Tbl tbl, EdtMode mode, params object[] ids) {
+			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, mode, new object[][] { ids }, ApplicationTblDefaults.NoModeRestrictions, null, null, false, null);
+			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Last();
+			Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+			return form;
+		}
+
+		static System.Collections.Generic.List<IInputControl> Inputs(EditForm form) {
+			var inputs = new System.Collections.Generic.List<IInputControl>();
+			form.VisitChildren<IInputControl>(c => inputs.Add(c));
+			System.Console.WriteLine(string.Join(",", inputs.Select(c => c.GetType().Name)));
+			return inputs;
+		}
+		static object APostalAddress(MB3Client db, string code) {
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.PostalAddress, dsMB.Schema.T.Location);
+				var row = (dsMB.PostalAddressRow)db.AddNewRowAndBases(ds, dsMB.Schema.T.PostalAddress);
+				row.F.Code = code;
+				db.Update(ds);
+				return row.F.LocationID;
+			}
+		}
+
+		/// <summary>
+		/// Units > Sub Location, New: the sub location's code, description and comment are typed, the location it is in is picked
+		/// from the locations' browser, and the record is saved with its location.
+		/// </summary>
+		[Fact]
+		public void SubLocationNewSavesItsLocation() {
+			var db = Open(out UIFactory ui);
+			var building = APostalAddress(db, "Building");
+			var form = Edit(ui, db, Screen("Units", "Sub Location"), EdtMode.New, new object[] { null });
+			try {
+				var inputs = Inputs(form);
+				inputs[0].Value = "Room 1";
+				Assert.Equal(TILocations.AllLocationBrowseTblCreator.Tbl, ((BrowseControlWithValue)inputs[2]).TInfo);
+				((BrowseControlWithValue)inputs[2]).Value = new Libraries.Collections.Set<object> { building };
+				inputs[4].Value = "Second floor";
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.RelativeLocation, null, null, null);
+				var row = Assert.Single(ds.T.RelativeLocation.Rows.Cast<dsMB.RelativeLocationRow>());
+				Assert.Equal("Room 1", row.F.Code);
+				Assert.Equal(building, row.F.ContainingLocationID);
+			}
+		}
+	}
+}
