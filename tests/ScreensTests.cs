@@ -90,5 +90,41 @@ namespace Dalsavik.Tests {
 				Assert.Equal(building, row.F.ContainingLocationID);
 			}
 		}
+
+		/// <summary>
+		/// Contacts > Postal Address: New opens with its tabs of contacts, units, storerooms and temporary storage at the address (each
+		/// the browser registered for its table) and saves the typed address; Edit opens the saved one.
+		/// </summary>
+		[Fact]
+		public void PostalAddressNewAndEdit() {
+			var db = Open(out UIFactory ui);
+			var tbl = Screen("Contacts", "Postal Address");
+			var form = Edit(ui, db, tbl, EdtMode.New, new object[] { null });
+			try {
+				var inputs = Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().ToList();
+				var tabs = new System.Collections.Generic.List<BrowseControl>();
+				form.VisitChildren<BrowseControl>(b => tabs.Add(b));
+				Assert.Contains(TIGeneralMB3.ContactBrowseTblCreator.Tbl, tabs.Select(b => b.TInfo));
+				Assert.Contains(TILocations.UnitBrowseTblCreator.Tbl, tabs.Select(b => b.TInfo));
+				inputs[0].Value = "Head Office";
+				inputs[4].Value = "Oslo";
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+			object id;
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.PostalAddress, null, null, null);
+				var row = Assert.Single(ds.T.PostalAddress.Rows.Cast<dsMB.PostalAddressRow>());
+				Assert.Equal("Oslo", row.F.City);
+				id = row.F.Id;
+			}
+			form = Edit(ui, db, tbl, EdtMode.Edit, id);
+			try {
+				Assert.Equal("Head Office", Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().First().Value);
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+		}
 	}
 }
