@@ -126,5 +126,39 @@ namespace Dalsavik.Tests {
 				form.CloseForm(UIDialogResult.Cancel);
 			}
 		}
+
+		/// <summary>
+		/// Administration > Company Information, Edit: the company location and the purchasing contact are picked from the locations'
+		/// and contacts' browsers and saved in their variables.
+		/// </summary>
+		[Fact]
+		public void CompanyInformationPicksTheCompanyLocationAndPurchasingContact() {
+			var db = Open(out UIFactory ui);
+			xyzzy.PurchasingLicenseGroup.SetEnabled(true);
+			var office = APostalAddress(db, "Office");
+			object buyer;
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.Contact);
+				var row = ds.T.Contact.AddNewContactRow();
+				row.F.Code = "Buyer";
+				db.Update(ds);
+				buyer = row.F.Id;
+			}
+			var form = Edit(ui, db, Screen("Administration", "Company Information"), EdtMode.Edit, new object[] { null });
+			try {
+				var pickers = Inputs(form).OfType<BrowseControlWithValue>().ToList();
+				Assert.Equal(new[] { TIGeneralMB3.ContactBrowseTblCreator.Tbl, TILocations.AllLocationBrowseTblCreator.Tbl }, pickers.Select(p => p.TInfo));
+				pickers[0].Value = buyer;
+				pickers[1].Value = office;
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewAdditionalVariables(ds, dsMB.Schema.V.CompanyLocationID, dsMB.Schema.V.PurchaserContactID);
+				Assert.Equal(office, ds.V.CompanyLocationID.Value);
+				Assert.Equal(buyer, ds.V.PurchaserContactID.Value);
+			}
+		}
 	}
 }
