@@ -51,7 +51,6 @@ namespace Dalsavik.Tests {
 		static System.Collections.Generic.List<IInputControl> Inputs(EditForm form) {
 			var inputs = new System.Collections.Generic.List<IInputControl>();
 			form.VisitChildren<IInputControl>(c => inputs.Add(c));
-			System.Console.WriteLine(string.Join(",", inputs.Select(c => c.GetType().Name)));
 			return inputs;
 		}
 		static object APostalAddress(MB3Client db, string code) {
@@ -65,7 +64,7 @@ namespace Dalsavik.Tests {
 		}
 
 		/// <summary>
-		/// Units > Sub Location, New: the sub location's code, description and comment are typed, the location it is in is picked
+		/// Units > Sub Location, New: saving with no code is refused; the sub location's code, description and comment are typed, the location it is in is picked
 		/// from the locations' browser, and the record is saved with its location.
 		/// </summary>
 		[Fact]
@@ -75,6 +74,8 @@ namespace Dalsavik.Tests {
 			var form = Edit(ui, db, Screen("Units", "Sub Location"), EdtMode.New, new object[] { null });
 			try {
 				var inputs = Inputs(form);
+				inputs[1].Value = "Room";
+				Assert.Equal("Record not saved because of invalid form values.", Assert.ThrowsAny<System.Exception>(() => form.EditControl.EditorLogic.SaveBeforeCloseAction()).Message);
 				inputs[0].Value = "Room 1";
 				Assert.Equal(TILocations.AllLocationBrowseTblCreator.Tbl, ((BrowseControlWithValue)inputs[2]).TInfo);
 				((BrowseControlWithValue)inputs[2]).Value = new Libraries.Collections.Set<object> { building };
