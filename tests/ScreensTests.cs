@@ -15,8 +15,11 @@ namespace Dalsavik.Tests {
 	/// The main window's screens (TIGeneralMB3.TelvaLixMainMenu) edit records of an organization on the SQL Server stand-in.
 	/// </summary>
 	[Collection("Screens")]
-	public class ScreensTests : IClassFixture<SqlServerStandInFixture> {
+	public class ScreensTests : IClassFixture<SqlServerStandInFixture>, System.IDisposable {
 		readonly SqlServerStandInFixture Fixture;
+		public void Dispose() {
+			SettableFeatureGroup.SetAllDisabled();
+		}
 		public ScreensTests(SqlServerStandInFixture fixture) {
 			Fixture = fixture;
 		}
