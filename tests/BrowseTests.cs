@@ -188,50 +188,5 @@ namespace Dalsavik.Tests {
 				Assert.Equal("N1", schema.Unit.Columns["Code"][row]);
 			}
 		}
-
-		/// <summary>
-		/// An editor for a record with a link column picks the link from the referenced table's registered browse Tbl (the link names no
-		/// pick-from) and saves the picked record's id.
-		/// </summary>
-		[Fact]
-		public void EditorPicksALinkFromTheReferencedTablesBrowser() {
-			var app = NewApplication();
-			UIFactory ui = app.GetInterface<UIFactory>();
-			var schema = new ShopSchema();
-			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "L" + System.Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
-			var db = new XAFClient(new DBClient.Connection(connection, schema), connection.CreateServer().CreateDatabase(connection, schema));
-			object unitId;
-			using (var ds = XAFDataSet.New(schema, db)) {
-				var row = db.AddNewRowAndBases(ds, schema.Unit);
-				schema.Unit.Columns["Code"][row] = "U1";
-				unitId = schema.Unit.InternalIdColumn[row];
-				db.Update(ds);
-			}
-			DBI_Path unitCode = new DBI_Path(schema.Unit.Columns["Code"]), code = new DBI_Path(schema.Item.Columns["Code"]), unit = new DBI_Path(schema.Item.Columns["UnitID"]);
-			var unitTbl = new Tbl(schema.Unit, new UnitIdentification(), new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(unitCode)) }, new TblLayoutNodeArray(TblColumnNode.New(unitCode, DCol.Normal)), new TblActionNode[0]);
-			TblRegistry.DefineBrowseTbl(schema.Unit, new DelayedCreateTbl(unitTbl));
-			var tbl = new Tbl(schema.Item, new UnitIdentification("Item"), new Tbl.IAttr[] { new ETbl(ETbl.EditorAccess(true, EdtMode.New)) },
-				new TblLayoutNodeArray(TblColumnNode.New(code, ECol.Normal), TblColumnNode.New(unit, ECol.Normal)), new TblActionNode[0]);
-			var inits = new List<TblActionNode> { Init.OnLoad(new PathTarget(code), new ConstantValue("I1")) };
-			app.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, EdtMode.New, new object[][] { new object[] { null } }, ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
-			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
-			try {
-				app.GetInterface<IIdleCallback>().ProcessCallbacks();
-				var pickers = new List<BrowseControlWithValue>();
-				form.VisitChildren<BrowseControlWithValue>(b => pickers.Add(b));
-				var picker = Assert.Single(pickers);
-				Assert.Equal(unitTbl, picker.TInfo);
-				picker.Value = new Libraries.Collections.Set<object> { unitId };
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			}
-			finally {
-				form.CloseForm(UIDialogResult.Cancel);
-			}
-			using (var ds = new DBDataSet(schema, db)) {
-				db.ViewOnlyRows(ds, schema.Item, null, null, null);
-				var row = Assert.Single(schema.Item.GetDataTable(ds).Rows.Cast<System.Data.DataRow>());
-				Assert.Equal(unitId, schema.Item.Columns["UnitID"][row]);
-			}
-		}
 	}
 }

@@ -105,7 +105,7 @@ namespace Dalsavik.Tests {
 				TreeViewMenu tree = null;
 				main.VisitChildren<TreeViewMenu>(t => tree = t);
 				var browsers = new List<BrowseControl>();
-				foreach (var (path, table) in new (string[], DBI_Table)[] { (new[] { "Units", "Sub Location" }, dsMB.Schema.T.RelativeLocation), (new[] { "Overview", "My Assignment Overview" }, dsMB.Schema.T.AttentionStatus) }) {
+				foreach (var (path, table) in new (string[], DBI_Table)[] { (new[] { "Units", "Sub Location" }, dsMB.Schema.T.PlainRelativeLocation), (new[] { "Overview", "My Assignment Overview" }, dsMB.Schema.T.AttentionStatus) }) {
 					tree.SelectMatchingCommand(Node(tree.RootNode, path));
 					app.GetInterface<IIdleCallback>().ProcessCallbacks();
 					browsers.Clear();
