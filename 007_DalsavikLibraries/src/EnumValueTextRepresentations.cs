@@ -11,6 +11,14 @@ using Dalsavik.Libraries.TypeInfo;
 
 namespace Dalsavik.Libraries {
 	public class EnumValueTextRepresentations : TypeFormatter, FormatterProperties {
+		/// <summary>
+		/// Display options, passed (as uint) where the column count goes: KeepComboItemEnabledSame is a one-column list
+		/// whose combo items keep their enabled state.
+		/// </summary>
+		[Flags]
+		public enum Options : uint {
+			KeepComboItemEnabledSame = 1
+		}
 		public EnumValueTextRepresentations(Key[] labels, Key[] tips, object[] values, uint columns = 1, TypeInfo.TypeInfo valueTypeInfo = null) {
 			Values = values;
 			Tips = tips;

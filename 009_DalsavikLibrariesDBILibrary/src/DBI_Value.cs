@@ -34,6 +34,7 @@ namespace Dalsavik.Libraries.DBILibrary
             IntervalHours,
             ShortDateFormat,
             LongDateFormat,
+            Indicator,
         };
 
         public DBI_Relation RelationToParent

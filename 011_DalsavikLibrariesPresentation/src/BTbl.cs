@@ -487,6 +487,13 @@ namespace Dalsavik.Libraries.Presentation {
 				/// </summary>
 				SortMask = 0x1E0,
 				SortSourceMask = (SortNever | SortNormal),
+				// The names the work order list columns use: sortable, shown in printed lists, pickable in combos and
+				// searches; RemoveRemoval and RemoveFromEditor are their own bits, read by nothing here.
+				Sortable = SortNormal,
+				PrintableContexts = List,
+				Selectable = SearchAndFilter | OpenCombo | ClosedCombo,
+				RemoveRemoval = 0x200,
+				RemoveFromEditor = 0x400,
 			}
 			public bool IsVisible {
 				get {

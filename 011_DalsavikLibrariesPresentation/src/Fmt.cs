@@ -22,7 +22,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <summary>
 		/// The constructor arguments this class accepts.
 		/// </summary>
-		public new interface ICtorArg : TblLayoutNode.ICtorArg, DCol.ICtorArg, ECol.ICtorArg {
+		public new interface ICtorArg : TblLayoutNode.ICtorArg, DCol.ICtorArg, ECol.ICtorArg, BTbl.ListColumnArg.IAttr {
 		}
 
 

@@ -354,6 +354,10 @@ namespace Dalsavik.Libraries.Presentation {
 			/// Have the node hideable, but hide the UI that lets a user change that state
 			/// </summary>
 			HideableButNoUI,
+			/// <summary>
+			/// Shown, with its visibility kept through the customization dialog.
+			/// </summary>
+			ShownForMaintainVisbility,
 		};
 
 		/// <remarks>

@@ -25,3 +25,43 @@ namespace Dalsavik.TelvaLix.Database {
 		TaskDemandItem, TaskDemandHourlyInside, TaskDemandPerJobInside, TaskDemandHourlyOutside, TaskDemandPerJobOutside, TaskDemandMiscellaneous
 	}
 }
+namespace Dalsavik.TelvaLix.Database {
+	/// <summary>
+	/// A chargeback line's activity (the -1 "Not Specified" of TIWorkOrder.ChargebackActivityValues is none of these).
+	/// </summary>
+	public static class ChargebackAudit {
+		public enum Activities { Chargeback, Correction }
+	}
+	/// <summary>
+	/// How a work order is linked to a purchase order: the TableEnum of the WorkOrderPurchaseOrderLinkage view.
+	/// </summary>
+	public enum WorkOrderPurchaseOrderLinkage {
+		Explicit, AuthorizedForHourlyDemandFromParts, AuthorizedForPerJobDemandFromParts, AuthorizedForPurchaseToTempStorage, AuthorizedForReceiveToTempStorage
+	}
+	/// <summary>
+	/// The TableEnum of WorkOrderPurchaseOrderView: the linkages (same values) and the work order and purchase order rows.
+	/// </summary>
+	public enum WorkOrderPurchaseOrderView {
+		Explicit, AuthorizedForHourlyDemandFromParts, AuthorizedForPerJobDemandFromParts, AuthorizedForPurchaseToTempStorage, AuthorizedForReceiveToTempStorage,
+		WorkOrder, PurchaseOrder
+	}
+	/// <summary>
+	/// How a task is linked to a purchase order template: the TableEnum of the WorkOrderTemplatePurchaseOrderTemplateLinkage view.
+	/// </summary>
+	public enum WorkOrderTemplatePurchaseOrderTemplateLinkage {
+		Explicit, AuthorizedForTaskHourlyDemand, AuthorizedForTaskPerJobDemand, AuthorizedToTemplateStorage
+	}
+	/// <summary>
+	/// The TableEnum of WorkOrderTemplatePurchaseOrderTemplateView: the linkages (same values) and the task and template rows.
+	/// </summary>
+	public enum WorkOrderTemplatePurchaseOrderTemplateView {
+		Explicit, AuthorizedForTaskHourlyDemand, AuthorizedForTaskPerJobDemand, AuthorizedToTemplateStorage,
+		WorkOrderTemplate, PurchaseOrderTemplate
+	}
+	/// <summary>
+	/// Where a prospective work order assignee comes from: the TableEnum of the WorkOrderAssigneeProspect view.
+	/// </summary>
+	public enum WorkOrderAssigneeProspect {
+		Employee, VendorService, Requestor, UnitContact, CurrentAssignees, VendorSales, VendorPayables, BillableRequestor
+	}
+}

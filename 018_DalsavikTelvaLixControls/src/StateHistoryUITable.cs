@@ -1,8 +1,43 @@
+using System.Collections.Generic;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.TelvaLix.Database;
+
 namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
 	/// The state history of a kind of record as its editors and browsers show it (TIWorkOrder.WorkOrderHistoryTable is the
-	/// work orders' one, which TIWorkOrder.10.cs builds).
+	/// work orders' one, which TIWorkOrder.10.cs builds): the history table, the state flag that lets a record's own fields be changed,
+	/// and the editors of a new history record and of the one that closes the record.
 	/// </summary>
 	public class StateHistoryUITable {
+		public StateHistoryUITable(MB3Client.StateHistoryTable historyTable, DBI_Column canModifyOperationalFields, DelayedCreateTbl editTbl, DelayedCreateTbl closeTbl) {
+			HistoryTable = historyTable;
+			CanModifyOperationalFields = canModifyOperationalFields;
+			EditTbl = editTbl;
+			CloseTbl = closeTbl;
+		}
+		public readonly MB3Client.StateHistoryTable HistoryTable;
+		public readonly DBI_Column CanModifyOperationalFields;
+		public readonly DelayedCreateTbl EditTbl;
+		public readonly DelayedCreateTbl CloseTbl;
+	}
+	/// <summary>
+	/// Browser attributes of records that have a state history.
+	/// </summary>
+	public static class MB3BTbl {
+		/// <summary>
+		/// The browser's Close verb: a new history record of the selected record, in its close editor.
+		/// </summary>
+		public static BTbl.ICtorArg HasStateHistory(DelayedConstruction<StateHistoryUITable> history) {
+			return BTbl.AdditionalVerb(KB.K("Close"), browserLogic => new MultiCommandIfAllEnabled(
+				new CallDelegateCommand(KB.K("Add a state history record that closes the selected record"), delegate () {
+					var h = history.Value;
+					var inits = new List<TblActionNode> { Init.OnLoadNew(h.HistoryTable.LinkToRecord, new ConstantValue(browserLogic.BrowserSelectionPositioner.CurrentPosition.Id)) };
+					Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(browserLogic.CommonUI.UIFactory, browserLogic.DB, h.CloseTbl.Tbl, EdtMode.New, new object[][] { new object[0] },
+						ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, browserLogic.CommonUI.Form, browserLogic.CallEditorsModally, null);
+				}), browserLogic.NeedSingleSelectionDisabler));
+		}
 	}
 }

@@ -356,14 +356,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			// transaction identifier, so new lines in the chargeback browser open this editor.
 			DelayedCreateTbl ChargebackEditorTblCreator = ChargebackEditTbl();
 			AllChargebackTbl = new DelayedCreateTbl(() => {
-				return (new Tbl() {
-					TId = (Tbl.TblIdentification)TId.Chargeback,
-					TitleArgKey = KB.TOi(TId.ChargebackEditTitle),
-					TableRowAliases = Database.dsMB.Schema.T.ChargebackLine,
-					LayoutNodes = ChargebackEditLayout,
-					ColumnTitles = new TextRepBinding(Database.dsMB.Path.T.Chargeback.F.Name, TextRepBinding.WrapperAccessMode.ReadWrite, TextRepBinding.WrapperAccessMode.InvisibleAccess),
-					TIds = new Tbl.ITransactionIdentifier[] {ChargebackEditorTblCreator}
-				}).ApplyTransform(t => t.ListWindowLayout()).ApplyTransform(t => t.CommandLayout()).AddStandardCommands().ApplyTransform(t => t.AutomaticFormLayout());
+				return new CompositeTbl(Database.dsMB.Schema.T.Chargeback, TId.Chargeback, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.Chargeback.F.Code), BTbl.ListColumn(Database.dsMB.Path.T.Chargeback.F.WorkOrderID.F.Number), BTbl.ListColumn(Database.dsMB.Path.T.Chargeback.F.BillableRequestorID.F.ContactID.F.Code), BTbl.ListColumn(Database.dsMB.Path.T.Chargeback.F.TotalCost)) },
+					null, CompositeView.ChangeEditTbl(ChargebackEditorTblCreator));
 			});
 			// This registers AllChargebackTbl as the browser for Chargeback records.
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.Chargeback, AllChargebackTbl);
@@ -391,13 +385,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			// The history browser updates only WorkOrderStateHistory and acts on the WorkOrderID
 			// column.
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderStateHistory, new DelayedCreateTbl(() => {
-				return (new Tbl() {
-					TId = (Tbl.TblIdentification)TId.WorkOrderStateHistory,
-					TitleArgKey = KB.TOi(TId.WorkOrderHistoryTitle),
-					TableColumnActions = new[] { Database.dsMB.Schema.T.WorkOrderStateHistory.F.WorkOrderID },
-					TablesRequiredForUpdate = new[] { Database.dsMB.Schema.T.WorkOrderStateHistory },
-					LayoutNodes = BrowseTblNodeCtorArgValueProvider<WorkOrderStateHistory>(TId.WorkOrderStateHistory)
-				}).ApplyTransform(table => table.AddStandardCommands().AutomaticFormLayout());
+				return new CompositeTbl(Database.dsMB.Schema.T.WorkOrderStateHistory, TId.WorkOrderStateHistory, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.Number), BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderStateHistory.F.EffectiveDate), BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateID.F.Code), BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateHistoryStatusID.F.Code)) },
+					null, CompositeView.ChangeEditTbl(FindDelayedEditTbl(Database.dsMB.Schema.T.WorkOrderStateHistory)));
 			}));
 			// The same builder is called with opposite flags. true gives the assignee browsette
 			// seen from a work order, and false gives the work order browsette seen from an
@@ -406,14 +395,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			WorkOrderBrowsetteFromAssigneeTblCreator = WorkOrderAssignmentAllBrowsetteTbl(false);
 			// Create an Edit/Browse Tbl for DB Administrator to view, and which is available for export/import.
 			TblRegistry.DefineTbl(Database.dsMB.Schema.T.WorkOrderAssignee, () => {
-				return (new Tbl() {
-					TId = (Tbl.TblIdentification)TId.WorkOrderAssignee,
-					TitleArgKey = KB.TOi(TId.WorkOrderAssignee),
-					TableRowAliases = Database.dsMB.Schema.T.WorkOrderAssignee,
-					TableColumnActions = new[] { Database.dsMB.Schema.T.WorkOrderAssignee.F.WorkOrderID },
-					TablesRequiredForUpdate = new[] { Database.dsMB.Schema.T.WorkOrderAssignee },
-					LayoutNodes = WorkOrderAssignmentAllBrowsetteLayout(TId.WorkOrderBrowsetteTitle)
-				}).ApplyTransform(t => t.AddStandardCommands().AutomaticFormLayout());
+				return new Tbl(Database.dsMB.Schema.T.WorkOrderAssignee, TId.WorkOrderAssignee, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderAssignee.F.ContactID.F.Code)), new ETbl() },
+					WorkOrderAssignmentAllBrowsetteLayout(TId.WorkOrderBrowsetteTitle));
 			});
 			// This registration refers to the WorkOrderAssignee table defined just above, so it
 			// has to come after the DefineTbl call.
@@ -422,13 +405,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			// This uses the same layout as the administrator table but sets no
 			// TablesRequiredForUpdate and adds no standard commands.
 			WorkOrderAssignmentByAssigneeTblCreator = new DelayedCreateTbl(() => {
-				return (new Tbl() {
-					TId = (Tbl.TblIdentification)TId.AssignmentsOfPersonnel,
-					TitleArgKey = KB.K("Assignments of Personnel"),
-					TableRowAliases = Database.dsMB.Schema.T.WorkOrderAssignee,
-					TableColumnActions = new[] { Database.dsMB.Schema.T.WorkOrderAssignee.F.WorkOrderID },
-					LayoutNodes = WorkOrderAssignmentAllBrowsetteLayout(TId.WorkOrderBrowsetteTitle)
-				});
+				return new Tbl(Database.dsMB.Schema.T.WorkOrderAssignee, TId.AssignmentsOfPersonnel, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderAssignee.F.ContactID.F.Code)) },
+					WorkOrderAssignmentAllBrowsetteLayout(TId.WorkOrderBrowsetteTitle));
 			});
 		}
 

@@ -113,10 +113,10 @@ namespace Dalsavik.TelvaLix.Controls {
 			TableOperationRightsGroup woSelfAssignGroup = (TableOperationRightsGroup)appInterface.TableRights.FindDirectChild("UnassignedWorkOrder");
 			// The cast requires that the permission objects returned here also implement
 			// IDisablerProperties.
-			List<Dalsavik.Libraries.XAF.UI.IDisablerProperties> selfAssignDisablers = new List<Dalsavik.Libraries.XAF.UI.IDisablerProperties> { (Dalsavik.Libraries.XAF.UI.IDisablerProperties)appInterface.PermissionsManager.GetPermission(woSelfAssignGroup.GetTableOperationRight(TableOperationRightsGroup.TableOperation.New))
+			List<Dalsavik.Libraries.XAF.UI.IDisablerProperties> selfAssignDisablers = new List<Dalsavik.Libraries.XAF.UI.IDisablerProperties> { (Dalsavik.Libraries.XAF.UI.IDisablerProperties)appInterface.PermissionsManager.GetPermission(woSelfAssignGroup.GetTableOperationRight(TableOperationRightsGroup.TableOperation.Create))
 			 };
 			TableOperationRightsGroup workorderStateHistoryGroup = (TableOperationRightsGroup)appInterface.TableRights.FindDirectChild(Schema.T.WorkOrderStateHistory.Name);
-			selfAssignDisablers.Add((Dalsavik.Libraries.XAF.UI.IDisablerProperties)appInterface.PermissionsManager.GetPermission(workorderStateHistoryGroup.GetTableOperationRight(TableOperationRightsGroup.TableOperation.New)));
+			selfAssignDisablers.Add((Dalsavik.Libraries.XAF.UI.IDisablerProperties)appInterface.PermissionsManager.GetPermission(workorderStateHistoryGroup.GetTableOperationRight(TableOperationRightsGroup.TableOperation.Create)));
 			return selfAssignDisablers;
 		}
 		/// <summary>
@@ -150,7 +150,7 @@ namespace Dalsavik.TelvaLix.Controls {
 
 			// One new record set is edited (a single empty row of init values), using the
 			// registered state history editor, modal or not as the caller requires.
-			Application.Instance.GetInterface<ITblDrivenApplication>().GetInterface<ITblDrivenApplication>().PerformMultiEdit(el.CommonUI.UIFactory, el.DB, (Tbl)TblRegistry.FindDelayedEditTbl(Schema.T.WorkOrderStateHistory), EdtMode.New, new object[][] { new object[0] }, Libraries.Presentation.ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { parentContexts }, el.CommonUI.Form, el.CallEditorsModally, null);
+			Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(el.CommonUI.UIFactory, el.DB, (Tbl)TblRegistry.FindDelayedEditTbl(Schema.T.WorkOrderStateHistory), EdtMode.New, new object[][] { new object[0] }, Libraries.Presentation.ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { parentContexts }, el.CommonUI.Form, el.CallEditorsModally, null);
 		}
 		#endregion
 	}

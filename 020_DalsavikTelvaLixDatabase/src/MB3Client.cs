@@ -22,6 +22,19 @@ namespace Dalsavik.TelvaLix.Database {
 	/// The organization's session: an XAFClient on the dsMB schema of a TelvaLix database.
 	/// </summary>
 	public class MB3Client : XAFClient {
+		/// <summary>
+		/// A table of state history records: each row moves the record that its link names to a new state.
+		/// </summary>
+		public class StateHistoryTable {
+			public StateHistoryTable(DBI_Path linkToRecord, DBI_Path state) {
+				LinkToRecord = linkToRecord;
+				State = state;
+			}
+			public readonly DBI_Path LinkToRecord;
+			public readonly DBI_Path State;
+			public DBI_Table HistoryTable { get { return LinkToRecord.Table; } }
+		}
+		public static readonly StateHistoryTable WorkOrderHistoryTable = new StateHistoryTable(dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID, dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateID);
 		public MB3Client(ConnectionDefinition connection)
 			: base(connection) {
 		}

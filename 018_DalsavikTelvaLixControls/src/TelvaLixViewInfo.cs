@@ -1,0 +1,154 @@
+using System;
+using System.Collections.Generic;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.TelvaLix.Database;
+using static Dalsavik.TelvaLix.Database.dsMB;
+
+namespace Dalsavik.TelvaLix.Controls {
+	/// <summary>
+	/// The work order screens' factory that TIWorkOrder's first-commit initializers name (TIWorkOrder.OlderVersions.cs): the creators
+	/// of the TIWorkOrder fields that its static constructor (TIWorkOrder.10.cs) does not assign.
+	/// </summary>
+	public static class TelvaLixViewInfo {
+		static SqlExpression StateIs(DBI_Path filterFlag) {
+			return new SqlExpression(filterFlag).IsTrue();
+		}
+		static DelayedCreateTbl StateBrowser(TId id, DelayedConstruction<Tbl>.Delegate report, DBI_Path filterFlag) {
+			return new DelayedCreateTbl(() => TIWorkOrder.StateWorkOrderBrowser(id, report, filterFlag == null ? null : StateIs(filterFlag)));
+		}
+		public static readonly DelayedCreateTbl
+			NewWorkOrderEditTblCreator = new DelayedCreateTbl(() => TIWorkOrder.WorkOrderEditTbl()),
+			NewWorkOrderAllBrowseTbl = StateBrowser(TId.WorkOrder, () => TIReports.WorkOrderFormReport, null),
+			NewWorkOrderDraftBrowseTbl = StateBrowser(TId.DraftWorkOrder, () => TIReports.WorkOrderDraftFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsDraft),
+			NewWorkOrderOpenBrowseTbl = StateBrowser(TId.OpenWorkOrder, () => TIReports.WorkOrderOpenFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen),
+			NewWorkOrderClosedBrowseTbl = StateBrowser(TId.ClosedWorkOrder, () => TIReports.WorkOrderClosedFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsClosed),
+			NewWorkOrderVoidBrowseTbl = StateBrowser(TId.VoidWorkOrder, () => TIReports.WorkOrderVoidFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsVoid),
+			NewAllWorkOrderChargebackBrowsePickerTblCreator = new DelayedCreateTbl(() => TIWorkOrder.AllChargebackTbl.Tbl);
+	}
+
+	public partial class TIWorkOrder {
+		/// <summary>
+		/// A work order browser of the work orders whose current state passes the filter (all of them with none).
+		/// </summary>
+		internal static Tbl StateWorkOrderBrowser(TId id, DelayedConstruction<Tbl>.Delegate report, SqlExpression filter) {
+			return filter == null
+				? StandardWorkOrderBrowser(id, null, report, xyzzy.WorkOrdersGroup, null, true, true, true)
+				: StandardWorkOrderBrowser(id, null, report, xyzzy.WorkOrdersGroup, null, true, true, false, null, BTbl.ExpressionFilter(filter));
+		}
+		/// <summary>
+		/// The work order editor: its details, and (a new work order) its first state history record, in the Draft state.
+		/// </summary>
+		internal static Tbl WorkOrderEditTbl() {
+			var now = new EditorCalculatedInitValue(Schema.T.WorkOrderStateHistory.F.EffectiveDate.EffectiveType, inputs => DateTime.Now);
+			return new Tbl(Schema.T.WorkOrder, TId.WorkOrder, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl() },
+				new TblLayoutNodeArray(
+					DetailsTabNode.New(
+						TblColumnNode.New(Path.T.WorkOrder.F.Number, DCol.Normal, ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.Subject, DCol.Normal, ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.Code, DCol.Normal, ECol.AllReadonly),
+						TblColumnNode.New(Path.T.WorkOrder.F.UnitLocationID, new DCol(Fmt.SetDisplayPath(Path.T.Location.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.RequestorID, new DCol(Fmt.SetDisplayPath(Path.T.Requestor.F.ContactID.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.WorkOrderPriorityID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderPriority.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.WorkCategoryID, new DCol(Fmt.SetDisplayPath(Path.T.WorkCategory.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.AccessCodeID, new DCol(Fmt.SetDisplayPath(Path.T.AccessCode.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.ProjectID, new DCol(Fmt.SetDisplayPath(Path.T.Project.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.WorkOrderExpenseModelID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderExpenseModel.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.StartDateEstimate, DCol.Normal, new ECol(Fmt.SetId(WorkOrderStartDateEstimateId))),
+						TblColumnNode.New(Path.T.WorkOrder.F.EndDateEstimate, DCol.Normal, new ECol(Fmt.SetId(WorkOrderEndDateEstimateId))),
+						TblColumnNode.New(Path.T.WorkOrder.F.WorkDueDate, DCol.Normal, ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.Description, DCol.Normal, ECol.Normal)
+					),
+					BrowsetteTabNode.New(TId.WorkOrderAssignee, TId.WorkOrder, TblColumnNode.NewBrowsette(AssigneeBrowsetteFromWorkOrderTblCreator, Path.T.WorkOrderAssignmentAll.F.WorkOrderID, DCol.Normal, ECol.Normal)),
+					BrowsetteTabNode.New(TId.Chargeback, TId.WorkOrder, TblColumnNode.NewBrowsette(AllChargebackTbl, Path.T.Chargeback.F.WorkOrderID, DCol.Normal, ECol.Normal)),
+					BrowsetteTabNode.New(TId.WorkOrderStateHistory, TId.WorkOrder, TblColumnNode.NewBrowsette(Path.T.WorkOrderStateHistory.F.WorkOrderID, DCol.Normal, ECol.Normal))
+				),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderID, 1, new EditorPathValue(Path.T.WorkOrder.F.Id)),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, 1, new ConstantValue(KnownIds.WorkOrderStateDraftId)),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDate, 1, now),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, 1, now),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.UserID, 1, new UserIDValue())
+			);
+		}
+		/// <summary>
+		/// A new state history record of a work order (close: moving it to the Closed state), dated now and by the user.
+		/// </summary>
+		static Tbl WorkOrderStateHistoryEditTbl(TblLayoutNodeArray nodes, bool close) {
+			var now = new EditorCalculatedInitValue(Schema.T.WorkOrderStateHistory.F.EffectiveDate.EffectiveType, inputs => DateTime.Now);
+			var inits = new List<TblActionNode> {
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDate, now),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, now),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.UserID, new UserIDValue())
+			};
+			if (close)
+				inits.Add(Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, new ConstantValue(KnownIds.WorkOrderStateClosedId)));
+			return new Tbl(Schema.T.WorkOrderStateHistory, close ? TId.ClosedWorkOrder : TId.WorkOrderStateHistory, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl() }, nodes, inits);
+		}
+		/// <summary>
+		/// The list of a chargeback's columns and its editor's layout: the work order charged, who pays, the total and its lines.
+		/// </summary>
+		static TblLayoutNodeArray ChargebackEditLayout {
+			get {
+				return new TblLayoutNodeArray(
+					DetailsTabNode.New(
+						TblColumnNode.New(Path.T.Chargeback.F.Code, DCol.Normal, ECol.Normal),
+						TblColumnNode.New(Path.T.Chargeback.F.WorkOrderID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrder.F.Number)), ECol.Normal),
+						TblColumnNode.New(Path.T.Chargeback.F.BillableRequestorID, new DCol(Fmt.SetDisplayPath(Path.T.BillableRequestor.F.ContactID.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.Chargeback.F.TotalCost, DCol.Normal, ECol.AllReadonly),
+						TblColumnNode.New(Path.T.Chargeback.F.Comment, DCol.Normal, ECol.Normal)
+					),
+					BrowsetteTabNode.New(TId.ChargebackActivity, TId.Chargeback, TblColumnNode.NewBrowsette(ChargebackLineEditTblCreator, Path.T.ChargebackLine.F.ChargebackID, DCol.Normal, ECol.Normal))
+				);
+			}
+		}
+		static DelayedCreateTbl ChargebackEditTbl() {
+			return new DelayedCreateTbl(() => new Tbl(Schema.T.Chargeback, TId.Chargeback, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl() }, ChargebackEditLayout));
+		}
+		/// <summary>
+		/// An assignee's contact and notification setting, with the browsette of its work order assignments.
+		/// </summary>
+		static TblLayoutNodeArray WorkOrderAssignmentAllBrowsetteLayout(TId browsetteTitle) {
+			return new TblLayoutNodeArray(
+				DetailsTabNode.New(
+					TblColumnNode.New(Path.T.WorkOrderAssignee.F.ContactID, new DCol(Fmt.SetDisplayPath(Path.T.Contact.F.Code)), ECol.Normal),
+					TblColumnNode.New(Path.T.WorkOrderAssignee.F.ReceiveNotification, DCol.Normal, ECol.Normal),
+					TblColumnNode.New(Path.T.WorkOrderAssignee.F.Comment, DCol.Normal, ECol.Normal)
+				),
+				BrowsetteTabNode.New(browsetteTitle, TId.WorkOrderAssignee, TblColumnNode.NewBrowsette(WorkOrderBrowsetteFromAssigneeTblCreator, Path.T.WorkOrderAssignmentAll.F.WorkOrderAssigneeID, DCol.Normal, ECol.Normal))
+			);
+		}
+		/// <summary>
+		/// The purchase orders linked to a work order (showPurchaseOrders), or the work orders linked to a purchase order, through the
+		/// WorkOrderPurchaseOrderLinkage view; an explicit link (its WorkOrderPurchaseOrder record) is edited, the others are viewed.
+		/// </summary>
+		public static DelayedCreateTbl WorkOrderPurchaseOrderLinkageTbl(bool showPurchaseOrders) {
+			var F = Path.T.WorkOrderPurchaseOrderLinkage.F;
+			return new DelayedCreateTbl(() => new CompositeTbl(Schema.T.WorkOrderPurchaseOrderLinkage, showPurchaseOrders ? TId.PurchaseOrder : TId.WorkOrder, new Tbl.IAttr[] {
+					xyzzy.WorkOrdersGroup,
+					new BTbl(
+						BTbl.ListColumn(showPurchaseOrders ? F.LinkedPurchaseOrderID.F.Number : F.LinkedWorkOrderID.F.Number),
+						BTbl.ListColumn(showPurchaseOrders ? F.LinkedPurchaseOrderID.F.Subject : F.LinkedWorkOrderID.F.Subject),
+						BTbl.ListColumn(F.TableEnum, Fmt.SetEnumText(WorkOrderPurchaseOrderLinkageProvider)))
+				}, null,
+				new CompositeView(FindDelayedEditTbl(Schema.T.WorkOrderPurchaseOrder), F.WorkOrderPurchaseOrderID, CompositeView.RecognizeByValidEditLinkage()),
+				new CompositeView(FindDelayedEditTbl(Schema.T.POLine), F.POLineID, CompositeView.RecognizeByValidEditLinkage(), CompositeView.EditorDefaultAccess(false))));
+		}
+		/// <summary>
+		/// The same for tasks and purchase order templates, through the WorkOrderTemplatePurchaseOrderTemplateLinkage view.
+		/// </summary>
+		public static DelayedCreateTbl WorkOrderTemplatePurchaseOrderTemplateLinkageTbl(bool showPurchaseOrderTemplates) {
+			var F = Path.T.WorkOrderTemplatePurchaseOrderTemplateLinkage.F;
+			return new DelayedCreateTbl(() => new CompositeTbl(Schema.T.WorkOrderTemplatePurchaseOrderTemplateLinkage, showPurchaseOrderTemplates ? TId.PurchaseOrder : TId.Task, new Tbl.IAttr[] {
+					xyzzy.SchedulingGroup,
+					new BTbl(
+						BTbl.ListColumn(showPurchaseOrderTemplates ? F.LinkedPurchaseOrderTemplateID.F.Code : F.LinkedWorkOrderTemplateID.F.Code),
+						BTbl.ListColumn(showPurchaseOrderTemplates ? F.LinkedPurchaseOrderTemplateID.F.Desc : F.LinkedWorkOrderTemplateID.F.Desc),
+						BTbl.ListColumn(F.TableEnum, Fmt.SetEnumText(WorkOrderTemplatePurchaseOrderTemplateLinkageProvider)))
+				}, null,
+				new CompositeView(FindDelayedEditTbl(Schema.T.WorkOrderTemplatePurchaseOrderTemplate), F.WorkOrderTemplatePurchaseOrderTemplateID, CompositeView.RecognizeByValidEditLinkage()),
+				new CompositeView(FindDelayedEditTbl(Schema.T.POLineTemplate), F.POLineTemplateID, CompositeView.RecognizeByValidEditLinkage(), CompositeView.EditorDefaultAccess(false))));
+		}
+	}
+}
