@@ -10,7 +10,8 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 	public static class DatabaseCreation {
 		/// <summary>
 		/// Records the database version, the server version of the session, the organization name and the given licences,
-		/// a value for each required variable, and the New request state that new requests and their histories start in.
+		/// a value for each required variable, the New request state that new requests and their histories start in, and the
+		/// Draft, Open, Closed and Void work order states.
 		/// </summary>
 		public static void SetMinimalData(MB3Client db, Version version, string organizationName, params License[] licenses) {
 			DBVersionHandler handler = new DBVersionHandler();
@@ -44,6 +45,21 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				var history = db.EditSingleRow(ds, dsMB.Schema.T.RequestStateHistory.Default, null);
 				dsMB.Schema.T.RequestStateHistory.Default.Columns["RequestStateID"][history] = dsMB.Schema.T.RequestState.F.Id[state];
 				dsMB.Schema.T.RequestStateHistory.Default.Columns["EffectiveDateReadonly"][history] = false;
+				// The work order states the screens name by id: a new work order starts in Draft; only Draft and Open work orders change.
+				var WS = dsMB.Schema.T.WorkOrderState.F;
+				foreach (var (id, code, draft, open, closed) in new[] { (KnownIds.WorkOrderStateDraftId, StateContext.DraftCode, true, false, false), (KnownIds.WorkOrderStateOpenId, StateContext.OpenCode, false, true, false),
+						(KnownIds.WorkOrderStateClosedId, StateContext.ClosedCode, false, false, true), (KnownIds.WorkOrderStateVoidId, StateContext.VoidCode, false, false, false) }) {
+					var ws = db.AddNewRowAndBases(ds, dsMB.Schema.T.WorkOrderState);
+					WS.Id[ws] = id;
+					WS.Code[ws] = code;
+					WS.FilterAsDraft[ws] = draft;
+					WS.FilterAsOpen[ws] = open;
+					WS.FilterAsClosed[ws] = closed;
+					WS.FilterAsVoid[ws] = !(draft || open || closed);
+					WS.DemandCountsActive[ws] = WS.TemporaryStorageActive[ws] = WS.AffectsFuturePMGeneration[ws] = draft || open;
+					WS.CanModifyDemands[ws] = WS.CanModifyActuals[ws] = WS.CanModifyPOLines[ws] = WS.CanModifyChargebacks[ws] = WS.CanModifyChargebackLines[ws] = WS.CanModifyOperationalFields[ws] = draft || open;
+					WS.CanModifyDefinitionFields[ws] = draft;
+				}
 				dsMB.Schema.T.Requestor.Default.Columns["ReceiveAcknowledgement"][db.EditSingleRow(ds, dsMB.Schema.T.Requestor.Default, null)] = false;
 				foreach (License l in licenses) {
 					var r = db.AddNewRowAndBases(ds, dsMB.Schema.T.License);

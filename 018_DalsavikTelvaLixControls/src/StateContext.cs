@@ -9,6 +9,8 @@ namespace Dalsavik.TelvaLix.Database {
 		public static readonly Key NewCode = Dalsavik.TelvaLix.Controls.KB.K("New");
 		public static readonly Key InProgressCode = Dalsavik.TelvaLix.Controls.KB.K("In Progress");
 		public static readonly Key OpenCode = Dalsavik.TelvaLix.Controls.KB.K("Open");
+		public static readonly Key ClosedCode = Dalsavik.TelvaLix.Controls.KB.K("Closed");
+		public static readonly Key VoidCode = Dalsavik.TelvaLix.Controls.KB.K("Void");
 		public static readonly Key IssuedCode = Dalsavik.TelvaLix.Controls.KB.K("Issued");
 		public static readonly Key OverdueCode = Dalsavik.TelvaLix.Controls.KB.K("Overdue");
 		public static readonly Key EarlyCode = Dalsavik.TelvaLix.Controls.KB.K("Early");

@@ -29,6 +29,14 @@ namespace Dalsavik.TelvaLix.Controls {
 			NewAllWorkOrderChargebackBrowsePickerTblCreator = new DelayedCreateTbl(() => TIWorkOrder.AllChargebackTbl.Tbl);
 	}
 
+	/// <summary>
+	/// A new work order made from a task: the editor (WorkOrderFromTemplateTbl) and its task picker control's id.
+	/// </summary>
+	public static class WorkOrderFromTemplateEditLogic {
+		public static readonly object TemplateControlId = new object();
+		public static readonly DelayedCreateTbl WorkOrderFromTemplateTbl = new DelayedCreateTbl(() => TIWorkOrder.WorkOrderFromTemplateEditTbl());
+	}
+
 	public partial class TIWorkOrder {
 		/// <summary>
 		/// A work order browser of the work orders whose current state passes the filter (all of them with none).
@@ -42,11 +50,21 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// The work order editor: its details, and (a new work order) its first state history record, in the Draft state.
 		/// </summary>
 		internal static Tbl WorkOrderEditTbl() {
+			return WorkOrderEditTbl(TblColumnNode.New(Path.T.WorkOrder.F.Number, DCol.Normal, ECol.Normal));
+		}
+		static Tbl WorkOrderEditTbl(TblLayoutNode first, params TblActionNode[] inits) {
 			var now = new EditorCalculatedInitValue(Schema.T.WorkOrderStateHistory.F.EffectiveDate.EffectiveType, inputs => DateTime.Now);
+			var actions = new List<TblActionNode>(inits) {
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderID, 1, new EditorPathValue(Path.T.WorkOrder.F.Id)),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, 1, new ConstantValue(KnownIds.WorkOrderStateDraftId)),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDate, 1, now),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, 1, now),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.UserID, 1, new UserIDValue())
+			};
 			return new Tbl(Schema.T.WorkOrder, TId.WorkOrder, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl() },
 				new TblLayoutNodeArray(
 					DetailsTabNode.New(
-						TblColumnNode.New(Path.T.WorkOrder.F.Number, DCol.Normal, ECol.Normal),
+						first,
 						TblColumnNode.New(Path.T.WorkOrder.F.Subject, DCol.Normal, ECol.Normal),
 						TblColumnNode.New(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.Code, DCol.Normal, ECol.AllReadonly),
 						TblColumnNode.New(Path.T.WorkOrder.F.UnitLocationID, new DCol(Fmt.SetDisplayPath(Path.T.Location.F.Code)), ECol.Normal),
@@ -64,13 +82,21 @@ namespace Dalsavik.TelvaLix.Controls {
 					BrowsetteTabNode.New(TId.WorkOrderAssignee, TId.WorkOrder, TblColumnNode.NewBrowsette(AssigneeBrowsetteFromWorkOrderTblCreator, Path.T.WorkOrderAssignmentAll.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.Chargeback, TId.WorkOrder, TblColumnNode.NewBrowsette(AllChargebackTbl, Path.T.Chargeback.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.WorkOrderStateHistory, TId.WorkOrder, TblColumnNode.NewBrowsette(Path.T.WorkOrderStateHistory.F.WorkOrderID, DCol.Normal, ECol.Normal))
-				),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderID, 1, new EditorPathValue(Path.T.WorkOrder.F.Id)),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, 1, new ConstantValue(KnownIds.WorkOrderStateDraftId)),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDate, 1, now),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, 1, now),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.UserID, 1, new UserIDValue())
-			);
+				), actions);
+		}
+		/// <summary>
+		/// A new work order from the task picked in the TemplateControlId control: the task's fields are copied into the work order's.
+		/// </summary>
+		internal static Tbl WorkOrderFromTemplateEditTbl() {
+			var T = Path.T.WorkOrderTemplate.F;
+			var W = Path.T.WorkOrder.F;
+			var inits = new List<TblActionNode> { Init.OnLoadNew(W.Number, new ConstantValue(null)) };
+			foreach (var pair in new DBI_Path[][] { new DBI_Path[] { T.Subject, W.Subject }, new DBI_Path[] { T.Description, W.Description }, new DBI_Path[] { T.ClosingComment, W.ClosingComment },
+					new DBI_Path[] { T.WorkOrderExpenseModelID, W.WorkOrderExpenseModelID }, new DBI_Path[] { T.WorkCategoryID, W.WorkCategoryID }, new DBI_Path[] { T.AccessCodeID, W.AccessCodeID },
+					new DBI_Path[] { T.ProjectID, W.ProjectID }, new DBI_Path[] { T.WorkOrderPriorityID, W.WorkOrderPriorityID }, new DBI_Path[] { T.CloseCodeID, W.CloseCodeID }, new DBI_Path[] { T.Downtime, W.Downtime } })
+				inits.Add(Init.ContinuousNew(pair[1], new InSubBrowserValue(WorkOrderFromTemplateEditLogic.TemplateControlId, new BrowserPathValue(pair[0]))));
+			return WorkOrderEditTbl(TblUnboundControlNode.New(KB.TOi(TId.Task), Schema.T.WorkOrderTemplate.F.ContainingWorkOrderTemplateID.EffectiveType,
+				new ECol(Fmt.SetId(WorkOrderFromTemplateEditLogic.TemplateControlId), Fmt.SetPickFrom(Schema.T.WorkOrderTemplate))), inits.ToArray());
 		}
 		/// <summary>
 		/// A new state history record of a work order (close: moving it to the Closed state), dated now and by the user.
