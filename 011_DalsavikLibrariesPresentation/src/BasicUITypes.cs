@@ -25,11 +25,6 @@ namespace Dalsavik.Libraries.Presentation {
 		ViewDeleted,
 		Delete,
 		/// <summary>
-		/// Read-only modes that a composite view may refuse its editor (a record added or searched for from a picker).
-		/// </summary>
-		AddNew,
-		SearchOrAdd,
-		/// <summary>
 		/// Count sentinel; it is not a real mode.
 		/// </summary>
 		Max

@@ -361,6 +361,9 @@ namespace Dalsavik.TelvaLix.Controls {
 			});
 			// This registers AllChargebackTbl as the browser for Chargeback records.
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.Chargeback, AllChargebackTbl);
+			// Work orders are browsed, picked and edited (from their links and browsettes) with these.
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrder, WorkOrderAllBrowseTbl);
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.WorkOrder, WorkOrderEditTblCreator);
 			// One node array is shared by both the close editor and the regular state history
 			// editor. The two differ only in the flag passed to WorkOrderStateHistoryEditTbl. The
 			// current state code is loaded readonly with errors forced fatal and is tagged

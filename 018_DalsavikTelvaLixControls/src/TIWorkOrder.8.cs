@@ -20,7 +20,7 @@ namespace Dalsavik.TelvaLix.Controls {
             // Specializing a task starts a new template whose ContainingWorkOrderTemplateID is set
             // from the Id of the selected template, so the new task sits under it in the tree.
             al.Add(CompositeView.ExtraNewVerb(WorkOrderTemplateSpecializationEditTbl, NoNewMode, CompositeView.ContextualInit(0, Path.T.WorkOrderTemplate.F.Id, Path.T.WorkOrderTemplate.F.ContainingWorkOrderTemplateID),
-                CompositeView.EditorAccess(false, EdtMode.AddNew, EdtMode.SearchOrAdd)));
+                CompositeView.EditorAccess(false /* AddNew, SearchOrAdd: modes this framework does not have */)));
             if (includeMakeWO) {
                 // The selected template's Id is written into the TemplateControlId control of the
                 // work order editor, so the new work order starts from that task.

@@ -67,13 +67,14 @@ namespace Dalsavik.TelvaLix.Controls {
 						first,
 						TblColumnNode.New(Path.T.WorkOrder.F.Subject, DCol.Normal, ECol.Normal),
 						TblColumnNode.New(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.Code, DCol.Normal, ECol.AllReadonly),
-						TblColumnNode.New(Path.T.WorkOrder.F.UnitLocationID, new DCol(Fmt.SetDisplayPath(Path.T.Location.F.Code)), ECol.Normal),
-						TblColumnNode.New(Path.T.WorkOrder.F.RequestorID, new DCol(Fmt.SetDisplayPath(Path.T.Requestor.F.ContactID.F.Code)), ECol.Normal),
-						TblColumnNode.New(Path.T.WorkOrder.F.WorkOrderPriorityID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderPriority.F.Code)), ECol.Normal),
-						TblColumnNode.New(Path.T.WorkOrder.F.WorkCategoryID, new DCol(Fmt.SetDisplayPath(Path.T.WorkCategory.F.Code)), ECol.Normal),
-						TblColumnNode.New(Path.T.WorkOrder.F.AccessCodeID, new DCol(Fmt.SetDisplayPath(Path.T.AccessCode.F.Code)), ECol.Normal),
-						TblColumnNode.New(Path.T.WorkOrder.F.ProjectID, new DCol(Fmt.SetDisplayPath(Path.T.Project.F.Code)), ECol.Normal),
-						TblColumnNode.New(Path.T.WorkOrder.F.WorkOrderExpenseModelID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderExpenseModel.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.WorkOrder.F.UnitLocationID, new DCol(Fmt.SetDisplayPath(Path.T.Location.F.Code)), new ECol(Fmt.SetPickFrom(TILocations.UnitBrowseTblCreator))),
+						TblColumnNode.New(Path.T.WorkOrder.F.WorkOrderPriorityID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderPriority.F.Code)), new ECol(Fmt.SetPickFrom(CodePicker(Schema.T.WorkOrderPriority, TId.WorkOrderPriority, Path.T.WorkOrderPriority.F.Code, Path.T.WorkOrderPriority.F.Desc)))),
+						TblColumnNode.New(Path.T.WorkOrder.F.WorkOrderExpenseModelID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderExpenseModel.F.Code)), new ECol(Fmt.SetPickFrom(CodePicker(Schema.T.WorkOrderExpenseModel, TId.ExpenseModel, Path.T.WorkOrderExpenseModel.F.Code, Path.T.WorkOrderExpenseModel.F.Desc)))),
+						// Their tables have no browser to pick from yet: shown, not edited.
+						TblColumnNode.New(Path.T.WorkOrder.F.RequestorID.F.ContactID.F.Code, DCol.Normal, ECol.AllReadonly),
+						TblColumnNode.New(Path.T.WorkOrder.F.WorkCategoryID.F.Code, DCol.Normal, ECol.AllReadonly),
+						TblColumnNode.New(Path.T.WorkOrder.F.AccessCodeID.F.Code, DCol.Normal, ECol.AllReadonly),
+						TblColumnNode.New(Path.T.WorkOrder.F.ProjectID.F.Code, DCol.Normal, ECol.AllReadonly),
 						TblColumnNode.New(Path.T.WorkOrder.F.StartDateEstimate, DCol.Normal, new ECol(Fmt.SetId(WorkOrderStartDateEstimateId))),
 						TblColumnNode.New(Path.T.WorkOrder.F.EndDateEstimate, DCol.Normal, new ECol(Fmt.SetId(WorkOrderEndDateEstimateId))),
 						TblColumnNode.New(Path.T.WorkOrder.F.WorkDueDate, DCol.Normal, ECol.Normal),
@@ -83,6 +84,13 @@ namespace Dalsavik.TelvaLix.Controls {
 					BrowsetteTabNode.New(TId.Chargeback, TId.WorkOrder, TblColumnNode.NewBrowsette(AllChargebackTbl, Path.T.Chargeback.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.WorkOrderStateHistory, TId.WorkOrder, TblColumnNode.NewBrowsette(Path.T.WorkOrderStateHistory.F.WorkOrderID, DCol.Normal, ECol.Normal))
 				), actions);
+		}
+		/// <summary>
+		/// A picker's list of a coding table's records.
+		/// </summary>
+		static DelayedCreateTbl CodePicker(DBI_Table table, TId id, DBI_Path code, DBI_Path desc) {
+			return new DelayedCreateTbl(() => new Tbl(table, id, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new BTbl(BTbl.ListColumn(code), BTbl.ListColumn(desc)) },
+				new TblLayoutNodeArray(TblColumnNode.New(code, DCol.Normal), TblColumnNode.New(desc, DCol.Normal))));
 		}
 		/// <summary>
 		/// A new work order from the task picked in the TemplateControlId control: the task's fields are copied into the work order's.
