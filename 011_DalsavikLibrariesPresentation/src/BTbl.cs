@@ -487,6 +487,13 @@ namespace Dalsavik.Libraries.Presentation {
 				/// </summary>
 				SortMask = 0x1E0,
 				SortSourceMask = (SortNever | SortNormal),
+				// The names the work order list columns use: sortable, shown in printed lists, pickable in combos and
+				// searches; RemoveRemoval and RemoveFromEditor are their own bits, read by nothing here.
+				Sortable = SortNormal,
+				PrintableContexts = List,
+				Selectable = SearchAndFilter | OpenCombo | ClosedCombo,
+				RemoveRemoval = 0x200,
+				RemoveFromEditor = 0x400,
 				// The contexts as the older screens name them: the browser's list (also what is printed from it) and a picker's open list.
 				ListColumn = List,
 				Browse = List,
