@@ -402,7 +402,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					output.Append((bool)expr.ConstantVal ? "1" : "0");
 				}
 				else if (tt is IntegralTypeInfo) {
-					output.Append((long)expr.ConstantVal);
+					output.Append(Convert.ToInt64(expr.ConstantVal, CultureInfo.InvariantCulture));	// any boxed integral type (a constant made from an int holds an int)
 				}
 				else if (tt is CurrencyTypeInfo || tt is PercentTypeInfo) {
 					output.Append(((decimal)expr.ConstantVal).ToString(CultureInfo.InvariantCulture));

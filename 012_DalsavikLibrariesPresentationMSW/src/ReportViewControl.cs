@@ -429,7 +429,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 						SearchValue keyValue = key.Op == SqlExpression.OpName.Path ? SortingGroupingValueProviderObject.FindSearchValueFromPath(key.Path)
 							: key.Op == SqlExpression.OpName.CustomLeafNode ? SortingGroupingValueProviderObject.FindSearchValueFromNodeId(key.CustomLeafValue)
 							: null;
-						return new SortingGrouping(SqlExpression.CustomLeafNode((SqlExpression.ITypedCustomLeafValue)keyValue), sg.SortingGrouping.Ordering, sg.SortingGrouping.DocumentMapEntry, false, sg.SortingGrouping.Header, false, false, sg.SortingGrouping.Footer, false);
+						return new SortingGrouping(keyValue == null ? SqlExpression.CustomLeafNode(null, key.ResultType) : SqlExpression.CustomLeafNode((SqlExpression.ITypedCustomLeafValue)keyValue), sg.SortingGrouping.Ordering, sg.SortingGrouping.DocumentMapEntry, false, sg.SortingGrouping.Header, false, false, sg.SortingGrouping.Footer, false);
 					}))
 					.Concat(new SortingGrouping[] { GroupingControl.IndividualRecordTermValue() }).ToArray();
 			new Settings.Value(ReportViewerLogic.SettingsContainer, "Grouping", defaultValue,
@@ -972,9 +972,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			UISelectedFileInformation? fileInfo = UIFactory.SelectFileToSaveTo(null, new[] { new UIFileSelectorPattern(KB.K("XML Files (*.xml)"), "*.xml") });
 			if (fileInfo == null)
 				return;
-			// Export uses no grouping or sorting, and stops without writing a file when no columns
+			// Export uses no grouping or sorting beyond the overall term, and stops without writing a file when no columns
 			// are defined.
-			SetupReportDataSchema(new SortingGrouping[0], new SortingGrouping[0]);
+			SetupReportDataSchema(new[] { GroupingControl.OverallTermValue(false) }, new[] { SortingControl.OverallTermValue(false) });
 			RDLReport.QueryColumnManager colManager = ReportDocument.ColumnManager;
 			if (colManager.NameIndex.Count() == 0)
 				return;

@@ -66,7 +66,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				return (IReportViewControl)t.GetConstructor(ReportViewControlClassCtorSigTypes).Invoke(new object?[] { uiFactory, db, tbl, settingsContainer, filterExpression });
 			}
 			catch (System.Reflection.TargetInvocationException ex) {
-				throw ex.InnerException!;
+				// Rethrown with its origin kept.
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException!).Throw();
+				throw;
 			}
 		}
 
@@ -96,7 +98,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				mi.Invoke(null, new object?[] { uiFactory, db, tbl, settings, filterExpression });
 			}
 			catch (System.Reflection.TargetInvocationException ex) {
-				throw ex.InnerException!;
+				// Rethrown with its origin kept.
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException!).Throw();
+				throw;
 			}
 		}
 

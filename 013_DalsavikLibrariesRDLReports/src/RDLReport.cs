@@ -499,7 +499,7 @@ end function
 				this.Logic = logic;
 			}
 			public DBILibrary.SqlExpression ResolveParameterValues(DBILibrary.SqlExpression expr)
-				=> expr.TransformLeafNodes(new ParameterResolver(this.Logic));
+				=> expr?.TransformLeafNodes(new ParameterResolver(this.Logic));
 			class ParameterResolver : DBILibrary.SqlExpression.ILeafTransformation {
 				public ParameterResolver(Presentation.ReportViewLogic logic) {
 					this.Logic = logic;

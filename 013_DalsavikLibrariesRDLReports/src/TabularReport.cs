@@ -905,7 +905,8 @@ namespace Dalsavik.Libraries.RDLReports {
 					if (g.Node != null)
 						InvarianceTracker.AssumeInvariant(g.Node);
 					if (g.ShowHeader) {
-						CreateGroupHeader(outerGroupingIndex,
+						// Levels count the recorded groupings' headers from 1, as the schema pass does; the report-level grouping is level 0.
+						CreateGroupHeader(outerGroupingIndex + (groupings[0].ShowHeader ? 0 : 1),
 								groupings,
 								rgheaderGroupings[outerGroupingIndex],
 								rgheaderGroupings[outerGroupingIndex + 1],

@@ -29,6 +29,8 @@ namespace Dalsavik.Libraries.RDLReports {
 		}
 		public override void StartDataSchemaGeneration(IEnumerable<SortingGrouping> grouping) {
 			base.StartDataSchemaGeneration(grouping);
+			// The record key is a query column, so it is set while columns may still be added (the layout counts records by it).
+			SetPrimaryRecordPath(Logic.PrimaryPath.PathToReferencedRowId);
 			ShowParameters.PreAnalyzeNodes();
 			if (ShowChildrenOption.IsTrue) {
 				ShowChildParameters.PreAnalyzeNodes();

@@ -203,8 +203,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// captured from the first new instance is restored here, and the viewer is Reset
 				// before reuse.
 				WrappedControl = ControlsToRecycle.Pop();
-				// Tell this object that we're the recycling kind, hopefully eliminate the following set of parameters that we are trying to match current Printer to.
-				WrappedControl.PrinterSettings.PrinterName = "\\";
+				// Start from fresh printer settings so the ones matched to an earlier printer are dropped (Mono throws on
+				// the unknown printer name "\\" that Windows takes as a request to reload them).
+				WrappedControl.PrinterSettings = new PrinterSettings();
 				// Force a setting reload from whatever the default printer is now.
 				// Accessing the PrinterSettings syncs us up with whatever the current real printer is since MS doesn't update this object as the real settings change.
 				// We do this so MS doesn't mess with DPI conversions to make the report fit a printer that isn't the real printer (we'd have to set DPI info in the ReportViewer to some reasonable number, or worse, decide the fit ourselves)
