@@ -1,0 +1,183 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.TelvaLix.Controls;
+using Dalsavik.TelvaLix.Database;
+using Xunit;
+
+namespace Dalsavik.Tests {
+	/// <summary>
+	/// The report nodes of the main window's tree, opened behind the licence check as the tree opens them (the start form's
+	/// application, then the organization's TelvaLixApplication) on an organization with rows, and previewed in the
+	/// ReportViewer stand-in.
+	/// </summary>
+	public class MainWindowReportsTests : IClassFixture<SqlServerStandInFixture> {
+		readonly SqlServerStandInFixture Fixture;
+		public MainWindowReportsTests(SqlServerStandInFixture fixture) { Fixture = fixture; }
+
+		static System.Collections.Generic.IEnumerable<ReportMenuDef> Reports(System.Collections.Generic.IEnumerable<MenuDef> items) {
+			foreach (var item in items) {
+				if (item is ReportMenuDef r)
+					yield return r;
+				if (item.subMenu != null)
+					foreach (var s in Reports(item.subMenu))
+						yield return s;
+			}
+		}
+		/// <summary>
+		/// An organization with the units Pump and Fan in the plant, the contact Jo who is the pump's owner and is billed
+		/// by the chargeback CB1 on the pump's work order; the application of the organization, as the start form makes it.
+		/// </summary>
+		MB3Client Organization(out UIFactory ui) {
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			Dalsavik.Libraries.Application.SetApplicationObject(new Dalsavik.TelvaLix.TelvaLix.PickOrganizationApplication());
+			var app = TelvaLixApplication.CreateTelvaLixApplication(TelvaLixApplication.Modes[0], true, "Org", connection);
+			Dalsavik.Libraries.Application.SetApplicationObject(app);
+			ui = app.GetInterface<UIFactory>();
+			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
+			Dalsavik.TelvaLix.TelvaLix.DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			var schema = dsMB.Schema;
+			using (var ds = new dsMB(created)) {
+				var address = created.AddNewRowAndBases(ds, schema.T.PostalAddress);
+				schema.T.PostalAddress.F.Code[address] = "Plant";
+				address.EndEdit();
+				foreach (var code in new[] { "Pump", "Fan" }) {
+					var unit = created.AddNewRowAndBases(ds, schema.T.Unit);
+					unit.EndEdit();
+					var relative = schema.T.RelativeLocation.GetDataTable(ds).Rows.Cast<System.Data.DataRow>().Single(r => r.RowState == System.Data.DataRowState.Added && schema.T.RelativeLocation.F.Code[r] == null);
+					schema.T.RelativeLocation.F.Code[relative] = code;
+					schema.T.RelativeLocation.F.ContainingLocationID[relative] = schema.T.PostalAddress.F.LocationID[address];
+					relative.EndEdit();
+				}
+				created.Update(ds);
+			}
+			created.CloseDatabase();
+			using (var c = Fixture.Open(connection.DBName))
+			using (var cmd = c.CreateCommand()) {
+				cmd.CommandText = @"DECLARE @CC uniqueidentifier = NEWID(), @EM uniqueidentifier = NEWID(), @WO uniqueidentifier = NEWID(), @C uniqueidentifier = NEWID(), @BR uniqueidentifier = NEWID(), @R uniqueidentifier = NEWID();
+DECLARE @Pump uniqueidentifier = (SELECT ""LocationID"" FROM ""RelativeLocation"" WHERE ""Code"" = 'Pump');
+INSERT INTO ""CostCenter"" (""Id"", ""Code"", ""GeneralLedgerAccount"") VALUES (@CC, 'Shop', '100');
+INSERT INTO ""WorkOrderExpenseModel"" (""Id"", ""Code"", ""NonStockItemHoldingCostCenterID"") VALUES (@EM, 'Model', @CC);
+INSERT INTO ""WorkOrder"" (""Id"", ""Number"", ""UnitLocationID"", ""WorkOrderExpenseModelID"", ""SelectPrintFlag"", ""StartDateEstimate"", ""EndDateEstimate"") VALUES (@WO, 'WO0001', @Pump, @EM, 0, '2026-01-05', '2026-01-06');
+INSERT INTO ""Contact"" (""Id"", ""Code"") VALUES (@C, 'Jo');
+INSERT INTO ""BillableRequestor"" (""Id"", ""ContactID"", ""AccountsReceivableCostCenterID"") VALUES (@BR, @C, @CC);
+INSERT INTO ""Chargeback"" (""Id"", ""Code"", ""WorkOrderID"", ""BillableRequestorID"") VALUES (NEWID(), 'CB1', @WO, @BR);
+INSERT INTO ""Relationship"" (""Id"", ""Code"", ""BAsRelatedToAPhrase"", ""AType"", ""BType"") VALUES (@R, 'Owner', 'Owner of', 0, 1);
+INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID"", ""ContactID"") VALUES (NEWID(), @R, @Pump, @C);";
+				cmd.ExecuteNonQuery();
+			}
+			return new MB3Client(connection);
+		}
+		/// <summary>The report window of the tree's node, as the tree opens it (with a browser's filter, if any), previewed: the viewer's text.</summary>
+		static string Preview(UIFactory ui, MB3Client db, string node, SqlExpression filter = null) {
+			var report = Reports(TIGeneralMB3.TelvaLixMainMenu()).Single(r => r.name.IdentifyingName == node);
+			using var form = ReportForm.NewReportForm(ui, db, report.Tbl, filter);
+			var control = (ReportViewControl)form.FormContents;
+			try {
+				typeof(ReportViewControl).GetMethod("RenderReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, null });
+			}
+			catch (TargetInvocationException e) {
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+			}
+			var viewer = typeof(ReportViewControl).GetField("reportViewerControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(control);
+			var wrapped = viewer.GetType().GetField("WrappedControl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(viewer);
+			return (string)wrapped.GetType().GetMethod("ReportText").Invoke(wrapped, null);
+		}
+		/// <summary>The report window's Export Data, the save dialog answered with a new file: the file's text.</summary>
+		static string Export(UIFactory ui, MB3Client db, string node, SqlExpression filter = null) {
+			var report = Reports(TIGeneralMB3.TelvaLixMainMenu()).Single(r => r.name.IdentifyingName == node);
+			string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+			using var form = ReportForm.NewReportForm(ui, db, report.Tbl, filter);
+			using var timer = new System.Windows.Forms.Timer { Interval = 300 };
+			timer.Tick += delegate {
+				timer.Stop();
+				var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last();
+				var label = dialog.Controls.OfType<System.Windows.Forms.Label>().Single(l => l.Text == "File name:");
+				dialog.Controls.OfType<System.Windows.Forms.ComboBox>().OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = file;
+				dialog.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Save").PerformClick();
+			};
+			timer.Start();
+			try {
+				typeof(ReportViewControl).GetMethod("ExportClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.FormContents, null);
+			}
+			catch (TargetInvocationException e) {
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+			}
+			try {
+				return System.IO.File.ReadAllText(file);
+			}
+			finally {
+				System.IO.File.Delete(file);
+			}
+		}
+		/// <summary>
+		/// The Unit report (a tabular report whose predefined grouping, the containing location, matches none of its search
+		/// values) previews every unit, and only the filtered one with a filter.
+		/// </summary>
+		[Fact]
+		public void UnitReportPreviewsTheUnitsWithAndWithoutAFilter() {
+			var previous = Dalsavik.Libraries.Application.Instance;
+			try {
+				var db = Organization(out var ui);
+				var all = Preview(ui, db, "Unit");
+				Assert.Contains("Pump", all);
+				Assert.Contains("Fan", all);
+				var filtered = Preview(ui, db, "Unit", new SqlExpression(dsMB.Path.T.Unit.F.RelativeLocationID.F.Code).Eq(SqlExpression.Constant("Pump")));
+				Assert.Contains("Pump", filtered);
+				Assert.DoesNotContain("Fan", filtered);
+				var exported = Export(ui, db, "Unit");
+				Assert.Contains("Pump", exported);
+				Assert.Contains("Fan", exported);
+				Assert.DoesNotContain("Fan", Export(ui, db, "Unit", new SqlExpression(dsMB.Path.T.Unit.F.RelativeLocationID.F.Code).Eq(SqlExpression.Constant("Pump"))));
+			}
+			finally {
+				Dalsavik.Libraries.Application.SetApplicationObject(previous);
+			}
+		}
+		/// <summary>
+		/// The Chargeback form report (a form report with child rows) previews the organization's chargeback and its work
+		/// order; its contact's relationships (the hidden Contact Relationship column) come from the ContactReport view.
+		/// </summary>
+		[Fact]
+		public void ChargebackFormReportPreviewsTheChargeback() {
+			var previous = Dalsavik.Libraries.Application.Instance;
+			try {
+				var db = Organization(out var ui);
+				var text = Preview(ui, db, "Chargeback");
+				Assert.Contains("CB1", text);
+				Assert.Contains("WO0001", text);
+				Assert.Contains("Jo", text);
+				Assert.Contains("CB1", Export(ui, db, "Chargeback"));
+				using (var ds = new dsMB(db)) {
+					db.ViewAdditionalRows(ds, dsMB.Schema.T.ContactReport);
+					var row = dsMB.Schema.T.ContactReport.GetDataTable(ds).Rows.Cast<System.Data.DataRow>().Single();
+					Assert.Equal("Owner of Pump", dsMB.Schema.T.ContactReport.F.ContactRelationship[row]);
+				}
+			}
+			finally {
+				Dalsavik.Libraries.Application.SetApplicationObject(previous);
+			}
+		}
+		/// <summary>
+		/// Every report node of the tree opens, previews and exports its data on the organization with no filter given.
+		/// </summary>
+		[Fact]
+		public void EveryReportNodePreviewsAndExports() {
+			var previous = Dalsavik.Libraries.Application.Instance;
+			try {
+				var db = Organization(out var ui);
+				foreach (var r in Reports(TIGeneralMB3.TelvaLixMainMenu())) {
+					Assert.NotEmpty(Preview(ui, db, r.name.IdentifyingName).Trim());
+					Assert.Contains("<NewDataSet", Export(ui, db, r.name.IdentifyingName));
+				}
+			}
+			finally {
+				Dalsavik.Libraries.Application.SetApplicationObject(previous);
+			}
+		}
+	}
+}
