@@ -18,11 +18,6 @@ namespace Dalsavik.Tests {
 	/// 012's browser (BrowseControl) over a Tbl for a small table on the SQL Server stand-in, in a window of the WinForms UI factory.
 	/// </summary>
 	public class BrowseTests : IClassFixture<SqlServerStandInFixture> {
-		class TestApplication : Libraries.Presentation.MSWindows.Application {
-			protected override void CreateUIFactory() {
-				new MSWindowsUIFactory(this);
-			}
-		}
 		/// <summary>
 		/// The browser as NewBrowser builds it, recording the columns its logic asks it to list.
 		/// </summary>
@@ -82,13 +77,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// The browser lists the BTbl's columns in order and, once its window has been idle, shows exactly the records its BTbl filter keeps.
 		/// </summary>
-		static TestApplication NewApplication() {
-			var app = new TestApplication();
-			Application.SetApplicationObject(app);
-			new ApplicationTblDefaultsUsingWindows(app, new ETbl(), null, null, null, null);
-			new FormsPresentationApplication(app, false);
-			return app;
-		}
+		static Application NewApplication() => OrganizationWindowTests.NewOrganizationApplication();
 		[Fact]
 		public void TblDrivenBrowserListsColumnsAndFilteredRecords() {
 			var app = NewApplication();
@@ -119,7 +108,7 @@ namespace Dalsavik.Tests {
 				Assert.Equal(new[] { ids["A"], ids["C"] }.OrderBy(i => i.ToString()), browser.ListedIds.OrderBy(i => i.ToString()));
 			}
 			finally {
-				form.CloseForm(UIDialogResult.Cancel);
+				OrganizationWindowTests.CloseWindows(app);
 			}
 		}
 
@@ -166,7 +155,7 @@ namespace Dalsavik.Tests {
 				Assert.Equal(tbl, Assert.Single(browsers).TInfo);
 			}
 			finally {
-				form.CloseForm(UIDialogResult.Cancel);
+				OrganizationWindowTests.CloseWindows(app);
 			}
 		}
 
@@ -191,7 +180,7 @@ namespace Dalsavik.Tests {
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			}
 			finally {
-				form.CloseForm(UIDialogResult.Cancel);
+				OrganizationWindowTests.CloseWindows(app);
 			}
 			using (var ds = new DBDataSet(schema, db)) {
 				db.ViewOnlyRows(ds, schema.Unit, null, null, null);
@@ -236,7 +225,7 @@ namespace Dalsavik.Tests {
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			}
 			finally {
-				form.CloseForm(UIDialogResult.Cancel);
+				OrganizationWindowTests.CloseWindows(app);
 			}
 			using (var ds = new DBDataSet(schema, db)) {
 				db.ViewOnlyRows(ds, schema.Item, null, null, null);
