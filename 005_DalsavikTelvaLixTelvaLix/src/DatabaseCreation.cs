@@ -21,7 +21,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				db.EditVariable(ds, dsMB.Schema.V.OrganizationName, dsMB.Schema.V.MinMBAppVersion, dsMB.Schema.V.MinAReqAppVersion, dsMB.Schema.V.MinMBRemoteAppVersion,
 					dsMB.Schema.V.ReportFont, dsMB.Schema.V.ReportFontFixedWidth, dsMB.Schema.V.ReportFontSize, dsMB.Schema.V.ReportFontSizeFixedWidth, dsMB.Schema.V.BarCodeSymbology,
 					dsMB.Schema.V.WRSequence, dsMB.Schema.V.WRSequenceFormat, dsMB.Schema.V.WOSequence, dsMB.Schema.V.WOSequenceFormat, dsMB.Schema.V.POSequence, dsMB.Schema.V.POSequenceFormat,
-					dsMB.Schema.V.ManageRequestStates, dsMB.Schema.V.CopyWSHCommentToRSH, dsMB.Schema.V.PhonePrefix, dsMB.Schema.V.PmGenerateInterval);
+					dsMB.Schema.V.ManageRequestStates, dsMB.Schema.V.CopyWSHCommentToRSH, dsMB.Schema.V.PhonePrefix, dsMB.Schema.V.PmGenerateInterval, dsMB.Schema.Variables["ManageServerSecurity"]);
 				ds.V.OrganizationName.Value = organizationName;
 				// Any application version may open it, as when no minimum is asked for.
 				ds.V.MinMBAppVersion.Value = ds.V.MinAReqAppVersion.Value = ds.V.MinMBRemoteAppVersion.Value = new Version(0, 0, 0, 0).ToString();
@@ -36,6 +36,8 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				ds.V.ManageRequestStates.Value = ds.V.CopyWSHCommentToRSH.Value = false;
 				ds.V.PhonePrefix.Value = "+";
 				ds.V.PmGenerateInterval.Value = TimeSpan.Zero;
+				// The server logins of the organization's users are not managed from TelvaLix (a restore leaves them as they are).
+				ds.DataVariables["ManageServerSecurity"].Value = false;
 				// New requests (the service's) start in the New state; new requestors get no acknowledgements.
 				var state = db.AddNewRowAndBases(ds, dsMB.Schema.T.RequestState);
 				dsMB.Schema.T.RequestState.F.Code[state] = StateContext.NewCode;
@@ -47,6 +49,7 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 				dsMB.Schema.T.Requestor.Default.Columns["ReceiveAcknowledgement"][db.EditSingleRow(ds, dsMB.Schema.T.Requestor.Default, null)] = false;
 				foreach (License l in licenses) {
 					var r = db.AddNewRowAndBases(ds, dsMB.Schema.T.License);
+					dsMB.Schema.T.License.F.License[r] = l.LicenseKey;
 					dsMB.Schema.T.License.F.ApplicationID[r] = l.ApplicationID;
 					dsMB.Schema.T.License.F.Expiry[r] = l.Expiry;
 					dsMB.Schema.T.License.F.ExpiryModel[r] = (short)l.ExpiryModel;

@@ -94,7 +94,12 @@ namespace Dalsavik.Libraries.DBAccess
 		readonly ulong FinalSchemaNormativeHash;
 		public readonly DBI_Database FinalSchema;
 
-		public DBVersionInformation(UpgradeStep[][][][] upgraders, ulong finalSchemaNormativeHash, DBI_Database finalSchema) {
+		/// <summary>
+		/// Creates the handler of the versions before the current one, which the current version's handler hands on to.
+		/// </summary>
+		readonly Func<Version, DBVersionHandler> CreatePreviousVersionHandler;
+		public DBVersionInformation(UpgradeStep[][][][] upgraders, ulong finalSchemaNormativeHash, DBI_Database finalSchema, Func<Version, DBVersionHandler> createPreviousVersionHandler = null) {
+			this.CreatePreviousVersionHandler = createPreviousVersionHandler;
 			this.Upgraders=upgraders;
 			this.FinalSchemaNormativeHash = finalSchemaNormativeHash;
 			this.FinalSchema=finalSchema;
@@ -149,7 +154,7 @@ namespace Dalsavik.Libraries.DBAccess
 		}
 
 		public DBVersionHandler CreateCurrentVersionHandler(DBClient db) {
-			var res = new DBVersionHandler();
+			var res = new DBVersionHandler(CreatePreviousVersionHandler);
 			res.CurrentVersion = LatestDBVersion;
 			// CurrentVersion is set to the latest version before LoadDBVersion, so it holds the
 			// latest version if loading does not replace it.

@@ -20,6 +20,14 @@ namespace Dalsavik.Libraries.DBAccess {
 		public DBVersionHandler()
 			: this(UpgradeStep.ZeroMinimumInitialVersion, UpgradeStep.InfiniteMaximumInitialVersion) {
 		}
+		/// <summary>
+		/// The handler for the current database version, handing the operations it does not do itself to the handler createPreviousHandler gives.
+		/// </summary>
+		public DBVersionHandler(Func<Version, DBVersionHandler> createPreviousHandler)
+			: this() {
+			PreviousHandlerCreator = createPreviousHandler;
+		}
+		private readonly Func<Version, DBVersionHandler> PreviousHandlerCreator;
 		protected DBVersionHandler(Version firstVersion, Version firstExpiredVersion) {
 			FirstVersion = firstVersion;
 			FirstExpiredVersion = firstExpiredVersion;
@@ -32,7 +40,7 @@ namespace Dalsavik.Libraries.DBAccess {
 		/// Create the handler for the versions before FirstVersion, or null if there are none.
 		/// </summary>
 		protected virtual DBVersionHandler CreatePreviousHandler(Version firstExpiredVersion) {
-			return null;
+			return PreviousHandlerCreator?.Invoke(firstExpiredVersion);
 		}
 		private DBVersionHandler pPreviousHandler;
 		private DBVersionHandler PreviousHandler {

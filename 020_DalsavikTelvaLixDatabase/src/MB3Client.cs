@@ -29,20 +29,31 @@ namespace Dalsavik.TelvaLix.Database {
 			: base(connection, existingSession) {
 		}
 		/// <summary>
-		/// Back the database up to the given file (on the database server) and record the backup in the BackupFileName table.
+		/// Back the database up to the given file (on the database server), record the backup in the BackupFileName table and
+		/// log it (or its failure) in the database history through the version handler.
 		/// </summary>
 		public void BackupDatabase([Invariant]string fileName) {
 			var output = new StringBuilder();
-			Server.BackupDatabase(Session.ConnectionInformation, fileName, Session.ConnectionInformation.DisplayName, output);
+			var handler = MBUpgrader.UpgradeInformation.CreateCurrentVersionHandler(this);
+			string subject = Strings.Format(KB.K("Database backup to '{0}'"), fileName);
+			try {
+				Server.BackupDatabase(Session.ConnectionInformation, fileName, Session.ConnectionInformation.DisplayName, output);
+			}
+			catch (System.Exception e) {
+				handler.LogBackup(this, fileName, null, subject, Dalsavik.Libraries.Exception.FullMessage(e, false));
+				throw;
+			}
+			DateTime backupDate = DateTime.Now;
 			using (var ds = new dsMB(this)) {
 				ds.EnsureDataTableExists(dsMB.Schema.T.BackupFileName);
 				var row = (dsMB.BackupFileNameRow)EditSingleRow(ds, dsMB.Schema.T.BackupFileName, new SqlExpression(dsMB.Path.T.BackupFileName.F.FileName).Eq(SqlExpression.Constant(fileName)))
 					?? ds.T.BackupFileName.AddNewBackupFileNameRow();
 				row.F.FileName = fileName;
-				row.F.LastBackupDate = DateTime.Now;
+				row.F.LastBackupDate = backupDate;
 				row.F.Message = output.ToString();
 				Update(ds);
 			}
+			handler.LogBackup(this, fileName, backupDate, subject, output.ToString());
 		}
 		/// <summary>
 		/// Where a TelvaLix database is: server, database name and the credentials to log in with.

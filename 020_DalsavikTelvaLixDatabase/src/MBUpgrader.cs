@@ -10,9 +10,10 @@ namespace Dalsavik.TelvaLix.Database
 		/// <summary>
 		/// The upgrade steps by version ([major][minor][build][revision]); the last slot is the version of the current schema
 		/// (dsMB), the latest version the programs ask for (1.1.5.5). The steps of earlier versions are not part of this
-		/// source, so a database can be created and checked at this version but not upgraded to it.
+		/// source, so a database can be created and checked at this version but not upgraded to it. The current version's handler
+		/// hands what it does not do itself (pausing the service, logging backups) on to the 1.0.8.29 handler and those before it.
 		/// </summary>
-		public static readonly DBVersionInformation UpgradeInformation = new DBVersionInformation(NoStepsUpTo(new System.Version(1, 1, 5, 5)), 0, dsMB.Schema);
+		public static readonly DBVersionInformation UpgradeInformation = new DBVersionInformation(NoStepsUpTo(new System.Version(1, 1, 5, 5)), 0, dsMB.Schema, v => new DBVersionHandler_1_0_8_29(v));
 		private static UpgradeStep[][][][] NoStepsUpTo(System.Version v) {
 			var steps = new UpgradeStep[v.Major + 1][][][];
 			for (int major = 0; major <= v.Major; ++major) {

@@ -26,6 +26,10 @@ namespace Dalsavik.Libraries.Licensing
 		public readonly uint LicenseCount;
 		public readonly LicenseModels LicenseModel;
 		public readonly uint LicenseID;
+		/// <summary>
+		/// The key text the license was read from (null for one made from its terms).
+		/// </summary>
+		public readonly string LicenseKey;
 		public License(int applicationID, DateTime? expiry, ExpiryModels expiryModel, uint licenseCount, LicenseModels licenseModel, uint licenseID)
 		{
 			ApplicationID = applicationID;
@@ -41,6 +45,7 @@ namespace Dalsavik.Libraries.Licensing
 		/// </summary>
 		public License([Invariant] string key)
 		{
+			LicenseKey = key;
 			throw new GeneralException(KB.K("License key '{0}' cannot be read"), key);
 		}
 		/// <summary>
