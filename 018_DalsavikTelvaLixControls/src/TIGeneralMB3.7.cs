@@ -101,16 +101,6 @@ namespace Dalsavik.TelvaLix.Controls {
 			return new Tbl(dsMB.Schema.T.Contact, TId.Contact, new Tbl.IAttr[] { ContactsDependentGroup, new BTbl(C.Code.ListColumn(), C.BusinessPhone.ListColumn(), C.Email.ListColumn()) },
 				new TblLayoutNodeArray(C.Code.New(DCol.Normal), C.BusinessPhone.New(DCol.Normal), C.Email.New(DCol.Normal), C.LocationID.F.Code.New(DCol.Normal)));
 		});
-		/// <summary>
-		/// The browser that a link to each table picks from, and that a browsette on it falls back to (011 Fmt).
-		/// </summary>
-		static TIGeneralMB3() {
-			DefineBrowseTbl(dsMB.Schema.T.Contact, ContactBrowseTblCreator);
-			DefineBrowseTbl(dsMB.Schema.T.Location, TILocations.AllLocationBrowseTblCreator);
-			DefineBrowseTbl(dsMB.Schema.T.Unit, TILocations.UnitBrowseTblCreator);
-			DefineBrowseTbl(dsMB.Schema.T.PermanentStorage, TILocations.PermanentStorageBrowseTblCreator);
-			DefineBrowseTbl(dsMB.Schema.T.ActiveTemporaryStorageWithItemAssignments, TILocations.ActiveTemporaryStorageWithItemAssignmentsBrowseTblCreator);
-		}
 		#endregion
 
 		#region PostalAddressTable

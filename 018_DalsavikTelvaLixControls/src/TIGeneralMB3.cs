@@ -452,7 +452,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		/// <summary>
 		/// Unit costs are edited and calculated to four decimals (the totals they give are rounded to the cent of the Currency
-		/// columns); the costing rows' columns are the quantity, the unit cost and the total.
+		/// columns); the costing rows' columns are the quantity, the unit cost and the total. Registers the browse Tbls of linked tables.
 		/// </summary>
 		static TIGeneralMB3() {
 			ItemUnitCostTypeOnClient = HourlyUnitCostTypeOnClient = PerJobUnitCostTypeOnClient = POMiscellaneousUnitCostTypeOnClient =
@@ -460,6 +460,12 @@ namespace Dalsavik.TelvaLix.Controls {
 			TotalCostLabel = KB.K("Total Cost");
 			MulticolumnQuantityUnitCostTotalLabels = new Key[] { KB.K("Quantity"), KB.K("Unit Cost"), TotalCostLabel };
 			MulticolumnHoursHourlyRateTotalLabels = new Key[] { KB.K("Hours"), KB.K("Hourly Rate"), TotalCostLabel };
+			// The browser that a link to each table picks from, and that a browsette on it falls back to (011 Fmt).
+			DefineBrowseTbl(dsMB.Schema.T.Contact, ContactBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.Location, TILocations.AllLocationBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.Unit, TILocations.UnitBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.PermanentStorage, TILocations.PermanentStorageBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.ActiveTemporaryStorageWithItemAssignments, TILocations.ActiveTemporaryStorageWithItemAssignmentsBrowseTblCreator);
 		}
 
 		/// <summary>
