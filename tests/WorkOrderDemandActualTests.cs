@@ -58,6 +58,8 @@ namespace Dalsavik.Tests {
 			}
 			finally {
 				form.CloseForm(UIDialogResult.Cancel);
+				// The last form closed asks the message loop to end: take that request here, where no loop runs.
+				System.Windows.Forms.Application.DoEvents();
 			}
 		}
 
@@ -77,7 +79,8 @@ namespace Dalsavik.Tests {
 				SettableFeatureGroup.SetAllDisabled();
 				foreach (var group in new[] { Mode.ModeGroup, xyzzy.CoreLicenseGroup, xyzzy.WorkOrderLaborLicenseGroup, xyzzy.InventoryLicenseGroup, xyzzy.AccountingLicenseGroup })
 					group.SetEnabled(true);
-				OpenMainWindow();
+				// Identifies the user and loads the user's permissions, as opening the main window does first.
+				((ApplicationWithSingleDatabaseConnection)GetInterface<IApplicationWithSingleDatabaseConnection>()).InitializeUserId();
 			}
 		}
 		/// <summary>
@@ -142,7 +145,6 @@ namespace Dalsavik.Tests {
 			}
 			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
 			Libraries.Application.ReplaceActiveApplication(app);
-			var main = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
 			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
 			try {
 				foreach (var (table, code) in new (DBI_Table, DBI_Path)[] { (dsMB.Schema.T.WorkOrder, dsMB.Path.T.WorkOrder.F.Number), (dsMB.Schema.T.ItemLocation, dsMB.Path.T.ItemLocation.F.Code),
@@ -158,7 +160,6 @@ namespace Dalsavik.Tests {
 				SaveNew(ui, db, Builder("ActualLaborInsideTbl", false), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
 			}
 			finally {
-				main.CloseForm(UIDialogResult.Cancel);
 				SettableFeatureGroup.SetAllDisabled();
 			}
 			using (var c = Fixture.Open(dbName)) {
