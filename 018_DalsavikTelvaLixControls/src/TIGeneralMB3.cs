@@ -115,29 +115,33 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// </summary>
 		static public readonly EnumValueTextRepresentations ApplicationIdProvider;
 		/// <summary>
+		/// Unit costs are edited and calculated to four decimals; the totals they give are rounded to the cent of the Currency columns.
+		/// </summary>
+		static readonly TypeInfo UnitCostTypeInfo = new CurrencyTypeInfo(0.0001m, -922337203685477.5808m, 922337203685477.5807m, true);
+		/// <summary>
 		/// This type is used to edit ItemLocation.CertifiedUnitCost
 		/// </summary>
-		static public readonly TypeInfo ItemUnitCostTypeOnClient;
+		static public readonly TypeInfo ItemUnitCostTypeOnClient = UnitCostTypeInfo;
 		/// <summary>
 		/// This type is used to edit LaborUsage.CertifiedUnitCost
 		/// </summary>
-		static public readonly TypeInfo HourlyUnitCostTypeOnClient;
+		static public readonly TypeInfo HourlyUnitCostTypeOnClient = UnitCostTypeInfo;
 		/// <summary>
 		/// This type is used to edit JobMiscellaneousCost.CertifiedUnitCost
 		/// </summary>
-		static public readonly TypeInfo PerJobUnitCostTypeOnClient;
+		static public readonly TypeInfo PerJobUnitCostTypeOnClient = UnitCostTypeInfo;
 		/// <summary>
 		/// This type is used to edit POMiscellaneous.CertifiedUnitCost
 		/// </summary>
-		static public readonly TypeInfo POMiscellaneousUnitCostTypeOnClient;
+		static public readonly TypeInfo POMiscellaneousUnitCostTypeOnClient = UnitCostTypeInfo;
 		/// <summary>
 		/// This type is used to edit ItemLocation.CertifiedUnitCOst
 		/// </summary>
-		static public readonly TypeInfo ItemUnitCostTypeOnServer;
+		static public readonly TypeInfo ItemUnitCostTypeOnServer = UnitCostTypeInfo;
 		/// <summary>
 		/// This type is used to edit LaborUsage.CertifiedUnitCost
 		/// </summary>
-		static public readonly TypeInfo HourlyCostTypeOnServer;
+		static public readonly TypeInfo HourlyCostTypeOnServer = UnitCostTypeInfo;
 		/// <summary>
 		/// This key, together with QuantityId, ValueId and UnitCostId, are used to label the controls in the usage, return and job custom material panels
 		/// that are used to display values whose units are determined by the type of usage/return; it is unknown until after the row is loaded. 
@@ -242,7 +246,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Provides row label for the total column of transactions entry panels that provide tabular transaction sources for use with ItemLogic.
 		/// </summary>
-		protected static readonly Key TotalCostLabel;
+		protected static readonly Key TotalCostLabel = KB.K("Total Cost");
 		/// <summary>
 		/// Provides tag for the Unit Access Code shown in the Use Cost dialogs in job and PO line editing panels
 		/// </summary>
@@ -315,12 +319,12 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// Used to key indirections to per-use-type labels for logic used to provide batches of values to ItemLogic controls, from dialogs providing the
 		/// Quantity, UnitCost and ExtendedPrice in the columns under the 3-column header painted over the Demanded and Ordered columns.
 		/// </summary>
-		static protected Translation.Key[] MulticolumnQuantityUnitCostTotalLabels = null;
+		static protected Translation.Key[] MulticolumnQuantityUnitCostTotalLabels = new Key[] { KB.K("Quantity"), KB.K("Unit Cost"), TotalCostLabel };
 		/// <summary>
 		/// Used to key indirections to per-use-type labels for logic used to provide batches of values to ItemLogic controls, from dialogs providing the
 		/// Quantity, UnitCost and ExtendedPrice in the columns under the 3-column header painted over the Demanded and Ordered columns.
 		/// </summary>
-		static protected Translation.Key[] MulticolumnHoursHourlyRateTotalLabels = null;
+		static protected Translation.Key[] MulticolumnHoursHourlyRateTotalLabels = new Key[] { KB.K("Hours"), KB.K("Hourly Rate"), TotalCostLabel };
 		/// <summary>
 		/// Used to key indirections to per-use-type labels for logic used to provide batches of values to ItemLogic controls, from dialogs providing the
 		/// Demand and Actual columns in the columns under the 3-column header painted over the Demanded and Ordered columns.
@@ -449,17 +453,6 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// here are static.
 		/// </summary>
 		protected TIGeneralMB3() {
-		}
-		/// <summary>
-		/// Unit costs are edited and calculated to four decimals (the totals they give are rounded to the cent of the Currency
-		/// columns); the costing rows' columns are the quantity, the unit cost and the total.
-		/// </summary>
-		static TIGeneralMB3() {
-			ItemUnitCostTypeOnClient = HourlyUnitCostTypeOnClient = PerJobUnitCostTypeOnClient = POMiscellaneousUnitCostTypeOnClient =
-				ItemUnitCostTypeOnServer = HourlyCostTypeOnServer = new CurrencyTypeInfo(0.0001m, -922337203685477.5808m, 922337203685477.5807m, true);
-			TotalCostLabel = KB.K("Total Cost");
-			MulticolumnQuantityUnitCostTotalLabels = new Key[] { KB.K("Quantity"), KB.K("Unit Cost"), TotalCostLabel };
-			MulticolumnHoursHourlyRateTotalLabels = new Key[] { KB.K("Hours"), KB.K("Hourly Rate"), TotalCostLabel };
 		}
 
 		/// <summary>
