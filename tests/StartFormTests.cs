@@ -69,7 +69,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		/// <summary>The dialog shows no credentials: editing an organization keeps the SQL login it was saved with.</summary>
+		/// <summary>The dialog shows no credentials: editing an organization keeps the SQL login it was saved with, and a new one after it gets none.</summary>
 		[Fact]
 		public void EditingAnOrganizationKeepsItsLogin()
 		{
@@ -85,6 +85,10 @@ namespace Dalsavik.Tests
 				Assert.Equal("Plant Two", displayName);
 				Assert.Equal(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, definition.DBCredentials.Type);
 				Assert.Equal("sa", definition.DBCredentials.Username);
+				// The next new organization does not carry that login.
+				RunDialog(form, "AddNew_Click", null, "PlantThree", "Plant Three");
+				saved = new MB3Client.SavedConnectionDefinitions();
+				Assert.Equal(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.WindowsAuthentication, saved.GetConnectionNames().Select(n => saved.Load(n, out displayName)).Single(d => d.DBName == "PlantThree").DBCredentials.Type);
 			}
 			finally {
 				form.Dispose();
@@ -124,6 +128,10 @@ namespace Dalsavik.Tests
 					Assert.True(r.Read());
 					Assert.Equal("HIGH|1", r[0] + "|" + r[1]);
 				}
+				// The scratch database the export was loaded into is dropped.
+				using (var c = Fixture.Open("master"))
+				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM sysdatabases WHERE name = '#" + dbName + "ImportData'", c))
+					Assert.Equal(0, cmd.ExecuteScalar());
 				// The new organization holds a value for each required variable, and the New request state that new requests' histories default to.
 				var db = new MB3Client(connection);
 				try {
