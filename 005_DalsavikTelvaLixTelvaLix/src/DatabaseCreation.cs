@@ -60,6 +60,8 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 					WS.CanModifyDemands[ws] = WS.CanModifyActuals[ws] = WS.CanModifyPOLines[ws] = WS.CanModifyChargebacks[ws] = WS.CanModifyChargebackLines[ws] = WS.CanModifyOperationalFields[ws] = draft || open;
 					WS.CanModifyDefinitionFields[ws] = draft;
 				}
+				// New work orders are selected for printing.
+				dsMB.Schema.T.WorkOrder.Default.Columns["SelectPrintFlag"][db.EditSingleRow(ds, dsMB.Schema.T.WorkOrder.Default, null)] = true;
 				dsMB.Schema.T.Requestor.Default.Columns["ReceiveAcknowledgement"][db.EditSingleRow(ds, dsMB.Schema.T.Requestor.Default, null)] = false;
 				foreach (License l in licenses) {
 					var r = db.AddNewRowAndBases(ds, dsMB.Schema.T.License);

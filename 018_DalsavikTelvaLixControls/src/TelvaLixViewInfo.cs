@@ -47,7 +47,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				: StandardWorkOrderBrowser(id, null, report, xyzzy.WorkOrdersGroup, null, true, true, false, null, BTbl.ExpressionFilter(filter));
 		}
 		/// <summary>
-		/// The work order editor: its details, and (a new work order) its first state history record, in the Draft state.
+		/// The work order editor: its details, and (a new work order) its first state history record, in the Draft state, dated now.
 		/// </summary>
 		internal static Tbl WorkOrderEditTbl() {
 			return WorkOrderEditTbl(TblColumnNode.New(Path.T.WorkOrder.F.Number, DCol.Normal, ECol.Normal));
@@ -59,7 +59,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, 1, new ConstantValue(KnownIds.WorkOrderStateDraftId)),
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDate, 1, now),
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, 1, now),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.UserID, 1, new UserIDValue())
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDateReadonly, 1, new ConstantValue(false))
 			};
 			return new Tbl(Schema.T.WorkOrder, TId.WorkOrder, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl() },
 				new TblLayoutNodeArray(
@@ -67,7 +67,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						first,
 						TblColumnNode.New(Path.T.WorkOrder.F.Subject, DCol.Normal, ECol.Normal),
 						TblColumnNode.New(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.Code, DCol.Normal, ECol.AllReadonly),
-						TblColumnNode.New(Path.T.WorkOrder.F.UnitLocationID, new DCol(Fmt.SetDisplayPath(Path.T.Location.F.Code)), new ECol(Fmt.SetPickFrom(TILocations.UnitBrowseTblCreator))),
+						TblColumnNode.New(Path.T.WorkOrder.F.UnitLocationID, new DCol(Fmt.SetDisplayPath(Path.T.Location.F.Code)), ECol.Normal),
 						TblColumnNode.New(Path.T.WorkOrder.F.WorkOrderPriorityID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderPriority.F.Code)), new ECol(Fmt.SetPickFrom(CodePicker(Schema.T.WorkOrderPriority, TId.WorkOrderPriority, Path.T.WorkOrderPriority.F.Code, Path.T.WorkOrderPriority.F.Desc)))),
 						TblColumnNode.New(Path.T.WorkOrder.F.WorkOrderExpenseModelID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderExpenseModel.F.Code)), new ECol(Fmt.SetPickFrom(CodePicker(Schema.T.WorkOrderExpenseModel, TId.ExpenseModel, Path.T.WorkOrderExpenseModel.F.Code, Path.T.WorkOrderExpenseModel.F.Desc)))),
 						// Their tables have no browser to pick from yet: shown, not edited.
@@ -107,14 +107,14 @@ namespace Dalsavik.TelvaLix.Controls {
 				new ECol(Fmt.SetId(WorkOrderFromTemplateEditLogic.TemplateControlId), Fmt.SetPickFrom(Schema.T.WorkOrderTemplate))), inits.ToArray());
 		}
 		/// <summary>
-		/// A new state history record of a work order (close: moving it to the Closed state), dated now and by the user.
+		/// A new state history record of a work order (close: moving it to the Closed state), dated now.
 		/// </summary>
 		static Tbl WorkOrderStateHistoryEditTbl(TblLayoutNodeArray nodes, bool close) {
 			var now = new EditorCalculatedInitValue(Schema.T.WorkOrderStateHistory.F.EffectiveDate.EffectiveType, inputs => DateTime.Now);
 			var inits = new List<TblActionNode> {
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDate, now),
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, now),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.UserID, new UserIDValue())
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDateReadonly, new ConstantValue(false))
 			};
 			if (close)
 				inits.Add(Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, new ConstantValue(KnownIds.WorkOrderStateClosedId)));
