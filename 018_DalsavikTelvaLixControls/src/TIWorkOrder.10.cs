@@ -385,6 +385,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// first used, because that delayed construction reads it.
 			CloseWorkOrderEditTblCreator = new DelayedCreateTbl(() => WorkOrderStateHistoryEditTbl(WorkOrderStateHistoryNodes, true));
 			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.WorkOrderStateHistory, new DelayedCreateTbl(() => WorkOrderStateHistoryEditTbl(WorkOrderStateHistoryNodes, false)));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderStateHistoryStatus, CodePicker(Database.dsMB.Schema.T.WorkOrderStateHistoryStatus, TId.WorkOrderStateHistory, Database.dsMB.Path.T.WorkOrderStateHistoryStatus.F.Code, Database.dsMB.Path.T.WorkOrderStateHistoryStatus.F.Desc));
 			// The history browser updates only WorkOrderStateHistory and acts on the WorkOrderID
 			// column.
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderStateHistory, new DelayedCreateTbl(() => {
