@@ -249,7 +249,7 @@ namespace Dalsavik.TelvaLix.Controls {
         /// Derivation branch for Accounting transactions.
         /// </summary>
         protected partial class AccountingTransactionDerivationTblCreator : DerivationTblCreatorWithQuantityAndCostBase {
-            public readonly List<ETbl.ICtorArg> ETblArgs = new List<ETbl.ICtorArg>();
+            public List<ETbl.ICtorArg> ETblArgs = new List<ETbl.ICtorArg>();
             public readonly ValueInterpretations ValueInterpretation;
             // paths used in derived tables.
             public readonly DBI_Path AccountingCostPath;
