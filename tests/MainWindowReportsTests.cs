@@ -100,6 +100,8 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 				dialog.Controls.OfType<System.Windows.Forms.ComboBox>().OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = file;
 				dialog.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Save").PerformClick();
 			};
+			// An earlier test's last window, closed where no message loop runs, leaves its request to end the loop: take it before the dialog.
+			System.Windows.Forms.Application.DoEvents();
 			timer.Start();
 			try {
 				typeof(ReportViewControl).GetMethod("ExportClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.FormContents, null);

@@ -31,6 +31,8 @@ namespace Dalsavik.Tests
 		/// <summary>Runs the start form's command, filling in its modal organization dialog (server, database, organization boxes top down) and pressing OK.</summary>
 		static void RunDialog(PickOrganizationMainForm form, string command, params string[] values)
 		{
+			// An earlier test's last window, closed where no message loop runs, leaves its request to end the loop: take it here.
+			WinForms.Application.DoEvents();
 			EventHandler fill = null;
 			fill = (s, e) => {
 				var dialog = WinForms.Application.OpenForms.OfType<OrganizationEditForm>().FirstOrDefault();

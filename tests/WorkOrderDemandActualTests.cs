@@ -147,6 +147,8 @@ namespace Dalsavik.Tests {
 			Libraries.Application.ReplaceActiveApplication(app);
 			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
 			try {
+				// TIWorkOrder's static constructor registers its own browse Tbls first (the WorkOrder browser's composite views wait on its unbuilt creators).
+				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWorkOrder).TypeHandle);
 				foreach (var (table, code) in new (DBI_Table, DBI_Path)[] { (dsMB.Schema.T.WorkOrder, dsMB.Path.T.WorkOrder.F.Number), (dsMB.Schema.T.ItemLocation, dsMB.Path.T.ItemLocation.F.Code),
 						(dsMB.Schema.T.WorkOrderExpenseCategory, dsMB.Path.T.WorkOrderExpenseCategory.F.Code) })
 					RegisterPicker(table, code);
