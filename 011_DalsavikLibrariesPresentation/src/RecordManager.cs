@@ -1136,6 +1136,11 @@ namespace Dalsavik.Libraries.Presentation {
 				EditOnly,     //  sometimes set by from child links; ie: records that are edited by some other child link
 				Normal,
 				/// <summary>
+				/// Normal editing of the row as the record it is now (a state history editor's record, reached through its link);
+				/// no other derived record of its base is offered.
+				/// </summary>
+				OnlyCurrentSubclass = Normal,
+				/// <summary>
 				/// Must be converted to another value by the time operations start.
 				/// </summary>
 				Unspecified,

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
@@ -38,6 +39,32 @@ namespace Dalsavik.TelvaLix.Controls {
 					Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(browserLogic.CommonUI.UIFactory, browserLogic.DB, h.CloseTbl.Tbl, EdtMode.New, new object[][] { new object[0] },
 						ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, browserLogic.CommonUI.Form, browserLogic.CallEditorsModally, null);
 				}), browserLogic.NeedSingleSelectionDisabler));
+		}
+	}
+	/// <summary>
+	/// Editor attributes of the editors of state history records.
+	/// </summary>
+	public static class MB3ETbl {
+		/// <summary>
+		/// The editor writes one new history record of one record at a time (the record that its link names).
+		/// </summary>
+		public static ETbl.ICtorArg IsStateHistoryTbl(DelayedConstruction<StateHistoryUITable> history) {
+			return ETbl.SetAllowMultiRecordEditing(false);
+		}
+	}
+	public partial class TIGeneralMB3 {
+		/// <summary>
+		/// The initializers of a new state history record: its effective and entry dates are now. The reasons (layout nodes after the
+		/// record's own fields) are none: the history's status and comment are the history nodes' own.
+		/// </summary>
+		protected static List<TblActionNode> StateHistoryInits(DelayedConstruction<StateHistoryUITable> history, out TblLayoutNodeArray reasons) {
+			var table = history.Value.HistoryTable.HistoryTable;
+			var now = new EditorCalculatedInitValue(table.Columns[KB.I("EffectiveDate")].EffectiveType, inputs => DateTime.Now);
+			reasons = new TblLayoutNodeArray();
+			return new List<TblActionNode> {
+				Init.OnLoadNew(new PathTarget(new DBI_Path(table.Columns[KB.I("EffectiveDate")])), now),
+				Init.OnLoadNew(new PathTarget(new DBI_Path(table.Columns[KB.I("EntryDate")])), now)
+			};
 		}
 	}
 }

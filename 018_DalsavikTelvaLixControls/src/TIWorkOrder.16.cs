@@ -20,14 +20,17 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// <summary>
 		/// Work order state-history editor. The work order's estimate, downtime and close-code
 		/// fields come after the history fields, and the reason nodes are added at the end.
+		/// The close editor (close) moves the work order to the Closed state.
 		/// </summary>
-		private static Tbl WorkOrderStateHistory() {
+		private static Tbl WorkOrderStateHistory(TblLayoutNodeArray WorkOrderStateHistoryNodes, bool close) {
 			var inits = StateHistoryInits(WorkOrderHistoryTable, out TblLayoutNodeArray reasons);
+			if (close)
+				inits.Add(Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, new ConstantValue(KnownIds.WorkOrderStateClosedId)));
 			// The calculator and the two date columns and the unbound duration control below share
 			// the same three ids, and that is how the calculator finds the controls it keeps in
 			// step. The argument order is start, duration, end.
 			inits.Add(StartEndDurationCalculator(WorkOrderStartDateEstimateId, WorkOrderDurationEstimateId, WorkOrderEndDateEstimateId));
-			return new Tbl(Schema.T.WorkOrderStateHistory, TId.WorkOrderStateHistory, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl(
+			return new Tbl(Schema.T.WorkOrderStateHistory, close ? TId.ClosedWorkOrder : TId.WorkOrderStateHistory, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl(
 				ETbl.EditorDefaultAccess(false)
 				, ETbl.EditorAccess(true, EdtMode.Edit, EdtMode.New, EdtMode.View)
 				, ETbl.NewOnlyOnce(true)
@@ -64,6 +67,10 @@ namespace Dalsavik.TelvaLix.Controls {
 		static DelayedCreateTbl WorkOrderAssignedToEditorTblCreator;
 		static SqlExpression UserWorkOrderAssignmentsInProgress;
 		static Tbl WorkOrderAssignedTo() {
+			// Open work orders with an assignment whose assignee is the user's contact.
+			UserWorkOrderAssignmentsInProgress = new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen)
+				.And(new SqlExpression(Path.T.WorkOrder.F.Id).In(new SelectSpecification(null, new SqlExpression[] { new SqlExpression(Path.T.WorkOrderAssignment.F.WorkOrderID) },
+					new SqlExpression(Path.T.WorkOrderAssignment.F.WorkOrderAssigneeID.F.ContactID.L.User.ContactID.F.Id).Eq(new SqlExpression(new UserIDSource())), null)));
 			return StandardWorkOrderBrowser(TId.OpenWorkOrder, WorkOrderAssignedToEditorTblCreator, () => TIReports.WorkOrderOpenAndAssignedFormReport, xyzzy.WorkOrdersAssignmentsGroup, "AssignedWorkOrder", false, false, false,
 				new BTbl.ICtorArg[] {
 					WorkOrderCurrentStateHistoryEffectiveDateListColumn,
@@ -94,6 +101,10 @@ namespace Dalsavik.TelvaLix.Controls {
 			));
 
 			KB.K("You are not registered as a Work Order Assignee");
+			// Draft or Open work orders that nobody is assigned to.
+			UnassignedWorkOrderAssignments = new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen).Or(new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsDraft))
+				.And(new SqlExpression(Path.T.WorkOrder.F.Id).In(new SelectSpecification(null, new SqlExpression[] { new SqlExpression(Path.T.WorkOrderAssignmentAndUnassignedWorkOrder.F.WorkOrderID) },
+					new SqlExpression(Path.T.WorkOrderAssignmentAndUnassignedWorkOrder.F.WorkOrderAssigneeID).IsNull(), null)));
 			// The unassigned browser has no report; its extra action is the self-assign verb.
 			return StandardWorkOrderBrowser(TId.UnassignedWorkOrder, WorkOrderUnassignedEditorTblCreator, null, xyzzy.WorkOrdersAssignmentsGroup, "UnassignedWorkOrder", true, false, false,
 				new BTbl.ICtorArg[] {
@@ -135,8 +146,36 @@ namespace Dalsavik.TelvaLix.Controls {
 		static List<TblLayoutNode> detailsNodes;
 		static List<TblTabNode> browsetteTabs;
 		static List<TblActionNode> commonActions;
+		/// <summary>
+		/// Assign the shared parts on the first build: the task's own fields, the purchase order templates it is linked to, and
+		/// no action common to both (each builder adds its own).
+		/// </summary>
+		static void TemplateParts() {
+			if (detailsNodes != null)
+				return;
+			var T = Path.T.WorkOrderTemplate.F;
+			detailsNodes = new List<TblLayoutNode> {
+				TblColumnNode.New(T.Code, DCol.Normal, ECol.Normal),
+				TblColumnNode.New(T.Desc, DCol.Normal, ECol.Normal),
+				TblColumnNode.New(T.ContainingWorkOrderTemplateID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderTemplate.F.Code)), new ECol(Fmt.SetPickFrom(TaskPickerTblCreator))),
+				TblColumnNode.New(T.Subject, DCol.Normal, ECol.Normal),
+				TblColumnNode.New(T.Description, DCol.Normal, ECol.Normal),
+				TblColumnNode.New(T.WorkOrderPriorityID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderPriority.F.Code)), ECol.Normal),
+				TblColumnNode.New(T.WorkOrderExpenseModelID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrderExpenseModel.F.Code)), ECol.Normal),
+				TblColumnNode.New(T.Duration, DCol.Normal, ECol.Normal),
+				TblColumnNode.New(T.GenerateLeadTime, DCol.Normal, ECol.Normal),
+				TblColumnNode.New(T.Downtime, DCol.Normal, ECol.Normal),
+				TblColumnNode.New(T.ClosingComment, DCol.Normal, ECol.Normal),
+				TblColumnNode.New(T.Comment, DCol.Normal, ECol.Normal)
+			};
+			browsetteTabs = new List<TblTabNode> {
+				BrowsetteTabNode.New(TId.PurchaseOrder, TId.Task, TblColumnNode.NewBrowsette(AssociatedPurchaseOrderTemplatesTbl, Path.T.WorkOrderTemplatePurchaseOrderTemplateLinkage.F.LinkedWorkOrderTemplateID, DCol.Normal, ECol.Normal))
+			};
+			commonActions = new List<TblActionNode>();
+		}
 
 		internal static Tbl WorkOrderTemplate() {
+			TemplateParts();
 			#region Details Tab
 			var tabs = new List<TblTabNode>();
 			#endregion Details Tab
@@ -150,6 +189,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				}, (TblLayoutNodeArray)new TblLayoutNodeArray(tabs.ToArray()).Clone(), new List<TblActionNode>(commonActions));
 		}
 		internal static Tbl WorkOrderTemplateSpecialization() {
+			TemplateParts();
 			#region Details Tab
 			var tabs = new List<TblTabNode>();
 #endregion Details Tab

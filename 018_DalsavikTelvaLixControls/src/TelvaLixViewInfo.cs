@@ -107,18 +107,10 @@ namespace Dalsavik.TelvaLix.Controls {
 				new ECol(Fmt.SetId(WorkOrderFromTemplateEditLogic.TemplateControlId), Fmt.SetPickFrom(Schema.T.WorkOrderTemplate))), inits.ToArray());
 		}
 		/// <summary>
-		/// A new state history record of a work order (close: moving it to the Closed state), dated now and by the user.
+		/// A new state history record of a work order (close: moving it to the Closed state), dated now: TIWorkOrder.16's editor.
 		/// </summary>
 		static Tbl WorkOrderStateHistoryEditTbl(TblLayoutNodeArray nodes, bool close) {
-			var now = new EditorCalculatedInitValue(Schema.T.WorkOrderStateHistory.F.EffectiveDate.EffectiveType, inputs => DateTime.Now);
-			var inits = new List<TblActionNode> {
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDate, now),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, now),
-				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.UserID, new UserIDValue())
-			};
-			if (close)
-				inits.Add(Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, new ConstantValue(KnownIds.WorkOrderStateClosedId)));
-			return new Tbl(Schema.T.WorkOrderStateHistory, close ? TId.ClosedWorkOrder : TId.WorkOrderStateHistory, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl() }, nodes, inits);
+			return WorkOrderStateHistory(nodes, close);
 		}
 		/// <summary>
 		/// The list of a chargeback's columns and its editor's layout: the work order charged, who pays, the total and its lines.
