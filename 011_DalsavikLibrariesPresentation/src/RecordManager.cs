@@ -1136,10 +1136,9 @@ namespace Dalsavik.Libraries.Presentation {
 				EditOnly,     //  sometimes set by from child links; ie: records that are edited by some other child link
 				Normal,
 				/// <summary>
-				/// Normal editing of the row as the record it is now (a state history editor's record, reached through its link);
-				/// no other derived record of its base is offered.
+				/// The record that the link names now is loaded and edited as it is (a state history editor's record), never a new one.
 				/// </summary>
-				OnlyCurrentSubclass = Normal,
+				OnlyCurrentSubclass = EditOnly,
 				/// <summary>
 				/// Must be converted to another value by the time operations start.
 				/// </summary>

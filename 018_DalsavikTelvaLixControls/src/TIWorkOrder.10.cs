@@ -351,6 +351,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			AssociatedPurchaseOrdersTbl = WorkOrderPurchaseOrderLinkageTbl(true);
 			AssociatedPurchaseOrderTemplatesTbl = WorkOrderTemplatePurchaseOrderTemplateLinkageTbl(true);
 			TaskPickerTblCreator = new DelayedCreateTbl(() => TaskBrowserTbl(false, false));
+			// A link to a task (a work order's, a specialization's) picks from the task list.
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderTemplate, TaskPickerTblCreator);
 
 			// This creator is captured by the AllChargebackTbl delegate and listed as its
 			// transaction identifier, so new lines in the chargeback browser open this editor.
@@ -378,7 +380,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				TblColumnNode.New(Database.dsMB.Path.T.WorkOrderStateHistory.F.EntryDate, new TblLayoutNode.ICtorArg[] { new NonDefaultCol(), DCol.Normal }),
 				TblColumnNode.New(Database.dsMB.Path.T.WorkOrderStateHistory.F.UserID.F.ContactID.F.Code, new TblLayoutNode.ICtorArg[] { new NonDefaultCol(), DCol.Normal, ECol.AllReadonly }),
 				TblColumnNode.New(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateID.F.Code, new TblLayoutNode.ICtorArg[] { new NonDefaultCol(), DCol.Normal, ECol.AllReadonly, Fmt.SetDynamicSizing() }),
-				TblColumnNode.New(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateHistoryStatusID, new TblLayoutNode.ICtorArg[] { new DCol(Fmt.SetDisplayPath(Database.dsMB.Path.T.WorkOrderStateHistoryStatus.F.Code)), ECol.Normal }),
+				TblColumnNode.New(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateHistoryStatusID, new TblLayoutNode.ICtorArg[] { new DCol(Fmt.SetDisplayPath(Database.dsMB.Path.T.WorkOrderStateHistoryStatus.F.Code)), new ECol(Fmt.SetPickFrom(CodePicker(Database.dsMB.Schema.T.WorkOrderStateHistoryStatus, TId.WorkOrderState, Database.dsMB.Path.T.WorkOrderStateHistoryStatus.F.Code, Database.dsMB.Path.T.WorkOrderStateHistoryStatus.F.Desc))) }),
 				TblColumnNode.New(Database.dsMB.Path.T.WorkOrderStateHistory.F.Comment, new TblLayoutNode.ICtorArg[] { DCol.Normal, ECol.Normal })
 			);
 			// CloseWorkOrderEditTblCreator must be assigned here, before WorkOrderHistoryTable is

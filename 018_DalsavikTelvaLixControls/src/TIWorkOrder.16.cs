@@ -51,7 +51,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				),
 			// Show up any close code that might be specified for our parent
 			TblColumnNode.New(Path.T.WorkOrderStateHistory.F.WorkOrderID.F.CloseCodeID
-				, ECol.Normal
+				, new ECol(Fmt.SetPickFrom(CodePicker(Schema.T.CloseCode, TId.ClosedWorkOrder, Path.T.CloseCode.F.Code, Path.T.CloseCode.F.Desc)))
 				)
 			) + reasons,
 			inits.ToArray()
@@ -147,8 +147,8 @@ namespace Dalsavik.TelvaLix.Controls {
 		static List<TblTabNode> browsetteTabs;
 		static List<TblActionNode> commonActions;
 		/// <summary>
-		/// Assign the shared parts on the first build: the task's own fields, the purchase order templates it is linked to, and
-		/// no action common to both (each builder adds its own).
+		/// Assign the shared parts on the first build: the task's own fields; no browsette tab yet (the editors of the task's
+		/// resources and purchase order templates are not registered) and no action common to both (each builder adds its own).
 		/// </summary>
 		static void TemplateParts() {
 			if (detailsNodes != null)
@@ -168,9 +168,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				TblColumnNode.New(T.ClosingComment, DCol.Normal, ECol.Normal),
 				TblColumnNode.New(T.Comment, DCol.Normal, ECol.Normal)
 			};
-			browsetteTabs = new List<TblTabNode> {
-				BrowsetteTabNode.New(TId.PurchaseOrder, TId.Task, TblColumnNode.NewBrowsette(AssociatedPurchaseOrderTemplatesTbl, Path.T.WorkOrderTemplatePurchaseOrderTemplateLinkage.F.LinkedWorkOrderTemplateID, DCol.Normal, ECol.Normal))
-			};
+			browsetteTabs = new List<TblTabNode>();
 			commonActions = new List<TblActionNode>();
 		}
 

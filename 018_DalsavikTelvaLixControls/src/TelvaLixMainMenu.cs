@@ -56,21 +56,11 @@ namespace Dalsavik.TelvaLix.Controls {
 			case "Scheduled Maintenance":
 				nodes.AddRange(TIWorkOrder.SchedulingMenuNodes());
 				break;
-			case "Inventory":
-				nodes.AddRange(TIWorkOrder.InventoryMenuNodes());
-				break;
 			case "Resources":
 				nodes.AddRange(TIWorkOrder.ResourcesMenuNodes());
 				break;
-			case "Accounting":
-				nodes.AddRange(TIWorkOrder.AccountingMenuNodes());
-				break;
 			case "Coding Definitions":
 				nodes.AddRange(TIWorkOrder.CodingMenuNodes());
-				break;
-			case "Administration":
-				// External tags open the editors that TIWorkOrder registers.
-				nodes.Add(new BrowseMenuDef("8b3a5fad-3c86-4c31-ad69-a04e5d7fb144", KB.TOi(TId.ExternalTag), new DelayedCreateTbl(new TIGeneralMB3().ExternalTagTable)));
 				break;
 			}
 		}
