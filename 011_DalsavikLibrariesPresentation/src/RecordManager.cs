@@ -1136,6 +1136,10 @@ namespace Dalsavik.Libraries.Presentation {
 				EditOnly,     //  sometimes set by from child links; ie: records that are edited by some other child link
 				Normal,
 				/// <summary>
+				/// The record that the link names now is loaded and edited as it is (a state history editor's record), never a new one.
+				/// </summary>
+				OnlyCurrentSubclass = EditOnly,
+				/// <summary>
 				/// Must be converted to another value by the time operations start.
 				/// </summary>
 				Unspecified,
