@@ -94,8 +94,10 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 			using var form = ReportForm.NewReportForm(ui, db, report.Tbl, filter);
 			using var timer = new System.Windows.Forms.Timer { Interval = 300 };
 			timer.Tick += delegate {
+				var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Controls.OfType<System.Windows.Forms.Label>().Any(l => l.Text == "File name:"));
+				if (dialog == null)
+					return;
 				timer.Stop();
-				var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Last();
 				var label = dialog.Controls.OfType<System.Windows.Forms.Label>().Single(l => l.Text == "File name:");
 				dialog.Controls.OfType<System.Windows.Forms.ComboBox>().OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = file;
 				dialog.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Save").PerformClick();
