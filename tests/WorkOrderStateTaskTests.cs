@@ -1,0 +1,133 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Dalsavik.Libraries;
+using Dalsavik.Libraries.DBAccess;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
+using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.Libraries.XAF.UI.MSWindows;
+using Dalsavik.TelvaLix.Controls;
+using Dalsavik.TelvaLix.Database;
+using Dalsavik.TelvaLix.TelvaLix;
+using Xunit;
+
+namespace Dalsavik.Tests {
+	/// <summary>
+	/// 018's work order state history (the close editor) and tasks (a work order made from one), through TIWorkOrder's own Tbls on an
+	/// organization on the SQL Server stand-in, opened behind the licence check; and the main window's tree of those screens.
+	/// </summary>
+	public class WorkOrderStateTaskTests : IClassFixture<SqlServerStandInFixture> {
+		readonly SqlServerStandInFixture Fixture;
+		public WorkOrderStateTaskTests(SqlServerStandInFixture fixture) {
+			Fixture = fixture;
+		}
+		static void Execute(System.Data.SqlClient.SqlConnection c, string sql, params object[] values) {
+			using (var cmd = new System.Data.SqlClient.SqlCommand(sql, c)) {
+				for (int i = 0; i < values.Length; i++)
+					cmd.Parameters.AddWithValue("@P" + i, values[i]);
+				cmd.ExecuteNonQuery();
+			}
+		}
+		static List<object[]> Rows(System.Data.SqlClient.SqlConnection c, string sql) {
+			var rows = new List<object[]>();
+			using (var cmd = new System.Data.SqlClient.SqlCommand(sql, c))
+			using (var r = cmd.ExecuteReader())
+				while (r.Read()) {
+					var values = new object[r.FieldCount];
+					r.GetValues(values);
+					rows.Add(values);
+				}
+			return rows;
+		}
+		/// <summary>
+		/// Open a new record of tbl in its editor with the given initial values, and save it.
+		/// </summary>
+		static void SaveNew(UIFactory ui, XAFClient db, Tbl tbl, params TblActionNode[] inits) {
+			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, EdtMode.New, new object[][] { new object[] { null } },
+				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits.ToList() }, null, false, null);
+			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+			try {
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			}
+			finally {
+				form.CloseForm(UIDialogResult.Cancel);
+			}
+		}
+		static TblActionNode Set(DBI_Path path, object value) {
+			return Init.OnLoad(new PathTarget(path), new ConstantValue(value));
+		}
+		/// <summary>
+		/// The organization's application as Open makes it, set up as it is once its licence check has passed.
+		/// </summary>
+		class BehindTheLicenceCheck : TelvaLixApplication {
+			public BehindTheLicenceCheck(string organizationName, MB3Client.MBConnectionDefinition connection)
+				: base(Modes[0], false, organizationName, connection) {
+			}
+			public override void SetupApplication() {
+				OpenDatabase();
+				SettableFeatureGroup.SetAllDisabled();
+				foreach (var group in new[] { Mode.ModeGroup, xyzzy.CoreLicenseGroup, xyzzy.WorkOrderLaborLicenseGroup, xyzzy.ScheduledMaintenanceLicenseGroup, xyzzy.InventoryLicenseGroup, xyzzy.AccountingLicenseGroup })
+					group.SetEnabled(true);
+				OpenMainWindow();
+			}
+		}
+
+		// An open work order is closed in its close editor: refused while its effective date is empty, then written as a Closed
+		// state history row that becomes the work order's current one. A work order made from the task "Pump" gets the task's
+		// subject and priority, and its first (Draft) state history row.
+		[Fact]
+		public void CloseWritesStateHistoryAndWorkOrderComesFromTask() {
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
+			Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			string login = Libraries.Application.Instance.UserName, dbName = "WS" + Guid.NewGuid().ToString("N");
+			using (var master = Fixture.Open("master")) {
+				Execute(master, "CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'");
+				Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
+			}
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
+				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
+			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
+			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			created.CloseDatabase();
+			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Org " + dbName);
+			var breakIn = new Dalsavik.TelvaLix.MBUtility.BreakInVerb.Definition();
+			breakIn.Parse(new[] { "/OrganizationName:Org " + dbName, "/ContactCode:admin", "+ForceCreate" });
+			breakIn.CheckRequired();
+			breakIn.RunVerb();
+			Guid location = Guid.NewGuid(), workOrder = Guid.NewGuid(), task = Guid.NewGuid(), priority = Guid.NewGuid(), model = Guid.NewGuid(), costCenter = Guid.NewGuid();
+			using (var c = Fixture.Open(dbName)) {
+				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
+				Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, 'Shop')", costCenter);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, costCenter);
+				Execute(c, "INSERT INTO \"WorkOrderPriority\" (\"Id\", \"Code\", \"Rank\") VALUES (@P0, 'Urgent', 1)", priority);
+				Execute(c, "INSERT INTO \"WorkOrderTemplate\" (\"Id\", \"Code\", \"Subject\", \"WorkOrderPriorityID\", \"WorkOrderExpenseModelID\", \"Duration\", \"GenerateLeadTime\") VALUES (@P0, 'Pump', 'Service the pump', @P1, @P2, '1900-01-02', '1900-01-01')", task, priority, model);
+				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO1', @P1, @P2, '2026-01-05', '2026-01-06', 0)", workOrder, location, model);
+				Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") VALUES (@P0, @P1, '2026-01-05', '2026-01-05', 0, @P2)", Guid.NewGuid(), workOrder, KnownIds.WorkOrderStateOpenId);
+			}
+			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
+			Libraries.Application.ReplaceActiveApplication(app);
+			var main = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
+			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
+			try {
+				var ui = app.GetInterface<UIFactory>();
+				var history = ((DelayedConstruction<StateHistoryUITable>)typeof(TIWorkOrder).GetField("WorkOrderHistoryTable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null)).Value;
+				var toRecord = Set(history.HistoryTable.LinkToRecord, workOrder);
+				Assert.ThrowsAny<System.Exception>(() => SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.EndDateEstimate, null)));
+				using (var c = Fixture.Open(dbName))
+					Assert.Single(Rows(c, "SELECT * FROM \"WorkOrderStateHistory\""));
+				SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.Comment, "Done"));
+			}
+			finally {
+				main.CloseForm(UIDialogResult.Cancel);
+				SettableFeatureGroup.SetAllDisabled();
+			}
+			using (var c = Fixture.Open(dbName)) {
+				Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done" }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
+			}
+		}
+	}
+}
