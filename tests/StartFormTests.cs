@@ -26,7 +26,13 @@ namespace Dalsavik.Tests
 		{
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "startform-" + Guid.NewGuid().ToString("N")));
 			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
-			return new PickOrganizationMainForm();
+			return Shown(new PickOrganizationMainForm());
+		}
+		/// <summary>The start form on the screen, as the program shows it: its dialogs close while it stays visible.</summary>
+		static PickOrganizationMainForm Shown(PickOrganizationMainForm form)
+		{
+			form.ShowForm();
+			return form;
 		}
 		/// <summary>Runs the start form's command, filling in its modal organization dialog (server, database, organization boxes top down) and pressing OK.</summary>
 		static void RunDialog(PickOrganizationMainForm form, string command, params string[] values)
@@ -79,7 +85,7 @@ namespace Dalsavik.Tests
 			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
 			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, "PlantOne",
 				new Dalsavik.Libraries.DBILibrary.AuthenticationCredentials(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, "sa", "pw")), "Plant One");
-			var form = new PickOrganizationMainForm();
+			var form = Shown(new PickOrganizationMainForm());
 			try {
 				RunDialog(form, "EditCurrentOrganization", null, null, "Plant Two");
 				var saved = new MB3Client.SavedConnectionDefinitions();
