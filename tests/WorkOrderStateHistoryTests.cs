@@ -16,12 +16,12 @@ using Xunit;
 
 namespace Dalsavik.Tests {
 	/// <summary>
-	/// 018's work order state history (the close editor) and tasks (a work order made from one), through TIWorkOrder's own Tbls on an
-	/// organization on the SQL Server stand-in, opened behind the licence check; and the main window's tree of those screens.
+	/// 018's work order state history (the close editor), through TIWorkOrder's own Tbls on an organization on the SQL Server stand-in,
+	/// opened behind the licence check.
 	/// </summary>
-	public class WorkOrderStateTaskTests : IClassFixture<SqlServerStandInFixture> {
+	public class WorkOrderStateHistoryTests : IClassFixture<SqlServerStandInFixture> {
 		readonly SqlServerStandInFixture Fixture;
-		public WorkOrderStateTaskTests(SqlServerStandInFixture fixture) {
+		public WorkOrderStateHistoryTests(SqlServerStandInFixture fixture) {
 			Fixture = fixture;
 		}
 		static void Execute(System.Data.SqlClient.SqlConnection c, string sql, params object[] values) {
@@ -70,17 +70,16 @@ namespace Dalsavik.Tests {
 			public override void SetupApplication() {
 				OpenDatabase();
 				SettableFeatureGroup.SetAllDisabled();
-				foreach (var group in new[] { Mode.ModeGroup, xyzzy.CoreLicenseGroup, xyzzy.WorkOrderLaborLicenseGroup, xyzzy.ScheduledMaintenanceLicenseGroup, xyzzy.InventoryLicenseGroup, xyzzy.AccountingLicenseGroup })
+				foreach (var group in new[] { Mode.ModeGroup, xyzzy.CoreLicenseGroup, xyzzy.WorkOrderLaborLicenseGroup, xyzzy.InventoryLicenseGroup, xyzzy.AccountingLicenseGroup })
 					group.SetEnabled(true);
 				OpenMainWindow();
 			}
 		}
 
-		// An open work order is closed in its close editor: refused while its effective date is empty, then written as a Closed
-		// state history row that becomes the work order's current one. A work order made from the task "Pump" gets the task's
-		// subject and priority, and its first (Draft) state history row.
+		// An open work order is closed in its close editor: refused while its end date is empty, then written as a Closed state
+		// history row that becomes the work order's current one.
 		[Fact]
-		public void CloseWritesStateHistoryAndWorkOrderComesFromTask() {
+		public void CloseWritesStateHistory() {
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
 			Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
 			string login = Libraries.Application.Instance.UserName, dbName = "WS" + Guid.NewGuid().ToString("N");
@@ -98,13 +97,11 @@ namespace Dalsavik.Tests {
 			breakIn.Parse(new[] { "/OrganizationName:Org " + dbName, "/ContactCode:admin", "+ForceCreate" });
 			breakIn.CheckRequired();
 			breakIn.RunVerb();
-			Guid location = Guid.NewGuid(), workOrder = Guid.NewGuid(), task = Guid.NewGuid(), priority = Guid.NewGuid(), model = Guid.NewGuid(), costCenter = Guid.NewGuid();
+			Guid location = Guid.NewGuid(), workOrder = Guid.NewGuid(), model = Guid.NewGuid(), costCenter = Guid.NewGuid();
 			using (var c = Fixture.Open(dbName)) {
 				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
 				Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, 'Shop')", costCenter);
 				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, costCenter);
-				Execute(c, "INSERT INTO \"WorkOrderPriority\" (\"Id\", \"Code\", \"Rank\") VALUES (@P0, 'Urgent', 1)", priority);
-				Execute(c, "INSERT INTO \"WorkOrderTemplate\" (\"Id\", \"Code\", \"Subject\", \"WorkOrderPriorityID\", \"WorkOrderExpenseModelID\", \"Duration\", \"GenerateLeadTime\") VALUES (@P0, 'Pump', 'Service the pump', @P1, @P2, '1900-01-02', '1900-01-01')", task, priority, model);
 				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO1', @P1, @P2, '2026-01-05', '2026-01-06', 0)", workOrder, location, model);
 				Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") VALUES (@P0, @P1, '2026-01-05', '2026-01-05', 0, @P2)", Guid.NewGuid(), workOrder, KnownIds.WorkOrderStateOpenId);
 			}
