@@ -37,14 +37,14 @@ namespace Dalsavik.Tests
 		/// <summary>Runs the start form's command, filling in its modal organization dialog (server, database, organization boxes top down) and pressing OK.</summary>
 		static void RunDialog(PickOrganizationMainForm form, string command, params string[] values)
 		{
-			// An earlier test's last window, closed where no message loop runs, leaves its request to end the loop: take it here.
-			WinForms.Application.DoEvents();
+			bool filled = false;
 			EventHandler fill = null;
 			fill = (s, e) => {
 				var dialog = WinForms.Application.OpenForms.OfType<OrganizationEditForm>().FirstOrDefault();
 				if (dialog == null)
 					return;
 				WinForms.Application.Idle -= fill;
+				filled = true;
 				var boxes = All(dialog).OfType<WinForms.TextBox>().OrderBy(b => b.PointToScreen(System.Drawing.Point.Empty).Y).ToList();
 				for (int i = 0; i < values.Length; i++)
 					if (values[i] != null)
@@ -52,7 +52,13 @@ namespace Dalsavik.Tests
 				((WinForms.Form)dialog).AcceptButton.PerformClick();
 			};
 			WinForms.Application.Idle += fill;
-			Invoke(form.Contents, command);
+			// An earlier test's window, closed where no message loop runs, can leave Mono's request to end the loop, which ends the
+			// next dialog before it is filled in: that dialog takes it, and the command runs again.
+			for (int attempt = 0; attempt < 2 && !filled; attempt++) {
+				WinForms.Application.DoEvents();
+				Invoke(form.Contents, command);
+			}
+			WinForms.Application.Idle -= fill;
 		}
 
 		[Fact]
