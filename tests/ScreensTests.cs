@@ -86,6 +86,7 @@ namespace Dalsavik.Tests {
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			} finally {
 				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
 			}
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.RelativeLocation, null, null, null);
@@ -115,6 +116,7 @@ namespace Dalsavik.Tests {
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			} finally {
 				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
 			}
 			object id;
 			using (var ds = new dsMB(db)) {
@@ -128,6 +130,7 @@ namespace Dalsavik.Tests {
 				Assert.Equal("Head Office", Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().First().Value);
 			} finally {
 				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
 			}
 		}
 
@@ -157,6 +160,7 @@ namespace Dalsavik.Tests {
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			} finally {
 				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
 			}
 			using (var ds = new dsMB(db)) {
 				db.ViewAdditionalVariables(ds, dsMB.Schema.V.CompanyLocationID, dsMB.Schema.V.PurchaserContactID);

@@ -55,6 +55,7 @@ namespace Dalsavik.Tests {
 			}
 			finally {
 				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
 			}
 		}
 		static TblActionNode Set(DBI_Path path, object value) {
@@ -120,6 +121,7 @@ namespace Dalsavik.Tests {
 			}
 			finally {
 				main.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
 				SettableFeatureGroup.SetAllDisabled();
 			}
 			using (var c = Fixture.Open(dbName)) {
