@@ -67,7 +67,7 @@ namespace Dalsavik.Tests {
 		/// Two work orders made in the work order editor start Draft; one is opened through the state history editor; the other,
 		/// edited again, gets a chargeback in the chargeback editor; the Draft and Open browsers each list the right one.
 		/// </summary>
-		[Fact(Skip = "not there yet: both work orders save through the work order editor; the state history editor then fails building its work order picker, the work orders' browser, whose Task From Work Order verb has no editor (WorkOrderTemplateFromWorkOrderEditTbl, a .16 task editor, is not assigned)")]
+		[Fact]
 		public void WorkOrdersAreMadeChargedAndBrowsedByState() {
 			// A new organization opened as the start form opens it, up to its licence check (which refuses every key).
 			Application.SetApplicationObject(new TelvaLix.TelvaLix.PickOrganizationApplication());

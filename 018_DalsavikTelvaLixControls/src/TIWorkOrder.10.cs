@@ -290,7 +290,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			WorkOrderPriorityListColumnSortValue = BTbl.ListColumn(
 				((DBI_Path)Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Code).Key(),
 				Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Rank,
-				BTbl.ListColumnArg.Contexts.RemoveRemoval | BTbl.ListColumnArg.Contexts.PrintableContexts,
+				BTbl.ListColumnArg.Contexts.RemoveRemoval | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.SortNormal,
 				BTbl.ListColumnArg.WrapSource(delegate(Source originalSource) {
 					// Maps Rank into the sort value. A missing rank becomes int.MaxValue, so work
 					// orders with no priority sort after every ranked one. int.MinValue becomes
@@ -306,7 +306,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				new CustomizationOptions(CustomizationOptions.HidingOptions.ShownForMaintainVisbility));
 			// This is the visible, selectable priority column that shows the code. Sorting by rank
 			// comes from WorkOrderPriorityListColumnSortValue.
-			WorkOrderPriorityListColumn = BTbl.ListColumn(Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Code, BTbl.ListColumnArg.Contexts.Selectable | BTbl.ListColumnArg.Contexts.Sortable | BTbl.ListColumnArg.Contexts.PrintableContexts);
+			WorkOrderPriorityListColumn = BTbl.ListColumn(Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Code, BTbl.ListColumnArg.Contexts.Selectable | BTbl.ListColumnArg.Contexts.SortAlternativeValue | BTbl.ListColumnArg.Contexts.PrintableContexts);
 
 			SelfAssignCommand = KB.K("Self Assign");
 			SelfAssignTip = KB.K("Add yourself as an assignee to this Work Order");

@@ -101,7 +101,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			WorkOrderEditTblCreator = TelvaLixViewInfo.NewWorkOrderEditTblCreator,
 			WorkOrderTemplateSpecializationEditTbl = new DelayedCreateTbl(WorkOrderTemplateSpecialization),
 			WorkOrderTemplateEditTbl = new DelayedCreateTbl(WorkOrderTemplate),
-			WorkOrderTemplateFromWorkOrderEditTbl,
+			WorkOrderTemplateFromWorkOrderEditTbl = TelvaLixViewInfo.NewWorkOrderTemplateFromWorkOrderEditTbl,
 			WorkOrderEditorFromRequestTbl,
 			WorkOrderDraftBrowseTbl = TelvaLixViewInfo.NewWorkOrderDraftBrowseTbl,
 			WorkOrderOpenBrowseTbl = TelvaLixViewInfo.NewWorkOrderOpenBrowseTbl,

@@ -26,7 +26,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			NewWorkOrderOpenBrowseTbl = StateBrowser(TId.OpenWorkOrder, () => TIReports.WorkOrderOpenFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen),
 			NewWorkOrderClosedBrowseTbl = StateBrowser(TId.ClosedWorkOrder, () => TIReports.WorkOrderClosedFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsClosed),
 			NewWorkOrderVoidBrowseTbl = StateBrowser(TId.VoidWorkOrder, () => TIReports.WorkOrderVoidFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsVoid),
-			NewAllWorkOrderChargebackBrowsePickerTblCreator = new DelayedCreateTbl(() => TIWorkOrder.AllChargebackTbl.Tbl);
+			NewAllWorkOrderChargebackBrowsePickerTblCreator = new DelayedCreateTbl(() => TIWorkOrder.AllChargebackTbl.Tbl),
+			NewWorkOrderTemplateFromWorkOrderEditTbl = new DelayedCreateTbl(() => TIWorkOrder.TaskFromWorkOrderEditTbl());
 	}
 
 	/// <summary>
@@ -107,6 +108,24 @@ namespace Dalsavik.TelvaLix.Controls {
 				new ECol(Fmt.SetId(WorkOrderFromTemplateEditLogic.TemplateControlId), Fmt.SetPickFrom(Schema.T.WorkOrderTemplate))), inits.ToArray());
 		}
 		/// <summary>
+		/// A new task from the work order picked in the SourceWorkOrderPickerId control (the work order browser's verb hands in its
+		/// selected one): the work order's fields are copied into the task's.
+		/// </summary>
+		internal static Tbl TaskFromWorkOrderEditTbl() {
+			TemplateParts();
+			var T = Path.T.WorkOrderTemplate.F;
+			var W = Path.T.WorkOrder.F;
+			var inits = new List<TblActionNode>(commonActions);
+			foreach (var pair in new DBI_Path[][] { new DBI_Path[] { T.Subject, W.Subject }, new DBI_Path[] { T.Description, W.Description }, new DBI_Path[] { T.ClosingComment, W.ClosingComment },
+					new DBI_Path[] { T.WorkOrderExpenseModelID, W.WorkOrderExpenseModelID }, new DBI_Path[] { T.WorkCategoryID, W.WorkCategoryID }, new DBI_Path[] { T.AccessCodeID, W.AccessCodeID },
+					new DBI_Path[] { T.ProjectID, W.ProjectID }, new DBI_Path[] { T.WorkOrderPriorityID, W.WorkOrderPriorityID }, new DBI_Path[] { T.CloseCodeID, W.CloseCodeID }, new DBI_Path[] { T.Downtime, W.Downtime } })
+				inits.Add(Init.ContinuousNew(pair[0], new InSubBrowserValue(SourceWorkOrderPickerId, new BrowserPathValue(pair[1]))));
+			var nodes = new List<TblLayoutNode> { TblUnboundControlNode.New(KB.TOi(TId.WorkOrder), Schema.T.WorkOrder.InternalIdColumn.EffectiveType.UnionCompatible(NullTypeInfo.Universe),
+				new ECol(Fmt.SetId(SourceWorkOrderPickerId), Fmt.SetPickFrom(Schema.T.WorkOrder))) };
+			nodes.AddRange(detailsNodes);
+			return new Tbl(Schema.T.WorkOrderTemplate, TId.Task, new Tbl.IAttr[] { xyzzy.SchedulingGroup, new ETbl() }, new TblLayoutNodeArray(DetailsTabNode.New(nodes.ToArray())), inits);
+		}
+		/// <summary>
 		/// A new state history record of a work order (close: moving it to the Closed state), dated now: TIWorkOrder.16's editor.
 		/// </summary>
 		static Tbl WorkOrderStateHistoryEditTbl(TblLayoutNodeArray nodes, bool close) {
@@ -121,7 +140,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					DetailsTabNode.New(
 						TblColumnNode.New(Path.T.Chargeback.F.Code, DCol.Normal, ECol.Normal),
 						TblColumnNode.New(Path.T.Chargeback.F.WorkOrderID, new DCol(Fmt.SetDisplayPath(Path.T.WorkOrder.F.Number)), ECol.Normal),
-						TblColumnNode.New(Path.T.Chargeback.F.BillableRequestorID, new DCol(Fmt.SetDisplayPath(Path.T.BillableRequestor.F.ContactID.F.Code)), ECol.Normal),
+						TblColumnNode.New(Path.T.Chargeback.F.BillableRequestorID, new DCol(Fmt.SetDisplayPath(Path.T.BillableRequestor.F.ContactID.F.Code)), new ECol(Fmt.SetPickFrom(CodePicker(Schema.T.BillableRequestor, TId.BillableRequestor, Path.T.BillableRequestor.F.ContactID.F.Code, Path.T.BillableRequestor.F.Comment)))),
 						TblColumnNode.New(Path.T.Chargeback.F.TotalCost, DCol.Normal, ECol.AllReadonly),
 						TblColumnNode.New(Path.T.Chargeback.F.Comment, DCol.Normal, ECol.Normal)
 					),
