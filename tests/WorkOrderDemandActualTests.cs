@@ -84,8 +84,8 @@ namespace Dalsavik.Tests {
 			}
 		}
 		/// <summary>
-		/// A browse Tbl listing table's records by code, for the links whose tables' own browse Tbls TIWorkOrder's static constructor and
-		/// TIItem register (issues 26, 27; not yet in the build).
+		/// A browse Tbl listing table's records by code, for the links whose tables no built part gives a browse Tbl yet
+		/// (ItemLocation's comes with TIItem, issue 27).
 		/// </summary>
 		static void RegisterPicker(DBI_Table table, DBI_Path code) {
 			TblRegistry.DefineBrowseTbl(table, new DelayedCreateTbl(new Tbl(table, Dalsavik.TelvaLix.Controls.TId.DemandItem, new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(code)) },
@@ -147,9 +147,7 @@ namespace Dalsavik.Tests {
 			Libraries.Application.ReplaceActiveApplication(app);
 			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
 			try {
-				// TIWorkOrder's static constructor registers its own browse Tbls first (the WorkOrder browser's composite views wait on its unbuilt creators).
-				System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(TIWorkOrder).TypeHandle);
-				foreach (var (table, code) in new (DBI_Table, DBI_Path)[] { (dsMB.Schema.T.WorkOrder, dsMB.Path.T.WorkOrder.F.Number), (dsMB.Schema.T.ItemLocation, dsMB.Path.T.ItemLocation.F.Code),
+				foreach (var (table, code) in new (DBI_Table, DBI_Path)[] { (dsMB.Schema.T.ItemLocation, dsMB.Path.T.ItemLocation.F.Code),
 						(dsMB.Schema.T.WorkOrderExpenseCategory, dsMB.Path.T.WorkOrderExpenseCategory.F.Code) })
 					RegisterPicker(table, code);
 				// The demand browse Tbl and the actuals' browse creators as TIWorkOrder's static constructor defines them.
