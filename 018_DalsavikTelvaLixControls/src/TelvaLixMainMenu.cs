@@ -7,6 +7,11 @@ namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIWorkOrder {
 		internal static MenuDef[] WorkOrderMenuNodes() {
 			return new MenuDef[] {
+				new BrowseMenuDef("0e8d111f-1233-4db1-81bd-b27d66c23382", KB.TOi(TId.WorkOrder), WorkOrderAllBrowseTbl, xyzzy.WorkOrdersGroup),
+				new BrowseMenuDef("5a9a4c61-b5a6-4e49-9c48-fa3444fc43fc", KB.TOi(TId.DraftWorkOrder), WorkOrderDraftBrowseTbl, xyzzy.WorkOrdersGroup),
+				new BrowseMenuDef("82840a54-2c57-4148-a1fa-f5c568211bbe", KB.TOi(TId.OpenWorkOrder), WorkOrderOpenBrowseTbl, xyzzy.WorkOrdersGroup),
+				new BrowseMenuDef("eb0b4237-eb72-49ad-952f-3b567950a9d4", KB.TOi(TId.ClosedWorkOrder), WorkOrderClosedBrowseTbl, xyzzy.WorkOrdersGroup),
+				new BrowseMenuDef("903176de-f7c5-4e23-9fb3-b2eac8c6fff0", KB.TOi(TId.VoidWorkOrder), WorkOrderVoidBrowseTbl, xyzzy.WorkOrdersGroup),
 				new BrowseMenuDef("3ebd139a-abe0-4803-8e67-a31238ebd6cd", KB.K("Assigned Work Orders"), new DelayedCreateTbl(WorkOrderAssignedTo), xyzzy.WorkOrdersAssignmentsGroup),
 				new BrowseMenuDef("24eef938-88e6-4dfc-80bf-5d0280356e12", KB.K("Unassigned Work Orders"), new DelayedCreateTbl(WorkOrderUnassigned), xyzzy.WorkOrdersAssignmentsGroup),
 				new BrowseMenuDef("0686f41e-a20f-425f-95de-e25a11854834", KB.TOi(TId.WorkOrderAssignee), FindDelayedBrowseTbl(dsMB.Schema.T.WorkOrderAssignee), xyzzy.WorkOrdersGroup),
