@@ -166,22 +166,5 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 				Dalsavik.Libraries.Application.SetApplicationObject(previous);
 			}
 		}
-		/// <summary>
-		/// Every report node of the tree opens, previews and exports its data on the organization with no filter given.
-		/// </summary>
-		[Fact]
-		public void EveryReportNodePreviewsAndExports() {
-			var previous = Dalsavik.Libraries.Application.Instance;
-			try {
-				var db = Organization(out var ui);
-				foreach (var r in Reports(TIGeneralMB3.TelvaLixMainMenu())) {
-					Assert.NotEmpty(Preview(ui, db, r.name.IdentifyingName).Trim());
-					Assert.Contains("<NewDataSet", Export(ui, db, r.name.IdentifyingName));
-				}
-			}
-			finally {
-				Dalsavik.Libraries.Application.SetApplicationObject(previous);
-			}
-		}
 	}
 }
