@@ -102,14 +102,17 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 				dialog.Controls.OfType<System.Windows.Forms.ComboBox>().OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = file;
 				dialog.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Save").PerformClick();
 			};
-			// An earlier test's last window, closed where no message loop runs, leaves its request to end the loop: take it before the dialog.
-			System.Windows.Forms.Application.DoEvents();
-			timer.Start();
-			try {
-				typeof(ReportViewControl).GetMethod("ExportClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.FormContents, null);
-			}
-			catch (TargetInvocationException e) {
-				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+			// An earlier test's window, closed where no message loop runs, can leave Mono's request to end the loop, which ends the
+			// save dialog unanswered: that dialog takes it, and the export runs again.
+			for (int attempt = 0; attempt < 2 && !System.IO.File.Exists(file); attempt++) {
+				System.Windows.Forms.Application.DoEvents();
+				timer.Start();
+				try {
+					typeof(ReportViewControl).GetMethod("ExportClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.FormContents, null);
+				}
+				catch (TargetInvocationException e) {
+					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+				}
 			}
 			try {
 				return System.IO.File.ReadAllText(file);
