@@ -86,7 +86,7 @@ namespace Dalsavik.Tests
 			return new PickOrganizationMainForm();
 		}
 
-		[Fact]
+		[UIFact]
 		public void RestoreOrganizationPutsItBackToItsBackup()
 		{
 			var form = NewStartForm();
@@ -111,7 +111,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		[Fact]
+		[UIFact]
 		public void CreateFromBackupMakesANewOrganization()
 		{
 			var form = NewStartForm();

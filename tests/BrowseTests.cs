@@ -78,7 +78,7 @@ namespace Dalsavik.Tests {
 		/// The browser lists the BTbl's columns in order and, once its window has been idle, shows exactly the records its BTbl filter keeps.
 		/// </summary>
 		static Application NewApplication() => OrganizationWindowTests.NewOrganizationApplication();
-		[Fact]
+		[UIFact]
 		public void TblDrivenBrowserListsColumnsAndFilteredRecords() {
 			var app = NewApplication();
 			UIFactory ui = app.GetInterface<UIFactory>();
@@ -116,7 +116,7 @@ namespace Dalsavik.Tests {
 		/// The search control reads a condition back into its rows (field picked from the tree, relation, parameter), gives it
 		/// back unchanged and describes it with the parameter.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void SearchControlReadsBackItsCondition() {
 			var app = NewApplication();
 			var code = new SearchValue(GeneralKeyBuilder.T("Code"), null, new Libraries.TypeInfo.StringTypeInfo(1, 50, 0, false, false, false));
@@ -131,7 +131,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// The main window's explorer (in a DataForm, as it needs) shows the browser of a browse menu item when that item's command runs.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void ExplorerShowsABrowserForABrowseMenuItem() {
 			var app = NewApplication();
 			UIFactory ui = app.GetInterface<UIFactory>();
@@ -162,7 +162,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// An editor window (with its settings control in the status bar) opened for a new record fills it from its init list and saves it.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void EditorWindowSavesANewRecord() {
 			var app = NewApplication();
 			UIFactory ui = app.GetInterface<UIFactory>();

@@ -27,7 +27,7 @@ namespace Dalsavik.Tests
 
 		// An organization opened in Administration mode with no licence: the main window's tree has the feature groups that
 		// hold screens or reports, and shows only the administration screens that the Administration mode group turns on.
-		[Fact]
+		[UIFact]
 		public void MainWindowTreeShowsWhatTheModeTurnsOn()
 		{
 			SettableFeatureGroup.SetAllDisabled();
@@ -43,7 +43,7 @@ namespace Dalsavik.Tests
 
 		// An organization in Administration mode with no licence: the administration screens build and show; the news page
 		// (TelvaLix mode) and the accounting transactions (Accounting licence) stay hidden.
-		[Fact]
+		[UIFact]
 		public void AdministrationModeShowsTheAdministrationScreens()
 		{
 			SettableFeatureGroup.SetAllDisabled();

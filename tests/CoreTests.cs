@@ -26,7 +26,7 @@ namespace Dalsavik.Tests
 	{
 		static readonly CultureInfo French = CultureInfo.GetCultureInfo("fr-FR");
 
-		[Fact]
+		[UIFact]
 		public void KeyWithoutTranslationResourceShowsAsWritten()
 		{
 			SimpleKey k = KB.K("Open the {0} form");
@@ -36,7 +36,7 @@ namespace Dalsavik.Tests
 			Assert.Equal("Open the Unit form", Dalsavik.Libraries.Strings.Format(French, new ComposedKey(k, GeneralKeyBuilder.T("Unit")), "ignored"));
 		}
 
-		[Fact]
+		[UIFact]
 		public void RegisteredTranslationIsUsedOnlyForItsKeyAndCulture()
 		{
 			var translator = new SimpleTranslator();
@@ -48,7 +48,7 @@ namespace Dalsavik.Tests
 			Assert.Equal("Cancel", KB.K("Cancel").Translate(French));
 		}
 
-		[Fact]
+		[UIFact]
 		public void StoredKeyReadsBackEqual()
 		{
 			SimpleKey k = KB.K("Work Order");
@@ -80,7 +80,7 @@ namespace Dalsavik.Tests
 			return enabled;
 		}
 
-		[Fact]
+		[UIFact]
 		public void FeaturesAreEnabledOnlyByValidLicenses()
 		{
 			Assert.Equal(new[] { true, false }, Enabled(Subscription(1, 100)));

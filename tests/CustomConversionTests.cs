@@ -46,7 +46,7 @@ namespace Dalsavik.Tests
 			return rows;
 		}
 
-		[Fact]
+		[UIFact]
 		public void ConvertCopiesTheSourceTablesByTheCallersScript()
 		{
 			string source = "Old" + Guid.NewGuid().ToString("N"), dest = "Plant" + Guid.NewGuid().ToString("N");

@@ -85,7 +85,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		[Fact]
+		[UIFact]
 		public void RowsWrittenThroughDBClientReadBackAndADuplicateKeyIsAUniqueViolation()
 		{
 			var schema = new ShopSchema();
@@ -109,7 +109,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		[Fact]
+		[UIFact]
 		public void ADataSetViewingATableFollowsTheRowsOtherDataSetsOfTheClientWrite()
 		{
 			var schema = new ShopSchema();
@@ -149,7 +149,7 @@ namespace Dalsavik.Tests
 			return new Uri(path).AbsoluteUri;
 		}
 
-		[Fact]
+		[UIFact]
 		public void ConversionStepsRunAfterTheStepsTheyDependOnAndADependencyLoopIsReported()
 		{
 			var schema = new ShopSchema();
@@ -177,7 +177,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		[Fact]
+		[UIFact]
 		public void RowsAreSelectedByAValueOfTheRowTheirLinkLeadsTo()
 		{
 			var schema = new ShopSchema();
@@ -200,7 +200,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		[Fact]
+		[UIFact]
 		public void AClientRegistersItsSessionDroppingStaleSessionsAndRemovesItOnRelease()
 		{
 			var connection = new SqlClient.Connection("127.0.0.1," + Fixture.Port, "D" + Guid.NewGuid().ToString("N"), null, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
@@ -228,7 +228,7 @@ namespace Dalsavik.Tests
 		/// <summary>Logins made through SqlClient get the rights of the roles they are put in: a reader may neither drop the
 		/// database nor manage logins, an owner may drop it, a login with no user there is kept out, a Windows login must name an
 		/// account of the server's machine (MBUtility BreakIn asks these as fn_my_permissions and SUSER_SNAME under EXECUTE AS LOGIN).</summary>
-		[Fact]
+		[UIFact]
 		public void ALoginsRightsFollowTheRolesItIsGiven()
 		{
 			string server = "127.0.0.1," + Fixture.Port, name = "D" + Guid.NewGuid().ToString("N"), tag = name.Substring(1, 8);
@@ -294,7 +294,7 @@ namespace Dalsavik.Tests
 
 #pragma warning disable CS0618
 		/// <summary>A browser shows columns of linked rows, and of a derived record's base row (TelvaLix's PostalAddress, User, Demand... and their base tables).</summary>
-		[Fact]
+		[UIFact]
 		public void ABrowserListsRowsWithColumnsReachedThroughLinks()
 		{
 			var places = Loaded(Shop.Replace("</database>", @"<table name=""PostalAddress""><field name=""Code"" type=""string(minlength 1, maxlength 50, lines 1, nonnull)""/><field name=""LocationID"" type=""link(nonnull)"" base=""Location""/></table></database>"));
@@ -342,7 +342,7 @@ namespace Dalsavik.Tests
 		/// <summary>A new unit saved with its new base records (relative location, location) goes in base first, and the schema's
 		/// triggers give the locations the codes of their derived records (TelvaLix's main window adding locations and units); the
 		/// location views show the new unit inside its containing location.</summary>
-		[Fact]
+		[UIFact]
 		public void ANewDerivedRecordSavesWithItsBasesAndItsLocationTakesItsCode()
 		{
 			var schema = Dalsavik.TelvaLix.Database.dsMB.Schema;
@@ -378,7 +378,7 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>The culture pseudo-database lists the cultures (language pickers).</summary>
-		[Fact]
+		[UIFact]
 		public void TheCulturePseudoDatabaseListsCultures()
 		{
 			var db = new DBClient(new DBClient.Connection(new CultureInfoSession.Connection(), dsCultureInfo.Schema.T.CultureInfo.Database));

@@ -51,7 +51,7 @@ namespace Dalsavik.Tests
 			return string.Join(",", names);
 		}
 
-		[Fact]
+		[UIFact]
 		public void BrowserSortsFiltersAndMoves()
 		{
 			Assert.Equal("bravo,charlie,delta", Shown());
@@ -68,7 +68,7 @@ namespace Dalsavik.Tests
 			Assert.True(Browser.CurrentPosition.Next.IsEnd);
 		}
 
-		[Fact]
+		[UIFact]
 		public void ChangesReachTheBrowserInOrder()
 		{
 			Table.Rows.Find(1)["name"] = "aardvark";
@@ -85,7 +85,7 @@ namespace Dalsavik.Tests
 			Assert.Equal(new[] { "Changed 3", "Added 2", "Deleted 3", "Deleted 4", "Added 5" }, Events);
 		}
 
-		[Fact]
+		[UIFact]
 		public void KeySearchFindsRunsOfEqualKeys()
 		{
 			Table.Rows.Add(5, null, 3);

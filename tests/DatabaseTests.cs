@@ -26,7 +26,7 @@ namespace Dalsavik.Tests {
 		// The start form's organization list: a new organization is saved under a fresh name, is listed again by the next
 		// run of the program, and is gone once deleted.
 		const string WaitsFor = "needs the TelvaLix schema (dsMB) to load: 007 TypeInfoBuilder.Register attributes for the basic types, then the schema merge in 001/009";
-		[Fact]
+		[UIFact]
 		public void NamedOrganizationIsSavedListedAndRemoved() {
 			string saveName = Guid.NewGuid().ToString();
 			var credentials = new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "mbuser", "secret");
@@ -44,7 +44,7 @@ namespace Dalsavik.Tests {
 		}
 		// Re-saving under the same name replaces the organization (and keeps it preferred); deleting the preferred one
 		// leaves no preference behind.
-		[Fact]
+		[UIFact]
 		public void ResaveKeepsPreferenceAndDeleteClearsIt() {
 			var store = OpenStore();
 			string saveName = Guid.NewGuid().ToString();
@@ -81,7 +81,7 @@ namespace Dalsavik.Tests {
 		// On a new organization (1.1.5.5) the handler logs history, reads the License table (whose keys are refused), identifies the
 		// user by AuthenticationCredential (case aside, hidden users not) and loads the user's permissions (its own Permission rows,
 		// through the UserPermission view; with admin access a Windows administrator also gets Action.Administration).
-		[Fact]
+		[UIFact]
 		public void CurrentHandlerLogsHistoryReadsLicensesIdentifiesTheUserAndLoadsPermissions() {
 			var sa = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), null,
 				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));

@@ -9,7 +9,7 @@ namespace Dalsavik.Tests
 	/// <summary>Help: each help topic the built code names has its page in Help/ beside the program, where HelpUsingFolderOfHtml looks.</summary>
 	public class HelpTests
 	{
-		[Fact]
+		[UIFact]
 		public void EveryNamedHelpTopicShipsInTheOutput()
 		{
 			string root = AppDomain.CurrentDomain.BaseDirectory;

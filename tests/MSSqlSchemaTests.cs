@@ -41,7 +41,7 @@ namespace Dalsavik.Tests {
 		/// A loaded .xafdb, completed by the standard services (ids, default tables, variables table), becomes the T-SQL that creates it:
 		/// its tables with their unique keys, default records, variables with their accessors, then the foreign keys.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void LoadedSchemaBecomesCreationStatements() {
 			var root = Load(@"<database>
 				<extension name=""VariableStorageType"">blob(maxlength 2147483647)</extension>

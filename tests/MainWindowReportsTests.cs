@@ -102,17 +102,12 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 				dialog.Controls.OfType<System.Windows.Forms.ComboBox>().OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = file;
 				dialog.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Save").PerformClick();
 			};
-			// An earlier test's window, closed where no message loop runs, can leave Mono's request to end the loop, which ends the
-			// save dialog unanswered: that dialog takes it, and the export runs again.
-			for (int attempt = 0; attempt < 2 && !System.IO.File.Exists(file); attempt++) {
-				System.Windows.Forms.Application.DoEvents();
-				timer.Start();
-				try {
-					typeof(ReportViewControl).GetMethod("ExportClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.FormContents, null);
-				}
-				catch (TargetInvocationException e) {
-					System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-				}
+			timer.Start();
+			try {
+				typeof(ReportViewControl).GetMethod("ExportClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form.FormContents, null);
+			}
+			catch (TargetInvocationException e) {
+				System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
 			}
 			try {
 				return System.IO.File.ReadAllText(file);
@@ -125,7 +120,7 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 		/// The Unit report (a tabular report whose predefined grouping, the containing location, matches none of its search
 		/// values) previews every unit, and only the filtered one with a filter.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void UnitReportPreviewsTheUnitsWithAndWithoutAFilter() {
 			var previous = Dalsavik.Libraries.Application.Instance;
 			try {
@@ -149,7 +144,7 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 		/// The Chargeback form report (a form report with child rows) previews the organization's chargeback and its work
 		/// order; its contact's relationships (the hidden Contact Relationship column) come from the ContactReport view.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void ChargebackFormReportPreviewsTheChargeback() {
 			var previous = Dalsavik.Libraries.Application.Instance;
 			try {

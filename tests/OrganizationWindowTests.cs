@@ -77,7 +77,7 @@ namespace Dalsavik.Tests {
 		/// shows the tree; a screen picked from the tree opens its browser; My Assignment Overview shows that user's record; and the
 		/// user holds the Administration role's permissions.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void MainWindowOpensABrowserAndTheUsersAssignmentOverview() {
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "organization-" + Guid.NewGuid().ToString("N")));
 			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());

@@ -101,7 +101,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// A record exported to an XML package imports as a new record of another database, with its values.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void ExportedRecordImportsIntoAnotherDatabase() {
 			var schema = new ShopSchema();
 			XAFClient from = NewShop(schema), to = NewShop(schema);
@@ -135,7 +135,7 @@ namespace Dalsavik.Tests {
 			/// <summary>
 		/// The group picker's session lists no principals where no domain (or, under Mono, no AccountManagement) is found, rather than fail.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void PrincipalPickerListsNothingWithoutADomain() {
 			var db = new DBClient(new DBClient.Connection(new GroupPrincipalSession.Connection(), dsUserPrincipal.Schema));
 			using (var ds = new dsUserPrincipal(db.Session.Server)) {

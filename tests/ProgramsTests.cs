@@ -27,7 +27,7 @@ namespace Dalsavik.Tests
 				new Program.TblDefaults(Application.Instance);
 		}
 
-		[Fact]
+		[UIFact]
 		public void SetParametersStoresTheDatabaseInTheServiceParameters()
 		{
 			string name = "TelvaLixServiceTest" + Guid.NewGuid().ToString("N");
@@ -51,7 +51,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		[Fact]
+		[UIFact]
 		public void SetParametersRequiresItsOptions()
 		{
 			var verb = new SetParametersVerb.Definition();
@@ -62,7 +62,7 @@ namespace Dalsavik.Tests
 		/// <summary>
 		/// Mono's event log kept in files (MONO_EVENTLOG_TYPE=local) stands in for the Windows one.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void ClearEventLogEmptiesTheTelvaLixLog()
 		{
 			string store = Path.Combine(Path.GetTempPath(), "eventlog-" + Guid.NewGuid().ToString("N"));
@@ -97,7 +97,7 @@ namespace Dalsavik.Tests
 				new Dalsavik.TelvaLix.MBUtility.Program();
 		}
 
-		[Fact]
+		[UIFact]
 		public void BreakInNeedsAnOrganizationOrAServerAndDatabase()
 		{
 			var verb = new BreakInVerb.Definition();
@@ -121,7 +121,7 @@ namespace Dalsavik.Tests
 		/// Then the verb on a current (1.1.5.5) organization saved with the SQL login sa: +ForceCreate makes sa a user with a new
 		/// contact and the administrator role, a second run finds that user and adds no second role, and both runs are logged.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void BreakInUndeletesTheLoginsUserAndGivesItTheAdministratorRoleOnce()
 		{
 			string server = "127.0.0.1," + Fixture.Port, dbName = "BreakIn" + Guid.NewGuid().ToString("N");

@@ -49,7 +49,7 @@ namespace Dalsavik.Tests {
 				return XDocument.Parse(reader.ReadToEnd());
 		}
 
-		[Fact]
+		[UIFact]
 		public void TabularReportOverTwoColumns() {
 			var doc = BuildRdl();
 			var all = doc.Descendants().ToList();
@@ -74,7 +74,7 @@ namespace Dalsavik.Tests {
 		/// A report with child records lays out each record under its header and the children in columns, sized by their labels,
 		/// whose header and rows hide where there are no child records.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void ChildRecordsInColumns() {
 			var all = BuildRdl(true).Descendants().ToList();
 			XElement Child(XElement e, string name) => e.Elements().FirstOrDefault(c => c.Name.LocalName == name);

@@ -18,7 +18,7 @@ namespace Dalsavik.Tests
 			return ns;
 		}
 
-		[Fact]
+		[UIFact]
 		public void ReportWritesItsDefinition()
 		{
 			var r = new Report();
@@ -44,7 +44,7 @@ namespace Dalsavik.Tests
 			Assert.Equal("Boolean", parameters[0].SelectSingleNode("r:DataType", ns).InnerText);
 		}
 
-		[Fact]
+		[UIFact]
 		public void ExpressionsWriteFunctionsAndOperators()
 		{
 			var category = Expression.Field<LongExpr>("Category");
@@ -56,7 +56,7 @@ namespace Dalsavik.Tests
 			Assert.Equal("=Format(Fields!Category.Value, \"0.##\")", category.Format("0.##").RDLText);
 		}
 
-		[Fact]
+		[UIFact]
 		public void ConstantsFoldAndEscape()
 		{
 			var flag = Expression.Field<BoolExpr>("Flag");

@@ -56,7 +56,7 @@ namespace Dalsavik.Tests {
 		/// A report window for a two-column table opens through ReportForm.NewReportForm as a browser or editor opens it: the report
 		/// control its RTbl names, with the settings panel, the Close button and the caption the table gives.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void NewReportFormOpensTheReportControlOfTheTbl() {
 			var previous = Dalsavik.Libraries.Application.Instance;
 			// The report controls find the application's services through Application.Instance.

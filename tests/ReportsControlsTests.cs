@@ -17,7 +17,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// The request count chart with its bars grouped by subject, as TIReports' request charts make it, driven in the order the report viewer drives it.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void RequestCountChartGroupedBySubject() {
 			if (Dalsavik.Libraries.Application.Instance == null)
 				new TestApplication();
@@ -49,7 +49,7 @@ namespace Dalsavik.Tests {
 		/// The main window's work order resource report, its RDL built as the report viewer builds it (the Tbl's RTbl, then 013):
 		/// each row is an accounting transaction classified by the actual variant it links, with its date and quantities.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void WorkOrderResourceReportRdl() {
 			if (Dalsavik.Libraries.Application.Instance == null)
 				new TestApplication();

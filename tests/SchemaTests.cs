@@ -33,7 +33,7 @@ namespace Dalsavik.Tests {
 		}
 
 		/// <summary>A new organization's database is created from dsMB's schema through MSSqlServer on the SQL Server stand-in.</summary>
-		[Fact]
+		[UIFact]
 		public void ANewOrganizationDatabaseIsCreatedFromTheSchema() {
 			var schema = Dalsavik.TelvaLix.Database.dsMB.Schema;
 			var connection = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), null,

@@ -70,7 +70,7 @@ namespace Dalsavik.Tests {
 		/// Units > Sub Location, New: saving with no code is refused; the sub location's code, description and comment are typed, the location it is in is picked
 		/// from the locations' browser, and the record is saved with its location.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void SubLocationNewSavesItsLocation() {
 			var db = Open(out UIFactory ui);
 			var building = APostalAddress(db, "Building");
@@ -100,7 +100,7 @@ namespace Dalsavik.Tests {
 		/// Contacts > Postal Address: New opens with its tabs of contacts, units, storerooms and temporary storage at the address (each
 		/// the browser registered for its table) and saves the typed address; Edit opens the saved one.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void PostalAddressNewAndEdit() {
 			var db = Open(out UIFactory ui);
 			var tbl = Screen("Contacts", "Postal Address");
@@ -138,7 +138,7 @@ namespace Dalsavik.Tests {
 		/// Administration > Company Information, Edit: the company location and the purchasing contact are picked from the locations'
 		/// and contacts' browsers and saved in their variables.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void CompanyInformationPicksTheCompanyLocationAndPurchasingContact() {
 			var db = Open(out UIFactory ui);
 			xyzzy.PurchasingLicenseGroup.SetEnabled(true);

@@ -137,7 +137,7 @@ namespace Dalsavik.Tests
 		/// The running service's worker reads the mailbox at start and then again at the wake-up interval of the organization's
 		/// service configuration (changed on the saved record; a minute is the shortest the schema allows).
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void TheRunningServiceTurnsMailThatArrivesLaterIntoARequestAtItsWakeUpInterval()
 		{
 			Mailbox("telvalix", true);
@@ -169,7 +169,7 @@ namespace Dalsavik.Tests
 		}
 	
 		/// <summary>A worker whose organization cannot be opened says so through the service's messages (its console) rather than idling silently.</summary>
-		[Fact]
+		[UIFact]
 		public void AnOrganizationThatCannotBeOpenedIsReportedByTheWorker()
 		{
 			var service = NewService(() => new Dalsavik.Libraries.Service.ServiceWithServiceWorkers());

@@ -23,7 +23,7 @@ namespace Dalsavik.Tests {
 		/// The filters a browser's field filters build (equality, ranges, flags, nulls, dates, combinations) select the expected rows of a DataTable
 		/// through the text SqlExpression.DataTableUnparser makes of them.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void BrowserFiltersSelectDataTableRows() {
 			var t = new DataTable();
 			t.Columns.Add("Code", typeof(string));
@@ -57,7 +57,7 @@ namespace Dalsavik.Tests {
 		/// A browser's client-side filter: a search template is filled in, its custom leaf is mapped to the row's value source, and the
 		/// resulting source evaluates the filter with SQL null semantics as the value changes.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void ClientSideFilterEvaluatesAgainstSource() {
 			var source = SqlExpression.Object(ObjectTypeInfo.Universe, "Source");
 			var value = SqlExpression.Object(ObjectTypeInfo.Universe, "Value");

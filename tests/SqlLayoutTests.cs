@@ -68,7 +68,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		[Fact]
+		[UIFact]
 		public void LoadsTablesColumnsLinksAndView()
 		{
 			var db = Load(Sample);
@@ -87,7 +87,7 @@ namespace Dalsavik.Tests
 			Assert.NotNull(db.Variables["DBVersion"]);
 		}
 
-		[Fact]
+		[UIFact]
 		public void ComputedColumnParsesAgainstItsTable()
 		{
 			var siblings = Load(Sample).Tables["Unit"].Fields["Siblings"];
@@ -134,7 +134,7 @@ namespace Dalsavik.Tests
 			Assert.Equal(tree, Dump(new Layout.Calculation(unit.Fields["Code"], sql).ParsedContents));
 		}
 
-		[Fact]
+		[UIFact]
 		public void RejectsUndeclaredAttributesAndBadExpressions()
 		{
 			var e = Assert.ThrowsAny<Exception>(() => Load(Sample.Replace("cascade=\"true\"", "cascade=\"yes\"")));

@@ -37,14 +37,12 @@ namespace Dalsavik.Tests
 		/// <summary>Runs the start form's command, filling in its modal organization dialog (server, database, organization boxes top down) and pressing OK.</summary>
 		static void RunDialog(PickOrganizationMainForm form, string command, params string[] values)
 		{
-			bool filled = false;
 			EventHandler fill = null;
 			fill = (s, e) => {
 				var dialog = WinForms.Application.OpenForms.OfType<OrganizationEditForm>().FirstOrDefault();
 				if (dialog == null)
 					return;
 				WinForms.Application.Idle -= fill;
-				filled = true;
 				var boxes = All(dialog).OfType<WinForms.TextBox>().OrderBy(b => b.PointToScreen(System.Drawing.Point.Empty).Y).ToList();
 				for (int i = 0; i < values.Length; i++)
 					if (values[i] != null)
@@ -52,16 +50,11 @@ namespace Dalsavik.Tests
 				((WinForms.Form)dialog).AcceptButton.PerformClick();
 			};
 			WinForms.Application.Idle += fill;
-			// An earlier test's window, closed where no message loop runs, can leave Mono's request to end the loop, which ends the
-			// next dialog before it is filled in: that dialog takes it, and the command runs again.
-			for (int attempt = 0; attempt < 2 && !filled; attempt++) {
-				WinForms.Application.DoEvents();
-				Invoke(form.Contents, command);
-			}
+			Invoke(form.Contents, command);
 			WinForms.Application.Idle -= fill;
 		}
 
-		[Fact(Skip = "Under Mono, after some other window tests on xunit's pool threads, the organization dialog ends unsaved (see the stop's note); EditingAnOrganizationKeepsItsLogin adds through the same dialog")]
+		[UIFact]
 		public void AddThenRemoveOrganization()
 		{
 			var form = NewStartForm();
@@ -84,7 +77,7 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>The dialog shows no credentials: editing an organization keeps the SQL login it was saved with, and a new one after it gets none.</summary>
-		[Fact]
+		[UIFact]
 		public void EditingAnOrganizationKeepsItsLogin()
 		{
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "startform-" + Guid.NewGuid().ToString("N")));
@@ -110,7 +103,7 @@ namespace Dalsavik.Tests
 		}
 
 		/// <summary>The import the start form runs once its dialog is filled in: a new organization database on the server, loaded from the 2.9 export.</summary>
-		[Fact]
+		[UIFact]
 		public void Import29OrganizationCreatesTheDatabaseFromTheExport()
 		{
 			string export = Path.Combine(Path.GetTempPath(), "mb29-" + Guid.NewGuid().ToString("N") + ".xml");

@@ -12,7 +12,7 @@ namespace Dalsavik.Tests
 	{
 		static readonly CultureInfo US = CultureInfo.GetCultureInfo("en-US");
 
-		[Fact]
+		[UIFact]
 		public void DateTimeEditTextRoundTrips()
 		{
 			var ti = new DateTimeTypeInfo(new TimeSpan(0, 1, 0), null, null, false);
@@ -24,7 +24,7 @@ namespace Dalsavik.Tests
 			Assert.Equal(text, ((TypeTextConversionProvider)ti).GetTypeFormatter(US).Format(when));
 		}
 
-		[Fact]
+		[UIFact]
 		public void DayPrecisionDateHasNoTimeAndReadsTypedDatesInCultureOrder()
 		{
 			TypeEditTextHandler h = DateTimeTypeInfo.NonNullableOneDayEpsilon.GetTypeEditTextHandler(US);
@@ -33,7 +33,7 @@ namespace Dalsavik.Tests
 			Assert.Equal(new DateTime(2024, 4, 3), DateTimeTypeInfo.NonNullableOneDayEpsilon.GetTypeEditTextHandler(CultureInfo.GetCultureInfo("en-GB")).ParseEditText("3/4/2024"));
 		}
 
-		[Fact]
+		[UIFact]
 		public void DurationEditTextRoundTripsAndReadsHoursMinutes()
 		{
 			var ti = new IntervalTypeInfo(new TimeSpan(0, 0, 1), null, null, false);
@@ -45,7 +45,7 @@ namespace Dalsavik.Tests
 			Assert.Equal(new TimeSpan(1, 30, 0), h.ParseEditText("1:30"));
 		}
 
-		[Fact]
+		[UIFact]
 		public void UnreadableTextIsRejected()
 		{
 			var date = new DateTimeTypeInfo(new TimeSpan(0, 1, 0), null, null, false).GetTypeEditTextHandler(US);

@@ -96,7 +96,7 @@ namespace Dalsavik.Tests {
 		// (worth 25.00), the other 2 bought at 30.00 for 10, gets the calculated cost 31.00 as its estimate and the model's item
 		// category; 3 hours of a 20.00/hour tradesman against a labor demand of 3 hours (whose actuals use the calculated cost) cost
 		// 60.00, from the tradesman's cost center to the one the expense model gives the demand's category.
-		[Fact]
+		[UIFact]
 		public void ItemDemandAndLaborInsideActualAreCostedAndCharged() {
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
 			Libraries.Application.SetApplicationObject(new PickOrganizationApplication());

@@ -79,7 +79,7 @@ namespace Dalsavik.Tests {
 
 		// An open work order is closed in its close editor: refused while its end date is empty, then written as a Closed state
 		// history row that becomes the work order's current one.
-		[Fact]
+		[UIFact]
 		public void CloseWritesStateHistory() {
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
 			Libraries.Application.SetApplicationObject(new PickOrganizationApplication());

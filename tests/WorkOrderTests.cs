@@ -67,7 +67,7 @@ namespace Dalsavik.Tests {
 		/// Two work orders made in the work order editor start Draft; one is opened through the state history editor; the other,
 		/// edited again, gets a chargeback in the chargeback editor; the Draft and Open browsers each list the right one.
 		/// </summary>
-		[Fact]
+		[UIFact]
 		public void WorkOrdersAreMadeChargedAndBrowsedByState() {
 			// A new organization opened as the start form opens it, up to its licence check (which refuses every key).
 			Application.SetApplicationObject(new TelvaLix.TelvaLix.PickOrganizationApplication());

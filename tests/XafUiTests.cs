@@ -21,7 +21,7 @@ namespace Dalsavik.Tests
 			}
 		}
 
-		[Fact]
+		[UIFact]
 		public void FormFromFactoryReadsBackTypedText()
 		{
 			var app = new TestApplication();

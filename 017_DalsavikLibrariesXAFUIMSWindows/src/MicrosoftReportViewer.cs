@@ -123,7 +123,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// Our useful control is a stack that pops available items that we can push never-before-used items when the stack is empty.
 		/// </summary>
 		[ThreadStatic]
-		private static readonly Stack<ReportViewer> ControlsToRecycle = new Stack<ReportViewer>();
+		private static Stack<ReportViewer> ThreadControlsToRecycle;	// a ThreadStatic initializer runs on the first thread alone: each thread makes its own stack
+		private static Stack<ReportViewer> ControlsToRecycle => ThreadControlsToRecycle ?? (ThreadControlsToRecycle = new Stack<ReportViewer>());
 		private ReportViewer WrappedControl;
 
 		private static bool HaveInitialValues = false;
