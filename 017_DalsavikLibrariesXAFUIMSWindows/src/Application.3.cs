@@ -281,11 +281,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
                 // indicates it is safe to be done. The same loop-count logic is used.
                 if (a.VisibleForms.Count == 0 && !a.KeepMainMessageLoopAlive)
                 {
-                    // Mono's loop of a closing modal form takes the quit message that Exit posts: exit the main loop once that loop is done.
+                    // Mono's loop of a closing modal form takes the quit message that Exit posts: exit the main loop once that loop is done
+                    // (Mono's Idle fires on every thread's loop, a progress form's too: only this thread's exits).
                     if (f.Modal && MainMessageLoopRunning && Type.GetType("Mono.Runtime") != null)
                     {
                         EventHandler exit = null;
-                        exit = (s, e) => { System.Windows.Forms.Application.Idle -= exit; System.Windows.Forms.Application.Exit(); };
+                        var thread = System.Threading.Thread.CurrentThread;
+                        exit = (s, e) => { if (System.Threading.Thread.CurrentThread != thread) return; System.Windows.Forms.Application.Idle -= exit; System.Windows.Forms.Application.Exit(); };
                         System.Windows.Forms.Application.Idle += exit;
                     }
                     else
