@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
@@ -41,9 +40,6 @@ namespace Dalsavik.Tests {
 				return values;
 			}
 		}
-		static Tbl Builder(string name, params object[] args) {
-			return (Tbl)typeof(TIWorkOrder).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, args);
-		}
 		/// <summary>
 		/// Open a new record of tbl in its editor with the given path values, and save it.
 		/// </summary>
@@ -63,9 +59,6 @@ namespace Dalsavik.Tests {
 			}
 		}
 
-		// A work order whose expense model charges labor to the Shop cost center: an item demand of 12 from a storeroom holding 10
-		// (worth 25.00), the other 2 bought at 30.00 for 10, gets the calculated cost 31.00 as its estimate; 3 hours of a 20.00/hour tradesman against a labor demand
-		// of 3 hours cost 60.00, from the tradesman's cost center to the one the expense model gives the demand's category.
 		/// <summary>
 		/// The organization's application as Open makes it, set up as it is once its licence check has passed: the Normal mode and
 		/// the TelvaLix, work order labor, inventory and accounting licence groups are on.
@@ -83,15 +76,6 @@ namespace Dalsavik.Tests {
 				((ApplicationWithSingleDatabaseConnection)GetInterface<IApplicationWithSingleDatabaseConnection>()).InitializeUserId();
 			}
 		}
-		/// <summary>
-		/// A browse Tbl listing table's records by code, for the links whose tables no built part gives a browse Tbl yet
-		/// (ItemLocation's comes with TIItem, issue 27).
-		/// </summary>
-		static void RegisterPicker(DBI_Table table, DBI_Path code) {
-			TblRegistry.DefineBrowseTbl(table, new DelayedCreateTbl(new Tbl(table, Dalsavik.TelvaLix.Controls.TId.DemandItem, new Tbl.IAttr[] { new BTbl(BTbl.ListColumn(code)) },
-				new TblLayoutNodeArray(TblColumnNode.New(code, DCol.Normal)))));
-		}
-
 		// A work order whose expense model charges labor to the Shop cost center: an item demand of 12 from a storeroom holding 10
 		// (worth 25.00), the other 2 bought at 30.00 for 10, gets the calculated cost 31.00 as its estimate and the model's item
 		// category; 3 hours of a 20.00/hour tradesman against a labor demand of 3 hours (whose actuals use the calculated cost) cost
@@ -147,17 +131,11 @@ namespace Dalsavik.Tests {
 			Libraries.Application.ReplaceActiveApplication(app);
 			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
 			try {
-				foreach (var (table, code) in new (DBI_Table, DBI_Path)[] { (dsMB.Schema.T.ItemLocation, dsMB.Path.T.ItemLocation.F.Code),
-						(dsMB.Schema.T.WorkOrderExpenseCategory, dsMB.Path.T.WorkOrderExpenseCategory.F.Code) })
-					RegisterPicker(table, code);
-				// The demand browse Tbl and the actuals' browse creators as TIWorkOrder's static constructor defines them.
-				TblRegistry.DefineBrowseTbl(dsMB.Schema.T.DemandLaborInside, new DelayedCreateTbl(() => Builder("DemandLaborInsideTbl", true, false)));
-				foreach (var (field, builder) in new[] { ("ActualItemBrowseTblCreator", "ActualItemTbl"), ("ActualLaborInsideBrowseTblCreator", "ActualLaborInsideTbl") })
-					typeof(TIWorkOrder).GetField(field).SetValue(null, new DelayedCreateTbl(() => Builder(builder, false)));
 				var ui = app.GetInterface<UIFactory>();
-				SaveNew(ui, db, Builder("DemandItemTbl", false, false), (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
+				// The item demand editor the work order's item list opens, and the actuals browsette of a labor demand.
+				SaveNew(ui, db, ((CompositeTbl)TIWorkOrder.MakeTbl()).TblViews[1].EditTbl, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
 					(dsMB.Path.T.DemandItem.F.Quantity, 12L));
-				SaveNew(ui, db, Builder("ActualLaborInsideTbl", false), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
+				SaveNew(ui, db, TIWorkOrder.ActualLaborInsideBrowseTblCreator.Tbl, (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();

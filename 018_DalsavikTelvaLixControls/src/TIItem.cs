@@ -21,5 +21,21 @@ namespace Dalsavik.TelvaLix.Controls {
 				new TblLayoutNodeArray(TblColumnNode.New(dsMB.Path.T.TemporaryItemLocation.F.WorkOrderID, DCol.Normal, ECol.Normal), TblColumnNode.New(I.ItemID, DCol.Normal, ECol.Normal),
 					TblColumnNode.New(I.LocationID, DCol.Normal, ECol.Normal)));
 		});
+		/// <summary>
+		/// The items, by code: the item rows of a work order's item list (TIWorkOrder.MakeTbl) open it.
+		/// </summary>
+		public static readonly DelayedCreateTbl ItemTblCreator = new DelayedCreateTbl(delegate () {
+			var I = dsMB.Path.T.Item.F;
+			return new Tbl(dsMB.Schema.T.Item, TId.Item, new Tbl.IAttr[] { xyzzy.InventoryGroup, new BTbl(BTbl.ListColumn(I.Code), BTbl.ListColumn(I.Desc)), new ETbl() },
+				new TblLayoutNodeArray(TblColumnNode.New(I.Code, DCol.Normal, ECol.Normal), TblColumnNode.New(I.Desc, DCol.Normal, ECol.Normal), TblColumnNode.New(I.Comment, DCol.Normal, ECol.Normal)));
+		});
+		/// <summary>
+		/// The storage assignments (an item in a storeroom or temporary storage), by code, with their item and location.
+		/// </summary>
+		public static readonly DelayedCreateTbl ItemLocationPickerTblCreator = new DelayedCreateTbl(delegate () {
+			var I = dsMB.Path.T.ItemLocation.F;
+			return new Tbl(dsMB.Schema.T.ItemLocation, TId.StorageAssignment, new Tbl.IAttr[] { xyzzy.InventoryGroup, new BTbl(BTbl.ListColumn(I.Code), BTbl.ListColumn(I.ItemID.F.Code), BTbl.ListColumn(I.LocationID.F.Code)) },
+				new TblLayoutNodeArray(TblColumnNode.New(I.Code, DCol.Normal), TblColumnNode.New(I.ItemID.F.Code, DCol.Normal), TblColumnNode.New(I.LocationID.F.Code, DCol.Normal)));
+		});
 	}
 }

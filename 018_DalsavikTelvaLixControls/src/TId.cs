@@ -52,6 +52,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId DemandPerJobOutside = new TId("Demand Per Job Outside");
 		public static readonly TId DraftWorkOrder = new TId("Draft Work Order", Images.WorkOrderDraft);
 		public static readonly TId Employee = new TId("Employee", Images.Employee);
+		public static readonly TId ExpenseCategory = new TId("Expense Category");
 		public static readonly TId ExpenseMapping = new TId("Expense Mapping");
 		public static readonly TId ExpenseModel = new TId("Expense Model");
 		public static readonly TId ExternalTag = new TId("External Tag");
@@ -81,6 +82,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId ResourceGroup = new TId("Resource Group");
 		public static readonly TId Session = new TId("Session");
 		public static readonly TId Settings = new TId("Settings");
+		public static readonly TId StorageAssignment = new TId("Storage Assignment", Images.Item);
 		public static readonly TId Storeroom = new TId("Storeroom", Images.PermanentStorage);
 		public static readonly TId SubLocation = new TId("Sub Location", Images.PlainRelativeLocation);
 		public static readonly TId TemporaryItemLocation = new TId("Temporary Item Location", Images.TemporaryStorage);
