@@ -73,6 +73,73 @@ namespace Dalsavik.Tests {
 		}
 
 		/// <summary>
+		/// The organization's application with its database opened, as Open makes it, and a browser of the tree's Work Order Assignee screen.
+		/// </summary>
+		class DatabaseOpened : TelvaLixApplication {
+			public DatabaseOpened(MB3Client.MBConnectionDefinition connection) : base(Modes[0], true, "Org", connection) {
+			}
+			public BrowseForm Browse(string group, string screen) {
+				var db = OpenDatabase();
+				SettableFeatureGroup.SetAllDisabled();
+				Mode.ModeGroup.SetEnabled(true);
+				xyzzy.CoreLicenseGroup.SetEnabled(true);
+				xyzzy.WorkOrderLaborLicenseGroup.SetEnabled(true);
+				var menu = TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == group).subMenu.Single(m => m.name.IdentifyingName == screen);
+				var form = BrowseForm.NewBrowseForm(GetInterface<UIFactory>(), db, ((BrowseMenuDef)menu).TblCreator.Tbl);
+				form.ShowForm();
+				return form;
+			}
+		}
+		/// <summary>
+		/// A browser's Import/Export command (its file dialog answered with the file) on a new organization with the contact Jo, whose SQL runs first.
+		/// </summary>
+		void RunImportExportCommand(string command, string file, string sql) {
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
+			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			created.CloseDatabase();
+			using (var c = Fixture.Open(connection.DBName))
+				Execute(c, "DECLARE @C uniqueidentifier = NEWID(); INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@C, 'Jo');" + sql);
+			var app = new DatabaseOpened(connection);
+			Dalsavik.Libraries.Application.SetApplicationObject(app);
+			using var form = app.Browse("Work Orders", "Work Order Assignee");
+			using var timer = new System.Windows.Forms.Timer { Interval = 300 };
+			timer.Tick += delegate {
+				var dialog = System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().LastOrDefault(f => f.Controls.OfType<System.Windows.Forms.Label>().Any(l => l.Text == "File name:"));
+				if (dialog == null)
+					return;
+				timer.Stop();
+				var label = dialog.Controls.OfType<System.Windows.Forms.Label>().Single(l => l.Text == "File name:");
+				dialog.Controls.OfType<System.Windows.Forms.ComboBox>().OrderBy(c => Math.Abs(c.Top - label.Top)).First().Text = file;
+				dialog.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+			};
+			timer.Start();
+			BrowseControl browser = null;
+			form.VisitChildren<BrowseControl>(b => browser = b);
+			var importExport = browser.BrowserLogic.Commands.Nodes.Single(n => n.Caption.IdentifyingName == "ImportExport").Subnodes;
+			importExport.Nodes.Single(n => n.MenuCaption.IdentifyingName == command).ContextFreeCommand.Execute();
+			if (command == "Import")
+				using (var c = Fixture.Open(connection.DBName))
+				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT \"Code\" + ':' + \"WorkOrderAssignee\".\"Comment\" FROM \"WorkOrderAssignee\" JOIN \"Contact\" ON \"Contact\".\"Id\" = \"ContactID\"", c))
+					Assert.Equal("Jo:Day shift", cmd.ExecuteScalar());
+			CloseWindows(app);
+		}
+		/// <summary>
+		/// A work order assignee exported from one organization's Work Order Assignee browser imports through another's, linked to its contact of the same code.
+		/// </summary>
+		[UIFact]
+		public void ExportedAssigneeImportsIntoAnotherOrganization() {
+			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+			try {
+				RunImportExportCommand("Export", file, "INSERT INTO \"WorkOrderAssignee\" (\"Id\", \"ContactID\", \"Comment\", \"ReceiveNotification\") VALUES (NEWID(), @C, 'Day shift', 1);");
+				RunImportExportCommand("Import", file, "");
+			}
+			finally {
+				File.Delete(file);
+			}
+		}
+		/// <summary>
 		/// An organization saved with a SQL login named as the account, whose user record MBUtility's BreakIn made: its main window
 		/// shows the tree; a screen picked from the tree opens its browser; My Assignment Overview shows that user's record; and the
 		/// user holds the Administration role's permissions.

@@ -31,8 +31,9 @@ namespace Dalsavik.Libraries.DataFlow {
 		/// Copies the rows the positioner stands on (a positioner over cursorManager) into the helper's data set and returns it.
 		/// </summary>
 		public DataSet LoadDataSetFromDatabase(DynamicBufferManager bufferManager, PopulatingCursorManager cursorManager, Positioner rows) {
-			bufferManager.SetAllKeepUpdated(true);
 			var sources = Mappings.Select(m => new KeyValuePair<Source, string>(cursorManager.GetPathSource(m.Key), m.Value)).ToList();
+			// After the sources, so the queries of linked tables they add are kept up to date too.
+			bufferManager.SetAllKeepUpdated(true);
 			DataHelper.DataTable.Clear();
 			for (Position p = rows.StartPosition.Next; !p.IsEnd; p = p.Next) {
 				rows.CurrentPosition = p;
@@ -52,7 +53,7 @@ namespace Dalsavik.Libraries.DataFlow {
 				DataRow row = ds.DB.AddNewRowAndBases(ds, TableSchema);
 				foreach (var m in Mappings.Where(m => m.Key.IsSimple))
 					m.Key.SimpleColumn[row] = r[m.Value];
-				foreach (var link in Mappings.Where(m => !m.Key.IsSimple).GroupBy(m => m.Key.PathToReferencedRow.FirstReferencingColumn)) {
+				foreach (var link in Mappings.Where(m => !m.Key.IsSimple).GroupBy(m => m.Key.PathToContainingRow.FirstReferencingColumn)) {
 					if (link.All(m => r.IsNull(m.Value)))
 						continue;
 					using (var found = new DBDataSet(ds.DBISchema, ds.DB)) {

@@ -73,6 +73,9 @@ namespace Dalsavik.TelvaLix.Controls {
 			new ApplicationTblDefaultsUsingWindows(this, new ETbl(), new PermissionDisablerManager(), null, null, null);
 			new FormsPresentationApplication(this, browsersHavePanel);
 			DatabaseConnection = new ApplicationWithSingleDatabaseConnection(this);
+			var importExport = new TelvaLixDataImportExport(DatabaseConnection);
+			RegisterService<IApplicationDataImportExport>(importExport);
+			RegisterService<Dalsavik.Libraries.DBILibrary.IDataImportExport>(importExport);
 		}
 		protected override void CreateUIFactory() {
 			new MSWindowsUIFactory(this);
