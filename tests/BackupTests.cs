@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.TelvaLix.Controls;
 using Dalsavik.TelvaLix.Database;
 using Dalsavik.TelvaLix.TelvaLix;
 using Xunit;
@@ -125,6 +128,69 @@ namespace Dalsavik.Tests
 			finally {
 				form.Dispose();
 			}
+		}
+			/// <summary>The organization's application once its licence check has passed (which refuses every key).</summary>
+		class BehindTheLicenceCheck : TelvaLixApplication
+		{
+			public BehindTheLicenceCheck(string organizationName, MB3Client.MBConnectionDefinition connection) : base(Modes[0], false, organizationName, connection) { }
+			public override void SetupApplication()
+			{
+				OpenDatabase();
+				SettableFeatureGroup.SetAllDisabled();
+				Mode.ModeGroup.SetEnabled(true);
+				OpenMainWindow();
+			}
+		}
+
+		/// <summary>Main window > Administration > Database Management > Backup: the backup file record picked, Backup writes the file and logs it.</summary>
+		[UIFact]
+		public void DatabaseManagementBacksUpToAFile()
+		{
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "backup-" + Guid.NewGuid().ToString("N")));
+			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			string login = Dalsavik.Libraries.Application.Instance.UserName, dbName = "Org" + Guid.NewGuid().ToString("N"), file = Path.Combine(Path.GetTempPath(), dbName + ".bak");
+			using (var master = Fixture.Open("master"))
+			using (var cmd = new System.Data.SqlClient.SqlCommand("CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'; ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]", master))
+				cmd.ExecuteNonQuery();
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
+			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
+			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			using (var ds = new dsMB(created)) {
+				var r = created.AddNewRowAndBases(ds, dsMB.Schema.T.BackupFileName);
+				dsMB.Schema.T.BackupFileName.F.FileName[r] = file;
+				r.EndEdit();
+				created.Update(ds);
+			}
+			created.CloseDatabase();
+			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Org " + dbName);
+			var breakIn = new Dalsavik.TelvaLix.MBUtility.BreakInVerb.Definition();
+			breakIn.Parse(new[] { "/OrganizationName:Org " + dbName, "/ContactCode:admin", "+ForceCreate" });
+			breakIn.CheckRequired();
+			breakIn.RunVerb();
+			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
+			Dalsavik.Libraries.Application.ReplaceActiveApplication(app);
+			var main = WinForms.Application.OpenForms.OfType<Dalsavik.Libraries.XAF.UI.MSWindows.Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
+			try {
+				Dalsavik.Libraries.XAF.UI.TreeViewMenu tree = null;
+				main.VisitChildren<Dalsavik.Libraries.XAF.UI.TreeViewMenu>(t => tree = t);
+				Dalsavik.Libraries.XAF.UI.TreeViewManager.Node node = tree.RootNode;
+				foreach (var name in new[] { "Administration", "Database Management", "Backup" })
+					node = Enumerable.Range(0, node.Count).Select(i => (Dalsavik.Libraries.XAF.UI.TreeViewMenu.Node)node[i]).Single(n => n.Text == name);
+				tree.SelectMatchingCommand((Dalsavik.Libraries.XAF.UI.TreeViewMenu.Node)node);
+				app.GetInterface<Dalsavik.Libraries.XAF.UI.IIdleCallback>().ProcessCallbacks();
+				BrowseControl browser = null;
+				main.VisitChildren<BrowseControl>(b => browser = b.TblSchema == dsMB.Schema.T.BackupFileName ? b : browser);
+				var positioner = browser.BrowserLogic.BrowserSelectionPositioner;
+				positioner.CurrentPosition = positioner.StartPosition.Next;
+				app.GetInterface<Dalsavik.Libraries.XAF.UI.IIdleCallback>().ProcessCallbacks();
+				browser.BrowserLogic.Commands.Nodes.Single(e => e.Caption.Translate() == "Backup").ContextualCommand.Execute();
+			}
+			finally {
+				OrganizationWindowTests.CloseWindows(app);
+			}
+			Assert.True(File.Exists(file));
+			Assert.Single(Rows(dbName, "SELECT LastBackupDate FROM BackupFileName WHERE LastBackupDate IS NOT NULL"));
+			Assert.Contains("Database backup to '" + file + "'", Rows(dbName, "SELECT Subject FROM DatabaseHistory"));
 		}
 	}
 }

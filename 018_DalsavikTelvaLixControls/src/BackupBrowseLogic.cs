@@ -22,7 +22,6 @@ namespace Dalsavik.TelvaLix.Controls {
 				KB.K("Backup the organization data to a file"),
 				PerformTheBackup
 				), 0);
-			var app = ((Libraries.GroupedInterface<Libraries.IApplicationInterfaceGroup>)Libraries.Presentation.MSWindows.Application.Instance).GetInterface<Libraries.Presentation.ITblDrivenApplication>();
 			// Backup is enabled only when the delegate command, the non-deleted-record check and
 			// the Create right on the backup file table are all enabled.
 			Commands.AddCommand(KB.K("Backup"),
@@ -30,7 +29,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				new Libraries.XAF.UI.MultiCommandIfAllEnabled(
 					cmd,
 					new NeedNonDeletedRecordClass(this, ref RowContentChanged),
-					(Libraries.XAF.UI.IDisablerProperties)app.PermissionsManager.GetPermission(((Libraries.DBILibrary.TableOperationRightsGroup)app.TableRights.FindDirectChild(Database.dsMB.Schema.T.BackupFileName.MainTableName)).Create)
+					TInfo.GetPermissionBasedDisabler(DB.Session, Libraries.DBILibrary.TableOperationRightsGroup.TableOperation.Create)
 				), null);
 
 		}

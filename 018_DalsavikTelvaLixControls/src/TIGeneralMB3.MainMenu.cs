@@ -56,7 +56,8 @@ namespace Dalsavik.TelvaLix.Controls {
 				new BrowseMenuDef("9ef5a4f6-8bc9-4e67-8fe8-87d2d8aa925e", KB.TOi(TId.CompanyInformation), CompanyInformationTblCreator, AdminGroup),
 				new BrowseMenuDef("9fdce5b0-ac47-4351-847a-0ad3720a306f", KB.TOi(TId.Settings), SettingsTblCreator, AdminGroup),
 				new BrowseMenuDef("0d25b665-5e24-4c15-9250-89f978b53759", KB.K("User Messages"), UserMessageKeyWithEditAbilityTblCreator, AdminGroup),
-				new BrowseMenuDef("6f1e3d8b-1a64-4a1f-8b47-8e2c3b5d9f22", KB.TOi(TId.DatabaseManagement), DatabaseManagementTblCreator, AdminGroup),
+				new BrowseMenuDef("6f1e3d8b-1a64-4a1f-8b47-8e2c3b5d9f22", KB.TOi(TId.DatabaseManagement), DatabaseManagementTblCreator, AdminGroup,
+					new BrowseMenuDef("3c8d2f61-5b0e-4e7a-9d24-6a1f0e8b7c35", KB.TOi(TId.Backup), new DelayedCreateTbl(BackupTbl), AdminGroup)),
 				new BrowseMenuDef("7a2f4e9c-2b75-4b20-9c58-9f3d4c6ea033", KB.TOi(TId.Session), new DelayedCreateTbl(SessionTables), SessionsGroup)
 			};
 		}

@@ -82,6 +82,22 @@ namespace Dalsavik.TelvaLix.Controls {
 				new TblActionNode[0]);
 		}
 		/// <summary>
+		/// The backup files of Database Management: a new record names a file on the database server's machine, and
+		/// Backup (BackupBrowseLogic) backs the organization up to the selected one.
+		/// </summary>
+		static Tbl BackupTbl() {
+			return new Tbl(dsMB.Schema.T.BackupFileName, TId.Backup, new Tbl.IAttr[] { AdminGroup,
+					new BTbl(BTbl.LogicClass(typeof(BackupBrowseLogic)), dsMB.Path.T.BackupFileName.F.FileName.ListColumn(), dsMB.Path.T.BackupFileName.F.LastBackupDate.ListColumn()),
+					new ETbl() },
+				new TblLayoutNodeArray(
+					dsMB.Path.T.BackupFileName.F.FileName.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.BackupFileName.F.Comment.New(DCol.Normal, ECol.Normal),
+					dsMB.Path.T.BackupFileName.F.LastBackupDate.New(DCol.Normal, ECol.AllReadonly),
+					dsMB.Path.T.BackupFileName.F.DatabaseVersion.New(DCol.Normal, ECol.AllReadonly),
+					dsMB.Path.T.BackupFileName.F.Message.New(DCol.Normal, ECol.AllReadonly)),
+				new TblActionNode[0]);
+		}
+		/// <summary>
 		/// The translations of one user message.
 		/// </summary>
 		static Tbl UserMessageTranslationTbl() {

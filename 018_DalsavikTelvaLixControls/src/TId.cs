@@ -26,6 +26,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId ActualPerJobOutsideNoPO = new TId("Actual Per Job Outside no PO");
 		public static readonly TId ActualPerJobOutsideWithPO = new TId("Actual Per Job Outside with PO");
 		public static readonly TId AssignmentsOfPersonnel = new TId("Assignments of Personnel");
+		public static readonly TId Backup = new TId("Backup");
 		public static readonly TId BillableRequestor = new TId("Billable Requestor", Images.RequestBillable);
 		public static readonly TId BrowsetteTitleTemplateComponents = new TId("Browsette Title Template Components");
 		public static readonly TId Chargeback = new TId("Chargeback", Images.Chargeback);
