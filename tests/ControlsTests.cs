@@ -35,7 +35,7 @@ namespace Dalsavik.Tests
 				TelvaLixApplication.Modes[3].ModeGroup.SetEnabled(true);
 				var tree = TIGeneralMB3.TelvaLixMainMenu();
 				Assert.Equal(new[] { "Overview", "Requests", "Work Orders", "Units", "Scheduled Maintenance", "Purchasing", "Resources", "Contacts", "Coding Definitions", "Administration" }, tree.Select(m => m.name.IdentifyingName));
-				Assert.Equal(new[] { "Administration/Company Information", "Administration/Settings", "Administration/User Messages", "Administration/Database Management" }, Shown(tree, "").ToArray());
+				Assert.Equal(new[] { "Administration/Company Information", "Administration/Settings", "Administration/User Messages", "Administration/Database Management/Backup" }, Shown(tree, "").ToArray());
 			} finally {
 				SettableFeatureGroup.SetAllDisabled();
 			}
