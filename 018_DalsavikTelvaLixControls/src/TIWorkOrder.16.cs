@@ -66,7 +66,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// </summary>
 		static DelayedCreateTbl WorkOrderAssignedToEditorTblCreator;
 		static SqlExpression UserWorkOrderAssignmentsInProgress;
-		static Tbl WorkOrderAssignedTo() {
+		internal static Tbl WorkOrderAssignedTo() {
 			// Open work orders with an assignment whose assignee is the user's contact.
 			UserWorkOrderAssignmentsInProgress = new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen)
 				.And(new SqlExpression(Path.T.WorkOrder.F.Id).In(new SelectSpecification(null, new SqlExpression[] { new SqlExpression(Path.T.WorkOrderAssignment.F.WorkOrderID) },
@@ -89,7 +89,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// </summary>
 		static DelayedCreateTbl WorkOrderUnassignedEditorTblCreator;
 		static SqlExpression UnassignedWorkOrderAssignments;
-		static Tbl WorkOrderUnassigned() {
+		internal static Tbl WorkOrderUnassigned() {
 			_ = SqlExpression.ScalarSubquery(new SelectSpecification(Schema.T.WorkOrderAssignee
 				// Any work order assignees from the list of ones for the current user, where the list is calculated by
 				// taking the user record, finding all related work order assignees.

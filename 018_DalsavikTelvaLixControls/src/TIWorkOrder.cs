@@ -95,8 +95,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			WorkOrderBrowsetteFromAssigneeTblCreator,
 			WorkOrderBrowsetteFromUnitTblCreator,
 			WorkOrderAllBrowseTbl = TelvaLixViewInfo.NewWorkOrderAllBrowseTbl,
-			WorkOrderInProgressAssignedToBrowseTbl,
-			UnassignedWorkOrderBrowseTbl,
+			WorkOrderInProgressAssignedToBrowseTbl = TelvaLixViewInfo.NewWorkOrderInProgressAssignedToBrowseTbl,
+			UnassignedWorkOrderBrowseTbl = TelvaLixViewInfo.NewUnassignedWorkOrderBrowseTbl,
 			WorkOrderAssignmentByAssigneeTblCreator,
 			WorkOrderEditTblCreator = TelvaLixViewInfo.NewWorkOrderEditTblCreator,
 			WorkOrderTemplateSpecializationEditTbl = new DelayedCreateTbl(WorkOrderTemplateSpecialization),
@@ -109,7 +109,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			AllWorkOrderChargebackBrowsePickerTblCreator = TelvaLixViewInfo.NewAllWorkOrderChargebackBrowsePickerTblCreator,
 			WorkOrderClosedBrowseTbl = TelvaLixViewInfo.NewWorkOrderClosedBrowseTbl,
 			WorkOrderVoidBrowseTbl = TelvaLixViewInfo.NewWorkOrderVoidBrowseTbl,
-			WorkOrderOverdueBrowseTbl;
+			WorkOrderOverdueBrowseTbl = TelvaLixViewInfo.NewWorkOrderOverdueBrowseTbl;
 		private static readonly
 		DelayedCreateTbl
 			CloseWorkOrderEditTblCreator;

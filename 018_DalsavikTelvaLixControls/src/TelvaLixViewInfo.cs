@@ -27,7 +27,10 @@ namespace Dalsavik.TelvaLix.Controls {
 			NewWorkOrderClosedBrowseTbl = StateBrowser(TId.ClosedWorkOrder, () => TIReports.WorkOrderClosedFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsClosed),
 			NewWorkOrderVoidBrowseTbl = StateBrowser(TId.VoidWorkOrder, () => TIReports.WorkOrderVoidFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsVoid),
 			NewAllWorkOrderChargebackBrowsePickerTblCreator = new DelayedCreateTbl(() => TIWorkOrder.AllChargebackTbl.Tbl),
-			NewWorkOrderTemplateFromWorkOrderEditTbl = new DelayedCreateTbl(() => TIWorkOrder.TaskFromWorkOrderEditTbl());
+			NewWorkOrderTemplateFromWorkOrderEditTbl = new DelayedCreateTbl(() => TIWorkOrder.TaskFromWorkOrderEditTbl()),
+			NewWorkOrderOverdueBrowseTbl = new DelayedCreateTbl(() => TIWorkOrder.OverdueWorkOrderBrowser()),
+			NewWorkOrderInProgressAssignedToBrowseTbl = new DelayedCreateTbl(TIWorkOrder.WorkOrderAssignedTo),
+			NewUnassignedWorkOrderBrowseTbl = new DelayedCreateTbl(TIWorkOrder.WorkOrderUnassigned);
 	}
 
 	/// <summary>
@@ -46,6 +49,14 @@ namespace Dalsavik.TelvaLix.Controls {
 			return filter == null
 				? StandardWorkOrderBrowser(id, null, report, xyzzy.WorkOrdersGroup, null, true, true, true)
 				: StandardWorkOrderBrowser(id, null, report, xyzzy.WorkOrdersGroup, null, true, true, false, null, BTbl.ExpressionFilter(filter));
+		}
+		/// <summary>
+		/// The work order browser of the overdue work orders (not ended, their estimated end passed), with the Overdue column.
+		/// </summary>
+		internal static Tbl OverdueWorkOrderBrowser() {
+			return StandardWorkOrderBrowser(TId.WorkOrder, null, () => TIReports.WOOverdue, xyzzy.WorkOrdersGroup, null, true, false, false,
+				new BTbl.ICtorArg[] { WorkOrderNumberListColumn, WorkOrderOverdueListColumn, WorkOrderPriorityListColumnSortValue, WorkOrderPriorityListColumn, WorkOrderStatusListColumn, WorkOrderSubjectListColumn, WorkOrderStateAuthorListColumn },
+				BTbl.ExpressionFilter(CommonExpressions.OverdueWorkOrderExpression));
 		}
 		/// <summary>
 		/// The work order editor: its details, and (a new work order) its first state history record, in the Draft state, dated now.
