@@ -21,7 +21,7 @@ namespace Dalsavik.Tests {
 		class ListingBrowser : BrowseControl, IBrowseUI {
 			public ListingBrowser(UIFactory ui, Tbl tbl, XAFClient db)
 				: base(ui, tbl, null, db, false, new MultipleSelectionListListCreationHandler(new Libraries.TypeInfo.SetTypeInfo(false, tbl.Schema.InternalIdColumn.EffectiveType, 1, null)),
-					(owner, creationHandler) => new BrowseListHandler(owner, creationHandler), OverallLayouts.PanelBelowListWithPermanentCommandButtons, null, false, true, false, true) {
+					(owner, creationHandler) => new BrowseListHandler(owner, creationHandler), OverallLayouts.PanelBelowListWithPermanentCommandButtons, null, false, true, true, true) {
 			}
 			public Libraries.Collections.Set<object> ListedIds => cq.ListCreationHandler.ListControl.Contents;
 		}
