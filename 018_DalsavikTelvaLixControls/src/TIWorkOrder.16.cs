@@ -71,7 +71,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			UserWorkOrderAssignmentsInProgress = new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen)
 				.And(new SqlExpression(Path.T.WorkOrder.F.Id).In(new SelectSpecification(null, new SqlExpression[] { new SqlExpression(Path.T.WorkOrderAssignment.F.WorkOrderID) },
 					new SqlExpression(Path.T.WorkOrderAssignment.F.WorkOrderAssigneeID.F.ContactID.L.User.ContactID.F.Id).Eq(new SqlExpression(new UserIDSource())), null)));
-			return StandardWorkOrderBrowser(TId.OpenWorkOrder, WorkOrderAssignedToEditorTblCreator, () => TIReports.WorkOrderOpenAndAssignedFormReport, xyzzy.WorkOrdersAssignmentsGroup, "AssignedWorkOrder", false, false, false,
+			return StandardWorkOrderBrowser(TId.OpenWorkOrder, WorkOrderAssignedToEditorTblCreator, null, xyzzy.WorkOrdersAssignmentsGroup, "AssignedWorkOrder", false, false, false,
 				new BTbl.ICtorArg[] {
 					WorkOrderCurrentStateHistoryEffectiveDateListColumn,
 					WorkOrderNumberListColumn,
