@@ -168,5 +168,45 @@ namespace Dalsavik.Tests {
 				Assert.Equal(buyer, ds.V.PurchaserContactID.Value);
 			}
 		}
+
+		/// <summary>
+		/// Administration > User Messages: a message's translation, opened from the message editor's translations tab, picks its message
+		/// from the messages' browser and is saved with its language and text.
+		/// </summary>
+		[UIFact]
+		public void UserMessageTranslationPicksItsMessage() {
+			var db = Open(out UIFactory ui);
+			object key;
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.UserMessageKey);
+				var row = ds.T.UserMessageKey.AddNewUserMessageKeyRow();
+				row.F.Context = "Requests";
+				row.F.Key = "Greeting";
+				db.Update(ds);
+				key = row.F.Id;
+			}
+			var form = Edit(ui, db, Screen("Administration", "User Messages"), EdtMode.Edit, key);
+			Tbl translations = null;
+			form.VisitChildren<BrowseControl>(b => translations = b.TInfo);
+			form.CloseForm(UIDialogResult.Cancel);
+			form = Edit(ui, db, translations, EdtMode.New, new object[] { null });
+			try {
+				var inputs = Inputs(form);
+				Assert.Equal(TIGeneralMB3.UserMessageKeyPickerTblCreator.Tbl, ((BrowseControlWithValue)inputs[0]).TInfo);
+				inputs[0].Value = new Libraries.Collections.Set<object> { key };
+				inputs[2].Value = 1044;
+				inputs[3].Value = "Hei";
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.UserMessageTranslation, null, null, null);
+				var row = Assert.Single(ds.T.UserMessageTranslation.Rows.Cast<dsMB.UserMessageTranslationRow>());
+				Assert.Equal(key, row.F.UserMessageKeyID);
+				Assert.Equal("Hei", row.F.Translation);
+			}
+		}
 	}
 }

@@ -89,7 +89,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					new BTbl(dsMB.Path.T.UserMessageTranslation.F.LanguageLCID.ListColumn(), dsMB.Path.T.UserMessageTranslation.F.Translation.ListColumn()),
 					new ETbl() },
 				new TblLayoutNodeArray(
-					dsMB.Path.T.UserMessageTranslation.F.UserMessageKeyID.New(DCol.Normal, new ECol(Fmt.SetPickFrom(UserMessageKeyPickerTblCreator))),
+					dsMB.Path.T.UserMessageTranslation.F.UserMessageKeyID.New(DCol.Normal, ECol.Normal),
 					dsMB.Path.T.UserMessageTranslation.F.LanguageLCID.New(DCol.Normal, ECol.Normal),
 					dsMB.Path.T.UserMessageTranslation.F.Translation.New(DCol.Normal, ECol.Normal)),
 				new TblActionNode[0]);

@@ -464,6 +464,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			DefineBrowseTbl(dsMB.Schema.T.Unit, TILocations.UnitBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.PermanentStorage, TILocations.PermanentStorageBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.ActiveTemporaryStorageWithItemAssignments, TILocations.ActiveTemporaryStorageWithItemAssignmentsBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.UserMessageKey, UserMessageKeyPickerTblCreator);
 		}
 
 		/// <summary>
