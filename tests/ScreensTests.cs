@@ -208,5 +208,49 @@ namespace Dalsavik.Tests {
 				Assert.Equal("Hei", row.F.Translation);
 			}
 		}
+
+		/// <summary>
+		/// Resources > Per Job Outside, New: the resource's vendor and trade are picked from their browsers and saved with its code.
+		/// </summary>
+		[UIFact]
+		public void PerJobOutsidePicksItsVendorAndTrade() {
+			var db = Open(out UIFactory ui);
+			xyzzy.WorkOrderLaborLicenseGroup.SetEnabled(true);
+			object vendor, trade;
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.CostCenter, dsMB.Schema.T.Vendor, dsMB.Schema.T.Trade);
+				var payables = ds.T.CostCenter.AddNewCostCenterRow();
+				payables.F.Code = "Payables";
+				payables.F.GeneralLedgerAccount = "2000";
+				var v = ds.T.Vendor.AddNewVendorRow();
+				v.F.Code = "Acme";
+				v.F.AccountsPayableCostCenterID = payables.F.Id;
+				var t = ds.T.Trade.AddNewTradeRow();
+				t.F.Code = "Painter";
+				db.Update(ds);
+				vendor = v.F.Id;
+				trade = t.F.Id;
+			}
+			var form = Edit(ui, db, Screen("Resources", "Per Job Outside"), EdtMode.New, new object[] { null });
+			try {
+				var inputs = Inputs(form);
+				var pickers = inputs.OfType<BrowseControlWithValue>().ToList();
+				Assert.Equal(new[] { TIGeneralMB3.VendorBrowseTblCreator.Tbl, TIGeneralMB3.TradeBrowseTblCreator.Tbl }, pickers.Select(p => p.TInfo));
+				inputs[0].Value = "Walls";
+				pickers[0].Value = new Libraries.Collections.Set<object> { vendor };
+				pickers[1].Value = new Libraries.Collections.Set<object> { trade };
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.OtherWorkOutside, null, null, null);
+				var row = Assert.Single(ds.T.OtherWorkOutside.Rows.Cast<dsMB.OtherWorkOutsideRow>());
+				Assert.Equal("Walls", row.F.Code);
+				Assert.Equal(vendor, row.F.VendorID);
+				Assert.Equal(trade, row.F.TradeID);
+			}
+		}
 	}
 }

@@ -101,6 +101,30 @@ namespace Dalsavik.TelvaLix.Controls {
 			return new Tbl(dsMB.Schema.T.Contact, TId.Contact, new Tbl.IAttr[] { ContactsDependentGroup, new BTbl(C.Code.ListColumn(), C.BusinessPhone.ListColumn(), C.Email.ListColumn()) },
 				new TblLayoutNodeArray(C.Code.New(DCol.Normal), C.BusinessPhone.New(DCol.Normal), C.Email.New(DCol.Normal), C.LocationID.F.Code.New(DCol.Normal)));
 		});
+		/// <summary>
+		/// The vendors, by code, with their description.
+		/// </summary>
+		public static readonly DelayedCreateTbl VendorBrowseTblCreator = new DelayedCreateTbl(delegate () {
+			var V = dsMB.Path.T.Vendor.F;
+			return new Tbl(dsMB.Schema.T.Vendor, TId.Vendor, new Tbl.IAttr[] { VendorsDependentGroup, new BTbl(V.Code.ListColumn(), V.Desc.ListColumn()) },
+				new TblLayoutNodeArray(V.Code.New(DCol.Normal), V.Desc.New(DCol.Normal), V.Comment.New(DCol.Normal)));
+		});
+		/// <summary>
+		/// The trades, by code, with their description.
+		/// </summary>
+		public static readonly DelayedCreateTbl TradeBrowseTblCreator = new DelayedCreateTbl(delegate () {
+			var T = dsMB.Path.T.Trade.F;
+			return new Tbl(dsMB.Schema.T.Trade, TId.Trade, new Tbl.IAttr[] { WorkOrdersGroup, new BTbl(T.Code.ListColumn(), T.Desc.ListColumn()) },
+				new TblLayoutNodeArray(T.Code.New(DCol.Normal), T.Desc.New(DCol.Normal), T.Comment.New(DCol.Normal)));
+		});
+		/// <summary>
+		/// The purchase order template lines that order a task's per job outside demand, by purchase order template.
+		/// </summary>
+		public static readonly DelayedCreateTbl POLineOtherWorkTemplateBrowseTblCreator = new DelayedCreateTbl(delegate () {
+			var L = dsMB.Path.T.POLineOtherWorkTemplate.F;
+			return new Tbl(dsMB.Schema.T.POLineOtherWorkTemplate, TId.PurchaseOrderTemplatePerJobOutside, new Tbl.IAttr[] { PurchasingGroup, new BTbl(L.POLineTemplateID.F.PurchaseOrderTemplateID.F.Code.ListColumn(), L.Quantity.ListColumn()) },
+				new TblLayoutNodeArray(L.POLineTemplateID.F.PurchaseOrderTemplateID.F.Code.New(DCol.Normal), L.DemandOtherWorkOutsideTemplateID.F.OtherWorkOutsideID.F.Code.New(DCol.Normal), L.Quantity.New(DCol.Normal)));
+		});
 		#endregion
 
 		#region PostalAddressTable

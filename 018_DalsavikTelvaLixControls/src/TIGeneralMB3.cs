@@ -465,6 +465,9 @@ namespace Dalsavik.TelvaLix.Controls {
 			DefineBrowseTbl(dsMB.Schema.T.PermanentStorage, TILocations.PermanentStorageBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.ActiveTemporaryStorageWithItemAssignments, TILocations.ActiveTemporaryStorageWithItemAssignmentsBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.UserMessageKey, UserMessageKeyPickerTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.Vendor, VendorBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.Trade, TradeBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.POLineOtherWorkTemplate, POLineOtherWorkTemplateBrowseTblCreator);
 		}
 
 		/// <summary>

@@ -317,6 +317,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			DemandOtherWorkOutsideForPOLinePickerTblCreator = new DelayedCreateTbl(() => DemandOtherWorkOutsideTbl(true, true, false, true, false));
 			DemandLaborOutsideTemplateForPOLineTemplatePickerTblCreator = new DelayedCreateTbl(() => DemandLaborOutsideTemplateTbl(true, true));
 			DemandOtherWorkOutsideTemplateForPOLineTemplatePickerTblCreator = new DelayedCreateTbl(() => DemandOtherWorkOutsideTemplateTbl(true, true));
+			// The per job outside resource's tab of the task demands that use it.
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandOtherWorkOutsideTemplate, new DelayedCreateTbl(() => DemandOtherWorkOutsideTemplateTbl(false, true)));
 
 			// Browse creators pass false and correction creators pass true to the same builder.
 			// The outside labor and outside other-work entries have no browse creator here, only

@@ -73,6 +73,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId PostalAddress = new TId("Postal Address", Images.PostalAddress);
 		public static readonly TId PurchaseOrder = new TId("Purchase Order", Images.PurchaseOrder);
 		public static readonly TId PurchaseOrderState = new TId("Purchase Order State");
+		public static readonly TId PurchaseOrderTemplatePerJobOutside = new TId("Purchase Order Template Per Job Outside");
 		public static readonly TId Receipt = new TId("Receipt", Images.Receipt);
 		public static readonly TId ReceiptActivity = new TId("Receipt Activity", Images.Receipt);
 		public static readonly TId Request = new TId("Request", Images.Request);
@@ -104,6 +105,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId Unit = new TId("Unit", Images.Unit);
 		public static readonly TId UnitReplacementForecast = new TId("Unit Replacement Forecast");
 		public static readonly TId UnitValue = new TId("Unit Value");
+		public static readonly TId Vendor = new TId("Vendor", Images.Vendor);
 		public static readonly TId VoidWorkOrder = new TId("Void Work Order", Images.WorkOrderVoid);
 		public static readonly TId WorkOrder = new TId("Work Order", Images.WorkOrder);
 		public static readonly TId WorkOrderAssignee = new TId("Work Order Assignee");
