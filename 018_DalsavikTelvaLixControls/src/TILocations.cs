@@ -18,11 +18,12 @@ namespace Dalsavik.TelvaLix.Controls {
 				new TblLayoutNodeArray(TblColumnNode.New(L.Code, DCol.Normal), TblColumnNode.New(L.Desc, DCol.Normal), TblColumnNode.New(L.Comment, DCol.Normal)));
 		});
 		/// <summary>
-		/// Every location (postal addresses, sub locations, units, storerooms, temporary storage), by code: the browser a location link picks from.
+		/// Every location (postal addresses, sub locations, units, storerooms, temporary storage) not deleted, by code: the browser a location link picks from.
 		/// </summary>
 		public static readonly DelayedCreateTbl AllLocationBrowseTblCreator = new DelayedCreateTbl(delegate () {
 			var L = dsMB.Path.T.Location.F;
-			return new Tbl(dsMB.Schema.T.Location, TId.Location, new Tbl.IAttr[] { xyzzy.LocationGroup, new BTbl(BTbl.ListColumn(L.Code), BTbl.ListColumn(L.Desc)) },
+			return new Tbl(dsMB.Schema.T.Location, TId.Location, new Tbl.IAttr[] { xyzzy.LocationGroup, new BTbl(BTbl.ListColumn(L.Code), BTbl.ListColumn(L.Desc),
+					BTbl.ExpressionFilter(new SqlExpression(L.PostalAddressID.F.Hidden).IsNull().And(new SqlExpression(L.RelativeLocationID.F.Hidden).IsNull()))) },
 				new TblLayoutNodeArray(TblColumnNode.New(L.Code, DCol.Normal), TblColumnNode.New(L.Desc, DCol.Normal), TblColumnNode.New(L.Comment, DCol.Normal)));
 		});
 		/// <summary>
