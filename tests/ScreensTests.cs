@@ -168,5 +168,89 @@ namespace Dalsavik.Tests {
 				Assert.Equal(buyer, ds.V.PurchaserContactID.Value);
 			}
 		}
+
+		/// <summary>
+		/// Administration > User Messages: a message's translation, opened from the message editor's translations tab, picks its message
+		/// from the messages' browser and is saved with its language and text.
+		/// </summary>
+		[UIFact]
+		public void UserMessageTranslationPicksItsMessage() {
+			var db = Open(out UIFactory ui);
+			object key;
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.UserMessageKey);
+				var row = ds.T.UserMessageKey.AddNewUserMessageKeyRow();
+				row.F.Context = "Requests";
+				row.F.Key = "Greeting";
+				db.Update(ds);
+				key = row.F.Id;
+			}
+			var form = Edit(ui, db, Screen("Administration", "User Messages"), EdtMode.Edit, key);
+			Tbl translations = null;
+			form.VisitChildren<BrowseControl>(b => translations = b.TInfo);
+			form.CloseForm(UIDialogResult.Cancel);
+			form = Edit(ui, db, translations, EdtMode.New, new object[] { null });
+			try {
+				var inputs = Inputs(form);
+				Assert.Equal(TIGeneralMB3.UserMessageKeyPickerTblCreator.Tbl, ((BrowseControlWithValue)inputs[0]).TInfo);
+				inputs[0].Value = new Libraries.Collections.Set<object> { key };
+				inputs[2].Value = 1044;
+				inputs[3].Value = "Hei";
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.UserMessageTranslation, null, null, null);
+				var row = Assert.Single(ds.T.UserMessageTranslation.Rows.Cast<dsMB.UserMessageTranslationRow>());
+				Assert.Equal(key, row.F.UserMessageKeyID);
+				Assert.Equal("Hei", row.F.Translation);
+			}
+		}
+
+		/// <summary>
+		/// Resources > Per Job Outside, New: the resource's vendor and trade are picked from their browsers and saved with its code.
+		/// </summary>
+		[UIFact]
+		public void PerJobOutsidePicksItsVendorAndTrade() {
+			var db = Open(out UIFactory ui);
+			xyzzy.WorkOrderLaborLicenseGroup.SetEnabled(true);
+			object vendor, trade;
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.CostCenter, dsMB.Schema.T.Vendor, dsMB.Schema.T.Trade);
+				var payables = ds.T.CostCenter.AddNewCostCenterRow();
+				payables.F.Code = "Payables";
+				payables.F.GeneralLedgerAccount = "2000";
+				var v = ds.T.Vendor.AddNewVendorRow();
+				v.F.Code = "Acme";
+				v.F.AccountsPayableCostCenterID = payables.F.Id;
+				var t = ds.T.Trade.AddNewTradeRow();
+				t.F.Code = "Painter";
+				db.Update(ds);
+				vendor = v.F.Id;
+				trade = t.F.Id;
+			}
+			var form = Edit(ui, db, Screen("Resources", "Per Job Outside"), EdtMode.New, new object[] { null });
+			try {
+				var inputs = Inputs(form);
+				var pickers = inputs.OfType<BrowseControlWithValue>().ToList();
+				Assert.Equal(new[] { TIGeneralMB3.VendorBrowseTblCreator.Tbl, TIGeneralMB3.TradeBrowseTblCreator.Tbl }, pickers.Select(p => p.TInfo));
+				inputs[0].Value = "Walls";
+				pickers[0].Value = new Libraries.Collections.Set<object> { vendor };
+				pickers[1].Value = new Libraries.Collections.Set<object> { trade };
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.OtherWorkOutside, null, null, null);
+				var row = Assert.Single(ds.T.OtherWorkOutside.Rows.Cast<dsMB.OtherWorkOutsideRow>());
+				Assert.Equal("Walls", row.F.Code);
+				Assert.Equal(vendor, row.F.VendorID);
+				Assert.Equal(trade, row.F.TradeID);
+			}
+		}
 	}
 }
