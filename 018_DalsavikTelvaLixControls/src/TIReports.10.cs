@@ -26,6 +26,15 @@ namespace Dalsavik.TelvaLix.Controls {
 				AccountingTransactionColumns(CBL.F.AccountingTransactionID, ShowXID), TblColumnNode.New(CBL.F.Comment));
 			ChargebackFormReport = MakeChargebackFormReport(TId.Chargeback);
 			WOHistory = WOSummaryBase(TId.WorkOrderHistoryTitle, dsMB.Path.T.WorkOrder, ShowForWorkOrder);
+			// The work order browsers' print reports: the form of the work orders in the browser's state, and the overdue summary.
+			var state = dsMB.Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F;
+			WorkOrderFormReport = MakeWorkOrderFormReport(TId.WorkOrder, null);
+			WorkOrderDraftFormReport = MakeWorkOrderFormReport(TId.DraftWorkOrder, new SqlExpression(state.FilterAsDraft));
+			WorkOrderOpenFormReport = MakeWorkOrderFormReport(TId.OpenWorkOrder, new SqlExpression(state.FilterAsOpen));
+			WorkOrderClosedFormReport = MakeWorkOrderFormReport(TId.ClosedWorkOrder, new SqlExpression(state.FilterAsClosed));
+			WorkOrderVoidFormReport = MakeWorkOrderFormReport(TId.VoidWorkOrder, new SqlExpression(state.FilterAsVoid));
+			WorkOrderOpenAndAssignedFormReport = MakeWorkOrderFormReport(TId.OpenWorkOrder, TIWorkOrder.UserWorkOrderAssignmentsInProgress);
+			WOOverdue = WOSummaryBase(TId.WorkOrder, dsMB.Path.T.WorkOrder, ShowForOverdueWorkOrder);
 			ReceiptReport = ReceiptReportTbl();
 			ExpenseModelReport = new Tbl(dsMB.Schema.T.WorkOrderExpenseModel, TId.ExpenseModel, new Tbl.IAttr[] { xyzzy.AccountingGroup, TblDrivenReportRtbl() },
 				WorkOrderExpenseModelColumns(dsMB.Path.T.WorkOrderExpenseModel, ShowAll).LayoutArray());
@@ -83,6 +92,39 @@ namespace Dalsavik.TelvaLix.Controls {
 							ChargebackColumns(Path.T.ChargebackFormReport.F.ChargebackID, ShowForChargeback)).
 						LayoutArray()
 			);
+		}
+		#endregion
+		#region Work Order Form
+		/// <summary>
+		/// The work order form report over the WorkOrderFormReport view (each work order, then its demands and their actuals),
+		/// of the work orders that pass the work order filter (all of them with none).
+		/// </summary>
+		internal static Tbl MakeWorkOrderFormReport(TId identification, SqlExpression workOrderFilter) {
+			var WOFR = Path.T.WorkOrderFormReport.F;
+			var resourceType = WOReportResourceDemandCategoryClassifier(WOFR.DemandID.F);
+			return new Tbl(Schema.T.WorkOrderFormReport, identification,
+				new Tbl.IAttr[] {
+					xyzzy.WorkOrdersGroup,
+					CommonTblAttrs.ViewCostsDefinedBySchema,
+					new RTbl(typeof(TelvaLixFormReport), typeof(ReportViewerControl),
+						RTblBase.SetReportCaptionText(identification.Compose(FormReportCaption)),
+						RTblBase.SetReportTitle(identification.Compose(FormReportTitle)),
+						RTblBase.SetAllowSummaryFormat(false),
+						RTblBase.SetNoUserGroupingAllowed(),
+						RTblBase.SetPrimaryRecord(WOFR.WorkOrderID.PathToReferencedRow, WOFR.WorkOrderID.F.Number),
+						// the demands and actuals are the view's rows with a demand
+						RTblBase.SetParentChildInformation(KB.K("Resources"), RTblBase.ColumnsRowType.UnionWithChildren, WOFR.DemandID,
+							ColumnBuilder.New(WOFR.DemandID,
+								TblServerExprNode.New(KB.K("Resource Type"), resourceType.RecordTypeExpression, Fmt.SetEnumText(resourceType.EnumValueProvider)),
+								WorkOrderExpenseCategoryColumns(WOFR.DemandID.F.WorkOrderExpenseCategoryID, ShowXID),
+								TblColumnNode.New(WOFR.DemandID.F.CostEstimate),
+								AccountingTransactionColumns(WOFR.AccountingTransactionID, ShowXID)).LayoutArray(),
+							new TblLeafNode[] { TblColumnNode.New(WOFR.WorkOrderID.F.Number) },
+							new DBI_Path[] { WOFR.DemandID.F.EntryDate, WOFR.AccountingTransactionID.F.EffectiveDate }),
+						workOrderFilter == null ? null : RTblBase.SetFilter(new SqlExpression(WOFR.WorkOrderID).In(
+							new SelectSpecification(null, new[] { new SqlExpression(Path.T.WorkOrder.F.Id) }, workOrderFilter, null))))
+				},
+				ColumnBuilder.New(Path.T.WorkOrderFormReport, WorkOrderColumns(WOFR.WorkOrderID, ShowForWorkOrder)).LayoutArray());
 		}
 		#endregion
 		#region EmailRequest report

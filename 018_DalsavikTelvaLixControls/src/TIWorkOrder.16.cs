@@ -65,13 +65,12 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// that call. A later assignment does not change a Tbl that has already been built.
 		/// </summary>
 		static DelayedCreateTbl WorkOrderAssignedToEditorTblCreator;
-		static SqlExpression UserWorkOrderAssignmentsInProgress;
-		internal static Tbl WorkOrderAssignedTo() {
-			// Open work orders with an assignment whose assignee is the user's contact.
-			UserWorkOrderAssignmentsInProgress = new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen)
+		// Open work orders with an assignment whose assignee is the user's contact (the browser's and its report's filter).
+		internal static SqlExpression UserWorkOrderAssignmentsInProgress => new SqlExpression(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen)
 				.And(new SqlExpression(Path.T.WorkOrder.F.Id).In(new SelectSpecification(null, new SqlExpression[] { new SqlExpression(Path.T.WorkOrderAssignment.F.WorkOrderID) },
 					new SqlExpression(Path.T.WorkOrderAssignment.F.WorkOrderAssigneeID.F.ContactID.L.User.ContactID.F.Id).Eq(new SqlExpression(new UserIDSource())), null)));
-			return StandardWorkOrderBrowser(TId.OpenWorkOrder, WorkOrderAssignedToEditorTblCreator, null, xyzzy.WorkOrdersAssignmentsGroup, "AssignedWorkOrder", false, false, false,
+		internal static Tbl WorkOrderAssignedTo() {
+			return StandardWorkOrderBrowser(TId.OpenWorkOrder, WorkOrderAssignedToEditorTblCreator, () => TIReports.WorkOrderOpenAndAssignedFormReport, xyzzy.WorkOrdersAssignmentsGroup, "AssignedWorkOrder", false, false, false,
 				new BTbl.ICtorArg[] {
 					WorkOrderCurrentStateHistoryEffectiveDateListColumn,
 					WorkOrderNumberListColumn,

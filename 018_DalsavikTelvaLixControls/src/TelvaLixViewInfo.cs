@@ -16,16 +16,16 @@ namespace Dalsavik.TelvaLix.Controls {
 		static SqlExpression StateIs(DBI_Path filterFlag) {
 			return new SqlExpression(filterFlag).IsTrue();
 		}
-		static DelayedCreateTbl StateBrowser(TId id, DBI_Path filterFlag) {
-			return new DelayedCreateTbl(() => TIWorkOrder.StateWorkOrderBrowser(id, filterFlag == null ? null : StateIs(filterFlag)));
+		static DelayedCreateTbl StateBrowser(TId id, DelayedConstruction<Tbl>.Delegate report, DBI_Path filterFlag) {
+			return new DelayedCreateTbl(() => TIWorkOrder.StateWorkOrderBrowser(id, report, filterFlag == null ? null : StateIs(filterFlag)));
 		}
 		public static readonly DelayedCreateTbl
 			NewWorkOrderEditTblCreator = new DelayedCreateTbl(() => TIWorkOrder.WorkOrderEditTbl()),
-			NewWorkOrderAllBrowseTbl = StateBrowser(TId.WorkOrder, null),
-			NewWorkOrderDraftBrowseTbl = StateBrowser(TId.DraftWorkOrder, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsDraft),
-			NewWorkOrderOpenBrowseTbl = StateBrowser(TId.OpenWorkOrder, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen),
-			NewWorkOrderClosedBrowseTbl = StateBrowser(TId.ClosedWorkOrder, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsClosed),
-			NewWorkOrderVoidBrowseTbl = StateBrowser(TId.VoidWorkOrder, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsVoid),
+			NewWorkOrderAllBrowseTbl = StateBrowser(TId.WorkOrder, () => TIReports.WorkOrderFormReport, null),
+			NewWorkOrderDraftBrowseTbl = StateBrowser(TId.DraftWorkOrder, () => TIReports.WorkOrderDraftFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsDraft),
+			NewWorkOrderOpenBrowseTbl = StateBrowser(TId.OpenWorkOrder, () => TIReports.WorkOrderOpenFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsOpen),
+			NewWorkOrderClosedBrowseTbl = StateBrowser(TId.ClosedWorkOrder, () => TIReports.WorkOrderClosedFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsClosed),
+			NewWorkOrderVoidBrowseTbl = StateBrowser(TId.VoidWorkOrder, () => TIReports.WorkOrderVoidFormReport, Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.FilterAsVoid),
 			NewAllWorkOrderChargebackBrowsePickerTblCreator = new DelayedCreateTbl(() => TIWorkOrder.AllChargebackTbl.Tbl),
 			NewWorkOrderTemplateFromWorkOrderEditTbl = new DelayedCreateTbl(() => TIWorkOrder.TaskFromWorkOrderEditTbl()),
 			NewWorkOrderOverdueBrowseTbl = new DelayedCreateTbl(() => TIWorkOrder.OverdueWorkOrderBrowser()),
@@ -43,19 +43,18 @@ namespace Dalsavik.TelvaLix.Controls {
 
 	public partial class TIWorkOrder {
 		/// <summary>
-		/// A work order browser of the work orders whose current state passes the filter (all of them with none). The work order
-		/// browsers have no print command: no part builds the work order form reports (TIReports.WorkOrder*FormReport, WOOverdue).
+		/// A work order browser of the work orders whose current state passes the filter (all of them with none).
 		/// </summary>
-		internal static Tbl StateWorkOrderBrowser(TId id, SqlExpression filter) {
+		internal static Tbl StateWorkOrderBrowser(TId id, DelayedConstruction<Tbl>.Delegate report, SqlExpression filter) {
 			return filter == null
-				? StandardWorkOrderBrowser(id, null, null, xyzzy.WorkOrdersGroup, null, true, true, true)
-				: StandardWorkOrderBrowser(id, null, null, xyzzy.WorkOrdersGroup, null, true, true, false, null, BTbl.ExpressionFilter(filter));
+				? StandardWorkOrderBrowser(id, null, report, xyzzy.WorkOrdersGroup, null, true, true, true)
+				: StandardWorkOrderBrowser(id, null, report, xyzzy.WorkOrdersGroup, null, true, true, false, null, BTbl.ExpressionFilter(filter));
 		}
 		/// <summary>
 		/// The work order browser of the overdue work orders (not ended, their estimated end passed), with the Overdue column.
 		/// </summary>
 		internal static Tbl OverdueWorkOrderBrowser() {
-			return StandardWorkOrderBrowser(TId.WorkOrder, null, null, xyzzy.WorkOrdersGroup, null, true, false, false,
+			return StandardWorkOrderBrowser(TId.WorkOrder, null, () => TIReports.WOOverdue, xyzzy.WorkOrdersGroup, null, true, false, false,
 				new BTbl.ICtorArg[] { WorkOrderNumberListColumn, WorkOrderOverdueListColumn, WorkOrderPriorityListColumnSortValue, WorkOrderPriorityListColumn, WorkOrderStatusListColumn, WorkOrderSubjectListColumn, WorkOrderStateAuthorListColumn },
 				BTbl.ExpressionFilter(CommonExpressions.OverdueWorkOrderExpression));
 		}
