@@ -117,8 +117,8 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 			}
 		}
 		/// <summary>
-		/// The Unit report (a tabular report whose predefined grouping, the containing location, matches none of its search
-		/// values) previews every unit, and only the filtered one with a filter.
+		/// The Unit report (a tabular report grouped by its predefined grouping, the containing location) previews every unit,
+		/// and only the filtered one with a filter.
 		/// </summary>
 		[UIFact]
 		public void UnitReportPreviewsTheUnitsWithAndWithoutAFilter() {
@@ -128,6 +128,7 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 				var all = Preview(ui, db, "Unit");
 				Assert.Contains("Pump", all);
 				Assert.Contains("Fan", all);
+				Assert.StartsWith("Unit_RelativeLocationID_ContainingLocationID_Code\t", all.Split('\n')[2]);
 				var filtered = Preview(ui, db, "Unit", new SqlExpression(dsMB.Path.T.Unit.F.RelativeLocationID.F.Code).Eq(SqlExpression.Constant("Pump")));
 				Assert.Contains("Pump", filtered);
 				Assert.DoesNotContain("Fan", filtered);

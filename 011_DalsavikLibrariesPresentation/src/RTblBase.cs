@@ -514,7 +514,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public static ICtorArg SetGrouping(Object nodeId) {
 			// The node id is wrapped as a custom leaf of universal object type, and the grouping
 			// is always ascending.
-			return new SortingGroupingArg(new SortingGrouping(SqlExpression.CustomLeafNode(nodeId, ObjectTypeInfo.Universe), Presentation.SortingGrouping.Orderings.Ascending));
+			return new SortingGroupingArg(new SortingGrouping(SqlExpression.CustomLeafNode(nodeId, ObjectTypeInfo.Universe), Presentation.SortingGrouping.Orderings.Ascending, header: true));
 		}
 		/// <summary>
 		/// Specifies a column that is used to perform report grouping. The "header" of the group is stored in first column which corresponds to this parameter (for SetGrouping<Dalsavik.Libraries.DBILibrary.DBI_Path>(DBI_Path p) the p
@@ -523,7 +523,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// </summary>
 		public static ICtorArg SetGrouping(DBI_Path path) {
 			// Always groups in ascending order. Use SetSortingGrouping for any other ordering.
-			return new SortingGroupingArg(new SortingGrouping(new SqlExpression(path), Presentation.SortingGrouping.Orderings.Ascending));
+			return new SortingGroupingArg(new SortingGrouping(new SqlExpression(path), Presentation.SortingGrouping.Orderings.Ascending, header: true));
 		}
 		/// <summary>
 		/// Specifies elaborate sorting and grouping instructions. Note that constant grouping works even with

@@ -223,7 +223,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			SortingGroupingValueProviderObject = new FilterChoices(false, null);
 			FilteringValueProviderObject = new FilterChoices(RTbl.SearchPrefixing, ReportViewerLogic.PrimaryPath);
 			var customizer = Application.Instance.QueryInterface<IApplicationWithCustomizations>();
-			pReportInfo.Columns.TraverseLayoutNodes(n => n.Visibility == Tbl.Visibilities.Hidden,
+			pReportInfo.Columns.TraverseLayoutNodes(n => n.Visibility != Tbl.Visibilities.Hidden,
 				delegate(TblLayoutNode n) {
 					// Nodes hidden by customization are left out of every choice list.
 					if (customizer != null && customizer.Enabler.Enabled

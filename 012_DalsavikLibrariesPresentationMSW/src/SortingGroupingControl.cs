@@ -86,7 +86,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				// [overall, A(columns), B, C], A gets false, B gets true and C is skipped.
 				if (i < Terms.Count - 1) {
 					Terms[i].ContainedInColumnarLayout = FollowingTermIsColumnar;
-					if (Terms[i].Enabled && Terms[i].Result.ColumnarLayout)
+					if (Terms[i].Enabled && Terms[i].Result?.ColumnarLayout == true)
 						FollowingTermIsColumnar = true;
 				}
 				// Each term works out from its index and the total whether it is first or last.
@@ -1049,16 +1049,20 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 							};
 							// Choosing a real field removes the special entries from this term's
 							// list.
+							// Each entry is forgotten before it goes, as removing it may select another row (under Mono) and run
+							// this handler again.
 							if (IndividualRecordNode != null) {
-								NodeManager.RootNode.Remove(IndividualRecordNode);
+								var removed = IndividualRecordNode;
 								IndividualRecordNode = null;
+								NodeManager.RootNode.Remove(removed);
 							}
 							// Only the trailing term has a no-subcontents entry. Choosing a real
 							// field there unlocks its buttons and appends a new trailing term, so
 							// the list keeps growing by one as fields are chosen.
 							if (NoSubcontentsNode != null) {
-								NodeManager.RootNode.Remove(NoSubcontentsNode);
+								var removed = NoSubcontentsNode;
 								NoSubcontentsNode = null;
+								NodeManager.RootNode.Remove(removed);
 								DropTermDisabler.Enabled = true;
 								outer.CreateTerm();
 							}
