@@ -165,5 +165,33 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 				Dalsavik.Libraries.Application.SetApplicationObject(previous);
 			}
 		}
+
+		/// <summary>
+		/// The Work Order Count by Created Date chart counts the two work orders made in the work order editor, each as
+		/// corrective, by the date the editor created them.
+		/// </summary>
+		[UIFact]
+		public void WorkOrderCountChartCountsTheWorkOrdersByCreatedDate() {
+			var previous = Dalsavik.Libraries.Application.Instance;
+			try {
+				var db = Organization(out var ui);
+				TelvaLixApplication.Modes[0].ModeGroup.SetEnabled(true);
+				var W = dsMB.Path.T.WorkOrder.F;
+				object pump;
+				using (var ds = new dsMB(db))
+					pump = ((dsMB.RelativeLocationRow)db.ViewAdditionalRow(ds, dsMB.Schema.T.RelativeLocation, new SqlExpression(dsMB.Path.T.RelativeLocation.F.Code).Eq(SqlExpression.Constant("Pump")))).F.LocationID;
+				var model = WorkOrderTests.Find(db, dsMB.Schema.T.WorkOrderExpenseModel, dsMB.Path.T.WorkOrderExpenseModel.F.Code, "Model");
+				foreach (var number in new[] { "WO-1", "WO-2" })
+					WorkOrderTests.Edit(Dalsavik.Libraries.Application.Instance, db, TIWorkOrder.WorkOrderEditTblCreator.Tbl, null, (W.Number, number), (W.UnitLocationID, pump), (W.WorkOrderExpenseModelID, model),
+						(W.StartDateEstimate, new DateTime(2026, 3, 2)), (W.EndDateEstimate, new DateTime(2026, 3, 4)));
+				var rows = Preview(ui, db, "Work Order Count by Created Date").Split('\n').Where(l => l.Contains("Corrective")).ToArray();
+				Assert.Equal(3, rows.Length);
+				Assert.Equal(2, rows.Count(l => l.Contains(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToString())));
+			}
+			finally {
+				SettableFeatureGroup.SetAllDisabled();
+				Dalsavik.Libraries.Application.SetApplicationObject(previous);
+			}
+		}
 	}
 }

@@ -32,7 +32,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// Opens the Tbl's editor on one record (a new one when id is null) with the given values and saves it.
 		/// </summary>
-		static void Edit(Application app, XAFClient db, Tbl tbl, object id, params (DBI_Path path, object value)[] values) {
+		internal static void Edit(Application app, XAFClient db, Tbl tbl, object id, params (DBI_Path path, object value)[] values) {
 			var inits = values.Select(v => (TblActionNode)Init.OnLoad(new PathTarget(v.path), new ConstantValue(v.value))).ToList();
 			app.GetInterface<ITblDrivenApplication>().PerformMultiEdit(app.GetInterface<UIFactory>(), db, tbl, id == null ? EdtMode.New : EdtMode.Edit, new object[][] { new object[] { id } },
 				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
@@ -45,7 +45,7 @@ namespace Dalsavik.Tests {
 				form.CloseForm(UIDialogResult.Cancel);
 			}
 		}
-		static object Find(XAFClient db, DBI_Table table, DBI_Path column, string value) {
+		internal static object Find(XAFClient db, DBI_Table table, DBI_Path column, string value) {
 			using (var ds = new dsMB(db))
 				return table.InternalIdColumn[db.ViewAdditionalRow(ds, table, new SqlExpression(column).Eq(SqlExpression.Constant(value)))];
 		}

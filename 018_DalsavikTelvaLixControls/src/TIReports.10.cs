@@ -44,6 +44,23 @@ namespace Dalsavik.TelvaLix.Controls {
 				TaskColumns(dsMB.Path.T.WorkOrderTemplate, ShowForTask).LayoutArray());
 			DatabaseHistoryReport = new Tbl(dsMB.Schema.T.DatabaseHistory, TId.DatabaseManagement, new Tbl.IAttr[] { xyzzy.AdminGroup, TblDrivenReportRtbl() },
 				new TblLayoutNodeArray(TblColumnNode.New(dsMB.Path.T.DatabaseHistory.F.EntryDate), TblColumnNode.New(dsMB.Path.T.DatabaseHistory.F.Subject), TblColumnNode.New(dsMB.Path.T.DatabaseHistory.F.Description)));
+			// The count charts: by month of a date of the record's life, or (with no date) grouped by requestor, unit or vendor.
+			var month = ReportViewLogic.IntervalSettings.Months;
+			var RE = dsMB.Path.T.Request.F.Id.L.RequestExtras.RequestID.F;
+			RequestChartCountByCreatedDate = RequestChartCountBase(TId.RequestCountByCreatedDate, RE.CreatedDate, month);
+			RequestChartCountByInProgressDate = RequestChartCountBase(TId.RequestCountByInProgressDate, RE.InProgressDate, month);
+			RequestChartCountByEndedDate = RequestChartCountBase(TId.RequestCountByEndedDate, RE.EndedDateIfEnded, month);
+			RequestChartCount = RequestChartCountBase(TId.RequestCount, null, null);
+			var WE = dsMB.Path.T.WorkOrder.F.Id.L.WorkOrderExtras.WorkOrderID.F;
+			WOChartCountByCreatedDate = WOChartCountBase(TId.WorkOrderCountByCreatedDate, WE.CreatedDate, month);
+			WOChartCountByOpenedDate = WOChartCountBase(TId.WorkOrderCountByOpenedDate, WE.FirstOpenedDate, month);
+			WOChartCountByEndedDate = WOChartCountBase(TId.WorkOrderCountByEndedDate, WE.EndedDateIfEnded, month);
+			WOChartCount = WOChartCountBase(TId.WorkOrderCount, null, null);
+			var PE = dsMB.Path.T.PurchaseOrder.F.Id.L.PurchaseOrderExtras.PurchaseOrderID.F;
+			POChartCountByCreatedDate = PurchaseOrderChartCountBase(TId.PurchaseOrderCountByCreatedDate, PE.CreatedDate, month);
+			POChartCountByIssuedDate = PurchaseOrderChartCountBase(TId.PurchaseOrderCountByIssuedDate, PE.IssuedDate, month);
+			POChartCountByEndedDate = PurchaseOrderChartCountBase(TId.PurchaseOrderCountByEndedDate, PE.EndedDateIfEnded, month);
+			POChartCount = PurchaseOrderChartCountBase(TId.PurchaseOrderCount, null, null);
 		}
 		#region Chargeback Form
 		/// <summary>
