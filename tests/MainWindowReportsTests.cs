@@ -73,9 +73,10 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 			return new MB3Client(connection);
 		}
 		/// <summary>The report window of the tree's node, as the tree opens it (with a browser's filter, if any), previewed: the viewer's text.</summary>
-		static string Preview(UIFactory ui, MB3Client db, string node, SqlExpression filter = null) {
-			var report = Reports(TIGeneralMB3.TelvaLixMainMenu()).Single(r => r.name.IdentifyingName == node);
-			using var form = ReportForm.NewReportForm(ui, db, report.Tbl, filter);
+		static string Preview(UIFactory ui, MB3Client db, string node, SqlExpression filter = null) =>
+			Preview(ui, db, Reports(TIGeneralMB3.TelvaLixMainMenu()).Single(r => r.name.IdentifyingName == node).Tbl, filter);
+		static string Preview(UIFactory ui, MB3Client db, Tbl report, SqlExpression filter = null) {
+			using var form = ReportForm.NewReportForm(ui, db, report, filter);
 			var control = (ReportViewControl)form.FormContents;
 			try {
 				typeof(ReportViewControl).GetMethod("RenderReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, null });
@@ -135,6 +136,21 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 				Assert.Contains("Pump", exported);
 				Assert.Contains("Fan", exported);
 				Assert.DoesNotContain("Fan", Export(ui, db, "Unit", new SqlExpression(dsMB.Path.T.Unit.F.RelativeLocationID.F.Code).Eq(SqlExpression.Constant("Pump"))));
+			}
+			finally {
+				Dalsavik.Libraries.Application.SetApplicationObject(previous);
+			}
+		}
+		/// <summary>
+		/// The work order browser's print report (whose Actual Duration column is a date difference, an interval the server
+		/// computes as a DATETIME) previews the organization's work order.
+		/// </summary>
+		[UIFact]
+		public void WorkOrderPrintReportPreviewsTheWorkOrder() {
+			var previous = Dalsavik.Libraries.Application.Instance;
+			try {
+				var db = Organization(out var ui);
+				Assert.Contains("WO0001", Preview(ui, db, TIReports.WorkOrderFormReport));
 			}
 			finally {
 				Dalsavik.Libraries.Application.SetApplicationObject(previous);

@@ -258,6 +258,9 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 		}
 		public static MappingEntry FindMappingEntry(Dalsavik.Libraries.TypeInfo.TypeInfo type) {
 			type = GetLinkedToType(type);
+			// An interval without limits (a date difference, which SqlExpression types so) is computed here as DATETIME minus DATETIME, a DATETIME: the DATETIME interval.
+			if (type is IntervalTypeInfo interval && interval.NativeMinLimit(null) == null && interval.NativeMaxLimit(null) == null)
+				type = type.IntersectCompatible(Array.Find(MappingEntries, e => e.TypeInfoType is IntervalTypeInfo).TypeInfoType);
 			for (int i = 0; i < MappingEntries.Length; ++i) {
 				if (MappingEntries[i].Match(type))
 					return  MappingEntries[i];
