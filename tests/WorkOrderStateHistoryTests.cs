@@ -71,7 +71,7 @@ namespace Dalsavik.Tests {
 			public override void SetupApplication() {
 				OpenDatabase();
 				SettableFeatureGroup.SetAllDisabled();
-				foreach (var group in new[] { Mode.ModeGroup, xyzzy.CoreLicenseGroup, xyzzy.WorkOrderLaborLicenseGroup, xyzzy.InventoryLicenseGroup, xyzzy.AccountingLicenseGroup })
+				foreach (var group in new[] { Mode.ModeGroup, xyzzy.CoreLicenseGroup, xyzzy.WorkOrderLaborLicenseGroup, xyzzy.InventoryLicenseGroup, xyzzy.AccountingLicenseGroup, xyzzy.ScheduledMaintenanceLicenseGroup })
 					group.SetEnabled(true);
 				OpenMainWindow();
 			}
@@ -81,13 +81,45 @@ namespace Dalsavik.Tests {
 		// history row that becomes the work order's current one.
 		[UIFact]
 		public void CloseWritesStateHistory() {
+			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
+				var history = ((DelayedConstruction<StateHistoryUITable>)typeof(TIWorkOrder).GetField("WorkOrderHistoryTable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null)).Value;
+				var toRecord = Set(history.HistoryTable.LinkToRecord, workOrder);
+				Assert.ThrowsAny<System.Exception>(() => SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.EndDateEstimate, null)));
+				using (var c = Fixture.Open(dbName))
+					Assert.Single(Rows(c, "SELECT * FROM \"WorkOrderStateHistory\""));
+				SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.Comment, "Done"));
+				using (var c = Fixture.Open(dbName))
+					Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done" }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
+			});
+		}
+		// A work order made from a task (the work order browser's New Work Order from Task) takes the task's fields and starts as a Draft.
+		[UIFact]
+		public void WorkOrderFromTask() {
+			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
+				Guid task = Guid.NewGuid();
+				using (var c = Fixture.Open(dbName))
+					Execute(c, "INSERT INTO \"WorkOrderTemplate\" (\"Id\", \"Code\", \"Subject\", \"WorkOrderExpenseModelID\", \"Duration\", \"GenerateLeadTime\") VALUES (@P0, 'Oil', 'Change the oil', @P1, '1900-01-02', '1900-01-02')", task, model);
+				SaveNew(ui, db, WorkOrderFromTemplateEditLogic.WorkOrderFromTemplateTbl.Tbl, Init.OnLoad(new ControlTarget(WorkOrderFromTemplateEditLogic.TemplateControlId), new ConstantValue(task)),
+					Set(dsMB.Path.T.WorkOrder.F.UnitLocationID, location),
+					Set(dsMB.Path.T.WorkOrder.F.StartDateEstimate, new DateTime(2026, 1, 5)), Set(dsMB.Path.T.WorkOrder.F.EndDateEstimate, new DateTime(2026, 1, 6)));
+				using (var c = Fixture.Open(dbName))
+					Assert.Equal(new object[] { "Change the oil", model, KnownIds.WorkOrderStateDraftId }, Rows(c, "SELECT W.\"Subject\", W.\"WorkOrderExpenseModelID\", H.\"WorkOrderStateID\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" <> '" + workOrder + "'").Single());
+			});
+		}
+		/// <summary>
+		/// Run body on a new organization holding an open work order, opened behind the licence check.
+		/// </summary>
+		static bool LoginMade; // on the class's one stand-in
+		void RunOnOrganization(Action<UIFactory, XAFClient, string, Guid, Guid, Guid> body) {
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
 			Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
 			string login = Libraries.Application.Instance.UserName, dbName = "WS" + Guid.NewGuid().ToString("N");
-			using (var master = Fixture.Open("master")) {
-				Execute(master, "CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'");
-				Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
-			}
+			if (!LoginMade)
+				using (var master = Fixture.Open("master")) {
+					Execute(master, "CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'");
+					Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
+					LoginMade = true;
+				}
 			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
 				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
 			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
@@ -111,21 +143,12 @@ namespace Dalsavik.Tests {
 			var main = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
 			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
 			try {
-				var ui = app.GetInterface<UIFactory>();
-				var history = ((DelayedConstruction<StateHistoryUITable>)typeof(TIWorkOrder).GetField("WorkOrderHistoryTable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null)).Value;
-				var toRecord = Set(history.HistoryTable.LinkToRecord, workOrder);
-				Assert.ThrowsAny<System.Exception>(() => SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.EndDateEstimate, null)));
-				using (var c = Fixture.Open(dbName))
-					Assert.Single(Rows(c, "SELECT * FROM \"WorkOrderStateHistory\""));
-				SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.Comment, "Done"));
+				body(app.GetInterface<UIFactory>(), db, dbName, workOrder, location, model);
 			}
 			finally {
 				main.CloseForm(UIDialogResult.Cancel);
 				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
 				SettableFeatureGroup.SetAllDisabled();
-			}
-			using (var c = Fixture.Open(dbName)) {
-				Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done" }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
 			}
 		}
 	}

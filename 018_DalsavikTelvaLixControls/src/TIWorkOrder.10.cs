@@ -353,6 +353,13 @@ namespace Dalsavik.TelvaLix.Controls {
 			TaskPickerTblCreator = new DelayedCreateTbl(() => TaskBrowserTbl(false, false));
 			// A link to a task (a work order's, a specialization's) picks from the task list.
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderTemplate, TaskPickerTblCreator);
+			// The task browser's defaults for its demand templates edit in these.
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandItemTemplate, () => DemandItemTemplateTbl(false));
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandLaborInsideTemplate, () => DemandLaborInsideTemplateTbl(false));
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandLaborOutsideTemplate, () => DemandLaborOutsideTemplateTbl(false, false));
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandOtherWorkInsideTemplate, () => DemandOtherWorkInsideTemplateTbl(false));
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandOtherWorkOutsideTemplate, () => DemandOtherWorkOutsideTemplateTbl(false, false));
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandMiscellaneousWorkOrderCostTemplate, () => DemandMiscellaneousWorkOrderCostTemplateTbl(false));
 
 			// This creator is captured by the AllChargebackTbl delegate and listed as its
 			// transaction identifier, so new lines in the chargeback browser open this editor.
