@@ -464,6 +464,12 @@ namespace Dalsavik.TelvaLix.Controls {
 			DefineBrowseTbl(dsMB.Schema.T.Unit, TILocations.UnitBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.PermanentStorage, TILocations.PermanentStorageBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.ActiveTemporaryStorageWithItemAssignments, TILocations.ActiveTemporaryStorageWithItemAssignmentsBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.ItemLocation, TIItem.ItemLocationPickerTblCreator);
+			DefineTbl(dsMB.Schema.T.Item, TIItem.ItemTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.UserMessageKey, UserMessageKeyPickerTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.Vendor, VendorBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.Trade, TradeBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.POLineOtherWorkTemplate, POLineOtherWorkTemplateBrowseTblCreator);
 		}
 
 		/// <summary>

@@ -317,6 +317,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			DemandOtherWorkOutsideForPOLinePickerTblCreator = new DelayedCreateTbl(() => DemandOtherWorkOutsideTbl(true, true, false, true, false));
 			DemandLaborOutsideTemplateForPOLineTemplatePickerTblCreator = new DelayedCreateTbl(() => DemandLaborOutsideTemplateTbl(true, true));
 			DemandOtherWorkOutsideTemplateForPOLineTemplatePickerTblCreator = new DelayedCreateTbl(() => DemandOtherWorkOutsideTemplateTbl(true, true));
+			// The per job outside resource's tab of the task demands that use it.
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandOtherWorkOutsideTemplate, new DelayedCreateTbl(() => DemandOtherWorkOutsideTemplateTbl(false, true)));
 
 			// Browse creators pass false and correction creators pass true to the same builder.
 			// The outside labor and outside other-work entries have no browse creator here, only
@@ -345,6 +347,14 @@ namespace Dalsavik.TelvaLix.Controls {
 			DemandOtherWorkInsideDefaultEditorTblCreator = new DelayedCreateTbl(() => DemandOtherWorkInsideTbl(false, true));
 			DemandOtherWorkOutsideDefaultEditorTblCreator = new DelayedCreateTbl(() => DemandOtherWorkOutsideTbl(false, false, false, false, true));
 			DemandMiscellaneousWorkOrderCostDefaultEditorTblCreator = new DelayedCreateTbl(() => DemandMiscellaneousWorkOrderCostTbl(false, true));
+			// A demand item is edited from the work order's item list (and picked by its actuals), an actual item from there too;
+			// a labor actual picks its demand; a demand's expense category is picked among those its filter marks.
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandItem, new DelayedCreateTbl(() => DemandItemTbl(false, false)));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandItem, new DelayedCreateTbl(() => DemandItemTbl(true, false)));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandLaborInside, new DelayedCreateTbl(() => DemandLaborInsideTbl(true, false)));
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.ActualItem, ActualItemBrowseTblCreator);
+			FilteredWorkOrderExpenseCategoryTbl = CodePicker(Database.dsMB.Schema.T.WorkOrderExpenseCategory, TId.ExpenseCategory, Database.dsMB.Path.T.WorkOrderExpenseCategory.F.Code, Database.dsMB.Path.T.WorkOrderExpenseCategory.F.Desc);
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderExpenseCategory, FilteredWorkOrderExpenseCategoryTbl);
 
 			// These tables are built right away rather than through a DelayedCreateTbl, so the
 			// builders run during this static constructor.

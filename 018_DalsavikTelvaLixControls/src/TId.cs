@@ -26,6 +26,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId ActualPerJobOutsideNoPO = new TId("Actual Per Job Outside no PO");
 		public static readonly TId ActualPerJobOutsideWithPO = new TId("Actual Per Job Outside with PO");
 		public static readonly TId AssignmentsOfPersonnel = new TId("Assignments of Personnel");
+		public static readonly TId Backup = new TId("Backup");
 		public static readonly TId BillableRequestor = new TId("Billable Requestor", Images.RequestBillable);
 		public static readonly TId BrowsetteTitleTemplateComponents = new TId("Browsette Title Template Components");
 		public static readonly TId Chargeback = new TId("Chargeback", Images.Chargeback);
@@ -52,6 +53,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId DemandPerJobOutside = new TId("Demand Per Job Outside");
 		public static readonly TId DraftWorkOrder = new TId("Draft Work Order", Images.WorkOrderDraft);
 		public static readonly TId Employee = new TId("Employee", Images.Employee);
+		public static readonly TId ExpenseCategory = new TId("Expense Category");
 		public static readonly TId ExpenseMapping = new TId("Expense Mapping");
 		public static readonly TId ExpenseModel = new TId("Expense Model");
 		public static readonly TId ExternalTag = new TId("External Tag");
@@ -73,6 +75,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId PostalAddress = new TId("Postal Address", Images.PostalAddress);
 		public static readonly TId PurchaseOrder = new TId("Purchase Order", Images.PurchaseOrder);
 		public static readonly TId PurchaseOrderState = new TId("Purchase Order State");
+		public static readonly TId PurchaseOrderTemplatePerJobOutside = new TId("Purchase Order Template Per Job Outside");
 		public static readonly TId Receipt = new TId("Receipt", Images.Receipt);
 		public static readonly TId ReceiptActivity = new TId("Receipt Activity", Images.Receipt);
 		public static readonly TId Request = new TId("Request", Images.Request);
@@ -81,6 +84,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId ResourceGroup = new TId("Resource Group");
 		public static readonly TId Session = new TId("Session");
 		public static readonly TId Settings = new TId("Settings");
+		public static readonly TId StorageAssignment = new TId("Storage Assignment", Images.Item);
 		public static readonly TId Storeroom = new TId("Storeroom", Images.PermanentStorage);
 		public static readonly TId SubLocation = new TId("Sub Location", Images.PlainRelativeLocation);
 		public static readonly TId TemporaryItemLocation = new TId("Temporary Item Location", Images.TemporaryStorage);
@@ -104,6 +108,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId Unit = new TId("Unit", Images.Unit);
 		public static readonly TId UnitReplacementForecast = new TId("Unit Replacement Forecast");
 		public static readonly TId UnitValue = new TId("Unit Value");
+		public static readonly TId Vendor = new TId("Vendor", Images.Vendor);
 		public static readonly TId VoidWorkOrder = new TId("Void Work Order", Images.WorkOrderVoid);
 		public static readonly TId WorkOrder = new TId("Work Order", Images.WorkOrder);
 		public static readonly TId WorkOrderAssignee = new TId("Work Order Assignee");
