@@ -470,6 +470,11 @@ namespace Dalsavik.TelvaLix.Controls {
 			DefineBrowseTbl(dsMB.Schema.T.Vendor, VendorBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.Trade, TradeBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.POLineOtherWorkTemplate, POLineOtherWorkTemplateBrowseTblCreator);
+			// The editor that a view of a record of each table opens (TIWorkOrder's temporary storage tree).
+			DefineEditTbl(dsMB.Schema.T.PostalAddress, new Presentation.DelayedCreateTbl(new TIGeneralMB3().EditablePostalAddressTable));
+			DefineEditTbl(dsMB.Schema.T.PlainRelativeLocation, new Presentation.DelayedCreateTbl(new TIGeneralMB3().GetLocationTbl));
+			DefineEditTbl(dsMB.Schema.T.Unit, TILocations.UnitBrowseTblCreator);
+			DefineEditTbl(dsMB.Schema.T.PermanentStorage, TILocations.PermanentStorageBrowseTblCreator);
 		}
 
 		/// <summary>

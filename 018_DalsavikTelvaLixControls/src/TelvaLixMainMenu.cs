@@ -61,6 +61,9 @@ namespace Dalsavik.TelvaLix.Controls {
 			case "Scheduled Maintenance":
 				nodes.AddRange(TIWorkOrder.SchedulingMenuNodes());
 				break;
+			case "Inventory":
+				nodes.AddRange(TIWorkOrder.InventoryMenuNodes());
+				break;
 			case "Resources":
 				nodes.AddRange(TIWorkOrder.ResourcesMenuNodes());
 				break;
