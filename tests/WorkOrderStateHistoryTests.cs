@@ -92,13 +92,16 @@ namespace Dalsavik.Tests {
 					Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done" }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
 			});
 		}
-		// A work order made from a task (the work order browser's New Work Order from Task) takes the task's fields and starts as a Draft.
+		// A task made in its editor, then a work order made from it (New Work Order from Task), which takes the task's fields and starts as a Draft.
 		[UIFact]
 		public void WorkOrderFromTask() {
 			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
-				Guid task = Guid.NewGuid();
+				var T = dsMB.Path.T.WorkOrderTemplate.F;
+				SaveNew(ui, db, TIWorkOrder.WorkOrderTemplateEditTbl.Tbl, Set(T.Code, "Oil"), Set(T.Subject, "Change the oil"), Set(T.WorkOrderExpenseModelID, model),
+					Set(T.Duration, TimeSpan.FromDays(1)), Set(T.GenerateLeadTime, TimeSpan.FromDays(1)));
+				Guid task;
 				using (var c = Fixture.Open(dbName))
-					Execute(c, "INSERT INTO \"WorkOrderTemplate\" (\"Id\", \"Code\", \"Subject\", \"WorkOrderExpenseModelID\", \"Duration\", \"GenerateLeadTime\") VALUES (@P0, 'Oil', 'Change the oil', @P1, '1900-01-02', '1900-01-02')", task, model);
+					task = (Guid)Rows(c, "SELECT \"Id\" FROM \"WorkOrderTemplate\" WHERE \"Code\" = 'Oil'").Single()[0];
 				SaveNew(ui, db, WorkOrderFromTemplateEditLogic.WorkOrderFromTemplateTbl.Tbl, Init.OnLoad(new ControlTarget(WorkOrderFromTemplateEditLogic.TemplateControlId), new ConstantValue(task)),
 					Set(dsMB.Path.T.WorkOrder.F.UnitLocationID, location),
 					Set(dsMB.Path.T.WorkOrder.F.StartDateEstimate, new DateTime(2026, 1, 5)), Set(dsMB.Path.T.WorkOrder.F.EndDateEstimate, new DateTime(2026, 1, 6)));
