@@ -22,8 +22,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		internal static MenuDef[] SchedulingMenuNodes() {
 			return new MenuDef[] {
-				new BrowseMenuDef("be8915fc-2886-4294-bdb9-c31f583efbdf", KB.TOi(TId.Task), TaskBrowseTblCreator, xyzzy.SchedulingGroup),
-				new BrowseMenuDef("c0321a0a-cd14-47c5-b59a-586cd3ab9ae3", KB.TOi(TId.TaskSpecialization), new DelayedCreateTbl(WorkOrderTemplateSpecialization), xyzzy.SchedulingGroup)
+				new BrowseMenuDef("be8915fc-2886-4294-bdb9-c31f583efbdf", KB.TOi(TId.Task), TaskBrowseTblCreator, xyzzy.SchedulingGroup)
 			};
 		}
 		internal static MenuDef[] InventoryMenuNodes() {
