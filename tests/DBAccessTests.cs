@@ -30,12 +30,7 @@ namespace Dalsavik.Tests
 		{
 			Fixture = fixture;
 			if (Dalsavik.Libraries.Application.Instance == null)
-				new TestApplication();
-		}
-		/// <summary>DBClient reports to the application's diagnostics, so there must be an application.</summary>
-		class TestApplication : Dalsavik.Libraries.Application
-		{
-			protected override void CreateUIFactory() { }
+				OrganizationWindowTests.NewOrganizationApplication();	// DBClient reports to the application's diagnostics
 		}
 
 		/// <summary>The schema as a generated dataset declares it: its tables, completed from the .xafdb.</summary>

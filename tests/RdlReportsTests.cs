@@ -12,15 +12,12 @@ using RDL = Dalsavik.Libraries.RDL2010;
 
 namespace Dalsavik.Tests {
 	public class RdlReportsTests {
-		class TestApplication : Dalsavik.Libraries.Application {
-			protected override void CreateUIFactory() { }
-		}
 		/// <summary>
 		/// The RDL a TblDrivenReport builds for a two-column table grouped on one column, in the order the report viewer drives it.
 		/// </summary>
 		static XDocument BuildRdl(bool withChildren = false) {
 			if (Dalsavik.Libraries.Application.Instance == null)
-				new TestApplication();
+				OrganizationWindowTests.NewOrganizationApplication();
 			var table = new DBI_Database { Name = "Shop" }.Tables.Add("Item");
 			foreach (var f in new[] { ("Code", (TypeInfo)new StringTypeInfo(1, 20, 0, false, true, true)), ("Quantity", new IntegralTypeInfo(true, 0, 1000)) }) {
 				var c = table.Fields.Add(f.Item1);

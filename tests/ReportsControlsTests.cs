@@ -11,16 +11,13 @@ using RDL = Dalsavik.Libraries.RDL2010;
 
 namespace Dalsavik.Tests {
 	public class ReportsControlsTests {
-		class TestApplication : Dalsavik.Libraries.Application {
-			protected override void CreateUIFactory() { }
-		}
 		/// <summary>
 		/// The request count chart with its bars grouped by subject, as TIReports' request charts make it, driven in the order the report viewer drives it.
 		/// </summary>
 		[UIFact]
 		public void RequestCountChartGroupedBySubject() {
 			if (Dalsavik.Libraries.Application.Instance == null)
-				new TestApplication();
+				OrganizationWindowTests.NewOrganizationApplication();
 			var subject = dsMB.Path.T.Request.F.Subject;
 			var tbl = new Tbl(dsMB.Schema.T.Request, Tbl.TblIdentification.None, new Tbl.IAttr[] { new RTblBase() }, new TblLayoutNodeArray(TblColumnNode.New(dsMB.Path.T.Request.F.Number)));
 			var logic = ReportViewLogic.Create(null, null, tbl, new Settings.Container(null), null);
@@ -52,7 +49,7 @@ namespace Dalsavik.Tests {
 		[UIFact]
 		public void WorkOrderResourceReportRdl() {
 			if (Dalsavik.Libraries.Application.Instance == null)
-				new TestApplication();
+				OrganizationWindowTests.NewOrganizationApplication();
 			var tbl = Dalsavik.TelvaLix.Controls.TIReports.WorkOrderResourceActualTable();
 			var logic = ReportViewLogic.Create(null, null, tbl, new Settings.Container(null), null);
 			var rdl = new RDL.Report();

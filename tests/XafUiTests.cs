@@ -13,20 +13,10 @@ namespace Dalsavik.Tests
 	/// </summary>
 	public class XafUiTests
 	{
-		class TestApplication : Application
-		{
-			protected override void CreateUIFactory()
-			{
-				new MSWindowsUIFactory(this);
-			}
-		}
-
 		[UIFact]
 		public void FormFromFactoryReadsBackTypedText()
 		{
-			var app = new TestApplication();
-			// The controls find the application's services through Application.Instance.
-			Application.SetApplicationObject(app);
+			var app = OrganizationWindowTests.NewOrganizationApplication();
 			UIFactory ui = app.GetInterface<UIFactory>();
 			UIInputControl text = ui.CreateTextEdit(StringTypeInfo.Universe.GetTypeEditTextHandler(CultureInfo.InvariantCulture), null, null, false, null);
 			IInputControl date = ui.CreateDateTimePicker(DateTimeTypeInfo.NonNullableOneDayEpsilon, null, null);
