@@ -40,6 +40,19 @@ namespace Dalsavik.TelvaLix.Controls {
 						ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, browserLogic.CommonUI.Form, browserLogic.CallEditorsModally, null);
 				}), browserLogic.NeedSingleSelectionDisabler));
 		}
+		/// <summary>
+		/// A browser verb that moves the selected record to the given state: a new history record of it, in the history editor.
+		/// </summary>
+		public static BTbl.ICtorArg StateVerb(DelayedConstruction<StateHistoryUITable> history, Libraries.Translation.Key verb, Libraries.Translation.Key tip, object stateId) {
+			return BTbl.AdditionalVerb(verb, browserLogic => new MultiCommandIfAllEnabled(
+				new CallDelegateCommand(tip, delegate () {
+					var h = history.Value;
+					var inits = new List<TblActionNode> { Init.OnLoadNew(h.HistoryTable.LinkToRecord, new ConstantValue(browserLogic.BrowserSelectionPositioner.CurrentPosition.Id)),
+						Init.OnLoadNew(h.HistoryTable.State, new ConstantValue(stateId)) };
+					Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(browserLogic.CommonUI.UIFactory, browserLogic.DB, h.EditTbl.Tbl, EdtMode.New, new object[][] { new object[0] },
+						ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, browserLogic.CommonUI.Form, browserLogic.CallEditorsModally, null);
+				}), browserLogic.NeedSingleSelectionDisabler));
+		}
 	}
 	/// <summary>
 	/// Editor attributes of the editors of state history records.

@@ -36,6 +36,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// State history support is always added after the list columns, whatever the caller
 			// passes.
 			btblAttributes.Add(MB3BTbl.HasStateHistory(WorkOrderHistoryTable));
+			btblAttributes.Add(MB3BTbl.StateVerb(WorkOrderHistoryTable, KB.K("Open"), KB.K("Add a state history record that opens the selected record"), KnownIds.WorkOrderStateOpenId));
 			if (extraBTblAttributes != null)
 				btblAttributes.AddRange(extraBTblAttributes);
 			List<Tbl.IAttr> tblAttributes = new List<Tbl.IAttr>();
