@@ -37,6 +37,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// passes.
 			btblAttributes.Add(MB3BTbl.HasStateHistory(WorkOrderHistoryTable));
 			btblAttributes.Add(MB3BTbl.StateVerb(WorkOrderHistoryTable, KB.K("Open"), KB.K("Add a state history record that opens the selected record"), KnownIds.WorkOrderStateOpenId));
+			btblAttributes.Add(MB3BTbl.StateVerb(WorkOrderHistoryTable, KB.K("Void"), KB.K("Add a state history record that voids the selected record"), KnownIds.WorkOrderStateVoidId));
 			if (extraBTblAttributes != null)
 				btblAttributes.AddRange(extraBTblAttributes);
 			List<Tbl.IAttr> tblAttributes = new List<Tbl.IAttr>();
