@@ -665,16 +665,17 @@ namespace Dalsavik.Libraries.DBAccess {
 			sourceTable.TableName = Table.TableName;
 			// Only rows whose contents differ from the cached copy are merged, so rows that did
 			// not change raise no change events.
-			Data.Merge((
+			var differing = (
 				from DataRow srcRow in sourceTable.AsEnumerable()
 				where !DBDataSet.RowHasChanges(Table.Rows.Find(srcRow[sourceTableKeyColumn]), srcRow)
-				select srcRow).ToArray(), false, MissingSchemaAction.Error);
+				select srcRow).ToArray();
+			Data.Merge(differing, false, MissingSchemaAction.Error);
 			foreach (var x in idsOfRequestedRows) {
 				DataRow row = Table.Rows.Find(x);
 				row?.Delete();
 			}
-			// Tell the propagator which rows were fetched
-			CacheGenerator.InformPropagatorAboutRowIds(changeRows);
+			// Tell the propagator which fetched rows differed from the cached copy (telling it of them all, two browsers of one table would refill each other endlessly)
+			CacheGenerator.InformPropagatorAboutRowIds(differing.Select(r => r[sourceTableKeyColumn]));
 		}
 
 		#endregion
