@@ -153,8 +153,7 @@ namespace Dalsavik.Tests
 			using (var cmd = new System.Data.SqlClient.SqlCommand("CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'; ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]", master))
 				cmd.ExecuteNonQuery();
 			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
-			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
-			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			using (var ds = new dsMB(created)) {
 				var r = created.AddNewRowAndBases(ds, dsMB.Schema.T.BackupFileName);
 				dsMB.Schema.T.BackupFileName.F.FileName[r] = file;

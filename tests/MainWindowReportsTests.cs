@@ -38,8 +38,7 @@ namespace Dalsavik.Tests {
 			var app = TelvaLixApplication.CreateTelvaLixApplication(TelvaLixApplication.Modes[0], true, "Org", connection);
 			Dalsavik.Libraries.Application.SetApplicationObject(app);
 			ui = app.GetInterface<UIFactory>();
-			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
-			Dalsavik.TelvaLix.TelvaLix.DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			var schema = dsMB.Schema;
 			using (var ds = new dsMB(created)) {
 				var address = created.AddNewRowAndBases(ds, schema.T.PostalAddress);

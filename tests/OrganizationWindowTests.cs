@@ -96,8 +96,7 @@ namespace Dalsavik.Tests {
 		void RunImportExportCommand(string command, string file, string sql) {
 			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
 			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
-			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
-			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			created.CloseDatabase();
 			using (var c = Fixture.Open(connection.DBName))
 				Execute(c, "DECLARE @C uniqueidentifier = NEWID(); INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@C, 'Jo');" + sql);
@@ -154,9 +153,7 @@ namespace Dalsavik.Tests {
 				Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
 			}
 			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, server, orgDb, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
-			var sql = (Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection)connection.ConnectionInformation;
-			var created = new MB3Client(connection, sql.CreateServer().CreateDatabase(sql, dsMB.Schema));
-			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Plant");
+			var created = SqlServerStandInFixture.CreateOrganization(connection, "Plant");
 			created.CloseDatabase();
 			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Plant " + orgDb);
 			var breakIn = new BreakInVerb.Definition();

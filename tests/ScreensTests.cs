@@ -30,8 +30,7 @@ namespace Dalsavik.Tests {
 		MB3Client Open(out UIFactory ui) {
 			Libraries.Application.SetApplicationObject(new Dalsavik.TelvaLix.TelvaLix.PickOrganizationApplication());
 			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, "Org" + System.Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
-			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
-			Dalsavik.TelvaLix.TelvaLix.DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			created.CloseDatabase();
 			var app = TelvaLixApplication.CreateTelvaLixApplication(TelvaLixApplication.Modes[0], true, "Org", connection);
 			Libraries.Application.SetApplicationObject(app);

@@ -45,8 +45,7 @@ namespace Dalsavik.Tests
 		MB3Client NewOrganization(DatabaseEnums.MailServerType mailServerType, out MB3Client.ConnectionDefinition connection)
 		{
 			connection = new MB3Client.ConnectionDefinition("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
-			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
-			Dalsavik.TelvaLix.TelvaLix.DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			created.CloseDatabase();
 			var db = new MB3Client(connection);
 			using (var ds = new dsMB(db)) {

@@ -7,6 +7,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using Dalsavik.TelvaLix.Database;
+using Dalsavik.TelvaLix.TelvaLix;
 using Xunit;
 
 namespace Dalsavik.Tests
@@ -37,6 +39,14 @@ namespace Dalsavik.Tests
 			var c = new SqlConnection($"Data Source=127.0.0.1,{Port};User ID=sa;Password=pw;Initial Catalog={database};Pooling=false;Connect Timeout=10");
 			c.Open();
 			return c;
+		}
+
+		/// <summary>The organization database of the connection, made with the data a new organization starts with (as Create New Organization makes it).</summary>
+		public static MB3Client CreateOrganization(MB3Client.ConnectionDefinition connection, string organizationName = "Org")
+		{
+			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
+			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, organizationName);
+			return created;
 		}
 
 		public void Dispose()

@@ -125,8 +125,7 @@ namespace Dalsavik.Tests {
 				}
 			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
 				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
-			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
-			DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			created.CloseDatabase();
 			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Org " + dbName);
 			var breakIn = new Dalsavik.TelvaLix.MBUtility.BreakInVerb.Definition();

@@ -72,8 +72,7 @@ namespace Dalsavik.Tests {
 			// A new organization opened as the start form opens it, up to its licence check (which refuses every key).
 			Application.SetApplicationObject(new TelvaLix.TelvaLix.PickOrganizationApplication());
 			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, "WO" + Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
-			var created = new MB3Client(connection, connection.ConnectionInformation.CreateServer().CreateDatabase(connection.ConnectionInformation, dsMB.Schema));
-			TelvaLix.TelvaLix.DatabaseCreation.SetMinimalData(created, MBUpgrader.UpgradeInformation.LatestDBVersion, "Org");
+			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			created.CloseDatabase();
 			var app = TelvaLixApplication.CreateTelvaLixApplication(TelvaLixApplication.Modes[0], true, "Org", connection);
 			Application.SetApplicationObject(app);

@@ -32,24 +32,20 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// The browser's Close verb: a new history record of the selected record, in its close editor.
 		/// </summary>
 		public static BTbl.ICtorArg HasStateHistory(DelayedConstruction<StateHistoryUITable> history) {
-			return BTbl.AdditionalVerb(KB.K("Close"), browserLogic => new MultiCommandIfAllEnabled(
-				new CallDelegateCommand(KB.K("Add a state history record that closes the selected record"), delegate () {
-					var h = history.Value;
-					var inits = new List<TblActionNode> { Init.OnLoadNew(h.HistoryTable.LinkToRecord, new ConstantValue(browserLogic.BrowserSelectionPositioner.CurrentPosition.Id)) };
-					Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(browserLogic.CommonUI.UIFactory, browserLogic.DB, h.CloseTbl.Tbl, EdtMode.New, new object[][] { new object[0] },
-						ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, browserLogic.CommonUI.Form, browserLogic.CallEditorsModally, null);
-				}), browserLogic.NeedSingleSelectionDisabler));
+			return StateVerb(history, KB.K("Close"), KB.K("Add a state history record that closes the selected record"), null);
 		}
 		/// <summary>
-		/// A browser verb that moves the selected record to the given state: a new history record of it, in the history editor.
+		/// A browser verb that moves the selected record to the given state: a new history record of it, in the history editor
+		/// (with no state, in the close editor).
 		/// </summary>
 		public static BTbl.ICtorArg StateVerb(DelayedConstruction<StateHistoryUITable> history, Libraries.Translation.Key verb, Libraries.Translation.Key tip, object stateId) {
 			return BTbl.AdditionalVerb(verb, browserLogic => new MultiCommandIfAllEnabled(
 				new CallDelegateCommand(tip, delegate () {
 					var h = history.Value;
-					var inits = new List<TblActionNode> { Init.OnLoadNew(h.HistoryTable.LinkToRecord, new ConstantValue(browserLogic.BrowserSelectionPositioner.CurrentPosition.Id)),
-						Init.OnLoadNew(h.HistoryTable.State, new ConstantValue(stateId)) };
-					Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(browserLogic.CommonUI.UIFactory, browserLogic.DB, h.EditTbl.Tbl, EdtMode.New, new object[][] { new object[0] },
+					var inits = new List<TblActionNode> { Init.OnLoadNew(h.HistoryTable.LinkToRecord, new ConstantValue(browserLogic.BrowserSelectionPositioner.CurrentPosition.Id)) };
+					if (stateId != null)
+						inits.Add(Init.OnLoadNew(h.HistoryTable.State, new ConstantValue(stateId)));
+					Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(browserLogic.CommonUI.UIFactory, browserLogic.DB, (stateId == null ? h.CloseTbl : h.EditTbl).Tbl, EdtMode.New, new object[][] { new object[0] },
 						ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, browserLogic.CommonUI.Form, browserLogic.CallEditorsModally, null);
 				}), browserLogic.NeedSingleSelectionDisabler));
 		}
