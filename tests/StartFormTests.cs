@@ -179,5 +179,19 @@ namespace Dalsavik.Tests
 				File.Delete(export);
 			}
 		}
+
+		/// <summary>An export that does not parse: the load fails and drops the scratch database it made (left, it would stop the next import).</summary>
+		[UIFact]
+		public void AFailedLoadDropsTheScratchDatabase()
+		{
+			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			string scratch = "#Import" + Guid.NewGuid().ToString("N") + "ImportData";
+			var converter = new Dalsavik.TelvaLix.MB29Conversion.MBConverter(new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection("127.0.0.1," + Fixture.Port, "Unused", null,
+				new Dalsavik.Libraries.DBILibrary.AuthenticationCredentials(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, "sa", "pw")), scratch, "Unused");
+			Assert.Throws<System.Xml.XmlException>(() => converter.Load29XMLData(new MemoryStream(System.Text.Encoding.UTF8.GetBytes("<MB29><Contacts></MB29>")), null));
+			using (var c = Fixture.Open("master"))
+			using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM sysdatabases WHERE name = '" + scratch + "'", c))
+				Assert.Equal(0, cmd.ExecuteScalar());
+		}
 	}
 }

@@ -29,10 +29,12 @@ namespace Dalsavik.TelvaLix.MB29Conversion
 		}
 		/// <summary>
 		/// Create the source database and fill it from the 2.9 XML export; faults in the XML go to validationHandler.
+		/// A load that fails drops the source database, as Convert29 does (a left one blocks the next import).
 		/// </summary>
 		public void Load29XMLData(Stream input, ValidationEventHandler validationHandler)
 		{
 			XAFClient db = new XAFClient(new DBClient.Connection(srcSqlConnection, MB29.Schema), ServerObject.CreateDatabase(srcSqlConnection, MB29.Schema));
+			bool loaded = false;
 			try {
 				using (MB29 ds = new MB29(db)) {
 					// The data set makes its tables only on demand; ReadXml fills only tables that exist.
@@ -53,9 +55,12 @@ namespace Dalsavik.TelvaLix.MB29Conversion
 					}
 					db.Update(ds);
 				}
+				loaded = true;
 			}
 			finally {
 				db.CloseDatabase();
+				if (!loaded)
+					ServerObject.DeleteDatabase(srcSqlConnection);
 			}
 		}
 		/// <summary>
