@@ -19,7 +19,7 @@ namespace Dalsavik.Tests {
 	public class OrganizationWindowTests : IClassFixture<SqlServerStandInFixture> {
 		/// <summary>
 		/// The organization's application as Open makes it, set up as it is once its licence check has passed: the Normal
-		/// mode and the TelvaLix and Requests licence groups are on.
+		/// mode and the TelvaLix, Requests and Work Order Labor licence groups are on; an error shown throws.
 		/// </summary>
 		class BehindTheLicenceCheck : TelvaLixApplication {
 			public BehindTheLicenceCheck(string organizationName, MB3Client.MBConnectionDefinition connection)
@@ -31,8 +31,10 @@ namespace Dalsavik.Tests {
 				Mode.ModeGroup.SetEnabled(true);
 				xyzzy.CoreLicenseGroup.SetEnabled(true);
 				xyzzy.RequestsLicenseGroup.SetEnabled(true);
+				xyzzy.WorkOrderLaborLicenseGroup.SetEnabled(true);
 				OpenMainWindow();
 			}
+			public override void DisplayError(Exception m) => throw m;
 		}
 		/// <summary>
 		/// The application of an organization (on no database) as the start form's Open makes it, made the running one.
@@ -73,13 +75,14 @@ namespace Dalsavik.Tests {
 		}
 
 		/// <summary>
-		/// The organization's application with its database opened, as Open makes it, and a browser of the tree's Work Order Assignee screen.
+		/// The organization's application with its database opened and its user identified, as Open makes it, and a browser of the tree's Work Order Assignee screen.
 		/// </summary>
 		class DatabaseOpened : TelvaLixApplication {
 			public DatabaseOpened(MB3Client.MBConnectionDefinition connection) : base(Modes[0], true, "Org", connection) {
 			}
 			public BrowseForm Browse(string group, string screen) {
 				var db = OpenDatabase();
+				((ApplicationWithSingleDatabaseConnection)GetInterface<Dalsavik.Libraries.DBAccess.IApplicationWithSingleDatabaseConnection>()).InitializeUserId();
 				SettableFeatureGroup.SetAllDisabled();
 				Mode.ModeGroup.SetEnabled(true);
 				xyzzy.CoreLicenseGroup.SetEnabled(true);
@@ -98,6 +101,7 @@ namespace Dalsavik.Tests {
 			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
 			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			created.CloseDatabase();
+			Fixture.AddUser(connection.DBName);
 			using (var c = Fixture.Open(connection.DBName))
 				Execute(c, "DECLARE @C uniqueidentifier = NEWID(); INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@C, 'Jo');" + sql);
 			var app = new DatabaseOpened(connection);
@@ -170,12 +174,12 @@ namespace Dalsavik.Tests {
 			var main = System.Windows.Forms.Application.OpenForms.OfType<Dalsavik.Libraries.XAF.UI.MSWindows.Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
 			try {
 				var permissions = app.GetInterface<ITblDrivenApplication>().PermissionsManager;
-				var contactRights = (TableOperationRightsGroup)new TableRightsGroup(new Root.RightsRoot(), "Table").FindDirectChild("Contact");
+				var contactRights = (TableOperationRightsGroup)Root.Rights.Table.FindDirectChild("Contact");
 				Assert.True(((IDisablerProperties)permissions.GetPermission(contactRights.Edit)).Enabled);
 				TreeViewMenu tree = null;
 				main.VisitChildren<TreeViewMenu>(t => tree = t);
 				var browsers = new List<BrowseControl>();
-				foreach (var (path, table) in new (string[], DBI_Table)[] { (new[] { "Units", "Sub Location" }, dsMB.Schema.T.PlainRelativeLocation), (new[] { "Overview", "My Assignment Overview" }, dsMB.Schema.T.AttentionStatus) }) {
+				foreach (var (path, table) in new (string[], DBI_Table)[] { (new[] { "Units", "Sub Location" }, dsMB.Schema.T.PlainRelativeLocation), (new[] { "Work Orders", "Unassigned Work Orders" }, dsMB.Schema.T.WorkOrder), (new[] { "Overview", "My Assignment Overview" }, dsMB.Schema.T.AttentionStatus) }) {
 					tree.SelectMatchingCommand(Node(tree.RootNode, path));
 					app.GetInterface<IIdleCallback>().ProcessCallbacks();
 					browsers.Clear();

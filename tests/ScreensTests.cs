@@ -24,21 +24,33 @@ namespace Dalsavik.Tests {
 			Fixture = fixture;
 		}
 		/// <summary>
-		/// A new organization opened as the start form opens it, up to its licence check (which refuses every key): the
-		/// TelvaLix application with its services, the mode's and the core licence's feature groups on.
+		/// A new organization opened as the start form opens it, past its licence check (which refuses every key): the
+		/// TelvaLix application with its services, the mode's and the core licence's feature groups on, its user identified.
 		/// </summary>
 		MB3Client Open(out UIFactory ui) {
 			Libraries.Application.SetApplicationObject(new Dalsavik.TelvaLix.TelvaLix.PickOrganizationApplication());
 			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, "Org" + System.Guid.NewGuid().ToString("N"), new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
 			var created = SqlServerStandInFixture.CreateOrganization(connection);
 			created.CloseDatabase();
-			var app = TelvaLixApplication.CreateTelvaLixApplication(TelvaLixApplication.Modes[0], true, "Org", connection);
+			Fixture.AddUser(connection.DBName);
+			var app = new Identified(connection);
 			Libraries.Application.SetApplicationObject(app);
 			SettableFeatureGroup.SetAllDisabled();
 			TelvaLixApplication.Modes[0].ModeGroup.SetEnabled(true);
 			xyzzy.CoreLicenseGroup.SetEnabled(true);
 			ui = app.GetInterface<UIFactory>();
-			return new MB3Client(connection);
+			return app.Open();
+		}
+		/// <summary>
+		/// The organization's database opened and its user identified (the user's permissions loaded) as Open does past the licence check.
+		/// </summary>
+		class Identified : TelvaLixApplication {
+			public Identified(MB3Client.MBConnectionDefinition connection) : base(Modes[0], true, "Org", connection) { }
+			public MB3Client Open() {
+				var db = OpenDatabase();
+				((ApplicationWithSingleDatabaseConnection)GetInterface<IApplicationWithSingleDatabaseConnection>()).InitializeUserId();
+				return db;
+			}
 		}
 		static Tbl Screen(string group, string screen) {
 			return ((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == group).subMenu.Single(m => m.name.IdentifyingName == screen)).TblCreator.Tbl;

@@ -41,6 +41,16 @@ namespace Dalsavik.Tests
 			return c;
 		}
 
+		/// <summary>This account as a user of the organization, allowed every table operation (the main window identifies it and loads its permissions).</summary>
+		public void AddUser(string database)
+		{
+			using (var c = Open(database))
+			using (var cmd = new SqlCommand("DECLARE @C uniqueidentifier = NEWID(), @P uniqueidentifier = NEWID(); INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@C, @U); INSERT INTO \"Principal\" (\"Id\") VALUES (@P); INSERT INTO \"User\" (\"Id\", \"ContactID\", \"PrincipalID\", \"AuthenticationCredential\") VALUES (NEWID(), @C, @P, @U); INSERT INTO \"Permission\" (\"Id\", \"PrincipalID\", \"PermissionPathPattern\") VALUES (NEWID(), @P, 'Table.*.*')", c)) {
+				cmd.Parameters.AddWithValue("@U", Dalsavik.Libraries.Application.Instance.UserName);
+				cmd.ExecuteNonQuery();
+			}
+		}
+
 		/// <summary>The organization database of the connection, made with the data a new organization starts with (as Create New Organization makes it).</summary>
 		public static MB3Client CreateOrganization(MB3Client.ConnectionDefinition connection, string organizationName = "Org")
 		{

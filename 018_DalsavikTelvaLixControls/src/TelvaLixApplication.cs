@@ -70,7 +70,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			new StandardApplicationIdentification(this, "TelvaLix", "TelvaLix");
 			new Dalsavik.Libraries.XAF.UI.MSWindows.Application.GUIApplicationIdentification(this, Dalsavik.Libraries.Application.Instance.GetInterface<Dalsavik.Libraries.XAF.UI.MSWindows.Application.IGUIApplicationIdentification>().DefaultFormIcon);
 			HelpUsingFolderOfHtml.CopyFromOtherApplication(this, Dalsavik.Libraries.Application.Instance);
-			new ApplicationTblDefaultsUsingWindows(this, new ETbl(), new PermissionDisablerManager(), null, null, null);
+			new ApplicationTblDefaultsUsingWindows(this, new ETbl(), new PermissionDisablerManager(), Root.Rights.Table, dsMB.Schema, null);
 			new FormsPresentationApplication(this, browsersHavePanel);
 			DatabaseConnection = new ApplicationWithSingleDatabaseConnection(this);
 			var importExport = new TelvaLixDataImportExport(DatabaseConnection);

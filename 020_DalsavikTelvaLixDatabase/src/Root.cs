@@ -3,11 +3,13 @@ using Dalsavik.Libraries.Translation;
 
 namespace Dalsavik.TelvaLix.Database {
 	/// <summary>
-	/// The root of the TelvaLix rights tree. Rights.ViewCost holds one right per kind of cost (named by the tables' costrights);
+	/// The root of the TelvaLix rights tree. Rights.Table holds the table operation rights (Table.[table].[operation]);
+	/// Rights.ViewCost holds one right per kind of cost (named by the tables' costrights);
 	/// a user without it sees no costs of that kind.
 	/// </summary>
 	public static class Root {
 		public class RightsRoot : NamedRightsGroup {
+			public DBILibrary.TableRightsGroup Table;
 			public ViewCostRights ViewCost;
 		}
 		/// <summary>
