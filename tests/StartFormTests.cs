@@ -12,7 +12,7 @@ using WinForms = System.Windows.Forms;
 
 namespace Dalsavik.Tests
 {
-	/// <summary>The start form: "Add Existing Organization" through the organization dialog, then "Remove from list"; "Import TelvaLix 2.9 Organization", then "Open Organization".</summary>
+	/// <summary>The start form: "Add Existing Organization" through the organization dialog, then "Remove from list"; "Import TelvaLix 2.9 Organization", then "Open Organization"; "Create Demonstration Organization".</summary>
 	public class StartFormTests : IClassFixture<SqlServerStandInFixture>
 	{
 		readonly SqlServerStandInFixture Fixture;
@@ -20,6 +20,11 @@ namespace Dalsavik.Tests
 
 		static IEnumerable<WinForms.Control> All(WinForms.Control c) => c.Controls.Cast<WinForms.Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 		static object Invoke(object target, string method, params object[] args) => target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
+
+		MB3Client.MBConnectionDefinition Connection(string dbName) => new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
+			new Dalsavik.Libraries.DBILibrary.AuthenticationCredentials(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, "sa", "pw"));
+		static object Organization(string name, MB3Client.MBConnectionDefinition connection) => typeof(PickOrganizationMainForm.PickOrganizationControl).GetNestedType("NamedOrganization", BindingFlags.NonPublic)
+			.GetConstructor(new[] { typeof(string), typeof(MB3Client.MBConnectionDefinition) }).Invoke(new object[] { name, connection });
 
 		/// <summary>A start form on a fresh saved-organization list (kept under the user's application data folder).</summary>
 		PickOrganizationMainForm NewStartForm()
@@ -116,11 +121,8 @@ namespace Dalsavik.Tests
 			var form = NewStartForm();
 			try {
 				string dbName = "Import" + Guid.NewGuid().ToString("N");
-				var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
-					new Dalsavik.Libraries.DBILibrary.AuthenticationCredentials(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.SQLPassword, "sa", "pw"));
-				var organization = typeof(PickOrganizationMainForm.PickOrganizationControl).GetNestedType("NamedOrganization", BindingFlags.NonPublic)
-					.GetConstructor(new[] { typeof(string), typeof(MB3Client.MBConnectionDefinition) }).Invoke(new object[] { "Imported", connection });
-				Invoke(form.Contents, "CreateImport29Organization", organization, export);
+				var connection = Connection(dbName);
+				Invoke(form.Contents, "CreateImport29Organization", Organization("Imported", connection), export);
 				using (var c = Fixture.Open(dbName))
 				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT Code, BusinessPhone, CASE WHEN Hidden IS NULL THEN 1 ELSE 0 END FROM Contact ORDER BY Code", c))
 				using (var r = cmd.ExecuteReader()) {
@@ -177,6 +179,25 @@ namespace Dalsavik.Tests
 			finally {
 				form.Dispose();
 				File.Delete(export);
+			}
+		}
+
+		/// <summary>"Create Demonstration Organization" once its dialog is filled in: the new database is made, then its placeholder licence keys are
+		/// refused (no key is read here), so no licence row is stored.</summary>
+		[UIFact]
+		public void DemonstrationOrganizationIsRefusedAtItsLicenceKeys()
+		{
+			var form = NewStartForm();
+			try {
+				string dbName = "Demo" + Guid.NewGuid().ToString("N");
+				var e = Assert.Throws<TargetInvocationException>(() => Invoke(form.Contents, "CreateDemonstration", Organization("Demo", Connection(dbName)), null));
+				Assert.Equal("License key 'LICENSE-KEY-PLACEHOLDER-1' cannot be read", e.InnerException.InnerException.Message);
+				using (var c = Fixture.Open(dbName))
+				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM License", c))
+					Assert.Equal(0, Convert.ToInt32(cmd.ExecuteScalar()));
+			}
+			finally {
+				form.Dispose();
 			}
 		}
 
