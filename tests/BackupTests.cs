@@ -14,7 +14,7 @@ using WinForms = System.Windows.Forms;
 
 namespace Dalsavik.Tests
 {
-	/// <summary>A backup to a file (as Database Management makes it), then the start form's "Restore Organization" and "Create New Organization from a Backup" on it.</summary>
+	/// <summary>A backup to a file (as Database Management makes it), then the start form's "Restore Organization" and "Create New Organization from a Backup" on it; Upgrade and Upgrade Server on an older organization.</summary>
 	public class BackupTests : IClassFixture<SqlServerStandInFixture>
 	{
 		readonly SqlServerStandInFixture Fixture;
@@ -190,6 +190,52 @@ namespace Dalsavik.Tests
 			Assert.True(File.Exists(file));
 			Assert.Single(Rows(dbName, "SELECT LastBackupDate FROM BackupFileName WHERE LastBackupDate IS NOT NULL"));
 			Assert.Contains("Database backup to '" + file + "'", Rows(dbName, "SELECT Subject FROM DatabaseHistory"));
+		}
+
+		/// <summary>An organization one version behind (DBVersion 1.1.5.4), upgraded as the Upgrade window does it: it ends at the latest version.</summary>
+		[UIFact]
+		public void UpgradeBringsAnOlderOrganizationToTheLatestVersion()
+		{
+			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			var connection = Connection("Old" + Guid.NewGuid().ToString("N"));
+			var db = SqlServerStandInFixture.CreateOrganization(connection);
+			new Dalsavik.Libraries.DBAccess.DBVersionHandler { CurrentVersion = new Version(1, 1, 5, 4) }.StoreDBVersion(db);
+			db.CloseDatabase();
+			var upgrader = new DBUpgrader(MBUpgrader.UpgradeInformation, "Old", connection, Licensing.DeemedReleaseDate, dsMB.Schema);
+			try {
+				Assert.Equal(new Version(1, 1, 5, 4), upgrader.CurrentDBVersion);
+				ProgressForm.RunProcess(Dalsavik.Libraries.Translation.GeneralKeyBuilder.T("Upgrade"), 0, ipd => upgrader.BasicDB.PerformTransaction(false, () => upgrader.UpgradeDatabase(ipd)));
+			}
+			finally {
+				upgrader.CloseSession();
+			}
+			Assert.Equal(new[] { MBUpgrader.UpgradeInformation.LatestDBVersion.ToString() }, Rows(connection.DBName, "SELECT CAST(Value AS nvarchar(20)) FROM __Variables WHERE Name = 'DBVersion'"));
+		}
+
+		/// <summary>An organization made on SQL Server 2005 (server version 9, so without its filtered unique indexes), upgraded as the
+		/// Upgrade Server window does it: the indexes are made and the server's version is recorded.</summary>
+		[UIFact]
+		public void UpgradeServerAddsTheFilteredUniqueIndexesAndRecordsTheServerVersion()
+		{
+			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			var connection = Connection("Old" + Guid.NewGuid().ToString("N"));
+			var db = SqlServerStandInFixture.CreateOrganization(connection);
+			MBUpgrader.UpgradeInformation.CreateCurrentVersionHandler(db).StoreDBServerVersion(db, new Version(9, 0, 0, 0));
+			db.CloseDatabase();
+			const string filtered = "SELECT 'DROP INDEX [' + i.name + '] ON dbo.[' + t.name + ']' FROM sys.indexes i JOIN sys.tables t ON t.object_id = i.object_id WHERE i.has_filter = 1";
+			var drops = Rows(connection.DBName, filtered);
+			foreach (var drop in drops)
+				Rows(connection.DBName, drop);
+			var upgrader = new DBUpgrader(MBUpgrader.UpgradeInformation, "Old", connection, Licensing.DeemedReleaseDate, dsMB.Schema);
+			try {
+				ProgressForm.RunProcess(Dalsavik.Libraries.Translation.GeneralKeyBuilder.T("Upgrade Server"), 0, ipd => upgrader.BasicDB.PerformTransaction(false, () => upgrader.UpgradeServerVersion(ipd)));
+				Assert.Equal(upgrader.BasicDB.Session.ServerVersion, upgrader.CurrentDBServerVersion);
+			}
+			finally {
+				upgrader.CloseSession();
+			}
+			Assert.NotEmpty(drops);
+			Assert.Equal(drops, Rows(connection.DBName, filtered));
 		}
 	}
 }
