@@ -67,7 +67,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// The Tbl identity comes from TId.Chargeback or its ReportSingle form, chosen by
 		/// singleRecord. The caption, title and primary record are the same for both variants.
 		/// </summary>
-		internal static Tbl MakeChargebackFormReport(TId identification, bool singleRecord = false) {
+		private static Tbl MakeChargebackFormReport(TId identification, bool singleRecord = false) {
 			var specificArgs = new List<RTblBase.ICtorArg> {
 				RTblBase.SetReportCaptionText(TId.Chargeback.Compose(FormReportCaption)),
 				RTblBase.SetReportTitle(TId.Chargeback.Compose(FormReportTitle)),

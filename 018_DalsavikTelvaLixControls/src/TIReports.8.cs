@@ -25,7 +25,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		// These are placed here in a functional grouping
 
 		#region Receipt and Receiving reports
-		internal static Tbl ReceiptReportTbl() {
+		private static Tbl ReceiptReportTbl() {
 			// Every per-line column in the receipt report reaches the receiving row through this
 			// path: from the receipt report's accounting transaction, back to the receiving report
 			// row with the same transaction. The parent/child layout below relies on that match to

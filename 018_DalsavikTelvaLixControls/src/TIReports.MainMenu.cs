@@ -20,7 +20,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				nodes.Add(Report("fbda14a2-7199-4fc7-ad63-eabfc1e3407a", TIReports.RequestChartCount, RequestsGroup));
 				break;
 			case "Work Orders":
-				nodes.Add(Report("237efddb-a742-4164-83b3-fc7d4b779ed4", TIReports.MakeChargebackFormReport(TId.Chargeback), WorkOrdersGroup));
+				nodes.Add(Report("237efddb-a742-4164-83b3-fc7d4b779ed4", TIReports.ChargebackFormReport, WorkOrdersGroup));
 				nodes.Add(Report("9b6e5897-b427-481c-bcbf-b7bea82baf7f", TIReports.WorkOrderResourceActualTable(), WorkOrdersGroup));
 				nodes.Add(Report("8ab674ab-bfe3-479c-989e-0abdf2946546", TIReports.WOChartCountByCreatedDate, WorkOrdersGroup));
 				nodes.Add(Report("28f2a83f-a5d0-44bb-8bdc-ad367a40b994", TIReports.WOChartCountByOpenedDate, WorkOrdersGroup));
@@ -32,7 +32,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				nodes.Add(Report("50c722b4-9ee3-438e-8abe-8c2ab89d0cd6", TIReports.UnitReportOrSummary(true).Tbl, UnitsDependentGroup));
 				break;
 			case "Purchasing":
-				nodes.Add(Report("9c7b6489-b487-46eb-8519-9bbe41bde14b", TIReports.ReceiptReportTbl(), PurchasingGroup));
+				nodes.Add(Report("9c7b6489-b487-46eb-8519-9bbe41bde14b", TIReports.ReceiptReport, PurchasingGroup));
 				nodes.Add(Report("51dcb94a-06f4-4fe7-8653-c00da5d19d1e", TIReports.MakeReceivingTbl(PurchasingGroup), PurchasingGroup));
 				nodes.Add(Report("cb781467-721f-4dc6-a18c-3ea4aa912bd5", TIReports.POChartCountByCreatedDate, PurchasingGroup));
 				nodes.Add(Report("f8b1c3ae-3bdb-4ef6-b8ce-d0a702d402f7", TIReports.POChartCountByIssuedDate, PurchasingGroup));
