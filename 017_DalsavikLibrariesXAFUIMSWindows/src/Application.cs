@@ -29,7 +29,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				Pending[identity] = callback;
 			}
 			private void OnIdle(object sender, EventArgs e) {
-				ProcessCallbacks();
+				// Mono raises its one Idle event on whichever thread goes idle (a progress form's too): a thread runs only its own.
+				if (Pending != null && Pending.Count > 0)
+					ProcessCallbacks();
 			}
 			public void ProcessCallbacks() {
 				System.Windows.Forms.Application.Idle -= OnIdle;
