@@ -252,7 +252,7 @@ namespace Dalsavik.Tests
 				o.CloseDatabase();
 				Assert.ThrowsAny<Exception>(() => Open("outsider" + tag));
 
-				string windows = Environment.MachineName + "\\" + Environment.UserName;
+				string windows = Environment.MachineName + "\\nobody"; // another account of the machine: the stand-in's own is a sysadmin
 				Assert.ThrowsAny<Exception>(() => admin.CreateUserLogin(new AuthenticationCredentials(AuthenticationMethod.WindowsAuthentication, "NOSUCHDOMAIN\\" + Environment.UserName, null)));
 				var w = new AuthenticationCredentials(AuthenticationMethod.WindowsAuthentication, windows, null);
 				admin.CreateUserLogin(w);

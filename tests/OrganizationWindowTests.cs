@@ -143,7 +143,7 @@ namespace Dalsavik.Tests {
 			}
 		}
 		/// <summary>
-		/// An organization saved with a SQL login named as the account, whose user record MBUtility's BreakIn made: its main window
+		/// An organization saved with Windows authentication, whose user record MBUtility's BreakIn made: its main window
 		/// shows the tree; a screen picked from the tree opens its browser; My Assignment Overview shows that user's record; and the
 		/// user holds the Administration role's permissions.
 		/// </summary>
@@ -151,12 +151,9 @@ namespace Dalsavik.Tests {
 		public void MainWindowOpensABrowserAndTheUsersAssignmentOverview() {
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Path.GetTempPath(), "organization-" + Guid.NewGuid().ToString("N")));
 			Dalsavik.Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
-			string login = Dalsavik.Libraries.Application.Instance.UserName, server = "127.0.0.1," + Fixture.Port, orgDb = "Org" + Guid.NewGuid().ToString("N");
-			using (var master = Fixture.Open("master")) {
-				Execute(master, "CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'");
-				Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
-			}
-			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, server, orgDb, new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
+			string server = "127.0.0.1," + Fixture.Port, orgDb = "Org" + Guid.NewGuid().ToString("N");
+			Fixture.AllowWindowsAuthentication();
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, server, orgDb, new AuthenticationCredentials(AuthenticationMethod.WindowsAuthentication, null, null));
 			var created = SqlServerStandInFixture.CreateOrganization(connection, "Plant");
 			created.CloseDatabase();
 			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Plant " + orgDb);

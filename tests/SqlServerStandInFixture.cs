@@ -41,6 +41,16 @@ namespace Dalsavik.Tests
 			return c;
 		}
 
+		/// <summary>Windows authentication on this stand-in, which Mono's SqlClient does through Kerberos: build/kerberos.sh makes the service principal for its port.</summary>
+		public void AllowWindowsAuthentication()
+		{
+			var script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "build", "kerberos.sh");
+			using (var kerberos = Process.Start(new ProcessStartInfo("bash", $"\"{script}\" {Port}") { UseShellExecute = false })) {
+				kerberos.WaitForExit();
+				if (kerberos.ExitCode != 0) throw new InvalidOperationException("build/kerberos.sh failed for port " + Port);
+			}
+		}
+
 		/// <summary>This account as a user of the organization, allowed every table operation (the main window identifies it and loads its permissions).</summary>
 		public void AddUser(string database)
 		{

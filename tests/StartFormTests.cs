@@ -12,7 +12,7 @@ using WinForms = System.Windows.Forms;
 
 namespace Dalsavik.Tests
 {
-	/// <summary>The start form: "Add Existing Organization" through the organization dialog, then "Remove from list"; "Import TelvaLix 2.9 Organization", then "Open Organization"; "Create Demonstration Organization".</summary>
+	/// <summary>The start form: "Add Existing Organization" through the organization dialog, then "Remove from list"; "Create New Organization"; "Import TelvaLix 2.9 Organization", then "Open Organization"; "Create Demonstration Organization".</summary>
 	public class StartFormTests : IClassFixture<SqlServerStandInFixture>
 	{
 		readonly SqlServerStandInFixture Fixture;
@@ -101,6 +101,29 @@ namespace Dalsavik.Tests
 				RunDialog(form, "AddNew_Click", null, "PlantThree", "Plant Three");
 				saved = new MB3Client.SavedConnectionDefinitions();
 				Assert.Equal(Dalsavik.Libraries.DBILibrary.AuthenticationMethod.WindowsAuthentication, saved.GetConnectionNames().Select(n => saved.Load(n, out displayName)).Single(d => d.DBName == "PlantThree").DBCredentials.Type);
+			}
+			finally {
+				form.Dispose();
+			}
+		}
+
+		/// <summary>"Create New Organization" as its dialog saves it, with Windows authentication: the organization database is made with its
+		/// starting data, saved in the list and opened, as far as the licence check.</summary>
+		[UIFact]
+		public void CreateNewOrganizationWithWindowsAuthentication()
+		{
+			Fixture.AllowWindowsAuthentication();
+			var form = NewStartForm();
+			try {
+				string dbName = "Plant" + Guid.NewGuid().ToString("N");
+				var e = Assert.Throws<TargetInvocationException>(() => RunDialog(form, "Create_Click", "127.0.0.1," + Fixture.Port, dbName, "Plant Four"));
+				Assert.Contains("licen", Dalsavik.Libraries.Exception.FullMessage(e.InnerException, false), StringComparison.OrdinalIgnoreCase);
+				var saved = new MB3Client.SavedConnectionDefinitions();
+				var definition = saved.Load(saved.GetConnectionNames().Single(), out string displayName);
+				Assert.Equal("Plant Four|" + dbName + "|WindowsAuthentication", displayName + "|" + definition.DBName + "|" + definition.DBCredentials.Type);
+				using (var c = Fixture.Open(dbName))
+				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT dbo._vgetOrganizationName()", c))
+					Assert.Equal("Plant Four", cmd.ExecuteScalar());
 			}
 			finally {
 				form.Dispose();

@@ -825,11 +825,12 @@ namespace Dalsavik.Libraries {
 		}
 		/// <summary>
 		/// <see cref="Application.IUserInformation.UserName"/>
-		/// Returns the Identity name from the security principal.
+		/// Returns the Identity name from the security principal, DOMAIN\user; Mono names a Unix account without its machine, which is added.
 		/// </summary>
 		public string UserName {
 			get {
-				return SecurityPrincipal.Identity.Name;
+				string name = SecurityPrincipal.Identity.Name;
+				return name.Contains("\\") ? name : Environment.MachineName + "\\" + name;
 			}
 		}
 		/// <summary>

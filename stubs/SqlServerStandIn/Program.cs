@@ -2,8 +2,8 @@
 // It listens on 127.0.0.1 (port from the command line, default 1433), speaks TDS 7.4 (no encryption) to
 // System.Data.SqlClient, parses T-SQL with Microsoft.SqlServer.TransactSql.ScriptDom and runs it on SQLite, one file
 // <name>.sqlite per database in the data folder. It carries only what the project's code sends (see
-// shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Logins: 'sa' with any password, or
-// those made by CREATE LOGIN, with the rights Security.cs tells. Triggers run after their statement; INSTEAD OF triggers are not supported.
+// shared/survey/sqlserver.md §1-2); anything else gets a SQL Server-style error. Logins: 'sa' with any password, the
+// Windows login of the account it runs as (integrated security), or those made by CREATE LOGIN, with the rights Security.cs tells. Triggers run after their statement; INSTEAD OF triggers are not supported.
 //   usage: dotnet SqlServerStandIn.dll [port] [data folder]
 using System.Collections.Concurrent;
 using System.Net;

@@ -1,7 +1,8 @@
 // SQL Server stand-in: who a session is and what it may do, as a single SQL Server instance on a machine in no domain
 // answers it. A login (master's __StandIn, LOGIN) is a SQL login (S|password) or a Windows login (U|) of an account of
 // this machine, named MACHINE\account; sa and the members of a fixed server role (SRVMEMBER, role|login) hold that
-// role's permissions. In a database a sysadmin or the login that made it is dbo (db_owner); any other login is the user made FROM LOGIN for it,
+// role's permissions. The Windows login of the account the stand-in runs as (SetupAccount) is a sysadmin with no LOGIN
+// row, as SQL Server's setup makes the account that installs it. In a database a sysadmin or the login that made it is dbo (db_owner); any other login is the user made FROM LOGIN for it,
 // with the fixed or own roles it is a member of (MEMBER). EXECUTE AS LOGIN and REVERT change the login. The stand-in
 // answers these permissions (fn_my_permissions, HAS_PERMS_BY_NAME, IS_SRVROLEMEMBER, IS_MEMBER, IS_ROLEMEMBER) and
 // keeps logins out of databases they have no user in; it does not check each statement against them.
@@ -10,6 +11,7 @@ using Microsoft.SqlServer.TransactSql.ScriptDom;
 namespace SqlServerStandIn;
 
 public partial class Server {
+	public static readonly string SetupAccount = Environment.MachineName + "\\" + Environment.UserName;
 	static readonly Dictionary<string, string[]> ServerRolePermissions = new(StringComparer.OrdinalIgnoreCase) {
 		["sysadmin"] = new[] { "CONTROL SERVER", "ALTER ANY LOGIN", "ALTER ANY DATABASE", "CREATE ANY DATABASE", "ALTER ANY SERVER ROLE", "ALTER ANY CONNECTION", "ALTER SERVER STATE", "ALTER SETTINGS", "VIEW SERVER STATE", "VIEW ANY DEFINITION", "IMPERSONATE ANY LOGIN", "SHUTDOWN" },
 		["securityadmin"] = new[] { "ALTER ANY LOGIN" },
@@ -22,7 +24,7 @@ public partial class Server {
 	};
 
 	public bool InServerRole(string login, string role) =>
-		role.Equals("public", StringComparison.OrdinalIgnoreCase) || role.Equals("sysadmin", StringComparison.OrdinalIgnoreCase) && login.Equals("sa", StringComparison.OrdinalIgnoreCase)
+		role.Equals("public", StringComparison.OrdinalIgnoreCase) || role.Equals("sysadmin", StringComparison.OrdinalIgnoreCase) && (login.Equals("sa", StringComparison.OrdinalIgnoreCase) || login.Equals(SetupAccount, StringComparison.OrdinalIgnoreCase))
 		|| Master("SELECT count(*) FROM __StandIn WHERE kind = 'SRVMEMBER' AND name = $n", role + "|" + login) is long n && n > 0;
 
 	/// <summary>The server permissions of a login: CONNECT SQL and VIEW ANY DATABASE (public) and those of its server roles.</summary>

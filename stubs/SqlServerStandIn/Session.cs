@@ -30,7 +30,7 @@ public partial class Session : IDisposable {
 	public Session(Server server, string user, string password, string database, bool integrated = false) {
 		Server = server; User = user; Spid = Interlocked.Increment(ref NextSpid);
 		var login = server.Login(user);
-		if (!(integrated ? login == "U|" : user.Equals("sa", StringComparison.OrdinalIgnoreCase) || login == "S|" + password))
+		if (!(integrated ? login == "U|" || user == Server.SetupAccount : user.Equals("sa", StringComparison.OrdinalIgnoreCase) || login == "S|" + password))
 			throw new SqlError(18456, $"Login failed for user '{user}'.", 14);
 		Open(database, 4060);
 		server.Sessions[this] = 0;

@@ -125,7 +125,7 @@ public class TdsConnection {
 		PacketSize = Math.Clamp(BinaryPrimitives.ReadInt32LittleEndian(m.AsSpan(8)), 512, 32767);
 		string user = Field(40), database = Field(68);
 		bool integrated = user == ""; // the Windows login of the account the stand-in runs as
-		if (integrated) user = Environment.MachineName + "\\" + Environment.UserName;
+		if (integrated) user = Server.SetupAccount;
 		try {
 			Session = new Session(Server, user, Field(44, true), database == "" ? "master" : database, integrated);
 		} catch (SqlError e) {
