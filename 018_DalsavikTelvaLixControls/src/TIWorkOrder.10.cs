@@ -348,13 +348,16 @@ namespace Dalsavik.TelvaLix.Controls {
 			DemandOtherWorkOutsideDefaultEditorTblCreator = new DelayedCreateTbl(() => DemandOtherWorkOutsideTbl(false, false, false, false, true));
 			DemandMiscellaneousWorkOrderCostDefaultEditorTblCreator = new DelayedCreateTbl(() => DemandMiscellaneousWorkOrderCostTbl(false, true));
 			// A demand item is edited from the work order's item list (and picked by its actuals), an actual item from there too;
-			// a labor actual picks its demand; a demand's expense category is picked among those its filter marks.
+			// a labor demand is edited from the work order's demands, and picked by its actuals; a demand's expense category is picked
+			// among those its filter marks, a labor demand's tradesman and a chargeback line's category from their code lists.
 			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandItem, new DelayedCreateTbl(() => DemandItemTbl(false, false)));
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandItem, new DelayedCreateTbl(() => DemandItemTbl(true, false)));
-			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandLaborInside, new DelayedCreateTbl(() => DemandLaborInsideTbl(true, false)));
+			TblRegistry.DefineTbl(Database.dsMB.Schema.T.DemandLaborInside, new DelayedCreateTbl(() => DemandLaborInsideTbl(true, false)));
 			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.ActualItem, ActualItemBrowseTblCreator);
 			FilteredWorkOrderExpenseCategoryTbl = CodePicker(Database.dsMB.Schema.T.WorkOrderExpenseCategory, TId.ExpenseCategory, Database.dsMB.Path.T.WorkOrderExpenseCategory.F.Code, Database.dsMB.Path.T.WorkOrderExpenseCategory.F.Desc);
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderExpenseCategory, FilteredWorkOrderExpenseCategoryTbl);
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.LaborInside, CodePicker(Database.dsMB.Schema.T.LaborInside, TId.Labor, Database.dsMB.Path.T.LaborInside.F.Code, Database.dsMB.Path.T.LaborInside.F.Desc));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.ChargebackLineCategory, CodePicker(Database.dsMB.Schema.T.ChargebackLineCategory, TId.ChargebackActivity, Database.dsMB.Path.T.ChargebackLineCategory.F.Code, Database.dsMB.Path.T.ChargebackLineCategory.F.Desc));
 
 			// These tables are built right away rather than through a DelayedCreateTbl, so the
 			// builders run during this static constructor.
