@@ -60,6 +60,21 @@ namespace Dalsavik.Tests {
 		}
 
 		/// <summary>
+		/// The Tbl of the browsette in tbl's layout (on one of its tabs) that lists records of table.
+		/// </summary>
+		static Tbl Browsette(Tbl tbl, DBI_Table table) {
+			var found = new List<Tbl>();
+			tbl.Columns.TraverseLayoutNodes(n => {
+				var references = Fmt.GetShowReferences(n);
+				if (references != null && references.BasisTbl.Schema == table)
+					found.Add(references.BasisTbl);
+				return true;
+			}, n => { });
+			return found.Single();
+		}
+		static Tbl ViewEditor(Tbl tbl, DBI_Table table) => ((CompositeTbl)tbl).TblViews.Single(v => v.EditTbl.Schema == table).EditTbl;
+
+		/// <summary>
 		/// The organization's application as Open makes it, set up as it is once its licence check has passed: the Normal mode and
 		/// the TelvaLix, work order labor, inventory and accounting licence groups are on.
 		/// </summary>
@@ -76,10 +91,13 @@ namespace Dalsavik.Tests {
 				((ApplicationWithSingleDatabaseConnection)GetInterface<IApplicationWithSingleDatabaseConnection>()).InitializeUserId();
 			}
 		}
-		// A work order whose expense model charges labor to the Shop cost center: an item demand of 12 from a storeroom holding 10
-		// (worth 25.00), the other 2 bought at 30.00 for 10, gets the calculated cost 31.00 as its estimate and the model's item
-		// category; 3 hours of a 20.00/hour tradesman against a labor demand of 3 hours (whose actuals use the calculated cost) cost
-		// 60.00, from the tradesman's cost center to the one the expense model gives the demand's category.
+		// A work order whose expense model charges labor to the Shop cost center, its demands made from the work order editor's
+		// resource demand tab: an item demand of 12 from a storeroom holding 10 (worth 25.00), the other 2 bought at 30.00 for 10, gets
+		// the calculated cost 31.00 as its estimate and the model's item category; 3 hours of a 20.00/hour tradesman against a labor
+		// demand of 3 hours (its actual made from the labor demand editor's actuals) cost 60.00, from the tradesman's cost center to
+		// the one the expense model gives the demand's category. The work order's chargeback gets a line of 45.00 (the administrator
+		// views chargeback costs) from its category's cost center to the payer's; a temporary item location is listed by the
+		// temporary storage tree's view of temporary item locations.
 		[UIFact]
 		public void ItemDemandAndLaborInsideActualAreCostedAndCharged() {
 			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
@@ -100,7 +118,7 @@ namespace Dalsavik.Tests {
 			breakIn.RunVerb();
 			Guid shop = Guid.NewGuid(), stores = Guid.NewGuid(), trades = Guid.NewGuid(), labor = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(),
 				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), state = Guid.NewGuid(), history = Guid.NewGuid(), workOrder = Guid.NewGuid(),
-				tradesman = Guid.NewGuid(), demand = Guid.NewGuid(), demandLabor = Guid.NewGuid();
+				tradesman = Guid.NewGuid(), chargeback = Guid.NewGuid(), payer = Guid.NewGuid(), contact = Guid.NewGuid(), category = Guid.NewGuid(), bin = Guid.NewGuid(), binItem = Guid.NewGuid();
 			using (var c = Fixture.Open(dbName)) {
 				foreach (var (id, code) in new[] { (shop, "Shop"), (stores, "Stores"), (trades, "Trades") })
 					Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, @P1)", id, code);
@@ -123,18 +141,38 @@ namespace Dalsavik.Tests {
 				Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") VALUES (@P0, @P1, '2026-01-05', '2026-01-05', 0, @P2)", history, workOrder, state);
 				Execute(c, "UPDATE \"WorkOrder\" SET \"CurrentWorkOrderStateHistoryID\" = @P0", history);
 				Execute(c, "INSERT INTO \"LaborInside\" (\"Id\", \"Code\", \"CostCenterID\", \"Cost\") VALUES (@P0, 'Fitter', @P1, 20)", tradesman, trades);
-				Execute(c, "INSERT INTO \"Demand\" (\"Id\", \"WorkOrderID\", \"DemandActualCalculationInitValue\", \"WorkOrderExpenseCategoryID\", \"EntryDate\", \"CostEstimate\") VALUES (@P0, @P1, 1, @P2, '2026-01-05', 60)", demand, workOrder, labor);
-				Execute(c, "INSERT INTO \"DemandLaborInside\" (\"Id\", \"DemandID\", \"LaborInsideID\", \"Quantity\") VALUES (@P0, @P1, @P2, '1900-01-01T03:00:00')", demandLabor, demand, tradesman);
+				Execute(c, "INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@P0, 'Jo')", contact);
+				Execute(c, "INSERT INTO \"BillableRequestor\" (\"Id\", \"ContactID\", \"AccountsReceivableCostCenterID\") VALUES (@P0, @P1, @P2)", payer, contact, stores);
+				Execute(c, "INSERT INTO \"Chargeback\" (\"Id\", \"Code\", \"WorkOrderID\", \"BillableRequestorID\") VALUES (@P0, 'CB1', @P1, @P2)", chargeback, workOrder, payer);
+				Execute(c, "INSERT INTO \"ChargebackLineCategory\" (\"Id\", \"Code\", \"CostCenterID\") VALUES (@P0, 'Repair', @P1)", category, shop);
+				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", bin);
+				Execute(c, "INSERT INTO \"TemporaryStorage\" (\"Id\", \"LocationID\", \"ContainingLocationID\", \"WorkOrderID\") VALUES (@P0, @P0, @P1, @P2)", bin, location, workOrder);
+				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"ItemID\", \"LocationID\") VALUES (@P0, @P1, @P2)", binItem, item, bin);
+				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\") VALUES (@P0, @P0)", binItem);
+				Execute(c, "INSERT INTO \"TemporaryItemLocation\" (\"Id\", \"ActualItemLocationID\", \"WorkOrderID\") VALUES (@P0, @P0, @P1)", binItem, workOrder);
 			}
 			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
 			Libraries.Application.ReplaceActiveApplication(app);
 			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
 			try {
 				var ui = app.GetInterface<UIFactory>();
-				// The item demand editor the work order's item list opens, and the actuals browsette of a labor demand.
-				SaveNew(ui, db, ((CompositeTbl)TIWorkOrder.MakeTbl()).TblViews[1].EditTbl, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
+				// The demand editors of the work order editor's resource demand tab, and the actuals browsette of the labor demand's editor.
+				var demands = Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Demand);
+				SaveNew(ui, db, ViewEditor(demands, dsMB.Schema.T.DemandItem), (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
 					(dsMB.Path.T.DemandItem.F.Quantity, 12L));
-				SaveNew(ui, db, TIWorkOrder.ActualLaborInsideBrowseTblCreator.Tbl, (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
+				var laborDemandEditor = ViewEditor(demands, dsMB.Schema.T.DemandLaborInside);
+				SaveNew(ui, db, laborDemandEditor, (dsMB.Path.T.DemandLaborInside.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandLaborInside.F.LaborInsideID, tradesman),
+					(dsMB.Path.T.DemandLaborInside.F.Quantity, TimeSpan.FromHours(3)));
+				object demandLabor;
+				using (var c = Fixture.Open(dbName))
+					demandLabor = Row(c, "SELECT \"Id\" FROM \"DemandLaborInside\"")[0];
+				SaveNew(ui, db, Browsette(laborDemandEditor, dsMB.Schema.T.ActualLaborInside), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
+				var chargebackEditor = ViewEditor(Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Chargeback), dsMB.Schema.T.Chargeback);
+				var lineEditor = Browsette(chargebackEditor, dsMB.Schema.T.ChargebackLine);
+				// The Chargeback Activity tab's New follows the line editor's Create permission.
+				Assert.True(lineEditor.GetPermissionBasedDisabler(db.Session, TableOperationRightsGroup.TableOperation.Create).Enabled);
+				SaveNew(ui, db, lineEditor, (dsMB.Path.T.ChargebackLine.F.ChargebackID, chargeback),
+					(dsMB.Path.T.ChargebackLine.F.ChargebackLineCategoryID, category), (dsMB.Path.T.ChargebackLine.F.AccountingTransactionID.F.Cost, 45m));
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();
@@ -144,6 +182,10 @@ namespace Dalsavik.Tests {
 					.Select(v => v is int i ? (long)i : v is short s ? (long)s : v is byte b ? (long)b : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { 60m, trades, shop }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ActualLaborInside\" AS A JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\"")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+				Assert.Equal(new object[] { 45m, shop, stores }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ChargebackLine\" AS L JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = L.\"AccountingTransactionID\"")
+					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+				var view = ((CompositeTbl)TIWorkOrder.WorkOrderTemporaryStorageTreeView.Tbl).TblViews[Convert.ToInt32(Row(c, "SELECT \"TableEnum\" FROM \"WorkOrderTemporaryStorage\" WHERE \"ItemLocationID\" = '" + binItem + "'")[0])];
+				Assert.Equal(dsMB.Schema.T.TemporaryItemLocation.Name, view.EditTbl.Schema?.Name);
 			}
 		}
 	}

@@ -92,7 +92,8 @@ namespace Dalsavik.Tests {
 					Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done" }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
 			});
 		}
-		// A task made in its editor, then a work order made from it (New Work Order from Task), which takes the task's fields and starts as a Draft.
+		// A task made in its editor, then a work order made from it (New Work Order from Task), which takes the task's fields and the number
+		// typed, and starts as a Draft.
 		[UIFact]
 		public void WorkOrderFromTask() {
 			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
@@ -103,10 +104,10 @@ namespace Dalsavik.Tests {
 				using (var c = Fixture.Open(dbName))
 					task = (Guid)Rows(c, "SELECT \"Id\" FROM \"WorkOrderTemplate\" WHERE \"Code\" = 'Oil'").Single()[0];
 				SaveNew(ui, db, WorkOrderFromTemplateEditLogic.WorkOrderFromTemplateTbl.Tbl, Init.OnLoad(new ControlTarget(WorkOrderFromTemplateEditLogic.TemplateControlId), new ConstantValue(task)),
-					Set(dsMB.Path.T.WorkOrder.F.UnitLocationID, location),
+					Set(dsMB.Path.T.WorkOrder.F.Number, "WO2"), Set(dsMB.Path.T.WorkOrder.F.UnitLocationID, location),
 					Set(dsMB.Path.T.WorkOrder.F.StartDateEstimate, new DateTime(2026, 1, 5)), Set(dsMB.Path.T.WorkOrder.F.EndDateEstimate, new DateTime(2026, 1, 6)));
 				using (var c = Fixture.Open(dbName))
-					Assert.Equal(new object[] { "Change the oil", model, KnownIds.WorkOrderStateDraftId }, Rows(c, "SELECT W.\"Subject\", W.\"WorkOrderExpenseModelID\", H.\"WorkOrderStateID\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" <> '" + workOrder + "'").Single());
+					Assert.Equal(new object[] { "WO2", "Change the oil", model, KnownIds.WorkOrderStateDraftId }, Rows(c, "SELECT W.\"Number\", W.\"Subject\", W.\"WorkOrderExpenseModelID\", H.\"WorkOrderStateID\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" <> '" + workOrder + "'").Single());
 			});
 		}
 		/// <summary>

@@ -384,11 +384,13 @@ namespace Dalsavik.Libraries.Presentation {
 				initList = new List<TblActionNode>();
 				foreach (KeyValuePair<EditInitTarget, Source> d in InitDirectives)
 					initList.Add(Init.OnLoad(d.Key, new ConstantValue(d.Value.TypeInfo, d.Value.GetValue())));
-				// A new record in a browsette links to the browsette's parent record (the value its filter holds).
+				// A new record in a browsette links to the browsette's parent record (the value its filter holds); an editor of a variant
+				// of the browsed table sets the link through its base record.
+				var editSchema = Browser.CompositeViews[ViewIndex].EditTbl.Schema;
 				if (Mode == EdtMode.New)
 					foreach (Filter f in Browser.Filters)
-						if (f is PathValueFilter pf && !pf.TblPath.IsCompound && pf.TblPath.Table == Browser.CompositeViews[ViewIndex].EditTbl.Schema && pf.ForcesPathConstant(pf.TblPath) && pf.ComparisonValueParameter.GetValue() != null)
-							initList.Add(Init.OnLoadNew(new PathTarget(pf.TblPath), new ConstantValue(pf.ComparisonValueParameter.GetValue())));
+						if (f is PathValueFilter pf && !pf.TblPath.IsCompound && (pf.TblPath.Table == editSchema || pf.TblPath.Table.IsVariantIndirectBaseTableOf(editSchema)) && pf.ForcesPathConstant(pf.TblPath) && pf.ComparisonValueParameter.GetValue() != null)
+							initList.Add(Init.OnLoadNew(new PathTarget(pf.TblPath.ReOrientFromRelatedTable(editSchema)), new ConstantValue(pf.ComparisonValueParameter.GetValue())));
 			}
 		}
 		/// <summary>

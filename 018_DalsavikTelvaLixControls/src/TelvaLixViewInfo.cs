@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBILibrary;
 using Dalsavik.Libraries.Presentation;
@@ -62,9 +63,12 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// The work order editor: its details, and (a new work order) its first state history record, in the Draft state, dated now.
 		/// </summary>
 		internal static Tbl WorkOrderEditTbl() {
-			return WorkOrderEditTbl(TblColumnNode.New(Path.T.WorkOrder.F.Number, DCol.Normal, ECol.Normal));
+			return WorkOrderEditTbl(new TblLayoutNode[0]);
 		}
-		static Tbl WorkOrderEditTbl(TblLayoutNode first, params TblActionNode[] inits) {
+		/// <summary>
+		/// The work order editor with the given nodes ahead of its number and other details.
+		/// </summary>
+		static Tbl WorkOrderEditTbl(TblLayoutNode[] first, params TblActionNode[] inits) {
 			var now = new EditorCalculatedInitValue(Schema.T.WorkOrderStateHistory.F.EffectiveDate.EffectiveType, inputs => DateTime.Now);
 			var actions = new List<TblActionNode>(inits) {
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderID, 1, new EditorPathValue(Path.T.WorkOrder.F.Id)),
@@ -75,8 +79,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			};
 			return new Tbl(Schema.T.WorkOrder, TId.WorkOrder, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl() },
 				new TblLayoutNodeArray(
-					DetailsTabNode.New(
-						first,
+					DetailsTabNode.New(first.Concat(new TblLayoutNode[] {
+						TblColumnNode.New(Path.T.WorkOrder.F.Number, DCol.Normal, ECol.Normal),
 						TblColumnNode.New(Path.T.WorkOrder.F.Subject, DCol.Normal, ECol.Normal),
 						TblColumnNode.New(Path.T.WorkOrder.F.CurrentWorkOrderStateHistoryID.F.WorkOrderStateID.F.Code, DCol.Normal, ECol.AllReadonly),
 						TblColumnNode.New(Path.T.WorkOrder.F.UnitLocationID, new DCol(Fmt.SetDisplayPath(Path.T.Location.F.Code)), ECol.Normal),
@@ -91,12 +95,24 @@ namespace Dalsavik.TelvaLix.Controls {
 						TblColumnNode.New(Path.T.WorkOrder.F.EndDateEstimate, DCol.Normal, new ECol(Fmt.SetId(WorkOrderEndDateEstimateId))),
 						TblColumnNode.New(Path.T.WorkOrder.F.WorkDueDate, DCol.Normal, ECol.Normal),
 						TblColumnNode.New(Path.T.WorkOrder.F.Description, DCol.Normal, ECol.Normal)
-					),
+					}).ToArray()),
+					BrowsetteTabNode.New(TId.WorkOrderResourceDemand, TId.WorkOrder, TblColumnNode.NewBrowsette(WorkOrderResourceDemandTbl, Path.T.Demand.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.WorkOrderAssignee, TId.WorkOrder, TblColumnNode.NewBrowsette(AssigneeBrowsetteFromWorkOrderTblCreator, Path.T.WorkOrderAssignmentAll.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.Chargeback, TId.WorkOrder, TblColumnNode.NewBrowsette(AllChargebackTbl, Path.T.Chargeback.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.WorkOrderStateHistory, TId.WorkOrder, TblColumnNode.NewBrowsette(Path.T.WorkOrderStateHistory.F.WorkOrderID, DCol.Normal, ECol.Normal))
 				), actions);
 		}
+		/// <summary>
+		/// A work order's demands, each kind edited in the demand editor the program registers (TIWorkOrder.10.cs), by its resource's code.
+		/// </summary>
+		static readonly DelayedCreateTbl WorkOrderResourceDemandTbl = new DelayedCreateTbl(() => {
+			object codeId = KB.I("WorkOrderResourceDemandCodeId");
+			return new CompositeTbl(Schema.T.Demand, TId.WorkOrderResourceDemand, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, CommonTblAttrs.ViewCostsDefinedBySchema,
+					new BTbl(BTbl.PerViewListColumn(CommonCodeColumnKey, codeId), BTbl.ListColumn(Path.T.Demand.F.WorkOrderExpenseCategoryID.F.Code),
+						BTbl.ListColumn(DemandedCostColumnKey, Path.T.Demand.F.CostEstimate), BTbl.ListColumn(ActualCostColumnKey, Path.T.Demand.F.ActualCost)) }, null,
+				new CompositeView(Path.T.Demand.F.DemandItemID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandItem.F.ItemLocationID.F.Code)),
+				new CompositeView(Path.T.Demand.F.DemandLaborInsideID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandLaborInside.F.LaborInsideID.F.Code)));
+		});
 		/// <summary>
 		/// A picker's list of a coding table's records.
 		/// </summary>
@@ -110,13 +126,13 @@ namespace Dalsavik.TelvaLix.Controls {
 		internal static Tbl WorkOrderFromTemplateEditTbl() {
 			var T = Path.T.WorkOrderTemplate.F;
 			var W = Path.T.WorkOrder.F;
-			var inits = new List<TblActionNode> { Init.OnLoadNew(W.Number, new ConstantValue(null)) };
+			var inits = new List<TblActionNode>();
 			foreach (var pair in new DBI_Path[][] { new DBI_Path[] { T.Subject, W.Subject }, new DBI_Path[] { T.Description, W.Description }, new DBI_Path[] { T.ClosingComment, W.ClosingComment },
 					new DBI_Path[] { T.WorkOrderExpenseModelID, W.WorkOrderExpenseModelID }, new DBI_Path[] { T.WorkCategoryID, W.WorkCategoryID }, new DBI_Path[] { T.AccessCodeID, W.AccessCodeID },
 					new DBI_Path[] { T.ProjectID, W.ProjectID }, new DBI_Path[] { T.WorkOrderPriorityID, W.WorkOrderPriorityID }, new DBI_Path[] { T.CloseCodeID, W.CloseCodeID }, new DBI_Path[] { T.Downtime, W.Downtime } })
 				inits.Add(Init.ContinuousNew(pair[1], new InSubBrowserValue(WorkOrderFromTemplateEditLogic.TemplateControlId, new BrowserPathValue(pair[0]))));
-			return WorkOrderEditTbl(TblUnboundControlNode.New(KB.TOi(TId.Task), Schema.T.WorkOrderTemplate.F.ContainingWorkOrderTemplateID.EffectiveType,
-				new ECol(Fmt.SetId(WorkOrderFromTemplateEditLogic.TemplateControlId), Fmt.SetPickFrom(Schema.T.WorkOrderTemplate))), inits.ToArray());
+			return WorkOrderEditTbl(new TblLayoutNode[] { TblUnboundControlNode.New(KB.TOi(TId.Task), Schema.T.WorkOrderTemplate.F.ContainingWorkOrderTemplateID.EffectiveType,
+				new ECol(Fmt.SetId(WorkOrderFromTemplateEditLogic.TemplateControlId), Fmt.SetPickFrom(Schema.T.WorkOrderTemplate))) }, inits.ToArray());
 		}
 		/// <summary>
 		/// A new task from the work order picked in the SourceWorkOrderPickerId control (the work order browser's verb hands in its
