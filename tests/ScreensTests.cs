@@ -221,6 +221,34 @@ namespace Dalsavik.Tests {
 		}
 
 		/// <summary>
+		/// Coding Definitions > Work Order Priority, New: the Rank typed key by key, "1x" (text that does not parse) marks the field
+		/// invalid and the save is refused with the program still running; a backspace leaves "1", which is saved.
+		/// </summary>
+		[UIFact]
+		public void WorkOrderPriorityRankTypedKeyByKey() {
+			var db = Open(out UIFactory ui);
+			var form = Edit(ui, db, Screen("Coding Definitions", "Work Order Priority"), EdtMode.New, new object[] { null });
+			try {
+				var inputs = Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().ToList();
+				inputs[0].Value = "Urgent";
+				var rank = inputs[2];
+				foreach (char c in "1x")
+					rank.Text += c;
+				Assert.NotNull(rank.ValueStatus);
+				Assert.Equal("Record not saved because of invalid form values.", Assert.ThrowsAny<System.Exception>(() => form.EditControl.EditorLogic.SaveBeforeCloseAction()).Message);
+				rank.Text = "1";
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.WorkOrderPriority, null, null, null);
+				Assert.Equal(1, Assert.Single(ds.T.WorkOrderPriority.Rows.Cast<dsMB.WorkOrderPriorityRow>()).F.Rank);
+			}
+		}
+
+		/// <summary>
 		/// Resources > Per Job Outside, New: the resource's vendor and trade are picked from their browsers and saved with its code.
 		/// </summary>
 		[UIFact]

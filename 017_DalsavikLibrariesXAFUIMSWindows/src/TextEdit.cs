@@ -124,7 +124,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                     pValue = TypeInfo.ClosestValueTo(TextHandler.ParseEditText(txt));
                     pValueStatus = TypeInfo.CheckMembership(pValue);
                 } catch (System.Exception x) {
-                    pValueStatus = x;
+                    // Text that does not parse yet (a FormatException while "1." is typed) becomes a library exception: the
+                    // copies reading Value hand that kind to HandleTransferSourceException and wait for a valid value.
+                    pValueStatus = x as Libraries.Exception ?? new GeneralException(x, KB.T(x.Message));
                 }
                 // Whitespace-only text that failed to parse is treated as null, and the status
                 // then says whether null is allowed.
