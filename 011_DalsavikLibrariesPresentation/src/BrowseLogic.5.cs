@@ -57,7 +57,7 @@ namespace Dalsavik.Libraries.Presentation {
 					delegate(TblLeafNode leafNode, TraversalVisibility nodeVisibility, Key labelContext) {
 						return CreateAndBindControl(leafNode, nodeVisibility, viewHiddenPath, viewIndex, labelContext);
 					},
-				allHidden ? TraversalVisibility.Omit : TraversalVisibility.Hide, null);
+				allHidden ? TraversalVisibility.Hide : TraversalVisibility.Normal, null);
 			}
 
 		public CommonLogicBase.ContainerNodeContent
