@@ -170,10 +170,10 @@ namespace Dalsavik.Libraries.DBILibrary {
 			return CustomLeafNode(customLeafValue, customLeafValue.TypeInfo);
 		}
 		/// <summary>
-		/// COUNT(*) over the rows of the query; the table (if any) is brought into the query's FROM clause.
+		/// COUNT(*) over the rows of the query, an INT as COUNT gives; the table (if any) is brought into the query's FROM clause.
 		/// </summary>
 		public static SqlExpression CountRows(DBI_Table table) {
-			return new SqlExpression(OpName.CountRows, table, null, IntegralTypeInfo.NonNullUniverse);
+			return new SqlExpression(OpName.CountRows, table, null, CountType);
 		}
 		public static SqlExpression Call(ICallable callee, params SqlExpression[] args) {
 			TypeInfo t = callee is ICallableOperandBasedResultType ob ? ob.GetResultType(args) : ((CLRCallable)callee).ResultType;
@@ -260,7 +260,8 @@ namespace Dalsavik.Libraries.DBILibrary {
 		public SqlExpression Min() => Unary(OpName.Min, Nullable(ResultType, true));
 		public SqlExpression Max() => Unary(OpName.Max, Nullable(ResultType, true));
 		public SqlExpression Sum() => Unary(OpName.Sum, Nullable(ResultType, true));
-		public SqlExpression Count(bool distinct = false) => new SqlExpression(OpName.Count, this, distinct, IntegralTypeInfo.NonNullUniverse);
+		public SqlExpression Count(bool distinct = false) => new SqlExpression(OpName.Count, this, distinct, CountType);
+		static readonly IntegralTypeInfo CountType = new IntegralTypeInfo(false, 0, int.MaxValue);
 		public SqlExpression As([Invariant] string columnName) => new SqlExpression(OpName.As, this, columnName, ResultType);
 		/// <summary>
 		/// Convert to the given type; a nullable operand keeps the result nullable.
