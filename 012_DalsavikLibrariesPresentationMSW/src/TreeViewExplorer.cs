@@ -640,6 +640,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			SetThemeTitleForegroundColour(DefaultTitleForegroundColour);
 			SetThemeTitleFont(DefaultTitleFont);
 			imgTitle.Value = null;
+			// The old item's content and settings control are parked, as nothing takes their place.
+			ZoomView_Click();
 			// With nothing shown, zoom is switched off, so the tree menu comes back and the user
 			// can pick another view.
 			if (ZoomMenuItem != null)
