@@ -24,6 +24,8 @@ namespace Dalsavik.TelvaLix.TelvaLix {
 			new StandardApplicationIdentification(this, "TelvaLix", "TelvaLix");
 			new Libraries.XAF.UI.MSWindows.Application.GUIApplicationIdentification(this, "Dalsavik.TelvaLix.TelvaLix.Resources.TelvaLix300.ico");
 			new HelpUsingFolderOfHtml(this, System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Help"), InstanceMessageCultureInfo, null);
+			// Show on map opens the map page of a location, else of its address, in the browser.
+			Libraries.GIS.GISMap.VendorShow = Libraries.GIS.GoogleGISShowMap.Show;
 		}
 		protected override void CreateUIFactory() {
 			new MSWindowsUIFactory(this);

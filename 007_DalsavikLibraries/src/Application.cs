@@ -725,16 +725,22 @@ namespace Dalsavik.Libraries {
 			new HelpUsingFolderOfHtml(attachTo, p.InvariantHelpPath, p.CultureHelpPath, p.GeneralCultureHelpPath, p.OnlineHelpUrl);
 		}
 		/// <summary>
-		/// Process.Start opens a file with its associated program; Mono starts only programs that way, so there an existing
-		/// file is handed to the desktop's opener, xdg-open.
+		/// Opens a help file; under Mono (where the desktop's opener does not fail on a missing file) only an existing one.
 		/// </summary>
 		static void Open(string file) {
-			if (System.Type.GetType("Mono.Runtime") == null)
-				System.Diagnostics.Process.Start(file);
-			else if (!System.IO.File.Exists(file))
+			if (System.Type.GetType("Mono.Runtime") != null && !System.IO.File.Exists(file))
 				throw new System.IO.FileNotFoundException(null, file);
+			Start(file);
+		}
+		/// <summary>
+		/// Process.Start opens a file or a web address with its associated program (a page in the browser); Mono starts only
+		/// programs that way, so there it is handed to the desktop's opener, xdg-open.
+		/// </summary>
+		internal static void Start(string fileOrAddress) {
+			if (System.Type.GetType("Mono.Runtime") == null)
+				System.Diagnostics.Process.Start(fileOrAddress);
 			else
-				System.Diagnostics.Process.Start(GeneralKeyBuilder.I("xdg-open"), "\"" + file + "\"");
+				System.Diagnostics.Process.Start(GeneralKeyBuilder.I("xdg-open"), "\"" + fileOrAddress + "\"");
 		}
 		/// <summary>
 		/// Implementation of IHelp.ShowTopic. Tries the specific culture folder, then the general culture folder,

@@ -45,7 +45,7 @@ namespace Dalsavik.Libraries.GIS {
 
 		public static void Show(GISMap f) {
 			string location = Format(f);
-			System.Diagnostics.Process.Start(location);
+			HelpUsingFolderOfHtml.Start(location);
 		}
 	}
 }
