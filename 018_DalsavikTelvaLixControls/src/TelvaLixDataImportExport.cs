@@ -40,7 +40,8 @@ namespace Dalsavik.TelvaLix.Controls {
 		public void GenerateXmlSchema(UIFactory uiFactory, Tuple<string, DelayedCreateTbl> info) {
 			UISelectedFileInformation? fileInfo = uiFactory.SelectFileToSaveTo(null, new[] { new UIFileSelectorPattern(KB.K("XML Schema Files (*.xsd)"), "*.xsd") });
 			if (fileInfo != null)
-				System.IO.File.WriteAllText(fileInfo.Value.Pathname, Creator(info.Item1).DataHelper.StandardSchemaText);
+				// The schema text is a string, so it declares UTF-16: the file is written so.
+				System.IO.File.WriteAllText(fileInfo.Value.Pathname, Creator(info.Item1).DataHelper.StandardSchemaText, System.Text.Encoding.Unicode);
 		}
 		/// <summary>
 		/// The importer/exporter of a schema identification: the simple paths of the registered Tbl's own table that its layout holds.
