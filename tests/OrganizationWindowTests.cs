@@ -119,7 +119,7 @@ namespace Dalsavik.Tests {
 			};
 			timer.Start();
 			BrowseControl browser = null;
-			form.VisitChildren<BrowseControl>(b => browser = b);
+			form.VisitChildren<BrowseControl>(b => browser ??= b); // the form's browser, not a browsette of its panel
 			var importExport = browser.BrowserLogic.Commands.Nodes.Single(n => n.Caption.IdentifyingName == "ImportExport").Subnodes;
 			importExport.Nodes.Single(n => n.MenuCaption.IdentifyingName == command).ContextFreeCommand.Execute();
 			if (command == "Import")

@@ -146,6 +146,26 @@ namespace Dalsavik.Tests {
 		}
 
 		/// <summary>
+		/// Contacts > Postal Address's browser selects its address and shows its details in the panel below its list.
+		/// </summary>
+		[UIFact]
+		public void PostalAddressBrowserShowsTheSelectedAddressInItsPanel() {
+			var db = Open(out UIFactory ui);
+			APostalAddress(db, "Head Office");
+			var form = BrowseForm.NewBrowseForm(ui, db, Screen("Contacts", "Postal Address"));
+			try {
+				form.ShowForm();
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				var shown = new System.Collections.Generic.List<string>();
+				form.VisitChildren<TextDisplay>(d => { if (d.Visible) shown.Add(d.Text); });
+				Assert.Contains("Head Office", shown);
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+		}
+
+		/// <summary>
 		/// Administration > Company Information, Edit: the company location and the purchasing contact are picked from the locations'
 		/// and contacts' browsers and saved in their variables.
 		/// </summary>
