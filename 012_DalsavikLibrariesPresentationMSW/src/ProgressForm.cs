@@ -93,7 +93,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			private void WaitForProgressForm() {
 				// Don't use the progressForm as the thing to wait for - it will not exist until after ShowDialog has been executed. An EventWaitHandle allows just showing the form, not processing the entire message loop
 				if (progressFormInitialized != null) {
-					// This blocks until the form's handle exists, because Invoke before then would
+					// This blocks until the form is shown, because Invoke before then would
 					// fail.
 					_ = progressFormInitialized.WaitOne();
 					// Clearing the handle makes later calls skip the wait; the event stays set, so
@@ -145,7 +145,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 		}	// End Class ProgressFormInOtherThread
 		/// <summary>
-		/// Build the form contents; the form signals <paramref name="signalSetupComplete"/> once its handle exists.
+		/// Build the form contents; the form signals <paramref name="signalSetupComplete"/> once it is shown.
 		/// </summary>
 		private ProgressForm(Key title, int nsteps, EventWaitHandle signalSetupComplete, ProgressClosed onClose)
 			: base(
@@ -181,12 +181,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				userClose();
 			base.OnClosed(e);
 		}
-		protected override void OnHandleCreated(EventArgs e) {
-			base.OnHandleCreated(e);
+		protected override void OnShown(EventArgs e) {
+			base.OnShown(e);
 			if (signalSetupComplete != null) {
-				// Announce that we're now safe to Invoke methods on this form.
+				// Announce that we're now safe to Invoke methods on this form (Mono's Invoke runs on the form's thread
+				// only once the handle's creation has returned, after OnHandleCreated and OnLoad).
 				_ = signalSetupComplete.Set();
-				// Clearing the field means a recreated handle does not signal a second time.
+				// Clearing the field means a second showing does not signal a second time.
 				signalSetupComplete = null;
 			}
 		}

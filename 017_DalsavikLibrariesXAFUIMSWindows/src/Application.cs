@@ -32,11 +32,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				ProcessCallbacks();
 			}
 			public void ProcessCallbacks() {
-				System.Windows.Forms.Application.Idle -= OnIdle;
-				// Each callback is removed before it runs, as it may schedule another.
+				// Each callback is removed before it runs, as it may schedule another. The handler goes with this thread's last
+				// callback: Mono raises Idle in every thread's message loop, and another thread's idle must leave it to this one.
 				while (Pending != null && Pending.Count > 0) {
 					var next = Pending.First();
 					Pending.Remove(next.Key);
+					if (Pending.Count == 0)
+						System.Windows.Forms.Application.Idle -= OnIdle;
 					next.Value();
 				}
 			}
