@@ -29,9 +29,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				Pending[identity] = callback;
 			}
 			private void OnIdle(object sender, EventArgs e) {
-				// Mono raises its one Idle event on whichever thread goes idle (a progress form's too): a thread runs only its own.
-				if (Pending != null && Pending.Count > 0)
-					ProcessCallbacks();
+				ProcessCallbacks();
 			}
 			public void ProcessCallbacks() {
 				// Each callback is removed before it runs, as it may schedule another. The handler goes with this thread's last
