@@ -66,7 +66,8 @@ INSERT INTO ""Contact"" (""Id"", ""Code"") VALUES (@C, 'Jo');
 INSERT INTO ""BillableRequestor"" (""Id"", ""ContactID"", ""AccountsReceivableCostCenterID"") VALUES (@BR, @C, @CC);
 INSERT INTO ""Chargeback"" (""Id"", ""Code"", ""WorkOrderID"", ""BillableRequestorID"") VALUES (NEWID(), 'CB1', @WO, @BR);
 INSERT INTO ""Relationship"" (""Id"", ""Code"", ""BAsRelatedToAPhrase"", ""AType"", ""BType"") VALUES (@R, 'Owner', 'Owner of', 0, 1);
-INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID"", ""ContactID"") VALUES (NEWID(), @R, @Pump, @C);";
+INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID"", ""ContactID"") VALUES (NEWID(), @R, @Pump, @C);
+INSERT INTO ""EmailRequest"" (""Id"", ""RequestorEmailAddress"", ""ProcessingState"", ""ReceiveDate"") VALUES (NEWID(), 'jo@example.org', 0, '2026-03-02');";
 				cmd.ExecuteNonQuery();
 			}
 			return new MB3Client(connection);
@@ -136,6 +137,22 @@ INSERT INTO ""UnitRelatedContact"" (""Id"", ""RelationshipID"", ""UnitLocationID
 				Assert.Contains("Pump", exported);
 				Assert.Contains("Fan", exported);
 				Assert.DoesNotContain("Fan", Export(ui, db, "Unit", new SqlExpression(dsMB.Path.T.Unit.F.RelativeLocationID.F.Code).Eq(SqlExpression.Constant("Pump"))));
+			}
+			finally {
+				Dalsavik.Libraries.Application.SetApplicationObject(previous);
+			}
+		}
+		/// <summary>
+		/// The Request report opens grouped as its Tbl asks, by the requestor's e-mail address.
+		/// </summary>
+		[UIFact]
+		public void RequestReportIsGroupedByTheRequestorsEmailAddress() {
+			var previous = Dalsavik.Libraries.Application.Instance;
+			try {
+				var db = Organization(out var ui);
+				var lines = Preview(ui, db, "Request").Split('\n');
+				Assert.StartsWith("EmailRequest_RequestorEmailAddress\t", lines[2]);
+				Assert.StartsWith("jo@example.org\t", lines[3]);
 			}
 			finally {
 				Dalsavik.Libraries.Application.SetApplicationObject(previous);

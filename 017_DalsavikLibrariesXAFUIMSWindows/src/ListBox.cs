@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -757,7 +758,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				}
 				// The native item is removed before the visible row node, since t1 was read from
 				// the node's index first.
-				OwnerList.List.Items.RemoveAt(t1);
+				OwnerList.List.InsertOrRemoveItem(t1, null);
 				VisibleRows.Remove(to);
 				// The caret stays on the same item: removing at or above it shifts its index down
 				// by one. With caret 5 and row 3 removed, the caret becomes 4.
@@ -794,7 +795,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				/* See if the item was the temporary caret. */
 				bool wasCurrent = ti == WinUser.SendMessage(OwnerList.List.Handle, WinUser.LB_GETCARETINDEX, IntPtr.Zero, IntPtr.Zero).ToInt32();
 				bool wasSelected = OwnerList.List.GetSelected(ti);
-				OwnerList.List.Items.RemoveAt(ti);
+				OwnerList.List.InsertOrRemoveItem(ti, null);
 				VisibleRows.Remove(lr.VisibleRow);
 				// The base reposition must run between removal and ShowRow so the row's Index is
 				// already the new one when ShowRow places it.
@@ -842,7 +843,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					a.Append(toShow.VisibleRow);
 				}
 				int t2 = toShow.VisibleRow.Index;
-				OwnerList.List.Items.Insert(t2, toShow);
+				OwnerList.List.InsertOrRemoveItem(t2, toShow);
 				// An insert at or above the caret pushes it down one so the same item stays
 				// current.
 				if (t2 <= ti) {
@@ -1310,12 +1311,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				}
 			}
 			public ListData.Row HitTest(ref Point pt, out int rowPart) {
-				int index = WinUser.SendMessage(Handle, WinUser.LB_ITEMFROMPOINT, IntPtr.Zero, new IntPtr(WinUser.POINT.ToLParam(pt))).ToInt32();
+				// -1 outside the client area (the list's own LB_ITEMFROMPOINT under Windows; Mono's list answers no LB_ message).
+				int index = IndexFromPoint(pt);
 				if (index >= 0 && index < Owner.Data.Count) {
-					// LB_ITEMFROMPOINT packs the item index in the low word and sets the high word
-					// when the point lies outside the client area, so only the low 16 bits name
-					// the item for its rectangle; the bounds check above runs on the whole value.
-					pt = pt - new Size(GetItemRectangle(index & 0xffff).Location);
+					pt = pt - new Size(GetItemRectangle(index).Location);
 					ListData.Row r = ((ListData.VisibleRow)Owner.Data.VisibleRows[index]).GeneralRow;
 					// The point is made relative to the row's own rectangle before the row
 					// classifies it; a non-negative part is a tree bar index, negative parts are
@@ -1521,10 +1520,58 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// </summary>
 			public event ControlNotification SelectedIndexTrulyChanged;
 			protected override void OnSelectedIndexChanged(EventArgs e) {
+				if (ChangingItems)
+					return;
 				base.OnSelectedIndexChanged(e);
 				if (SelectedIndexTrulyChanged != null) {
 					SelectedIndexTrulyChanged();
 				}
+			}
+			/// <summary>
+			/// True while <see cref="InsertOrRemoveItem"/> changes the items: the selection changes the list tells of then are not the user's.
+			/// </summary>
+			private bool ChangingItems;
+			/// <summary>
+			/// Insert the item at the index, or remove the one there if item is null, as Windows' list does: the selected items stay
+			/// selected (a removed one leaves the selection), unnoticed. Mono's list keeps the selected indices, which then name other
+			/// rows or none, and tells of the selection it changes while the visible rows are not yet those of the items.
+			/// </summary>
+			internal void InsertOrRemoveItem(int index, object item) {
+				int[] selected = SelectedIndices.Cast<int>().Where(i => item != null || i != index).Select(i => i < index ? i : item != null ? i + 1 : i - 1).ToArray();
+				ChangingItems = true;
+				try {
+					if (item != null)
+						Items.Insert(index, item);
+					else
+						Items.RemoveAt(index);
+					if (!selected.SequenceEqual(SelectedIndices.Cast<int>())) {
+						// Selecting scrolls the row into view, which changing items doesn't.
+						int top = TopIndex;
+						SelectedIndices.Clear();
+						foreach (int i in selected)
+							SelectedIndices.Add(i);
+						TopIndex = top;
+					}
+				}
+				finally {
+					ChangingItems = false;
+				}
+				ScrollBackWhenAllRowsFit();
+			}
+			/// <summary>
+			/// Mono's list (its top_index) stays scrolled when all its rows come to fit, as rows are removed or it grows: it shows its
+			/// last rows only, with no scroll bar to reach the others. Windows' list shows them all.
+			/// </summary>
+			private static readonly System.Reflection.FieldInfo MonoTopIndex = typeof(System.Windows.Forms.ListBox).GetField("top_index", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+			private void ScrollBackWhenAllRowsFit() {
+				if (MonoTopIndex != null && TopIndex > 0 && Items.Count * ItemHeight <= ClientSize.Height) {
+					MonoTopIndex.SetValue(this, 0);
+					Invalidate();
+				}
+			}
+			protected override void OnResize(EventArgs e) {
+				base.OnResize(e);
+				ScrollBackWhenAllRowsFit();
 			}
 			private InnerListArranger arranger;
 			public Arrangeable Arranger {
