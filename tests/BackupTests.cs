@@ -29,7 +29,11 @@ namespace Dalsavik.Tests
 		/// <summary>Runs one of the start form's organization jobs under its progress form, closing the message it shows at the end.</summary>
 		static void Run(PickOrganizationMainForm form, string method, object organization, string file)
 		{
+			var thread = System.Threading.Thread.CurrentThread;
 			EventHandler close = (s, e) => {
+				// Mono raises Idle in the progress window's thread too, while this thread changes the open forms.
+				if (System.Threading.Thread.CurrentThread != thread)
+					return;
 				foreach (var f in WinForms.Application.OpenForms.Cast<WinForms.Form>().Where(f => f.GetType().Name == "DisplayMessageForm").ToList())
 					f.Close();
 			};

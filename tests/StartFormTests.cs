@@ -43,7 +43,11 @@ namespace Dalsavik.Tests
 		static void RunDialog(PickOrganizationMainForm form, string command, params string[] values)
 		{
 			EventHandler fill = null;
+			var thread = System.Threading.Thread.CurrentThread;
 			fill = (s, e) => {
+				// Mono raises Idle in a progress window's thread too.
+				if (System.Threading.Thread.CurrentThread != thread)
+					return;
 				var dialog = WinForms.Application.OpenForms.OfType<OrganizationEditForm>().FirstOrDefault();
 				if (dialog == null)
 					return;
