@@ -77,8 +77,8 @@ namespace Dalsavik.Tests {
 			}
 		}
 
-		// An open work order is closed in its close editor: refused while its end date is empty, then written as a Closed state
-		// history row that becomes the work order's current one.
+		// An open work order whose estimates are hours apart is closed in its close editor: refused while its end date is empty, then
+		// written as a Closed state history row that becomes the work order's current one, with the downtime typed in it and its end estimate as it was.
 		[UIFact]
 		public void CloseWritesStateHistory() {
 			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
@@ -87,9 +87,35 @@ namespace Dalsavik.Tests {
 				Assert.ThrowsAny<System.Exception>(() => SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.EndDateEstimate, null)));
 				using (var c = Fixture.Open(dbName))
 					Assert.Single(Rows(c, "SELECT * FROM \"WorkOrderStateHistory\""));
-				SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.Comment, "Done"));
+				SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.Comment, "Done"), Set(dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.Downtime, TimeSpan.FromHours(3)));
 				using (var c = Fixture.Open(dbName))
-					Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done" }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
+					Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done", new DateTime(2026, 1, 7, 16, 0, 0), new DateTime(1900, 1, 1, 3, 0, 0) }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\", W.\"EndDateEstimate\", W.\"Downtime\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
+			});
+		}
+		// The Open Work Order browser's Close follows the selected row: enabled with either of two work orders selected, not with none.
+		[UIFact]
+		public void BrowserStateVerbsFollowTheSelection() {
+			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
+				Guid other = Guid.NewGuid();
+				using (var c = Fixture.Open(dbName)) {
+					Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO2', @P1, @P2, '2026-01-05', '2026-01-06', 0)", other, location, model);
+					Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") VALUES (@P0, @P1, '2026-01-05', '2026-01-05', 0, @P2)", Guid.NewGuid(), other, KnownIds.WorkOrderStateOpenId);
+				}
+				var main = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
+				TreeViewMenu tree = null;
+				main.VisitChildren<TreeViewMenu>(t => tree = t);
+				TreeViewManager.Node node = tree.RootNode;
+				foreach (var name in new[] { "Work Orders", "Open Work Order" })
+					node = Enumerable.Range(0, node.Count).Select(i => (TreeViewMenu.Node)node[i]).Single(n => n.Text == name);
+				tree.SelectMatchingCommand((TreeViewMenu.Node)node);
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				BrowseControl browser = null;
+				main.VisitChildren<BrowseControl>(b => browser = b.TblSchema == dsMB.Schema.T.WorkOrder ? b : browser);
+				var close = browser.BrowserLogic.Commands.Nodes.Single(n => n.Caption.Translate() == "Close").ContextualCommand;
+				foreach (var (selected, enabled) in new[] { (new object[] { workOrder }, true), (new object[] { other }, true), (new object[0], false) }) {
+					browser.BrowserLogic.BrowseContextRecordIds = new Libraries.Collections.Set<object>(selected);
+					Assert.Equal(enabled, close.Enabled);
+				}
 			});
 		}
 		// A task made in its editor, then a work order made from it (New Work Order from Task), which takes the task's fields and starts as a Draft.
@@ -137,7 +163,7 @@ namespace Dalsavik.Tests {
 				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
 				Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, 'Shop')", costCenter);
 				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, costCenter);
-				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO1', @P1, @P2, '2026-01-05', '2026-01-06', 0)", workOrder, location, model);
+				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO1', @P1, @P2, '2026-01-05 19:28', '2026-01-07 16:00', 0)", workOrder, location, model);
 				Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") VALUES (@P0, @P1, '2026-01-05', '2026-01-05', 0, @P2)", Guid.NewGuid(), workOrder, KnownIds.WorkOrderStateOpenId);
 			}
 			var app = new BehindTheLicenceCheck("Org " + dbName, connection);

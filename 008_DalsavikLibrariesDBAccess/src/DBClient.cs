@@ -853,8 +853,10 @@ namespace Dalsavik.Libraries.DBAccess {
 									if(constraintRow!=null) {
 										// the row we found will be handled by this algorithm if added, but if it is unchanged then we are dealing with
 										// a constraint to an existing row in the server. This will already be resolved so skip it.
+										// A modified record goes first when its added record or derived record links to it: their triggers may rewrite it (a new
+										// state history record makes itself its work order's current one; a postal address's code is its location's).
 										if(
-											constraintRow.RowState==DataRowState.Added
+											(constraintRow.RowState==DataRowState.Added || constraintRow.RowState==DataRowState.Modified && (rowtoUpdate.Key.RowState==DataRowState.Added || col.LinkageType==DBILibrary.DBI_Relation.LinkageTypes.Base))
 											&& constraintRow!=rowtoUpdate.Key // a row constraining itself imposes no ordering.
 										)
 										{

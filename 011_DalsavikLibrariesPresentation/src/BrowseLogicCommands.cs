@@ -187,8 +187,8 @@ namespace Dalsavik.Libraries.Presentation {
 				Update();
 			}
 			private void Update() {
-				Position first = Browser.BrowserSelectionPositioner.StartPosition.Next;
-				bool e = !first.IsEnd && first.Next.IsEnd;
+				// The selection positioner has a current position only while exactly one record is selected (HandleBrowseContextChanged).
+				bool e = Browser.BrowserSelectionPositioner.CurrentPosition != null;
 				if (e != pEnabled) {
 					pEnabled = e;
 					EnabledChanged?.Invoke();

@@ -43,7 +43,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// Same deal with end date
 			TblColumnNode.New(Path.T.WorkOrderStateHistory.F.WorkOrderID.F.StartDateEstimate , new TblLayoutNode.ICtorArg[] { new ECol(Fmt.SetId(WorkOrderStartDateEstimateId))}),
 			TblColumnNode.New(Path.T.WorkOrderStateHistory.F.WorkOrderID.F.EndDateEstimate , new TblLayoutNode.ICtorArg[] { new ECol(Fmt.SetId(WorkOrderEndDateEstimateId))}),
-				TblUnboundControlNode.New(KB.K("Work Duration"), new IntervalTypeInfo(new TimeSpan(1, 0, 0, 0, 0), new TimeSpan(1, 0, 0, 0, 0), TimeSpan.MaxValue, false),
+				TblUnboundControlNode.New(KB.K("Work Duration"), new IntervalTypeInfo(new TimeSpan(0, 0, 0, 0, 10), new TimeSpan(1, 0, 0, 0, 0), TimeSpan.MaxValue, false),
 					new TblLayoutNode.ICtorArg[] { new ECol(Fmt.SetId(WorkOrderDurationEstimateId), ECol.RestrictPerGivenPath(Path.T.WorkOrderStateHistory.F.WorkOrderID.F.EndDateEstimate, 0))}),
 			// Show any downtime in/out for the work order
 			TblColumnNode.New(Path.T.WorkOrderStateHistory.F.WorkOrderID.F.Downtime
