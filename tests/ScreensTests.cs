@@ -109,7 +109,8 @@ namespace Dalsavik.Tests {
 
 		/// <summary>
 		/// Contacts > Postal Address: New opens with its tabs of contacts, units, storerooms and temporary storage at the address (each
-		/// the browser registered for its table) and saves the typed address; Edit opens the saved one.
+		/// the browser registered for its table) and saves the typed address; Edit opens the saved one and saves its code and its location's
+		/// description changed together.
 		/// </summary>
 		[UIFact]
 		public void PostalAddressNewAndEdit() {
@@ -138,10 +139,77 @@ namespace Dalsavik.Tests {
 			}
 			form = Edit(ui, db, tbl, EdtMode.Edit, id);
 			try {
-				Assert.Equal("Head Office", Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().First().Value);
+				var inputs = Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().ToList();
+				Assert.Equal("Head Office", inputs[0].Value);
+				inputs[0].Value = "Main Office";
+				inputs[1].Value = "Reception";
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			} finally {
 				form.CloseForm(UIDialogResult.Cancel);
 				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.Location, null, null, null);
+				var row = Assert.Single(ds.T.Location.Rows.Cast<dsMB.LocationRow>());
+				Assert.Equal(new[] { "Main Office", "Reception" }, new[] { row.F.Code, row.F.Desc });
+			}
+		}
+
+		/// <summary>
+		/// Coding Definitions > Work Order Priority, New: a save refused for a duplicate code saves once the code is corrected.
+		/// </summary>
+		[UIFact]
+		public void WorkOrderPrioritySavesAfterItsDuplicateCodeIsCorrected() {
+			var db = Open(out UIFactory ui);
+			var tbl = Screen("Coding Definitions", "Work Order Priority");
+			for (int i = 0; i < 2; i++) {
+				var form = Edit(ui, db, tbl, EdtMode.New, new object[] { null });
+				try {
+					var inputs = Inputs(form);
+					inputs[0].Value = "P1";
+					inputs[2].Value = (short)1;
+					if (i == 1) {
+						Assert.ThrowsAny<System.Exception>(() => form.EditControl.EditorLogic.SaveBeforeCloseAction());
+						inputs[0].Value = "P2";
+					}
+					form.EditControl.EditorLogic.SaveBeforeCloseAction();
+				} finally {
+					form.CloseForm(UIDialogResult.Cancel);
+					System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+				}
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.WorkOrderPriority, null, null, null);
+				Assert.Equal(new[] { "P1", "P2" }, ds.T.WorkOrderPriority.Rows.Cast<dsMB.WorkOrderPriorityRow>().Select(r => r.F.Code).OrderBy(c => c));
+			}
+		}
+
+		/// <summary>
+		/// Work Orders > Work Order Assignee, New: the assignee's contact is picked and the record saves with its Receive Notification box untouched (off).
+		/// </summary>
+		[UIFact]
+		public void WorkOrderAssigneeSavesWithItsNotificationUntouched() {
+			var db = Open(out UIFactory ui);
+			xyzzy.WorkOrderLaborLicenseGroup.SetEnabled(true);
+			object contact;
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.Contact);
+				var row = ds.T.Contact.AddNewContactRow();
+				row.F.Code = "Fitter";
+				db.Update(ds);
+				contact = row.F.Id;
+			}
+			var form = Edit(ui, db, Screen("Work Orders", "Work Order Assignee"), EdtMode.New, new object[] { null });
+			try {
+				Inputs(form).OfType<BrowseControlWithValue>().First().Value = new Libraries.Collections.Set<object> { contact };
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.WorkOrderAssignee, null, null, null);
+				Assert.False(Assert.Single(ds.T.WorkOrderAssignee.Rows.Cast<dsMB.WorkOrderAssigneeRow>()).F.ReceiveNotification);
 			}
 		}
 

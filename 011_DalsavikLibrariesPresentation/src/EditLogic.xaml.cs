@@ -299,7 +299,7 @@ namespace Dalsavik.Libraries.Presentation
 							// No changes allowed during save process.
 							SuspendBeforeRecordOp();
 							thisRowIDs=SaveRecord(updateOptions);
-						} catch (Exception) {
+						} catch (System.Exception) {
 							// On failure the suspension is undone here, before the outer handler
 							// restores the state, so the controls keep working with the unsaved
 							// data.

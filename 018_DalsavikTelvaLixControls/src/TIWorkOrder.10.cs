@@ -409,7 +409,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// column.
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderStateHistory, new DelayedCreateTbl(() => {
 				return new CompositeTbl(Database.dsMB.Schema.T.WorkOrderStateHistory, TId.WorkOrderStateHistory, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.Number), BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderStateHistory.F.EffectiveDate), BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateID.F.Code), BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderStateHistoryStatusID.F.Code)) },
-					null, CompositeView.ChangeEditTbl(FindDelayedEditTbl(Database.dsMB.Schema.T.WorkOrderStateHistory)));
+					null, CompositeView.ChangeEditTbl(FindDelayedEditTbl(Database.dsMB.Schema.T.WorkOrderStateHistory), NoNewMode));
 			}));
 			// The same builder is called with opposite flags. true gives the assignee browsette
 			// seen from a work order, and false gives the work order browsette seen from an
@@ -419,7 +419,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// Create an Edit/Browse Tbl for DB Administrator to view, and which is available for export/import.
 			TblRegistry.DefineTbl(Database.dsMB.Schema.T.WorkOrderAssignee, () => {
 				return new Tbl(Database.dsMB.Schema.T.WorkOrderAssignee, TId.WorkOrderAssignee, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new BTbl(BTbl.ListColumn(Database.dsMB.Path.T.WorkOrderAssignee.F.ContactID.F.Code)), new ETbl() },
-					WorkOrderAssignmentAllBrowsetteLayout(TId.WorkOrderBrowsetteTitle));
+					WorkOrderAssignmentAllBrowsetteLayout(TId.WorkOrderBrowsetteTitle), Init.OnLoadNew(Database.dsMB.Path.T.WorkOrderAssignee.F.ReceiveNotification, new ConstantValue(false)));
 			});
 			// This registration refers to the WorkOrderAssignee table defined just above, so it
 			// has to come after the DefineTbl call.
