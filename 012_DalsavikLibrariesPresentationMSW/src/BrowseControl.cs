@@ -389,10 +389,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		private void ScheduleResync() {
 			// A resync is wanted when the control is out of date and on screen, or when a
-			// selection from an editor save or from the list is waiting. The callback is only
-			// scheduled when a form exists.
-			if ((SynchronizationState != SynchronizationStates.UpToDate && Visible && Created) || SelectFromEditorSavePending != null || SelectFromControlPending)
-				if (ContainingForm != null) {
+			// selection from an editor save or from the list is waiting. The callback looks for
+			// the form when it runs: a browser shown again is made visible as it leaves the
+			// parking area, before it joins the form's pane.
+			if ((SynchronizationState != SynchronizationStates.UpToDate && Visible && Created) || SelectFromEditorSavePending != null || SelectFromControlPending) {
 					bool gotError = false;
 					// Callbacks with the same identifier are presumably coalesced by the idle
 					// service. The callback then visits every browser in the form, not only this
