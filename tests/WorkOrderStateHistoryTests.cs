@@ -92,7 +92,7 @@ namespace Dalsavik.Tests {
 					Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done", new DateTime(2026, 1, 7, 16, 0, 0), new DateTime(1900, 1, 1, 3, 0, 0) }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\", W.\"EndDateEstimate\", W.\"Downtime\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
 			});
 		}
-		// The Open Work Order browser's Close follows the selected row: enabled with either of two work orders selected, not with none.
+		// The Open Work Order browser's Close and View follow the selected row: enabled with either of two work orders selected, not with none.
 		[UIFact]
 		public void BrowserStateVerbsFollowTheSelection() {
 			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
@@ -101,22 +101,46 @@ namespace Dalsavik.Tests {
 					Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO2', @P1, @P2, '2026-01-05', '2026-01-06', 0)", other, location, model);
 					Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") VALUES (@P0, @P1, '2026-01-05', '2026-01-05', 0, @P2)", Guid.NewGuid(), other, KnownIds.WorkOrderStateOpenId);
 				}
-				var main = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
-				TreeViewMenu tree = null;
-				main.VisitChildren<TreeViewMenu>(t => tree = t);
-				TreeViewManager.Node node = tree.RootNode;
-				foreach (var name in new[] { "Work Orders", "Open Work Order" })
-					node = Enumerable.Range(0, node.Count).Select(i => (TreeViewMenu.Node)node[i]).Single(n => n.Text == name);
-				tree.SelectMatchingCommand((TreeViewMenu.Node)node);
-				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
-				BrowseControl browser = null;
-				main.VisitChildren<BrowseControl>(b => browser = b.TblSchema == dsMB.Schema.T.WorkOrder ? b : browser);
+				var browser = ShowBrowser("Open Work Order");
 				var close = browser.BrowserLogic.Commands.Nodes.Single(n => n.Caption.Translate() == "Close").ContextualCommand;
+				var view = browser.BrowserLogic.Commands.Nodes.Single(n => n.Subnodes != null).Subnodes.Nodes.Single(n => n.Caption.Translate() == "View").ContextualCommand;
 				foreach (var (selected, enabled) in new[] { (new object[] { workOrder }, true), (new object[] { other }, true), (new object[0], false) }) {
 					browser.BrowserLogic.BrowseContextRecordIds = new Libraries.Collections.Set<object>(selected);
 					Assert.Equal(enabled, close.Enabled);
+					Assert.Equal(enabled, view.Enabled);
 				}
 			});
+		}
+		// The Closed Work Order browser, shown again after a work order was closed while another browser was on screen, lists it.
+		[UIFact]
+		public void BrowserShownAgainListsChanges() {
+			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
+				var history = ((DelayedConstruction<StateHistoryUITable>)typeof(TIWorkOrder).GetField("WorkOrderHistoryTable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null)).Value;
+				var closed = ShowBrowser("Closed Work Order");
+				ShowBrowser("Open Work Order");
+				SaveNew(ui, db, history.CloseTbl.Tbl, Set(history.HistoryTable.LinkToRecord, workOrder));
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				Assert.Same(closed, ShowBrowser("Closed Work Order"));
+				var listed = new List<object>();
+				closed.BrowserLogic.IterateOverAllRecords(id => { listed.Add(id); return true; });
+				Assert.Equal(new object[] { workOrder }, listed);
+			});
+		}
+		/// <summary>
+		/// Select the Work Orders node named in the main window's tree, and return the work order browser it shows.
+		/// </summary>
+		static BrowseControl ShowBrowser(string name) {
+			var main = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<DataForm>().Single();
+			TreeViewMenu tree = null;
+			main.VisitChildren<TreeViewMenu>(t => tree = t);
+			TreeViewManager.Node node = tree.RootNode;
+			foreach (var text in new[] { "Work Orders", name })
+				node = Enumerable.Range(0, node.Count).Select(i => (TreeViewMenu.Node)node[i]).Single(n => n.Text == text);
+			tree.SelectMatchingCommand((TreeViewMenu.Node)node);
+			Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+			BrowseControl browser = null;
+			main.VisitChildren<BrowseControl>(b => browser = b.TblSchema == dsMB.Schema.T.WorkOrder && b.Visible ? b : browser);
+			return browser;
 		}
 		// A task made in its editor, then a work order made from it (New Work Order from Task), which takes the task's fields and the number
 		// typed, and starts as a Draft.

@@ -242,7 +242,7 @@ namespace Dalsavik.Libraries.Presentation {
 			public PerViewCommand(BrowseLogic browser, ref RowContentChangedHandler notifier) {
 				Browser = browser;
 				Commands = new MultiCommandIfAllEnabled[browser.NTotalCompositeViews];
-				EnabledChangedHandler = () => EnabledChanged?.Invoke();
+				EnabledChangedHandler = Update;
 				notifier += Update;
 			}
 			public void AddCommand(ICommand command, int viewIndex) {

@@ -389,21 +389,21 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		private void ScheduleResync() {
 			// A resync is wanted when the control is out of date and on screen, or when a
-			// selection from an editor save or from the list is waiting. The callback is only
-			// scheduled when a form exists.
-			if ((SynchronizationState != SynchronizationStates.UpToDate && Visible && Created) || SelectFromEditorSavePending != null || SelectFromControlPending)
-				if (ContainingForm != null) {
-					bool gotError = false;
-					// Callbacks with the same identifier are presumably coalesced by the idle
-					// service. The callback then visits every browser in the form, not only this
-					// one.
-					Application.Instance.GetInterface<IIdleCallback>().ScheduleIdleCallback(ResyncCallbackIdentifier, delegate () {
-						if (ContainingForm != null && !ContainingForm.IsDisposed) {
-							// Resynchronize the browsers in the form, stopping at the first one that reports an error.
-							ContainingForm.VisitChildren<BrowseControl>((bc) => { if (!gotError) bc.OnIdleHandler(ref gotError); });
-						}
-					});
-				}
+			// selection from an editor save or from the list is waiting. The callback finds the form
+			// when it runs: under Mono a browser moved from the parking panel into a form shows while it
+			// has no parent (and no form), and is not shown again once it is in the form.
+			if ((SynchronizationState != SynchronizationStates.UpToDate && Visible && Created) || SelectFromEditorSavePending != null || SelectFromControlPending) {
+				bool gotError = false;
+				// Callbacks with the same identifier are presumably coalesced by the idle
+				// service. The callback then visits every browser in the form, not only this
+				// one.
+				Application.Instance.GetInterface<IIdleCallback>().ScheduleIdleCallback(ResyncCallbackIdentifier, delegate () {
+					if (ContainingForm != null && !ContainingForm.IsDisposed) {
+						// Resynchronize the browsers in the form, stopping at the first one that reports an error.
+						ContainingForm.VisitChildren<BrowseControl>((bc) => { if (!gotError) bc.OnIdleHandler(ref gotError); });
+					}
+				});
+			}
 		}
 		private readonly object ResyncCallbackIdentifier;
 		private readonly bool ElideForcedColumns;
