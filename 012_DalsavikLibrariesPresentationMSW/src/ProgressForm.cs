@@ -131,7 +131,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					} else {
 						_ = progressForm.Invoke(new InvokeDelegate(() => {
 							try {
-								progressForm.Close();
+								// Its dialog result ends the form's ShowDialog: under Mono a Close (WM_CLOSE) is dropped while another
+								// modal form (the dialog whose button started the run) is the active one.
+								progressForm.CloseForm(XAF.UI.UIDialogResult.OK);
 								// Completion is recorded only if Close succeeded; a failed Close
 								// leaves a later Complete free to try again.
 								completed = true;
