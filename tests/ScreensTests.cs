@@ -62,6 +62,27 @@ namespace Dalsavik.Tests {
 			return form;
 		}
 
+		/// <summary>
+		/// Fills the editor, saves it and closes it (with Cancel: a refused save leaves nothing behind).
+		/// </summary>
+		static void SaveAndClose(EditForm form, System.Action fill) {
+			try {
+				fill();
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+			} finally {
+				form.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
+			}
+		}
+		static object AContact(MB3Client db, string code) {
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.Contact);
+				var row = ds.T.Contact.AddNewContactRow();
+				row.F.Code = code;
+				db.Update(ds);
+				return row.F.Id;
+			}
+		}
 		static System.Collections.Generic.List<IInputControl> Inputs(EditForm form) {
 			var inputs = new System.Collections.Generic.List<IInputControl>();
 			form.VisitChildren<IInputControl>(c => inputs.Add(c));
@@ -86,7 +107,7 @@ namespace Dalsavik.Tests {
 			var db = Open(out UIFactory ui);
 			var building = APostalAddress(db, "Building");
 			var form = Edit(ui, db, Screen("Units", "Sub Location"), EdtMode.New, new object[] { null });
-			try {
+			SaveAndClose(form, () => {
 				var inputs = Inputs(form);
 				inputs[1].Value = "Room";
 				Assert.Equal("Record not saved because of invalid form values.", Assert.ThrowsAny<System.Exception>(() => form.EditControl.EditorLogic.SaveBeforeCloseAction()).Message);
@@ -94,11 +115,7 @@ namespace Dalsavik.Tests {
 				Assert.Equal(TILocations.AllLocationBrowseTblCreator.Tbl, ((BrowseControlWithValue)inputs[2]).TInfo);
 				((BrowseControlWithValue)inputs[2]).Value = new Libraries.Collections.Set<object> { building };
 				inputs[4].Value = "Second floor";
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			} finally {
-				form.CloseForm(UIDialogResult.Cancel);
-				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-			}
+			});
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.RelativeLocation, null, null, null);
 				var row = Assert.Single(ds.T.RelativeLocation.Rows.Cast<dsMB.RelativeLocationRow>());
@@ -117,7 +134,7 @@ namespace Dalsavik.Tests {
 			var db = Open(out UIFactory ui);
 			var tbl = Screen("Contacts", "Postal Address");
 			var form = Edit(ui, db, tbl, EdtMode.New, new object[] { null });
-			try {
+			SaveAndClose(form, () => {
 				var inputs = Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().ToList();
 				var tabs = new System.Collections.Generic.List<BrowseControl>();
 				form.VisitChildren<BrowseControl>(b => tabs.Add(b));
@@ -125,11 +142,7 @@ namespace Dalsavik.Tests {
 				Assert.Contains(TILocations.UnitBrowseTblCreator.Tbl, tabs.Select(b => b.TInfo));
 				inputs[0].Value = "Head Office";
 				inputs[4].Value = "Oslo";
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			} finally {
-				form.CloseForm(UIDialogResult.Cancel);
-				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-			}
+			});
 			object id;
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.PostalAddress, null, null, null);
@@ -138,49 +151,16 @@ namespace Dalsavik.Tests {
 				id = row.F.Id;
 			}
 			form = Edit(ui, db, tbl, EdtMode.Edit, id);
-			try {
+			SaveAndClose(form, () => {
 				var inputs = Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().ToList();
 				Assert.Equal("Head Office", inputs[0].Value);
 				inputs[0].Value = "Main Office";
 				inputs[1].Value = "Reception";
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			} finally {
-				form.CloseForm(UIDialogResult.Cancel);
-				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-			}
+			});
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.Location, null, null, null);
 				var row = Assert.Single(ds.T.Location.Rows.Cast<dsMB.LocationRow>());
 				Assert.Equal(new[] { "Main Office", "Reception" }, new[] { row.F.Code, row.F.Desc });
-			}
-		}
-
-		/// <summary>
-		/// Coding Definitions > Work Order Priority, New: a save refused for a duplicate code saves once the code is corrected.
-		/// </summary>
-		[UIFact]
-		public void WorkOrderPrioritySavesAfterItsDuplicateCodeIsCorrected() {
-			var db = Open(out UIFactory ui);
-			var tbl = Screen("Coding Definitions", "Work Order Priority");
-			for (int i = 0; i < 2; i++) {
-				var form = Edit(ui, db, tbl, EdtMode.New, new object[] { null });
-				try {
-					var inputs = Inputs(form);
-					inputs[0].Value = "P1";
-					inputs[2].Value = (short)1;
-					if (i == 1) {
-						Assert.ThrowsAny<System.Exception>(() => form.EditControl.EditorLogic.SaveBeforeCloseAction());
-						inputs[0].Value = "P2";
-					}
-					form.EditControl.EditorLogic.SaveBeforeCloseAction();
-				} finally {
-					form.CloseForm(UIDialogResult.Cancel);
-					System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-				}
-			}
-			using (var ds = new dsMB(db)) {
-				db.ViewOnlyRows(ds, dsMB.Schema.T.WorkOrderPriority, null, null, null);
-				Assert.Equal(new[] { "P1", "P2" }, ds.T.WorkOrderPriority.Rows.Cast<dsMB.WorkOrderPriorityRow>().Select(r => r.F.Code).OrderBy(c => c));
 			}
 		}
 
@@ -191,22 +171,11 @@ namespace Dalsavik.Tests {
 		public void WorkOrderAssigneeSavesWithItsNotificationUntouched() {
 			var db = Open(out UIFactory ui);
 			xyzzy.WorkOrderLaborLicenseGroup.SetEnabled(true);
-			object contact;
-			using (var ds = new dsMB(db)) {
-				ds.EnsureDataTableExists(dsMB.Schema.T.Contact);
-				var row = ds.T.Contact.AddNewContactRow();
-				row.F.Code = "Fitter";
-				db.Update(ds);
-				contact = row.F.Id;
-			}
+			var contact = AContact(db, "Fitter");
 			var form = Edit(ui, db, Screen("Work Orders", "Work Order Assignee"), EdtMode.New, new object[] { null });
-			try {
+			SaveAndClose(form, () => {
 				Inputs(form).OfType<BrowseControlWithValue>().First().Value = new Libraries.Collections.Set<object> { contact };
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			} finally {
-				form.CloseForm(UIDialogResult.Cancel);
-				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-			}
+			});
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.WorkOrderAssignee, null, null, null);
 				Assert.False(Assert.Single(ds.T.WorkOrderAssignee.Rows.Cast<dsMB.WorkOrderAssigneeRow>()).F.ReceiveNotification);
@@ -242,25 +211,14 @@ namespace Dalsavik.Tests {
 			var db = Open(out UIFactory ui);
 			xyzzy.PurchasingLicenseGroup.SetEnabled(true);
 			var office = APostalAddress(db, "Office");
-			object buyer;
-			using (var ds = new dsMB(db)) {
-				ds.EnsureDataTableExists(dsMB.Schema.T.Contact);
-				var row = ds.T.Contact.AddNewContactRow();
-				row.F.Code = "Buyer";
-				db.Update(ds);
-				buyer = row.F.Id;
-			}
+			var buyer = AContact(db, "Buyer");
 			var form = Edit(ui, db, Screen("Administration", "Company Information"), EdtMode.Edit, new object[] { null });
-			try {
+			SaveAndClose(form, () => {
 				var pickers = Inputs(form).OfType<BrowseControlWithValue>().ToList();
 				Assert.Equal(new[] { TIGeneralMB3.ContactBrowseTblCreator.Tbl, TILocations.AllLocationBrowseTblCreator.Tbl }, pickers.Select(p => p.TInfo));
 				pickers[0].Value = buyer;
 				pickers[1].Value = office;
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			} finally {
-				form.CloseForm(UIDialogResult.Cancel);
-				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-			}
+			});
 			using (var ds = new dsMB(db)) {
 				db.ViewAdditionalVariables(ds, dsMB.Schema.V.CompanyLocationID, dsMB.Schema.V.PurchaserContactID);
 				Assert.Equal(office, ds.V.CompanyLocationID.Value);
@@ -289,17 +247,13 @@ namespace Dalsavik.Tests {
 			form.VisitChildren<BrowseControl>(b => translations = b.TInfo);
 			form.CloseForm(UIDialogResult.Cancel);
 			form = Edit(ui, db, translations, EdtMode.New, new object[] { null });
-			try {
+			SaveAndClose(form, () => {
 				var inputs = Inputs(form);
 				Assert.Equal(TIGeneralMB3.UserMessageKeyPickerTblCreator.Tbl, ((BrowseControlWithValue)inputs[0]).TInfo);
 				inputs[0].Value = new Libraries.Collections.Set<object> { key };
 				inputs[2].Value = 1044;
 				inputs[3].Value = "Hei";
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			} finally {
-				form.CloseForm(UIDialogResult.Cancel);
-				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-			}
+			});
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.UserMessageTranslation, null, null, null);
 				var row = Assert.Single(ds.T.UserMessageTranslation.Rows.Cast<dsMB.UserMessageTranslationRow>());
@@ -310,29 +264,35 @@ namespace Dalsavik.Tests {
 
 		/// <summary>
 		/// Coding Definitions > Work Order Priority, New: the Rank typed key by key, "1x" (text that does not parse) marks the field
-		/// invalid and the save is refused with the program still running; a backspace leaves "1", which is saved.
+		/// invalid and the save is refused with the program still running; a backspace leaves "1", which is saved. A second P1 is
+		/// refused as a duplicate and saves once its code is corrected.
 		/// </summary>
 		[UIFact]
-		public void WorkOrderPriorityRankTypedKeyByKey() {
+		public void WorkOrderPriorityRankTypedKeyByKeyAndDuplicateCodeCorrected() {
 			var db = Open(out UIFactory ui);
-			var form = Edit(ui, db, Screen("Coding Definitions", "Work Order Priority"), EdtMode.New, new object[] { null });
-			try {
+			var tbl = Screen("Coding Definitions", "Work Order Priority");
+			var form = Edit(ui, db, tbl, EdtMode.New, new object[] { null });
+			SaveAndClose(form, () => {
 				var inputs = Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().ToList();
-				inputs[0].Value = "Urgent";
+				inputs[0].Value = "P1";
 				var rank = inputs[2];
 				foreach (char c in "1x")
 					rank.Text += c;
 				Assert.NotNull(rank.ValueStatus);
 				Assert.Equal("Record not saved because of invalid form values.", Assert.ThrowsAny<System.Exception>(() => form.EditControl.EditorLogic.SaveBeforeCloseAction()).Message);
 				rank.Text = "1";
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			} finally {
-				form.CloseForm(UIDialogResult.Cancel);
-				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-			}
+			});
+			form = Edit(ui, db, tbl, EdtMode.New, new object[] { null });
+			SaveAndClose(form, () => {
+				var inputs = Inputs(form);
+				inputs[0].Value = "P1";
+				inputs[2].Value = (short)2;
+				Assert.ThrowsAny<System.Exception>(() => form.EditControl.EditorLogic.SaveBeforeCloseAction());
+				inputs[0].Value = "P2";
+			});
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.WorkOrderPriority, null, null, null);
-				Assert.Equal(1, Assert.Single(ds.T.WorkOrderPriority.Rows.Cast<dsMB.WorkOrderPriorityRow>()).F.Rank);
+				Assert.Equal(new[] { "P1:1", "P2:2" }, ds.T.WorkOrderPriority.Rows.Cast<dsMB.WorkOrderPriorityRow>().Select(r => r.F.Code + ":" + r.F.Rank).OrderBy(c => c));
 			}
 		}
 
@@ -359,18 +319,14 @@ namespace Dalsavik.Tests {
 				trade = t.F.Id;
 			}
 			var form = Edit(ui, db, Screen("Resources", "Per Job Outside"), EdtMode.New, new object[] { null });
-			try {
+			SaveAndClose(form, () => {
 				var inputs = Inputs(form);
 				var pickers = inputs.OfType<BrowseControlWithValue>().ToList();
 				Assert.Equal(new[] { TIGeneralMB3.VendorBrowseTblCreator.Tbl, TIGeneralMB3.TradeBrowseTblCreator.Tbl }, pickers.Select(p => p.TInfo));
 				inputs[0].Value = "Walls";
 				pickers[0].Value = new Libraries.Collections.Set<object> { vendor };
 				pickers[1].Value = new Libraries.Collections.Set<object> { trade };
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
-			} finally {
-				form.CloseForm(UIDialogResult.Cancel);
-				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs
-			}
+			});
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.OtherWorkOutside, null, null, null);
 				var row = Assert.Single(ds.T.OtherWorkOutside.Rows.Cast<dsMB.OtherWorkOutsideRow>());
