@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using Dalsavik.Libraries;
 using Dalsavik.Libraries.DBAccess;
 using Dalsavik.Libraries.DBILibrary;
@@ -82,7 +81,7 @@ namespace Dalsavik.Tests {
 		[UIFact]
 		public void CloseWritesStateHistory() {
 			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
-				var history = ((DelayedConstruction<StateHistoryUITable>)typeof(TIWorkOrder).GetField("WorkOrderHistoryTable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null)).Value;
+				var history = TIWorkOrder.WorkOrderHistoryTable.Value;
 				var toRecord = Set(history.HistoryTable.LinkToRecord, workOrder);
 				Assert.ThrowsAny<System.Exception>(() => SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.EndDateEstimate, null)));
 				using (var c = Fixture.Open(dbName))
@@ -115,7 +114,7 @@ namespace Dalsavik.Tests {
 		[UIFact]
 		public void BrowserShownAgainListsChanges() {
 			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
-				var history = ((DelayedConstruction<StateHistoryUITable>)typeof(TIWorkOrder).GetField("WorkOrderHistoryTable", BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static).GetValue(null)).Value;
+				var history = TIWorkOrder.WorkOrderHistoryTable.Value;
 				var closed = ShowBrowser("Closed Work Order");
 				ShowBrowser("Open Work Order");
 				SaveNew(ui, db, history.CloseTbl.Tbl, Set(history.HistoryTable.LinkToRecord, workOrder));

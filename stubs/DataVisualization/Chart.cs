@@ -10,8 +10,8 @@ using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting {
 	public enum SeriesChartType { StackedBar = 12, StackedColumn = 13 }
-	public enum ChartValueType { Auto, Double, Single, Int32, Int64, UInt32, UInt64, String, DateTime, Date, Time, DateTimeOffset }
-	public enum Docking { Top, Right, Bottom, Left }
+	public enum ChartValueType { Auto, Int64, String, DateTime, Date }
+	public enum Docking { Top, Right }
 
 	public abstract class ChartNamedElement {
 		internal Chart Chart;
@@ -69,7 +69,7 @@ namespace System.Windows.Forms.DataVisualization.Charting {
 		readonly Chart Chart;
 		readonly string Prefix;
 		internal ChartNamedElementCollection(Chart chart, string prefix) { Chart = chart; Prefix = prefix; }
-		public string NextUniqueName() {
+		string NextUniqueName() {
 			for (int i = 1; ; ++i)
 				if (this.All(e => e.Name != Prefix + i))
 					return Prefix + i;
