@@ -23,6 +23,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			MaxSelectionCount = 1;
 			ShowToday = false;
 			ShowTodayCircle = false;
+			// Mono lays each day name and number out in a cell Font.Height high, a pixel short of the line its text layout gives
+			// the font (DejaVu Sans 8.25: 13 against 14), and its cell format's LineLimit then draws none of them; lift that limit.
+			if (typeof(System.Windows.Forms.MonthCalendar).GetField("centered_format", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(this) is System.Drawing.StringFormat cellFormat)
+				cellFormat.FormatFlags &= ~System.Drawing.StringFormatFlags.LineLimit;
 			// Accepts only types whose step is exactly one day, since a date cell cannot represent
 			// any time of day.
 			if ((TimeSpan)((OrderedContinuousTypeInfo)typeInfo).NativeEpsilon(typeof(TimeSpan)) != TimeSpan.FromDays(1))
