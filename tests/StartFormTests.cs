@@ -18,7 +18,7 @@ namespace Dalsavik.Tests
 		readonly SqlServerStandInFixture Fixture;
 		public StartFormTests(SqlServerStandInFixture fixture) { Fixture = fixture; }
 
-		static IEnumerable<WinForms.Control> All(WinForms.Control c) => c.Controls.Cast<WinForms.Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+		internal static IEnumerable<WinForms.Control> All(WinForms.Control c) => c.Controls.Cast<WinForms.Control>().SelectMany(x => new[] { x }.Concat(All(x)));
 		static object Invoke(object target, string method, params object[] args) => target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(target, args);
 
 		MB3Client.MBConnectionDefinition Connection(string dbName) => new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
