@@ -126,8 +126,8 @@ namespace Dalsavik.Tests {
 
 		/// <summary>
 		/// Contacts > Postal Address: New opens with its tabs of contacts, units, storerooms and temporary storage at the address (each
-		/// the browser registered for its table) and saves the typed address; Edit opens the saved one and saves its code and its location's
-		/// description changed together.
+		/// the browser registered for its table) and saves the typed address, its comment typed over two lines (Return between them); Edit opens
+		/// the saved one, its comment on two lines, and saves its code and its location's description changed together.
 		/// </summary>
 		[UIFact]
 		public void PostalAddressNewAndEdit() {
@@ -142,6 +142,14 @@ namespace Dalsavik.Tests {
 				Assert.Contains(TILocations.UnitBrowseTblCreator.Tbl, tabs.Select(b => b.TInfo));
 				inputs[0].Value = "Head Office";
 				inputs[4].Value = "Oslo";
+				var comment = inputs[9];
+				foreach (char c in "first line\rsecond line") {	// typed as from the keyboard: each key down (offered to the form first), then its character
+					var key = System.Windows.Forms.Message.Create(comment.Handle, 0x100, (System.IntPtr)char.ToUpperInvariant(c), System.IntPtr.Zero);
+					var character = System.Windows.Forms.Message.Create(comment.Handle, 0x102, (System.IntPtr)c, System.IntPtr.Zero);
+					if (!comment.PreProcessMessage(ref key))
+						comment.WindowTarget.OnMessage(ref key);
+					comment.WindowTarget.OnMessage(ref character);
+				}
 			});
 			object id;
 			using (var ds = new dsMB(db)) {
@@ -154,13 +162,14 @@ namespace Dalsavik.Tests {
 			SaveAndClose(form, () => {
 				var inputs = Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().ToList();
 				Assert.Equal("Head Office", inputs[0].Value);
+				Assert.Equal(new[] { "first line", "second line" }, inputs[9].Lines);
 				inputs[0].Value = "Main Office";
 				inputs[1].Value = "Reception";
 			});
 			using (var ds = new dsMB(db)) {
 				db.ViewOnlyRows(ds, dsMB.Schema.T.Location, null, null, null);
 				var row = Assert.Single(ds.T.Location.Rows.Cast<dsMB.LocationRow>());
-				Assert.Equal(new[] { "Main Office", "Reception" }, new[] { row.F.Code, row.F.Desc });
+				Assert.Equal(new[] { "Main Office", "Reception", "first line\nsecond line" }, new[] { row.F.Code, row.F.Desc, row.F.Comment });
 			}
 		}
 
