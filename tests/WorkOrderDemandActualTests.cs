@@ -158,7 +158,8 @@ namespace Dalsavik.Tests {
 				var ui = app.GetInterface<UIFactory>();
 				// The demand editors of the work order editor's resource demand tab, and the actuals browsette of the labor demand's editor.
 				var demands = Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Demand);
-				SaveNew(ui, db, ViewEditor(demands, dsMB.Schema.T.DemandItem), (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
+				var itemDemandEditor = ViewEditor(demands, dsMB.Schema.T.DemandItem);
+				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
 					(dsMB.Path.T.DemandItem.F.Quantity, 12L));
 				var laborDemandEditor = ViewEditor(demands, dsMB.Schema.T.DemandLaborInside);
 				SaveNew(ui, db, laborDemandEditor, (dsMB.Path.T.DemandLaborInside.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandLaborInside.F.LaborInsideID, tradesman),
@@ -167,23 +168,44 @@ namespace Dalsavik.Tests {
 				using (var c = Fixture.Open(dbName))
 					demandLabor = Row(c, "SELECT \"Id\" FROM \"DemandLaborInside\"")[0];
 				SaveNew(ui, db, Browsette(laborDemandEditor, dsMB.Schema.T.ActualLaborInside), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
+				// An item demand of 3 and its actual of the remaining 3, then the actual's correction of -1 (-2.50), made by SQL as no
+				// screen opens the correction editors.
+				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItem.F.Quantity, 3L));
+				object demandItem;
+				using (var c = Fixture.Open(dbName))
+					demandItem = Row(c, "SELECT \"Id\" FROM \"DemandItem\" WHERE \"Quantity\" = 3")[0];
+				SaveNew(ui, db, Browsette(itemDemandEditor, dsMB.Schema.T.ActualItem), (dsMB.Path.T.ActualItem.F.DemandItemID, demandItem));
+				using (var c = Fixture.Open(dbName)) {
+					Guid correction = Guid.NewGuid();
+					Execute(c, "INSERT INTO \"AccountingTransaction\" (\"Id\", \"EntryDate\", \"EffectiveDate\", \"UserID\", \"Cost\", \"FromCostCenterID\", \"ToCostCenterID\") SELECT @P0, \"EntryDate\", \"EffectiveDate\", \"UserID\", -2.5, \"FromCostCenterID\", \"ToCostCenterID\" FROM \"AccountingTransaction\" WHERE \"Cost\" = 7.5", correction);
+					Execute(c, "INSERT INTO \"ActualItem\" (\"Id\", \"AccountingTransactionID\", \"DemandItemID\", \"Quantity\", \"CorrectionID\") SELECT @P0, @P0, \"DemandItemID\", -1, \"Id\" FROM \"ActualItem\"", correction);
+				}
 				var chargebackEditor = ViewEditor(Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Chargeback), dsMB.Schema.T.Chargeback);
 				var lineEditor = Browsette(chargebackEditor, dsMB.Schema.T.ChargebackLine);
 				// The Chargeback Activity tab's New follows the line editor's Create permission.
 				Assert.True(lineEditor.GetPermissionBasedDisabler(db.Session, TableOperationRightsGroup.TableOperation.Create).Enabled);
 				SaveNew(ui, db, lineEditor, (dsMB.Path.T.ChargebackLine.F.ChargebackID, chargeback),
 					(dsMB.Path.T.ChargebackLine.F.ChargebackLineCategoryID, category), (dsMB.Path.T.ChargebackLine.F.AccountingTransactionID.F.Cost, 45m));
+				SaveNew(ui, db, lineEditor, (dsMB.Path.T.ChargebackLine.F.ChargebackID, chargeback),
+					(dsMB.Path.T.ChargebackLine.F.ChargebackLineCategoryID, category), (dsMB.Path.T.ChargebackLine.F.AccountingTransactionID.F.Cost, 30.5m));
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();
 			}
 			using (var c = Fixture.Open(dbName)) {
-				Assert.Equal(new object[] { 12L, 31m, items, 1L }, Row(c, "SELECT DI.\"Quantity\", D.\"CostEstimate\", D.\"WorkOrderExpenseCategoryID\", D.\"DemandActualCalculationInitValue\" FROM \"DemandItem\" AS DI JOIN \"Demand\" AS D ON D.\"Id\" = DI.\"DemandID\" WHERE DI.\"ItemLocationID\" = '" + itemLocation + "'")
+				Assert.Equal(new object[] { 12L, 31m, items, 1L }, Row(c, "SELECT DI.\"Quantity\", D.\"CostEstimate\", D.\"WorkOrderExpenseCategoryID\", D.\"DemandActualCalculationInitValue\" FROM \"DemandItem\" AS DI JOIN \"Demand\" AS D ON D.\"Id\" = DI.\"DemandID\" WHERE DI.\"Quantity\" = 12")
 					.Select(v => v is int i ? (long)i : v is short s ? (long)s : v is byte b ? (long)b : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { 60m, trades, shop }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ActualLaborInside\" AS A JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\"")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
-				Assert.Equal(new object[] { 45m, shop, stores }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ChargebackLine\" AS L JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = L.\"AccountingTransactionID\"")
+				Assert.Equal(new object[] { 45m, shop, stores }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ChargebackLine\" AS L JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = L.\"AccountingTransactionID\" WHERE T.\"Cost\" = 45")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+				// The totals the schema's triggers keep: the item actual of 3 (7.50) corrected by -1 (-2.50) and the 3 hours (60.00)
+				// on their demands and the work order, the storeroom's 10 (25.00) less 2 (5.00), the chargeback's two lines.
+				Assert.Equal(new object[] { 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 65m, 8L, 20m, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 3), (SELECT \"ActualQuantity\" FROM \"DemandItem\" WHERE \"Quantity\" = 3),"
+					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandLaborInside\" AS V ON V.\"DemandID\" = D.\"Id\"), (SELECT \"ActualQuantity\" FROM \"DemandLaborInside\"), (SELECT \"TotalActual\" FROM \"WorkOrder\"),"
+					+ " (SELECT \"OnHand\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'), (SELECT \"TotalCost\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'),"
+					+ " (SELECT \"CorrectedQuantity\" FROM \"ActualItem\" WHERE \"Id\" = \"CorrectionID\"), (SELECT \"CorrectedCost\" FROM \"ActualItem\" WHERE \"Id\" = \"CorrectionID\"), (SELECT \"TotalCost\" FROM \"Chargeback\")")
+					.Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				var view = ((CompositeTbl)TIWorkOrder.WorkOrderTemporaryStorageTreeView.Tbl).TblViews[Convert.ToInt32(Row(c, "SELECT \"TableEnum\" FROM \"WorkOrderTemporaryStorage\" WHERE \"ItemLocationID\" = '" + binItem + "'")[0])];
 				Assert.Equal(dsMB.Schema.T.TemporaryItemLocation.Name, view.EditTbl.Schema?.Name);
 			}

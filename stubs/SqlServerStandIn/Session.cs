@@ -434,12 +434,16 @@ public partial class Session : IDisposable {
 	TriggerStatementBody Trigger(string name) => (TriggerStatementBody)(Routine(name, "TR") ?? Routine(name, "TR-"));
 
 	/// <summary>Runs an INSERT, UPDATE or DELETE, then its table's enabled AFTER triggers (one firing per statement,
-	/// with the rows in the temporary tables inserted and deleted).</summary>
+	/// with the rows in the temporary tables inserted and deleted). A trigger's own changes fire the triggers of the tables
+	/// they change (nested, each level with its own inserted and deleted, inserted1, inserted2...), but not that trigger again
+	/// (RECURSIVE_TRIGGERS OFF).</summary>
 	string Verb = "INSERT";
+	public int Nesting;
+	string Firing;
 
 	int Change(string sql, string table, TriggerActionType action, string rowsSql, List<string> columns) {
 		Verb = action.ToString().ToUpperInvariant();
-		var triggers = Meta("TR").Select(tr => Trigger(tr.Name)).Where(tr => tr.TriggerObject.Name.BaseIdentifier.Value.Equals(table, StringComparison.OrdinalIgnoreCase)
+		var triggers = Meta("TR").Select(tr => Trigger(tr.Name)).Where(tr => tr.Name.BaseIdentifier.Value != Firing && tr.TriggerObject.Name.BaseIdentifier.Value.Equals(table, StringComparison.OrdinalIgnoreCase)
 			&& tr.TriggerActions.Any(a => a.TriggerActionType == action)).ToList();
 		if (triggers.Count == 0) return Sql(sql);
 		bool began = TranCount == 0;
@@ -448,15 +452,18 @@ public partial class Session : IDisposable {
 			var ids = rowsSql == null ? null : "rowid IN (" + string.Join(", ", Rows(rowsSql).Select(r => r[0])) + ")";
 			var max = Scalar($"SELECT ifnull(max(rowid), 0) FROM {Translator.Id(table)}");
 			void Pseudo(string name, string where) {
+				name += Nesting + 1;
 				Sql($"DROP TABLE IF EXISTS temp.{name}; CREATE TEMP TABLE {name} AS SELECT * FROM {Translator.Id(table)} WHERE {where}");
 				Catalog[name] = Columns(table);
 			}
 			Pseudo("deleted", action == TriggerActionType.Insert ? "0" : ids);
 			int n = Sql(sql);
 			Pseudo("inserted", action == TriggerActionType.Delete ? "0" : action == TriggerActionType.Insert ? $"rowid > {max}" : ids);
-			var (saved, savedOut, savedColumns, savedNoCount) = (Vars, Out, UpdatedColumns, NoCount);
+			var (saved, savedOut, savedColumns, savedNoCount, savedFiring) = (Vars, Out, UpdatedColumns, NoCount, Firing);
 			(Vars, Out, UpdatedColumns) = (new(StringComparer.OrdinalIgnoreCase), null, columns); // a trigger's own results and counts are not sent
-			try { foreach (var tr in triggers) foreach (var st in tr.StatementList.Statements) if (Exec(st).Returned) break; } finally { (Vars, Out, UpdatedColumns, NoCount) = (saved, savedOut, savedColumns, savedNoCount); }
+			Nesting++;
+			try { foreach (var tr in triggers) { Firing = tr.Name.BaseIdentifier.Value; foreach (var st in tr.StatementList.Statements) if (Exec(st).Returned) break; } }
+			finally { (Vars, Out, UpdatedColumns, NoCount, Firing) = (saved, savedOut, savedColumns, savedNoCount, savedFiring); Nesting--; }
 			if (TranCount == 0) throw new SqlError(3609, "The transaction ended in the trigger. The batch has been aborted.");
 			if (began) Commit();
 			return n;

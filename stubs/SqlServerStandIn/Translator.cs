@@ -43,6 +43,7 @@ public class Translator {
 			foreach (var r in rows) S.Sql($"INSERT INTO temp.{Id(full)} VALUES ({string.Join(", ", r.Select(Literal))})");
 			return "temp." + Id(full);
 		}
+		if (n.SchemaIdentifier == null && S.Nesting > 0 && name.ToLowerInvariant() is "inserted" or "deleted") return "temp." + Id(name.ToLowerInvariant() + S.Nesting); // the running trigger's
 		return Q(Schema(n), name);
 	}
 
