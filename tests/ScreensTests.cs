@@ -204,20 +204,26 @@ namespace Dalsavik.Tests {
 
 		/// <summary>
 		/// Administration > Company Information, Edit: the company location and the purchasing contact are picked from the locations'
-		/// and contacts' browsers and saved in their variables.
+		/// and contacts' browsers and saved in their variables. The location is picked with the keys: Down opens its list, Down, Down
+		/// and Up move the highlighted row (Office, Warehouse, back to Office) and Enter picks it.
 		/// </summary>
 		[UIFact]
 		public void CompanyInformationPicksTheCompanyLocationAndPurchasingContact() {
 			var db = Open(out UIFactory ui);
 			xyzzy.PurchasingLicenseGroup.SetEnabled(true);
 			var office = APostalAddress(db, "Office");
+			APostalAddress(db, "Warehouse");
 			var buyer = AContact(db, "Buyer");
 			var form = Edit(ui, db, Screen("Administration", "Company Information"), EdtMode.Edit, new object[] { null });
 			SaveAndClose(form, () => {
 				var pickers = Inputs(form).OfType<BrowseControlWithValue>().ToList();
 				Assert.Equal(new[] { TIGeneralMB3.ContactBrowseTblCreator.Tbl, TILocations.AllLocationBrowseTblCreator.Tbl }, pickers.Select(p => p.TInfo));
 				pickers[0].Value = buyer;
-				pickers[1].Value = office;
+				var lists = new System.Collections.Generic.List<ComboBoxBase>();
+				form.VisitChildren<ComboBoxBase>(c => lists.Add(c));
+				foreach (var key in new[] { System.Windows.Forms.Keys.Down, System.Windows.Forms.Keys.Down, System.Windows.Forms.Keys.Down, System.Windows.Forms.Keys.Up, System.Windows.Forms.Keys.Enter })
+					Libraries.MSWindows.WinUser.SendMessage(lists[1].Handle, Libraries.MSWindows.WinUser.WM_KEYDOWN, (System.IntPtr)key, System.IntPtr.Zero);
+				Assert.Equal(office, pickers[1].Value);
 			});
 			using (var ds = new dsMB(db)) {
 				db.ViewAdditionalVariables(ds, dsMB.Schema.V.CompanyLocationID, dsMB.Schema.V.PurchaserContactID);

@@ -855,7 +855,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					bool old = InKeystrokeForwarding;
 					try {
 						InKeystrokeForwarding = true;
-						WinUser.SendMessage(((Control)routing.ReplacementTargetRole).Handle, m.Msg, m.WParam, m.LParam);
+						WinUser.SendMessage(((System.Windows.Forms.Control)routing.ReplacementTargetRole).Handle, m.Msg, m.WParam, m.LParam);
 						return true;
 					}
 					finally {
