@@ -9,6 +9,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 	public class DataForm : StatusForm<IContainable> {
 		public DataForm(UIFactory uiFactory, IContainable contents, IControl sc = null) : base(uiFactory, contents, sc) {
 		}
+		/// <summary>
+		/// The main window's help topic is that of the item its explorer shows.
+		/// </summary>
+		public override string GetHelpContext() {
+			return (FormContents as TreeViewExplorer)?.GetHelpContext();
+		}
 		// Our "Hidden" mode chosen by StatusBarHiddenMode is a "presentation mode of the form" and hence a UI field common to all child browsers.
 		private UIStatusBarChoiceDisplay StatusBarHiddenMode;
 		public enum ShowHiddenModes {
