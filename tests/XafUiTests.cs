@@ -88,5 +88,36 @@ namespace Dalsavik.Tests
 				window.Close();
 			}
 		}
+		[UIFact]
+		public void DateTimeDropDownFitsItsCaptionsAndDateLine()
+		{
+			var app = OrganizationWindowTests.NewOrganizationApplication();
+			UIFactory ui = app.GetInterface<UIFactory>();
+			var date = (DateTimeComboPicker)ui.CreateDateTimePicker(DateTimeTypeInfo.NonNullableHHMMEpsilon, null, null);
+			UIPanel panel = ui.CreatePanel();
+			PanelHelper.SetupLeftColumnPanel(panel);
+			panel.Add(date);
+			var window = (WinForms.Form)ui.CreateForm(panel).RawUIObject;
+			window.Show();
+			app.GetInterface<IIdleCallback>().ProcessCallbacks();
+			try {
+				date.Value = new DateTime(2026, 12, 15, 1, 39, 0);
+				date.ShowSlave();
+				app.GetInterface<IIdleCallback>().ProcessCallbacks();
+				// The drop-down's date line (a text box) and its group boxes' captions, each drawn 8 pixels in from the box's sides.
+				foreach (WinForms.Form f in WinForms.Application.OpenForms)
+					if (f != window && f.Visible)
+						using (var g = f.CreateGraphics())
+							foreach (WinForms.Control c in StartFormTests.All(f))
+								if (c is WinForms.TextBox || c is WinForms.GroupBox) {
+									int need = (int)Math.Ceiling(g.MeasureString(c.Text, c.Font).Width) + (c is WinForms.GroupBox ? 16 : 0);
+									Assert.True(need <= c.Width, $"'{c.Text}' needs {need} pixels and has {c.Width}");
+								}
+				date.CancelSlave();
+			}
+			finally {
+				window.Close();
+			}
+		}
 	}
 }

@@ -40,6 +40,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				Panel row = Panel.NewCenterRowPanel(null);
 				PanelHelper.SetRowPanelGaps(row,3,0);
 				row.Add(Display = new TextDisplay(tinfo.GetTypeFormatter(Libraries.Application.InstanceFormatCultureInfo,false, false),null));
+				// The date line keeps the width its format asks for; else the popup takes about the width of the tall picker above,
+				// which may cut it down to five characters (on Mono, whose calendar is narrower than Windows' and whose font is wider).
+				VariableTextCalculator displayWidths = ((LayoutTextBase.LayoutTextBaseArranger)Display.Arranger).Calculator;
+				displayWidths.MinWidthInCharacters = displayWidths.MaxPreferredWidthInCharacters;
 				row.Add(OkButton = new Button(KB.K("OK"), CloseCommand));
 				row.Add(CancelButton = new Button(KB.K("Cancel"), CancelCommand));
 				Add(row);

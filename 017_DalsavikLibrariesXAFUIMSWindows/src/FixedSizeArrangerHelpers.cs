@@ -259,10 +259,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// </summary>
 	internal static class ContainerArrangerCreate {
 		/// <summary>
-		/// Create a Container suitable for a GroupBox, or any control that contains nothing but a full-size child.
+		/// Create a Container suitable for a GroupBox, or any control that contains nothing but a full-size child
+		/// (h, when given, is the container to set up).
 		/// </summary>
-		public static ArrangingContainer TopLeftOverlay(System.Windows.Forms.Control c) {
-			var h = new MSWindowsContainerHelper(c);
+		public static ArrangingContainer TopLeftOverlay(System.Windows.Forms.Control c, MSWindowsContainerHelper h = null) {
+			h = h ?? new MSWindowsContainerHelper(c);
 			// The engine is assigned after construction because both arrangers need the helper's
 			// ChildCount. Horizontal and vertical placement are arranged independently, each child
 			// getting the default justification in both.

@@ -52,6 +52,18 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private IDisablerProperties pDisablerProperties;
 
 		private global::Dalsavik.Libraries.XAF.UI.Arranger.Arrangeable arranger;
+		/// <summary>
+		/// The box's arranger; its child area is wide enough for the caption, which is drawn within 8 pixels of each side.
+		/// </summary>
+		private class CaptionArranger : MSWindowsContainerHelper {
+			public CaptionArranger(GroupBox c)
+				: base(c) {
+				c.FontChanged += delegate { InvalidateArrangerInformation(); };
+			}
+			protected override Size MinimumChildAreaSize {
+				get { return new Size(Dalsavik.Libraries.XAF.UI.MSWindows.Control.CaptionSize(Control).Width + 16 - (Control.Width - Control.DisplayRectangle.Width), 0); }
+			}
+		}
 
 		#region IContainer implementation
 		/// <summary>
@@ -106,7 +118,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			get {
 				if (arranger == null) {
 					// Created lazily on first access and then reused.
-					arranger = ContainerArrangerCreate.TopLeftOverlay(this);
+					arranger = ContainerArrangerCreate.TopLeftOverlay(this, new CaptionArranger(this));
 					// GroupBoxes default to grabbing all the space available to them.
 					arranger.HorizontalInfiniteGrowth = true;
 					arranger.VerticalInfiniteGrowth = true;
