@@ -335,5 +335,44 @@ namespace Dalsavik.Tests {
 				Assert.Equal(trade, row.F.TradeID);
 			}
 		}
+
+		/// <summary>
+		/// Accounting > Expense Model: its browser opens; New saves the model's code and description.
+		/// </summary>
+		[UIFact]
+		public void ExpenseModelNewSavesItsCodeAndDescription() {
+			var db = Open(out UIFactory ui);
+			xyzzy.AccountingLicenseGroup.SetEnabled(true);
+			xyzzy.WorkOrderLaborLicenseGroup.SetEnabled(true);
+			var tbl = Screen("Accounting", "Expense Model");
+			var browser = BrowseForm.NewBrowseForm(ui, db, tbl);
+			try {
+				browser.ShowForm();
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+			} finally {
+				browser.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents();
+			}
+			object stores;
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.CostCenter);
+				var row = ds.T.CostCenter.AddNewCostCenterRow();
+				row.F.Code = "Stores";
+				db.Update(ds);
+				stores = row.F.Id;
+			}
+			var form = Edit(ui, db, tbl, EdtMode.New, new object[] { null });
+			SaveAndClose(form, () => {
+				var inputs = Inputs(form).OfType<Libraries.XAF.UI.MSWindows.TextEdit>().ToList();
+				inputs[0].Value = "Plant";
+				inputs[1].Value = "Plant upkeep";
+				Inputs(form).OfType<BrowseControlWithValue>().Last().Value = new Libraries.Collections.Set<object> { stores };
+			});
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.WorkOrderExpenseModel, null, null, null);
+				var row = Assert.Single(ds.T.WorkOrderExpenseModel.Rows.Cast<dsMB.WorkOrderExpenseModelRow>());
+				Assert.Equal(new[] { "Plant", "Plant upkeep" }, new[] { row.F.Code, row.F.Desc });
+			}
+		}
 	}
 }

@@ -356,6 +356,12 @@ namespace Dalsavik.TelvaLix.Controls {
 			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.ActualItem, ActualItemBrowseTblCreator);
 			FilteredWorkOrderExpenseCategoryTbl = CodePicker(Database.dsMB.Schema.T.WorkOrderExpenseCategory, TId.ExpenseCategory, Database.dsMB.Path.T.WorkOrderExpenseCategory.F.Code, Database.dsMB.Path.T.WorkOrderExpenseCategory.F.Desc);
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderExpenseCategory, FilteredWorkOrderExpenseCategoryTbl);
+			// An expense model is picked from its list (an expense mapping's), a cost center (theirs) from its code list; a model's mapping
+			// entries are listed (its Expense Mapping tab, its default entries' pickers) by category, and edited, in these.
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderExpenseModel, WorkOrderExpenseModelUsedTablTableDef);
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.CostCenter, CodePicker(Database.dsMB.Schema.T.CostCenter, TId.CostCenter, Database.dsMB.Path.T.CostCenter.F.Code, Database.dsMB.Path.T.CostCenter.F.Desc));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderExpenseModelEntry, FExpenseMappingCat);
+			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.WorkOrderExpenseModelEntry, FExpenseMappingEdit);
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.LaborInside, CodePicker(Database.dsMB.Schema.T.LaborInside, TId.Labor, Database.dsMB.Path.T.LaborInside.F.Code, Database.dsMB.Path.T.LaborInside.F.Desc));
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.ChargebackLineCategory, CodePicker(Database.dsMB.Schema.T.ChargebackLineCategory, TId.ChargebackActivity, Database.dsMB.Path.T.ChargebackLineCategory.F.Code, Database.dsMB.Path.T.ChargebackLineCategory.F.Desc));
 

@@ -44,6 +44,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId CorrectionofActualPerJobOutsideNoPO = new TId("Correction of Actual Per Job Outside no PO");
 		public static readonly TId CorrectionofActualPerJobOutsideWithPO = new TId("Correction of Actual Per Job Outside with PO");
 		public static readonly TId CorrectionofChargebackActivity = new TId("Correction of Chargeback Activity", Images.Correction);
+		public static readonly TId CostCenter = new TId("Cost Center");
 		public static readonly TId DatabaseManagement = new TId("Database Management");
 		public static readonly TId DemandHourlyInside = new TId("Demand Hourly Inside");
 		public static readonly TId DemandHourlyOutside = new TId("Demand Hourly Outside");

@@ -37,7 +37,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		internal static MenuDef[] AccountingMenuNodes() {
 			return new MenuDef[] {
-				new BrowseMenuDef("db1de0be-0d15-4749-a99f-0cd8ebc7d1dc", KB.K("Accounting Transactions"), AccountingTransactionDerivationsTblCreator, xyzzy.AccountingGroup),
+				new BrowseMenuDef("042c9be6-75f8-416a-9b0e-ba68adcb7744", KB.TOi(TId.ExpenseModel), new DelayedCreateTbl(WorkOrderExpenseModelUsedTablTableDef), xyzzy.AccountingGroup),
 				new BrowseMenuDef("08198005-34bb-46f9-8ecf-33f1c4e19273", KB.TOi(TId.ExpenseMapping), new DelayedCreateTbl(FExpenseMapping), xyzzy.AccountingGroup)
 			};
 		}
@@ -65,6 +65,9 @@ namespace Dalsavik.TelvaLix.Controls {
 				break;
 			case "Resources":
 				nodes.AddRange(TIWorkOrder.ResourcesMenuNodes());
+				break;
+			case "Accounting":
+				nodes.AddRange(TIWorkOrder.AccountingMenuNodes());
 				break;
 			case "Coding Definitions":
 				nodes.AddRange(TIWorkOrder.CodingMenuNodes());
