@@ -63,24 +63,32 @@ namespace Dalsavik.Libraries.Presentation {
 			}
 		}
 		/// <summary>
-		/// The value of the source chosen by the (view index) value of the selector; null where there is none.
+		/// The value of the source chosen by the (view index) value of the selector; null where there is none. Where the views' values
+		/// have no common type (a code beside an id, a duration beside a count), each is shown, on one line, as the text its own type formats.
 		/// </summary>
 		private class SelectedSource : Source {
 			private readonly Source Selector;
 			private readonly Source[] Choices;
+			private readonly bool AsText;
 			public SelectedSource(Source selector, Source[] choices) {
 				Selector = selector;
 				Choices = choices;
-				foreach (Source s in choices)
-					if (s != null)
-						TypeInfo = TypeInfo == null ? s.TypeInfo : TypeInfo.UnionCompatible(s.TypeInfo);
+				try {
+					foreach (Source s in choices)
+						if (s != null)
+							TypeInfo = TypeInfo == null ? s.TypeInfo : TypeInfo.UnionCompatible(s.TypeInfo);
+				} catch (GeneralException) {
+					AsText = true;
+					TypeInfo = new StringTypeInfo(0, 50, 1, true, false, false);
+				}
 				TypeInfo = TypeInfo == null ? NullTypeInfo.Universe : TypeInfo.UnionCompatible(NullTypeInfo.Universe);
 			}
 			public TypeInfo.TypeInfo TypeInfo { get; }
 			public object GetValue() {
 				object i = Selector.GetValue();
 				Source s = i == null ? null : Choices[Convert.ToInt32(i)];
-				return s == null ? null : s.GetValue();
+				object v = s?.GetValue();
+				return AsText && v != null ? s.TypeInfo.GetTypeFormatter(Application.InstanceFormatCultureInfo).Format(v) : v;
 			}
 		}
 		/// <summary>
@@ -385,12 +393,13 @@ namespace Dalsavik.Libraries.Presentation {
 				foreach (KeyValuePair<EditInitTarget, Source> d in InitDirectives)
 					initList.Add(Init.OnLoad(d.Key, new ConstantValue(d.Value.TypeInfo, d.Value.GetValue())));
 				// A new record in a browsette links to the browsette's parent record (the value its filter holds); an editor of a variant
-				// of the browsed table sets the link through its base record.
+				// of the table whose link the filter ends in sets the link through its base record (a task's resource tabs browse a view
+				// whose rows reach the task through their demand template).
 				var editSchema = Browser.CompositeViews[ViewIndex].EditTbl.Schema;
 				if (Mode == EdtMode.New)
 					foreach (Filter f in Browser.Filters)
-						if (f is PathValueFilter pf && !pf.TblPath.IsCompound && (pf.TblPath.Table == editSchema || pf.TblPath.Table.IsVariantIndirectBaseTableOf(editSchema)) && pf.ForcesPathConstant(pf.TblPath) && pf.ComparisonValueParameter.GetValue() != null)
-							initList.Add(Init.OnLoadNew(new PathTarget(pf.TblPath.ReOrientFromRelatedTable(editSchema)), new ConstantValue(pf.ComparisonValueParameter.GetValue())));
+						if (f is PathValueFilter pf && new DBI_Path(pf.TblPath.ReferencedColumn) is DBI_Path link && (link.Table == editSchema || link.Table.IsVariantIndirectBaseTableOf(editSchema)) && pf.ForcesPathConstant(pf.TblPath) && pf.ComparisonValueParameter.GetValue() != null)
+							initList.Add(Init.OnLoadNew(new PathTarget(link.ReOrientFromRelatedTable(editSchema)), new ConstantValue(pf.ComparisonValueParameter.GetValue())));
 			}
 		}
 		/// <summary>

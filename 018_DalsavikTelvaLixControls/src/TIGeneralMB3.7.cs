@@ -118,6 +118,14 @@ namespace Dalsavik.TelvaLix.Controls {
 				new TblLayoutNodeArray(T.Code.New(DCol.Normal), T.Desc.New(DCol.Normal), T.Comment.New(DCol.Normal)));
 		});
 		/// <summary>
+		/// The purchase order template lines that order a task's hourly outside demand, by purchase order template.
+		/// </summary>
+		public static readonly DelayedCreateTbl POLineLaborTemplateBrowseTblCreator = new DelayedCreateTbl(delegate () {
+			var L = dsMB.Path.T.POLineLaborTemplate.F;
+			return new Tbl(dsMB.Schema.T.POLineLaborTemplate, TId.PurchaseOrderTemplateHourlyOutside, new Tbl.IAttr[] { PurchasingGroup, new BTbl(L.POLineTemplateID.F.PurchaseOrderTemplateID.F.Code.ListColumn(), L.Quantity.ListColumn()) },
+				new TblLayoutNodeArray(L.POLineTemplateID.F.PurchaseOrderTemplateID.F.Code.New(DCol.Normal), L.DemandLaborOutsideTemplateID.F.LaborOutsideID.F.Code.New(DCol.Normal), L.Quantity.New(DCol.Normal)));
+		});
+		/// <summary>
 		/// The purchase order template lines that order a task's per job outside demand, by purchase order template.
 		/// </summary>
 		public static readonly DelayedCreateTbl POLineOtherWorkTemplateBrowseTblCreator = new DelayedCreateTbl(delegate () {

@@ -212,7 +212,8 @@ namespace Dalsavik.TelvaLix.Controls {
 				: base(identification, mostDerivedTable, tblForBrowsing, unitCost) {
 			}
 			/// <summary>
-			/// The demanded quantity, with its unit cost and the cost estimate.
+			/// The demanded quantity, with its unit cost and whether a cost is estimated (a template holds no cost of its own, so no
+			/// unit cost is calculated from it).
 			/// </summary>
 			public void BuildDemandTemplateQuantityControls() {
 				DetailColumns.Add(TblMultiColumnNode.New(new TblLayoutNode.ICtorArg[] { ECol.Normal }, MulticolumnQuantityUnitCostTotalLabels,
@@ -220,7 +221,6 @@ namespace Dalsavik.TelvaLix.Controls {
 						TblColumnNode.New(QuantityPath, new ECol(Fmt.SetId(ThisQuantityId))),
 						CreateUnitCostEditDisplay(ThisUnitCostId, true),
 						TblColumnNode.New(CostPath, new ECol(Fmt.SetId(ThisCostId))))));
-				Actions.Add(UnitCostFromQuantityAndTotalCalculator<QT>(ThisQuantityId, ThisCostId, ThisUnitCostId));
 			}
 		}
 	}

@@ -468,8 +468,9 @@ namespace Dalsavik.TelvaLix.Controls {
 			DefineTbl(dsMB.Schema.T.Item, TIItem.ItemTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.UserMessageKey, UserMessageKeyPickerTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.Vendor, VendorBrowseTblCreator);
-			DefineBrowseTbl(dsMB.Schema.T.Trade, TradeBrowseTblCreator);
+			DefineTbl(dsMB.Schema.T.Trade, TradeBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.POLineOtherWorkTemplate, POLineOtherWorkTemplateBrowseTblCreator);
+			DefineBrowseTbl(dsMB.Schema.T.POLineLaborTemplate, POLineLaborTemplateBrowseTblCreator);
 			// The editor that a view of a record of each table opens (TIWorkOrder's temporary storage tree).
 			DefineEditTbl(dsMB.Schema.T.PostalAddress, new Presentation.DelayedCreateTbl(new TIGeneralMB3().EditablePostalAddressTable));
 			DefineEditTbl(dsMB.Schema.T.PlainRelativeLocation, new Presentation.DelayedCreateTbl(new TIGeneralMB3().GetLocationTbl));

@@ -146,8 +146,9 @@ namespace Dalsavik.TelvaLix.Controls {
 		static List<TblTabNode> browsetteTabs;
 		static List<TblActionNode> commonActions;
 		/// <summary>
-		/// Assign the shared parts on the first build: the task's own fields; no browsette tab yet (the editors of the task's
-		/// resources and purchase order templates are not registered) and no action common to both (each builder adds its own).
+		/// Assign the shared parts on the first build: the task's own fields; the tabs of the demand templates of the task's
+		/// items and inside and outside resources (its purchase order templates have no registered editor yet); no action common
+		/// to both (each builder adds its own).
 		/// </summary>
 		static void TemplateParts() {
 			if (detailsNodes != null)
@@ -167,7 +168,11 @@ namespace Dalsavik.TelvaLix.Controls {
 				TblColumnNode.New(T.ClosingComment, DCol.Normal, ECol.Normal),
 				TblColumnNode.New(T.Comment, DCol.Normal, ECol.Normal)
 			};
-			browsetteTabs = new List<TblTabNode>();
+			browsetteTabs = new List<TblTabNode> {
+				BrowsetteTabNode.New(TId.TaskItem, TId.Task, TblColumnNode.NewBrowsette(WorkOrderTemplateItemsTreeView, Path.T.WorkOrderTemplateItems.F.DemandTemplateID.F.WorkOrderTemplateID, DCol.Normal, ECol.Normal)),
+				BrowsetteTabNode.New(TId.TaskInside, TId.Task, TblColumnNode.NewBrowsette(TaskInsideTbl, Path.T.WorkOrderTemplateInside.F.DemandTemplateID.F.WorkOrderTemplateID, DCol.Normal, ECol.Normal)),
+				BrowsetteTabNode.New(TId.TaskOutside, TId.Task, TblColumnNode.NewBrowsette(TaskOutsideTbl, Path.T.WorkOrderTemplateOutside.F.DemandTemplateID.F.WorkOrderTemplateID, DCol.Normal, ECol.Normal))
+			};
 			commonActions = new List<TblActionNode>();
 		}
 

@@ -80,6 +80,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId PurchaseOrderCountByCreatedDate = new TId("Purchase Order Count by Created Date");
 		public static readonly TId PurchaseOrderCountByIssuedDate = new TId("Purchase Order Count by Issued Date");
 		public static readonly TId PurchaseOrderCountByEndedDate = new TId("Purchase Order Count by Ended Date");
+		public static readonly TId PurchaseOrderTemplateHourlyOutside = new TId("Purchase Order Template Hourly Outside");
 		public static readonly TId PurchaseOrderTemplatePerJobOutside = new TId("Purchase Order Template Per Job Outside");
 		public static readonly TId Receipt = new TId("Receipt", Images.Receipt);
 		public static readonly TId ReceiptActivity = new TId("Receipt Activity", Images.Receipt);

@@ -35,11 +35,62 @@ namespace Dalsavik.TelvaLix.Controls {
 	}
 
 	/// <summary>
-	/// A new work order made from a task: the editor (WorkOrderFromTemplateTbl) and its task picker control's id.
+	/// A new work order made from a task: the editor (WorkOrderFromTemplateTbl), its task picker control's id, and its logic, which saves
+	/// the new work order with a demand for each of the task's demand templates.
 	/// </summary>
-	public static class WorkOrderFromTemplateEditLogic {
+	public class WorkOrderFromTemplateEditLogic : EditLogic {
 		public static readonly object TemplateControlId = new object();
 		public static readonly DelayedCreateTbl WorkOrderFromTemplateTbl = new DelayedCreateTbl(() => TIWorkOrder.WorkOrderFromTemplateEditTbl());
+		public WorkOrderFromTemplateEditLogic(IEditUI control, Libraries.DBAccess.XAFClient db, Tbl tbl, Settings.Container settingsContainer, EdtMode initialEditMode, object[][] initRowIDs, bool[] subsequentModeRestrictions, List<TblActionNode>[] initLists)
+			: base(control, db, tbl, settingsContainer, initialEditMode, initRowIDs, subsequentModeRestrictions, initLists) {
+		}
+		/// <summary>
+		/// Each kind of demand template, the demand it makes, and the work order's expense model entry whose category the demand takes when
+		/// its template names none (as the demand editors default it).
+		/// </summary>
+		static readonly (DBI_Table template, DBI_Table demand, DBI_Column defaultEntry)[] Kinds = {
+			(Schema.T.DemandItemTemplate, Schema.T.DemandItem, Schema.T.WorkOrderExpenseModel.F.DefaultItemExpenseModelEntryID),
+			(Schema.T.DemandLaborInsideTemplate, Schema.T.DemandLaborInside, Schema.T.WorkOrderExpenseModel.F.DefaultHourlyInsideExpenseModelEntryID),
+			(Schema.T.DemandLaborOutsideTemplate, Schema.T.DemandLaborOutside, Schema.T.WorkOrderExpenseModel.F.DefaultHourlyOutsideExpenseModelEntryID),
+			(Schema.T.DemandOtherWorkInsideTemplate, Schema.T.DemandOtherWorkInside, Schema.T.WorkOrderExpenseModel.F.DefaultPerJobInsideExpenseModelEntryID),
+			(Schema.T.DemandOtherWorkOutsideTemplate, Schema.T.DemandOtherWorkOutside, Schema.T.WorkOrderExpenseModel.F.DefaultPerJobOutsideExpenseModelEntryID),
+			(Schema.T.DemandMiscellaneousWorkOrderCostTemplate, Schema.T.DemandMiscellaneousWorkOrderCost, Schema.T.WorkOrderExpenseModel.F.DefaultMiscellaneousExpenseModelEntryID)
+		};
+		/// <summary>
+		/// A new work order is saved, in the same transaction, with a demand of each of its task's demand templates: the template's resource,
+		/// quantity, actual cost default and expense category.
+		/// </summary>
+		protected override object[] SaveRecord(Libraries.DBILibrary.Server.UpdateOptions updateOptions) {
+			bool isNew = State.EditRecordState == EditRecordStates.New;
+			var task = GetControlNotifyingSource(TemplateControlId).GetValue();
+			var ids = base.SaveRecord(updateOptions);
+			if (!isNew || task == null)
+				return ids;
+			using (var ds = new dsMB(DB)) {
+				var workOrder = (WorkOrderRow)DB.ViewAdditionalRow(ds, Schema.T.WorkOrder, new SqlExpression(Path.T.WorkOrder.F.Id).Eq(SqlExpression.Constant(ids[0])));
+				var model = DB.ViewAdditionalRow(ds, Schema.T.WorkOrderExpenseModel, new SqlExpression(Path.T.WorkOrderExpenseModel.F.Id).Eq(SqlExpression.Constant(workOrder.F.WorkOrderExpenseModelID)));
+				DB.ViewAdditionalRows(ds, Schema.T.WorkOrderExpenseModelEntry, new SqlExpression(Path.T.WorkOrderExpenseModelEntry.F.WorkOrderExpenseModelID).Eq(SqlExpression.Constant(workOrder.F.WorkOrderExpenseModelID)));
+				DB.ViewAdditionalRows(ds, Schema.T.DemandTemplate, new SqlExpression(Path.T.DemandTemplate.F.WorkOrderTemplateID).Eq(SqlExpression.Constant(task)));
+				foreach (var (template, demand, defaultEntry) in Kinds) {
+					DB.ViewAdditionalRows(ds, template, new SqlExpression(Path.T.DemandTemplate.F.WorkOrderTemplateID.ReOrientFromRelatedTable(template)).Eq(SqlExpression.Constant(task)));
+					foreach (var t in ds.Tables[template.Name].Rows.Cast<System.Data.DataRow>().ToArray()) {
+						var baseTemplate = ds.T.DemandTemplate.Rows.Cast<DemandTemplateRow>().Single(r => r.F.Id.Equals(t["DemandTemplateID"]));
+						var d = DB.AddNewRowAndBases(ds, demand);
+						foreach (System.Data.DataColumn c in t.Table.Columns)
+							if (c.ColumnName != "Id" && c.ColumnName != "DemandTemplateID" && d.Table.Columns.Contains(c.ColumnName))
+								d[c.ColumnName] = t[c];
+						var baseDemand = ds.T.Demand.Rows.Cast<DemandRow>().Single(r => r.F.Id.Equals(d["DemandID"]));
+						baseDemand.F.WorkOrderID = workOrder.F.Id;
+						baseDemand.F.DemandActualCalculationInitValue = baseTemplate.F.DemandActualCalculationInitValue;
+						baseDemand.F.EntryDate = DateTime.Now;
+						baseDemand["WorkOrderExpenseCategoryID"] = (object)(baseTemplate.F.WorkOrderExpenseCategoryID
+							?? ds.T.WorkOrderExpenseModelEntry.Rows.Cast<WorkOrderExpenseModelEntryRow>().SingleOrDefault(e => e.F.Id.Equals(model[defaultEntry.Name]))?.F.WorkOrderExpenseCategoryID) ?? DBNull.Value;
+					}
+				}
+				DB.Update(ds);
+			}
+			return ids;
+		}
 	}
 
 	public partial class TIWorkOrder {
@@ -63,12 +114,12 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// The work order editor: its details, and (a new work order) its first state history record, in the Draft state, dated now.
 		/// </summary>
 		internal static Tbl WorkOrderEditTbl() {
-			return WorkOrderEditTbl(new TblLayoutNode[0]);
+			return WorkOrderEditTbl(new TblLayoutNode[0], new ETbl());
 		}
 		/// <summary>
 		/// The work order editor with the given nodes ahead of its number and other details.
 		/// </summary>
-		static Tbl WorkOrderEditTbl(TblLayoutNode[] first, params TblActionNode[] inits) {
+		static Tbl WorkOrderEditTbl(TblLayoutNode[] first, ETbl editor, params TblActionNode[] inits) {
 			var now = new EditorCalculatedInitValue(Schema.T.WorkOrderStateHistory.F.EffectiveDate.EffectiveType, inputs => DateTime.Now);
 			var actions = new List<TblActionNode>(inits) {
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderID, 1, new EditorPathValue(Path.T.WorkOrder.F.Id)),
@@ -77,7 +128,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, 1, now),
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDateReadonly, 1, new ConstantValue(false))
 			};
-			return new Tbl(Schema.T.WorkOrder, TId.WorkOrder, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, new ETbl() },
+			return new Tbl(Schema.T.WorkOrder, TId.WorkOrder, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, editor },
 				new TblLayoutNodeArray(
 					DetailsTabNode.New(first.Concat(new TblLayoutNode[] {
 						TblColumnNode.New(Path.T.WorkOrder.F.Number, DCol.Normal, ECol.Normal),
@@ -132,7 +183,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					new DBI_Path[] { T.ProjectID, W.ProjectID }, new DBI_Path[] { T.WorkOrderPriorityID, W.WorkOrderPriorityID }, new DBI_Path[] { T.CloseCodeID, W.CloseCodeID }, new DBI_Path[] { T.Downtime, W.Downtime } })
 				inits.Add(Init.ContinuousNew(pair[1], new InSubBrowserValue(WorkOrderFromTemplateEditLogic.TemplateControlId, new BrowserPathValue(pair[0]))));
 			return WorkOrderEditTbl(new TblLayoutNode[] { TblUnboundControlNode.New(KB.TOi(TId.Task), Schema.T.WorkOrderTemplate.F.ContainingWorkOrderTemplateID.EffectiveType,
-				new ECol(Fmt.SetId(WorkOrderFromTemplateEditLogic.TemplateControlId), Fmt.SetPickFrom(Schema.T.WorkOrderTemplate))) }, inits.ToArray());
+				new ECol(Fmt.SetId(WorkOrderFromTemplateEditLogic.TemplateControlId), Fmt.SetPickFrom(Schema.T.WorkOrderTemplate))) }, new ETbl(ETbl.LogicClass(typeof(WorkOrderFromTemplateEditLogic))), inits.ToArray());
 		}
 		/// <summary>
 		/// A new task from the work order picked in the SourceWorkOrderPickerId control (the work order browser's verb hands in its

@@ -94,8 +94,8 @@ namespace Dalsavik.Libraries.Drawing {
 		public static FontMeasurement New(string sample, Font font, MeasureSizeF measure) {
 			var width = measure(sample, font);
 			// Only Width is averaged and Height keeps the full sample's height. An empty sample
-			// gives a non-finite width rather than an exception.
-			width.Width /= sample.Length;
+			// (IdTypeInfo's) measures no width: a non-finite one made a control of it unarrangeable.
+			width.Width /= Math.Max(sample.Length, 1);
 			var maxWidth = new SizeF(0, 0);
 			// Each character is measured on its own, and the whole SizeF of the widest one is
 			// kept.
