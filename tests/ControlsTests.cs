@@ -34,7 +34,7 @@ namespace Dalsavik.Tests
 			try {
 				TelvaLixApplication.Modes[3].ModeGroup.SetEnabled(true);
 				var tree = TIGeneralMB3.TelvaLixMainMenu();
-				Assert.Equal(new[] { "Overview", "Requests", "Work Orders", "Units", "Scheduled Maintenance", "Inventory", "Purchasing", "Resources", "Contacts", "Coding Definitions", "Administration" }, tree.Select(m => m.name.IdentifyingName));
+				Assert.Equal(new[] { "Overview", "Requests", "Work Orders", "Units", "Scheduled Maintenance", "Inventory", "Purchasing", "Resources", "Accounting", "Contacts", "Coding Definitions", "Administration" }, tree.Select(m => m.name.IdentifyingName));
 				Assert.Equal(new[] { "Administration/Company Information", "Administration/Settings", "Administration/User Messages", "Administration/Database Management/Backup" }, Shown(tree, "").ToArray());
 			} finally {
 				SettableFeatureGroup.SetAllDisabled();

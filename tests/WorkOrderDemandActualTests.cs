@@ -41,10 +41,10 @@ namespace Dalsavik.Tests {
 			}
 		}
 		/// <summary>
-		/// Open a new record of tbl in its editor with the given path values, and save it.
+		/// Open a new record of tbl in its editor with the given values (of paths, or of the controls of other targets), and save it.
 		/// </summary>
-		static void SaveNew(UIFactory ui, XAFClient db, Tbl tbl, params (DBI_Path path, object value)[] values) {
-			var inits = values.Select(v => (TblActionNode)Init.OnLoad(new PathTarget(v.path), new ConstantValue(v.value))).ToList();
+		static void SaveNew(UIFactory ui, XAFClient db, Tbl tbl, params (object target, object value)[] values) {
+			var inits = values.Select(v => (TblActionNode)Init.OnLoad(v.target as EditInitTarget ?? new PathTarget((DBI_Path)v.target), new ConstantValue(v.value))).ToList();
 			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, EdtMode.New, new object[][] { new object[] { null } },
 				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
 			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
@@ -75,6 +75,30 @@ namespace Dalsavik.Tests {
 		static Tbl ViewEditor(Tbl tbl, DBI_Table table) => ((CompositeTbl)tbl).TblViews.Single(v => v.EditTbl.Schema == table).EditTbl;
 
 		/// <summary>
+		/// A new organization, saved under its name, whose user (the SQL login named as the account) BreakIn has made the one the
+		/// main window identifies.
+		/// </summary>
+		MB3Client.MBConnectionDefinition AnOrganization(out string dbName) {
+			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
+			Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
+			string login = Libraries.Application.Instance.UserName;
+			dbName = "WO" + Guid.NewGuid().ToString("N");
+			using (var master = Fixture.Open("master")) {
+				Execute(master, "IF NOT EXISTS (SELECT * FROM sys.server_principals WHERE name = @P0) CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'", login);
+				Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
+			}
+			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
+				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
+			SqlServerStandInFixture.CreateOrganization(connection).CloseDatabase();
+			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Org " + dbName);
+			var breakIn = new Dalsavik.TelvaLix.MBUtility.BreakInVerb.Definition();
+			breakIn.Parse(new[] { "/OrganizationName:Org " + dbName, "/ContactCode:admin", "+ForceCreate" });
+			breakIn.CheckRequired();
+			breakIn.RunVerb();
+			return connection;
+		}
+
+		/// <summary>
 		/// The organization's application as Open makes it, set up as it is once its licence check has passed: the Normal mode and
 		/// the TelvaLix, work order labor, inventory and accounting licence groups are on.
 		/// </summary>
@@ -100,22 +124,7 @@ namespace Dalsavik.Tests {
 		// temporary storage tree's view of temporary item locations.
 		[UIFact]
 		public void ItemDemandAndLaborInsideActualAreCostedAndCharged() {
-			Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", System.IO.Path.Combine(System.IO.Path.GetTempPath(), "workorder-" + Guid.NewGuid().ToString("N")));
-			Libraries.Application.SetApplicationObject(new PickOrganizationApplication());
-			string login = Libraries.Application.Instance.UserName, dbName = "WO" + Guid.NewGuid().ToString("N");
-			using (var master = Fixture.Open("master")) {
-				Execute(master, "CREATE LOGIN [" + login + "] WITH PASSWORD = 'pw'");
-				Execute(master, "ALTER SERVER ROLE sysadmin ADD MEMBER [" + login + "]");
-			}
-			var connection = new MB3Client.MBConnectionDefinition(DatabaseEnums.ApplicationModeID.Normal, false, "127.0.0.1," + Fixture.Port, dbName,
-				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, login, "pw"));
-			var created = SqlServerStandInFixture.CreateOrganization(connection);
-			created.CloseDatabase();
-			new MB3Client.SavedConnectionDefinitions().Save(Guid.NewGuid().ToString(), connection, "Org " + dbName);
-			var breakIn = new Dalsavik.TelvaLix.MBUtility.BreakInVerb.Definition();
-			breakIn.Parse(new[] { "/OrganizationName:Org " + dbName, "/ContactCode:admin", "+ForceCreate" });
-			breakIn.CheckRequired();
-			breakIn.RunVerb();
+			var connection = AnOrganization(out string dbName);
 			Guid shop = Guid.NewGuid(), stores = Guid.NewGuid(), trades = Guid.NewGuid(), labor = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(),
 				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), state = Guid.NewGuid(), history = Guid.NewGuid(), workOrder = Guid.NewGuid(),
 				tradesman = Guid.NewGuid(), chargeback = Guid.NewGuid(), payer = Guid.NewGuid(), contact = Guid.NewGuid(), category = Guid.NewGuid(), bin = Guid.NewGuid(), binItem = Guid.NewGuid();
@@ -187,6 +196,80 @@ namespace Dalsavik.Tests {
 				var view = ((CompositeTbl)TIWorkOrder.WorkOrderTemporaryStorageTreeView.Tbl).TblViews[Convert.ToInt32(Row(c, "SELECT \"TableEnum\" FROM \"WorkOrderTemporaryStorage\" WHERE \"ItemLocationID\" = '" + binItem + "'")[0])];
 				Assert.Equal(dsMB.Schema.T.TemporaryItemLocation.Name, view.EditTbl.Schema?.Name);
 			}
+		}
+
+		// Scheduled Maintenance > Task: the task editor's Task Item and Task Inside tabs make an item demand template (4 from the
+		// storeroom) and an hourly inside demand template (2:30 of a tradesman) of a task, and New Work Order From Task makes a work
+		// order with a demand of each, in the category the work order's expense model gives its kind.
+		[UIFact]
+		public void TaskResourceTabsDemandTheirResourcesOfANewWorkOrderFromTheTask() {
+			var connection = AnOrganization(out string dbName);
+			Guid shop = Guid.NewGuid(), labor = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(), laborEntry = Guid.NewGuid(), itemEntry = Guid.NewGuid(),
+				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), tradesman = Guid.NewGuid(), task = Guid.NewGuid();
+			using (var c = Fixture.Open(dbName)) {
+				Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, 'Shop')", shop);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Labor', 1, 0, 0)", labor);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Parts', 0, 1, 0)", items);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, shop);
+				foreach (var (entry, category) in new[] { (laborEntry, labor), (itemEntry, items) })
+					Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", entry, model, category, shop);
+				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1", itemEntry, laborEntry);
+				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
+				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt')", item);
+				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2)", itemLocation, item, location);
+				Execute(c, "INSERT INTO \"LaborInside\" (\"Id\", \"Code\", \"CostCenterID\", \"Cost\") VALUES (@P0, 'Fitter', @P1, 20)", tradesman, shop);
+				Execute(c, "INSERT INTO \"WorkOrderTemplate\" (\"Id\", \"Code\", \"Subject\", \"WorkOrderExpenseModelID\", \"Duration\", \"GenerateLeadTime\", \"SelectPrintFlag\") VALUES (@P0, 'Pump service', 'Pump service', @P1, '1900-01-01 01:00', '1900-01-01', 0)", task, model);
+			}
+			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
+			Libraries.Application.ReplaceActiveApplication(app);
+			xyzzy.ScheduledMaintenanceLicenseGroup.SetEnabled(true);
+			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
+			try {
+				var ui = app.GetInterface<UIFactory>();
+				var taskEditor = ((CompositeTbl)((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == "Scheduled Maintenance").subMenu.Single(m => m.name.IdentifyingName == "Task")).TblCreator.Tbl).TblViews[0].EditTbl;
+				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateItems), dsMB.Schema.T.DemandItemTemplate), (dsMB.Path.T.DemandItemTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
+					(dsMB.Path.T.DemandItemTemplate.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItemTemplate.F.Quantity, 4L), (dsMB.Path.T.DemandItemTemplate.F.DemandTemplateID.F.EstimateCost, true));
+				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateInside), dsMB.Schema.T.DemandLaborInsideTemplate), (dsMB.Path.T.DemandLaborInsideTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
+					(dsMB.Path.T.DemandLaborInsideTemplate.F.LaborInsideID, tradesman), (dsMB.Path.T.DemandLaborInsideTemplate.F.Quantity, new TimeSpan(2, 30, 0)), (dsMB.Path.T.DemandLaborInsideTemplate.F.DemandTemplateID.F.EstimateCost, true));
+				var W = dsMB.Path.T.WorkOrder.F;
+				SaveNew(ui, db, WorkOrderFromTemplateEditLogic.WorkOrderFromTemplateTbl.Tbl, (new ControlTarget(WorkOrderFromTemplateEditLogic.TemplateControlId), task), (W.Number, "WO-2"),
+					(W.UnitLocationID, location), (W.StartDateEstimate, new DateTime(2026, 3, 2)), (W.EndDateEstimate, new DateTime(2026, 3, 4)));
+			}
+			finally {
+				SettableFeatureGroup.SetAllDisabled();
+			}
+			using (var c = Fixture.Open(dbName)) {
+				const string demands = " AS V JOIN \"Demand\" AS D ON D.\"Id\" = V.\"DemandID\" JOIN \"WorkOrder\" AS W ON W.\"Id\" = D.\"WorkOrderID\" WHERE W.\"Number\" = 'WO-2' AND W.\"WorkOrderExpenseModelID\" = '";
+				Assert.Equal(new object[] { itemLocation, 4L, items }, Row(c, "SELECT V.\"ItemLocationID\", V.\"Quantity\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandItem\"" + demands + model + "'")
+					.Select(v => v is int i ? (long)i : v).ToArray());
+				Assert.Equal(new object[] { tradesman, labor }, Row(c, "SELECT V.\"LaborInsideID\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandLaborInside\"" + demands + model + "'"));
+			}
+		}
+
+		// Accounting > Expense Mapping, New: an expense model's category is mapped to a cost center (the cost center shown to the
+		// administrator, who views accounting).
+		[UIFact]
+		public void ExpenseMappingMapsAModelsCategoryToACostCenter() {
+			var connection = AnOrganization(out string dbName);
+			Guid stores = Guid.NewGuid(), model = Guid.NewGuid(), parts = Guid.NewGuid();
+			using (var c = Fixture.Open(dbName)) {
+				Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, 'Stores')", stores);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Plant', @P1)", model, stores);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Parts', 0, 1, 0)", parts);
+			}
+			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
+			Libraries.Application.ReplaceActiveApplication(app);
+			try {
+				var E = dsMB.Path.T.WorkOrderExpenseModelEntry.F;
+				SaveNew(app.GetInterface<UIFactory>(), (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session,
+					((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == "Accounting").subMenu.Single(m => m.name.IdentifyingName == "Expense Mapping")).TblCreator.Tbl,
+					(E.WorkOrderExpenseModelID, model), (E.WorkOrderExpenseCategoryID, parts), (E.CostCenterID, stores));
+			}
+			finally {
+				SettableFeatureGroup.SetAllDisabled();
+			}
+			using (var c = Fixture.Open(dbName))
+				Assert.Equal(new object[] { model, parts, stores }, Row(c, "SELECT \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\" FROM \"WorkOrderExpenseModelEntry\""));
 		}
 	}
 }
