@@ -198,7 +198,7 @@ namespace Dalsavik.Tests {
 			}
 		}
 
-		// Scheduled Maintenance > Task: the task editor's Task Item and Task Inside tabs make an item demand template (4 from the
+		// Scheduled Maintenance > Task: the task browser opens, and the task editor's Task Item and Task Inside tabs make an item demand template (4 from the
 		// storeroom) and an hourly inside demand template (2:30 of a tradesman) of a task, and New Work Order From Task makes a work
 		// order with a demand of each, in the category the work order's expense model gives its kind.
 		[UIFact]
@@ -226,7 +226,14 @@ namespace Dalsavik.Tests {
 			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
 			try {
 				var ui = app.GetInterface<UIFactory>();
-				var taskEditor = ((CompositeTbl)((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == "Scheduled Maintenance").subMenu.Single(m => m.name.IdentifyingName == "Task")).TblCreator.Tbl).TblViews[0].EditTbl;
+				var tasks = ((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == "Scheduled Maintenance").subMenu.Single(m => m.name.IdentifyingName == "Task")).TblCreator.Tbl;
+				// The task browser opens with the task's tabs in its panel.
+				var browser = BrowseForm.NewBrowseForm(ui, db, tasks);
+				browser.ShowForm();
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				browser.CloseForm(UIDialogResult.Cancel);
+				System.Windows.Forms.Application.DoEvents();
+				var taskEditor = ((CompositeTbl)tasks).TblViews[0].EditTbl;
 				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateItems), dsMB.Schema.T.DemandItemTemplate), (dsMB.Path.T.DemandItemTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
 					(dsMB.Path.T.DemandItemTemplate.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItemTemplate.F.Quantity, 4L), (dsMB.Path.T.DemandItemTemplate.F.DemandTemplateID.F.EstimateCost, true));
 				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateInside), dsMB.Schema.T.DemandLaborInsideTemplate), (dsMB.Path.T.DemandLaborInsideTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
