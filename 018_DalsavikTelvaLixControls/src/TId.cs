@@ -44,6 +44,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId CorrectionofActualPerJobOutsideNoPO = new TId("Correction of Actual Per Job Outside no PO");
 		public static readonly TId CorrectionofActualPerJobOutsideWithPO = new TId("Correction of Actual Per Job Outside with PO");
 		public static readonly TId CorrectionofChargebackActivity = new TId("Correction of Chargeback Activity", Images.Correction);
+		public static readonly TId CostCenter = new TId("Cost Center");
 		public static readonly TId DatabaseManagement = new TId("Database Management");
 		public static readonly TId DemandHourlyInside = new TId("Demand Hourly Inside");
 		public static readonly TId DemandHourlyOutside = new TId("Demand Hourly Outside");
@@ -79,6 +80,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TId PurchaseOrderCountByCreatedDate = new TId("Purchase Order Count by Created Date");
 		public static readonly TId PurchaseOrderCountByIssuedDate = new TId("Purchase Order Count by Issued Date");
 		public static readonly TId PurchaseOrderCountByEndedDate = new TId("Purchase Order Count by Ended Date");
+		public static readonly TId PurchaseOrderTemplateHourlyOutside = new TId("Purchase Order Template Hourly Outside");
 		public static readonly TId PurchaseOrderTemplatePerJobOutside = new TId("Purchase Order Template Per Job Outside");
 		public static readonly TId Receipt = new TId("Receipt", Images.Receipt);
 		public static readonly TId ReceiptActivity = new TId("Receipt Activity", Images.Receipt);
