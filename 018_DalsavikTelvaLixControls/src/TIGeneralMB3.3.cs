@@ -51,7 +51,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				AddUnitCostEditDisplay(slabelUnitCostC, false);
 				AddCostingControl(TblUnboundControlNode.New(CostTypeInfo, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(sourceInfo.SourceValueId))));
 				EndCostingRow();
-				// In a correction, the basis is first cut down by whatever the record already
+				// In a correction, the basis is first cut down by whatever the corrected record
 				// holds. The calculators below then work from that adjusted quantity and cost
 				// rather than the raw basis.
 				if (Correction) {
@@ -60,9 +60,9 @@ namespace Dalsavik.TelvaLix.Controls {
 					var labelCostC = GeneralKeyBuilder.I("CostBasisValueId") + costingRowLabel.Translate();
 					var labelQuantityC = GeneralKeyBuilder.I("CostBasisQuantityId") + costingRowLabel.Translate();
 					DetailColumns.Add(TblUnboundControlNode.StoredEditorValue(labelCostC, CostTypeInfo));
-					AddConditionalCopyOperation<decimal>(BasisQuantityId, basisCostId, NetCostPath, true, labelCostC);
+					AddConditionalCopyOperation<decimal>(BasisQuantityId, basisCostId, new DBI_Path(OriginalRecordPath.PathToReferencedRow, NetCostPath), true, labelCostC);
 					DetailColumns.Add(TblUnboundControlNode.StoredEditorValue(labelQuantityC, QuantityTypeInfo));
-					AddConditionalCopyOperation<QT>(BasisQuantityId, basisQuantityId, NetQuantityPath, true, labelQuantityC);
+					AddConditionalCopyOperation<QT>(BasisQuantityId, basisQuantityId, new DBI_Path(OriginalRecordPath.PathToReferencedRow, NetQuantityPath), true, labelQuantityC);
 					// Now pretend the source values were these new values.
 					basisQuantityId = labelQuantityC;
 					basisCostId = labelCostC;

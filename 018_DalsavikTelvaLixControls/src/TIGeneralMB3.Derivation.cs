@@ -159,10 +159,10 @@ namespace Dalsavik.TelvaLix.Controls {
 				CostingRows = null;
 			}
 			/// <summary>
-			/// Refuse negative values in the "this" quantity and cost.
+			/// Refuse negative values in the "this" cost (a correction's delta may be negative: its as-corrected cost may not).
 			/// </summary>
 			protected void ForbidNonNegativeValues() {
-				Actions.Add(new Check1<decimal?>(c => c.HasValue && c.Value < 0 ? new EditLogic.ValidatorAndCorrector.ValidatorStatus(0, new GeneralException(KB.K("Value must not be negative"))) : null).Operand1(ThisCostId));
+				Actions.Add(new Check1<decimal?>(c => c.HasValue && c.Value < 0 ? new EditLogic.ValidatorAndCorrector.ValidatorStatus(0, new GeneralException(KB.K("Value must not be negative"))) : null).Operand1(Correction ? NewNetCostId : ThisCostId));
 			}
 			/// <summary>
 			/// A correction copies from the original record all but its identity, the link to the original, unique columns and the
@@ -219,7 +219,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				Actions.Add(Init.Continuous(new ControlTarget(destinationId), new EditorCalculatedInitValue(path.ReferencedColumn.EffectiveType, v => {
 					if (v[0] == null)
 						return null;
-					return subtractPathValue ? Compute.Subtract((T?)v[1], (T?)v[2]) : (T?)v[1];
+					return subtractPathValue ? Compute.Subtract((T?)v[1], (T?)path.ReferencedColumn.EffectiveType.GenericAsNativeType(v[2], typeof(T))) : (T?)v[1];
 				}, new ControlValue(conditionId), new ControlValue(sourceId), new EditorPathValue(path))));
 			}
 			/// <summary>

@@ -435,6 +435,17 @@ namespace Dalsavik.TelvaLix.Controls {
 					WorkOrderAssignmentAllBrowsetteLayout(TId.WorkOrderBrowsetteTitle));
 			});
 		}
+		/// <summary>
+		/// A browsette of the records plain edits, with the Correct command: correction opens on a new record correcting the selected
+		/// one (its CorrectionID names the original, as the original's own does).
+		/// </summary>
+		static DelayedCreateTbl CorrectableBrowsette(DelayedCreateTbl plain, DelayedCreateTbl correction) {
+			return new DelayedCreateTbl(() => {
+				var correctionID = new DBI_Path(plain.Tbl.Schema.Columns["CorrectionID"]);
+				return new CompositeTbl(plain.Tbl.Schema, plain.Tbl.Identification, plain.Tbl.Attributes, null, CompositeView.ChangeEditTbl(plain),
+					CompositeView.ExtraNewVerb(correction, NoNewMode, CompositeView.ContextualInit(0, correctionID, correctionID), CompositeView.JoinedNewCommand(CorrectGroup)));
+			});
+		}
 
 	}
 }

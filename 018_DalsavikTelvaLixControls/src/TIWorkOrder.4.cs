@@ -135,7 +135,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				BTbl.ListColumn(dsMB.Path.T.DemandItem.F.ItemLocationID.F.LocationID.F.Code)
 			);
 
-			dt.BuildActualsBrowsette(ActualItemBrowseTblCreator, dsMB.Path.T.ActualItem.F.DemandItemID);
+			dt.BuildActualsBrowsette(CorrectableBrowsette(ActualItemBrowseTblCreator, ActualItemCorrectionTblCreator), dsMB.Path.T.ActualItem.F.DemandItemID);
 
 			return dt.GetTbl(xyzzy.ItemResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema);
 		}

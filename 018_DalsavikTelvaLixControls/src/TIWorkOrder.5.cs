@@ -41,7 +41,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// inside hourly work. Choices are limited to categories that FilterAsLabor allows.
 			dataDerivationTblCreator.BuildExpenseCategory(dsMB.Path.T.Demand.F.WorkOrderID.F.WorkOrderExpenseModelID.F.DefaultHourlyInsideExpenseModelEntryID, dsMB.Path.T.WorkOrderExpenseCategory.F.FilterAsLabor);
 			dataDerivationTblCreator.BuildListColumns(B.ListColumn(dsMB.Path.T.DemandLaborInside.F.LaborInsideID.F.Code), B.ListColumn(dsMB.Path.T.DemandLaborInside.F.LaborInsideID.F.EmployeeID.F.ContactID.F.Code), B.ListColumn(dsMB.Path.T.DemandLaborInside.F.LaborInsideID.F.TradeID.F.Code));
-			dataDerivationTblCreator.BuildActualsBrowsette(TIWorkOrder.ActualLaborInsideBrowseTblCreator, dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID);
+			dataDerivationTblCreator.BuildActualsBrowsette(CorrectableBrowsette(TIWorkOrder.ActualLaborInsideBrowseTblCreator, ActualLaborInsideCorrectionTblCreator), dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID);
 			// Every variant is grouped under LaborResourcesGroup, and cost visibility follows the
 			// schema-defined rules.
 			return dataDerivationTblCreator.GetTbl(xyzzy.LaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema);
@@ -101,7 +101,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// hourly work. Only the default entry differs.
 			dataDerivationTblCreator.BuildExpenseCategory(dsMB.Path.T.Demand.F.WorkOrderID.F.WorkOrderExpenseModelID.F.DefaultPerJobInsideExpenseModelEntryID, dsMB.Path.T.WorkOrderExpenseCategory.F.FilterAsLabor);
 			dataDerivationTblCreator.BuildListColumns(B.ListColumn(dsMB.Path.T.DemandOtherWorkInside.F.OtherWorkInsideID.F.Code), B.ListColumn(dsMB.Path.T.DemandOtherWorkInside.F.OtherWorkInsideID.F.EmployeeID.F.ContactID.F.Code), B.ListColumn(dsMB.Path.T.DemandOtherWorkInside.F.OtherWorkInsideID.F.TradeID.F.Code));
-			dataDerivationTblCreator.BuildActualsBrowsette(TIWorkOrder.ActualOtherWorkInsideBrowseTblCreator, dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID);
+			dataDerivationTblCreator.BuildActualsBrowsette(CorrectableBrowsette(TIWorkOrder.ActualOtherWorkInsideBrowseTblCreator, ActualOtherWorkInsideCorrectionTblCreator), dsMB.Path.T.ActualOtherWorkInside.F.DemandOtherWorkInsideID);
 			return dataDerivationTblCreator.GetTbl(xyzzy.LaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema);
 		}
 		/// <summary>

@@ -43,7 +43,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				Init.Continuous(new ControlReadonlyTarget(ThisEntryCostId,BecauseUsingSuggestedCost),new ControlValue(UseSuggestedCost)),
 			});
 			dt.BuildListColumns(BTbl.ListColumn(Path.T.DemandMiscellaneousWorkOrderCost.F.MiscellaneousWorkOrderCostID.F.Code));
-			dt.BuildActualsBrowsette(ActualMiscellaneousWorkOrderCostBrowseTblCreator, Path.T.ActualMiscellaneousWorkOrderCost.F.DemandMiscellaneousWorkOrderCostID);
+			dt.BuildActualsBrowsette(CorrectableBrowsette(ActualMiscellaneousWorkOrderCostBrowseTblCreator, ActualMiscellaneousWorkOrderCostCorrectionTblCreator), Path.T.ActualMiscellaneousWorkOrderCost.F.DemandMiscellaneousWorkOrderCostID);
 			return dt.GetTbl(xyzzy.ItemResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema);
 		}
 

@@ -171,7 +171,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						TblColumnNode.New(Path.T.Chargeback.F.TotalCost, DCol.Normal, ECol.AllReadonly),
 						TblColumnNode.New(Path.T.Chargeback.F.Comment, DCol.Normal, ECol.Normal)
 					),
-					BrowsetteTabNode.New(TId.ChargebackActivity, TId.Chargeback, TblColumnNode.NewBrowsette(ChargebackLineEditTblCreator, Path.T.ChargebackLine.F.ChargebackID, DCol.Normal, ECol.Normal))
+					BrowsetteTabNode.New(TId.ChargebackActivity, TId.Chargeback, TblColumnNode.NewBrowsette(CorrectableBrowsette(ChargebackLineEditTblCreator, ChargebackLineCorrectionTblCreator), Path.T.ChargebackLine.F.ChargebackID, DCol.Normal, ECol.Normal))
 				);
 			}
 		}
