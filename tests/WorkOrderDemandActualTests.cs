@@ -41,14 +41,17 @@ namespace Dalsavik.Tests {
 			}
 		}
 		/// <summary>
-		/// Open a new record of tbl in its editor with the given path values, and save it.
+		/// Open a new record of tbl in its editor with the given path values (or, for a control's id, the value typed into it once
+		/// the editor is loaded), and save it.
 		/// </summary>
-		static void SaveNew(UIFactory ui, XAFClient db, Tbl tbl, params (DBI_Path path, object value)[] values) {
-			var inits = values.Select(v => (TblActionNode)Init.OnLoad(new PathTarget(v.path), new ConstantValue(v.value))).ToList();
+		static void SaveNew(UIFactory ui, XAFClient db, Tbl tbl, params (object target, object value)[] values) {
+			var inits = values.Where(v => v.target is DBI_Path).Select(v => (TblActionNode)Init.OnLoad(new PathTarget((DBI_Path)v.target), new ConstantValue(v.value))).ToList();
 			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, EdtMode.New, new object[][] { new object[] { null } },
 				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
 			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
 			try {
+				foreach (var v in values.Where(v => !(v.target is DBI_Path)))
+					form.EditControl.EditorLogic.GetControlSink(v.target).SetValue(v.value);
 				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			}
@@ -73,6 +76,10 @@ namespace Dalsavik.Tests {
 			return found.Single();
 		}
 		static Tbl ViewEditor(Tbl tbl, DBI_Table table) => ((CompositeTbl)tbl).TblViews.Single(v => v.EditTbl.Schema == table).EditTbl;
+		/// <summary>
+		/// The editor of an actuals (or chargeback lines) browsette's New (view 0) or Correct (view 1).
+		/// </summary>
+		static Tbl ViewEditor(Tbl tbl, int view) => ((CompositeTbl)tbl).TblViews[view].EditTbl;
 
 		/// <summary>
 		/// The organization's application as Open makes it, set up as it is once its licence check has passed: the Normal mode and
@@ -167,21 +174,21 @@ namespace Dalsavik.Tests {
 				object demandLabor;
 				using (var c = Fixture.Open(dbName))
 					demandLabor = Row(c, "SELECT \"Id\" FROM \"DemandLaborInside\"")[0];
-				SaveNew(ui, db, Browsette(laborDemandEditor, dsMB.Schema.T.ActualLaborInside), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
-				// An item demand of 3 and its actual of the remaining 3, then the actual's correction of -1 (-2.50), made by SQL as no
-				// screen opens the correction editors.
-				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItem.F.Quantity, 3L));
+				SaveNew(ui, db, ViewEditor(Browsette(laborDemandEditor, dsMB.Schema.T.ActualLaborInside), 0), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
+				// An item demand of 4 and its actual of 3 (typed in), then the actual's correction of -1, made by the actuals' Correct
+				// (the correction editor, its CorrectionID the selected actual's): its calculated cost is -2.50.
+				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItem.F.Quantity, 4L));
 				object demandItem;
 				using (var c = Fixture.Open(dbName))
-					demandItem = Row(c, "SELECT \"Id\" FROM \"DemandItem\" WHERE \"Quantity\" = 3")[0];
-				SaveNew(ui, db, Browsette(itemDemandEditor, dsMB.Schema.T.ActualItem), (dsMB.Path.T.ActualItem.F.DemandItemID, demandItem));
-				using (var c = Fixture.Open(dbName)) {
-					Guid correction = Guid.NewGuid();
-					Execute(c, "INSERT INTO \"AccountingTransaction\" (\"Id\", \"EntryDate\", \"EffectiveDate\", \"UserID\", \"Cost\", \"FromCostCenterID\", \"ToCostCenterID\") SELECT @P0, \"EntryDate\", \"EffectiveDate\", \"UserID\", -2.5, \"FromCostCenterID\", \"ToCostCenterID\" FROM \"AccountingTransaction\" WHERE \"Cost\" = 7.5", correction);
-					Execute(c, "INSERT INTO \"ActualItem\" (\"Id\", \"AccountingTransactionID\", \"DemandItemID\", \"Quantity\", \"CorrectionID\") SELECT @P0, @P0, \"DemandItemID\", -1, \"Id\" FROM \"ActualItem\"", correction);
-				}
+					demandItem = Row(c, "SELECT \"Id\" FROM \"DemandItem\" WHERE \"Quantity\" = 4")[0];
+				var itemActuals = Browsette(itemDemandEditor, dsMB.Schema.T.ActualItem);
+				SaveNew(ui, db, ViewEditor(itemActuals, 0), (dsMB.Path.T.ActualItem.F.DemandItemID, demandItem), ("SuggestedQuantityControlId", 0L), ("ThisQuantityId", 3L));
+				object actualItem;
+				using (var c = Fixture.Open(dbName))
+					actualItem = Row(c, "SELECT \"CorrectionID\" FROM \"ActualItem\"")[0];
+				SaveNew(ui, db, ViewEditor(itemActuals, 1), (dsMB.Path.T.ActualItem.F.CorrectionID, actualItem), ("ThisQuantityId", -1L));
 				var chargebackEditor = ViewEditor(Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Chargeback), dsMB.Schema.T.Chargeback);
-				var lineEditor = Browsette(chargebackEditor, dsMB.Schema.T.ChargebackLine);
+				var lineEditor = ViewEditor(Browsette(chargebackEditor, dsMB.Schema.T.ChargebackLine), 0);
 				// The Chargeback Activity tab's New follows the line editor's Create permission.
 				Assert.True(lineEditor.GetPermissionBasedDisabler(db.Session, TableOperationRightsGroup.TableOperation.Create).Enabled);
 				SaveNew(ui, db, lineEditor, (dsMB.Path.T.ChargebackLine.F.ChargebackID, chargeback),
@@ -201,7 +208,7 @@ namespace Dalsavik.Tests {
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				// The totals the schema's triggers keep: the item actual of 3 (7.50) corrected by -1 (-2.50) and the 3 hours (60.00)
 				// on their demands and the work order, the storeroom's 10 (25.00) less 2 (5.00), the chargeback's two lines.
-				Assert.Equal(new object[] { 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 65m, 8L, 20m, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 3), (SELECT \"ActualQuantity\" FROM \"DemandItem\" WHERE \"Quantity\" = 3),"
+				Assert.Equal(new object[] { 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 65m, 8L, 20m, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 4), (SELECT \"ActualQuantity\" FROM \"DemandItem\" WHERE \"Quantity\" = 4),"
 					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandLaborInside\" AS V ON V.\"DemandID\" = D.\"Id\"), (SELECT \"ActualQuantity\" FROM \"DemandLaborInside\"), (SELECT \"TotalActual\" FROM \"WorkOrder\"),"
 					+ " (SELECT \"OnHand\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'), (SELECT \"TotalCost\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'),"
 					+ " (SELECT \"CorrectedQuantity\" FROM \"ActualItem\" WHERE \"Id\" = \"CorrectionID\"), (SELECT \"CorrectedCost\" FROM \"ActualItem\" WHERE \"Id\" = \"CorrectionID\"), (SELECT \"TotalCost\" FROM \"Chargeback\")")
