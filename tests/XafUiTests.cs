@@ -51,45 +51,12 @@ namespace Dalsavik.Tests
 				window.Close();
 			}
 		}
+		/// <summary>
+		/// A date and time field's drop-down: its calendar draws the month's days, and its date line (a text box) and its group boxes'
+		/// captions (each drawn 8 pixels in from the box's sides) are as wide as their text.
+		/// </summary>
 		[UIFact]
-		public void DateDropDownCalendarDrawsTheDays()
-		{
-			var app = OrganizationWindowTests.NewOrganizationApplication();
-			UIFactory ui = app.GetInterface<UIFactory>();
-			var date = (DateTimeComboPicker)ui.CreateDateTimePicker(DateTimeTypeInfo.NonNullableOneDayEpsilon, null, null);
-			UIPanel panel = ui.CreatePanel();
-			PanelHelper.SetupLeftColumnPanel(panel);
-			panel.Add(date);
-			var window = (WinForms.Form)ui.CreateForm(panel).RawUIObject;
-			window.Show();
-			app.GetInterface<IIdleCallback>().ProcessCallbacks();
-			try {
-				// The 1st is selected, so the lower half of the calendar holds only day numbers (rows from the 8th on).
-				date.Value = new DateTime(2026, 12, 1);
-				date.ShowSlave();
-				WinForms.MonthCalendar calendar = null;
-				foreach (WinForms.Form f in WinForms.Application.OpenForms)
-					foreach (WinForms.Control c in StartFormTests.All(f))
-						calendar = c as WinForms.MonthCalendar ?? calendar;
-				using (var drawn = new System.Drawing.Bitmap(calendar.Width, calendar.Height)) {
-					calendar.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, calendar.Width, calendar.Height));
-					int dark = 0;
-					for (int y = calendar.Height / 2; y < calendar.Height; ++y)
-						for (int x = 0; x < calendar.Width; ++x) {
-							var p = drawn.GetPixel(x, y);
-							if (p.R < 100 && p.G < 100 && p.B < 100)
-								++dark;
-						}
-					Assert.True(dark > 100, $"the calendar's days are not drawn ({dark} dark pixels)");
-				}
-				date.CancelSlave();
-			}
-			finally {
-				window.Close();
-			}
-		}
-		[UIFact]
-		public void DateTimeDropDownFitsItsCaptionsAndDateLine()
+		public void DateDropDownDrawsItsDaysAndFitsItsCaptionsAndDateLine()
 		{
 			var app = OrganizationWindowTests.NewOrganizationApplication();
 			UIFactory ui = app.GetInterface<UIFactory>();
@@ -101,10 +68,10 @@ namespace Dalsavik.Tests
 			window.Show();
 			app.GetInterface<IIdleCallback>().ProcessCallbacks();
 			try {
-				date.Value = new DateTime(2026, 12, 15, 1, 39, 0);
+				// The 1st is selected, so the lower half of the calendar holds only day numbers (rows from the 8th on).
+				date.Value = new DateTime(2026, 12, 1, 1, 39, 0);
 				date.ShowSlave();
 				app.GetInterface<IIdleCallback>().ProcessCallbacks();
-				// The drop-down's date line (a text box) and its group boxes' captions, each drawn 8 pixels in from the box's sides.
 				foreach (WinForms.Form f in WinForms.Application.OpenForms)
 					if (f != window && f.Visible)
 						using (var g = f.CreateGraphics())
@@ -113,6 +80,18 @@ namespace Dalsavik.Tests
 									int need = (int)Math.Ceiling(g.MeasureString(c.Text, c.Font).Width) + (c is WinForms.GroupBox ? 16 : 0);
 									Assert.True(need <= c.Width, $"'{c.Text}' needs {need} pixels and has {c.Width}");
 								}
+								else if (c is WinForms.MonthCalendar calendar)
+									using (var drawn = new System.Drawing.Bitmap(calendar.Width, calendar.Height)) {
+										calendar.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, calendar.Width, calendar.Height));
+										int dark = 0;
+										for (int y = calendar.Height / 2; y < calendar.Height; ++y)
+											for (int x = 0; x < calendar.Width; ++x) {
+												var p = drawn.GetPixel(x, y);
+												if (p.R < 100 && p.G < 100 && p.B < 100)
+													++dark;
+											}
+										Assert.True(dark > 100, $"the calendar's days are not drawn ({dark} dark pixels)");
+									}
 				date.CancelSlave();
 			}
 			finally {
