@@ -228,7 +228,7 @@ namespace Dalsavik.Tests {
 		}
 
 		// Scheduled Maintenance > Task: the task browser opens, and the task editor's Task Item and Task Inside tabs make an item demand template (4 from the
-		// storeroom) and an hourly inside demand template (2:30 of a tradesman) of a task, and New Work Order From Task makes a work
+		// storeroom) and an hourly inside demand template (2:30 of a tradesman) of a task, their Estimate Cost as a new template has it, and New Work Order From Task makes a work
 		// order with a demand of each, in the category the work order's expense model gives its kind.
 		[UIFact]
 		public void TaskResourceTabsDemandTheirResourcesOfANewWorkOrderFromTheTask() {
@@ -264,9 +264,9 @@ namespace Dalsavik.Tests {
 				System.Windows.Forms.Application.DoEvents();
 				var taskEditor = ((CompositeTbl)tasks).TblViews[0].EditTbl;
 				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateItems), dsMB.Schema.T.DemandItemTemplate), (dsMB.Path.T.DemandItemTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
-					(dsMB.Path.T.DemandItemTemplate.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItemTemplate.F.Quantity, 4L), (dsMB.Path.T.DemandItemTemplate.F.DemandTemplateID.F.EstimateCost, true));
+					(dsMB.Path.T.DemandItemTemplate.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItemTemplate.F.Quantity, 4L));
 				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateInside), dsMB.Schema.T.DemandLaborInsideTemplate), (dsMB.Path.T.DemandLaborInsideTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
-					(dsMB.Path.T.DemandLaborInsideTemplate.F.LaborInsideID, tradesman), (dsMB.Path.T.DemandLaborInsideTemplate.F.Quantity, new TimeSpan(2, 30, 0)), (dsMB.Path.T.DemandLaborInsideTemplate.F.DemandTemplateID.F.EstimateCost, true));
+					(dsMB.Path.T.DemandLaborInsideTemplate.F.LaborInsideID, tradesman), (dsMB.Path.T.DemandLaborInsideTemplate.F.Quantity, new TimeSpan(2, 30, 0)));
 				var W = dsMB.Path.T.WorkOrder.F;
 				SaveNew(ui, db, WorkOrderFromTemplateEditLogic.WorkOrderFromTemplateTbl.Tbl, (WorkOrderFromTemplateEditLogic.TemplateControlId, task), (W.Number, "WO-2"),
 					(W.UnitLocationID, location), (W.StartDateEstimate, new DateTime(2026, 3, 2)), (W.EndDateEstimate, new DateTime(2026, 3, 4)));

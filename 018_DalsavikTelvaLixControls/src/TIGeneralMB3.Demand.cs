@@ -199,6 +199,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			}
 			public void BuildCommonDemandTemplateHeaderControls() {
 				BuildHeaderControls(dsMB.Path.T.DemandTemplate.F.WorkOrderTemplateID, dsMB.Path.T.WorkOrderTemplate.F.Code, dsMB.Path.T.DemandTemplate.F.DemandActualCalculationInitValue);
+				// A new template estimates its demand's cost, as its box shows.
+				Actions.Add(Init.OnLoadNew(new PathTarget(CostPath), new ConstantValue(true)));
 			}
 			/// <summary>
 			/// The browsette of the purchase order line templates made for this demand template.
