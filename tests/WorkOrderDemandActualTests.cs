@@ -204,6 +204,19 @@ namespace Dalsavik.Tests {
 					(dsMB.Path.T.ChargebackLine.F.ChargebackLineCategoryID, category), (dsMB.Path.T.ChargebackLine.F.AccountingTransactionID.F.Cost, 45m));
 				SaveNew(ui, db, lineEditor, (dsMB.Path.T.ChargebackLine.F.ChargebackID, chargeback),
 					(dsMB.Path.T.ChargebackLine.F.ChargebackLineCategoryID, category), (dsMB.Path.T.ChargebackLine.F.AccountingTransactionID.F.Cost, 30.5m));
+				// The Chargeback Activity tab lists the lines beside the selected line's panel.
+				var lines = BrowseForm.NewBrowseForm(ui, db, Browsette(chargebackEditor, dsMB.Schema.T.ChargebackLine));
+				try {
+					lines.ShowForm();
+					Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+					int lists = 0;
+					lines.VisitChildren<Libraries.XAF.UI.IListComboControl>(l => lists++);
+					Assert.Equal(1, lists);
+				}
+				finally {
+					lines.CloseForm(UIDialogResult.Cancel);
+					System.Windows.Forms.Application.DoEvents();
+				}
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();

@@ -74,7 +74,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// Holding the chargeback view-cost right also grants create and modify on this table.
 			return dt.GetTbl(xyzzy.WorkOrdersGroup, CommonTblAttrs.ViewCostsDefinedBySchema,
 				new ViewCostPermissionImpliesTablePermissionsTbl(Root.Rights.ViewCost.Chargeback, TableOperationRightsGroup.TableOperation.Create, TableOperationRightsGroup.TableOperation.Modify),
-				new BTbl()
+				new BTbl(BTbl.ListColumn(Path.T.ChargebackLine.F.ChargebackLineCategoryID.F.Code), BTbl.ListColumn(Path.T.ChargebackLine.F.CorrectedCost))
 			);
 		}
 
