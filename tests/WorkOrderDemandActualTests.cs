@@ -184,12 +184,15 @@ namespace Dalsavik.Tests {
 				using (var c = Fixture.Open(dbName))
 					demandLabor = Row(c, "SELECT \"Id\" FROM \"DemandLaborInside\"")[0];
 				SaveNew(ui, db, ViewEditor(Browsette(laborDemandEditor, dsMB.Schema.T.ActualLaborInside), 0), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
-				// An item demand of 4 and its actual of 3 (typed in), then the actual's correction of -1, made by the actuals' Correct
-				// (the correction editor, its CorrectionID the selected actual's): its calculated cost is -2.50.
-				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItem.F.Quantity, 4L));
+				// The item's price dropped, an item demand of 3, all from on hand, gets the calculated cost 7.50 as its estimate; its actual
+				// of 3 (typed in), then the actual's correction of -1, made by the actuals' Correct (the correction editor, its CorrectionID
+				// the selected actual's): its calculated cost is -2.50, and its demanded cost none (nothing of the demand is left to price it).
+				using (var c = Fixture.Open(dbName))
+					Execute(c, "UPDATE \"ItemLocation\" SET \"ItemPriceID\" = NULL");
+				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItem.F.Quantity, 3L));
 				object demandItem;
 				using (var c = Fixture.Open(dbName))
-					demandItem = Row(c, "SELECT \"Id\" FROM \"DemandItem\" WHERE \"Quantity\" = 4")[0];
+					demandItem = Row(c, "SELECT \"Id\" FROM \"DemandItem\" WHERE \"Quantity\" = 3")[0];
 				var itemActuals = Browsette(itemDemandEditor, dsMB.Schema.T.ActualItem);
 				SaveNew(ui, db, ViewEditor(itemActuals, 0), (dsMB.Path.T.ActualItem.F.DemandItemID, demandItem), ("SuggestedQuantityControlId", 0L), ("ThisQuantityId", 3L));
 				object actualItem;
@@ -217,7 +220,8 @@ namespace Dalsavik.Tests {
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				// The totals the schema's triggers keep: the item actual of 3 (7.50) corrected by -1 (-2.50) and the 3 hours (60.00)
 				// on their demands and the work order, the storeroom's 10 (25.00) less 2 (5.00), the chargeback's two lines.
-				Assert.Equal(new object[] { 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 65m, 8L, 20m, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 4), (SELECT \"ActualQuantity\" FROM \"DemandItem\" WHERE \"Quantity\" = 4),"
+				Assert.Equal(new object[] { 7.5m, 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 65m, 8L, 20m, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"CostEstimate\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 3),"
+					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 3), (SELECT \"ActualQuantity\" FROM \"DemandItem\" WHERE \"Quantity\" = 3),"
 					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandLaborInside\" AS V ON V.\"DemandID\" = D.\"Id\"), (SELECT \"ActualQuantity\" FROM \"DemandLaborInside\"), (SELECT \"TotalActual\" FROM \"WorkOrder\"),"
 					+ " (SELECT \"OnHand\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'), (SELECT \"TotalCost\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'),"
 					+ " (SELECT \"CorrectedQuantity\" FROM \"ActualItem\" WHERE \"Id\" = \"CorrectionID\"), (SELECT \"CorrectedCost\" FROM \"ActualItem\" WHERE \"Id\" = \"CorrectionID\"), (SELECT \"TotalCost\" FROM \"Chargeback\")")

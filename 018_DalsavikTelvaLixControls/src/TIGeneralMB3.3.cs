@@ -49,7 +49,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					AddCostingControl(TblLayoutNode.Empty(ECol.Normal));     // Allow mechanism to add cost control.
 				}
 				AddUnitCostEditDisplay(slabelUnitCostC, false);
-				AddCostingControl(TblUnboundControlNode.New(CostTypeInfo, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(sourceInfo.SourceValueId))));
+				AddCostingControl(TblUnboundControlNode.New(NullableCostTypeInfo, new ECol(ECol.AllReadonlyAccess, Fmt.SetId(sourceInfo.SourceValueId))));
 				EndCostingRow();
 				// In a correction, the basis is first cut down by whatever the corrected record
 				// holds. The calculators below then work from that adjusted quantity and cost
@@ -59,7 +59,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					// We need to create ids to hold quantity and value that derive from the pricing basis.
 					var labelCostC = GeneralKeyBuilder.I("CostBasisValueId") + costingRowLabel.Translate();
 					var labelQuantityC = GeneralKeyBuilder.I("CostBasisQuantityId") + costingRowLabel.Translate();
-					DetailColumns.Add(TblUnboundControlNode.StoredEditorValue(labelCostC, CostTypeInfo));
+					DetailColumns.Add(TblUnboundControlNode.StoredEditorValue(labelCostC, NullableCostTypeInfo));
 					AddConditionalCopyOperation<decimal>(BasisQuantityId, basisCostId, new DBI_Path(OriginalRecordPath.PathToReferencedRow, NetCostPath), true, labelCostC);
 					DetailColumns.Add(TblUnboundControlNode.StoredEditorValue(labelQuantityC, QuantityTypeInfo));
 					AddConditionalCopyOperation<QT>(BasisQuantityId, basisQuantityId, new DBI_Path(OriginalRecordPath.PathToReferencedRow, NetQuantityPath), true, labelQuantityC);
