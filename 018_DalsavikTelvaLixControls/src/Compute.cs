@@ -42,7 +42,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static T? Remaining<T>(T? quantity, T? used) where T : struct {
 			return Subtract(quantity, used);
 		}
-		/// <summary>The cost of the quantity when the basis quantity costs the basis cost; none for a zero basis quantity; nothing for a zero quantity, whatever its basis.</summary>
+		/// <summary>The cost of the quantity when the basis quantity costs the basis cost; none for a zero basis quantity; 0 for a zero quantity, whatever its basis.</summary>
 		public static decimal? TotalFromQuantityAndBasisCost<T>(T? quantity, T? basisQuantity, decimal? basisCost) where T : struct {
 			if (quantity.IsZero())
 				return 0;
