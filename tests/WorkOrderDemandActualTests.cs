@@ -244,14 +244,15 @@ namespace Dalsavik.Tests {
 			}
 		}
 
-		// Scheduled Maintenance > Task: the task browser opens, and the task editor's Task Item and Task Inside tabs make an item demand template (4 from the
-		// storeroom) and an hourly inside demand template (2:30 of a tradesman) of a task, their Estimate Cost as a new template has it, and New Work Order From Task makes a work
+		// Scheduled Maintenance > Task: the task browser opens, and the task editor's Task Item, Task Inside and Task Outside tabs make an item demand template (4 from the
+		// storeroom), an hourly inside demand template (2:30 of a tradesman) and a per job outside demand template (1 vendor's service call) of a task, their Estimate Cost as a
+		// new template has it; the service call's Task Demand Per Job Outside tab lists its template; New Work Order From Task makes a work
 		// order with a demand of each, in the category the work order's expense model gives its kind.
 		[UIFact]
 		public void TaskResourceTabsDemandTheirResourcesOfANewWorkOrderFromTheTask() {
 			var connection = AnOrganization(out string dbName);
 			Guid shop = Guid.NewGuid(), labor = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(), laborEntry = Guid.NewGuid(), itemEntry = Guid.NewGuid(),
-				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), tradesman = Guid.NewGuid(), task = Guid.NewGuid();
+				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), tradesman = Guid.NewGuid(), task = Guid.NewGuid(), vendor = Guid.NewGuid(), serviceCall = Guid.NewGuid();
 			using (var c = Fixture.Open(dbName)) {
 				Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, 'Shop')", shop);
 				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Labor', 1, 0, 0)", labor);
@@ -259,9 +260,11 @@ namespace Dalsavik.Tests {
 				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, shop);
 				foreach (var (entry, category) in new[] { (laborEntry, labor), (itemEntry, items) })
 					Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", entry, model, category, shop);
-				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1", itemEntry, laborEntry);
+				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1, \"DefaultPerJobOutsideExpenseModelEntryID\" = @P1", itemEntry, laborEntry);
 				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
 				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt')", item);
+				Execute(c, "INSERT INTO \"Vendor\" (\"Id\", \"Code\", \"AccountsPayableCostCenterID\") VALUES (@P0, 'Acme', @P1)", vendor, shop);
+				Execute(c, "INSERT INTO \"OtherWorkOutside\" (\"Id\", \"Code\", \"VendorID\", \"Cost\") VALUES (@P0, 'Acme service call', @P1, 120)", serviceCall, vendor);
 				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2)", itemLocation, item, location);
 				Execute(c, "INSERT INTO \"LaborInside\" (\"Id\", \"Code\", \"CostCenterID\", \"Cost\") VALUES (@P0, 'Fitter', @P1, 20)", tradesman, shop);
 				Execute(c, "INSERT INTO \"WorkOrderTemplate\" (\"Id\", \"Code\", \"Subject\", \"WorkOrderExpenseModelID\", \"Duration\", \"GenerateLeadTime\", \"SelectPrintFlag\") VALUES (@P0, 'Pump service', 'Pump service', @P1, '1900-01-01 01:00', '1900-01-01', 0)", task, model);
@@ -284,6 +287,21 @@ namespace Dalsavik.Tests {
 					(dsMB.Path.T.DemandItemTemplate.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItemTemplate.F.Quantity, 4L));
 				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateInside), dsMB.Schema.T.DemandLaborInsideTemplate), (dsMB.Path.T.DemandLaborInsideTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
 					(dsMB.Path.T.DemandLaborInsideTemplate.F.LaborInsideID, tradesman), (dsMB.Path.T.DemandLaborInsideTemplate.F.Quantity, new TimeSpan(2, 30, 0)));
+				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateOutside), dsMB.Schema.T.DemandOtherWorkOutsideTemplate), (dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
+					(dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.OtherWorkOutsideID, serviceCall), (dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.Quantity, 1L));
+				// Resources > Per Job Outside: the resource's Task Demand Per Job Outside tab lists its templates beside the browser's list.
+				var perJobOutside = BrowseForm.NewBrowseForm(ui, db, ((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == "Resources").subMenu.Single(m => m.name.IdentifyingName == "Per Job Outside")).TblCreator.Tbl);
+				try {
+					perJobOutside.ShowForm();
+					Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+					int lists = 0;
+					perJobOutside.VisitChildren<Libraries.XAF.UI.IListComboControl>(l => lists++);
+					Assert.Equal(2, lists);
+				}
+				finally {
+					perJobOutside.CloseForm(UIDialogResult.Cancel);
+					System.Windows.Forms.Application.DoEvents();
+				}
 				var W = dsMB.Path.T.WorkOrder.F;
 				SaveNew(ui, db, WorkOrderFromTemplateEditLogic.WorkOrderFromTemplateTbl.Tbl, (WorkOrderFromTemplateEditLogic.TemplateControlId, task), (W.Number, "WO-2"),
 					(W.UnitLocationID, location), (W.StartDateEstimate, new DateTime(2026, 3, 2)), (W.EndDateEstimate, new DateTime(2026, 3, 4)));
@@ -296,6 +314,7 @@ namespace Dalsavik.Tests {
 				Assert.Equal(new object[] { itemLocation, 4L, items }, Row(c, "SELECT V.\"ItemLocationID\", V.\"Quantity\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandItem\"" + demands + model + "'")
 					.Select(v => v is int i ? (long)i : v).ToArray());
 				Assert.Equal(new object[] { tradesman, labor }, Row(c, "SELECT V.\"LaborInsideID\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandLaborInside\"" + demands + model + "'"));
+				Assert.Equal(new object[] { serviceCall, labor }, Row(c, "SELECT V.\"OtherWorkOutsideID\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandOtherWorkOutside\"" + demands + model + "'"));
 			}
 		}
 

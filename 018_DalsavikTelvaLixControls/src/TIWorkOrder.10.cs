@@ -349,7 +349,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			DemandMiscellaneousWorkOrderCostDefaultEditorTblCreator = new DelayedCreateTbl(() => DemandMiscellaneousWorkOrderCostTbl(false, true));
 			// A demand item is edited from the work order's item list (and picked by its actuals), an actual item from there too;
 			// a labor demand is edited from the work order's demands, and picked by its actuals; a demand's expense category is picked
-			// among those its filter marks, a labor demand's tradesman and a chargeback line's category from their code lists.
+			// among those its filter marks, a labor demand's tradesman, an outside demand's (or demand template's) labor or per job
+			// resource and a chargeback line's category from their code lists.
 			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandItem, new DelayedCreateTbl(() => DemandItemTbl(false, false)));
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandItem, new DelayedCreateTbl(() => DemandItemTbl(true, false)));
 			TblRegistry.DefineTbl(Database.dsMB.Schema.T.DemandLaborInside, new DelayedCreateTbl(() => DemandLaborInsideTbl(true, false)));
@@ -363,6 +364,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderExpenseModelEntry, FExpenseMappingCat);
 			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.WorkOrderExpenseModelEntry, FExpenseMappingEdit);
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.LaborInside, CodePicker(Database.dsMB.Schema.T.LaborInside, TId.Labor, Database.dsMB.Path.T.LaborInside.F.Code, Database.dsMB.Path.T.LaborInside.F.Desc));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.LaborOutside, CodePicker(Database.dsMB.Schema.T.LaborOutside, TId.Labor, Database.dsMB.Path.T.LaborOutside.F.Code, Database.dsMB.Path.T.LaborOutside.F.Desc));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.OtherWorkOutside, CodePicker(Database.dsMB.Schema.T.OtherWorkOutside, TId.PerJobOutside, Database.dsMB.Path.T.OtherWorkOutside.F.Code, Database.dsMB.Path.T.OtherWorkOutside.F.Desc));
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.ChargebackLineCategory, CodePicker(Database.dsMB.Schema.T.ChargebackLineCategory, TId.ChargebackActivity, Database.dsMB.Path.T.ChargebackLineCategory.F.Code, Database.dsMB.Path.T.ChargebackLineCategory.F.Desc));
 
 			// These tables are built right away rather than through a DelayedCreateTbl, so the

@@ -151,7 +151,9 @@ namespace Dalsavik.TelvaLix.Controls {
 			tc.BuildListColumns(
 				BTbl.ListColumn(path.DemandOtherWorkOutsideTemplate.F.OtherWorkOutsideID.F.Code),
 				BTbl.ListColumn(path.DemandOtherWorkOutsideTemplate.F.OtherWorkOutsideID.F.VendorID.F.Code),
-				BTbl.ListColumn(path.DemandOtherWorkOutsideTemplate.F.OtherWorkOutsideID.F.TradeID.F.Code)
+				BTbl.ListColumn(path.DemandOtherWorkOutsideTemplate.F.OtherWorkOutsideID.F.TradeID.F.Code),
+				// The task, what the per job outside resource's tab lists (it leaves out the resource's own columns).
+				BTbl.ListColumn(path.DemandOtherWorkOutsideTemplate.F.DemandTemplateID.F.WorkOrderTemplateID.F.Code)
 			);
 			if (forPOLine)
 				tc.AddBTblAttributes(
