@@ -138,10 +138,10 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				}
 			}
 			if (EditorLogic.userChanges) {
-				// Abort cancels the close and No closes without saving. Yes saves, and a failed
+				// Cancel cancels the close and No closes without saving. Yes saves, and a failed
 				// save shows the error and keeps the form open.
 				switch (Ask.QuestionWithCancel(KB.K("Do you want to save your changes before closing?").Translate())) {
-				case Ask.Result.Abort:
+				case Ask.Result.Cancel:
 					e.Cancel = true;
 					break;
 				case Ask.Result.Yes:
