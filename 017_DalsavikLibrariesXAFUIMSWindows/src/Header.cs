@@ -620,7 +620,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// Remove the column from the native control.
 			/// </summary>
 			internal void RemoveFromHWnd() {
-				if (!this.Owner.IsHandleCreated)
+				if (!this.Owner.IsHandleCreated || this.HwndIndex < 0)
 					return;
 				WinUser.SendMessage(this.Owner.Handle, (Int32) HDM_DELETEITEM, new IntPtr(this.HwndIndex), IntPtr.Zero);
 				// Shift the native positions of the columns that follow us
