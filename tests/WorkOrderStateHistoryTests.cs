@@ -77,7 +77,8 @@ namespace Dalsavik.Tests {
 		}
 
 		// An open work order whose estimates are hours apart is closed in its close editor: refused while its end date is empty, then
-		// written as a Closed state history row that becomes the work order's current one, with the downtime typed in it and its end estimate as it was.
+		// written as a Closed state history row that becomes the work order's current one, with the downtime typed in it, its end estimate as it was
+		// and the program's user (the admin contact's, made by BreakIn).
 		[UIFact]
 		public void CloseWritesStateHistory() {
 			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
@@ -88,7 +89,7 @@ namespace Dalsavik.Tests {
 					Assert.Single(Rows(c, "SELECT * FROM \"WorkOrderStateHistory\""));
 				SaveNew(ui, db, history.CloseTbl.Tbl, toRecord, Set(dsMB.Path.T.WorkOrderStateHistory.F.Comment, "Done"), Set(dsMB.Path.T.WorkOrderStateHistory.F.WorkOrderID.F.Downtime, TimeSpan.FromHours(3)));
 				using (var c = Fixture.Open(dbName))
-					Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done", new DateTime(2026, 1, 7, 16, 0, 0), new DateTime(1900, 1, 1, 3, 0, 0) }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\", W.\"EndDateEstimate\", W.\"Downtime\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
+					Assert.Equal(new object[] { "WO1", KnownIds.WorkOrderStateClosedId, "Done", new DateTime(2026, 1, 7, 16, 0, 0), new DateTime(1900, 1, 1, 3, 0, 0), "admin" }, Rows(c, "SELECT W.\"Number\", H.\"WorkOrderStateID\", H.\"Comment\", W.\"EndDateEstimate\", W.\"Downtime\", C.\"Code\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" JOIN \"User\" AS U ON U.\"Id\" = H.\"UserID\" JOIN \"Contact\" AS C ON C.\"Id\" = U.\"ContactID\" WHERE W.\"Id\" = '" + workOrder + "'").Single());
 			});
 		}
 		// The Open Work Order browser's Close and View follow the selected row: enabled with either of two work orders selected, not with none.
@@ -142,7 +143,7 @@ namespace Dalsavik.Tests {
 			return browser;
 		}
 		// A task made in its editor, then a work order made from it (New Work Order from Task), which takes the task's fields and the number
-		// typed, and starts as a Draft.
+		// typed, and starts as a Draft recorded by the program's user.
 		[UIFact]
 		public void WorkOrderFromTask() {
 			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
@@ -156,7 +157,7 @@ namespace Dalsavik.Tests {
 					Set(dsMB.Path.T.WorkOrder.F.Number, "WO2"), Set(dsMB.Path.T.WorkOrder.F.UnitLocationID, location),
 					Set(dsMB.Path.T.WorkOrder.F.StartDateEstimate, new DateTime(2026, 1, 5)), Set(dsMB.Path.T.WorkOrder.F.EndDateEstimate, new DateTime(2026, 1, 6)));
 				using (var c = Fixture.Open(dbName))
-					Assert.Equal(new object[] { "WO2", "Change the oil", model, KnownIds.WorkOrderStateDraftId }, Rows(c, "SELECT W.\"Number\", W.\"Subject\", W.\"WorkOrderExpenseModelID\", H.\"WorkOrderStateID\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" WHERE W.\"Id\" <> '" + workOrder + "'").Single());
+					Assert.Equal(new object[] { "WO2", "Change the oil", model, KnownIds.WorkOrderStateDraftId, "admin" }, Rows(c, "SELECT W.\"Number\", W.\"Subject\", W.\"WorkOrderExpenseModelID\", H.\"WorkOrderStateID\", C.\"Code\" FROM \"WorkOrder\" AS W JOIN \"WorkOrderStateHistory\" AS H ON H.\"Id\" = W.\"CurrentWorkOrderStateHistoryID\" JOIN \"User\" AS U ON U.\"Id\" = H.\"UserID\" JOIN \"Contact\" AS C ON C.\"Id\" = U.\"ContactID\" WHERE W.\"Id\" <> '" + workOrder + "'").Single());
 			});
 		}
 		/// <summary>

@@ -63,7 +63,7 @@ namespace Dalsavik.TelvaLix.Controls {
 	}
 	public partial class TIGeneralMB3 {
 		/// <summary>
-		/// The initializers of a new state history record: its effective and entry dates are now, and its effective date may be changed. The reasons (layout nodes after the
+		/// The initializers of a new state history record: its effective and entry dates are now, its user the program's user (as an actual's), and its effective date may be changed. The reasons (layout nodes after the
 		/// record's own fields) are none: the history's status and comment are the history nodes' own.
 		/// </summary>
 		protected static List<TblActionNode> StateHistoryInits(DelayedConstruction<StateHistoryUITable> history, out TblLayoutNodeArray reasons) {
@@ -73,6 +73,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			return new List<TblActionNode> {
 				Init.OnLoadNew(new PathTarget(new DBI_Path(table.Columns[KB.I("EffectiveDate")])), now),
 				Init.OnLoadNew(new PathTarget(new DBI_Path(table.Columns[KB.I("EntryDate")])), now),
+				Init.OnLoadNew(new PathTarget(new DBI_Path(table.Columns[KB.I("UserID")])), new UserIDValue()),
 				Init.OnLoadNew(new PathTarget(new DBI_Path(table.Columns[KB.I("EffectiveDateReadonly")])), new ConstantValue(false))
 			};
 		}

@@ -126,6 +126,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.WorkOrderStateID, 1, new ConstantValue(KnownIds.WorkOrderStateDraftId)),
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDate, 1, now),
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EntryDate, 1, now),
+				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.UserID, 1, new UserIDValue()),
 				Init.OnLoadNew(Path.T.WorkOrderStateHistory.F.EffectiveDateReadonly, 1, new ConstantValue(false))
 			};
 			return new Tbl(Schema.T.WorkOrder, TId.WorkOrder, new Tbl.IAttr[] { xyzzy.WorkOrdersGroup, editor },
