@@ -75,7 +75,7 @@ namespace Dalsavik.Tests {
 			}, n => { });
 			return found.Single();
 		}
-		static Tbl ViewEditor(Tbl tbl, DBI_Table table) => ((CompositeTbl)tbl).TblViews.Single(v => v.EditTbl.Schema == table).EditTbl;
+		static Tbl ViewEditor(Tbl tbl, DBI_Table table) => ((CompositeTbl)tbl).TblViews.Single(v => v?.EditTbl.Schema == table).EditTbl;
 		/// <summary>
 		/// The editor of an actuals (or chargeback lines) browsette's New (view 0) or Correct (view 1).
 		/// </summary>
@@ -241,6 +241,59 @@ namespace Dalsavik.Tests {
 					.Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				var view = ((CompositeTbl)TIWorkOrder.WorkOrderTemporaryStorageTreeView.Tbl).TblViews[Convert.ToInt32(Row(c, "SELECT \"TableEnum\" FROM \"WorkOrderTemporaryStorage\" WHERE \"ItemLocationID\" = '" + binItem + "'")[0])];
 				Assert.Equal(dsMB.Schema.T.TemporaryItemLocation.Name, view.EditTbl.Schema?.Name);
+			}
+		}
+
+		// Inventory > Work Order Temporary Storage: a storage of the work order in its unit's location, an item's temporary item location
+		// in it and a demand of 1 on that, each made in the editor the tree opens: the item location, coded as the item in the storage,
+		// holds nothing yet (the demand editor's "Demand from on hand" reads its Available) in the cost center the work order's expense
+		// model holds non-stock items in, so the demand saves.
+		[UIFact]
+		public void TemporaryItemLocationTakesADemand() {
+			var connection = AnOrganization(out string dbName);
+			Guid stores = Guid.NewGuid(), holding = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(), itemEntry = Guid.NewGuid(), location = Guid.NewGuid(),
+				item = Guid.NewGuid(), state = Guid.NewGuid(), history = Guid.NewGuid(), workOrder = Guid.NewGuid();
+			using (var c = Fixture.Open(dbName)) {
+				foreach (var (id, code) in new[] { (stores, "Stores"), (holding, "Holding") })
+					Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, @P1)", id, code);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Parts', 0, 1, 0)", items);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, holding);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", itemEntry, model, items, stores);
+				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0", itemEntry);
+				Execute(c, "INSERT INTO \"Location\" (\"Id\", \"Code\") VALUES (@P0, 'Harbour Road 12')", location);
+				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt M12')", item);
+				Execute(c, "INSERT INTO \"WorkOrderState\" (\"Id\", \"Code\", \"FilterAsDraft\", \"FilterAsClosed\", \"FilterAsVoid\", \"DemandCountsActive\", \"TemporaryStorageActive\", \"CanModifyDemands\", \"CanModifyActuals\", \"CanModifyPOLines\", \"CanModifyChargebacks\", \"CanModifyChargebackLines\", \"CanModifyDefinitionFields\", \"CanModifyOperationalFields\", \"AffectsFuturePMGeneration\", \"FilterAsOpen\") VALUES (@P0, 'Open', 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1)", state);
+				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO-1001', @P1, @P2, '2026-01-05', '2026-01-06', 0)", workOrder, location, model);
+				Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") VALUES (@P0, @P1, '2026-01-05', '2026-01-05', 0, @P2)", history, workOrder, state);
+				Execute(c, "UPDATE \"WorkOrder\" SET \"CurrentWorkOrderStateHistoryID\" = @P0", history);
+			}
+			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
+			Libraries.Application.ReplaceActiveApplication(app);
+			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
+			object storage, itemLocation;
+			try {
+				var ui = app.GetInterface<UIFactory>();
+				var tree = TIWorkOrder.WorkOrderTemporaryStorageTreeView.Tbl;
+				var S = dsMB.Path.T.TemporaryStorage.F;
+				SaveNew(ui, db, ViewEditor(tree, dsMB.Schema.T.TemporaryStorage), (S.WorkOrderID, workOrder), (S.ContainingLocationID, location), (S.LocationID.F.Desc, "Yard"));
+				using (var c = Fixture.Open(dbName))
+					storage = Row(c, "SELECT \"LocationID\" FROM \"TemporaryStorage\"")[0];
+				var T = dsMB.Path.T.TemporaryItemLocation.F;
+				SaveNew(ui, db, ViewEditor(tree, dsMB.Schema.T.TemporaryItemLocation), (T.WorkOrderID, workOrder), (T.ActualItemLocationID.F.ItemLocationID.F.ItemID, item),
+					(T.ActualItemLocationID.F.ItemLocationID.F.LocationID, storage));
+				using (var c = Fixture.Open(dbName))
+					itemLocation = Row(c, "SELECT \"ItemLocationID\" FROM \"ActualItemLocation\"")[0];
+				SaveNew(ui, db, ViewEditor(tree, dsMB.Schema.T.DemandItem), (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
+					(dsMB.Path.T.DemandItem.F.Quantity, 1L));
+			}
+			finally {
+				SettableFeatureGroup.SetAllDisabled();
+			}
+			using (var c = Fixture.Open(dbName)) {
+				Assert.Equal(new object[] { "Bolt M12 in Harbour Road 12", holding, 0L, 0L, 0m }, Row(c, "SELECT L.\"Code\", A.\"CostCenterID\", A.\"OnHand\", A.\"Available\", A.\"TotalCost\" FROM \"ItemLocation\" AS L JOIN \"ActualItemLocation\" AS A ON A.\"ItemLocationID\" = L.\"Id\"")
+					.Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+				Assert.Equal(new object[] { itemLocation, 1L, items }, Row(c, "SELECT V.\"ItemLocationID\", V.\"Quantity\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandItem\" AS V JOIN \"Demand\" AS D ON D.\"Id\" = V.\"DemandID\"")
+					.Select(v => v is int i ? (long)i : v).ToArray());
 			}
 		}
 

@@ -13,13 +13,18 @@ namespace Dalsavik.TelvaLix.Controls {
 					TblColumnNode.New(T.LocationID.F.Code, DCol.Normal), TblColumnNode.New(T.LocationID.F.Desc, DCol.Normal, ECol.Normal), TblColumnNode.New(T.LocationID.F.Comment, DCol.Normal, ECol.Normal)));
 		});
 		/// <summary>
-		/// The items assigned to the work orders' temporary storage, by item and storage.
+		/// The items assigned to the work orders' temporary storage, by item and storage. A new one is coded as its item in its storage
+		/// and holds nothing yet, in the cost center its work order's expense model holds non-stock items in.
 		/// </summary>
 		public static readonly DelayedCreateTbl AllTemporaryItemLocationTblCreator = new DelayedCreateTbl(delegate () {
 			var I = dsMB.Path.T.TemporaryItemLocation.F.ActualItemLocationID.F.ItemLocationID.F;
+			var A = dsMB.Path.T.TemporaryItemLocation.F.ActualItemLocationID.F;
 			return new Tbl(dsMB.Schema.T.TemporaryItemLocation, TId.TemporaryItemLocation, new Tbl.IAttr[] { xyzzy.InventoryGroup, new BTbl(BTbl.ListColumn(I.ItemID.F.Code), BTbl.ListColumn(I.LocationID.F.Code)), new ETbl() },
 				new TblLayoutNodeArray(TblColumnNode.New(dsMB.Path.T.TemporaryItemLocation.F.WorkOrderID, DCol.Normal, ECol.Normal), TblColumnNode.New(I.ItemID, DCol.Normal, ECol.Normal),
-					TblColumnNode.New(I.LocationID, DCol.Normal, ECol.Normal)));
+					TblColumnNode.New(I.LocationID, DCol.Normal, ECol.Normal)),
+				Init.ContinuousNew(I.Code, new EditorCalculatedInitValue(I.Code.ReferencedColumn.EffectiveType, v => v[0] + " in " + v[1], new EditorPathValue(I.ItemID.F.Code), new EditorPathValue(I.LocationID.F.Code))),
+				Init.ContinuousNew(A.CostCenterID, new EditorPathValue(dsMB.Path.T.TemporaryItemLocation.F.WorkOrderID.F.WorkOrderExpenseModelID.F.NonStockItemHoldingCostCenterID)),
+				Init.OnLoadNew(A.OnHand, new ConstantValue(0L)), Init.OnLoadNew(A.Available, new ConstantValue(0L)), Init.OnLoadNew(A.TotalCost, new ConstantValue(0m)));
 		});
 		/// <summary>
 		/// The items, by code: the item rows of a work order's item list (TIWorkOrder.MakeTbl) open it.

@@ -44,6 +44,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					CompositeView.ForceNotPrimary(),
 					BTbl.PerViewColumnValue(CodeColumnKey, Path.T.PostalAddress.F.Code)),
 				new CompositeView(TIItem.AllTemporaryStorageTblCreator, Path.T.WorkOrderTemporaryStorage.F.LocationID.F.TemporaryStorageID,
+					BTbl.PerViewColumnValue(CodeColumnKey, Path.T.TemporaryStorage.F.LocationID.F.Code),
 					CompositeView.PathAlias(Path.T.WorkOrderTemporaryStorage.F.WorkOrderID, Path.T.TemporaryStorage.F.WorkOrderID),
 					CompositeView.ContextualInit(new int[] { 3, 4, 2, 0 },
 					new CompositeView.Init[] {
