@@ -73,11 +73,12 @@ INSERT INTO ""EmailRequest"" (""Id"", ""RequestorEmailAddress"", ""ProcessingSta
 			return new MB3Client(connection);
 		}
 		/// <summary>The report window of the tree's node, as the tree opens it (with a browser's filter, if any), previewed: the viewer's text.</summary>
-		static string Preview(UIFactory ui, MB3Client db, string node, SqlExpression filter = null) =>
-			Preview(ui, db, Reports(TIGeneralMB3.TelvaLixMainMenu()).Single(r => r.name.IdentifyingName == node).Tbl, filter);
-		static string Preview(UIFactory ui, MB3Client db, Tbl report, SqlExpression filter = null) {
+		static string Preview(UIFactory ui, MB3Client db, string node, SqlExpression filter = null, Action<ReportViewControl> choose = null) =>
+			Preview(ui, db, Reports(TIGeneralMB3.TelvaLixMainMenu()).Single(r => r.name.IdentifyingName == node).Tbl, filter, choose);
+		static string Preview(UIFactory ui, MB3Client db, Tbl report, SqlExpression filter = null, Action<ReportViewControl> choose = null) {
 			using var form = ReportForm.NewReportForm(ui, db, report, filter);
 			var control = (ReportViewControl)form.FormContents;
+			choose?.Invoke(control);
 			try {
 				typeof(ReportViewControl).GetMethod("RenderReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { null, null });
 			}
@@ -116,6 +117,21 @@ INSERT INTO ""EmailRequest"" (""Id"", ""RequestorEmailAddress"", ""ProcessingSta
 			finally {
 				System.IO.File.Delete(file);
 			}
+		}
+		/// <summary>
+		/// The Grouping tab's last term set as the user picks it: the field picker's entry of the given text (or "Show
+		/// individual records"), then the classification of the given name if any.
+		/// </summary>
+		static void Group(ReportViewControl control, string entry, string classification = null) {
+			static object Field(object o, string name) {
+				for (var t = o.GetType(); ; t = t.BaseType)
+					if (t.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static) is FieldInfo f)
+						return f.GetValue(o);
+			}
+			var term = ((System.Collections.IList)Field(Field(control, "GroupingControl"), "Terms")).Cast<object>().Last();
+			((IBasicDataControl)Field(term, "FieldPickerControl")).Value = ((System.Collections.IDictionary)Field(term, "NodeIndex")).Values.Cast<TextTreeViewManager.Node>().Append((TextTreeViewManager.Node)Field(term, "IndividualRecordNode")).Single(n => n.Text == entry);
+			if (classification != null)
+				((IBasicDataControl)Field(term, "ClassificationControl")).Value = ((object[])Field(term, "UIHandlers")).Single(h => ((Dalsavik.Libraries.Translation.Key)Field(h, "ClassificationName"))?.Translate() == classification);
 		}
 		/// <summary>
 		/// The Unit report (a tabular report grouped by its predefined grouping, the containing location) previews every unit,
@@ -200,7 +216,8 @@ INSERT INTO ""EmailRequest"" (""Id"", ""RequestorEmailAddress"", ""ProcessingSta
 
 		/// <summary>
 		/// The Work Order Count by Created Date chart counts the two work orders made in the work order editor, each as
-		/// corrective, by the date the editor created them.
+		/// corrective, by the date the editor created them; chosen in its Grouping tab, it shows the individual work orders, and
+		/// groups them by their created date's hours and months.
 		/// </summary>
 		[UIFact]
 		public void WorkOrderCountChartCountsTheWorkOrdersByCreatedDate() {
@@ -219,6 +236,8 @@ INSERT INTO ""EmailRequest"" (""Id"", ""RequestorEmailAddress"", ""ProcessingSta
 				var rows = Preview(ui, db, "Work Order Count by Created Date").Split('\n').Where(l => l.Contains("Corrective")).ToArray();
 				Assert.Equal(3, rows.Length);
 				Assert.Equal(2, rows.Count(l => l.Contains(new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1).ToString())));
+				foreach (var grouping in new Action<ReportViewControl>[] { c => Group(c, "Show individual records"), c => Group(c, "CreatedDate", "Hours"), c => Group(c, "CreatedDate", "Months") })
+					Assert.Equal(3, Preview(ui, db, "Work Order Count by Created Date", choose: grouping).Split('\n').Count(l => l.Contains("Corrective")));
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();

@@ -397,7 +397,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 		/// <summary>
 		/// The individual record term to us as "grouping" if the next run of groupings turns off RecordEachData.
 		/// </summary>
-		readonly SearchValue IndividualRecordSearchValue = new SearchValue(null, null, NullTypeInfo.NonNullUniverse, uint.MaxValue);
+		readonly SearchValue IndividualRecordSearchValue = new SearchValueWithData<TabularReport.GroupingValueExtraData>(null, default(TabularReport.GroupingValueExtraData), null, NullTypeInfo.NonNullUniverse, uint.MaxValue);
 
 		/// <summary>
 		/// Using the <see cref="TabControl"/>, create the two controls which are to be used for sorting and grouping, and the saved setting that holds their values.
@@ -972,9 +972,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 			UISelectedFileInformation? fileInfo = UIFactory.SelectFileToSaveTo(null, new[] { new UIFileSelectorPattern(KB.K("XML Files (*.xml)"), "*.xml") });
 			if (fileInfo == null)
 				return;
-			// Export uses no grouping or sorting beyond the overall term, and stops without writing a file when no columns
-			// are defined.
-			SetupReportDataSchema(new[] { GroupingControl.OverallTermValue(false) }, new[] { SortingControl.OverallTermValue(false) });
+			// Export uses no grouping or sorting beyond the overall term (a chart, the Grouping tab's grouping, which gives its
+			// categories), and stops without writing a file when no columns are defined.
+			SetupReportDataSchema(ReportDocument.IsChartReport ? (SortingGrouping[])GroupingControl.Value : new[] { GroupingControl.OverallTermValue(false) }, new[] { SortingControl.OverallTermValue(false) });
 			RDLReport.QueryColumnManager colManager = ReportDocument.ColumnManager;
 			if (colManager.NameIndex.Count() == 0)
 				return;

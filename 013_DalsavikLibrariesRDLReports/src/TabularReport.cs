@@ -537,6 +537,8 @@ namespace Dalsavik.Libraries.RDLReports {
 				var serverexpr = Result.Data.ServerExpr;
 				if (serverexpr != null)
 					return serverexpr;
+				if (Result.Data.Node == null)
+					return null;
 				var lv = (TblQueryValueNode)Result.Data.Node;
 				return SqlExpression.CustomLeafNode(lv.Expression, lv.ReferencedType);
 			}
@@ -630,11 +632,14 @@ namespace Dalsavik.Libraries.RDLReports {
 				get { Analyze(); return FormatInformationFromAnalysis.FormatPictureForUnformattedValue; }
 			}
 			/// <summary>
-			/// Returns an expression to render the fully formatted 'value' of a Header value, including the no value message if appropriate.
+			/// Returns an expression to render the fully formatted 'value' of a Header value, including the no value message if appropriate
+			/// (none for a per-record grouping, which has no value).
 			/// </summary>
 			public RDL2010.StringExpr GroupHeaderValueFullyFormattedText {
 				get {
 					Analyze();
+					if (IsPerRecordGrouping)
+						return null;
 					var value = FormatInformationFromAnalysis.FormatValueMapper == null ? GroupingExpressionFromAnalysis : FormatInformationFromAnalysis.FormatValueMapper(GroupingExpressionFromAnalysis);
 					if (FormatInformationFromAnalysis.NoValueMessage != null)
 						value = value.WhenNull(FormatInformationFromAnalysis.NoValueMessage);
@@ -810,7 +815,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			}
 			// Reading g.Sort runs PreAnalyze and column analysis on each grouping's node, so it
 			// must happen after the grouping schema loop above.
-			var sort = RecordedGroupings.Select(g => g.Sort).Where(t => t.Value != null);
+			var sort = RecordedGroupings.Where(g => !g.IsPerRecordGrouping).Select(g => g.Sort).Where(t => t.Value != null);
 			if (staticSorting != null)
 				sort = sort.Concat(staticSorting);
 			// Removes duplicate sorts by expression value, keeping the first one. Grouping sorts

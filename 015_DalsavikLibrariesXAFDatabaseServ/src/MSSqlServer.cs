@@ -259,8 +259,9 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 		public static MappingEntry FindMappingEntry(Dalsavik.Libraries.TypeInfo.TypeInfo type) {
 			type = GetLinkedToType(type);
 			// An interval without limits (a date difference, which SqlExpression types so) is computed here as DATETIME minus DATETIME, a DATETIME: the DATETIME interval.
-			if (type is IntervalTypeInfo interval && interval.NativeMinLimit(null) == null && interval.NativeMaxLimit(null) == null)
-				type = type.IntersectCompatible(Array.Find(MappingEntries, e => e.TypeInfoType is IntervalTypeInfo).TypeInfoType);
+			// A date without limits (a report grouping's date by hours or months, which the classifier types before the date is put in) is a DATETIME too.
+			if ((type is IntervalTypeInfo || type is DateTimeTypeInfo) && ((OrderedTypeInfo)type).NativeMinLimit(null) == null && ((OrderedTypeInfo)type).NativeMaxLimit(null) == null)
+				type = type.IntersectCompatible(Array.Find(MappingEntries, e => e.TypeInfoType.GetType() == type.GetType()).TypeInfoType);
 			for (int i = 0; i < MappingEntries.Length; ++i) {
 				if (MappingEntries[i].Match(type))
 					return  MappingEntries[i];
