@@ -183,8 +183,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			Slave.Add(List);
 			Slave.Add(new OpenComboStrut(this));
 
+			// A row the keys move to in the open list is taken when the list closes (Enter, a click, leaving it), so its owner
+			// acts once, on the row picked, and not on each row passed (a report's grouping term changes its own list).
 			((IBasicDataControl)List).Notify += delegate {
-				SyncValueFromList();
+				if (!InKeystrokeForwarding)
+					SyncValueFromList();
 				valueChangedSinceOpen = true;
 			};
 			// Seeds pValue, pValueStatus and the closed display from the list's starting value;
@@ -623,6 +626,24 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			pValueBeforeOpen = pValue;
 			valueChangedSinceOpen = false;
 			base.ShowSlave();
+		}
+		/// <summary>
+		/// Overrides that take the row the keys moved to in the list as the list closes.
+		/// </summary>
+		public override void CloseSlave() {
+			base.CloseSlave();
+			if (valueChangedSinceOpen)
+				SyncValueFromList();
+		}
+		public override void ForcedCloseSlave() {
+			base.ForcedCloseSlave();
+			if (valueChangedSinceOpen)
+				SyncValueFromList();
+		}
+		public override void ButtonCloseSlave() {
+			base.ButtonCloseSlave();
+			if (valueChangedSinceOpen)
+				SyncValueFromList();
 		}
 		/// <summary>
 		/// Override that restores the value at press-time it its value had been changed while a restore-on-

@@ -271,7 +271,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		// Might be needed for setting PopupKeyRole andOverallKeyRole and key discarding. And DefaultAction rules
 		List<RoutingRule> pCompiledCharRoutingsWhenClosed, pCompiledCharRoutingsWhenOpen;
 		Dictionary<RoutingKeyDown, RoutingAction> pCompiledKeyDownRoutingsWhenClosed, pCompiledKeyDownRoutingsWhenOpen;
-		bool InKeystrokeForwarding;
+		protected bool InKeystrokeForwarding;
 		List<RoutingRule> CompiledCharRoutings {
 			get {
 				// This checks a different field than CompileRoutings does, but
