@@ -123,8 +123,8 @@ namespace Dalsavik.Tests {
 			}
 		}
 		// A work order whose expense model charges labor to the Shop cost center, its demands made from the work order editor's
-		// resource demand tab: an item demand of 12 from a storeroom holding 10 (worth 25.00), the other 2 bought at 30.00 for 10, gets
-		// the calculated cost 31.00 as its estimate and the model's item category; 3 hours of a 20.00/hour tradesman against a labor
+		// resource demand tab: an item demand of 12 from a storeroom whose 8 on hand (worth 20.00) has 6 available, the other 6 bought at
+		// 30.00 for 10, gets the calculated cost 33.00 as its estimate and the model's item category; 3 hours of a 20.00/hour tradesman against a labor
 		// demand of 3 hours (its actual made from the labor demand editor's actuals) cost 60.00, from the tradesman's cost center to
 		// the one the expense model gives the demand's category. The work order's chargeback gets a line of 45.00 (the administrator
 		// views chargeback costs) from its category's cost center to the payer's; a temporary item location is listed by the
@@ -134,7 +134,7 @@ namespace Dalsavik.Tests {
 			var connection = AnOrganization(out string dbName);
 			Guid shop = Guid.NewGuid(), stores = Guid.NewGuid(), trades = Guid.NewGuid(), labor = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(),
 				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), state = Guid.NewGuid(), history = Guid.NewGuid(), workOrder = Guid.NewGuid(),
-				tradesman = Guid.NewGuid(), chargeback = Guid.NewGuid(), payer = Guid.NewGuid(), contact = Guid.NewGuid(), category = Guid.NewGuid(), bin = Guid.NewGuid(), binItem = Guid.NewGuid();
+				tradesman = Guid.NewGuid(), chargeback = Guid.NewGuid(), payer = Guid.NewGuid(), contact = Guid.NewGuid(), category = Guid.NewGuid(), bin = Guid.NewGuid(), binItem = Guid.NewGuid(), price = Guid.NewGuid();
 			using (var c = Fixture.Open(dbName)) {
 				foreach (var (id, code) in new[] { (shop, "Shop"), (stores, "Stores"), (trades, "Trades") })
 					Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, @P1)", id, code);
@@ -147,10 +147,10 @@ namespace Dalsavik.Tests {
 				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1", itemEntry, laborEntry);
 				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
 				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt')", item);
-				Guid vendor = Guid.NewGuid(), price = Guid.NewGuid();
+				Guid vendor = Guid.NewGuid();
 				Execute(c, "INSERT INTO \"Vendor\" (\"Id\", \"Code\", \"AccountsPayableCostCenterID\") VALUES (@P0, 'Acme', @P1)", vendor, stores);
 				Execute(c, "INSERT INTO \"ItemPrice\" (\"Id\", \"ItemID\", \"VendorID\", \"Quantity\", \"Cost\") VALUES (@P0, @P1, @P2, 10, 30)", price, item, vendor);
-				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\", \"ItemPriceID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2, @P3)", itemLocation, item, location, price);
+				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2)", itemLocation, item, location);
 				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\", \"CostCenterID\", \"OnHand\", \"Available\", \"TotalCost\") VALUES (@P0, @P1, @P2, 10, 10, 25)", Guid.NewGuid(), itemLocation, stores);
 				Execute(c, "INSERT INTO \"WorkOrderState\" (\"Id\", \"Code\", \"FilterAsDraft\", \"FilterAsClosed\", \"FilterAsVoid\", \"DemandCountsActive\", \"TemporaryStorageActive\", \"CanModifyDemands\", \"CanModifyActuals\", \"CanModifyPOLines\", \"CanModifyChargebacks\", \"CanModifyChargebackLines\", \"CanModifyDefinitionFields\", \"CanModifyOperationalFields\", \"AffectsFuturePMGeneration\", \"FilterAsOpen\") VALUES (@P0, 'Open', 0, 0, 0, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1)", state);
 				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO1', @P1, @P2, '2026-01-05', '2026-01-06', 0)", workOrder, location, model);
@@ -175,8 +175,6 @@ namespace Dalsavik.Tests {
 				// The demand editors of the work order editor's resource demand tab, and the actuals browsette of the labor demand's editor.
 				var demands = Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Demand);
 				var itemDemandEditor = ViewEditor(demands, dsMB.Schema.T.DemandItem);
-				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
-					(dsMB.Path.T.DemandItem.F.Quantity, 12L));
 				var laborDemandEditor = ViewEditor(demands, dsMB.Schema.T.DemandLaborInside);
 				SaveNew(ui, db, laborDemandEditor, (dsMB.Path.T.DemandLaborInside.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandLaborInside.F.LaborInsideID, tradesman),
 					(dsMB.Path.T.DemandLaborInside.F.Quantity, TimeSpan.FromHours(3)));
@@ -184,21 +182,26 @@ namespace Dalsavik.Tests {
 				using (var c = Fixture.Open(dbName))
 					demandLabor = Row(c, "SELECT \"Id\" FROM \"DemandLaborInside\"")[0];
 				SaveNew(ui, db, ViewEditor(Browsette(laborDemandEditor, dsMB.Schema.T.ActualLaborInside), 0), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
-				// The item's price dropped, an item demand of 3, all from on hand, gets the calculated cost 7.50 as its estimate; its actual
+				// The item without a price, an item demand of 4, all from on hand, gets the calculated cost 10.00 as its estimate; its actual
 				// of 3 (typed in), then the actual's correction of -1, made by the actuals' Correct (the correction editor, its CorrectionID
 				// the selected actual's): its calculated cost is -2.50, and its demanded cost none (nothing of the demand is left to price it).
-				using (var c = Fixture.Open(dbName))
-					Execute(c, "UPDATE \"ItemLocation\" SET \"ItemPriceID\" = NULL");
-				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItem.F.Quantity, 3L));
+				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation), (dsMB.Path.T.DemandItem.F.Quantity, 4L));
 				object demandItem;
 				using (var c = Fixture.Open(dbName))
-					demandItem = Row(c, "SELECT \"Id\" FROM \"DemandItem\" WHERE \"Quantity\" = 3")[0];
+					demandItem = Row(c, "SELECT \"Id\" FROM \"DemandItem\" WHERE \"Quantity\" = 4")[0];
 				var itemActuals = Browsette(itemDemandEditor, dsMB.Schema.T.ActualItem);
 				SaveNew(ui, db, ViewEditor(itemActuals, 0), (dsMB.Path.T.ActualItem.F.DemandItemID, demandItem), ("SuggestedQuantityControlId", 0L), ("ThisQuantityId", 3L));
 				object actualItem;
 				using (var c = Fixture.Open(dbName))
 					actualItem = Row(c, "SELECT \"CorrectionID\" FROM \"ActualItem\"")[0];
 				SaveNew(ui, db, ViewEditor(itemActuals, 1), (dsMB.Path.T.ActualItem.F.CorrectionID, actualItem), ("ThisQuantityId", -1L));
+				// The storeroom's 8 on hand less the 2 the demand still needs (its 4 less the 2 used) leave 6 available; then the item has a price.
+				using (var c = Fixture.Open(dbName)) {
+					Assert.Equal(new object[] { 2L, 6L }, Row(c, "SELECT \"OnReserve\", \"Available\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'").Select(v => v is int i ? (long)i : v).ToArray());
+					Execute(c, "UPDATE \"ItemLocation\" SET \"ItemPriceID\" = @P0", price);
+				}
+				SaveNew(ui, db, itemDemandEditor, (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
+					(dsMB.Path.T.DemandItem.F.Quantity, 12L));
 				var chargebackEditor = ViewEditor(Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Chargeback), dsMB.Schema.T.Chargeback);
 				var lineEditor = ViewEditor(Browsette(chargebackEditor, dsMB.Schema.T.ChargebackLine), 0);
 				// The Chargeback Activity tab's New follows the line editor's Create permission.
@@ -220,23 +223,28 @@ namespace Dalsavik.Tests {
 					lines.CloseForm(UIDialogResult.Cancel);
 					System.Windows.Forms.Application.DoEvents();
 				}
+				// Closed, the work order's demands no longer hold back what they still need.
+				var states = TIWorkOrder.WorkOrderHistoryTable.Value;
+				SaveNew(ui, db, states.CloseTbl.Tbl, (states.HistoryTable.LinkToRecord, workOrder));
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();
 			}
 			using (var c = Fixture.Open(dbName)) {
-				Assert.Equal(new object[] { 12L, 31m, items, 1L }, Row(c, "SELECT DI.\"Quantity\", D.\"CostEstimate\", D.\"WorkOrderExpenseCategoryID\", D.\"DemandActualCalculationInitValue\" FROM \"DemandItem\" AS DI JOIN \"Demand\" AS D ON D.\"Id\" = DI.\"DemandID\" WHERE DI.\"Quantity\" = 12")
+				Assert.Equal(new object[] { 12L, 33m, items, 1L }, Row(c, "SELECT DI.\"Quantity\", D.\"CostEstimate\", D.\"WorkOrderExpenseCategoryID\", D.\"DemandActualCalculationInitValue\" FROM \"DemandItem\" AS DI JOIN \"Demand\" AS D ON D.\"Id\" = DI.\"DemandID\" WHERE DI.\"Quantity\" = 12")
 					.Select(v => v is int i ? (long)i : v is short s ? (long)s : v is byte b ? (long)b : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { 60m, trades, shop }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ActualLaborInside\" AS A JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\"")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { 45m, shop, stores }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ChargebackLine\" AS L JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = L.\"AccountingTransactionID\" WHERE T.\"Cost\" = 45")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				// The totals the schema's triggers keep: the item actual of 3 (7.50) corrected by -1 (-2.50) and the 3 hours (60.00)
-				// on their demands and the work order, the storeroom's 10 (25.00) less 2 (5.00), the chargeback's two lines.
-				Assert.Equal(new object[] { 7.5m, 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 65m, 8L, 20m, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"CostEstimate\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 3),"
-					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 3), (SELECT \"ActualQuantity\" FROM \"DemandItem\" WHERE \"Quantity\" = 3),"
+				// on their demands and the work order, the storeroom's 10 (25.00) less 2 (5.00), all of it available once the work order is
+				// closed, the chargeback's two lines.
+				Assert.Equal(new object[] { 10m, 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 65m, 8L, 20m, 0L, 8L, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"CostEstimate\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 4),"
+					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 4), (SELECT \"ActualQuantity\" FROM \"DemandItem\" WHERE \"Quantity\" = 4),"
 					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandLaborInside\" AS V ON V.\"DemandID\" = D.\"Id\"), (SELECT \"ActualQuantity\" FROM \"DemandLaborInside\"), (SELECT \"TotalActual\" FROM \"WorkOrder\"),"
 					+ " (SELECT \"OnHand\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'), (SELECT \"TotalCost\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'),"
+					+ " (SELECT \"OnReserve\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'), (SELECT \"Available\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'),"
 					+ " (SELECT \"CorrectedQuantity\" FROM \"ActualItem\" WHERE \"Id\" = \"CorrectionID\"), (SELECT \"CorrectedCost\" FROM \"ActualItem\" WHERE \"Id\" = \"CorrectionID\"), (SELECT \"TotalCost\" FROM \"Chargeback\")")
 					.Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				var view = ((CompositeTbl)TIWorkOrder.WorkOrderTemporaryStorageTreeView.Tbl).TblViews[Convert.ToInt32(Row(c, "SELECT \"TableEnum\" FROM \"WorkOrderTemporaryStorage\" WHERE \"ItemLocationID\" = '" + binItem + "'")[0])];
@@ -246,7 +254,8 @@ namespace Dalsavik.Tests {
 
 		// Scheduled Maintenance > Task: the task browser opens, and the task editor's Task Item and Task Inside tabs make an item demand template (4 from the
 		// storeroom) and an hourly inside demand template (2:30 of a tradesman) of a task, their Estimate Cost as a new template has it, and New Work Order From Task makes a work
-		// order with a demand of each, in the category the work order's expense model gives its kind.
+		// order with a demand of each, in the category the work order's expense model gives its kind, estimated as the demand editor calculates it: 4 of the
+		// 10 on hand worth 25.00 cost 10.00, 2:30 at 20.00 an hour 50.00, and the work order's total demand is 60.00.
 		[UIFact]
 		public void TaskResourceTabsDemandTheirResourcesOfANewWorkOrderFromTheTask() {
 			var connection = AnOrganization(out string dbName);
