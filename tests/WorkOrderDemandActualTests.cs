@@ -272,6 +272,7 @@ namespace Dalsavik.Tests {
 				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
 				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt')", item);
 				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2)", itemLocation, item, location);
+				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\", \"OnHand\", \"Available\", \"TotalCost\") VALUES (@P0, @P1, 10, 10, 25)", Guid.NewGuid(), itemLocation);
 				Execute(c, "INSERT INTO \"LaborInside\" (\"Id\", \"Code\", \"CostCenterID\", \"Cost\") VALUES (@P0, 'Fitter', @P1, 20)", tradesman, shop);
 				Execute(c, "INSERT INTO \"WorkOrderTemplate\" (\"Id\", \"Code\", \"Subject\", \"WorkOrderExpenseModelID\", \"Duration\", \"GenerateLeadTime\", \"SelectPrintFlag\") VALUES (@P0, 'Pump service', 'Pump service', @P1, '1900-01-01 01:00', '1900-01-01', 0)", task, model);
 			}
@@ -302,9 +303,10 @@ namespace Dalsavik.Tests {
 			}
 			using (var c = Fixture.Open(dbName)) {
 				const string demands = " AS V JOIN \"Demand\" AS D ON D.\"Id\" = V.\"DemandID\" JOIN \"WorkOrder\" AS W ON W.\"Id\" = D.\"WorkOrderID\" WHERE W.\"Number\" = 'WO-2' AND W.\"WorkOrderExpenseModelID\" = '";
-				Assert.Equal(new object[] { itemLocation, 4L, items }, Row(c, "SELECT V.\"ItemLocationID\", V.\"Quantity\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandItem\"" + demands + model + "'")
-					.Select(v => v is int i ? (long)i : v).ToArray());
-				Assert.Equal(new object[] { tradesman, labor }, Row(c, "SELECT V.\"LaborInsideID\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandLaborInside\"" + demands + model + "'"));
+				Assert.Equal(new object[] { itemLocation, 4L, items, 10m }, Row(c, "SELECT V.\"ItemLocationID\", V.\"Quantity\", D.\"WorkOrderExpenseCategoryID\", D.\"CostEstimate\" FROM \"DemandItem\"" + demands + model + "'")
+					.Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+				Assert.Equal(new object[] { tradesman, labor, 50m, 60m }, Row(c, "SELECT V.\"LaborInsideID\", D.\"WorkOrderExpenseCategoryID\", D.\"CostEstimate\", W.\"TotalDemand\" FROM \"DemandLaborInside\"" + demands + model + "'")
+					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 			}
 		}
 

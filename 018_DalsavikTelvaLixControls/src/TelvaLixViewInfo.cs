@@ -45,20 +45,35 @@ namespace Dalsavik.TelvaLix.Controls {
 			: base(control, db, tbl, settingsContainer, initialEditMode, initRowIDs, subsequentModeRestrictions, initLists) {
 		}
 		/// <summary>
-		/// Each kind of demand template, the demand it makes, and the work order's expense model entry whose category the demand takes when
-		/// its template names none (as the demand editors default it).
+		/// Each kind of demand template, the demand it makes, the work order's expense model entry whose category the demand takes when
+		/// its template names none (as the demand editors default it), and the resource's rate that prices it (none for items).
 		/// </summary>
-		static readonly (DBI_Table template, DBI_Table demand, DBI_Column defaultEntry)[] Kinds = {
-			(Schema.T.DemandItemTemplate, Schema.T.DemandItem, Schema.T.WorkOrderExpenseModel.F.DefaultItemExpenseModelEntryID),
-			(Schema.T.DemandLaborInsideTemplate, Schema.T.DemandLaborInside, Schema.T.WorkOrderExpenseModel.F.DefaultHourlyInsideExpenseModelEntryID),
-			(Schema.T.DemandLaborOutsideTemplate, Schema.T.DemandLaborOutside, Schema.T.WorkOrderExpenseModel.F.DefaultHourlyOutsideExpenseModelEntryID),
-			(Schema.T.DemandOtherWorkInsideTemplate, Schema.T.DemandOtherWorkInside, Schema.T.WorkOrderExpenseModel.F.DefaultPerJobInsideExpenseModelEntryID),
-			(Schema.T.DemandOtherWorkOutsideTemplate, Schema.T.DemandOtherWorkOutside, Schema.T.WorkOrderExpenseModel.F.DefaultPerJobOutsideExpenseModelEntryID),
-			(Schema.T.DemandMiscellaneousWorkOrderCostTemplate, Schema.T.DemandMiscellaneousWorkOrderCost, Schema.T.WorkOrderExpenseModel.F.DefaultMiscellaneousExpenseModelEntryID)
+		static readonly (DBI_Table template, DBI_Table demand, DBI_Column defaultEntry, DBI_Path rate)[] Kinds = {
+			(Schema.T.DemandItemTemplate, Schema.T.DemandItem, Schema.T.WorkOrderExpenseModel.F.DefaultItemExpenseModelEntryID, null),
+			(Schema.T.DemandLaborInsideTemplate, Schema.T.DemandLaborInside, Schema.T.WorkOrderExpenseModel.F.DefaultHourlyInsideExpenseModelEntryID, Path.T.DemandLaborInsideTemplate.F.LaborInsideID.F.Cost),
+			(Schema.T.DemandLaborOutsideTemplate, Schema.T.DemandLaborOutside, Schema.T.WorkOrderExpenseModel.F.DefaultHourlyOutsideExpenseModelEntryID, Path.T.DemandLaborOutsideTemplate.F.LaborOutsideID.F.Cost),
+			(Schema.T.DemandOtherWorkInsideTemplate, Schema.T.DemandOtherWorkInside, Schema.T.WorkOrderExpenseModel.F.DefaultPerJobInsideExpenseModelEntryID, Path.T.DemandOtherWorkInsideTemplate.F.OtherWorkInsideID.F.Cost),
+			(Schema.T.DemandOtherWorkOutsideTemplate, Schema.T.DemandOtherWorkOutside, Schema.T.WorkOrderExpenseModel.F.DefaultPerJobOutsideExpenseModelEntryID, Path.T.DemandOtherWorkOutsideTemplate.F.OtherWorkOutsideID.F.Cost),
+			(Schema.T.DemandMiscellaneousWorkOrderCostTemplate, Schema.T.DemandMiscellaneousWorkOrderCost, Schema.T.WorkOrderExpenseModel.F.DefaultMiscellaneousExpenseModelEntryID, Path.T.DemandMiscellaneousWorkOrderCostTemplate.F.MiscellaneousWorkOrderCostID.F.Cost)
 		};
 		/// <summary>
+		/// The cost the demand editor calculates for a new demand of template t: its quantity (one for a miscellaneous cost) at the resource's rate
+		/// (TIWorkOrder.5, .6), or for an item what its storage assignment has available at the on hand value and the rest at the item's price (TIWorkOrder.4).
+		/// </summary>
+		decimal? Estimate(DBI_Table template, DBI_Path rate, System.Data.DataRow t) {
+			var L = Path.T.DemandItemTemplate.F.ItemLocationID.F;
+			var v = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(template, (rate != null ? new[] { rate } : new DBI_Path[] { L.ActualItemLocationID.F.Available, L.ActualItemLocationID.F.OnHand,
+					L.ActualItemLocationID.F.TotalCost, L.ItemPriceID.F.Quantity, L.ItemPriceID.F.Cost }).Select(p => new SqlExpression(p)).ToArray(), new SqlExpression(template.InternalId).Eq(SqlExpression.Constant(t["Id"])), null))
+				.Tables[0].Rows[0].ItemArray.Select(o => o is DBNull ? (decimal?)null : Convert.ToDecimal(o)).ToArray();
+			var quantity = t.Table.Columns.Contains("Quantity") ? ((DBIDataColumn)t.Table.Columns["Quantity"])[t] ?? 0L : 1L;
+			if (rate != null)
+				return quantity is TimeSpan hours ? Compute.Multiply<TimeSpan>(v[0], hours) : Compute.Multiply<long>(v[0], Convert.ToInt64(quantity));
+			long q = Convert.ToInt64(quantity), fromStock = Math.Max(0, Math.Min(q, (long)(v[0] ?? 0)));
+			return Compute.TotalFromQuantityAndBasisCost<long>(fromStock, (long?)v[1], v[2]) + Compute.TotalFromQuantityAndBasisCost<long>(q - fromStock, (long?)v[3], v[4]);
+		}
+		/// <summary>
 		/// A new work order is saved, in the same transaction, with a demand of each of its task's demand templates: the template's resource,
-		/// quantity, actual cost default and expense category.
+		/// quantity, actual cost default and expense category, and the calculated cost as its estimate when the template estimates its cost.
 		/// </summary>
 		protected override object[] SaveRecord(Libraries.DBILibrary.Server.UpdateOptions updateOptions) {
 			bool isNew = State.EditRecordState == EditRecordStates.New;
@@ -71,7 +86,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				var model = DB.ViewAdditionalRow(ds, Schema.T.WorkOrderExpenseModel, new SqlExpression(Path.T.WorkOrderExpenseModel.F.Id).Eq(SqlExpression.Constant(workOrder.F.WorkOrderExpenseModelID)));
 				DB.ViewAdditionalRows(ds, Schema.T.WorkOrderExpenseModelEntry, new SqlExpression(Path.T.WorkOrderExpenseModelEntry.F.WorkOrderExpenseModelID).Eq(SqlExpression.Constant(workOrder.F.WorkOrderExpenseModelID)));
 				DB.ViewAdditionalRows(ds, Schema.T.DemandTemplate, new SqlExpression(Path.T.DemandTemplate.F.WorkOrderTemplateID).Eq(SqlExpression.Constant(task)));
-				foreach (var (template, demand, defaultEntry) in Kinds) {
+				foreach (var (template, demand, defaultEntry, rate) in Kinds) {
 					DB.ViewAdditionalRows(ds, template, new SqlExpression(Path.T.DemandTemplate.F.WorkOrderTemplateID.ReOrientFromRelatedTable(template)).Eq(SqlExpression.Constant(task)));
 					foreach (var t in ds.Tables[template.Name].Rows.Cast<System.Data.DataRow>().ToArray()) {
 						var baseTemplate = ds.T.DemandTemplate.Rows.Cast<DemandTemplateRow>().Single(r => r.F.Id.Equals(t["DemandTemplateID"]));
@@ -83,6 +98,8 @@ namespace Dalsavik.TelvaLix.Controls {
 						baseDemand.F.WorkOrderID = workOrder.F.Id;
 						baseDemand.F.DemandActualCalculationInitValue = baseTemplate.F.DemandActualCalculationInitValue;
 						baseDemand.F.EntryDate = DateTime.Now;
+						if (baseTemplate.F.EstimateCost)
+							baseDemand["CostEstimate"] = (object)Estimate(template, rate, t) ?? DBNull.Value;
 						baseDemand["WorkOrderExpenseCategoryID"] = (object)(baseTemplate.F.WorkOrderExpenseCategoryID
 							?? ds.T.WorkOrderExpenseModelEntry.Rows.Cast<WorkOrderExpenseModelEntryRow>().SingleOrDefault(e => e.F.Id.Equals(model[defaultEntry.Name]))?.F.WorkOrderExpenseCategoryID) ?? DBNull.Value;
 					}
