@@ -24,7 +24,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					TblColumnNode.New(I.LocationID, DCol.Normal, ECol.Normal)),
 				Init.ContinuousNew(I.Code, new EditorCalculatedInitValue(I.Code.ReferencedColumn.EffectiveType, v => v[0] + " in " + v[1], new EditorPathValue(I.ItemID.F.Code), new EditorPathValue(I.LocationID.F.Code))),
 				Init.ContinuousNew(A.CostCenterID, new EditorPathValue(dsMB.Path.T.TemporaryItemLocation.F.WorkOrderID.F.WorkOrderExpenseModelID.F.NonStockItemHoldingCostCenterID)),
-				Init.OnLoadNew(A.OnHand, new ConstantValue(0L)), Init.OnLoadNew(A.Available, new ConstantValue(0L)), Init.OnLoadNew(A.TotalCost, new ConstantValue(0m)));
+				Init.OnLoadNew(A.OnHand, new ConstantValue(0L)), Init.OnLoadNew(A.TotalCost, new ConstantValue(0m)));
 		});
 		/// <summary>
 		/// The items, by code: the item rows of a work order's item list (TIWorkOrder.MakeTbl) open it.
