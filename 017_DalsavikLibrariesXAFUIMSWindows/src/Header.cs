@@ -672,6 +672,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// inserts the column at this width.
 				this.pWidth = (Distance) (right - left);
 				this.pHeight = (Distance) (bottom - top);
+				if (!NativeHeader)	// the captions OnPaint draws follow the new widths
+					this.Owner.Invalidate();
 				if (!this.Owner.IsHandleCreated || this.HwndIndex < 0)
 					return;
 				HDITEM item = new HDITEM();
