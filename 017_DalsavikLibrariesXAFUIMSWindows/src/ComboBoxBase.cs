@@ -186,7 +186,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// A row the keys move to in the open list is taken when the list closes (Enter, a click, leaving it), so its owner
 			// acts once, on the row picked, and not on each row passed (a report's grouping term changes its own list).
 			((IBasicDataControl)List).Notify += delegate {
-				if (!InKeystrokeForwarding)
+				if (!(keyedRowPending = InKeystrokeForwarding))
 					SyncValueFromList();
 				valueChangedSinceOpen = true;
 			};
@@ -632,18 +632,21 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public override void CloseSlave() {
 			base.CloseSlave();
-			if (valueChangedSinceOpen)
-				SyncValueFromList();
+			TakeKeyedRow();
 		}
 		public override void ForcedCloseSlave() {
 			base.ForcedCloseSlave();
-			if (valueChangedSinceOpen)
-				SyncValueFromList();
+			TakeKeyedRow();
 		}
 		public override void ButtonCloseSlave() {
 			base.ButtonCloseSlave();
-			if (valueChangedSinceOpen)
+			TakeKeyedRow();
+		}
+		void TakeKeyedRow() {
+			if (keyedRowPending) {
+				keyedRowPending = false;
 				SyncValueFromList();
+			}
 		}
 		/// <summary>
 		/// Override that restores the value at press-time it its value had been changed while a restore-on-
@@ -655,6 +658,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			base.CancelSlave();
 			// When nothing changed while open, the value is left untouched and no extra
 			// notifications are raised.
+			keyedRowPending = false;
 			if (valueChangedSinceOpen)
 				Value = pValueBeforeOpen;
 		}
@@ -966,6 +970,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private object pValueBeforeOpen;
 		private IOpenComboList pList;
 		private bool valueChangedSinceOpen;
+		private bool keyedRowPending;	// the list's row moved to by the keys, not yet taken
 
 		private bool pSuppressNotification;
 		private IDisablerProperties pChangeEnabler;

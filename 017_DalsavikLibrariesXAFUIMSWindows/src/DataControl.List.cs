@@ -242,9 +242,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected override void PossiblyNotifyingSetListFromValue(object val) {
 			// The existing selection is cleared first, so the list ends up showing exactly the
 			// rows in the new set. Members that are hidden or unknown are silently left
-			// unselected.
+			// unselected; no set (the null a drop-down restores on Escape when it started with none) selects none.
 			List.SelectedIndex = -1;
-			Set<object> v = (Set<object>)TypeInfo.GenericAsNativeType(val, typeof(Set<object>));
+			Set<object> v = (Set<object>)TypeInfo.GenericAsNativeType(val, typeof(Set<object>)) ?? NewEmptySetValue();
 			foreach (object o in v) {
 				Row r = (Row)Data[o];
 				if (r != null && r.RowVisible)
