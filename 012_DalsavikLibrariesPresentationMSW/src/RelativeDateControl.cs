@@ -677,8 +677,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			UpdateUnitChoices(OffsetUnitPicker, OffsetUnitPickerColumn);
 		}
 		private void UpdateUnitChoices(IListComboDataControl control, IListColumn column) {
-			int oldUnit = -1;
-			if (control.ValueStatus == null)
+			int oldUnit = -1;	// none yet (a new picker holds no value and no error)
+			if (control.ValueStatus == null && control.Value != null)
 				oldUnit = (int)(SpanUnit)control.Value;
 			int lastGoodUnit = -1;
 			control.Clear();
