@@ -124,19 +124,27 @@ namespace Dalsavik.Tests {
 			importExport.Nodes.Single(n => n.MenuCaption.IdentifyingName == command).ContextFreeCommand.Execute();
 			if (command == "Import")
 				using (var c = Fixture.Open(connection.DBName))
-				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT \"Code\" + ':' + \"WorkOrderAssignee\".\"Comment\" FROM \"WorkOrderAssignee\" JOIN \"Contact\" ON \"Contact\".\"Id\" = \"ContactID\"", c))
-					Assert.Equal("Jo:Day shift", cmd.ExecuteScalar());
+				using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT \"Code\", \"WorkOrderAssignee\".\"Comment\" FROM \"WorkOrderAssignee\" JOIN \"Contact\" ON \"Contact\".\"Id\" = \"ContactID\" ORDER BY \"Code\"", c))
+				using (var rows = cmd.ExecuteReader()) {
+					var imported = new List<string>();
+					while (rows.Read())
+						imported.Add(rows.GetString(0) + ":" + (rows.IsDBNull(1) ? "null" : rows.GetString(1)));
+					Assert.Equal(new[] { "Jo:Day shift", "Kim:null" }, imported);
+				}
 			CloseWindows(app);
 		}
 		/// <summary>
-		/// A work order assignee exported from one organization's Work Order Assignee browser imports through another's, linked to its contact of the same code.
+		/// Work order assignees exported from one organization's Work Order Assignee browser import through another's, linked to its contacts of the same
+		/// codes; one with no Comment (no element in the file) imports with none.
 		/// </summary>
 		[UIFact]
 		public void ExportedAssigneeImportsIntoAnotherOrganization() {
 			string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".xml");
+			const string kim = "DECLARE @K uniqueidentifier = NEWID(); INSERT INTO \"Contact\" (\"Id\", \"Code\") VALUES (@K, 'Kim');";
 			try {
-				RunImportExportCommand("Export", file, "INSERT INTO \"WorkOrderAssignee\" (\"Id\", \"ContactID\", \"Comment\", \"ReceiveNotification\") VALUES (NEWID(), @C, 'Day shift', 1);");
-				RunImportExportCommand("Import", file, "");
+				RunImportExportCommand("Export", file, kim + "INSERT INTO \"WorkOrderAssignee\" (\"Id\", \"ContactID\", \"Comment\", \"ReceiveNotification\") VALUES (NEWID(), @C, 'Day shift', 1);"
+					+ "INSERT INTO \"WorkOrderAssignee\" (\"Id\", \"ContactID\", \"ReceiveNotification\") VALUES (NEWID(), @K, 0);");
+				RunImportExportCommand("Import", file, kim);
 			}
 			finally {
 				File.Delete(file);

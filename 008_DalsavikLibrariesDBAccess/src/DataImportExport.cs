@@ -52,7 +52,7 @@ namespace Dalsavik.Libraries.DataFlow {
 			foreach (DataRow r in DataHelper.DataTable.Rows) {
 				DataRow row = ds.DB.AddNewRowAndBases(ds, TableSchema);
 				foreach (var m in Mappings.Where(m => m.Key.IsSimple))
-					m.Key.SimpleColumn[row] = r[m.Value];
+					m.Key.SimpleColumn[row] = r.IsNull(m.Value) ? null : r[m.Value];
 				foreach (var link in Mappings.Where(m => !m.Key.IsSimple).GroupBy(m => m.Key.PathToContainingRow.FirstReferencingColumn)) {
 					if (link.All(m => r.IsNull(m.Value)))
 						continue;
