@@ -89,6 +89,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			try {
 				if (topf != null) {
 					menuTipOriginalContents = topf.SaveMenuTipOriginalContents ();
+					topf.MenuShown = true;
 				}
 				localSourceControl = msctrl as IControl;
 				// When the control is not an IControl, the position is moved through screen
@@ -189,6 +190,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// the showing control.
 				localSourceControl = null;
 				if (topf != null) {
+					topf.MenuShown = false;
 					topf.RestoreMenuTipOriginalContents (menuTipOriginalContents);
 				}
 			}

@@ -136,8 +136,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, System.Windows.Forms.Keys keyData) {
 			if (msg.Msg == NativeMethods.WM_KEYDOWN) {
 				// Up and Down open the menu and are always consumed. PopupMenu must exist by now;
-				// with no commands this throws.
-				if (keyData == Keys.Up || keyData == Keys.Down) {
+				// with no commands this throws. In the open menu (Mono hands its keys to the focused button
+				// through here) they are the menu's: they opened it again over itself, the first left on screen.
+				if (!MenuShown && (keyData == Keys.Up || keyData == Keys.Down)) {
 					if (this.PopupMenu.Count >= 1) {
 						this.ShowMenu(null, null);
 					}
@@ -147,10 +148,15 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			return base.ProcessCmdKey(ref msg, keyData);
 		}
 		void ShowMenu(object sender, EventArgs ea) {
+			if (MenuShown)
+				return;
 			this.SetFocus();
 			// The menu opens just below the control's bottom edge.
+			MenuShown = true;
 			this.PopupMenu.Show((IControl)this, new Point(0, this.ClientSize.Height));
+			MenuShown = false;
 		}
+		bool MenuShown;
 		void RenderingChanged() {
 			this.PopupMenu.DefaultItemIndex = this.MainButton.CurrentRenditionIndex;
 		}

@@ -98,8 +98,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
                     return true;
                 }
             }
-            return base.ProcessCmdKey(ref msg, keyData);
+            // Mono runs a shown menu in a loop of its own that hands the menu's keys to the focused control: the base passes
+            // them to the menu, and they go no further (Escape or Enter closing it went on to the form's cancel or default button).
+            return base.ProcessCmdKey(ref msg, keyData) || MenuShown;
         }
+        /// <summary>
+        /// A ContextMenu is shown over this form (set by ContextMenu.ShowWithTips).
+        /// </summary>
+        internal bool MenuShown;
         /// <summary>
         /// Depth-first search in Controls order for the first TabControl. A disabled or hidden
         /// control prunes its whole subtree, so a tab page that can't be seen is never chosen. The
@@ -1481,7 +1487,14 @@ partial             class DisablerClass : IDisablerProperties
                 } while ((pane = pane.Parent) != null);
 
                 if (LastContextMenu.Count > 0)
-                    LastContextMenu.ShowWithTips(recipient, location);
+                {
+                    // Mono raises Application.Idle in the loop of the menu it shows, where Application_Idle's Dispose emptied the
+                    // open menu (drawn blank, no item to pick): the menu is out of its reach until it has closed.
+                    ContextMenu shown = LastContextMenu;
+                    LastContextMenu = null;
+                    shown.ShowWithTips(recipient, location);
+                    LastContextMenu = shown;
+                }
                 else
                 {
                     DisposeLastContextMenu();
