@@ -192,7 +192,8 @@ namespace Dalsavik.Tests {
 		}
 
 		/// <summary>
-		/// Contacts > Postal Address's browser selects its address and shows its details in the panel below its list.
+		/// Contacts > Postal Address's browser selects its address and shows its details in the panel below its list; the list draws its
+		/// columns' captions (Code, Desc) in its header above its rows, each within its column.
 		/// </summary>
 		[UIFact]
 		public void PostalAddressBrowserShowsTheSelectedAddressInItsPanel() {
@@ -205,6 +206,26 @@ namespace Dalsavik.Tests {
 				var shown = new System.Collections.Generic.List<string>();
 				form.VisitChildren<TextDisplay>(d => { if (d.Visible) shown.Add(d.Text); });
 				Assert.Contains("Head Office", shown);
+				var window = System.Windows.Forms.Application.OpenForms.OfType<Form>().Single(f => f.Proxy == form);
+				var header = Assert.Single(StartFormTests.All(window).OfType<Header>(), h => h.Visible);
+				Assert.True(header.Height > 0 && header.Bottom <= ((System.Windows.Forms.Control)header).Parent.Controls.OfType<System.Windows.Forms.ListBox>().Single().Top);
+				var columns = new[] { 0, 1 }.Select(i => (Header.Column)header.ColumnFromIndex(i)).ToArray();
+				Assert.Equal(new[] { "Code", "Desc" }, columns.Select(c => c.Caption));
+				using (var drawn = new System.Drawing.Bitmap(header.Width, header.Height)) {
+					header.DrawToBitmap(drawn, new System.Drawing.Rectangle(0, 0, header.Width, header.Height));
+					int x = 0;
+					foreach (var column in columns) {
+						int dark = 0;
+						for (int cx = x; cx < x + (int)column.Width && cx < header.Width; ++cx)
+							for (int y = 0; y < header.Height; ++y) {
+								var p = drawn.GetPixel(cx, y);
+								if (p.R < 100 && p.G < 100 && p.B < 100)
+									++dark;
+							}
+						Assert.True(dark > 20, $"'{column.Caption}' is not drawn over its column ({dark} dark pixels)");
+						x += (int)column.Width;
+					}
+				}
 			} finally {
 				form.CloseForm(UIDialogResult.Cancel);
 				System.Windows.Forms.Application.DoEvents(); // the last form closed asks the message loop to end: take that here, where no loop runs

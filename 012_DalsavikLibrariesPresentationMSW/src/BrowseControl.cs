@@ -2381,7 +2381,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplaySingleSelect, Owner.ChangeEnabler);
+				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplaySingleSelect | UIListStyles.ShowColumnNames, Owner.ChangeEnabler);
 				result.DoubleClick = Owner.BrowserLogic.DefaultCommand;
 				result.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();
@@ -2395,7 +2395,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplayMultiSelect, Owner.ChangeEnabler);
+				var result = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplayMultiSelect | UIListStyles.ShowColumnNames, Owner.ChangeEnabler);
 				result.DoubleClick = Owner.BrowserLogic.DefaultCommand;
 				result.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();
@@ -2409,7 +2409,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			}
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
-				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplayMultiValues, Owner.ChangeEnabler);
+				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Line | UIListStyles.DisplayMultiValues | UIListStyles.ShowColumnNames, Owner.ChangeEnabler);
 				list.DoubleClick = Owner.BrowserLogic.DefaultCommand;
 				list.Border = UIBorders.Solid;
 				Owner.CreateListRelatedCommands();

@@ -239,13 +239,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		{
 			// FitHeight and IncludeExtraBlankLines are removed before matching and passed on as
 			// booleans, so they may be combined with any supported style. A style naming no presentation is a plain list.
+			// ShowColumnNames gives a list box its header, where the columns' captions show.
 			if ((style & UIListStyles.ClosedDisplayPresentation) == 0)
 				style |= UIListStyles.Line;
-			switch (style & ~(UIListStyles.DisplayFitHeight | UIListStyles.DisplayIncludeExtraBlankLines)) {
-			case UIListStyles.Line | UIListStyles.DisplaySingleSelect: return new SingleSelectionListBox(t, enabler, changeEnabler, (style & UIListStyles.DisplayFitHeight) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
-			case UIListStyles.Line | UIListStyles.DisplayMultiSelect: return new MultipleSelectionListBox(t, enabler, changeEnabler, (style & UIListStyles.DisplayFitHeight) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
+			switch (style & ~(UIListStyles.DisplayFitHeight | UIListStyles.DisplayIncludeExtraBlankLines | UIListStyles.ShowColumnNames)) {
+			case UIListStyles.Line | UIListStyles.DisplaySingleSelect: return new SingleSelectionListBox(t, enabler, changeEnabler, (style & UIListStyles.ShowColumnNames) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
+			case UIListStyles.Line | UIListStyles.DisplayMultiSelect: return new MultipleSelectionListBox(t, enabler, changeEnabler, (style & UIListStyles.ShowColumnNames) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
 
-			case UIListStyles.Line | UIListStyles.DisplayMultiValues: return new CheckedListBox(t, enabler, changeEnabler, (style & UIListStyles.DisplayFitHeight) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
+			case UIListStyles.Line | UIListStyles.DisplayMultiValues: return new CheckedListBox(t, enabler, changeEnabler, (style & UIListStyles.ShowColumnNames) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
 			case UIListStyles.Showing | UIListStyles.DisplaySingleSelect: return new ComboBox(t, enabler, changeEnabler, (style & UIListStyles.DisplayFitHeight) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
 
 			case UIListStyles.Showing | UIListStyles.DisplayMultiSelect: return new MultipleSelectionComboBox(t, enabler, changeEnabler, (style & UIListStyles.DisplayFitHeight) != 0, (style & UIListStyles.DisplayIncludeExtraBlankLines) != 0);
