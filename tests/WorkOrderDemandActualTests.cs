@@ -126,15 +126,17 @@ namespace Dalsavik.Tests {
 		// resource demand tab: an item demand of 12 from a storeroom whose 8 on hand (worth 20.00) has 6 available, the other 6 bought at
 		// 30.00 for 10, gets the calculated cost 33.00 as its estimate and the model's item category; 3 hours of a 20.00/hour tradesman against a labor
 		// demand of 3 hours (its actual made from the labor demand editor's actuals) cost 60.00, from the tradesman's cost center to
-		// the one the expense model gives the demand's category. The work order's chargeback gets a line of 45.00 (the administrator
-		// views chargeback costs) from its category's cost center to the payer's; a temporary item location is listed by the
-		// temporary storage tree's view of temporary item locations.
+		// the one the expense model gives the demand's category; a per job outside demand of 2 of a vendor's 120.00 service call is
+		// estimated 240.00, and its actual of 250.00 typed in, made from the editor of its activity tab (non-PO actuals), goes from the
+		// vendor's payables to that cost center. The work order's chargeback gets a line of 45.00 (the administrator views chargeback
+		// costs) from its category's cost center to the payer's; a temporary item location is listed by the temporary storage tree's
+		// view of temporary item locations.
 		[UIFact]
 		public void ItemDemandAndLaborInsideActualAreCostedAndCharged() {
 			var connection = AnOrganization(out string dbName);
 			Guid shop = Guid.NewGuid(), stores = Guid.NewGuid(), trades = Guid.NewGuid(), labor = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(),
 				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), state = Guid.NewGuid(), history = Guid.NewGuid(), workOrder = Guid.NewGuid(),
-				tradesman = Guid.NewGuid(), chargeback = Guid.NewGuid(), payer = Guid.NewGuid(), contact = Guid.NewGuid(), category = Guid.NewGuid(), bin = Guid.NewGuid(), binItem = Guid.NewGuid(), price = Guid.NewGuid();
+				tradesman = Guid.NewGuid(), chargeback = Guid.NewGuid(), payer = Guid.NewGuid(), contact = Guid.NewGuid(), category = Guid.NewGuid(), bin = Guid.NewGuid(), binItem = Guid.NewGuid(), price = Guid.NewGuid(), serviceCall = Guid.NewGuid();
 			using (var c = Fixture.Open(dbName)) {
 				foreach (var (id, code) in new[] { (shop, "Shop"), (stores, "Stores"), (trades, "Trades") })
 					Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, @P1)", id, code);
@@ -144,11 +146,12 @@ namespace Dalsavik.Tests {
 				Guid laborEntry = Guid.NewGuid(), itemEntry = Guid.NewGuid();
 				Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", laborEntry, model, labor, shop);
 				Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", itemEntry, model, items, stores);
-				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1", itemEntry, laborEntry);
+				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1, \"DefaultPerJobOutsideExpenseModelEntryID\" = @P1", itemEntry, laborEntry);
 				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
 				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt')", item);
 				Guid vendor = Guid.NewGuid();
 				Execute(c, "INSERT INTO \"Vendor\" (\"Id\", \"Code\", \"AccountsPayableCostCenterID\") VALUES (@P0, 'Acme', @P1)", vendor, stores);
+				Execute(c, "INSERT INTO \"OtherWorkOutside\" (\"Id\", \"Code\", \"VendorID\", \"Cost\") VALUES (@P0, 'Acme service call', @P1, 120)", serviceCall, vendor);
 				Execute(c, "INSERT INTO \"ItemPrice\" (\"Id\", \"ItemID\", \"VendorID\", \"Quantity\", \"Cost\") VALUES (@P0, @P1, @P2, 10, 30)", price, item, vendor);
 				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2)", itemLocation, item, location);
 				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\", \"CostCenterID\", \"OnHand\", \"Available\", \"TotalCost\") VALUES (@P0, @P1, @P2, 10, 10, 25)", Guid.NewGuid(), itemLocation, stores);
@@ -182,6 +185,14 @@ namespace Dalsavik.Tests {
 				using (var c = Fixture.Open(dbName))
 					demandLabor = Row(c, "SELECT \"Id\" FROM \"DemandLaborInside\"")[0];
 				SaveNew(ui, db, ViewEditor(Browsette(laborDemandEditor, dsMB.Schema.T.ActualLaborInside), 0), (dsMB.Path.T.ActualLaborInside.F.DemandLaborInsideID, demandLabor));
+				var perJobOutsideEditor = ViewEditor(demands, dsMB.Schema.T.DemandOtherWorkOutside);
+				SaveNew(ui, db, perJobOutsideEditor, (dsMB.Path.T.DemandOtherWorkOutside.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandOtherWorkOutside.F.OtherWorkOutsideID, serviceCall),
+					(dsMB.Path.T.DemandOtherWorkOutside.F.Quantity, 2L));
+				object demandOutside;
+				using (var c = Fixture.Open(dbName))
+					demandOutside = Row(c, "SELECT \"Id\" FROM \"DemandOtherWorkOutside\"")[0];
+				SaveNew(ui, db, ViewEditor(Browsette(perJobOutsideEditor, dsMB.Schema.T.DemandOtherWorkOutsideActivity), 0), (dsMB.Path.T.ActualOtherWorkOutsideNonPO.F.DemandOtherWorkOutsideID, demandOutside),
+					("SuggestedCostControlId", 0L), ("ThisCostId", 250m));
 				// The item without a price, an item demand of 4, all from on hand, gets the calculated cost 10.00 as its estimate; its actual
 				// of 3 (typed in), then the actual's correction of -1, made by the actuals' Correct (the correction editor, its CorrectionID
 				// the selected actual's): its calculated cost is -2.50, and its demanded cost none (nothing of the demand is left to price it).
@@ -235,12 +246,14 @@ namespace Dalsavik.Tests {
 					.Select(v => v is int i ? (long)i : v is short s ? (long)s : v is byte b ? (long)b : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { 60m, trades, shop }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ActualLaborInside\" AS A JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\"")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+				Assert.Equal(new object[] { 240m, 250m, 2L, 250m, stores, shop }, Row(c, "SELECT D.\"CostEstimate\", D.\"ActualCost\", V.\"ActualQuantity\", T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"DemandOtherWorkOutside\" AS V JOIN \"Demand\" AS D ON D.\"Id\" = V.\"DemandID\""
+					+ " JOIN \"ActualOtherWorkOutsideNonPO\" AS A ON A.\"DemandOtherWorkOutsideID\" = V.\"Id\" JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\"").Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { 45m, shop, stores }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ChargebackLine\" AS L JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = L.\"AccountingTransactionID\" WHERE T.\"Cost\" = 45")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
-				// The totals the schema's triggers keep: the item actual of 3 (7.50) corrected by -1 (-2.50) and the 3 hours (60.00)
+				// The totals the schema's triggers keep: the item actual of 3 (7.50) corrected by -1 (-2.50), the 3 hours (60.00) and the service calls (250.00)
 				// on their demands and the work order, the storeroom's 10 (25.00) less 2 (5.00), all of it available once the work order is
 				// closed, the chargeback's two lines.
-				Assert.Equal(new object[] { 10m, 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 65m, 8L, 20m, 0L, 8L, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"CostEstimate\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 4),"
+				Assert.Equal(new object[] { 10m, 5m, 2L, 60m, new DateTime(1900, 1, 1, 3, 0, 0), 315m, 8L, 20m, 0L, 8L, 2L, 5m, 75.5m }, Row(c, "SELECT (SELECT D.\"CostEstimate\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 4),"
 					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandItem\" AS V ON V.\"DemandID\" = D.\"Id\" WHERE V.\"Quantity\" = 4), (SELECT \"ActualQuantity\" FROM \"DemandItem\" WHERE \"Quantity\" = 4),"
 					+ " (SELECT D.\"ActualCost\" FROM \"Demand\" AS D JOIN \"DemandLaborInside\" AS V ON V.\"DemandID\" = D.\"Id\"), (SELECT \"ActualQuantity\" FROM \"DemandLaborInside\"), (SELECT \"TotalActual\" FROM \"WorkOrder\"),"
 					+ " (SELECT \"OnHand\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'), (SELECT \"TotalCost\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'),"
@@ -309,23 +322,27 @@ namespace Dalsavik.Tests {
 		// storeroom), an hourly inside demand template (2:30 of a tradesman) and a per job outside demand template (1 vendor's service call) of a task, their Estimate Cost as a
 		// new template has it; the service call's Task Demand Per Job Outside tab lists its template; New Work Order From Task makes a work
 		// order with a demand of each, in the category the work order's expense model gives its kind, estimated as the demand editor calculates it: 4 of the
-		// 10 on hand worth 25.00 cost 10.00, 2:30 at 20.00 an hour 50.00, the service call 120.00, and the work order's total demand is 180.00.
+		// 10 on hand worth 25.00 cost 10.00, 2:30 at 20.00 an hour 50.00, the service call 120.00; the task's miscellaneous cost template (the task browser's
+		// editor of them) of a 300.00 crane hire gives a demand of 300.00 in the model's miscellaneous category, and the work order's total demand is 480.00.
 		[UIFact]
 		public void TaskResourceTabsDemandTheirResourcesOfANewWorkOrderFromTheTask() {
 			var connection = AnOrganization(out string dbName);
 			Guid shop = Guid.NewGuid(), labor = Guid.NewGuid(), items = Guid.NewGuid(), model = Guid.NewGuid(), laborEntry = Guid.NewGuid(), itemEntry = Guid.NewGuid(),
-				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), tradesman = Guid.NewGuid(), task = Guid.NewGuid(), vendor = Guid.NewGuid(), serviceCall = Guid.NewGuid();
+				location = Guid.NewGuid(), item = Guid.NewGuid(), itemLocation = Guid.NewGuid(), tradesman = Guid.NewGuid(), task = Guid.NewGuid(), vendor = Guid.NewGuid(), serviceCall = Guid.NewGuid(),
+				misc = Guid.NewGuid(), miscEntry = Guid.NewGuid(), crane = Guid.NewGuid();
 			using (var c = Fixture.Open(dbName)) {
 				Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, 'Shop')", shop);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Sundry', 0, 0, 1)", misc);
 				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Labor', 1, 0, 0)", labor);
 				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Parts', 0, 1, 0)", items);
 				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, shop);
-				foreach (var (entry, category) in new[] { (laborEntry, labor), (itemEntry, items) })
+				foreach (var (entry, category) in new[] { (laborEntry, labor), (itemEntry, items), (miscEntry, misc) })
 					Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", entry, model, category, shop);
-				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1, \"DefaultPerJobOutsideExpenseModelEntryID\" = @P1", itemEntry, laborEntry);
+				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultItemExpenseModelEntryID\" = @P0, \"DefaultHourlyInsideExpenseModelEntryID\" = @P1, \"DefaultPerJobOutsideExpenseModelEntryID\" = @P1, \"DefaultMiscellaneousExpenseModelEntryID\" = @P2", itemEntry, laborEntry, miscEntry);
 				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
 				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt')", item);
 				Execute(c, "INSERT INTO \"Vendor\" (\"Id\", \"Code\", \"AccountsPayableCostCenterID\") VALUES (@P0, 'Acme', @P1)", vendor, shop);
+				Execute(c, "INSERT INTO \"MiscellaneousWorkOrderCost\" (\"Id\", \"Code\", \"CostCenterID\", \"Cost\") VALUES (@P0, 'Crane hire', @P1, 300)", crane, shop);
 				Execute(c, "INSERT INTO \"OtherWorkOutside\" (\"Id\", \"Code\", \"VendorID\", \"Cost\") VALUES (@P0, 'Acme service call', @P1, 120)", serviceCall, vendor);
 				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2)", itemLocation, item, location);
 				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\", \"OnHand\", \"Available\", \"TotalCost\") VALUES (@P0, @P1, 10, 10, 25)", Guid.NewGuid(), itemLocation);
@@ -352,6 +369,8 @@ namespace Dalsavik.Tests {
 					(dsMB.Path.T.DemandLaborInsideTemplate.F.LaborInsideID, tradesman), (dsMB.Path.T.DemandLaborInsideTemplate.F.Quantity, new TimeSpan(2, 30, 0)));
 				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateOutside), dsMB.Schema.T.DemandOtherWorkOutsideTemplate), (dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
 					(dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.OtherWorkOutsideID, serviceCall), (dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.Quantity, 1L));
+				SaveNew(ui, db, ViewEditor(tasks, dsMB.Schema.T.DemandMiscellaneousWorkOrderCostTemplate), (dsMB.Path.T.DemandMiscellaneousWorkOrderCostTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
+					(dsMB.Path.T.DemandMiscellaneousWorkOrderCostTemplate.F.MiscellaneousWorkOrderCostID, crane));
 				// Resources > Per Job Outside: the resource's Task Demand Per Job Outside tab lists its templates beside the browser's list.
 				var perJobOutside = BrowseForm.NewBrowseForm(ui, db, ((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == "Resources").subMenu.Single(m => m.name.IdentifyingName == "Per Job Outside")).TblCreator.Tbl);
 				try {
@@ -376,9 +395,11 @@ namespace Dalsavik.Tests {
 				const string demands = " AS V JOIN \"Demand\" AS D ON D.\"Id\" = V.\"DemandID\" JOIN \"WorkOrder\" AS W ON W.\"Id\" = D.\"WorkOrderID\" WHERE W.\"Number\" = 'WO-2' AND W.\"WorkOrderExpenseModelID\" = '";
 				Assert.Equal(new object[] { itemLocation, 4L, items, 10m }, Row(c, "SELECT V.\"ItemLocationID\", V.\"Quantity\", D.\"WorkOrderExpenseCategoryID\", D.\"CostEstimate\" FROM \"DemandItem\"" + demands + model + "'")
 					.Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
-				Assert.Equal(new object[] { tradesman, labor, 50m, 180m }, Row(c, "SELECT V.\"LaborInsideID\", D.\"WorkOrderExpenseCategoryID\", D.\"CostEstimate\", W.\"TotalDemand\" FROM \"DemandLaborInside\"" + demands + model + "'")
+				Assert.Equal(new object[] { tradesman, labor, 50m, 480m }, Row(c, "SELECT V.\"LaborInsideID\", D.\"WorkOrderExpenseCategoryID\", D.\"CostEstimate\", W.\"TotalDemand\" FROM \"DemandLaborInside\"" + demands + model + "'")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { serviceCall, labor, 120m }, Row(c, "SELECT V.\"OtherWorkOutsideID\", D.\"WorkOrderExpenseCategoryID\", D.\"CostEstimate\" FROM \"DemandOtherWorkOutside\"" + demands + model + "'")
+					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+				Assert.Equal(new object[] { crane, misc, 300m }, Row(c, "SELECT V.\"MiscellaneousWorkOrderCostID\", D.\"WorkOrderExpenseCategoryID\", D.\"CostEstimate\" FROM \"DemandMiscellaneousWorkOrderCost\"" + demands + model + "'")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 			}
 		}

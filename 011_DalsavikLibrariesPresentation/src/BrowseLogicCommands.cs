@@ -394,11 +394,13 @@ namespace Dalsavik.Libraries.Presentation {
 					initList.Add(Init.OnLoad(d.Key, new ConstantValue(d.Value.TypeInfo, d.Value.GetValue())));
 				// A new record in a browsette links to the browsette's parent record (the value its filter holds); an editor of a variant
 				// of the table whose link the filter ends in sets the link through its base record (a task's resource tabs browse a view
-				// whose rows reach the task through their demand template).
+				// whose rows reach the task through their demand template), or through the path the view aliases the filter's to (an outside
+				// demand's activity, a view of its actuals).
 				var editSchema = Browser.CompositeViews[ViewIndex].EditTbl.Schema;
+				bool links(DBI_Path p) => p != null && (p.Table == editSchema || p.Table.IsVariantIndirectBaseTableOf(editSchema));
 				if (Mode == EdtMode.New)
 					foreach (Filter f in Browser.Filters)
-						if (f is PathValueFilter pf && new DBI_Path(pf.TblPath.ReferencedColumn) is DBI_Path link && (link.Table == editSchema || link.Table.IsVariantIndirectBaseTableOf(editSchema)) && pf.ForcesPathConstant(pf.TblPath) && pf.ComparisonValueParameter.GetValue() != null)
+						if (f is PathValueFilter pf && new DBI_Path(pf.TblPath.ReferencedColumn) is DBI_Path l && (links(l) ? l : Browser.CompositeViews[ViewIndex].MapBrowserPathToEditPath(pf.TblPath, out _)) is DBI_Path link && links(link) && pf.ForcesPathConstant(pf.TblPath) && pf.ComparisonValueParameter.GetValue() != null)
 							initList.Add(Init.OnLoadNew(new PathTarget(link.ReOrientFromRelatedTable(editSchema)), new ConstantValue(pf.ComparisonValueParameter.GetValue())));
 			}
 		}

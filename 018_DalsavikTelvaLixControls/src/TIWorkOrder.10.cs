@@ -348,12 +348,21 @@ namespace Dalsavik.TelvaLix.Controls {
 			DemandOtherWorkOutsideDefaultEditorTblCreator = new DelayedCreateTbl(() => DemandOtherWorkOutsideTbl(false, false, false, false, true));
 			DemandMiscellaneousWorkOrderCostDefaultEditorTblCreator = new DelayedCreateTbl(() => DemandMiscellaneousWorkOrderCostTbl(false, true));
 			// A demand item is edited from the work order's item list (and picked by its actuals), an actual item from there too;
-			// a labor demand is edited from the work order's demands, and picked by its actuals; a demand's expense category is picked
+			// a labor, per job or miscellaneous cost demand is edited from the work order's demands, and picked by its actuals; an outside
+			// demand's activity lists its non-PO actuals (their editors, and Correct); a demand's expense category is picked
 			// among those its filter marks, a labor demand's tradesman, an outside demand's (or demand template's) labor or per job
-			// resource and a chargeback line's category from their code lists.
+			// resource, a per job inside or miscellaneous cost resource and a chargeback line's category from their code lists.
 			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.DemandItem, new DelayedCreateTbl(() => DemandItemTbl(false, false)));
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandItem, new DelayedCreateTbl(() => DemandItemTbl(true, false)));
 			TblRegistry.DefineTbl(Database.dsMB.Schema.T.DemandLaborInside, new DelayedCreateTbl(() => DemandLaborInsideTbl(true, false)));
+			TblRegistry.DefineTbl(Database.dsMB.Schema.T.DemandOtherWorkInside, new DelayedCreateTbl(() => DemandOtherWorkInsideTbl(true, false)));
+			TblRegistry.DefineTbl(Database.dsMB.Schema.T.DemandLaborOutside, new DelayedCreateTbl(() => DemandLaborOutsideTbl(false, false, false, true, false)));
+			TblRegistry.DefineTbl(Database.dsMB.Schema.T.DemandOtherWorkOutside, new DelayedCreateTbl(() => DemandOtherWorkOutsideTbl(false, false, false, true, false)));
+			TblRegistry.DefineTbl(Database.dsMB.Schema.T.DemandMiscellaneousWorkOrderCost, new DelayedCreateTbl(() => DemandMiscellaneousWorkOrderCostTbl(true, false)));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandLaborOutsideActivity, ActivityBrowsette(Database.dsMB.Path.T.DemandLaborOutsideActivity.F.AccountingTransactionID.F.ActualLaborOutsideNonPOID,
+				Database.dsMB.Path.T.DemandLaborOutsideActivity.F.DemandLaborOutsideID, new DelayedCreateTbl(() => ActualLaborOutsideNonPOTbl(false)), ActualLaborOutsideNonPOCorrectionTblCreator));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.DemandOtherWorkOutsideActivity, ActivityBrowsette(Database.dsMB.Path.T.DemandOtherWorkOutsideActivity.F.AccountingTransactionID.F.ActualOtherWorkOutsideNonPOID,
+				Database.dsMB.Path.T.DemandOtherWorkOutsideActivity.F.DemandOtherWorkOutsideID, new DelayedCreateTbl(() => ActualOtherWorkOutsideNonPOTbl(false)), ActualOtherWorkOutsideNonPOCorrectionTblCreator));
 			TblRegistry.DefineEditTbl(Database.dsMB.Schema.T.ActualItem, ActualItemBrowseTblCreator);
 			FilteredWorkOrderExpenseCategoryTbl = CodePicker(Database.dsMB.Schema.T.WorkOrderExpenseCategory, TId.ExpenseCategory, Database.dsMB.Path.T.WorkOrderExpenseCategory.F.Code, Database.dsMB.Path.T.WorkOrderExpenseCategory.F.Desc);
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.WorkOrderExpenseCategory, FilteredWorkOrderExpenseCategoryTbl);
@@ -366,6 +375,8 @@ namespace Dalsavik.TelvaLix.Controls {
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.LaborInside, CodePicker(Database.dsMB.Schema.T.LaborInside, TId.Labor, Database.dsMB.Path.T.LaborInside.F.Code, Database.dsMB.Path.T.LaborInside.F.Desc));
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.LaborOutside, CodePicker(Database.dsMB.Schema.T.LaborOutside, TId.Labor, Database.dsMB.Path.T.LaborOutside.F.Code, Database.dsMB.Path.T.LaborOutside.F.Desc));
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.OtherWorkOutside, CodePicker(Database.dsMB.Schema.T.OtherWorkOutside, TId.PerJobOutside, Database.dsMB.Path.T.OtherWorkOutside.F.Code, Database.dsMB.Path.T.OtherWorkOutside.F.Desc));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.OtherWorkInside, CodePicker(Database.dsMB.Schema.T.OtherWorkInside, TId.Labor, Database.dsMB.Path.T.OtherWorkInside.F.Code, Database.dsMB.Path.T.OtherWorkInside.F.Desc));
+			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.MiscellaneousWorkOrderCost, CodePicker(Database.dsMB.Schema.T.MiscellaneousWorkOrderCost, TId.MiscellaneousCost, Database.dsMB.Path.T.MiscellaneousWorkOrderCost.F.Code, Database.dsMB.Path.T.MiscellaneousWorkOrderCost.F.Desc));
 			TblRegistry.DefineBrowseTbl(Database.dsMB.Schema.T.ChargebackLineCategory, CodePicker(Database.dsMB.Schema.T.ChargebackLineCategory, TId.ChargebackActivity, Database.dsMB.Path.T.ChargebackLineCategory.F.Code, Database.dsMB.Path.T.ChargebackLineCategory.F.Desc));
 
 			// These tables are built right away rather than through a DelayedCreateTbl, so the
@@ -453,6 +464,21 @@ namespace Dalsavik.TelvaLix.Controls {
 				var correctionID = new DBI_Path(plain.Tbl.Schema.Columns["CorrectionID"]);
 				return new CompositeTbl(plain.Tbl.Schema, plain.Tbl.Identification, plain.Tbl.Attributes, null, CompositeView.ChangeEditTbl(plain),
 					CompositeView.ExtraNewVerb(correction, NoNewMode, CompositeView.ContextualInit(0, correctionID, correctionID), CompositeView.JoinedNewCommand(CorrectGroup)));
+			});
+		}
+		/// <summary>
+		/// An outside demand's activity (the view of its purchase order lines and actuals, linked to its non-PO actual by actual) as CorrectableBrowsette
+		/// lists actuals: the non-PO ones open in plain, Correct opens correction, and a new one takes the demand the view's demand link names.
+		/// </summary>
+		static DelayedCreateTbl ActivityBrowsette(DBI_Path actual, DBI_Path demand, DelayedCreateTbl plain, DelayedCreateTbl correction) {
+			return new DelayedCreateTbl(() => {
+				var A = plain.Tbl.Schema.Columns;
+				var correctionID = new DBI_Path(A["CorrectionID"]);
+				var alias = CompositeView.PathAlias(demand, new DBI_Path(A[demand.ReferencedColumn.Name]));
+				return new CompositeTbl(demand.Table, plain.Tbl.Identification, new Tbl.IAttr[] { xyzzy.LaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema,
+						new BTbl(BTbl.ListColumn(new DBI_Path(actual.PathToReferencedRow, new DBI_Path(A["Quantity"]))), BTbl.ListColumn(new DBI_Path(actual.PathToReferencedRow, new DBI_Path(A["CorrectedCost"])))) }, null,
+					new CompositeView(plain, actual, CompositeView.RecognizeByValidEditLinkage(), alias),
+					CompositeView.ExtraNewVerb(correction, NoNewMode, CompositeView.ContextualInit(0, new DBI_Path(actual.PathToReferencedRow, correctionID), correctionID), CompositeView.JoinedNewCommand(CorrectGroup), alias));
 			});
 		}
 

@@ -180,7 +180,11 @@ namespace Dalsavik.TelvaLix.Controls {
 					new BTbl(BTbl.PerViewListColumn(CommonCodeColumnKey, codeId), BTbl.ListColumn(Path.T.Demand.F.WorkOrderExpenseCategoryID.F.Code),
 						BTbl.ListColumn(DemandedCostColumnKey, Path.T.Demand.F.CostEstimate), BTbl.ListColumn(ActualCostColumnKey, Path.T.Demand.F.ActualCost)) }, null,
 				new CompositeView(Path.T.Demand.F.DemandItemID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandItem.F.ItemLocationID.F.Code)),
-				new CompositeView(Path.T.Demand.F.DemandLaborInsideID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandLaborInside.F.LaborInsideID.F.Code)));
+				new CompositeView(Path.T.Demand.F.DemandLaborInsideID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandLaborInside.F.LaborInsideID.F.Code)),
+				new CompositeView(Path.T.Demand.F.DemandOtherWorkInsideID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandOtherWorkInside.F.OtherWorkInsideID.F.Code)),
+				new CompositeView(Path.T.Demand.F.DemandLaborOutsideID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandLaborOutside.F.LaborOutsideID.F.Code)),
+				new CompositeView(Path.T.Demand.F.DemandOtherWorkOutsideID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandOtherWorkOutside.F.OtherWorkOutsideID.F.Code)),
+				new CompositeView(Path.T.Demand.F.DemandMiscellaneousWorkOrderCostID, CompositeView.RecognizeByValidEditLinkage(), BTbl.PerViewColumnValue(codeId, Path.T.DemandMiscellaneousWorkOrderCost.F.MiscellaneousWorkOrderCostID.F.Code)));
 		});
 		/// <summary>
 		/// A picker's list of a coding table's records.
