@@ -152,11 +152,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return;
 			this.SetFocus();
 			// The menu opens just below the control's bottom edge.
-			MenuShown = true;
 			this.PopupMenu.Show((IControl)this, new Point(0, this.ClientSize.Height));
-			MenuShown = false;
 		}
-		bool MenuShown;
+		bool MenuShown => (TopLevelControl as Form)?.MenuShown == true;
 		void RenderingChanged() {
 			this.PopupMenu.DefaultItemIndex = this.MainButton.CurrentRenditionIndex;
 		}
