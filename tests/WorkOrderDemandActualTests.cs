@@ -322,8 +322,8 @@ namespace Dalsavik.Tests {
 		// storeroom), an hourly inside demand template (2:30 of a tradesman) and a per job outside demand template (1 vendor's service call) of a task, their Estimate Cost as a
 		// new template has it; the service call's Task Demand Per Job Outside tab lists its template; New Work Order From Task makes a work
 		// order with a demand of each, in the category the work order's expense model gives its kind, estimated as the demand editor calculates it: 4 of the
-		// 10 on hand worth 25.00 cost 10.00, 2:30 at 20.00 an hour 50.00, the service call 120.00; the task's miscellaneous cost template (the task browser's
-		// editor of them) of a 300.00 crane hire gives a demand of 300.00 in the model's miscellaneous category, and the work order's total demand is 480.00.
+		// 10 on hand worth 25.00 cost 10.00, 2:30 at 20.00 an hour 50.00, the service call 120.00; the task's miscellaneous cost template (put in by SQL: no screen
+		// makes one) of a 300.00 crane hire gives a demand of 300.00 in the model's miscellaneous category, and the work order's total demand is 480.00.
 		[UIFact]
 		public void TaskResourceTabsDemandTheirResourcesOfANewWorkOrderFromTheTask() {
 			var connection = AnOrganization(out string dbName);
@@ -348,6 +348,9 @@ namespace Dalsavik.Tests {
 				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\", \"OnHand\", \"Available\", \"TotalCost\") VALUES (@P0, @P1, 10, 10, 25)", Guid.NewGuid(), itemLocation);
 				Execute(c, "INSERT INTO \"LaborInside\" (\"Id\", \"Code\", \"CostCenterID\", \"Cost\") VALUES (@P0, 'Fitter', @P1, 20)", tradesman, shop);
 				Execute(c, "INSERT INTO \"WorkOrderTemplate\" (\"Id\", \"Code\", \"Subject\", \"WorkOrderExpenseModelID\", \"Duration\", \"GenerateLeadTime\", \"SelectPrintFlag\") VALUES (@P0, 'Pump service', 'Pump service', @P1, '1900-01-01 01:00', '1900-01-01', 0)", task, model);
+				Guid craneTemplate = Guid.NewGuid();
+				Execute(c, "INSERT INTO \"DemandTemplate\" (\"Id\", \"WorkOrderTemplateID\", \"DemandActualCalculationInitValue\", \"EstimateCost\") VALUES (@P0, @P1, 1, 1)", craneTemplate, task);
+				Execute(c, "INSERT INTO \"DemandMiscellaneousWorkOrderCostTemplate\" (\"Id\", \"DemandTemplateID\", \"MiscellaneousWorkOrderCostID\") VALUES (@P0, @P1, @P2)", Guid.NewGuid(), craneTemplate, crane);
 			}
 			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
 			Libraries.Application.ReplaceActiveApplication(app);
@@ -369,8 +372,6 @@ namespace Dalsavik.Tests {
 					(dsMB.Path.T.DemandLaborInsideTemplate.F.LaborInsideID, tradesman), (dsMB.Path.T.DemandLaborInsideTemplate.F.Quantity, new TimeSpan(2, 30, 0)));
 				SaveNew(ui, db, ViewEditor(Browsette(taskEditor, dsMB.Schema.T.WorkOrderTemplateOutside), dsMB.Schema.T.DemandOtherWorkOutsideTemplate), (dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
 					(dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.OtherWorkOutsideID, serviceCall), (dsMB.Path.T.DemandOtherWorkOutsideTemplate.F.Quantity, 1L));
-				SaveNew(ui, db, ViewEditor(tasks, dsMB.Schema.T.DemandMiscellaneousWorkOrderCostTemplate), (dsMB.Path.T.DemandMiscellaneousWorkOrderCostTemplate.F.DemandTemplateID.F.WorkOrderTemplateID, task),
-					(dsMB.Path.T.DemandMiscellaneousWorkOrderCostTemplate.F.MiscellaneousWorkOrderCostID, crane));
 				// Resources > Per Job Outside: the resource's Task Demand Per Job Outside tab lists its templates beside the browser's list.
 				var perJobOutside = BrowseForm.NewBrowseForm(ui, db, ((BrowseMenuDef)TIGeneralMB3.TelvaLixMainMenu().Single(m => m.name.IdentifyingName == "Resources").subMenu.Single(m => m.name.IdentifyingName == "Per Job Outside")).TblCreator.Tbl);
 				try {
