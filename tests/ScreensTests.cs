@@ -88,11 +88,13 @@ namespace Dalsavik.Tests {
 			form.VisitChildren<IInputControl>(c => inputs.Add(c));
 			return inputs;
 		}
-		static object APostalAddress(MB3Client db, string code) {
+		static object APostalAddress(MB3Client db, string code, string desc = null) {
 			using (var ds = new dsMB(db)) {
 				ds.EnsureDataTableExists(dsMB.Schema.T.PostalAddress, dsMB.Schema.T.Location);
 				var row = (dsMB.PostalAddressRow)db.AddNewRowAndBases(ds, dsMB.Schema.T.PostalAddress);
 				row.F.Code = code;
+				if (desc != null)
+					ds.T.Location.Rows.Cast<dsMB.LocationRow>().Single().F.Desc = desc;
 				db.Update(ds);
 				return row.F.LocationID;
 			}
@@ -193,12 +195,13 @@ namespace Dalsavik.Tests {
 
 		/// <summary>
 		/// Contacts > Postal Address's browser selects its address and shows its details in the panel below its list; the list draws its
-		/// columns' captions (Code, Desc) in its header above its rows, each within its column.
+		/// columns' captions (Code, Desc) in its header above its rows, each within its column; a row's description too long for its
+		/// column is drawn within it, under its caption, not in the room the list keeps at its right for the scroll bar.
 		/// </summary>
 		[UIFact]
 		public void PostalAddressBrowserShowsTheSelectedAddressInItsPanel() {
 			var db = Open(out UIFactory ui);
-			APostalAddress(db, "Head Office");
+			APostalAddress(db, "Head Office", new string('W', 100));
 			var form = BrowseForm.NewBrowseForm(ui, db, Screen("Contacts", "Postal Address"));
 			try {
 				form.ShowForm();
@@ -224,6 +227,15 @@ namespace Dalsavik.Tests {
 							}
 						Assert.True(dark > 20, $"'{column.Caption}' is not drawn over its column ({dark} dark pixels)");
 						x += (int)column.Width;
+					}
+					var list = ((System.Windows.Forms.Control)header).Parent.Controls.OfType<System.Windows.Forms.ListBox>().Single();
+					var row = list.GetItemRectangle(0);
+					using (var rows = new System.Drawing.Bitmap(list.Width, list.Height)) {
+						list.DrawToBitmap(rows, new System.Drawing.Rectangle(0, 0, list.Width, list.Height));
+						// Right of the columns, inside the row's focus rectangle, the row shows only its background.
+						for (int cx = x; cx < row.Right - 3; ++cx)
+							for (int y = row.Top + 2; y < row.Bottom - 2; ++y)
+								Assert.True(rows.GetPixel(cx, y) == rows.GetPixel(x, row.Top + 2), $"the description is drawn past its column, at x {cx}");
 					}
 				}
 			} finally {

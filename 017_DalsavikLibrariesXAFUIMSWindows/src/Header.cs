@@ -95,11 +95,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		protected override void OnPaint(PaintEventArgs e) {
 			base.OnPaint(e);
-			// Without the native control (Mono) the captions are drawn here, side by side at the columns' widths.
+			// Without the native control (Mono) the captions are drawn here, side by side at the columns' widths, each aligned as its column.
 			int x = 0;
 			for (int i = 0; !NativeHeader && i < Columns.Count; x += Columns[i].Visible ? (int)Columns[i].Width : 0, i++)
 				if (Columns[i].Visible)
-					TextRenderer.DrawText(e.Graphics, Columns[i].Caption, Font, new Rectangle(x, 0, (int)Columns[i].Width, Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+					TextRenderer.DrawText(e.Graphics, Columns[i].Caption, Font, new Rectangle(x, 0, (int)Columns[i].Width, Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis
+						| (Columns[i].Alignment == HDITEM.Format.HDF_RIGHT ? TextFormatFlags.Right : Columns[i].Alignment == HDITEM.Format.HDF_CENTER ? TextFormatFlags.HorizontalCenter : TextFormatFlags.Left));
 		}
 		public UIHeaderColumn ColumnFromIndex(int index) {
 			return this.Columns[index];

@@ -999,6 +999,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 							nibble.X += architectureWidthLeftToDraw;
 							nibble.Width -= architectureWidthLeftToDraw;
 						}
+						// The text keeps within its column, under its caption: the last column's nibble also spans the room kept for the scroll bar.
+						nibble.Width = Math.Min(nibble.Width, (int)(c.X + c.Width) - nibble.X);
 						// The font index is the sum of the column, row and cell indexes. A sum
 						// outside the font list falls back to the control's font.
 						c.DoDraw(cell, Rows.GetFontByIndex(c.FontIndex + FontIndex + cell.FontIndex), fore, foreBrush, nibble, gr, state);
