@@ -40,18 +40,22 @@ namespace Dalsavik.Tests {
 				return values;
 			}
 		}
+		static void SaveNew(UIFactory ui, XAFClient db, Tbl tbl, params (object target, object value)[] values) => Save(ui, db, tbl, null, values);
 		/// <summary>
-		/// Open a new record of tbl in its editor with the given path values (or, for a control's id, the value typed into it once
-		/// the editor is loaded), and save it.
+		/// Open a new record (id null) of tbl in its editor with the given path values (or, for a control's id, the value typed into it once
+		/// the editor is loaded), or the existing record id with each value typed into its control (a path's, the control showing it), and save it.
 		/// </summary>
-		static void SaveNew(UIFactory ui, XAFClient db, Tbl tbl, params (object target, object value)[] values) {
-			var inits = values.Where(v => v.target is DBI_Path).Select(v => (TblActionNode)Init.OnLoad(new PathTarget((DBI_Path)v.target), new ConstantValue(v.value))).ToList();
-			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, EdtMode.New, new object[][] { new object[] { null } },
+		static void Save(UIFactory ui, XAFClient db, Tbl tbl, object id, params (object target, object value)[] values) {
+			var inits = values.Where(v => id == null && v.target is DBI_Path).Select(v => (TblActionNode)Init.OnLoad(new PathTarget((DBI_Path)v.target), new ConstantValue(v.value))).ToList();
+			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, id == null ? EdtMode.New : EdtMode.Edit, new object[][] { new object[] { id } },
 				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
 			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
 			try {
-				foreach (var v in values.Where(v => !(v.target is DBI_Path)))
-					form.EditControl.EditorLogic.GetControlSink(v.target).SetValue(v.value);
+				foreach (var v in values.Where(v => id != null || !(v.target is DBI_Path))) {
+					object control = v.target;
+					tbl.Columns.TraverseLayoutNodes(n => true, n => control = n is TblColumnNode c && c.Path == v.target as DBI_Path && TblLayoutNode.GetECol(n) != null ? n : control);
+					form.EditControl.EditorLogic.GetControlSink(control).SetValue(v.value);
+				}
 				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
 				form.EditControl.EditorLogic.SaveBeforeCloseAction();
 			}
@@ -128,7 +132,7 @@ namespace Dalsavik.Tests {
 		// demand of 3 hours (its actual made from the labor demand editor's actuals) cost 60.00, from the tradesman's cost center to
 		// the one the expense model gives the demand's category; a per job outside demand of 2 of a vendor's 120.00 service call is
 		// estimated 240.00, and its actual of 250.00 typed in, made from the editor of its activity tab (non-PO actuals), goes from the
-		// vendor's payables to that cost center. The work order's chargeback gets a line of 45.00 (the administrator views chargeback
+		// vendor's payables to that cost center; reopened, changed to 3 at 360.00 and saved, it is estimated 360.00. The work order's chargeback gets a line of 45.00 (the administrator views chargeback
 		// costs) from its category's cost center to the payer's; a temporary item location is listed by the temporary storage tree's
 		// view of temporary item locations.
 		[UIFact]
@@ -193,6 +197,8 @@ namespace Dalsavik.Tests {
 					demandOutside = Row(c, "SELECT \"Id\" FROM \"DemandOtherWorkOutside\"")[0];
 				SaveNew(ui, db, ViewEditor(Browsette(perJobOutsideEditor, dsMB.Schema.T.DemandOtherWorkOutsideActivity), 0), (dsMB.Path.T.ActualOtherWorkOutsideNonPO.F.DemandOtherWorkOutsideID, demandOutside),
 					("SuggestedCostControlId", 0L), ("ThisCostId", 250m));
+				// Reopened, the demand is changed to 3 at 360.00 as typed.
+				Save(ui, db, perJobOutsideEditor, demandOutside, (dsMB.Path.T.DemandOtherWorkOutside.F.Quantity, 3L), (dsMB.Path.T.DemandOtherWorkOutside.F.DemandID.F.CostEstimate, 360m));
 				// The item without a price, an item demand of 4, all from on hand, gets the calculated cost 10.00 as its estimate; its actual
 				// of 3 (typed in), then the actual's correction of -1, made by the actuals' Correct (the correction editor, its CorrectionID
 				// the selected actual's): its calculated cost is -2.50, and its demanded cost none (nothing of the demand is left to price it).
@@ -246,7 +252,7 @@ namespace Dalsavik.Tests {
 					.Select(v => v is int i ? (long)i : v is short s ? (long)s : v is byte b ? (long)b : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { 60m, trades, shop }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ActualLaborInside\" AS A JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\"")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
-				Assert.Equal(new object[] { 240m, 250m, 2L, 250m, stores, shop }, Row(c, "SELECT D.\"CostEstimate\", D.\"ActualCost\", V.\"ActualQuantity\", T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"DemandOtherWorkOutside\" AS V JOIN \"Demand\" AS D ON D.\"Id\" = V.\"DemandID\""
+				Assert.Equal(new object[] { 360m, 250m, 2L, 250m, stores, shop }, Row(c, "SELECT D.\"CostEstimate\", D.\"ActualCost\", V.\"ActualQuantity\", T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"DemandOtherWorkOutside\" AS V JOIN \"Demand\" AS D ON D.\"Id\" = V.\"DemandID\""
 					+ " JOIN \"ActualOtherWorkOutsideNonPO\" AS A ON A.\"DemandOtherWorkOutsideID\" = V.\"Id\" JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\"").Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { 45m, shop, stores }, Row(c, "SELECT T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\" FROM \"ChargebackLine\" AS L JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = L.\"AccountingTransactionID\" WHERE T.\"Cost\" = 45")
 					.Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());

@@ -67,6 +67,8 @@ namespace Dalsavik.TelvaLix.Controls {
 				}
 				var choiceTypeInfo = new IntegralTypeInfo(false, 0, sources.Count);
 				Actions.Add(Init.OnLoadNew(new ControlTarget(controlId), new ConstantValue(choiceTypeInfo, defaultChoice)));
+				// An existing record holds its own value (the sources act only in New and Clone): it opens with manual entry.
+				Actions.Add(Init.OnLoadEditUndelete(new ControlTarget(controlId), new ConstantValue(choiceTypeInfo, 0)));
 				var tipSource = defaultChoice > 0 ? sources[defaultChoice - 1] : sources[0];
 				setReadonly(new EditorCalculatedInitValue(BoolTypeInfo.NonNullUniverse, v => v[0] != null && Convert.ToInt64(v[0]) != 0, new ControlValue(controlId)), tipSource.UsingTip);
 				return TblUnboundControlNode.New(choiceTypeInfo, new ECol(ECol.ReadonlyInUpdateAccess, Fmt.SetId(controlId),
