@@ -109,6 +109,12 @@ namespace Dalsavik.Tests {
 					Assert.Equal(enabled, close.Enabled);
 					Assert.Equal(enabled, view.Enabled);
 				}
+				// The list's right-click menu, asked of the list and its parents as the form's right-click asks them, holds Close beside the list's own Select all.
+				var list = StartFormTests.All(System.Windows.Forms.Application.OpenForms.OfType<Form>().Single(f => f.Proxy is DataForm)).OfType<MultipleSelectionListBox>().Single(l => l.Visible);
+				using var menu = new ContextMenu();
+				for (var c = (System.Windows.Forms.Control)list; c != null; c = c.Parent)
+					(c as IContextMenuContributor)?.ContributeMenuItems(menu);
+				Assert.Superset(new HashSet<string> { "Close", "Select all" }, ((System.Windows.Forms.Menu)menu).MenuItems.Cast<System.Windows.Forms.MenuItem>().Select(m => m.Text).ToHashSet());
 			});
 		}
 		// The Closed Work Order browser, shown again after a work order was closed while another browser was on screen, lists it.

@@ -14,7 +14,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 	/// Summary description for MSWindowsPanel.
 	/// </summary>
 	[DesignerCategory("Code")]
-	public partial class Panel : System.Windows.Forms.Panel, IRawUIObject, IControl, ITopLevelControl, IStyledObject, IArrangeableProvider, UIPanel {
+	public partial class Panel : System.Windows.Forms.Panel, IRawUIObject, IControl, ITopLevelControl, IStyledObject, IArrangeableProvider, UIPanel, IContextMenuContributor {
 		/// <summary>
 		/// The Panel widget that is the widget/arranger for this Panel object.
 		/// </summary>
