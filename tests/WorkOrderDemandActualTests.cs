@@ -77,7 +77,7 @@ namespace Dalsavik.Tests {
 		}
 		static Tbl ViewEditor(Tbl tbl, DBI_Table table) => ((CompositeTbl)tbl).TblViews.Single(v => v?.EditTbl.Schema == table).EditTbl;
 		/// <summary>
-		/// The editor of an actuals (or chargeback lines) browsette's New (view 0) or Correct (view 1).
+		/// The editor of an actuals (or chargeback lines) browsette's New (view 0) or its corrections and Correct (view 1).
 		/// </summary>
 		static Tbl ViewEditor(Tbl tbl, int view) => ((CompositeTbl)tbl).TblViews[view].EditTbl;
 
@@ -206,6 +206,25 @@ namespace Dalsavik.Tests {
 				using (var c = Fixture.Open(dbName))
 					actualItem = Row(c, "SELECT \"CorrectionID\" FROM \"ActualItem\"")[0];
 				SaveNew(ui, db, ViewEditor(itemActuals, 1), (dsMB.Path.T.ActualItem.F.CorrectionID, actualItem), ("ThisQuantityId", -1L));
+				// Selected in the actuals tab, the actual opens (Edit, double-click) in the plain editor and its correction in the correction editor.
+				var actuals = BrowseForm.NewBrowseForm(ui, db, itemActuals);
+				try {
+					actuals.ShowForm();
+					Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+					BrowseControl browser = null;
+					actuals.VisitChildren<BrowseControl>(b => browser ??= b);
+					var positioner = browser.BrowserLogic.BrowserSelectionPositioner;
+					var views = new List<(bool original, int? view)>();
+					for (var p = browser.BrowserLogic.BrowserDataPositioner.StartPosition.Next; !p.IsEnd; p = p.Next) {
+						positioner.CurrentPosition = positioner.PositionOfId(p.Id);
+						views.Add((actualItem.Equals(p.Id), browser.BrowserLogic.CompositeRecordType));
+					}
+					Assert.Equal(new (bool, int?)[] { (false, 1), (true, 0) }, views.OrderBy(v => v.original));
+				}
+				finally {
+					actuals.CloseForm(UIDialogResult.Cancel);
+					System.Windows.Forms.Application.DoEvents();
+				}
 				// The storeroom's 8 on hand less the 2 the demand still needs (its 4 less the 2 used) leave 6 available; then the item has a price.
 				using (var c = Fixture.Open(dbName)) {
 					Assert.Equal(new object[] { 2L, 6L }, Row(c, "SELECT \"OnReserve\", \"Available\" FROM \"ActualItemLocation\" WHERE \"ItemLocationID\" = '" + itemLocation + "'").Select(v => v is int i ? (long)i : v).ToArray());

@@ -457,18 +457,19 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		/// <summary>
 		/// A browsette of the records plain edits, with the Correct command: correction opens on a new record correcting the selected
-		/// one (its CorrectionID names the original, as the original's own does).
+		/// one (its CorrectionID names the original, as the original's own does), and on an existing correction (one whose CorrectionID names another).
 		/// </summary>
 		static DelayedCreateTbl CorrectableBrowsette(DelayedCreateTbl plain, DelayedCreateTbl correction) {
 			return new DelayedCreateTbl(() => {
 				var correctionID = new DBI_Path(plain.Tbl.Schema.Columns["CorrectionID"]);
 				return new CompositeTbl(plain.Tbl.Schema, plain.Tbl.Identification, plain.Tbl.Attributes, null, CompositeView.ChangeEditTbl(plain),
-					CompositeView.ExtraNewVerb(correction, NoNewMode, CompositeView.ContextualInit(0, correctionID, correctionID), CompositeView.JoinedNewCommand(CorrectGroup)));
+					CompositeView.ChangeEditTbl(correction, NoNewMode, CompositeView.UseSamePanelAs(0), CompositeView.AddRecognitionCondition(new SqlExpression(correctionID).NEq(new SqlExpression(plain.Tbl.Schema.InternalId)))),
+					CompositeView.ExtraNewVerb(correction, NoNewMode, CompositeView.ContextualInit(new[] { 0, 1 }, correctionID, correctionID), CompositeView.JoinedNewCommand(CorrectGroup)));
 			});
 		}
 		/// <summary>
 		/// An outside demand's activity (the view of its purchase order lines and actuals, linked to its non-PO actual by actual) as CorrectableBrowsette
-		/// lists actuals: the non-PO ones open in plain, Correct opens correction, and a new one takes the demand the view's demand link names.
+		/// lists actuals: the non-PO ones open in plain (their corrections in correction), Correct opens correction, and a new one takes the demand the view's demand link names.
 		/// </summary>
 		static DelayedCreateTbl ActivityBrowsette(DBI_Path actual, DBI_Path demand, DelayedCreateTbl plain, DelayedCreateTbl correction) {
 			return new DelayedCreateTbl(() => {
@@ -478,7 +479,8 @@ namespace Dalsavik.TelvaLix.Controls {
 				return new CompositeTbl(demand.Table, plain.Tbl.Identification, new Tbl.IAttr[] { xyzzy.LaborResourcesGroup, CommonTblAttrs.ViewCostsDefinedBySchema,
 						new BTbl(BTbl.ListColumn(new DBI_Path(actual.PathToReferencedRow, new DBI_Path(A["Quantity"]))), BTbl.ListColumn(new DBI_Path(actual.PathToReferencedRow, new DBI_Path(A["CorrectedCost"])))) }, null,
 					new CompositeView(plain, actual, CompositeView.RecognizeByValidEditLinkage(), alias),
-					CompositeView.ExtraNewVerb(correction, NoNewMode, CompositeView.ContextualInit(0, new DBI_Path(actual.PathToReferencedRow, correctionID), correctionID), CompositeView.JoinedNewCommand(CorrectGroup), alias));
+					new CompositeView(correction, actual, NoNewMode, CompositeView.UseSamePanelAs(0), CompositeView.AddRecognitionCondition(new SqlExpression(new DBI_Path(actual.PathToReferencedRow, correctionID)).NEq(new SqlExpression(new DBI_Path(actual.PathToReferencedRow, plain.Tbl.Schema.InternalId)))), alias),
+					CompositeView.ExtraNewVerb(correction, NoNewMode, CompositeView.ContextualInit(new[] { 0, 1 }, new DBI_Path(actual.PathToReferencedRow, correctionID), correctionID), CompositeView.JoinedNewCommand(CorrectGroup), alias));
 			});
 		}
 
