@@ -613,6 +613,8 @@ namespace Dalsavik.Libraries.Presentation {
 				Input.Notify += Transfer;
 				if (Enabler != null)
 					Enabler.Notify += EnablerChanged;
+				// With an enabler the action waits, disabled, until the enabler notifies that it is on (a box ticked, a choice made).
+				Enabled = Enabler == null;
 				StateIfEnabled = States.Deferring;
 				SetActualState();
 			}
