@@ -290,6 +290,51 @@ namespace Dalsavik.Tests {
 			}
 		}
 
+		// A Draft work order's hourly outside demand (put in by SQL): its non-PO actual of 2:00 at 60.00 an hour (120.00) and the actual's correction of -0:30 (-30.00);
+		// the correction reopened and only its cost changed to -20.00: the original's corrected cost, the demand's actual cost and the work order's
+		// total actual follow (100.00), though the save writes only the correction's accounting transaction.
+		[UIFact]
+		public void ACorrectionsCostOnlyChangeReachesTheTotals() {
+			var connection = AnOrganization(out string dbName);
+			Guid shop = Guid.NewGuid(), labor = Guid.NewGuid(), model = Guid.NewGuid(), entry = Guid.NewGuid(), location = Guid.NewGuid(), vendor = Guid.NewGuid(), contractor = Guid.NewGuid(),
+				workOrder = Guid.NewGuid(), demand = Guid.NewGuid();
+			using (var c = Fixture.Open(dbName)) {
+				Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, 'Shop')", shop);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Labor', 1, 0, 0)", labor);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, shop);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", entry, model, labor, shop);
+				Execute(c, "UPDATE \"WorkOrderExpenseModel\" SET \"DefaultHourlyOutsideExpenseModelEntryID\" = @P0", entry);
+				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
+				Execute(c, "INSERT INTO \"Vendor\" (\"Id\", \"Code\", \"AccountsPayableCostCenterID\") VALUES (@P0, 'Acme', @P1)", vendor, shop);
+				Execute(c, "INSERT INTO \"LaborOutside\" (\"Id\", \"Code\", \"VendorID\", \"Cost\") VALUES (@P0, 'Acme electrician', @P1, 60)", contractor, vendor);
+				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO1', @P1, @P2, '2026-01-05', '2026-01-06', 0)", workOrder, location, model);
+				Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") SELECT NEWID(), @P0, '2026-01-05', '2026-01-05', 0, \"Id\" FROM \"WorkOrderState\" WHERE \"FilterAsDraft\" = 1", workOrder);
+				Execute(c, "INSERT INTO \"Demand\" (\"Id\", \"WorkOrderID\", \"DemandActualCalculationInitValue\", \"WorkOrderExpenseCategoryID\", \"EntryDate\", \"CostEstimate\") VALUES (@P0, @P1, 1, @P2, '2026-01-05', 120)", demand, workOrder, labor);
+				Execute(c, "INSERT INTO \"DemandLaborOutside\" (\"Id\", \"DemandID\", \"LaborOutsideID\", \"Quantity\") VALUES (@P0, @P0, @P1, '1900-01-01 02:00')", demand, contractor);
+			}
+			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
+			Libraries.Application.ReplaceActiveApplication(app);
+			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
+			try {
+				var ui = app.GetInterface<UIFactory>();
+				var activity = Browsette(ViewEditor(Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Demand), dsMB.Schema.T.DemandLaborOutside), dsMB.Schema.T.DemandLaborOutsideActivity);
+				SaveNew(ui, db, ViewEditor(activity, 0), (dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID, demand), ("ThisQuantityId", TimeSpan.FromHours(2)), ("SuggestedCostControlId", 0L), ("ThisCostId", 120m));
+				object original, correction;
+				using (var c = Fixture.Open(dbName))
+					original = Row(c, "SELECT \"Id\" FROM \"ActualLaborOutsideNonPO\"")[0];
+				SaveNew(ui, db, ViewEditor(activity, 1), (dsMB.Path.T.ActualLaborOutsideNonPO.F.CorrectionID, original), ("ThisQuantityId", TimeSpan.FromMinutes(-30)), ("SuggestedCostControlId", 0L), ("ThisCostId", -30m));
+				using (var c = Fixture.Open(dbName))
+					correction = Row(c, "SELECT \"Id\" FROM \"ActualLaborOutsideNonPO\" WHERE \"Id\" <> \"CorrectionID\"")[0];
+				Save(ui, db, ViewEditor(activity, 1), correction, ("ThisCostId", -20m));
+			}
+			finally {
+				SettableFeatureGroup.SetAllDisabled();
+			}
+			using (var c = Fixture.Open(dbName))
+				Assert.Equal(new object[] { new DateTime(1900, 1, 1, 1, 30, 0), 100m, -20m, 100m, 100m }, Row(c, "SELECT A.\"CorrectedQuantity\", A.\"CorrectedCost\", (SELECT T.\"Cost\" FROM \"ActualLaborOutsideNonPO\" AS C JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = C.\"AccountingTransactionID\" WHERE C.\"Id\" <> C.\"CorrectionID\"),"
+					+ " (SELECT \"ActualCost\" FROM \"Demand\"), (SELECT \"TotalActual\" FROM \"WorkOrder\") FROM \"ActualLaborOutsideNonPO\" AS A WHERE A.\"Id\" = A.\"CorrectionID\"").Select(v => v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+		}
+
 		// Inventory > Work Order Temporary Storage: a storage of the work order in its unit's location, an item's temporary item location
 		// in it and a demand of 1 on that, each made in the editor the tree opens: the item location, coded as the item in the storage,
 		// holds nothing yet (the demand editor's "Demand from on hand" reads its Available) in the cost center the work order's expense
