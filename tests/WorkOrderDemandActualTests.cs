@@ -329,8 +329,25 @@ namespace Dalsavik.Tests {
 					(T.ActualItemLocationID.F.ItemLocationID.F.LocationID, storage));
 				using (var c = Fixture.Open(dbName))
 					itemLocation = Row(c, "SELECT \"ItemLocationID\" FROM \"ActualItemLocation\"")[0];
-				SaveNew(ui, db, ViewEditor(tree, dsMB.Schema.T.DemandItem), (dsMB.Path.T.DemandItem.F.DemandID.F.WorkOrderID, workOrder), (dsMB.Path.T.DemandItem.F.ItemLocationID, itemLocation),
-					(dsMB.Path.T.DemandItem.F.Quantity, 1L));
+				// The demand is saved with Save (not Save & Close): the editor then holds it as a reopened one does, its total typeable.
+				var D = dsMB.Path.T.DemandItem.F;
+				var demandEditor = ViewEditor(tree, dsMB.Schema.T.DemandItem);
+				object total = null;
+				demandEditor.Columns.TraverseLayoutNodes(n => true, n => total = n is TblColumnNode c && c.Path == D.DemandID.F.CostEstimate && TblLayoutNode.GetECol(n) != null ? n : total);
+				Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, demandEditor, EdtMode.New, new object[][] { new object[] { null } },
+					ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { new (DBI_Path, object)[] { (D.DemandID.F.WorkOrderID, workOrder), (D.ItemLocationID, itemLocation), (D.Quantity, 1L) }
+					.Select(v => (TblActionNode)Init.OnLoad(new PathTarget(v.Item1), new ConstantValue(v.Item2))).ToList() }, null, false, null);
+				var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+				try {
+					var logic = form.EditControl.EditorLogic;
+					Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+					logic.CommandGroupDeclarationsInOrder.SelectMany(g => (EditLogic.CommandSetDeclaration)g).OfType<EditLogic.CommandDeclaration>().Single(d => d.Caption.IdentifyingName == "Save").Command.Execute();
+					Assert.True(((EditControl.TblLayoutNodeInfo)logic.TblLeafNodeInfoCollection.FindById(total)).controlChangeEnabler.Enabled);
+				}
+				finally {
+					form.CloseForm(UIDialogResult.Cancel);
+					System.Windows.Forms.Application.DoEvents();
+				}
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();

@@ -215,9 +215,9 @@ namespace Dalsavik.TelvaLix.Controls {
                 // When this is a correction, the new-net quantity is also editable, so it must
                 // share the same readonly state. Otherwise a user could bypass the suggested value
                 // through the other control.
-                this.Actions.Add(Init.ContinuousNew(new ControlReadonlyTarget(this.ThisQuantityId, readonlyExplanationTip), readonlyValue));
+                this.Actions.Add(Init.Continuous(new ControlReadonlyTarget(this.ThisQuantityId, readonlyExplanationTip), readonlyValue));
                 if (this.Correction)
-                    this.Actions.Add(Init.ContinuousNew(new ControlReadonlyTarget(this.NewNetQuantityId, readonlyExplanationTip), readonlyValue));
+                    this.Actions.Add(Init.Continuous(new ControlReadonlyTarget(this.NewNetQuantityId, readonlyExplanationTip), readonlyValue));
             }
 
             // Identical to the quantity source section above, just targeted to the cost control.
@@ -240,9 +240,9 @@ namespace Dalsavik.TelvaLix.Controls {
             protected virtual void SetCostControlsReadonly(EditorInitValue readonlyValue, Key readonlyExplanationTip) {
                 // This is the cost counterpart of SetQuantityControlsReadonly. Both the "this" and
                 // the new-net cost controls are kept in the same readonly state when correcting.
-                this.Actions.Add(Init.ContinuousNew(new ControlReadonlyTarget(this.ThisCostId, readonlyExplanationTip), readonlyValue));
+                this.Actions.Add(Init.Continuous(new ControlReadonlyTarget(this.ThisCostId, readonlyExplanationTip), readonlyValue));
                 if (this.Correction)
-                    this.Actions.Add(Init.ContinuousNew(new ControlReadonlyTarget(this.NewNetCostId, readonlyExplanationTip), readonlyValue));
+                    this.Actions.Add(Init.Continuous(new ControlReadonlyTarget(this.NewNetCostId, readonlyExplanationTip), readonlyValue));
             }
         }
         /// <summary>
