@@ -117,6 +117,26 @@ namespace Dalsavik.Tests {
 				Assert.Superset(new HashSet<string> { "Close", "Select all" }, ((System.Windows.Forms.Menu)menu).MenuItems.Cast<System.Windows.Forms.MenuItem>().Select(m => m.Text).ToHashSet());
 			});
 		}
+		// The Open Work Order browser's View still follows the selected work order after an editor saved a change to it.
+		[UIFact]
+		public void BrowserVerbsFollowTheSelectionAfterASave() {
+			RunOnOrganization((ui, db, dbName, workOrder, location, model) => {
+				var browser = ShowBrowser("Open Work Order");
+				var view = browser.BrowserLogic.Commands.Nodes.Single(n => n.Subnodes != null).Subnodes.Nodes.Single(n => n.Caption.Translate() == "View").ContextualCommand;
+				browser.BrowserLogic.BrowseContextRecordIds = new Libraries.Collections.Set<object>(new object[] { workOrder });
+				Assert.True(view.Enabled);
+				Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, TelvaLixViewInfo.NewWorkOrderEditTblCreator.Tbl, EdtMode.Edit, new object[][] { new object[] { workOrder } },
+					ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { new List<TblActionNode> { Set(dsMB.Path.T.WorkOrder.F.Subject, "Changed") } }, null, false, null);
+				var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+				form.CloseForm(UIDialogResult.Cancel);
+				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				using (var c = Fixture.Open(dbName))
+					Assert.Equal("Changed", Rows(c, "SELECT \"Subject\" FROM \"WorkOrder\"").Single()[0]);
+				Assert.True(view.Enabled);
+			});
+		}
 		// The Closed Work Order browser, shown again after a work order was closed while another browser was on screen, lists it.
 		[UIFact]
 		public void BrowserShownAgainListsChanges() {

@@ -73,14 +73,14 @@ namespace Dalsavik.Libraries.Presentation {
 					newEnabled = false;
 					Position e = Browser.BrowserSelectionPositioner.StartPosition.Next;
 					// If we know the record affected, and it is the first one, we ignore it for purposes of enabling
-					if (changeType == DataChangedEvent.Changed && e == affectedRecord)
+					if (changeType == DataChangedEvent.Deleted && e == affectedRecord)
 						e = e.Next;
 					// The count is capped at 2: one selected record gives 1, two or more give 2,
-					// and the affected record is skipped both times so a record being changed is
+					// and the affected record is skipped both times so a record being deleted is
 					// not counted.
 					if (!e.IsEnd) {
 						e = e.Next;
-						if (changeType == DataChangedEvent.Changed && e == affectedRecord)
+						if (changeType == DataChangedEvent.Deleted && e == affectedRecord)
 							e = e.Next;
 						if (e.IsEnd)
 							totalCount = 1;
@@ -88,7 +88,7 @@ namespace Dalsavik.Libraries.Presentation {
 							totalCount = 2; // "something more than one" (we're lazy about counting more exactly)
 					}
 				} else
-					Browser.IterateOverContextRecords(changeType == DataChangedEvent.Changed ? affectedRecord : null, delegate {
+					Browser.IterateOverContextRecords(changeType == DataChangedEvent.Deleted ? affectedRecord : null, delegate {
 						totalCount++;
 						// The count of enabled records seen so far is passed in, so a subclass can
 						// treat the first enabled record as the reference that later ones are
