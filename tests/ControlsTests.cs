@@ -1,6 +1,11 @@
 using System.Linq;
+using System.Reflection;
+using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.Presentation;
 using Dalsavik.Libraries.Presentation.MSWindows;
+using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.Libraries.XAF.UI.MSWindows;
 using Dalsavik.TelvaLix.Controls;
 using Xunit;
 
@@ -57,6 +62,36 @@ namespace Dalsavik.Tests
 				Assert.Equal(Tbl.Visibilities.Visible, TIGeneralMB3.NewsPanelTblCreator.Tbl.Visibility);
 			} finally {
 				SettableFeatureGroup.SetAllDisabled();
+			}
+		}
+
+		// A report filter's "Is one of" list (a checked drop-down needing at least one entry) that started with none, so with no
+		// value: a row ticked, then Escape (CancelSlave, which restores the value it opened with) closes it with nothing ticked.
+		[UIFact]
+		public void EscapeInACheckedDropDownThatStartedWithNoValueLeavesItEmpty()
+		{
+			UIFactory ui = Dalsavik.Libraries.Application.Instance.GetInterface<UIFactory>();
+			var combo = (CheckedComboBox)ui.CreateList((Dalsavik.Libraries.TypeInfo.TypeInfo)new SetTypeInfo(false, IntegralTypeInfo.NonNullUniverse, 1), null, UIListStyles.Showing | UIListStyles.DisplayMultiValues);
+			combo.FontList = new[] { combo.DefaultFont };
+			combo.AddColumn(IntegralTypeInfo.NonNullUniverse.GetTypeFormatter(System.Globalization.CultureInfo.InvariantCulture));
+			combo.Append(1);
+			combo.Append(2);
+			UIPanel panel = ui.CreatePanel();
+			PanelHelper.SetupLeftColumnPanel(panel);
+			panel.Add(combo);
+			var window = (System.Windows.Forms.Form)ui.CreateForm(panel).RawUIObject;
+			window.Show();
+			try {
+				Assert.NotNull(combo.ValueStatus);
+				combo.ShowSlave();
+				var list = (CheckedListBox)typeof(ComboBoxBase).GetProperty("List", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(combo);
+				list.SetInvertedListValue(new Set<object> { 2 });
+				Assert.Equal(1, System.Convert.ToInt32(((Set<object>)combo.Value).Single()));
+				combo.CancelSlave();
+				Assert.NotNull(combo.ValueStatus);
+				Assert.Equal(2, list.GetInvertedListValue().Count);
+			} finally {
+				window.Close();
 			}
 		}
 	}

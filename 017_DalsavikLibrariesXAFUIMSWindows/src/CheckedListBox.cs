@@ -146,8 +146,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		protected override void PossiblyNotifyingSetListFromValue(object val) {
 			// Every row is set from the given set, so rows whose Ids are absent become unchecked.
-			// Ids in the set that have no row are ignored.
-			Set<object> list = (Set<object>)TypeInfo.GenericAsNativeType(val, typeof(Set<object>));
+			// Ids in the set that have no row are ignored; no set (the null a drop-down restores on Escape when it started with none) checks none.
+			Set<object> list = (Set<object>)TypeInfo.GenericAsNativeType(val, typeof(Set<object>)) ?? NewEmptySetValue();
 			for (ListData.Row r = (ListData.Row)Data.Start; r != null; r = (ListData.Row)r.Next) {
 				if (list.Contains(r.Id))
 					r.CheckState = ListData.Row.CheckStateValue.Checked;
