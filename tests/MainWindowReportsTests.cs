@@ -215,6 +215,39 @@ INSERT INTO ""EmailRequest"" (""Id"", ""RequestorEmailAddress"", ""ProcessingSta
 		}
 
 		/// <summary>
+		/// The Work Order Resource Actual report previews an item actual of the work order, saved as the editors save it (the
+		/// transaction's and the demand's links to their item variants are not stored), with its resource type and its cost.
+		/// </summary>
+		[UIFact]
+		public void WorkOrderResourceActualShowsTheActualsTypeAndCost() {
+			var previous = Dalsavik.Libraries.Application.Instance;
+			try {
+				var db = Organization(out var ui);
+				using (var c = Fixture.Open(((Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection)db.Session.ConnectionInformation).DBName))
+				using (var cmd = c.CreateCommand()) {
+					cmd.CommandText = @"DECLARE @WO uniqueidentifier = (SELECT ""Id"" FROM ""WorkOrder""), @CC uniqueidentifier = (SELECT ""Id"" FROM ""CostCenter""), @C uniqueidentifier = (SELECT ""Id"" FROM ""Contact"" WHERE ""Code"" = 'Jo');
+DECLARE @L uniqueidentifier = (SELECT ""LocationID"" FROM ""RelativeLocation"" WHERE ""Code"" = 'Pump'), @P uniqueidentifier = NEWID(), @U uniqueidentifier = NEWID(), @EC uniqueidentifier = NEWID(), @I uniqueidentifier = NEWID();
+DECLARE @IL uniqueidentifier = NEWID(), @D uniqueidentifier = NEWID(), @DI uniqueidentifier = NEWID(), @T uniqueidentifier = NEWID(), @A uniqueidentifier = NEWID();
+INSERT INTO ""Principal"" (""Id"") VALUES (@P);
+INSERT INTO ""User"" (""Id"", ""ContactID"", ""PrincipalID"", ""AuthenticationCredential"") VALUES (@U, @C, @P, 'jo');
+INSERT INTO ""WorkOrderExpenseCategory"" (""Id"", ""Code"", ""FilterAsLabor"", ""FilterAsItem"", ""FilterAsMiscellaneous"") VALUES (@EC, 'Parts', 0, 1, 0);
+INSERT INTO ""Item"" (""Id"", ""Code"") VALUES (@I, 'Bolt');
+INSERT INTO ""ItemLocation"" (""Id"", ""Code"", ""ItemID"", ""LocationID"") VALUES (@IL, 'Bolt in Pump', @I, @L);
+INSERT INTO ""Demand"" (""Id"", ""WorkOrderID"", ""DemandActualCalculationInitValue"", ""EntryDate"", ""CostEstimate"", ""WorkOrderExpenseCategoryID"") VALUES (@D, @WO, 0, '2026-01-05', 33, @EC);
+INSERT INTO ""DemandItem"" (""Id"", ""DemandID"", ""ItemLocationID"", ""Quantity"") VALUES (@DI, @D, @IL, 4);
+INSERT INTO ""AccountingTransaction"" (""Id"", ""EntryDate"", ""EffectiveDate"", ""UserID"", ""Cost"", ""FromCostCenterID"", ""ToCostCenterID"") VALUES (@T, '2026-01-05', '2026-01-05', @U, 275, @CC, @CC);
+INSERT INTO ""ActualItem"" (""Id"", ""AccountingTransactionID"", ""DemandItemID"", ""Quantity"", ""CorrectionID"") VALUES (@A, @T, @DI, 3, @A);";
+					cmd.ExecuteNonQuery();
+				}
+				var row = Preview(ui, db, "Work Order Resource Actual").Split('\n')[3];
+				Assert.Contains("\tItem\t", row);
+				Assert.Contains("\t275.0000\t", row);
+			}
+			finally {
+				Dalsavik.Libraries.Application.SetApplicationObject(previous);
+			}
+		}
+		/// <summary>
 		/// The Work Order Count by Created Date chart counts the two work orders made in the work order editor, each as
 		/// corrective, by the date the editor created them; chosen in its Grouping tab, it shows the individual work orders, and
 		/// groups them by their created date's hours and months.

@@ -19,7 +19,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			var cases = new List<SqlExpression>();
 			for (int i = 0; i < linkages.Length; ++i) {
 				if (!exclusive || i < linkages.Length - 1)
-					cases.Add(new SqlExpression(linkages[i].Item1).IsNotNull());
+					cases.Add(new SqlExpression(linkages[i].Item1.PathToReferencedRow.PathToReferencedRowId).IsNotNull());
 				cases.Add(SqlExpression.Constant(i));
 			}
 			RecordTypeExpression = SqlExpression.Select(cases.ToArray());

@@ -145,7 +145,7 @@ namespace Dalsavik.TelvaLix.Controls {
 								new TblQueryExpression(actualRowsExpression2)
 							), DefaultShowInDetailsCol.Show(),
 							Fmt.SetHorizontalAlignment(StringAlignment.Far)),
-						TblColumnNode.New(KB.K("Actual Cost"), dsMB.Path.T.AccountingTransaction.F.Cost, FooterAggregateCol.Sum())
+						TblColumnNode.New(KB.K("Actual Cost"), dsMB.Path.T.AccountingTransaction.F.Cost, FooterAggregateCol.Sum(), DefaultShowInDetailsCol.Show())
 					),
 					WorkOrderExpenseCategoryColumns(dsMB.Path.T.AccountingTransaction.F.Id.L.AccountingTransactionVariants.AccountingTransactionID.F.DemandID.F.WorkOrderExpenseCategoryID, ShowXID),
 					// Estimated quantity wouldn't mean much in foreign-currency amount so it is shown in a non-cost column
@@ -171,7 +171,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					TblServerExprNode.New(KB.K("Demanded Time"), estimatedRowsExpression,			DefaultShowInDetailsCol.Hide()),
 					TblServerExprNode.New(KB.K("Demanded Count"), estimatedRowsExpression2,				DefaultShowInDetailsCol.Hide()),
 					// Estimated cost is shown in the standard foreign currency column (since it was acquired as a foreign currency amount)
-					TblColumnNode.New(dsMB.Path.T.AccountingTransaction.F.Id.L.AccountingTransactionVariants.AccountingTransactionID.F.DemandID.F.CostEstimate, FooterAggregateCol.Sum()),
+					TblColumnNode.New(dsMB.Path.T.AccountingTransaction.F.Id.L.AccountingTransactionVariants.AccountingTransactionID.F.DemandID.F.CostEstimate, FooterAggregateCol.Sum(), DefaultShowInDetailsCol.Show()),
 					TblServerExprNode.New(KB.K("Actual Time"), actualRowsExpression,					DefaultShowInDetailsCol.Hide(), FooterAggregateCol.Sum()),
 					TblServerExprNode.New(KB.K("Actual Count"), actualRowsExpression2,									DefaultShowInDetailsCol.Hide())
 				).LayoutArray());
