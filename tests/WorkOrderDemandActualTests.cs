@@ -45,7 +45,11 @@ namespace Dalsavik.Tests {
 		/// Open a new record (id null) of tbl in its editor with the given path values (or, for a control's id, the value typed into it once
 		/// the editor is loaded), or the existing record id with each value typed into its control (a path's, the control showing it), and save it.
 		/// </summary>
-		static void Save(UIFactory ui, XAFClient db, Tbl tbl, object id, params (object target, object value)[] values) {
+		static void Save(UIFactory ui, XAFClient db, Tbl tbl, object id, params (object target, object value)[] values) => Edit(ui, db, tbl, id, logic => logic.SaveBeforeCloseAction(), values);
+		/// <summary>
+		/// Open tbl's editor and type its values as Save does, then hand its logic to act (Save's saves it) before the editor closes.
+		/// </summary>
+		static void Edit(UIFactory ui, XAFClient db, Tbl tbl, object id, Action<EditLogic> act, params (object target, object value)[] values) {
 			var inits = values.Where(v => id == null && v.target is DBI_Path).Select(v => (TblActionNode)Init.OnLoad(new PathTarget((DBI_Path)v.target), new ConstantValue(v.value))).ToList();
 			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, id == null ? EdtMode.New : EdtMode.Edit, new object[][] { new object[] { id } },
 				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
@@ -57,7 +61,7 @@ namespace Dalsavik.Tests {
 					form.EditControl.EditorLogic.GetControlSink(control).SetValue(v.value);
 				}
 				Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
-				form.EditControl.EditorLogic.SaveBeforeCloseAction();
+				act(form.EditControl.EditorLogic);
 			}
 			finally {
 				form.CloseForm(UIDialogResult.Cancel);
@@ -379,20 +383,10 @@ namespace Dalsavik.Tests {
 				var demandEditor = ViewEditor(tree, dsMB.Schema.T.DemandItem);
 				object total = null;
 				demandEditor.Columns.TraverseLayoutNodes(n => true, n => total = n is TblColumnNode c && c.Path == D.DemandID.F.CostEstimate && TblLayoutNode.GetECol(n) != null ? n : total);
-				Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, demandEditor, EdtMode.New, new object[][] { new object[] { null } },
-					ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { new (DBI_Path, object)[] { (D.DemandID.F.WorkOrderID, workOrder), (D.ItemLocationID, itemLocation), (D.Quantity, 1L) }
-					.Select(v => (TblActionNode)Init.OnLoad(new PathTarget(v.Item1), new ConstantValue(v.Item2))).ToList() }, null, false, null);
-				var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
-				try {
-					var logic = form.EditControl.EditorLogic;
-					Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+				Edit(ui, db, demandEditor, null, logic => {
 					logic.CommandGroupDeclarationsInOrder.SelectMany(g => (EditLogic.CommandSetDeclaration)g).OfType<EditLogic.CommandDeclaration>().Single(d => d.Caption.IdentifyingName == "Save").Command.Execute();
 					Assert.True(((EditControl.TblLayoutNodeInfo)logic.TblLeafNodeInfoCollection.FindById(total)).controlChangeEnabler.Enabled);
-				}
-				finally {
-					form.CloseForm(UIDialogResult.Cancel);
-					System.Windows.Forms.Application.DoEvents();
-				}
+				}, (D.DemandID.F.WorkOrderID, workOrder), (D.ItemLocationID, itemLocation), (D.Quantity, 1L));
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();
