@@ -47,13 +47,14 @@ namespace Dalsavik.Tests {
 		/// </summary>
 		static void Save(UIFactory ui, XAFClient db, Tbl tbl, object id, params (object target, object value)[] values) => Edit(ui, db, tbl, id, logic => logic.SaveBeforeCloseAction(), values);
 		/// <summary>
-		/// Open tbl's editor and type its values as Save does, then hand its logic to act (Save's saves it) before the editor closes.
+		/// Open tbl's editor (beside any already open) and type its values as Save does, then hand its logic to act (Save's saves it) before the editor closes.
 		/// </summary>
 		static void Edit(UIFactory ui, XAFClient db, Tbl tbl, object id, Action<EditLogic> act, params (object target, object value)[] values) {
 			var inits = values.Where(v => id == null && v.target is DBI_Path).Select(v => (TblActionNode)Init.OnLoad(new PathTarget((DBI_Path)v.target), new ConstantValue(v.value))).ToList();
+			var open = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().ToList();
 			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, id == null ? EdtMode.New : EdtMode.Edit, new object[][] { new object[] { id } },
 				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
-			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single(f => !open.Contains(f));
 			try {
 				foreach (var v in values.Where(v => id != null || !(v.target is DBI_Path))) {
 					object control = v.target;
@@ -296,7 +297,7 @@ namespace Dalsavik.Tests {
 
 		// A Draft work order's hourly outside demand (put in by SQL): its non-PO actual of 2:00 at 60.00 an hour (120.00) and the actual's correction of -0:30 (-30.00);
 		// the correction reopened and only its cost changed to -20.00: the original's corrected cost, the demand's actual cost and the work order's
-		// total actual follow (100.00), though the save writes only the correction's accounting transaction.
+		// total actual follow (100.00), though the save writes only the correction's accounting transaction; so does the Already Used cost of the demand's editor left open behind it.
 		[UIFact]
 		public void ACorrectionsCostOnlyChangeReachesTheTotals() {
 			var connection = AnOrganization(out string dbName);
@@ -321,7 +322,8 @@ namespace Dalsavik.Tests {
 			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
 			try {
 				var ui = app.GetInterface<UIFactory>();
-				var activity = Browsette(ViewEditor(Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Demand), dsMB.Schema.T.DemandLaborOutside), dsMB.Schema.T.DemandLaborOutsideActivity);
+				var demandEditor = ViewEditor(Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.Demand), dsMB.Schema.T.DemandLaborOutside);
+				var activity = Browsette(demandEditor, dsMB.Schema.T.DemandLaborOutsideActivity);
 				SaveNew(ui, db, ViewEditor(activity, 0), (dsMB.Path.T.ActualLaborOutsideNonPO.F.DemandLaborOutsideID, demand), ("ThisQuantityId", TimeSpan.FromHours(2)), ("SuggestedCostControlId", 0L), ("ThisCostId", 120m));
 				object original, correction;
 				using (var c = Fixture.Open(dbName))
@@ -329,7 +331,14 @@ namespace Dalsavik.Tests {
 				SaveNew(ui, db, ViewEditor(activity, 1), (dsMB.Path.T.ActualLaborOutsideNonPO.F.CorrectionID, original), ("ThisQuantityId", TimeSpan.FromMinutes(-30)), ("SuggestedCostControlId", 0L), ("ThisCostId", -30m));
 				using (var c = Fixture.Open(dbName))
 					correction = Row(c, "SELECT \"Id\" FROM \"ActualLaborOutsideNonPO\" WHERE \"Id\" <> \"CorrectionID\"")[0];
-				Save(ui, db, ViewEditor(activity, 1), correction, ("ThisCostId", -20m));
+				object used = null;
+				demandEditor.Columns.TraverseLayoutNodes(n => true, n => used = n is TblColumnNode c && c.Path == dsMB.Path.T.DemandLaborOutside.F.DemandID.F.ActualCost && TblLayoutNode.GetECol(n) != null ? n : used);
+				Edit(ui, db, demandEditor, demand, logic => {
+					Assert.Equal(90m, logic.GetControlNotifyingSource(used).GetValue());
+					Save(ui, db, ViewEditor(activity, 1), correction, ("ThisCostId", -20m));
+					Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+					Assert.Equal(100m, logic.GetControlNotifyingSource(used).GetValue());
+				});
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();
