@@ -51,11 +51,18 @@ namespace Dalsavik.Tests {
 		/// </summary>
 		static void Edit(UIFactory ui, XAFClient db, Tbl tbl, object id, Action<EditLogic> act, params (object target, object value)[] values) {
 			var inits = values.Where(v => id == null && v.target is DBI_Path).Select(v => (TblActionNode)Init.OnLoad(new PathTarget((DBI_Path)v.target), new ConstantValue(v.value))).ToList();
-			Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, id == null ? EdtMode.New : EdtMode.Edit, new object[][] { new object[] { id } },
-				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null);
-			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+			Edit(() => Libraries.Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(ui, db, tbl, id == null ? EdtMode.New : EdtMode.Edit, new object[][] { new object[] { id } },
+				ApplicationTblDefaults.NoModeRestrictions, new List<TblActionNode>[] { inits }, null, false, null), tbl, id != null, act, values);
+		}
+		/// <summary>
+		/// Open tbl's editor with open (the application's call, or a browser's New), type its values (a path's too when typePaths), and hand its logic to act
+		/// before the editor, the last one opened, closes.
+		/// </summary>
+		static void Edit(Action open, Tbl tbl, bool typePaths, Action<EditLogic> act, params (object target, object value)[] values) {
+			open();
+			var form = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Last();
 			try {
-				foreach (var v in values.Where(v => id != null || !(v.target is DBI_Path))) {
+				foreach (var v in values.Where(v => typePaths || !(v.target is DBI_Path))) {
 					object control = v.target;
 					tbl.Columns.TraverseLayoutNodes(n => true, n => control = n is TblColumnNode c && c.Path == v.target as DBI_Path && TblLayoutNode.GetECol(n) != null ? n : control);
 					form.EditControl.EditorLogic.GetControlSink(control).SetValue(v.value);
@@ -342,7 +349,8 @@ namespace Dalsavik.Tests {
 		// Inventory > Work Order Temporary Storage: a storage of the work order in its unit's location, an item's temporary item location
 		// in it and a demand of 1 on that, each made in the editor the tree opens: the item location, coded as the item in the storage,
 		// holds nothing yet (the demand editor's "Demand from on hand" reads its Available) in the cost center the work order's expense
-		// model holds non-stock items in, so the demand saves, and its Available is then 1 short.
+		// model holds non-stock items in, so the demand saves, and its Available is then 1 short; the demand's actual of the 1 then put on
+		// hand leaves nothing on hand or available.
 		[UIFact]
 		public void TemporaryItemLocationTakesADemand() {
 			var connection = AnOrganization(out string dbName);
@@ -378,21 +386,44 @@ namespace Dalsavik.Tests {
 					(T.ActualItemLocationID.F.ItemLocationID.F.LocationID, storage));
 				using (var c = Fixture.Open(dbName))
 					itemLocation = Row(c, "SELECT \"ItemLocationID\" FROM \"ActualItemLocation\"")[0];
-				// The demand is saved with Save (not Save & Close): the editor then holds it as a reopened one does, its total typeable.
+				// The demand is made by the tree's New Demand Item on the item location (its item location and work order from the tree) and saved with Save
+				// (not Save & Close): the editor then holds it as a reopened one does, its total typeable; with 1 on hand (6.00, put in by SQL), its
+				// new actual of 1, saved from its actuals tab, shows in it at once: Already Used 1 at 6.00, nothing Remaining.
 				var D = dsMB.Path.T.DemandItem.F;
 				var demandEditor = ViewEditor(tree, dsMB.Schema.T.DemandItem);
 				object total = null;
 				demandEditor.Columns.TraverseLayoutNodes(n => true, n => total = n is TblColumnNode c && c.Path == D.DemandID.F.CostEstimate && TblLayoutNode.GetECol(n) != null ? n : total);
-				Edit(ui, db, demandEditor, null, logic => {
-					logic.CommandGroupDeclarationsInOrder.SelectMany(g => (EditLogic.CommandSetDeclaration)g).OfType<EditLogic.CommandDeclaration>().Single(d => d.Caption.IdentifyingName == "Save").Command.Execute();
-					Assert.True(((EditControl.TblLayoutNodeInfo)logic.TblLeafNodeInfoCollection.FindById(total)).controlChangeEnabler.Enabled);
-				}, (D.DemandID.F.WorkOrderID, workOrder), (D.ItemLocationID, itemLocation), (D.Quantity, 1L));
+				var browser = BrowseForm.NewBrowseForm(ui, db, tree);
+				try {
+					browser.ShowForm();
+					Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+					BrowseControl storages = null;
+					browser.VisitChildren<BrowseControl>(b => storages ??= b);
+					storages.BrowserLogic.BrowseContextRecordIds = new Libraries.Collections.Set<object>(new[] { itemLocation });
+					Edit(storages.BrowserLogic.Commands.Nodes.Single(n => n.Caption.IdentifyingName == "New Demand Item").ContextualCommand.Execute, demandEditor, true, logic => {
+						logic.CommandGroupDeclarationsInOrder.SelectMany(g => (EditLogic.CommandSetDeclaration)g).OfType<EditLogic.CommandDeclaration>().Single(d => d.Caption.IdentifyingName == "Save").Command.Execute();
+						Assert.True(((EditControl.TblLayoutNodeInfo)logic.TblLeafNodeInfoCollection.FindById(total)).controlChangeEnabler.Enabled);
+						object demand;
+						using (var c = Fixture.Open(dbName)) {
+							Assert.Equal(-1L, Convert.ToInt64(Row(c, "SELECT \"Available\" FROM \"ActualItemLocation\"")[0]));
+							Execute(c, "UPDATE \"ActualItemLocation\" SET \"OnHand\" = 1, \"TotalCost\" = 6");
+							demand = Row(c, "SELECT \"Id\" FROM \"DemandItem\"")[0];
+						}
+						SaveNew(ui, db, ViewEditor(Browsette(demandEditor, dsMB.Schema.T.ActualItem), 0), (dsMB.Path.T.ActualItem.F.DemandItemID, demand), ("SuggestedQuantityControlId", 0L), ("ThisQuantityId", 1L));
+						Assert.Equal(new object[] { 1L, 6m, 0L }, new[] { "AlreadyUsedQuantityId", "AlreadyUsedValueId", "RemainingQuantityId" }
+							.Select(id => logic.GetControlNotifyingSource(typeof(TIGeneralMB3).GetField(id, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null)).GetValue()).ToArray());
+					}, (D.Quantity, 1L));
+				}
+				finally {
+					browser.CloseForm(UIDialogResult.Cancel);
+					System.Windows.Forms.Application.DoEvents();
+				}
 			}
 			finally {
 				SettableFeatureGroup.SetAllDisabled();
 			}
 			using (var c = Fixture.Open(dbName)) {
-				Assert.Equal(new object[] { "Bolt M12 in Harbour Road 12", holding, 0L, -1L, 0m }, Row(c, "SELECT L.\"Code\", A.\"CostCenterID\", A.\"OnHand\", A.\"Available\", A.\"TotalCost\" FROM \"ItemLocation\" AS L JOIN \"ActualItemLocation\" AS A ON A.\"ItemLocationID\" = L.\"Id\"")
+				Assert.Equal(new object[] { "Bolt M12 in Harbour Road 12", holding, 0L, 0L, 0m }, Row(c, "SELECT L.\"Code\", A.\"CostCenterID\", A.\"OnHand\", A.\"Available\", A.\"TotalCost\" FROM \"ItemLocation\" AS L JOIN \"ActualItemLocation\" AS A ON A.\"ItemLocationID\" = L.\"Id\"")
 					.Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
 				Assert.Equal(new object[] { itemLocation, 1L, items }, Row(c, "SELECT V.\"ItemLocationID\", V.\"Quantity\", D.\"WorkOrderExpenseCategoryID\" FROM \"DemandItem\" AS V JOIN \"Demand\" AS D ON D.\"Id\" = V.\"DemandID\"")
 					.Select(v => v is int i ? (long)i : v).ToArray());

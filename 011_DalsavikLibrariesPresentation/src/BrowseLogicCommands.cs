@@ -390,8 +390,10 @@ namespace Dalsavik.Libraries.Presentation {
 			public override void GetExecutionInformation(out object[] ids, out List<TblActionNode> initList) {
 				ids = new object[] { Mode == EdtMode.New || Mode == EdtMode.EditDefault || Mode == EdtMode.ViewDefault ? null : Browser.CompositeRecordEditIDSource.GetValue() };
 				initList = new List<TblActionNode>();
+				// The directives set the new record only: after Save the editor reloads it in Edit, where writing them again (the same values) marks its
+				// rows changed, and changed rows no longer take what other saves change in them (a demand's Already Used after its new actual).
 				foreach (KeyValuePair<EditInitTarget, Source> d in InitDirectives)
-					initList.Add(Init.OnLoad(d.Key, new ConstantValue(d.Value.TypeInfo, d.Value.GetValue())));
+					initList.Add(Init.OnLoadNew(d.Key, new ConstantValue(d.Value.TypeInfo, d.Value.GetValue())));
 				// A new record in a browsette links to the browsette's parent record (the value its filter holds); an editor of a variant
 				// of the table whose link the filter ends in sets the link through its base record (a task's resource tabs browse a view
 				// whose rows reach the task through their demand template), or through the path the view aliases the filter's to (an outside
