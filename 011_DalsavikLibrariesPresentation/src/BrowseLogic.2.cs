@@ -19,6 +19,10 @@ namespace Dalsavik.Libraries.Presentation {
 		/// aliases in that view) to a constant value.
 		/// </summary>
 		public bool nodePathInFilter(DBI_Path nodePath, int viewIndex) {
+			// A path the view cannot map to the browser (MapContextPathToTblPath gives null: the columns of an extra New verb's editor,
+			// which has no linkage to the browser's records) is in no filter.
+			if (nodePath == null)
+				return false;
 			// The node path itself is kept in the list, and the view adds its aliases. A filter on
 			// any one of these paths counts as a match.
 			List<DBI_Path> aliasedPaths = new List<DBI_Path>();
