@@ -486,6 +486,97 @@ namespace Dalsavik.Tests {
 			}
 		}
 
+		// A Draft work order's Work Order Item tab (the work order editor's item list) lists its demands under their item: 3 from a storeroom's storage
+		// assignment (10 on hand worth 25.00) and 2 from the work order's temporary storage. View Storage Assignment, greyed on the item's row, opens
+		// the storeroom's storage assignment on the first demand and the temporary one on the second; the tab's Actualize on the storeroom demand
+		// makes the demand's actual, to the cost center the expense model gives its category: 1 used (2.50), and the storeroom holds 9 (22.50).
+		[UIFact]
+		public void WorkOrderItemTabViewsEachDemandsStorageAndActualizesIt() {
+			var connection = AnOrganization(out string dbName);
+			Guid stores = Guid.NewGuid(), shop = Guid.NewGuid(), parts = Guid.NewGuid(), model = Guid.NewGuid(), entry = Guid.NewGuid(), location = Guid.NewGuid(), item = Guid.NewGuid(),
+				itemLocation = Guid.NewGuid(), workOrder = Guid.NewGuid(), bin = Guid.NewGuid(), binItem = Guid.NewGuid(), demand = Guid.NewGuid(), demandItem = Guid.NewGuid(), binDemand = Guid.NewGuid();
+			using (var c = Fixture.Open(dbName)) {
+				foreach (var (id, code) in new[] { (stores, "Stores"), (shop, "Shop") })
+					Execute(c, "INSERT INTO \"CostCenter\" (\"Id\", \"Code\") VALUES (@P0, @P1)", id, code);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseCategory\" (\"Id\", \"Code\", \"FilterAsLabor\", \"FilterAsItem\", \"FilterAsMiscellaneous\") VALUES (@P0, 'Parts', 0, 1, 0)", parts);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModel\" (\"Id\", \"Code\", \"NonStockItemHoldingCostCenterID\") VALUES (@P0, 'Model', @P1)", model, stores);
+				Execute(c, "INSERT INTO \"WorkOrderExpenseModelEntry\" (\"Id\", \"WorkOrderExpenseModelID\", \"WorkOrderExpenseCategoryID\", \"CostCenterID\") VALUES (@P0, @P1, @P2, @P3)", entry, model, parts, shop);
+				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", location);
+				Execute(c, "INSERT INTO \"Item\" (\"Id\", \"Code\") VALUES (@P0, 'Bolt')", item);
+				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\") VALUES (@P0, 'Bolt in Stores', @P1, @P2)", itemLocation, item, location);
+				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\", \"CostCenterID\", \"OnHand\", \"Available\", \"TotalCost\") VALUES (@P0, @P0, @P1, 10, 10, 25)", itemLocation, stores);
+				Execute(c, "INSERT INTO \"PermanentItemLocation\" (\"Id\", \"ActualItemLocationID\") VALUES (@P0, @P0)", itemLocation);
+				Execute(c, "INSERT INTO \"WorkOrder\" (\"Id\", \"Number\", \"UnitLocationID\", \"WorkOrderExpenseModelID\", \"StartDateEstimate\", \"EndDateEstimate\", \"SelectPrintFlag\") VALUES (@P0, 'WO1', @P1, @P2, '2026-01-05', '2026-01-06', 0)", workOrder, location, model);
+				Execute(c, "INSERT INTO \"WorkOrderStateHistory\" (\"Id\", \"WorkOrderID\", \"EffectiveDate\", \"EntryDate\", \"EffectiveDateReadonly\", \"WorkOrderStateID\") SELECT NEWID(), @P0, '2026-01-05', '2026-01-05', 0, \"Id\" FROM \"WorkOrderState\" WHERE \"FilterAsDraft\" = 1", workOrder);
+				Execute(c, "INSERT INTO \"Location\" (\"Id\") VALUES (@P0)", bin);
+				Execute(c, "INSERT INTO \"TemporaryStorage\" (\"Id\", \"LocationID\", \"ContainingLocationID\", \"WorkOrderID\") VALUES (@P0, @P0, @P1, @P2)", bin, location, workOrder);
+				Execute(c, "INSERT INTO \"ItemLocation\" (\"Id\", \"Code\", \"ItemID\", \"LocationID\") VALUES (@P0, 'Bolt in bin', @P1, @P2)", binItem, item, bin);
+				Execute(c, "INSERT INTO \"ActualItemLocation\" (\"Id\", \"ItemLocationID\", \"CostCenterID\", \"OnHand\", \"Available\", \"TotalCost\") VALUES (@P0, @P0, @P1, 0, 0, 0)", binItem, stores);
+				Execute(c, "INSERT INTO \"TemporaryItemLocation\" (\"Id\", \"ActualItemLocationID\", \"WorkOrderID\") VALUES (@P0, @P0, @P1)", binItem, workOrder);
+				foreach (var (id, variant, from, quantity) in new[] { (demand, demandItem, itemLocation, 3), (binDemand, Guid.NewGuid(), binItem, 2) }) {
+					Execute(c, "INSERT INTO \"Demand\" (\"Id\", \"WorkOrderID\", \"DemandActualCalculationInitValue\", \"WorkOrderExpenseCategoryID\", \"EntryDate\") VALUES (@P0, @P1, 1, @P2, '2026-01-05')", id, workOrder, parts);
+					Execute(c, "INSERT INTO \"DemandItem\" (\"Id\", \"DemandID\", \"ItemLocationID\", \"Quantity\") VALUES (@P0, @P1, @P2, @P3)", variant, id, from, quantity);
+				}
+			}
+			var app = new BehindTheLicenceCheck("Org " + dbName, connection);
+			Libraries.Application.ReplaceActiveApplication(app);
+			var db = (XAFClient)app.GetInterface<IApplicationWithSingleDatabaseConnection>().Session;
+			try {
+				var ui = app.GetInterface<UIFactory>();
+				var tab = Browsette(TIWorkOrder.WorkOrderEditTblCreator.Tbl, dsMB.Schema.T.WorkOrderItems);
+				Edit(ui, db, TIWorkOrder.WorkOrderEditTblCreator.Tbl, workOrder, logic => {
+					var editor = System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single();
+					BrowseControl items = null;
+					editor.VisitChildren<BrowseControl>(b => items = b.BrowserLogic.TInfo == tab ? b : items);
+					ICommand Command(string caption) => items.BrowserLogic.Commands.Nodes.Single(e => e.Caption?.IdentifyingName == caption).ContextualCommand;
+					// A command with one row (an item, a demand) selected, and the editor it opens.
+					bool Enabled(object id, string caption) {
+						items.BrowserLogic.BrowseContextRecordIds = new Libraries.Collections.Set<object>(new object[] { id });
+						return Command(caption).Enabled;
+					}
+					EditForm Opened(object id, string caption) {
+						Assert.True(Enabled(id, caption));
+						Command(caption).Execute();
+						return System.Windows.Forms.Application.OpenForms.OfType<Form>().Select(f => f.Proxy).OfType<EditForm>().Single(f => f != editor);
+					}
+					// The tab shown lists the item's row and, under it, both demands.
+					editor.VisitChildren<System.Windows.Forms.TabControl>(t => t.SelectedTab = t.TabPages.Cast<System.Windows.Forms.TabPage>().FirstOrDefault(p => p.Text == "Work Order Item") ?? t.SelectedTab);
+					Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+					var rows = new List<Guid>();
+					for (var p = items.BrowserLogic.BrowserDataPositioner.StartPosition.Next; !p.IsEnd; p = p.Next)
+						rows.Add((Guid)p.Id);
+					Assert.Equal(new[] { item, demand, binDemand }.OrderBy(i => i), rows.OrderBy(i => i));
+					Assert.False(Enabled(item, "View Storage Assignment"));
+					foreach (var (id, table) in new (Guid, DBI_Table)[] { (demand, dsMB.Schema.T.PermanentItemLocation), (binDemand, dsMB.Schema.T.TemporaryItemLocation) }) {
+						var storage = Opened(id, "View Storage Assignment");
+						Assert.Equal(table, storage.EditControl.EditorLogic.TInfo.Schema);
+						storage.CloseForm(UIDialogResult.Cancel);
+					}
+					// The actual is of the selected demand.
+					var actual = Opened(demand, "Actualize");
+					try {
+						object picked = null;
+						actual.EditControl.EditorLogic.TInfo.Columns.TraverseLayoutNodes(n => true, n => picked = n is TblColumnNode c && c.Path == dsMB.Path.T.ActualItem.F.DemandItemID && TblLayoutNode.GetECol(n) != null ? n : picked);
+						Assert.Equal(demandItem, actual.EditControl.EditorLogic.GetControlNotifyingSource(picked).GetValue());
+						actual.EditControl.EditorLogic.GetControlSink("SuggestedQuantityControlId").SetValue(0L);
+						actual.EditControl.EditorLogic.GetControlSink("ThisQuantityId").SetValue(1L);
+						Libraries.Application.Instance.GetInterface<IIdleCallback>().ProcessCallbacks();
+						actual.EditControl.EditorLogic.SaveBeforeCloseAction();
+					}
+					finally {
+						actual.CloseForm(UIDialogResult.Cancel);
+					}
+				});
+			}
+			finally {
+				SettableFeatureGroup.SetAllDisabled();
+			}
+			using (var c = Fixture.Open(dbName))
+				Assert.Equal(new object[] { demandItem, 1L, 2.5m, stores, shop, 1L, 9L, 22.5m }, Row(c, "SELECT A.\"DemandItemID\", A.\"Quantity\", T.\"Cost\", T.\"FromCostCenterID\", T.\"ToCostCenterID\", D.\"ActualQuantity\", L.\"OnHand\", L.\"TotalCost\" FROM \"ActualItem\" AS A"
+					+ " JOIN \"AccountingTransaction\" AS T ON T.\"Id\" = A.\"AccountingTransactionID\" JOIN \"DemandItem\" AS D ON D.\"Id\" = A.\"DemandItemID\" JOIN \"ActualItemLocation\" AS L ON L.\"ItemLocationID\" = D.\"ItemLocationID\"")
+					.Select(v => v is int i ? (long)i : v is decimal d ? decimal.Round(d, 2) : v).ToArray());
+		}
+
 		// Accounting > Expense Mapping, New: an expense model's category is mapped to a cost center (the cost center shown to the
 		// administrator, who views accounting).
 		[UIFact]

@@ -471,11 +471,12 @@ namespace Dalsavik.TelvaLix.Controls {
 			DefineTbl(dsMB.Schema.T.Trade, TradeBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.POLineOtherWorkTemplate, POLineOtherWorkTemplateBrowseTblCreator);
 			DefineBrowseTbl(dsMB.Schema.T.POLineLaborTemplate, POLineLaborTemplateBrowseTblCreator);
-			// The editor that a view of a record of each table opens (TIWorkOrder's temporary storage tree).
+			// The editor that a view of a record of each table opens (TIWorkOrder's temporary storage tree, a work order's item list).
 			DefineEditTbl(dsMB.Schema.T.PostalAddress, new Presentation.DelayedCreateTbl(new TIGeneralMB3().EditablePostalAddressTable));
 			DefineEditTbl(dsMB.Schema.T.PlainRelativeLocation, new Presentation.DelayedCreateTbl(new TIGeneralMB3().GetLocationTbl));
 			DefineEditTbl(dsMB.Schema.T.Unit, TILocations.UnitBrowseTblCreator);
 			DefineEditTbl(dsMB.Schema.T.PermanentStorage, TILocations.PermanentStorageBrowseTblCreator);
+			DefineEditTbl(dsMB.Schema.T.PermanentItemLocation, TIItem.PermanentItemLocationTblCreator);
 		}
 
 		/// <summary>

@@ -27,6 +27,16 @@ namespace Dalsavik.TelvaLix.Controls {
 				Init.OnLoadNew(A.OnHand, new ConstantValue(0L)), Init.OnLoadNew(A.TotalCost, new ConstantValue(0m)));
 		});
 		/// <summary>
+		/// A storeroom's assignment of an item (its permanent item location) and what it holds, viewed only: a storeroom demand's View Storage
+		/// Assignment in a work order's item list (TIWorkOrder.MakeTbl) opens it.
+		/// </summary>
+		public static readonly DelayedCreateTbl PermanentItemLocationTblCreator = new DelayedCreateTbl(delegate () {
+			var A = dsMB.Path.T.PermanentItemLocation.F.ActualItemLocationID.F;
+			return new Tbl(dsMB.Schema.T.PermanentItemLocation, TId.StorageAssignment, new Tbl.IAttr[] { xyzzy.InventoryGroup, new ETbl(ETbl.EditorDefaultAccess(false), ETbl.EditorAccess(true, EdtMode.View)) },
+				new TblLayoutNodeArray(TblColumnNode.New(A.ItemLocationID.F.Code, DCol.Normal, ECol.Normal), TblColumnNode.New(A.ItemLocationID.F.ItemID.F.Code, DCol.Normal, ECol.Normal),
+					TblColumnNode.New(A.ItemLocationID.F.LocationID.F.Code, DCol.Normal, ECol.Normal), TblColumnNode.New(A.OnHand, DCol.Normal, ECol.Normal), TblColumnNode.New(A.TotalCost, DCol.Normal, ECol.Normal)));
+		});
+		/// <summary>
 		/// The items, by code: the item rows of a work order's item list (TIWorkOrder.MakeTbl) open it.
 		/// </summary>
 		public static readonly DelayedCreateTbl ItemTblCreator = new DelayedCreateTbl(delegate () {

@@ -18,7 +18,10 @@ namespace Dalsavik.TelvaLix.Controls {
 			CompositeView.Condition temporaryTransactionOnly = new CompositeView.Condition(new SqlExpression(Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.TemporaryItemLocationID).IsNotNull(), KB.K("Receiving is only allowed to temporary storage assignments for this work order"));
 			// Both storage assignment verbs share this name and description. Each is enabled only
 			// when the demand's storage assignment is of its own kind (permanent or temporary);
-			// otherwise it is disabled with its message.
+			// otherwise it is disabled with its message. A base record's link to its variant (the actual
+			// item location's to its permanent or temporary one, the demand's to its item demand) is never
+			// stored (DBClient leaves Derived links out): the conditions and the actual's demand reach
+			// the variant row's id through its link instead.
 			SimpleKey viewStorageAssignmentVerbName = KB.K("View Storage Assignment");
 			SimpleKey viewStorageAssignmentVerbDescription = KB.K("View the referenced storage assignment");
 			// One code column whose value each view supplies: the item code on item rows and the
@@ -50,13 +53,13 @@ namespace Dalsavik.TelvaLix.Controls {
 					// Try and initialize the demand item's ILID from the WorkOrderItem's ILID, if it exists. Otherwise leave the Demand's ILID at NULL.
 					CompositeView.ContextualInit(1, new CompositeView.Init(Path.T.DemandItem.F.ItemLocationID, Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID)),
 					CompositeView.RecognizeByValidEditLinkage(),
-					CompositeView.AdditionalViewVerb(viewStorageAssignmentVerbName, viewStorageAssignmentVerbDescription, null, Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID, new SqlExpression(Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID).IsNotNull(), KB.K("Demand is from Temporary Storage")),
-					CompositeView.AdditionalViewVerb(viewStorageAssignmentVerbName, viewStorageAssignmentVerbDescription, TIItem.AllTemporaryItemLocationTblCreator, Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.TemporaryItemLocationID, new SqlExpression(Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.TemporaryItemLocationID).IsNotNull(), KB.K("Demand is from Permanent Storage"))
+					CompositeView.AdditionalViewVerb(viewStorageAssignmentVerbName, viewStorageAssignmentVerbDescription, null, Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID, new SqlExpression(Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.PermanentItemLocationID.PathToReferencedRow.PathToReferencedRowId).IsNotNull(), KB.K("Demand is from Temporary Storage")),
+					CompositeView.AdditionalViewVerb(viewStorageAssignmentVerbName, viewStorageAssignmentVerbDescription, TIItem.AllTemporaryItemLocationTblCreator, Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.TemporaryItemLocationID, new SqlExpression(Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.F.ItemLocationID.F.ActualItemLocationID.F.TemporaryItemLocationID.PathToReferencedRow.PathToReferencedRowId).IsNotNull(), KB.K("Demand is from Permanent Storage"))
 				),
 				CompositeView.ExtraNewVerb(FindDelayedEditTbl(Schema.T.ActualItem), NoNewMode,
 					CompositeView.ContextualInit(1, new CompositeView.Condition[] { expenseCategoryIsValid },
 						new CompositeView.Init(new PathOrFilterTarget(Path.T.ActualItem.F.AccountingTransactionID.F.ToCostCenterID), Path.T.WorkOrderItems.F.WorkOrderExpenseModelEntryID.F.CostCenterID),
-						new CompositeView.Init(new PathOrFilterTarget(Path.T.ActualItem.F.DemandItemID), Path.T.WorkOrderItems.F.DemandID.F.DemandItemID)
+						new CompositeView.Init(new PathOrFilterTarget(Path.T.ActualItem.F.DemandItemID), Path.T.WorkOrderItems.F.DemandID.F.DemandItemID.PathToReferencedRow.PathToReferencedRowId)
 					),
 					CompositeView.JoinedNewCommand(ActualizeGroup)
 				)

@@ -166,6 +166,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						TblColumnNode.New(Path.T.WorkOrder.F.Description, DCol.Normal, ECol.Normal)
 					}).ToArray()),
 					BrowsetteTabNode.New(TId.WorkOrderResourceDemand, TId.WorkOrder, TblColumnNode.NewBrowsette(WorkOrderResourceDemandTbl, Path.T.Demand.F.WorkOrderID, DCol.Normal, ECol.Normal)),
+					BrowsetteTabNode.New(TId.WorkOrderItem, TId.WorkOrder, TblColumnNode.NewBrowsette(new DelayedCreateTbl(MakeTbl), Path.T.WorkOrderItems.F.DemandID.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.WorkOrderAssignee, TId.WorkOrder, TblColumnNode.NewBrowsette(AssigneeBrowsetteFromWorkOrderTblCreator, Path.T.WorkOrderAssignmentAll.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.Chargeback, TId.WorkOrder, TblColumnNode.NewBrowsette(AllChargebackTbl, Path.T.Chargeback.F.WorkOrderID, DCol.Normal, ECol.Normal)),
 					BrowsetteTabNode.New(TId.WorkOrderStateHistory, TId.WorkOrder, TblColumnNode.NewBrowsette(Path.T.WorkOrderStateHistory.F.WorkOrderID, DCol.Normal, ECol.Normal))
