@@ -37,7 +37,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					TblColumnNode.New(A.ItemLocationID.F.LocationID.F.Code, DCol.Normal, ECol.Normal), TblColumnNode.New(A.OnHand, DCol.Normal, ECol.Normal), TblColumnNode.New(A.TotalCost, DCol.Normal, ECol.Normal)));
 		});
 		/// <summary>
-		/// The items, by code: the item rows of a work order's item list (TIWorkOrder.MakeTbl) open it.
+		/// The items, by code: the item rows of a work order's item list (TIWorkOrder.MakeTbl) are of its view (shown only to give context, so not opened).
 		/// </summary>
 		public static readonly DelayedCreateTbl ItemTblCreator = new DelayedCreateTbl(delegate () {
 			var I = dsMB.Path.T.Item.F;
