@@ -173,7 +173,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				ArrayList csortedflds = new ArrayList(cCount);
 				for (int i = 0; i < rCount; ++i) {
 					int j;
-					for (j = rCount - 1; j >= 0 && rsortedflds[j] != rflds[i]; --j) {
+					for (j = rCount - 1; j >= 0 && rflds[j] != rsortedflds[i]; --j) {
 					}
 					csortedflds.Add(cflds[j]);
 				}
