@@ -173,7 +173,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				if (new_allowNUll==with.AllowNull && new_field == w.LinkTo)
 					return w;
 			}
-			else if (!BaseType.SubtypeOf(with))
+			else if (!BaseType.SubtypeOf(with.UnionCompatible(NullTypeInfo.Universe)))
 				throw new GeneralException(KB.K("Invalid operands for TypeInfo.IntersectCompatible"));
 			if (new_allowNUll==AllowNull && new_field == LinkTo)
 				return this;
@@ -446,7 +446,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				// If we have a base builder that must contain the linked type (e.g., object.NonNull.IntersectCompatible)
 				// intersect them, both for efficiency and so that our result won't be a LinkedTypeInfo (which are propagated
 				// elsewhere as parameterized types to support meaningful type specifications).
-				if (!(finishedBase is NullTypeInfo) && finishedBase.IntersectCompatible(ObjectTypeInfo.NonNullUniverse).SubtypeOf(LinkedField.EffectiveType))
+				if (!(finishedBase is NullTypeInfo) && (LinkedField == null || finishedBase.IntersectCompatible(ObjectTypeInfo.NonNullUniverse).SubtypeOf(LinkedField.EffectiveType)))
 					return new LinkedTypeInfo(finishedBase.AllowNull, LinkedField);
 				else
 					return finishedBase;
@@ -485,9 +485,12 @@ namespace Dalsavik.Libraries.TypeInfo {
 					if (pBaseType == null || preLinkedType != PreviousLinkedType) {
 						PreviousLinkedType = preLinkedType;
 						// A nullable link over a non-null field widens the field's type with null,
-						// so the base type can hold an absent reference.
+						// so the base type can hold an absent reference; a non-null link over a
+						// nullable field removes null from it.
 						if (BuildNullable && !preLinkedType.AllowNull)
 							pBaseType = preLinkedType.UnionCompatible(NullTypeInfo.Universe);
+						else if (!BuildNullable && preLinkedType.AllowNull)
+							pBaseType = preLinkedType.IntersectCompatible(ObjectTypeInfo.NonNullUniverse);
 						else
 							pBaseType = preLinkedType;
 					}
