@@ -210,9 +210,9 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 		internal XmlElement ToXml([Invariant] string elname, XmlDocument root, Database.FormatFlags flags) {
 			XmlElement el = root.CreateElement(elname, Database.XmlNamespace);
 			el.SetAttribute("name", Name);
-			// Only a key already computed through LabelKey is written out.
-			if (pLabelKey != null)
-				el.SetAttribute("labelkey", pLabelKey.IdentifyingName);
+			// Only an explicit labelkey override is written out.
+			if (LabelKeyOverride != null)
+				el.SetAttribute("labelkey", LabelKeyOverride);
 			if ((flags & Database.FormatFlags.IncludeDoc) != 0 && Doc != null) {
 				XmlElement doc = root.CreateElement("doc", Database.XmlNamespace);
 				doc.AppendChild(root.CreateTextNode(Doc));
