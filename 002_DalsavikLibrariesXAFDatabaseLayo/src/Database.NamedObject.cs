@@ -178,14 +178,22 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 			if (node.Attributes["labelkey"] is XmlAttribute att)
 				LabelKeyOverride = att.Value;
 			// Pick up the leading <doc> elements
-			child = (XmlElement?)node.FirstChild;
+			child = NextElement(node.FirstChild);
 			while (child != null) {
 				if (child.Name != "doc")
 					break;
 				if (child.ChildNodes.Count > 0)
 					Doc = child.FirstChild.Value;
-				child = (XmlElement?)child.NextSibling;
+				child = NextElement(child.NextSibling);
 			}
+		}
+		/// <summary>
+		/// Return the first element from n on, skipping text and comment nodes between elements.
+		/// </summary>
+		internal static XmlElement? NextElement(XmlNode? n) {
+			while (n != null && !(n is XmlElement))
+				n = n.NextSibling;
+			return (XmlElement?)n;
 		}
 		/// <summary>
 		/// Called for each &lt;extension&gt; element of the object; derived classes override this to handle the extensions they recognize.
@@ -196,7 +204,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 			throw new System.NotSupportedException(Strings.IFormat("<extension name=\"{0}\"> is unrecognized", name));
 		}
 		internal void FromXmlExtensions(XmlElement node) {
-			for (XmlElement? child = (XmlElement?)node.FirstChild; child != null; child = (XmlElement?)child.NextSibling)
+			for (XmlElement? child = NextElement(node.FirstChild); child != null; child = NextElement(child.NextSibling))
 				if (child.Name == "extension")
 					FromXmlExtension(child.Attributes["name"].Value, child.ChildNodes.Count == 0 ? string.Empty : child.FirstChild.Value);
 		}

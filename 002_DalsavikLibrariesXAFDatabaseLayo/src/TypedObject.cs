@@ -560,9 +560,8 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 					Value = new Calculation(this);
 					Value.FromXml(child);
 				}
-				// The cast assumes every following sibling is an element. A text or comment node
-				// between children would make the cast throw.
-				child = (XmlElement)child.NextSibling;
+				// Text and comment nodes between children are skipped to reach the next element.
+				child = NextElement(child.NextSibling);
 			}
 			var typeAttribute = node.Attributes[GeneralKeyBuilder.I("type")];
 			// Types are set after the children are read, because resolving them may depend on
@@ -726,8 +725,8 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 			if (from.Value == null) {
 				try {
 					if (otherWrittenType != null) {
-						if (pOtherWrittenType is LinkedTypeInfo lTIpOtherWrittenType && from.pOtherWrittenType is LinkedTypeInfo lTIfrompOtherWrittenType) {
-							OtherWrittenType = lTIpOtherWrittenType.UnionCompatibleAcrossSchemata(lTIfrompOtherWrittenType);
+						if (pOtherWrittenType is LinkedTypeInfo lTIpOtherWrittenType && otherWrittenType is LinkedTypeInfo lTIotherWrittenType) {
+							OtherWrittenType = lTIpOtherWrittenType.UnionCompatibleAcrossSchemata(lTIotherWrittenType);
 						} else if (pOtherWrittenType != null) {
 							OtherWrittenType = pOtherWrittenType.UnionCompatible(otherWrittenType);
 						} else if (namedTypeMappings != null && namedTypeMappings.ContainsKey(otherWrittenType))
