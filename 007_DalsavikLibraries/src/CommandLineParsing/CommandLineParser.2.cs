@@ -943,7 +943,7 @@ namespace Dalsavik.Libraries.CommandLineParsing {
 					if (i < Count)
 						// We have an option for this one... ignore it.
 						while (newp > argpos)
-							rest.Add(args[argpos++]);
+							rest.Add(args.Keys[argpos++]);
 					else {
 						if (verb != null) {
 							// First, non-positional option of selected verb
@@ -958,7 +958,7 @@ namespace Dalsavik.Libraries.CommandLineParsing {
 							if (i < verb.Count) {
 								// We have an option for this one... ignore it.
 								while (newp > argpos)
-									rest.Add(args[argpos++]);
+									rest.Add(args.Keys[argpos++]);
 								continue;
 							}
 						}
