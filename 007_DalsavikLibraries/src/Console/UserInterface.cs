@@ -71,13 +71,15 @@ namespace Dalsavik.Libraries.Console {
 				System.Console.Write("{0}: {1} - {2}", heading, m, questionMapping[options]);
 				string input;
 				try {
-					// ReadLine returns null at end of input, and this loop then repeats; only an
-					// IOException ends it early.
+					// ReadLine returns null at end of input, which ends this loop just as an
+					// IOException does.
 					input = System.Console.ReadLine();
 				}
 				catch (System.IO.IOException) {
 					return Ask.Result.None;
 				}
+				if (input == null)
+					return Ask.Result.None;
 				if (input != null && input.Length > 0) {
 					input = input.ToLowerInvariant();
 					// We'll just use first character of answer to match against our known answers.
