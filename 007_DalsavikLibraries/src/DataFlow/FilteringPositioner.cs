@@ -118,6 +118,8 @@ namespace Dalsavik.Libraries.DataFlow {
                     IndexedNodeFromTablePosition.SetValue(tablePosition, n);
                     KeyIndex.Insert(n);
                 }
+                else
+                    IndexedNodeFromTablePosition.SetValue(tablePosition, null);
             }
             // Leaves the table positioned nowhere, since the scan moved it.
             CurrentPosition = null;
