@@ -586,6 +586,8 @@ namespace Dalsavik.Libraries.DateParser {
 			// twice.
 			if (s.Length > 0)
 				throw new Dalsavik.Libraries.GeneralException(KB.K("Invalid date parsing rule near '{0}'"), s);
+			if ((newOne.TokenInfo & TokenTypeSet.All).IsEmpty)
+				newOne.TokenInfo |= TokenTypeSet.Ignorable; // Everything, needs at least one type bit
 			return newOne;
 		}
 		/// <summary>
