@@ -186,7 +186,7 @@ namespace Dalsavik.Libraries.DateParser {
 						if (t2Check.TokenInfo.IsAny(TokenTypeSet.Year))
 							t2Check.IntValue = Year;
 						if (t2Check.TokenInfo.IsAny(TokenTypeSet.Month))
-							t2Check.IntValue = Month;
+							t2Check.IntValue = Month + 1;
 						if (t2Check.TokenInfo.IsAny(TokenTypeSet.Day))
 							t2Check.IntValue = Day;
 						if (t2Check.TokenInfo.IsAny(TokenTypeSet.Hour))
@@ -532,7 +532,7 @@ namespace Dalsavik.Libraries.DateParser {
 			/// </summary>
 			private bool checkTimezones() {
 				// Numeric offsets such as "+05:30" or "-0800" after a zone marker. An hour part
-				// counts 3600 s per unit, a minute part 60 s, and HHMM is read in its raw value.
+				// counts 3600 s per unit, a minute part 60 s, and HHMM is split into hours and minutes.
 				for (int src = 0; src < Tokens.Length; src++) {
 					Token m = Tokens[src];
 					if (m.TokenInfo.IsAny(TokenTypeSet.Timezone)) {
@@ -552,9 +552,10 @@ namespace Dalsavik.Libraries.DateParser {
 								zoffset *= 60;
 							else if (!TimezoneFields.IsAny(TokenTypeSet.Minute) && m.TokenInfo.IsAny(TokenTypeSet.Minute))
 								tz = TokenTypeSet.Minute;
-							else if (!TimezoneFields.IsAny(TokenTypeSet.Hour) && !TimezoneFields.IsAny(TokenTypeSet.Minute) && m.TokenInfo.IsAny(TokenTypeSet.HHMM))
+							else if (!TimezoneFields.IsAny(TokenTypeSet.Hour) && !TimezoneFields.IsAny(TokenTypeSet.Minute) && m.TokenInfo.IsAny(TokenTypeSet.HHMM)) {
 								tz = TokenTypeSet.Minute | TokenTypeSet.Hour;
-							else
+								zoffset = zoffset / 6000 * 3600 + zoffset / 60 % 100 * 60;
+							} else
 								return false;
 							TimezoneFields |= tz;
 							TimezoneOffsetSeconds += zoffset;
@@ -908,8 +909,7 @@ namespace Dalsavik.Libraries.DateParser {
 							if (!Bettered) {
 								// A lone token that can be Y/M/D. If it could also be an hour,
 								// year or month, it stops being a day and today's day is kept
-								// (Dayi = -2). Otherwise the chosen year token is made the day;
-								// with no year chosen, Yeari is -1 and the index throws.
+								// (Dayi = -2). Otherwise the token itself is made the day.
 								if (Dayi < 0) {
 									// A lone date token: take the day out of it if it can be something else.
 									if (Tokens[i].TokenInfo.IsAny(TokenTypeSet.Hour | TokenTypeSet.Year | TokenTypeSet.Month)) {
@@ -917,7 +917,7 @@ namespace Dalsavik.Libraries.DateParser {
 										Tokens[i].TokenInfo &= ~TokenTypeSet.YearOrMonthOrDay;
 										TheSurvivingSet |= TokenTypeSet.Day;
 									} else
-										Tokens[Yeari].TokenInfo &= ~TokenTypeSet.AnyDateTimeField | TokenTypeSet.Day;
+										Tokens[i].TokenInfo &= ~TokenTypeSet.AnyDateTimeField | TokenTypeSet.Day;
 								}
 								if (Monthi >= 0)
 									Tokens[Monthi].TokenInfo &= ~ParsingControlSet.Chosen;
@@ -1188,7 +1188,7 @@ namespace Dalsavik.Libraries.DateParser {
 					} else if (Weekdayi < 0 || WeekRelative) {
 						// Without a year, the default month is chosen within six months of now for
 						// the tense.
-						Year = Result.LocalDate.Year + window(Month, Result.LocalDate.Month, 6, Tense);
+						Year = Result.LocalDate.Year + window(Month, Result.LocalDate.Month - 1, 6, Tense);
 						// 29 February in a year that is not a leap year moves to a nearby leap
 						// year: earlier for past, later for future, the nearer one for present.
 						if (Month == 1 && Day == 29 && !DateTime.IsLeapYear(Year)) {
