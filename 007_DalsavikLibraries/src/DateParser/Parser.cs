@@ -106,13 +106,13 @@ namespace Dalsavik.Libraries.DateParser {
 				while (--i > limit) {
 					// A lower DateOrderingRanking means more preferred. A higher
 					// InputIgnoredAfterIndex means more of the input was consumed.
-					if (result[limit].DateOrderingRanking < result[i].DateOrderingRanking && result[limit].InputIgnoredAfterIndex <= result[i].InputIgnoredAfterIndex ||
-						result[limit].DateOrderingRanking == result[i].DateOrderingRanking && result[limit].InputIgnoredAfterIndex < result[i].InputIgnoredAfterIndex) {
+					if (result[limit].DateOrderingRanking < result[i].DateOrderingRanking && result[limit].InputIgnoredAfterIndex >= result[i].InputIgnoredAfterIndex ||
+						result[limit].DateOrderingRanking == result[i].DateOrderingRanking && result[limit].InputIgnoredAfterIndex > result[i].InputIgnoredAfterIndex) {
 						// Removing index i shifts nothing before i, so the inner loop can keep
 						// going downward safely.
 						result.RemoveAt(i);
-					} else if (result[limit].DateOrderingRanking > result[i].DateOrderingRanking && result[limit].InputIgnoredAfterIndex >= result[i].InputIgnoredAfterIndex ||
-						result[limit].DateOrderingRanking == result[i].DateOrderingRanking && result[limit].InputIgnoredAfterIndex > result[i].InputIgnoredAfterIndex) {
+					} else if (result[limit].DateOrderingRanking > result[i].DateOrderingRanking && result[limit].InputIgnoredAfterIndex <= result[i].InputIgnoredAfterIndex ||
+						result[limit].DateOrderingRanking == result[i].DateOrderingRanking && result[limit].InputIgnoredAfterIndex < result[i].InputIgnoredAfterIndex) {
 						// The earlier candidate loses. It is gone, so the inner comparison has to
 						// stop at once.
 						result.RemoveAt(limit);
@@ -139,11 +139,12 @@ namespace Dalsavik.Libraries.DateParser {
 			if (start < input.Length) {
 				if (Char.IsDigit(input[start])) {
 					int cx = 0;
-					// At most 10 digits are read. More can overflow Int32.Parse, for example
-					// "9999999999", and that exception leaves this level of ParseGuts.
+					// At most 10 digits are read. A 10-digit value such as "9999999999" can exceed
+					// Int32; TryParse then leaves n at 0, and 10 digits make no token anyway.
 					while (cx < 10 && start + cx < input.Length && Char.IsDigit(input[start + cx]))
 						cx++;
-					int n = Int32.Parse(input.Substring(start, cx));
+					int n;
+					Int32.TryParse(input.Substring(start, cx), out n);
 					// An 8-digit run is tried as YYYYMMDD, for example 20090810 gives 2009/08/10.
 					// It is then also tried as MMDDYYYY or DDMMYYYY.
 					if (cx == 8 && !TokensNotToUse.IsAny(TokenTypeSet.EightDigits)) {
