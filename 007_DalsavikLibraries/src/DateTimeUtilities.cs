@@ -26,6 +26,8 @@ namespace Dalsavik.Libraries {
 				// effect.
 				if (when < FromLunarPhase(n)) {
 					--n;
+				} else if (when >= FromLunarPhase(n + 1)) {
+					++n;
 				}
 			}
 			return n;
@@ -103,16 +105,16 @@ namespace Dalsavik.Libraries {
 				case 3:
 					JD = JD - 0.62801 * Math.Sin(M1) + 0.17172 * E * Math.Sin(M)
 						- 0.01183 * E * Math.Sin(M1 + M) + 0.00862 * Math.Sin(2 * M1)
-						+ 0.00804 * Math.Sin(2 * OM) + 0.00454 * E * Math.Sin(M1 - M)
-						+ 0.00204 * E * E * Math.Sin(2 * M) - 0.00180 * Math.Sin(M1 - 2 * OM)
-						- 0.00070 * Math.Sin(M1 + 2 * OM) - 0.00040 * Math.Sin(3 * M1)
-						- 0.00034 * E * Math.Sin(2 * M1 - M) + 0.00032 * E * Math.Sin(M + 2 * OM)
-						+ 0.00032 * E * Math.Sin(M - 2 * OM) - 0.00028 * E * E * Math.Sin(M1 + 2 * M)
+						+ 0.00804 * Math.Sin(2 * F) + 0.00454 * E * Math.Sin(M1 - M)
+						+ 0.00204 * E * E * Math.Sin(2 * M) - 0.00180 * Math.Sin(M1 - 2 * F)
+						- 0.00070 * Math.Sin(M1 + 2 * F) - 0.00040 * Math.Sin(3 * M1)
+						- 0.00034 * E * Math.Sin(2 * M1 - M) + 0.00032 * E * Math.Sin(M + 2 * F)
+						+ 0.00032 * E * Math.Sin(M - 2 * F) - 0.00028 * E * E * Math.Sin(M1 + 2 * M)
 						+ 0.00027 * E * Math.Sin(2 * M1 + M) - 0.00017 * Math.Sin(OM)
-						- 0.00005 * Math.Sin(M1 - M - 2 * OM) + 0.00004 * Math.Sin(2 * M1 + 2 * OM)
-						- 0.00004 * Math.Sin(M1 + M + 2 * OM) + 0.00004 * Math.Sin(M1 - 2 * M)
-						+ 0.00003 * Math.Sin(M1 + M - 2 * OM) + 0.00003 * Math.Sin(3 * M)
-						+ 0.00002 * Math.Sin(2 * M1 - 2 * OM) + 0.00002 * Math.Sin(M1 - M + 2 * OM)
+						- 0.00005 * Math.Sin(M1 - M - 2 * F) + 0.00004 * Math.Sin(2 * M1 + 2 * F)
+						- 0.00004 * Math.Sin(M1 + M + 2 * F) + 0.00004 * Math.Sin(M1 - 2 * M)
+						+ 0.00003 * Math.Sin(M1 + M - 2 * F) + 0.00003 * Math.Sin(3 * M)
+						+ 0.00002 * Math.Sin(2 * M1 - 2 * F) + 0.00002 * Math.Sin(M1 - M + 2 * F)
 						- 0.00002 * Math.Sin(3 * M1 + M);
 					{
 						// The W correction has the same size for both quarters but enters with
@@ -157,7 +159,7 @@ namespace Dalsavik.Libraries {
 		/// This is the epoch for phase number 0; LunarPhase and FromLunarPhase must both measure
 		/// from it.
 		/// </summary>
-		public static readonly DateTime FirstNewMoonIn2000 = new DateTime(2000, 1, 6, 12,20,36,960, DateTimeKind.Utc);
+		public static readonly DateTime FirstNewMoonIn2000 = new DateTime(2000, 1, 6, 14,20,36,960, DateTimeKind.Utc);
 		/// <summary>
 		/// A tick is 100 ns, so this span is about 29.53 days.
 		/// </summary>
