@@ -149,6 +149,7 @@ namespace Dalsavik.Libraries.Diagnostics {
 							}
 						} catch (System.Exception) {
 						}
+						System.Diagnostics.Debug.WriteLine((obj==null ? "null" : obj.GetType().FullName) + " " + name, category);
 					}
 				}
 				// The count is read inside the lock, so it matches the list that was just
@@ -191,6 +192,7 @@ namespace Dalsavik.Libraries.Diagnostics {
 			// Now show the path
 			if (path!=null) {
 				Object obj = path[0];
+				System.Diagnostics.Debug.WriteLine(path[1], category);
 				// Index 1 holds the description string and is skipped as non-null but neither
 				// FieldInfo nor int[].
 				for (int i=1; i<path.Length; i++) {
@@ -199,6 +201,7 @@ namespace Dalsavik.Libraries.Diagnostics {
 						if (member is FieldInfo) {
 							FieldInfo field = (FieldInfo)member;
 							obj=field.GetValue(obj);
+							System.Diagnostics.Debug.WriteLine("." + field.Name, category);
 						} else if (member is int[]) {
 							int[] index = (int[])member;
 							obj = ((Array)obj).GetValue(index);
@@ -209,6 +212,7 @@ namespace Dalsavik.Libraries.Diagnostics {
 								indexStr.Append(index[j]);
 							}
 							indexStr.Append("]");
+							System.Diagnostics.Debug.WriteLine(indexStr.ToString(), category);
 						}
 					}
 				}
@@ -542,7 +546,7 @@ namespace Dalsavik.Libraries.Diagnostics {
 		}
 
 		bool IsInterestingTypedMember(Type memberType) {
-			if (memberType==typeof(Object))
+			if (memberType==typeof(Object) || memberType.IsInterface)
 				return true;
 			// Reference types are always followed; structs only when they contain fields that can
 			// themselves hold references.
