@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Runtime.InteropServices;
 
 namespace Dalsavik.Libraries.Drawing {
 	/// <summary>
@@ -29,9 +30,22 @@ namespace Dalsavik.Libraries.Drawing {
 			// Any Image that is not a Bitmap gives null.
 			if (!(imageIn is Bitmap))
 				return null;
-			else
-				return Icon.FromHandle(((Bitmap)imageIn).GetHicon());
+			else {
+				IntPtr hIcon = ((Bitmap)imageIn).GetHicon();
+				try {
+					using (var temp = Icon.FromHandle(hIcon))
+						return (Icon)temp.Clone();
+				}
+				finally {
+					// Mono has no user32; its handle is not a native icon.
+					if (Type.GetType("Mono.Runtime") == null)
+						DestroyIcon(hIcon);
+				}
+			}
 		}
+
+		[DllImport("user32.dll")]
+		private static extern bool DestroyIcon(IntPtr hIcon);
 
 		/// <summary>
 		/// Compose a primary icon over a secondary icon
