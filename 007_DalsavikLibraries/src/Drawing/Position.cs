@@ -82,7 +82,7 @@ namespace Dalsavik.Libraries.Drawing {
 		}
 		[SuppressMessage("Microsoft.Design", "CA1062:Validate arguments of public methods", MessageId = "0", Justification = "Reviewed")]
 		public static Offset operator -(Position a, Position b) {
-			return new Offset(checked((int)(a.Value - b.Value)));
+			return new Offset(checked((int)((long)a.Value - (long)b.Value)));
 		}
 		public Position RelativeToOrigin(Position newOrigin) {
 			// This undoes UsingOriginOf: p.RelativeToOrigin(o).UsingOriginOf(o) == p for positions
