@@ -82,9 +82,9 @@ namespace Dalsavik.Libraries.GIS
 
         public void ToText(double d)
         {
-            // Doubles go through the writer's own format provider, which is not set here, so the
-            // decimal separator may follow the current culture.
-            writer.Write(d);
+            // Doubles are formatted with the invariant culture, so the decimal separator is always
+            // a period.
+            writer.Write(d.ToString(System.Globalization.CultureInfo.InvariantCulture));
         }
 
         public void ToText(string s)
@@ -568,13 +568,12 @@ namespace Dalsavik.Libraries.GIS
             {
                 v.Angle = true;
 
-                // Seconds follow only when the minutes left a fraction. If no seconds mark is
+                // Seconds may follow the minutes. If no seconds mark is
                 // found, a bare number is tried as seconds: "10° 30' 15" gives about 10.504.
-                if (v.Value != Math.Floor(v.Value))
+                if (SkipWhiteSpace())
                 {
                     int p = Position;
 
-                    SkipWhiteSpace();
                     Fraction(ref v.Value, second, 60, 3600);
 
                     if (p == Position)
