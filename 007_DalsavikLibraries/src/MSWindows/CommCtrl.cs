@@ -456,10 +456,10 @@ namespace Dalsavik.Libraries.MSWindows {
 			public IntPtr wparam;
 			public IntPtr lparam;
 			/// <summary>
-			/// Int64 is wider than the native DWORD, so the pt field comes at a different offset
-			/// from the native structure.
+			/// Int32 has the width of the native DWORD, so the pt field sits at the same offset
+			/// as in the native structure.
 			/// </summary>
-			public Int64 dtime;             // DWORD in winuser.h
+			public Int32 dtime;             // DWORD in winuser.h
 			public WinUser.POINT pt;
 		}
 #endregion
