@@ -41,7 +41,7 @@ namespace Dalsavik.Libraries.MSWindows {
 		public static extern int DrawThemeParentBackground(IntPtr hWnd, IntPtr hDC, ref WinUser.RECT rect);
 
 		[DllImport("uxtheme.dll")]
-		public static extern int SetWindowTheme(IntPtr hWnd, string subAppName, string subIdList);
+		public static extern int SetWindowTheme(IntPtr hWnd, [MarshalAs(UnmanagedType.LPWStr)]string subAppName, [MarshalAs(UnmanagedType.LPWStr)]string subIdList);
 
 		[DllImport("uxtheme.dll")]
 		public static extern int GetThemePartSize(IntPtr hTheme, IntPtr hdc, int iPartId, int iStateId, ref WinUser.RECT prc, THEMESIZE eSize, ref WinUser.SIZE psz);
