@@ -26,8 +26,8 @@ namespace Dalsavik.Libraries.RDL {
 		}
 		public Expression DataInstanceName { get {return pDataInstanceName;}
 			// A name equal to "Item" is stored as null and therefore not written. A null value
-			// throws here because of the ToString call.
-			set {pDataInstanceName = value.ToString() == Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("Item") ? null : value;} }
+			// clears the name.
+			set {pDataInstanceName = value?.ToString() == Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("Item") ? null : value;} }
 		public DataElementOutput? DataInstanceOutput { get {return pDataInstanceOutput;} set {pDataInstanceOutput = value;} }
 
 		#region IReportItems Members
