@@ -21,6 +21,7 @@ namespace Dalsavik.Libraries.RDL {
 			Helpers.AddProperty(Cardinality.Optional, node, pCorner);
 			Helpers.AddNestedProperties<ColumnGrouping>(Cardinality.Multiple, node, "ColumnGroupings", pColumnGroupings);
 			Helpers.AddNestedProperties<RowGrouping>(Cardinality.Multiple, node, "RowGroupings", pRowGroupings);
+			Helpers.AddNestedProperties<MatrixRow>(Cardinality.Multiple, node, "MatrixRows", pMatrixRows);
 			Helpers.AddNestedProperties<Size>(Cardinality.Multiple, node, "MatrixColumns", "Width", pMatrixColumns);
 			// Only a false value writes RTL; true and null write nothing, since LTR is the
 			// default.
@@ -143,12 +144,12 @@ namespace Dalsavik.Libraries.RDL {
 		private List<ReportItem> pStaticColumns;
 		private bool? pFixedHeader;
 		/// <summary>
-		/// Height is written as required and StaticColumn as optional, even when they are empty.
+		/// Height is written as required and StaticColumns as optional, even when they are empty.
 		/// </summary>
 		protected override void AddProperties(XmlElement node) {
 			Helpers.AddProperty(Cardinality.Required, node, "Height", pHeight);
 			Helpers.AddProperty(Cardinality.Optional, node, pDynamicColumns);
-			Helpers.AddNestedProperties<ReportItem>(Cardinality.Optional, node, "StaticColumn", pStaticColumns);
+			Helpers.AddNestedProperties<ReportItem>(Cardinality.Optional, node, "StaticColumns", pStaticColumns);
 			Helpers.AddProperty(Cardinality.Optional, node, "FixedHeader", pFixedHeader);
 		}
 
