@@ -237,6 +237,9 @@ namespace Dalsavik.Libraries.RDL
             Helpers.AddProperty(Cardinality.Optional, node, pBorderStyle);
             Helpers.AddProperty(Cardinality.Optional, node, pBorderWidth);
             Helpers.AddProperty(Cardinality.Optional, node, "BackgroundColor", pBackgroundColor);
+            Helpers.AddProperty(Cardinality.Optional, node, "BackgroundGradientType", pBackGroundGradientType);
+            Helpers.AddProperty(Cardinality.Optional, node, "BackgroundGradientEndColor", pBackGroundGradientEndColor);
+            Helpers.AddProperty(Cardinality.Optional, node, pBackgroundImage);
             Helpers.AddProperty(Cardinality.Optional, node, "FontStyle", pFontStyle);
             Helpers.AddProperty(Cardinality.Optional, node, "FontFamily", pFontFamily);
             Helpers.AddProperty(Cardinality.Optional, node, "FontSize", pFontSize);
@@ -273,6 +276,7 @@ namespace Dalsavik.Libraries.RDL
 		    IsUsed(pBorderStyle) ||
 		    IsUsed(pBorderWidth) ||
 		    pBackgroundColor != null ||
+		    pFontStyle != null ||
 		    pFontSize != null ||
 		    pFontFamily != null ||
 		    pFontWeight != null ||
