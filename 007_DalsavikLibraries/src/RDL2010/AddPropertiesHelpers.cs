@@ -625,7 +625,7 @@ namespace Dalsavik.Libraries.RDL2010
 				// and text run properties go to the runs. Those properties are then stripped from
 				// the box style, so each one is written once, at the level that holds it.
 				// Reordering these steps would lose them or write them twice.
-				PropagateTextBoxStyleToParagraphsAndTextRuns(pParagraphs, Style);
+				PropagateTextBoxStyleToParagraphsAndTextRuns(pParagraphs ?? Enumerable.Empty<Paragraph>(), Style);
 				// This runs after propagation, because the runs copy their values from this same
 				// Style object before it is cleared.
 				Paragraph.RemoveTextRunStylesFromStyle(Style);
