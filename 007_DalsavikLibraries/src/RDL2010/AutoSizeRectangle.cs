@@ -35,9 +35,8 @@ namespace Dalsavik.Libraries.RDL2010 {
 			var SumWidth = SizeArray.Aggregate((s, e) => s + e);
 			var RemainingWidth = Width - SumWidth;
 
-			// Every item has a PercentWidth or was given one above, so fixed-width items must
-			// carry PercentWidth 0 rather than null for this cast.
-			var FractionSum = ReportItems.Sum(x => (double)x.PercentWidth);
+			// Fixed-width items may have no PercentWidth; they count as 0 here.
+			var FractionSum = ReportItems.Sum(x => (double)(x.PercentWidth ?? 0));
 			if (FractionSum == 0)
 				return;
 
@@ -72,7 +71,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 				RemainingWidth = (Width / Pages) - SumWidth;
 				if (FractionSum != 0) {
 					for (int k = Base; k < j; k++) {
-						if (arry[k].PercentWidth != 0) {
+						if (arry[k].PercentWidth != null) {
 							SizeArray[k] = (FractionArray[k] / FractionSum) * RemainingWidth;
 							RemainingWidth -= SizeArray[k];
 							FractionSum -= FractionArray[k];
