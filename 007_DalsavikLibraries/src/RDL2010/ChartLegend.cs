@@ -119,9 +119,11 @@ namespace Dalsavik.Libraries.RDL2010 {
 			Helpers.AddEnumExpressionProperty(Cardinality.Optional, node, "Layout", pLayout);
 			Helpers.AddProperty(Cardinality.Optional, node, "DockToChartArea", pDockToChartArea);
 			Helpers.AddBoolExpressionProperty(Cardinality.Optional, node, "DockOutsideChartArea", pDockOutsideChartArea);
-			// The element name here keeps the Postion spelling of the type, so renaming either the
-			// type or this string changes the XML that is written.
-			Helpers.AddProperty(Cardinality.Optional, node, "ChartElementPostion", pChartElementPostion);
+			// The position is written as its own element under the schema's Position spelling, not
+			// the Postion spelling of the type, whenever it is set (the type reports no content).
+			if (pChartElementPostion != null)
+				pChartElementPostion.XmlIdentifier = "ChartElementPosition";
+			Helpers.AddProperty(Cardinality.Required, node, pChartElementPostion);
 			Helpers.AddBoolExpressionProperty(Cardinality.Optional, node, "AutoFitTextDisabled", pAutoFitTextDisabled);
 			Helpers.AddProperty(Cardinality.Optional, node, pChartLegendTitle);
 			Helpers.AddSizeExpressionProperty(Cardinality.Optional, node, "MinFontSize", pMinFontSize);
