@@ -265,7 +265,8 @@ namespace Dalsavik.Libraries.RDL2010 {
                 // The flag is sticky. After any check returns true, later calls return true even
                 // if the fields are cleared. Only the fields listed here are tested.
                 return this.hasContent =
-                        this.hasContent || this.pDisabled != null || this.pCalloutLineStyle != null || this.pCalloutStyle != null || this.pShowOverlapped != null ||
+                        this.hasContent || this.pDisabled != null || this.pAllowOutSidePlotArea != null || this.pCalloutBackColor != null || this.pCalloutLineAnchor != null ||
+                        this.pCalloutLineColor != null || this.pCalloutLineWidth != null || this.pCalloutLineStyle != null || this.pCalloutStyle != null || this.pShowOverlapped != null ||
                         this.pMarkerOverlapping != null || this.pMaxMovingDistance != null || this.pMinMovingDistance != null || this.pChartNoMoveDirection != null;
             }
         }
