@@ -12,7 +12,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 		protected override void AddProperties(System.Xml.XmlElement node) {
 			Helpers.AddProperty(Cardinality.Required, node, "DataSourceName", pDataSourceName);
 			Helpers.AddStringExpressionProperty(Cardinality.Required, node, "CommandText", pCommandText);
-			Helpers.AddProperty(Cardinality.Optional, node, "Commandtype", pCommandType);
+			Helpers.AddProperty(Cardinality.Optional, node, "CommandType", pCommandType);
 			Helpers.AddProperty(Cardinality.Optional, node, "Timeout", pTimeout);
 		}
 		internal override bool HasContent {
