@@ -760,6 +760,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 			Helpers.AddProperty(Cardinality.Required, node, pChartDataPointValues);
 			Helpers.AddProperty(Cardinality.Optional, node, pChartDataLabel);
 			Helpers.AddProperty(Cardinality.Optional, node, pStyle);
+			Helpers.AddProperty(Cardinality.Optional, node, pChartMarker);
 			Helpers.AddVariantExpressionProperty(Cardinality.Optional, node, "AxisLabel", pAxisLabel);
 			Helpers.AddStringExpressionProperty(Cardinality.Optional, node, "ToolTip", pToolTip);
 			Helpers.AddProperty(Cardinality.Optional, node, pActionInfo);
@@ -934,8 +935,8 @@ namespace Dalsavik.Libraries.RDL2010 {
 		/// </summary>
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public List<CustomProperty> CustomProperties {
-			// Reading CustomProperties creates an empty list. HasContent does not check this list,
-			// so reading it does not mark the object as having content.
+			// Reading CustomProperties creates an empty list. HasContent counts this list only when
+			// it holds items, so reading it does not mark the object as having content.
 			get {
 				if (pCustomProperties == null) {
 					pCustomProperties = new List<CustomProperty>();
@@ -957,6 +958,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 			Helpers.AddVariantExpressionProperty(Cardinality.Optional, node, "AxisLabel", pAxisLabel);
 			Helpers.AddStringExpressionProperty(Cardinality.Optional, node, "ToolTip", pToolTip);
 			Helpers.AddProperty(Cardinality.Optional, node, "ActionInfo", pActionInfo);
+			Helpers.AddNestedProperties<CustomProperty>(Cardinality.Any, node, "CustomProperties", pCustomProperties);
 		}
 		/// <summary>
 		/// The result is stored back into hasContent, so once true it stays true.
@@ -969,7 +971,8 @@ namespace Dalsavik.Libraries.RDL2010 {
 					|| pChartDataLabel != null
 					|| pAxisLabel != null
 					|| pToolTip != null
-					|| pActionInfo != null;
+					|| pActionInfo != null
+					|| IsUsed(pCustomProperties);
 			} // !get
 		} // !HasContent
 	} // !class ChartEmptyPoints
