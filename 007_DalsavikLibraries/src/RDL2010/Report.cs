@@ -292,7 +292,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 			Helpers.AddProperty(Cardinality.Optional, node, "DataTransform", pDataTransform);
 			Helpers.AddProperty(Cardinality.Optional, node, "DataElementName", pDataElementName);
 			Helpers.AddProperty(Cardinality.Optional, node, "DataElementStyle", pDataElementStyle);
-			Helpers.AddProperty(Cardinality.Optional, node, "InitialPageNumber", pInitialPageName);
+			Helpers.AddProperty(Cardinality.Optional, node, "InitialPageName", pInitialPageName);
 		}
 		/// <summary>
 		/// A null owner starts a fresh document, which ValueAsXmlDocument relies on.
