@@ -215,6 +215,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 	/// </summary>
 	public class DefaultValue<T> : DataSetReferenceBase {
 		public DefaultValue( params T[] values ) {
+			XmlIdentifier = "DefaultValue";
 			pValues = new List<T>();
 			pValues.AddRange( values );
 		}
@@ -229,7 +230,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 			base.AddProperties( node );
 			// Values are converted one by one, because a List<T> cannot be cast to a sequence of
 			// Expression. The query is lazy and runs when the helper enumerates it.
-			IEnumerable<Expression> expressionValues = from v in pValues select Expression.AsExpression( v ); // What a PITA that you can't just use (IEnumberable<Expression>)pValues...
+			IEnumerable<Expression> expressionValues = from v in ( pValues ?? Enumerable.Empty<T>() ) select Expression.AsExpression( v ); // What a PITA that you can't just use (IEnumberable<Expression>)pValues...
 			Helpers.AddNestedProperties( Cardinality.Any, node, "Values", "Value", expressionValues );
 		}
 		/// <summary>
@@ -286,6 +287,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 			XmlIdentifier = "ValidValues";
 		}
 		public ValidValues() {
+			XmlIdentifier = "ValidValues";
 		}
 		private List<ParameterValue<T>> pParameterValues;
 		[DebuggerBrowsable( DebuggerBrowsableState.Never )]
@@ -524,6 +526,8 @@ namespace Dalsavik.Libraries.RDL2010 {
 			Helpers.AddProperty( Cardinality.Optional, node, pLeftBorder );
 			Helpers.AddProperty( Cardinality.Optional, node, pRightBorder );
 			Helpers.AddColourExpressionProperty( Cardinality.Optional, node, "BackgroundColor", pBackgroundColor );
+			Helpers.AddEnumExpressionProperty( Cardinality.Optional, node, "BackgroundGradientType", pBackGroundGradientType );
+			Helpers.AddColourExpressionProperty( Cardinality.Optional, node, "BackgroundGradientEndColor", pBackGroundGradientEndColor );
 			Helpers.AddEnumExpressionProperty( Cardinality.Optional, node, "FontStyle", pFontStyle );
 			Helpers.AddStringExpressionProperty( Cardinality.Optional, node, "FontFamily", pFontFamily );
 			Helpers.AddSizeExpressionProperty( Cardinality.Optional, node, "FontSize", pFontSize );
