@@ -81,7 +81,7 @@ namespace Dalsavik.Libraries.RDL2010
 		protected override void MoveEdge(TableRow edge)
 		{
 			// height ...
-			if (edge.Height > Height)
+			if (edge.Height > Height || (Height == null && edge.Height != null))
 				Height = edge.Height;
 			// cells ...
 			if (edge.TablixCells != null)
