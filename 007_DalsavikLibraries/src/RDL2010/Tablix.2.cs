@@ -66,9 +66,9 @@ namespace Dalsavik.Libraries.RDL2010 {
 				Height = new Size(0.001, Size.Units.Inches);
 			}
 			// This reads the backing field, not the property, so a row built with the
-			// parameterless constructor and never given cells has a null list here and the loop
-			// throws.
-			foreach (var c in pTablixCells) {
+			// parameterless constructor and never given cells has a null list here, which the
+			// loop treats as empty.
+			foreach (var c in pTablixCells ?? new List<TablixCell>()) {
 				h = c.Height;
 				if (h.HasValue) {
 					h = c.Height;
