@@ -275,7 +275,7 @@ namespace Dalsavik.Libraries.RDL2010 {
 				return pTablixMembers[index];
 			}
 			set {
-				if (pTablixMembers?.Count == index) {
+				if ((pTablixMembers?.Count ?? 0) == index) {
 					Add(value);
 				} else {
 					pTablixMembers[index] = value;
