@@ -25,9 +25,9 @@ namespace Dalsavik.Libraries.Service {
 		public string ImagePath { get {return (string)ServiceKey.GetValue(GeneralKeyBuilder.I("ImagePath"));} set {ServiceKey.SetValue(GeneralKeyBuilder.I("ImagePath"), value, Microsoft.Win32.RegistryValueKind.String);} }
 		public string Description { get {return (string)ServiceKey.GetValue(GeneralKeyBuilder.I("Description"));} set { ServiceKey.SetValue(GeneralKeyBuilder.I("Description"), value); } }
 		/// <summary>
-		/// Reads come from the registry, but writes go through the ServiceController.
+		/// Reads and writes both use the registry.
 		/// </summary>
-		public string DisplayName { get {return (string)ServiceKey.GetValue(GeneralKeyBuilder.I("DisplayName"));} set {Controller.DisplayName = value;} }
+		public string DisplayName { get {return (string)ServiceKey.GetValue(GeneralKeyBuilder.I("DisplayName"));} set { ServiceKey.SetValue(GeneralKeyBuilder.I("DisplayName"), value); } }
 		/// <summary>
 		/// The registry value is read back and cast straight to ServiceStartMode. Writes go through
 		/// the service control manager instead of the registry.
