@@ -174,9 +174,9 @@ namespace Dalsavik.Libraries.Service {
                     }
                 };
             }
-            // Setting the same interval again is a no-op, so the activity message is not logged
-            // repeatedly.
-            if (IntervalTimer.Interval == interval.TotalMilliseconds) {
+            // Setting the same interval again on a running timer is a no-op, so the activity message
+            // is not logged repeatedly.
+            if (IntervalTimer.Enabled && IntervalTimer.Interval == interval.TotalMilliseconds) {
                 return;
             }
             // A non-positive interval disables the timer but keeps the object. A later positive
