@@ -137,7 +137,8 @@ namespace Dalsavik.Libraries
 		/// <param name="arguments">See the arguments defined by <see cref="Format(string,object[])"/></param>
 		/// <param name="output">The destination to which output will be appended.</param>
 		public static void Append(StringBuilder output, IFormatProvider provider, [Translated] string format, params object[] arguments) {
-			doformat(output, new formatinfo(format, provider, int.MaxValue, arguments), new found(0, format.Length, "{}"), "{}");
+			formatinfo fi = new formatinfo(format, provider, int.MaxValue, arguments);
+			doformat(output, fi, new found(0, fi.format.Length, "{}"), "{}");
 		}
 		/// <summary>
 		/// Append the result of substituting and formatting the given arguments into/with the given format string to the <see cref="StringBuilder"/> provided.
@@ -149,7 +150,8 @@ namespace Dalsavik.Libraries
 		/// <param name="output">The destination to which output will be appended.</param>
 		/// <remarks>The returned integer is the sum of all applied <see cref="IFormattableWithPenalty"/> penalty values.</remarks>
 		public static int Append(StringBuilder output, IFormatProvider provider, int maxPenalty, [Translated] string format, params object[] arguments) {
-			return doformat(output, new formatinfo(format, provider, maxPenalty, arguments), new found(0, format.Length, "{}"), "{}");
+			formatinfo fi = new formatinfo(format, provider, maxPenalty, arguments);
+			return doformat(output, fi, new found(0, fi.format.Length, "{}"), "{}");
 		}
 		public static IFormatGlobalize DefaultTranslator {
 			get {
@@ -306,7 +308,7 @@ namespace Dalsavik.Libraries
 					while (fi[what.start] == '.') {
 						verifytaghandled(tag, c, argument);
 						what.start += 1;
-						found = gather(fi, what, ",?}", null);
+						found = gather(fi, what, ".,:?}", null);
 						tag = plaintext(fi, found).Trim();
 						if (tag.Length == 0) {
 							formaterror("Empty tag in formatting item for argument {0}", c);
@@ -395,7 +397,7 @@ namespace Dalsavik.Libraries
 						if (fi[what.start] == ':') {
 							what.start += 1;
 
-							found = gather(fi, what, ":}", "{}");
+							found = gather(fi, what, "}", "{}:");
 
 							// Move the what past the control part (so "form" isn't included).
 							what.start = found.end;
@@ -840,7 +842,7 @@ namespace Dalsavik.Libraries
 				// the hidden value is returned. doformat does not wrap that value again, so its
 				// own formatting applies.
 				NoMap now = uncover as NoMap;
-				if (tag != null || uncover == null) {
+				if (tag != null || now == null) {
 					// We are being applied to an object of this type that is NOT one of us.
 					// Don't look anymore in the formatting rules.
 					return null;
@@ -1713,6 +1715,7 @@ namespace Dalsavik.Libraries
 						foreach (typeconvert check in defined) {
 							if (check.type == t) {  // Overwrite values in place
 								check.what = value;
+								used = null;
 								return;
 							}
 						}
