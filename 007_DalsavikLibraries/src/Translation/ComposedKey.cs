@@ -123,7 +123,7 @@ namespace Dalsavik.Libraries.Translation {
 				// enumeration.
 				while (MainKeyEnumerator.MoveNext(maxPenalty)) {
 					StringBuilder resolutionTry=new StringBuilder();
-					int tryPenalty=MainKeyEnumerator.Current.Penalty+Strings.Append(resolutionTry,maxPenalty-MainKeyEnumerator.Current.Penalty,MainKeyEnumerator.Current.TranslatedText,Insertions);
+					int tryPenalty=MainKeyEnumerator.Current.Penalty+Strings.Append(resolutionTry,Culture,maxPenalty-MainKeyEnumerator.Current.Penalty,MainKeyEnumerator.Current.TranslatedText,Insertions);
 					if (tryPenalty<maxPenalty) {
 						pCurrent=new Key.Translation(resolutionTry.ToString(),tryPenalty);
 						return true;
@@ -134,6 +134,7 @@ namespace Dalsavik.Libraries.Translation {
 			public Enumerable(ComposedKey toEnumerate,CultureInfo ci, Set<string>qualifiers) {
 				MainKeyEnumerator=toEnumerate.MainKey.AllTranslations(ci,qualifiers);
 				Insertions=toEnumerate.Insertions;
+				Culture=ci;
 			}
 			/// <summary>
 			/// Inherited
@@ -141,6 +142,7 @@ namespace Dalsavik.Libraries.Translation {
 			public bool HasAtLeastOneTranslation { get { return MainKeyEnumerator.HasAtLeastOneTranslation; } }
 			private readonly ITranslationEnumerator MainKeyEnumerator;
 			private readonly Key[] Insertions;
+			private readonly CultureInfo Culture;
 		}
 	}
 }
