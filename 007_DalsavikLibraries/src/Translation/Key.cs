@@ -343,9 +343,9 @@ namespace Dalsavik.Libraries.Translation {
 		/// <param name="maxPenalty">Inherited</param>
 		/// <remarks>This interface derives from <see cref="IFormattable"/> and contains an extension for converting to strings which can be inserted into a larger string without resulting in a translation we appear more interested in than the insertion operation result.</remarks>
 		public string ToString(string format, IFormatProvider formatProvider, ref int maxPenalty) {
-			// format must not be null. With a leading '#' the translation still runs, so
+			// A null format means no qualifiers. With a leading '#' the translation still runs, so
 			// maxPenalty is updated, but the text is discarded and an empty string is returned.
-			bool strings=format.StartsWith("#");
+			bool strings=format!=null && format.StartsWith("#");
 			if (strings)
 				format=format.Substring(1);
 			// A provider that is not a CultureInfo becomes null and takes the uncached invariant
