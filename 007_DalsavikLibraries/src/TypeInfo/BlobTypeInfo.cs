@@ -318,9 +318,8 @@ namespace Dalsavik.Libraries.TypeInfo {
 		public static string	FormatValue(Object val, CultureInfo cultureInfo) {
 			if (val == null)
 				return NullTypeInfo.FormatValue(null, cultureInfo);
-			// Array.ToString gives the type name, "System.Byte[]", and not the contents, so all
-			// non-null blobs are formatted the same way.
-			return Widen(val).ToString();
+			// The contents are formatted as hexadecimal byte pairs separated by hyphens.
+			return BitConverter.ToString(Widen(val));
 		}
 
 		/// <summary>
@@ -341,7 +340,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				if (maybes[i] < byte.MaxValue)
 					return true;
 			// If Size is 2 and value is 0xCCCC any value with more than 2 bytes, or one less than maxsize and 0xFF bytes in the place value position 2 less than the arrays length.
-			return maxlen != null && maybes.Length < maxlen.Value;
+			return maxlen == null || maybes.Length < maxlen.Value;
 		}
 
 		/// <summary>
