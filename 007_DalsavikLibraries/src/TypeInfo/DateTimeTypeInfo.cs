@@ -105,7 +105,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		protected override void FractionToEpsilon(decimal num, decimal denom, ref TypeInfo rType, out object result) {
 			// When the fraction is 1/k, an epsilon of k divisions per second is the simplest form.
 			// The uint cast throws if k does not fit, and then the TimeSpan path is tried.
-			if (num != 0 && denom % num == 0)
+			if (!(rType is MonthIntervalTypeInfo) && num != 0 && denom % num == 0)
 				{
 				try {
 					rType = StaticDivisionsType;
@@ -116,10 +116,10 @@ namespace Dalsavik.Libraries.TypeInfo {
 			}
 			// The fraction of a second is rescaled to ticks. For example, 3/2 s: gcd(2, 10^7) = 2,
 			// so denom = 1 and num = 3 * 5000000 ticks.
-			decimal gcd = GreatestCommonDivisor(denom, 10000000);
+			decimal gcd = rType is MonthIntervalTypeInfo ? 1 : GreatestCommonDivisor(denom, 10000000);
 			denom /= gcd;
 			try {
-				num *= 10000000 / gcd;
+				num *= (rType is MonthIntervalTypeInfo ? 1 : 10000000) / gcd;
 				if (num % denom == 0) {
 					// A MonthIntervalTypeInfo result type means the numerator counts months rather
 					// than ticks.
@@ -189,14 +189,14 @@ namespace Dalsavik.Libraries.TypeInfo {
 			if (first is MonthSpan && !(second is MonthSpan)) {
 				// In a union with a month epsilon, the tick-based epsilon wins when it divides a
 				// day. Otherwise the month side is replaced by one day before the base comparison.
-				// The type at index 1 is still the month-interval type.
+				// The type at index 0 is the tick-based interval type.
 				if (EpsilonFinerOrEqual(second, new TimeSpan(1, 0, 0, 0))) {
 					rType = sType;
 					result = second;
 					return;
 				} else {
 					first = new TimeSpan(1, 0, 0, 0);
-					fType = StaticEpsilonTypes[1];
+					fType = StaticEpsilonTypes[0];
 				}
 			}
 			if (second is MonthSpan && !(first is MonthSpan)) {
@@ -206,7 +206,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 					return;
 				} else {
 					second = new TimeSpan(1, 0, 0, 0);
-					sType = StaticEpsilonTypes[1];
+					sType = StaticEpsilonTypes[0];
 				}
 			}
 			base.EpsilonForUnion(fType, first, sType, second, out rType, out result);
@@ -418,9 +418,11 @@ namespace Dalsavik.Libraries.TypeInfo {
 				// ticks. Ticks*3 is compared modulo 100000, and an error of up to 1 tick either
 				// side is accepted.
 				if (eps == 33333L) {
+					if (dtval.Ticks % eps == 0L)
+						return true;
 					eps = 100000L;
-					// Example: 33333 ticks * 3 = 99999, which is eps - 1, so it is accepted. 66666
-					// * 3 = 199998, which leaves 99998 and is also accepted.
+					// Example: 33333 ticks * 3 = 99999, which is eps - 1, so it is accepted. 66667
+					// * 3 = 200001, which leaves 1 and is also accepted.
 					ulong r = (ulong)(dtval.Ticks * 3L) % (ulong)eps;
 					return r < 2 || r >= (ulong)(eps - 1);
 				}
@@ -700,9 +702,10 @@ namespace Dalsavik.Libraries.TypeInfo {
                 /// the next time collection is done.
                 /// </remarks>
 				public CachedObjects(CultureInfo ci, string picture) {
-					// The culture is held weakly, so a cached entry does not keep the culture
-					// alive. Once it is collected, every accessor that needs CInfo throws.
+					// The culture is also held strongly, so it stays available to every accessor
+					// that needs CInfo for as long as this object exists.
 					pCInfo = new WeakReference(ci);
+					pCInfoHold = ci;
 					formatPicture = picture;
 				}
 				/// <summary>
@@ -808,6 +811,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				// of the format onto either types/constraints/defaults stored in class Definition (the that start with the type/constraints/default and dependent-list)
 				// or a style of type IStyle.
 				private readonly WeakReference pCInfo;
+				private readonly CultureInfo pCInfoHold;
 				private CultureInfo CInfo {
 					get {
 						return (CultureInfo)pCInfo?.Target;
