@@ -144,16 +144,15 @@ namespace Dalsavik.Libraries.TypeInfo {
 		}
 
 		/// <summary>
-		/// The format is built from MaximumFractionDigits, not from maxdigits, so the Sane format
-		/// only differs while the two values differ.
+		/// The format is built from maxdigits, so each caller gets the precision it asks for.
 		/// </summary>
 		private string GetMaxPrecisionFormatString(uint maxdigits) {
 			// For 2 fraction digits this yields "{0:00.00}"-style text "{0:0.00}"; for 0 digits it
 			// yields "{0:0}" with no point.
 			StringBuilder bld = new StringBuilder(I("{0:0"));
-			if (MaximumFractionDigits > 0) {
+			if (maxdigits > 0) {
 				bld.Append('.');
-				bld.Append('0', (int)MaximumFractionDigits);
+				bld.Append('0', (int)maxdigits);
 			}
 			bld.Append('}');
 			return bld.ToString(); 
