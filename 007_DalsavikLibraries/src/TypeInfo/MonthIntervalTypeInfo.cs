@@ -102,9 +102,9 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <param name="rType">In/out TypeInfo. If caller passed in DivisionsType, it must return that as its return value as well. If caller passed in null, method may return null to indicate the Division concept is not applicable or may return any valid IntegralTypeInfo being the object type used for Divisions value.</param>
 		/// <param name="result">The result as an object that can be checked with this.CheckMembership and converted to native type with this.AsNativeType</param>
 		protected override void FractionToEpsilon(decimal num, decimal denom, ref TypeInfo rType, out object result) {
-			// Scaling by TicksPerMonth converts a fraction of months into ticks before the
-			// division is checked for an exact result.
-			num *= MonthSpan.TicksPerMonth;
+			// Scaling the denominator by TicksPerMonth converts a fraction of ticks into months
+			// before the division is checked for an exact result.
+			denom *= MonthSpan.TicksPerMonth;
 			if (num % denom != decimal.Zero)
 				throw new GeneralException(KB.K("Overall epsilon cannot be represented as a native type"));
 			// checked makes a quotient beyond the int range throw an OverflowException instead of
