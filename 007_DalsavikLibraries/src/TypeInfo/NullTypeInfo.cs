@@ -242,10 +242,10 @@ namespace Dalsavik.Libraries.TypeInfo {
 		}
 		protected class BuilderFromValues : ObjectTypeInfo.BuilderFromValues {
 			public override void IncludeValue(object value) {
-				// Any non-null value throws the membership exception built for null, so only null
+				// Any non-null value throws the membership exception built for that value, so only null
 				// can be added to the builder.
 				if (value != null)
-					throw NullTypeInfo.Universe.CheckMembership(null);
+					throw NullTypeInfo.Universe.CheckMembership(value);
 				base.IncludeValue(value);
 			}
 			public override TypeInfo FinishedObject() {
