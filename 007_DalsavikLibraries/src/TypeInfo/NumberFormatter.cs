@@ -311,7 +311,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 					break;
 				}
 				sb.Insert (inspos, sane ? SaneGroupMark : GroupMark);
-				if (i < last) {
+				if (i < last || !DynamicSubsetGiven) {
 					++i;
 				}
 			}
