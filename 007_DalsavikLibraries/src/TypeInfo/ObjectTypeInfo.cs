@@ -344,7 +344,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// might differ bewtween them according to rules documented at the definition of each specific TypeInfo subtype.
 		/// </summary>
 		public TypeInfo IntersectCompatibleWithClosestLimits(TypeInfo with) {
-			bool b = AllowNull || with.AllowNull;
+			bool b = AllowNull && with.AllowNull;
 			if (!(with is ObjectTypeInfo)) {
 				// might be real or universal TypeInfo for abstract TypeInfo classes
 				return with.IntersectCompatibleWithClosestLimits(this);
