@@ -39,7 +39,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			SetGroupSizesFromIntArray(nfi.PercentGroupSizes);
 			PositivePattern = PresentationDecoration.None;
 			// The .NET PercentPositivePattern values are 0 for "n %", 1 for "n%" and 2 for "%n".
-			// Pattern 3, "% n", falls to None, so no symbol is shown.
+			// Pattern 3 is "% n".
 			switch (nfi.PercentPositivePattern) {
 			case 0:
 				PositivePercentPattern = UnitSymbolLocation.BlankAfter;
@@ -49,6 +49,9 @@ namespace Dalsavik.Libraries.TypeInfo {
 				break;
 			case 2:
 				PositivePercentPattern = UnitSymbolLocation.Before;
+				break;
+			case 3:
+				PositivePercentPattern = UnitSymbolLocation.BeforeBlank;
 				break;
 			default:
 				PositivePercentPattern = UnitSymbolLocation.None;
