@@ -26,7 +26,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// so both limits are themselves members.
 		/// </summary>
 		public PercentTypeInfo(double eps, object min, object max, bool allow_null)
-			: base(StaticEpsilonTypes[0], eps, DoEpsilonAdjustment(min, eps, 1), DoEpsilonAdjustment(max, eps, -1), allow_null) {
+			: base(StaticEpsilonTypes[0], (decimal)eps, DoEpsilonAdjustment(min, (decimal)eps, 1), DoEpsilonAdjustment(max, (decimal)eps, -1), allow_null) {
 		}
 		/// <summary>
 		/// Same as the double overload; eps is kept as a decimal, as every other member here casts
