@@ -70,15 +70,15 @@ namespace Dalsavik.Libraries.TypeInfo {
 		}
 
 		/// <summary>
-		/// This is reference identity: two separate points with the same coordinates compare
-		/// unequal.
+		/// This is value equality: two separate points with the same coordinates compare
+		/// equal.
 		/// </summary>
 		static public bool Equals(object first, object second) {
 			GeoBase first_b = Widen(first);
 			GeoBase second_b = Widen(second);
 			if (first_b == null)
 				return (second_b == null);
-			return ReferenceEquals(first_b, second_b);
+			return first_b.Equals(second_b);
 		}
 
 		#endregion
