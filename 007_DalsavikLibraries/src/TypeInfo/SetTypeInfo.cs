@@ -596,7 +596,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			// unbounded, so the other side's maximum is kept.
 			if (((SetTypeInfo)with).pMaximumCardinality.HasValue && (!maxcount.HasValue || ((SetTypeInfo)with).pMaximumCardinality < maxcount.Value))
 				maxcount = ((SetTypeInfo)with).pMaximumCardinality;
-			return new SetTypeInfo(allowNull, pElementType.IntersectCompatible(with), mincount, maxcount);
+			return new SetTypeInfo(allowNull, pElementType.IntersectCompatible(((SetTypeInfo)with).pElementType), mincount, maxcount);
 		}
 
 		/// <summary>
@@ -613,7 +613,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			var maxcount = pMaximumCardinality;
 			if (maxcount.HasValue && (!((SetTypeInfo)with).pMaximumCardinality.HasValue || ((SetTypeInfo)with).pMaximumCardinality > maxcount.Value))
 				maxcount = ((SetTypeInfo)with).pMaximumCardinality;
-			return new SetTypeInfo(allowNull, pElementType.UnionCompatible(with), mincount, maxcount);
+			return new SetTypeInfo(allowNull, pElementType.UnionCompatible(((SetTypeInfo)with).pElementType), mincount, maxcount);
 		}
 
 		/// <summary>
