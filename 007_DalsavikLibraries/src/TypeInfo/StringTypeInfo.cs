@@ -448,11 +448,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 						maxHorizLimit = Distance.Infinity;
 					else
 						maxHorizLimit = (Distance)(uint)pSizeType.NativeMaxLimit(typeof(uint));
-					Distance minHorizLimit;
-					if(pSizeType.AnyGreaterThan(uint.MaxValue))
-						minHorizLimit = Distance.Infinity;
-					else
-						minHorizLimit = (Distance)Math.Max((uint)pSizeType.NativeMinLimit(typeof(uint)), 1u);
+					Distance minHorizLimit = (Distance)Math.Max((uint)pSizeType.NativeMinLimit(typeof(uint)), 1u);
 					// A maximum line count of 0 still shows one line, since a single-line string
 					// takes one row.
 					pSizingInformation = new SizingInformation(sampleText, minHorizLimit, maxHorizLimit, maxHorizLimit, (Distance)1u, (Distance)(MaxLines == 0 ? 1u : MaxLines), (Distance)(MaxLines == 0 ? 1u : MaxLines));
