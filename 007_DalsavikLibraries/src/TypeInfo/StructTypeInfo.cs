@@ -123,7 +123,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <param name="allowNull"></param>
 		/// <returns></returns>
 		protected override TypeInfo GenerateCopy(bool allowNull) {
-			return new StructTypeInfo(AllowNull, ElementTypes);
+			return new StructTypeInfo(allowNull, ElementTypes);
 		}
 		/// <summary>
 		/// See <see cref="TypeInfo.GenerateCompatibleIntersection"/>
