@@ -308,7 +308,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				if (pSizingInformation == null)
 					pSizingInformation = new SizingInformation(
 						Key.I("01234 56789 -ABCD EFGHI JKLMN OPQRS TUVWX YZaaa aaaaa aaaaa bbbcc cccdd ddddd eeeee eeeee eeeee eeeee ffffg gghhh hhhhh iiiii iiiii iijkl lllll lmmmm mnnnn nnnnn nnooo ooooo ooopp pqrrr rrrrr rrsss sssss ssstt ttttt ttttt ttuuu uuuvv wwwwx yyyyz ")
-						, MaxKeyLength.HasValue ? MaxKeyLength.Value - 30 : 50 // 30 characters arbitrarily supposed (by experimentation) to guess what prefix length might be automatically included.
+						, MaxKeyLength.HasValue ? (MaxKeyLength.Value > 30 ? MaxKeyLength.Value - 30 : MaxKeyLength.Value) : 50 // 30 characters arbitrarily supposed (by experimentation) to guess what prefix length might be automatically included.
 						, MaxLines == 0 ? 1 : MaxLines); // zero lines means no upper bound, but (S)SSD is stuck with 1 line.
 				return pSizingInformation!.Value;
 			}
