@@ -171,9 +171,13 @@ namespace Dalsavik.Libraries {
 		  	}
 		  }
 
-		  // Out-of-range fields, such as day 31 in a 30-day month, make this constructor throw
-		  // instead of returning an error; the DateTime has Kind Unspecified.
-		  result = new DateTime(century, month, day, hours, minutes, seconds).AddTicks((long)Math.Round(fractional * TimeSpan.TicksPerSecond));
+		  // Out-of-range fields, such as day 31 in a 30-day month, make this constructor throw,
+		  // which is returned as an error; the DateTime has Kind Unspecified.
+		  try {
+			  result = new DateTime(century, month, day, hours, minutes, seconds).AddTicks((long)Math.Round(fractional * TimeSpan.TicksPerSecond));
+		  } catch (ArgumentOutOfRangeException) {
+			  return new GeneralException(KB.K("The date is not in a recognized format"));
+		  }
 			return null;
 		}
 	}
