@@ -217,12 +217,12 @@ namespace Dalsavik.Libraries.ValueTypes
         /// is equal to the value of the current MonthSpan instance
         /// </summary>
         /// <param name="ms">The object to compare</param>
-        /// <returns>True if the value of o is equal to value (same value as other,
-        /// does not check for null) otherwise false</returns>
+        /// <returns>True if the value of o is equal to value (same value as other),
+        /// otherwise false, including when o is null or not a MonthSpan</returns>
         public override bool Equals(object ms) {
-            // The unboxing cast throws for null or for a non-MonthSpan argument instead of
-            // returning false, so this Equals cannot be used with mixed-type collections.
-            return MonthCount == ((MonthSpan)ms).MonthCount;
+            // A null or non-MonthSpan argument returns false, so this Equals can be used with
+            // mixed-type collections.
+            return ms is MonthSpan && MonthCount == ((MonthSpan)ms).MonthCount;
         }
 
         /// <summary>
@@ -248,9 +248,9 @@ namespace Dalsavik.Libraries.ValueTypes
         /// <returns>A new MonthSpan object that represents the same time as
         /// the specified years</returns>
         public static MonthSpan FromYears(double years) {
-            // Fractional years are truncated before conversion, so 1.5 years becomes 12 months,
-            // not 18. The years-to-months multiplication is checked.
-            return new MonthSpan((int)years, 0);
+            // Years are converted to months before truncation, so 1.5 years becomes 18 months.
+            // The conversion to int is checked.
+            return new MonthSpan(checked((int)(years * TicksPerYear)));
         }
 
         /// <summary>
