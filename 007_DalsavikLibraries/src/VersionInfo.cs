@@ -118,12 +118,17 @@ namespace Dalsavik.Libraries
                         object[] infoV = AssemblyMainType.Module.GetCustomAttributes (typeof (AssemblyInformationalVersionAttribute), false);
                         // The informational version wins over the file's product version. The
                         // Version constructor throws when the text is not in dotted numeric form.
-                        if (infoV != null && infoV.Length != 0)
-                            productVersion = new System.Version (((AssemblyInformationalVersionAttribute)infoV[0]).InformationalVersion);
-                        // The fallback runs only when no informational attribute was found. It
-                        // trims the file version text because it is parsed strictly.
-                        if (productVersion == null && AssemblyFileVersionInfo != null)
-                            productVersion = new System.Version (AssemblyFileVersionInfo.ProductVersion.Trim ());
+                        try {
+                            if (infoV != null && infoV.Length != 0)
+                                productVersion = new System.Version (((AssemblyInformationalVersionAttribute)infoV[0]).InformationalVersion);
+                            // The fallback runs only when no informational attribute was found. It
+                            // trims the file version text because it is parsed strictly.
+                            if (productVersion == null && AssemblyFileVersionInfo != null)
+                                productVersion = new System.Version (AssemblyFileVersionInfo.ProductVersion.Trim ());
+                        }
+                        catch (ArgumentException) { }
+                        catch (FormatException) { }
+                        catch (OverflowException) { }
                     }
                 }
                 // If something went wrong produce 0.0.0.0, which is OK by Version syntax
@@ -181,14 +186,13 @@ namespace Dalsavik.Libraries
         public static FileVersionInfo AssemblyFileVersionInfo {
             get {
                 lock (LockObject) {
-                    if (fileVersionInfo == null) {
+                    if (fileVersionInfo == null && AssemblyMainType != null) {
                         // The assert gives read and path-discovery rights to all files, but only
                         // for the single GetVersionInfo call; the finally block always reverts it.
                         FileIOPermission permission = new FileIOPermission (PermissionState.None);
                         permission.AllFiles = FileIOPermissionAccess.Read | FileIOPermissionAccess.PathDiscovery;
                         permission.Assert ();
-                        // This dereferences AssemblyMainType, so it throws when there is no entry
-                        // assembly.
+                        // This dereferences AssemblyMainType, which the check above ensures is set.
                         try { fileVersionInfo = System.Diagnostics.FileVersionInfo.GetVersionInfo (AssemblyMainType.Module.FullyQualifiedName); }
                         finally { CodeAccessPermission.RevertAssert (); }
 						// The second lookup goes through the assembly code base, turned into a Uri
