@@ -77,7 +77,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			// Iterating the index visits only the nodes created so far, so paths that have never
 			// been requested are not considered.
 			foreach (CursorIndexClass.IndividualCursorInfo f in CursorIndex) {
-				if (f.Schema==tableSchema && f.Positioner.IdType.GenericEquals(f.Positioner.CurrentPosition.Id, rowId))
+				if (f.Schema==tableSchema && f.Positioner.CurrentPosition!=null && f.Positioner.IdType.GenericEquals(f.Positioner.CurrentPosition.Id, rowId))
 					paths.Add(f.Path);
 			}
 			return paths;
@@ -137,7 +137,11 @@ namespace Dalsavik.Libraries.DBAccess {
 			}
 			internal Positioner UnderlyingPositioner;
 			public void AddSlave(Source masterValueSource, Positioner slavePositioner) {
-				SlaveReferences.Add(new SlaveReference(this, masterValueSource, slavePositioner));
+				var slaveReference=new SlaveReference(this, masterValueSource, slavePositioner);
+				SlaveReferences.Add(slaveReference);
+				Position masterPosition=UnderlyingPositioner.CurrentPosition;
+				if (masterPosition!=null && !masterPosition.IsStart && !masterPosition.IsEnd)
+					slaveReference.PositionSlave();
 				// Adding a slave changes the data seen through this master, so subscribers are
 				// told to reset the whole list instead of a single record.
 				SlaveForcesReset();
