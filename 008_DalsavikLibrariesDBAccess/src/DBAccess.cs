@@ -463,8 +463,8 @@ namespace Dalsavik.Libraries.DBAccess {
             } else {
                 // Filter condition should be a comparison between a Name and a Constant.
                 if (specification.Filter.Op != SqlExpression.OpName.EQ
-                    && specification.Filter.Left.Op != SqlExpression.OpName.Name
-                    && specification.Filter.Right.Op != SqlExpression.OpName.Constant
+                    || (specification.Filter.Left.Op != SqlExpression.OpName.Name && specification.Filter.Left.Op != SqlExpression.OpName.Conversion)
+                    || specification.Filter.Right.Op != SqlExpression.OpName.Constant
                 ) {
                     throw new GeneralException( KB.K( "EnumerableDrivenSession does not support complex filter expressions on command specifications" ) );
                 }
@@ -782,13 +782,14 @@ namespace Dalsavik.Libraries.DBAccess {
             // of range.
             if (rows.Length == 0)
                 return 0;
-            // The internal id of the first row selects the items to update, and the new values are
+            // The internal id of each row selects the items to update, and the new values are
             // read from that same row. The filter built below is an equality on InternalId, so
-            // every item whose id equals it receives the values of rows[0].
-            Guid internaId = (Guid)dbit.InternalId.Column[rows[0]];
+            // every item whose id equals it receives the values of that row.
+            for (int r = 0; r < rows.Length; ++r) {
+            Guid internaId = (Guid)dbit.InternalId.Column[rows[r]];
             var spec = new SelectSpecification( dbit, null, new SqlExpression( dbit.InternalId ).Eq( SqlExpression.Constant( internaId ) ), null );
-            var fe = this.BuildFilterEvaluator( spec, (DBIDataTable)rows[0].Table );
-            var i = this.BuildMappingList( spec, (DBIDataTable)rows[0].Table );
+            var fe = this.BuildFilterEvaluator( spec, (DBIDataTable)rows[r].Table );
+            var i = this.BuildMappingList( spec, (DBIDataTable)rows[r].Table );
             IEnumerable<ItemT> contents = GetItemEnumerable();
             // SetupException is checked only after GetItemEnumerable has run, because that call is
             // what may set it. The failure is thrown here rather than turned into a row, since an
@@ -802,10 +803,11 @@ namespace Dalsavik.Libraries.DBAccess {
                     // not called for that item.
                     this.BeginUpdate( j );
                     foreach (ColumnEvaluator me in i) {
-                        me.NormalUpdater( j, me.TargetColumn[rows[0]] );
+                        me.NormalUpdater( j, me.TargetColumn[rows[r]] );
                     }
                     this.CommitUpdate( j );
                 }
+            }
             }
             // The count returned is 1 whenever at least one row was given, regardless of how many
             // items matched the filter.
