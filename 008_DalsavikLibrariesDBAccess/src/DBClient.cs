@@ -215,14 +215,14 @@ namespace Dalsavik.Libraries.DBAccess {
 				ThreadCheck.Push(System.Threading.Thread.CurrentThread.ManagedThreadId);
 			}
 			else {
-				// This plain Exception is thrown before the try block in callers that push first
-				// inside try, so the finally pop still runs and removes the owning thread's entry.
-				// Callers must keep the push inside the try.
+				// This plain Exception is thrown inside the try block of callers, so their finally
+				// pop still runs; the pop only removes an entry pushed by the current thread.
 				throw new System.Exception(I("DBClient: Cross thread operation attempt"));
 			}
 		}
 		private void PopThreadCheck() {
-			_=ThreadCheck.Pop();
+			if(ThreadCheck.Count>0 && ThreadCheck.Peek()==System.Threading.Thread.CurrentThread.ManagedThreadId)
+				_=ThreadCheck.Pop();
 		}
 
 		/// <summary>
