@@ -147,7 +147,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			DataRow cacheRow;
 			DataTable cacheTable=this.Tables[t.Name];
 			if (cacheTable != null) {
-				if (cacheTable.PrimaryKey!=null) {
+				if (cacheTable.PrimaryKey.Length>0) {
 					// Set up the search value array
 					object[] keyvalues=new object[sourceTable.PrimaryKey.Length];
 					// Key values are taken in the order of the source table's primary key. Find
