@@ -84,9 +84,12 @@ namespace Dalsavik.Libraries.DBAccess
 		/// </summary>
 		protected override void RollbackDelete(DataRow obj, object[] oldValues)
 		{
-			// The row is re-added before its values are restored, because restoring needs it
-			// attached to the table.
-			obj.Table.Rows.Add(obj);
+			// A row still in the table is undeleted, otherwise it is re-added; either happens before
+			// its values are restored, because restoring needs it attached to the table.
+			if (obj.RowState == DataRowState.Deleted)
+				obj.RejectChanges();
+			else
+				obj.Table.Rows.Add(obj);
 			DBClient.SetWriteableItemArray(obj, oldValues);
 		}
 		/// <summary>
@@ -96,6 +99,8 @@ namespace Dalsavik.Libraries.DBAccess
 		public DataTableCheckpointer(DataTable t)
 		{ //lint !e1928 Complexity acceptable for constructor
 			t.RowChanging += new DataRowChangeEventHandler(t_RowChanging);
+			// A deletion raises RowDeleting, not RowChanging, so it is recorded from there.
+			t.RowDeleting += new DataRowChangeEventHandler(t_RowChanging);
 			t.RowChanged += new DataRowChangeEventHandler(t_RowChanged);
 		}
 	}
