@@ -264,7 +264,9 @@ namespace Dalsavik.Libraries.DBAccess {
 					return;
 				if (!OutOfDate)
 					return;
+				StartRefresh();
 				Manager.dataSetSession.ViewAdditionalVariables(Manager.dataSet, VariableSchema);
+				SetUpToDate();
 			}
 			public bool WantUpdateTable() {
 				return true;
