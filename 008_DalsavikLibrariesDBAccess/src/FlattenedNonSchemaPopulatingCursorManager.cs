@@ -46,7 +46,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			BufferManagerForVariables = new DynamicBufferManager(db, rootTable.Database, false);
 			// Variable changes can alter any filter or expression, so the whole cache is marked
 			// out of date and refilled if it is being kept updated.
-			BufferManagerForVariables.GoingOutOfDate += delegate (DynamicBufferManager.Query sender) { NotifyGoingOutOfDate(true); Reupdate(); };
+			BufferManagerForVariables.GoingOutOfDate += delegate (DynamicBufferManager.Query sender) { SetAllOutOfDate(); };
 
 			// RowInfo adds its Id column to Table through ResultColumnInfo, so Table must exist
 			// first.
@@ -818,9 +818,6 @@ namespace Dalsavik.Libraries.DBAccess {
 			public readonly FlattenedNonSchemaPopulatingCursorManager Owner;
 			public ResultColumnInfo(FlattenedNonSchemaPopulatingCursorManager owner, [Dalsavik.Libraries.Translation.Invariant] string columnName, Dalsavik.Libraries.TypeInfo.TypeInfo columnType, SqlExpression expr) {
 				Owner = owner;
-				// Adding a result column means the existing rows lack its values, so a full
-				// refresh is needed.
-				Owner.QuietSetAllOutOfDate();
 				ResultColumn = Server.CreateDataColumn(owner.DB.Session.Server, columnName, columnType);
 				FromDSTypeConverter = (FromDSType)ResultColumn.ExtendedProperties[Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("FromDSType")];
 				ToDSTypeConverter = (ToDSType)ResultColumn.ExtendedProperties[Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("ToDSType")];
@@ -829,6 +826,9 @@ namespace Dalsavik.Libraries.DBAccess {
 				// column by name.
 				Expression = expr.Cast(columnType).As(columnName);
 				Owner.ResultColumns.Add(this);
+				// Adding a result column means the existing rows lack its values, so a full
+				// refresh is needed; it comes once the column exists, so a refill fills it.
+				Owner.QuietSetAllOutOfDate();
 			}
 			readonly FromDSType FromDSTypeConverter;
 			readonly ToDSType ToDSTypeConverter;
