@@ -61,22 +61,21 @@ namespace Dalsavik.Libraries.DBAccess {
 			DBI_Column column = (DBI_Column)schema.QualifiedFieldOrVariable(qualifiedColumnName);
 			// remove dependencies on this column
 			foreach (DBI_Table table in schema.Tables) {
-				// A dependency is cut only when the object depends on both the column's table and
-				// the column itself.
-				if (table.DependencyObjectImplementation.Dependencies.Contains(column.Table) && table.DependencyObjectImplementation.Dependencies.Contains(column))
+				// A dependency is cut whenever the object depends on the column itself.
+				if (table.DependencyObjectImplementation.Dependencies.Contains(column))
 					table.DependencyObjectImplementation.RemoveDependency(column, null);
 				foreach (DBI_Column c in table.Fields) {
-					if (c.DependencyObjectImplementation.Dependencies.Contains(column.Table) && c.DependencyObjectImplementation.Dependencies.Contains(column))
+					if (c.DependencyObjectImplementation.Dependencies.Contains(column))
 						c.DependencyObjectImplementation.RemoveDependency(column, null);
 				}
 			}
 			foreach (DBI_Variable v in schema.Variables) {
-				if (v.DependencyObjectImplementation.Dependencies.Contains(column.Table) && v.DependencyObjectImplementation.Dependencies.Contains(column))
+				if (v.DependencyObjectImplementation.Dependencies.Contains(column))
 					v.DependencyObjectImplementation.RemoveDependency(column, null);
 			}
 			foreach (ExtensionObject e in schema.ExtensionObjects) {
 				IDBI_DependencyObject dep = e as IDBI_DependencyObject;
-				if (dep != null && dep.DependencyObjectImplementation.Dependencies.Contains(column.Table) && dep.DependencyObjectImplementation.Dependencies.Contains(column))
+				if (dep != null && dep.DependencyObjectImplementation.Dependencies.Contains(column))
 					dep.DependencyObjectImplementation.RemoveDependency(column, null);
 			}
 			if (extractSchema != null) {
