@@ -805,7 +805,7 @@ namespace Dalsavik.Libraries.DBAccess {
 						if (tableColumn.Length==0) {
 							// The affected rows are the changed rows themselves.
 							adkValues = new Set<object>(tableColumn.Table.InternalIdColumn.EffectiveType);
-							adkValues.UnionWith(info.RowChangeTypes.Where(kvp2 => kvp2.Value == rct).Select(kvp2 => kvp2.Key));
+							adkValues.UnionWith(info.RowChangeTypes.Where(kvp2 => kvp2.Value == rct || rct == Session.RowChangeTypes.Added && kvp2.Value == Session.RowChangeTypes.Deleted).Select(kvp2 => kvp2.Key));
 						}
 						else if (tableColumn.Length==1) {
 							DBI_Column referencedColumn=tableColumn.LastReferencedColumn;
