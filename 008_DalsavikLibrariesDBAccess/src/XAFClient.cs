@@ -29,14 +29,14 @@ namespace Dalsavik.Libraries.DBAccess {
 			// Schemas are keyed by reference, so two equal-looking but distinct schema objects get
 			// separate buffer managers.
 			SharedBuffers = new Dictionary<DBI_Database, DynamicBufferManager>(ObjectByReferenceEqualityComparer<DBI_Database>.Instance);
+			ConnectionInfo = connection;
 		}
 		//! CTOR without an established session
 		public XAFClient(Connection connection)
 			: base(connection) {
 			SharedBuffers = new Dictionary<DBI_Database, DynamicBufferManager>(ObjectByReferenceEqualityComparer<DBI_Database>.Instance);
-			// ConnectionInfo is set only in this constructor; with the existing-session
-			// constructor it stays null, and ObtainSession then builds its refresh client from
-			// that null value.
+			// ConnectionInfo is set in both constructors; ObtainSession builds its refresh
+			// client from it.
 			ConnectionInfo = connection;
 		}
 		#endregion
