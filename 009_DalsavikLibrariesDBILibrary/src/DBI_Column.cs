@@ -128,6 +128,8 @@ namespace Dalsavik.Libraries.DBILibrary
                             }
                         }
                     }
+                    else
+                        uk = null;
                     if (uk != null)
                         return new SimpleKey(contextRef, localPart, prefix);
                 }
