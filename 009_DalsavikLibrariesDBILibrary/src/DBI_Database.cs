@@ -564,6 +564,10 @@ namespace Dalsavik.Libraries.DBILibrary {
 			foreach (DBI_Variable v in Variables) {
 				v.DependencyObjectImplementation.BuildTransitiveDependencies();
 			}
+			foreach (ExtensionObject e in ExtensionObjects) {
+				if (e is IDBI_DependencyObject)
+					((IDBI_DependencyObject)e).DependencyObjectImplementation.BuildTransitiveDependencies();
+			}
 
 			foreach (DBI_Table t in Tables) {
 				t.DependencyObjectImplementation.PrepareToBuildReverseDependencies();
