@@ -83,9 +83,8 @@ namespace Dalsavik.Libraries.DBILibrary.Security {
 				return TableRightName.All;
 			}
 
-			// Adjacent separators such as ", " yield empty items, which fall to the default case
-			// and throw.
-			string[] rights = content.Split(ListSeparator);
+			// Adjacent separators such as ", " yield empty items, which are discarded.
+			string[] rights = content.Split(ListSeparator, StringSplitOptions.RemoveEmptyEntries);
 
 			TableRightName rn = TableRightName.None;
 			for (int i = 0; i < rights.Length; ++i) {
