@@ -171,10 +171,10 @@ namespace Dalsavik.Libraries.DBILibrary {
 			return new SqlExpressionTypeInfo(allowNull, ResultType);
 		}
 		protected override TypeInfo GenerateCompatibleIntersection(bool allowNull, TypeInfo with) {
-			return new SqlExpressionTypeInfo(allowNull, ResultType.IntersectCompatible(with));
+			return new SqlExpressionTypeInfo(allowNull, ResultType.IntersectCompatible(((SqlExpressionTypeInfo)with).ResultType));
 		}
 		protected override TypeInfo GenerateCompatibleUnion(bool allowNull, TypeInfo with) {
-			return new SqlExpressionTypeInfo(allowNull, ResultType.UnionCompatible(with));
+			return new SqlExpressionTypeInfo(allowNull, ResultType.UnionCompatible(((SqlExpressionTypeInfo)with).ResultType));
 		}
 		// The tag name, and thus the generic name of the type
 		private const string TypeSpecName = "expression";
