@@ -715,7 +715,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 							BuildInternal(expr.Left, output, parensNeeded: true);
 							// The divisor is turned into its reciprocal, because _IScale only
 							// scales by multiplying.
-							output.Append(", 1 / ");
+							output.Append(", 1.0 / ");
 							BuildInternal(expr.Right, output, parensNeeded: true);
 						}
 						output.Append(")");

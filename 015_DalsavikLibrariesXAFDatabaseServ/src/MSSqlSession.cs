@@ -322,7 +322,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				DefineFunction("{0}", "_IScale",
 					@"
 						@i1 {0} NULL,
-						@scale numeric
+						@scale float
 						",
 					@"
 						RETURN DATEADD(millisecond, @scale * DATEDIFF(millisecond, CONVERT(DATE, @i1), @i1), DATEADD(day, @scale * DATEDIFF(day, '{2}', @i1), '{2}'))
