@@ -417,12 +417,12 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 						restoreFileName = SqlClient.SQLBackupRestoreFileName(restoreFileName);
 						IdentifyRestoreBackupNumber(masterSession, restoreFileName, ref backupNumber, true);
 					} catch (System.Exception) {
-						restoreFileName = SqlClient.SQLBackupRestoreFileName(restoreFileName, false);
-						IdentifyRestoreBackupNumber(masterSession, restoreFileName, ref backupNumber);
+						restoreFileName = SqlClient.SQLBackupRestoreFileName(restoreFileNameOriginal, false);
+						IdentifyRestoreBackupNumber(masterSession, restoreFileName, ref backupNumber, true);
 					}
 					masterSession.ReferencedDBName = c.DBName;
 					masterSession.ExecuteCommand(new MSSqlLiteralCommandSpecification(
-						Strings.IFormat("RESTORE DATABASE {0} FROM DISK={1} WITH REPLACE, FILE = {2}", SqlIdentifier(c.DBName), SqlLiteral(SQLBackupRestoreFileName(restoreFileName)), backupNumber.Value)
+						Strings.IFormat("RESTORE DATABASE {0} FROM DISK={1} WITH REPLACE, FILE = {2}", SqlIdentifier(c.DBName), SqlLiteral(restoreFileName), backupNumber.Value)
 					));
 				} catch (System.Exception e) {
 					AddFilenameContext(masterSession, e, KB.K("Error occurred while trying to restore from file '{0}'{1}"), restoreFileName);
@@ -766,6 +766,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				else {
 					throw new GeneralException(KB.K("Unsupported SQL EngineEdition"));
 				}
+				TimeSpan savedTimeout = db.Timeout;
 				db.Timeout = new TimeSpan(0, 0, 2);
 				try {
 					return db.ExecuteCommandReturningTable(new MSSqlLiteralCommandSpecification(Strings.IFormat(queryText, SqlLiteral(roleName))))
@@ -781,6 +782,8 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					);
 				} catch (SqlException e) {
 					throw new GeneralException(e, KB.K("Unable to list database users on database '{0}', it is possible that you do not have permissions to examine the list"), db.ConnectionInformation.DisplayName);
+				} finally {
+					db.Timeout = savedTimeout;
 				}
 			}
 
@@ -819,6 +822,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				} else {
 					throw new GeneralException(KB.K("Unsupported SQL EngineEdition"));
 				}
+				TimeSpan savedTimeout = db.Timeout;
 				db.Timeout = new TimeSpan(0, 0, 2);
 				try {
 					DataSet result;
@@ -838,6 +842,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				} catch (SqlException e) {
 					throw new GeneralException(e, KB.K("Unable to list database logins on database server '{0}', it is possible that you do not have permissions to examine the list"), db.ConnectionObject.DBServer);
 				} finally {
+					db.Timeout = savedTimeout;
 					masterSession?.CloseDatabase();
 				}
 			}
@@ -1207,8 +1212,10 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 
 		private void DoExecuteSql(SetupSqlCommand setup, ExecuteSqlCommand exec, bool usingDAFill, StringBuilder captureInfoMessages) {
 			SqlCommand cmd = null;
+			SqlInfoMessageEventHandler infoHandler = null;
 			if (captureInfoMessages != null) {
-				DBConnection.InfoMessage += (sender, e) => captureInfoMessages.Append(e.Message);
+				infoHandler = (sender, e) => captureInfoMessages.Append(e.Message);
+				DBConnection.InfoMessage += infoHandler;
 			}
 			try {
 				bool makeAdaptableTransaction = usingDAFill && DBTransaction == null;
@@ -1242,6 +1249,10 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 					throw newe;
 				}
 				throw;
+			} finally {
+				if (infoHandler != null && DBConnection != null) {
+					DBConnection.InfoMessage -= infoHandler;
+				}
 			}
 		}
 
@@ -2191,7 +2202,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				for (int i = targetTablePathFromHere.Length; --i >= 1;) {
 					DBI_Column c4 = targetTablePathFromHere[i - 1].ReferencedTable.InternalIdColumn;
 					DBI_Column c5 = targetTablePathFromHere[i].LastReferencingColumn;
-					Execute(Strings.IFormat("INSERT INTO dbo.{0} ({1}, {2}) SELECT (NEWID(), {3}) from dbo.{4}",
+					Execute(Strings.IFormat("INSERT INTO dbo.{0} ({1}, {2}) SELECT NEWID(), {3} from dbo.{4}",
 						MSSqlServer.SqlIdentifier(c4.Table), MSSqlServer.SqlIdentifier(c4), MSSqlServer.SqlIdentifier(c5), MSSqlServer.SqlIdentifier(c), MSSqlServer.SqlIdentifier(c.Table)));
 					Execute(Strings.IFormat("UPDATE dbo.{0} SET {1} = dbo.{2}.{3} FROM dbo.{0} JOIN dbo.{2} ON dbo.{2}.{4} = dbo.{0}.{1}",
 						MSSqlServer.SqlIdentifier(c.Table), MSSqlServer.SqlIdentifier(c), MSSqlServer.SqlIdentifier(c4.Table), MSSqlServer.SqlIdentifier(c4), MSSqlServer.SqlIdentifier(c5)));
@@ -2771,7 +2782,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 			// https://learn.microsoft.com/en-us/sql/relational-databases/security/authentication-access/database-level-roles
 			try {
 				MSSqlLiteralCommandSpecification checkuser = new MSSqlLiteralCommandSpecification(
-					Strings.IFormat(@"SELECT U.name, U.type_desc, RNames.name, RNames.type_desc
+					Strings.IFormat(@"SELECT 1
 							FROM sys.database_principals AS U
 							JOIN sys.database_role_members AS R ON U.principal_id = R.member_principal_id
 							JOIN sys.database_principals AS RNames
