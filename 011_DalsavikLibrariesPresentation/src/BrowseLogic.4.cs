@@ -452,7 +452,7 @@ namespace Dalsavik.Libraries.Presentation {
 					displayPath = displayPath ?? tblColumnNode.Path;
 					// This overrides an earlier specified TypeFormatter and FormatterProperties so the data is sent in any case to the UI
 					fmtValue = new Fmt(referencedType, referencedValue, new CtorArgCollection[] {
-							CompositeViews[viewIndex],
+							(viewIndex >= 0 ? CompositeViews[viewIndex] : null),
 							fmt,
 							leafNode,
 							new Fmt(Fmt.SetTypeFormatter(type => new DynamicTypeFormatter(DynamicSizeInformation.GetFormatterProperties(displayPath.ReferencedColumn), type.GetTypeFormatter(Application.InstanceFormatCultureInfo)))),
