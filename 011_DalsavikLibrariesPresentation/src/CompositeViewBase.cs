@@ -609,8 +609,12 @@ namespace Dalsavik.Libraries.Presentation {
         public CompositeViewBase CloneWithChanges(DelayedCreateTbl editTbl, DBI_Path linkToParent, params ICtorArg[] changes) {
             CompositeViewBase rslt = (CompositeViewBase)CloneWithChanges(changes);
             rslt.pEditTblCreator = editTbl;
-            // The linkage is copied from this view and the linkToParent argument is not applied.
-            rslt.pLinkToParentRow = pLinkToParentRow;
+            // The linkage is rebuilt from linkToParent against the new edit table, as in the constructor.
+            if (linkToParent.IsSimple && linkToParent.ReferencedColumn == linkToParent.ReferencedTable.InternalIdColumn && linkToParent.ReferencedTable == rslt.EditTbl.Schema) {
+                rslt.pLinkToParentRow = new DBI_PathToRow(rslt.EditTbl.Schema);
+            } else {
+                rslt.pLinkToParentRow = linkToParent.PathThroughLinkage(rslt.EditTbl.Schema.InternalIdColumn);
+            }
             return rslt;
         }
 
@@ -701,8 +705,10 @@ namespace Dalsavik.Libraries.Presentation {
                     return tbltip;
                 }
                 ETbl editClass = EditETbl;
-                // Unlike EditTblVisibility this reads the editor without a null check, so a table
-                // with no editor throws here unless it is hidden.
+                // With no editor the table's own tip is used.
+                if (editClass == null) {
+                    return tbltip;
+                }
                 Tbl.Visibilities editVisibility = editClass.Visibility;
                 Key edittip = editClass.TipWhenNotVisible;
                 if (editVisibility > visibility) {
