@@ -646,7 +646,7 @@ namespace Dalsavik.Libraries.Presentation {
 				CustomLogicClassArg logicClass = EditorLogicClassArg;
 				// When no logic class is given, or DefaultLogicClass supplied null, the base
 				// EditLogic type is used.
-				return logicClass != null ? logicClass.EditLogicType : typeof(EditLogic);
+				return logicClass?.EditLogicType ?? typeof(EditLogic);
 			}
 		}
 
