@@ -277,7 +277,7 @@ namespace Dalsavik.Libraries.Presentation {
 				_ = s.Add(this);
 			}
 			public void Remove() {
-				_ = Operation.TransitionsByFrom.Remove(FromState);
+				_ = Operation.TransitionsByFrom[FromState].Remove(this);
 				_ = Operation.TransitionsByTo[ToState].Remove(this);
 				_ = FromState.TransitionsOutByTo[ToState].Remove(this);
 				_ = FromState.TransitionsOutByOperation[Operation].Remove(this);
