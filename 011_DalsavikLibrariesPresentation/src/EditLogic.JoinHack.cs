@@ -151,7 +151,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// fires.
 		/// </summary>
 		public NotifyingSource GetNotifyingSourceForInit(BrowseLogic bl, int viewIndex) {
-			return new BrowseLogic.BrowserNotifyingSource(ref bl.RowContentChanged, bl.GetTblPathDisplaySource(this.Path, viewIndex));
+			return new BrowseLogic.BrowserNotifyingSource(ref bl.RowContentChanged, bl.GetTblPathDisplaySource(bl.MapContextPathToTblPath(this.Path, 0), viewIndex));
 		}
 		#endregion
 		public BrowserPathValue(DBI_Path path) {
@@ -186,7 +186,10 @@ namespace Dalsavik.Libraries.Presentation {
 			} }
 
 		public NotifyingSource GetNotifyingSourceForInit(BrowseLogic bl, int viewIndex) {
-			return new BrowseLogic.BrowserNotifyingSource(ref bl.RowContentChanged, bl.GetContextSqlExpressionSource(((TblQueryExpression)Expression).Expr));
+			var expr = Expression as TblQueryExpression;
+			if (expr != null)
+				return new BrowseLogic.BrowserNotifyingSource(ref bl.RowContentChanged, bl.GetContextSqlExpressionSource(expr.Expr));
+			return new BrowseLogic.BrowserNotifyingSource(ref bl.RowContentChanged, bl.GetTblPathDisplaySource(bl.MapContextPathToTblPath(((TblQueryPath)Expression).Path, 0), viewIndex));
 		}
 		#endregion
 
