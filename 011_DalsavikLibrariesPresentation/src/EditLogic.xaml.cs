@@ -241,7 +241,7 @@ namespace Dalsavik.Libraries.Presentation
 				i?.MultiValueSelector.ReleaseFrozenValues();
 			}
 			// The state is only changed once the whole save has completed without an exception.
-			SetState(StateCloseForm);
+			SetState(postSaveState);
 			OnRecordSaved(RootRowIDs);
 		}
 		protected virtual void OnRecordSaved(object[] rootRowIDs) {
@@ -839,7 +839,7 @@ namespace Dalsavik.Libraries.Presentation
 						return;
 					canChange = true;
 				});
-			return !haveManditoryInit;
+			return canChange;
 		}
 	}
 }
