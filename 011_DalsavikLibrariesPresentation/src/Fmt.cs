@@ -1118,9 +1118,9 @@ namespace Dalsavik.Libraries.Presentation {
 			if (idNodeList == null)
 				return false;
 			for (int i = 0; i < idNodeList.Count; i++) {
-				// Ids are compared by reference. Two boxed copies of the same value type, or two
-				// equal but distinct strings, do not match.
-				if (idNodeList[i].IdTag == id)
+				// Ids are compared by value. Two boxed copies of the same value type, or two
+				// equal but distinct strings, match.
+				if (object.Equals(idNodeList[i].IdTag, id))
 					return true;
 			}
 			return false;
