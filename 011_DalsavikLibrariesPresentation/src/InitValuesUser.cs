@@ -38,9 +38,9 @@ namespace Dalsavik.Libraries.Presentation {
 		/// </summary>
 		public static Dalsavik.Libraries.TypeInfo.TypeInfo StaticTypeInfo {
 			get {
-				// Reports a non-null id type even though GetValue can return null when there is no
+				// Reports a nullable id type because GetValue can return null when there is no
 				// user record.
-				return IdTypeInfo.NonNullUniverse;
+				return IdTypeInfo.Universe;
 			}
 		}
 
