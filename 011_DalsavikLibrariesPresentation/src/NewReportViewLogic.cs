@@ -68,9 +68,9 @@ namespace Dalsavik.Libraries.Presentation
 			Type logicClass = rtbl.ReportViewerLogicClassArg.ReportViewerLogicType;
 			if (logicClass == typeof(NewReportViewLogic))
 				return new NewReportViewLogic(ui, db, tbl, settingsContainer, containingReportLogic);
-			// Same reflection path as the filter overload, but the constructor is handed the
-			// containing report logic in place of a filter expression.
-			return (NewReportViewLogic)logicClass.GetConstructor(Tbl.newReportViewerLogicCtorSigTypes).Invoke(new object[] { ui, db, tbl, settingsContainer, containingReportLogic });
+			// Same reflection path as the filter overload, but the constructor with the
+			// Tbl.newReportViewerLogicCtorInnerSigTypes signature is handed the containing report logic.
+			return (NewReportViewLogic)logicClass.GetConstructor(Tbl.newReportViewerLogicCtorInnerSigTypes).Invoke(new object[] { ui, db, tbl, settingsContainer, containingReportLogic });
 		}
 		/// <summary>
 		/// This constructor is meant to be private, but it _is_ used by derived type which have a
