@@ -328,9 +328,9 @@ namespace Dalsavik.Libraries.Presentation {
 								throw new InvalidOperationException();
 						}
 						rowStreams = new List<uint>();
-						// Columns are walked from the last to the first, so the value ids in
-						// rowStreams are stored in reverse column order.
-						for (int j = rowInfo.Table.Columns.Count; --j >= 0;) {
+						// Columns are walked from the first to the last, so the value ids in
+						// rowStreams are stored in column order.
+						for (int j = 0; j < rowInfo.Table.Columns.Count; ++j) {
 							DBI_Column column = rowInfo.Table.Columns[j];
 							if (r.RowState == DataRowState.Modified) {
 								object current = column[r, DataRowVersion.Current]; // new
@@ -351,6 +351,7 @@ namespace Dalsavik.Libraries.Presentation {
 								rowStreams.Add(valueStore.Add(column[r, DataRowVersion.Current]));
 						}
 						allPaths.Add(valueStore.AddUnique(rowStreams.ToArray()));
+						dataRowEncoded.Add(r, dataRowEncoded.Count);
 					}
 				}
 			}
@@ -436,11 +437,10 @@ namespace Dalsavik.Libraries.Presentation {
 							default: // A duplicate path has been seen
 								// A stream number at or above Duplicate refers back to an earlier
 								// row in rowIds. For example, a stream value of Duplicate + 2
-								// selects the third row rebuilt in this pass. The continue skips
-								// SetPositionFromRowId, so this node keeps whatever position it
-								// already had.
+								// selects the third row rebuilt in this pass. This node is then
+								// positioned on that row.
 								rowId = rowIds[(int)stream - (int)streamTypes.Duplicate];
-								continue;
+								break;
 							// Empty leaves the node unpositioned. Positions were not cleared here,
 							// so any earlier position also stays.
 							case (uint)streamTypes.Empty: // Empty indicates a null path, which has been seen
