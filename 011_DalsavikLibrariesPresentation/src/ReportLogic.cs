@@ -227,7 +227,7 @@ namespace Dalsavik.Libraries.Presentation {
 			// Since all our queries contain the RowId in some form (grouping, ordering) we fix the problem.
 			//NOTE: if the error is "unmatched with aggregate or group by column/expression" it is most likely that
 			// a bound table path exists in a spot where its hidden key should have been grouped on or aggregated.
-			QueryData = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(TInfo.Schema, cols.ToArray(), ViewerLogic.ServerFilterExpression, null), null);
+			QueryData = DB.Session.ExecuteCommandReturningTable(new SelectSpecification(TInfo.Schema, cols.ToArray(), SqlExpression.And(ViewerLogic.ServerFilterExpression, QueryTimeLinkageFilter), null), null);
 			//We specifically declare that we CANNOT handle two rows with the same id.
 			DataTable dt = QueryData.Tables[0];
 			// The first column is treated as the row identity. Setting the key fails if two
