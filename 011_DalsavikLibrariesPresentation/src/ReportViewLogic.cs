@@ -610,11 +610,11 @@ namespace Dalsavik.Libraries.Presentation {
 			// Display costs if settings are not disabled
 			SuppressCostsNodeInfo = CreateControl(TblUnboundControlNode.New(KB.K("Suppress Costs"), BoolTypeInfo.NonNullUniverse, Fmt.SetIsSetting(!this.ViewCostsPermission.Enabled)), this.ParametersSettingsContainer);
 			this.ReportViewUI.AddControlReadonlyDisabler(SuppressCostsNodeInfo, ViewCostsPermission);
-			// Without permission the value is forced off and the control is never added to the
+			// Without permission the value is forced on and the control is never added to the
 			// layout. It is queued for disposal instead.
 			if (!this.ViewCostsPermission.Enabled) {
-				// Disable the field control and force its value off.
-				this.SuppressCostsNodeInfo.CheckedControl.Value = false;
+				// Disable the field control and force its value on.
+				this.SuppressCostsNodeInfo.CheckedControl.Value = true;
 				ObjectsToDispose.Add(this.SuppressCostsNodeInfo.UncheckedControl as IDisposable);
 			}
 			else if (this.ViewCostsPermission.Count == 0) {
