@@ -128,8 +128,7 @@ namespace Dalsavik.Libraries.Presentation {
                 // Next serialize the comparer; type info comparers are stored as their type specification string
                 if (set.Comparer == null) {
                     writer.Write((byte)Types.Null);
-                }
-                if (set.Comparer is LinkedTypeInfo) {
+                } else if (set.Comparer is LinkedTypeInfo) {
                     writer.Write((byte)Types.String);
                     writer.Write(((LinkedTypeInfo)set.Comparer).BaseType.ToTypeSpecification());
                 } else if (set.Comparer is TypeInfo) {
