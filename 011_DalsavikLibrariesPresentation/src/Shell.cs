@@ -58,8 +58,8 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <param name="subMenu"></param>
 		private void Sort(MenuDef[] subMenu)
 		{
-			// Null or single-item lists are left alone; their children are not visited either.
-			if (subMenu == null || subMenu.Length == 1)
+			// Null lists are left alone.
+			if (subMenu == null)
 			{
 				return;
 			}
