@@ -342,10 +342,12 @@ namespace Dalsavik.Libraries.Presentation
 				// the table rights database; otherwise table rights are not applied to this table.
 				if (tableOperationRightsGroup != null || (Schema != null && Schema.Database == tblDrivenApplication.TableRightsDatabaseSchema))
 				{
-					// The lookup by main table name may return null, and GetTableOperationRight is
-					// then called on it without a check.
+					// The lookup by main table name may return null, and then no table right is
+					// applied.
 					if (tableOperationRightsGroup == null) // Didnt find it from an attribute, so look for it the old way (based on the name of the table)
 						tableOperationRightsGroup = tblDrivenApplication.TableRights.FindDirectChild(Schema.MainTableName) as DBI.TableOperationRightsGroup;
+					if (tableOperationRightsGroup != null)
+					{
 					// A dynamic disabler found earlier must be wrapped before the table disabler
 					// is added, so that both are kept.
 					if (multi == null && disabler != null)
@@ -367,6 +369,7 @@ namespace Dalsavik.Libraries.Presentation
 								multi = new MultiDisablerIfAllEnabled(disabler);
 							multi.Add((IDisablerProperties)(PermissionDisabler)Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager.GetPermission(attrW.ViewCostRight));
 						}
+					}
 					}
 				}
 			}
