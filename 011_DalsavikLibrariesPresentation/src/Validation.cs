@@ -148,7 +148,7 @@ namespace Dalsavik.Libraries.Presentation {
                 // An operand index that was never set yields null, which matches neither case and
                 // so is left unset.
                 var op = GetOperandNode(c);
-                Type correctorDelegateType = op.CorrectorDelegateType;
+                Type correctorDelegateType = op?.CorrectorDelegateType;
                 if (op is IPathOperand p) {
                     // Each path operand is bound to the record manager's notifying source for that
                     // path and record set, so the validator sees changes to the value.
