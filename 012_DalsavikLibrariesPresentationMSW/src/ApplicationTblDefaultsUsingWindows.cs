@@ -95,23 +95,25 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				}
 				EditForm form = new EditForm(ec, settingsControl);
 				form.PositionNearOtherForm(owner);
+				// Registration happens before the form is shown, so a modal editor is registered
+				// while its dialog is open.
+				if (!activeEditors.Contains(ec)) {
+					activeEditors.Add(ec);
+					// Disablers are refreshed whenever the set of active editors changes.
+					AlreadyBeingEditedDisabler.ReEvaluateAfterEditorsChange();
+				}
 				if (callModally)
 					form.ShowModal(owner);
 				else
 					form.ShowForm();
 			}
 			catch (Exception) {
-				// A failure while building or showing the form tears the editor down, so it is
-				// never left registered in activeEditors.
+				// A failure while building or showing the form unregisters the editor and tears it
+				// down, so it is never left registered in activeEditors.
+				if (activeEditors.Remove(ec))
+					AlreadyBeingEditedDisabler.ReEvaluateAfterEditorsChange();
 				ec.Teardown();
 				throw;
-			}
-			// Registration happens only after the form is shown, so for a modal call it runs once
-			// the dialog returns.
-			if (!activeEditors.Contains(ec)) {
-				activeEditors.Add(ec);
-				// Disablers are refreshed whenever the set of active editors changes.
-				AlreadyBeingEditedDisabler.ReEvaluateAfterEditorsChange();
 			}
 		}
 
