@@ -223,11 +223,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 		/// </summary>
 		public System.Exception ValueWarning {
 			get {
-				// ValueWarning never returns a non-null value. When a status is present it throws
-				// that status, and otherwise it returns null.
-				if (ValueStatus != null)
-					throw ValueStatus;
-				return null;
+				// ValueWarning returns the current status, which is null when the value is valid.
+				return ValueStatus;
 			}
 		}
 		public System.Exception ValueStatus {
