@@ -523,7 +523,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						if ((bool?)IsPrimarySource.GetValue() == true) {
 							return iter.Id;
 						}
-						iter = iter.Next;
+						iter = iter.Previous;
 					}
 
 				} else {
