@@ -98,12 +98,15 @@ namespace Dalsavik.Libraries {
 			/// exception thrown during analysis counts as unacceptable and clears the cache.
 			/// </summary>
 			public bool IsAcceptableValue(SqlExpression e) {
-				if (object.ReferenceEquals(e, this.LastAnalyzedExpression))
+				if (e != null && object.ReferenceEquals(e, this.LastAnalyzedExpression))
 					return true;
 				this.LastAnalysisResults.Clear();
-				this.LastAnalyzedExpression = e;
+				this.LastAnalyzedExpression = null;
 				try {
-					return AnalyzeExpression(e, (SqlExpressionTypeInfo)TypeInfo, this.LastAnalysisResults);
+					if (!AnalyzeExpression(e, (SqlExpressionTypeInfo)TypeInfo, this.LastAnalysisResults))
+						return false;
+					this.LastAnalyzedExpression = e;
+					return true;
 				}
 				catch {
 					this.LastAnalyzedExpression = null;
