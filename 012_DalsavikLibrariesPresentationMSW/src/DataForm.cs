@@ -63,13 +63,16 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		public void SetNewlyAddedBrowserModes(IContainable newChild) {
 			bool setting;
-			// Unlike the Notify handler, Mixed is treated like All here, so a browser added while
-			// the form is Mixed shows hidden records too.
+			// A browser added while the form is Mixed shows hidden records too, but the other
+			// browsers keep their own settings.
 			switch ((ShowHiddenModes)StatusBarHiddenMode.Value) {
 			case ShowHiddenModes.Active:
 				setting = true;
 				break;
 			case ShowHiddenModes.Mixed:
+				if (newChild is BrowseControl added)
+					added.IsBrowsingActiveOnly = false;
+				return;
 			case ShowHiddenModes.All:
 				setting = false;
 				break;
