@@ -73,7 +73,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 									DownloadStatus = e.Error;
 								// Signals Start on success, failure and cancellation alike; any
 								// error is kept in DownloadStatus first so Start returns it.
-								downloadComplete.Set();
+								// Start may already have returned and the owner disposed this object.
+								try {
+									downloadComplete.Set();
+								}
+								catch (ObjectDisposedException) {
+								}
 							}
 						);
 						// Create a thread to monitor progress on download. This thread will die when downloadComplete evaluates to true by the event handler.
