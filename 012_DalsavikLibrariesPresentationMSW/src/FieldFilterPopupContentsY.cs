@@ -123,6 +123,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					fromFilter.Ctrl.Value = expr.Left.ConstantVal;
 					toFilter.Ctrl.Value = expr.Left.ConstantVal;
 					break;
+				case SqlExpression.OpName.LessEq:
 				case SqlExpression.OpName.Less:
 					fromFilter.Ctrl.Value = null;
 					toFilter.Ctrl.Value = expr.Right.ConstantVal;

@@ -177,6 +177,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					case SqlExpression.OpName.Eq:
 						return expr.Right.Op == SqlExpression.OpName.Path;
 					case SqlExpression.OpName.GreaterEq: //lower bound
+					case SqlExpression.OpName.LessEq: //upper bound, as GetFilter makes it
 					case SqlExpression.OpName.Less: //upper bound
 						return true;
 					case SqlExpression.OpName.And:
