@@ -226,7 +226,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		protected override void OnSizeChanged(EventArgs e) {
 			base.OnSizeChanged(e);
 			// This also runs during base construction, before WrappedControl exists.
-			WrappedControl.Size = Size;
+			if (WrappedControl != null)
+				WrappedControl.Size = Size;
 		}
 
 		/// <summary>
