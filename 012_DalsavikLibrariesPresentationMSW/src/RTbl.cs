@@ -135,5 +135,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// protected constructor.
 		/// </summary>
 		protected override Type DefaultLogicType => typeof(NewReportViewLogic);
+
+		protected override CtorArgCollection MakeNewCloneTarget() {
+			return new NewRTbl();
+		}
 	}
 }
