@@ -95,14 +95,15 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		/// </summary>
 		public Icon Icon {
 			get {
-				// Unlike Title, this does not call SetupReport and throws if the report has not
-				// been set up yet.
+				// Like Title, this sets up the report on demand before reading it.
+				SetupReport();
 				return MainReport.Icon;
 			}
 		}
 
 		public Image Image {
 			get {
+				SetupReport();
 				return MainReport.Image;
 			}
 		}
