@@ -161,7 +161,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 				if (lk == null || base[lk] != null)
 					return;
 				var data = new TabularReport.GroupingValueExtraData(node);
-				base.AddSearchValue(new SearchValueWithData<TabularReport.GroupingValueExtraData>(lk, data, data.Fmt, data.TypeInfo, uint.MaxValue));
+				base.AddSearchValue(new SearchValueWithData<TabularReport.GroupingValueExtraData>(lk, data, data.Fmt, data.TypeInfo, contexts));
 			}
 			public void AddChoice(TblLeafNode node, uint contexts = uint.MaxValue) {
 				TblColumnNode col = node as TblColumnNode;
