@@ -793,8 +793,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// Parses a right-nested chain of And terms that ends in the constant true, which is
 			// the shape TermsChanged produces. Any term no row can read is skipped and the next
 			// row is reused. Rows left over, apart from the final empty row, are removed. If the
-			// chain ends in anything other than true and is not an And, this loop never
-			// terminates.
+			// chain ends in anything other than true and is not an And, that last part is read
+			// as one more term.
 			set {
 				try {
 					InSetValue = true;
@@ -808,6 +808,11 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 								ex = ex.Right;
 							} else if (ex.IsConstant(true))
 								break;
+							else {
+								if (Terms[i].SetExpr(ex))
+									i++;
+								break;
+							}
 						}
 					}
 					// The last row always stays as the blank row for adding a condition, so the
