@@ -69,6 +69,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				RequiredValueDisabler.Enabled = AllowNull;
 				SingleValueDisabler.Enabled = true;
 				MustBeAllowedRecordTypeDisabler.Enabled = true;
+				CurrentValue = null;
 			} else {
 				// The second selected position distinguishes one selection from several; the
 				// removed row is skipped here for the same reason.
