@@ -154,7 +154,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						// For a global set this is false, so writing needs the GlobalChangeRight
 						// permission. For a personal set it stays true, which satisfies the
 						// any-enabled writeable disabler on its own.
-						this.isPersonalDisabler.Enabled = !personalScope;
+						this.isPersonalDisabler.Enabled = personalScope;
 						// Read the values into our cache.
 						// The values are stored differently than used in the application (Key, byte array of data) so that Customization doesn't
 						// need to know about the internals of the SettingsControl.
