@@ -292,10 +292,11 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					pnlContentContents = null;
 				}
 				if (CurrentSettingsControl != null) {
-					// This removes from pnlTitle, not SettingsControlParent; the two differ once
-					// SetSettingsControlContainer has given another container.
-					pnlTitle.Remove(CurrentSettingsControl);
-					hppInActivePanels.Add(CurrentSettingsControl);
+					// It is parked only if still in SettingsControlParent, as below.
+					if (CurrentSettingsControl.Parent == SettingsControlParent) {
+						SettingsControlParent.Remove(CurrentSettingsControl);
+						hppInActivePanels.Add(CurrentSettingsControl);
+					}
 					CurrentSettingsControl = null;
 				}
 			} else {
