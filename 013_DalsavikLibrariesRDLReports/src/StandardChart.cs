@@ -267,7 +267,7 @@ namespace Dalsavik.Libraries.RDLReports {
 		public StandardChartCategoryAxis AddCategory(TabularReport tabularReport, SortingGrouping presetGrouping) {
 			// Each grouping builds its header value schema before the chart reads its header
 			// values.
-			var grps = tabularReport.ExpandGroupingXIDs(presetGrouping).Select(g => new TabularReport.groupingToApply(tabularReport, g, null));
+			var grps = tabularReport.ExpandGroupingXIDs(presetGrouping).Select(g => new TabularReport.groupingToApply(tabularReport, g, null)).ToList();
 			var axis = new StandardChartCategoryAxis(grps.ToList());
 			foreach (var gr in grps) {
 				gr.GenerateSchemaForGroupHeaderValue();
