@@ -439,14 +439,17 @@ namespace Dalsavik.Libraries.RDLReports
 			switch (rowType) {
 				case StandardReportColumnsRowType.JoinWithChildren:
 					colHeaderRow.Visibility.Hidden |= RDL2010.Expression.Count(valueNonNullInChildRecords).IsZero;
-					detailRow.Visibility.Hidden |= valueNonNullInChildRecords.IsNull;
+					if (detailRow != null)
+						detailRow.Visibility.Hidden |= valueNonNullInChildRecords.IsNull;
 					break;
 				case StandardReportColumnsRowType.UnionWithAssuredChildren:
-					detailRow.Visibility.Hidden |= valueNonNullInChildRecords.IsNull;
+					if (detailRow != null)
+						detailRow.Visibility.Hidden |= valueNonNullInChildRecords.IsNull;
 					break;
 				case StandardReportColumnsRowType.UnionWithChildren:
 					colHeaderRow.Visibility.Hidden |= RDL2010.Expression.CountRows() <= 1;
-					detailRow.Visibility.Hidden |= valueNonNullInChildRecords.IsNull;
+					if (detailRow != null)
+						detailRow.Visibility.Hidden |= valueNonNullInChildRecords.IsNull;
 					break;
 				case StandardReportColumnsRowType.MainRecord:
 					break;
