@@ -16,7 +16,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			TblLeafNode pageBreakNode = null;
 			// Without explicit groupings, records break on the primary record header node, if
 			// there is one.
-			if (groupings == null) {
+			if (groupings == null || !groupings.Any()) {
 				base.StartDataSchemaGeneration(grouping);
 				if (Logic.RTbl.PrimaryRecordHeaderNode != null)
 					pageBreakNode = Logic.RTbl.PrimaryRecordHeaderNode;
@@ -81,9 +81,7 @@ namespace Dalsavik.Libraries.RDLReports {
 							hidingExpression = ResolveParameterValues(hidingExpression);
 							if (hidingExpression.IsConstant(true)) {
 								// the CurChild element is never shown. Skip generating the columns (or row and columns); a hidden Row
-								// also suppresses the header for the rows that follow it
-								if (CurChild is TblRowNode)
-									suppressHeaderRow = true;
+								// leaves the headers to the next Row that is shown
 								// A constant-true hide rule drops the element from the layout
 								// entirely instead of emitting a permanently hidden row.
 								continue;
