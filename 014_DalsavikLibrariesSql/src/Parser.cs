@@ -605,6 +605,12 @@ namespace Dalsavik.Libraries.Sql {
 			if (withParams) {
 				// Advance over the parenthesis-enclosed type parameters.
 				lexunget();
+				while (state.Position < stringLength && char.IsWhiteSpace(stringToParse[state.Position])) {
+					if (stringToParse[state.Position++] == '\n') {
+						state.Line++;
+						state.LinePosition = state.Position;
+					}
+				}
 				int start = state.Position;
 				int parenLevel = 0;
 				// Search forward until we hit the end of string or the parens balance
