@@ -483,6 +483,9 @@ namespace Dalsavik.Libraries.Sql {
 			}
 		}
 		public override void Dispose() {
+			// Column nodes shared with Source are disposed by Source itself
+			if (Columns==Source.Columns)
+				Columns=new ColumnNode[0];
 			base.Dispose();
 			Source.Dispose();
 			Source=null;
