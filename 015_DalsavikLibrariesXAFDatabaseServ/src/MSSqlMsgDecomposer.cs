@@ -165,9 +165,9 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			int index=0;
 			foreach (Match match in matches) {
 				int v;
-				// Indexes that fail to parse, such as ones too large for an int, are skipped, and
-				// their text is treated as literal.
-				if (int.TryParse(match.Groups["index"].Value, out v)) {
+				// Indexes that fail to parse, such as ones too large for an int, or that name no
+				// English parameter, are skipped, and their text is treated as literal.
+				if (int.TryParse(match.Groups["index"].Value, out v) && v >= 1 && v <= usParameters.Count) {
 					// The localized format presents 1-based index so we need to convert it into 0-based index for
 					// parameter index.
 					v --;
