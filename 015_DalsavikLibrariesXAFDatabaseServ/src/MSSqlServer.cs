@@ -746,6 +746,10 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			for (int j = byteCount; --j>=0; ) {
 				unencoded |= ((long)encodedValue[j])<<(8*(byteCount - j - 1));
 			}
+			if (byteCount > 1 && byteCount < 8) {
+				int shift = 64 - 8*byteCount;
+				unencoded = (unencoded << shift) >> shift;
+			}
 			return unencoded;
 		}
 		private static string TranslationKeyEncoder(SimpleKey val) {
