@@ -2189,7 +2189,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 				if (c.Table.HasDefaults) {
 					object defaultRow = CreateDefaultRecord(targetTablePathFromHere[0].ReferencedTable.InternalIdColumn.Table); // always use the 'real' default row for the start of the chain
 					Execute(Strings.IFormat("UPDATE dbo.{0} SET {1} = {2};",
-					   MSSqlServer.SqlIdentifier(MSSqlServer.DefaultTableName(c.Table)), MSSqlServer.SqlIdentifier(c), MSSqlServer.SqlLiteral(defaultRow.ToString())));
+					   MSSqlServer.SqlIdentifier(MSSqlServer.DefaultTableName(c.Table)), MSSqlServer.SqlIdentifier(c), IdLiteral(defaultRow)));
 				}
 
 				// create child rows associated with all other rows

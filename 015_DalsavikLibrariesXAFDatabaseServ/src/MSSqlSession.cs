@@ -669,7 +669,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			object OINsOwnerIdValue = null;
 			// We create a new record with a fresh Id in the default table and an INSERT statement to populate it
 			string ids = MSSqlServer.SqlIdentifier(t.Id);
-			string values = MSSqlServer.SqlLiteral(idValue.ToString());
+			string values = IdLiteral(idValue);
 
 			// For a many-to-one linkage we first create the default record in the target table
 			// and reference its Id from the constrained field of this record.
@@ -684,7 +684,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 					// reference is valid once constraints are added. A cycle of many-to-one links
 					// would never end.
 					OINsOwnerIdValue = CreateDefaultRecord(OINsOwner);
-					values += I(", ") + MSSqlServer.SqlLiteral(OINsOwnerIdValue.ToString());
+					values += I(", ") + IdLiteral(OINsOwnerIdValue);
 					break;
 				}
 			}
@@ -707,15 +707,24 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 						Execute(Strings.IFormat(@"UPDATE dbo.{0} SET {1} = {2} WHERE {3} = {4};",
 							MSSqlServer.SqlIdentifier(MSSqlServer.DefaultTableName(OINsOwner)),
 							MSSqlServer.SqlIdentifier(f),
-							MSSqlServer.SqlLiteral(idValue.ToString()),
+							IdLiteral(idValue),
 							MSSqlServer.SqlIdentifier(OINsOwner.Id),
-							MSSqlServer.SqlLiteral(OINsOwnerIdValue.ToString()))
+							IdLiteral(OINsOwnerIdValue))
 						);
 						break;
 					}
 				}
 			}
 			return idValue;
+		}
+		protected static string IdLiteral(object idValue) {
+			byte[] bytes = idValue as byte[];
+			if (bytes == null)
+				return MSSqlServer.SqlLiteral(idValue.ToString());
+			StringBuilder sb = new StringBuilder(I("0x"));
+			foreach (byte b in bytes)
+				sb.Append(b.ToString(I("X2"), System.Globalization.CultureInfo.InvariantCulture));
+			return sb.ToString();
 		}
 		public void DeleteVariable(Field v) {
 			Execute(Strings.IFormat("DELETE FROM dbo.{0} WHERE Name = {1};",
