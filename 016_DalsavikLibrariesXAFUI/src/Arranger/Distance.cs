@@ -272,8 +272,9 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 		/// </summary>
 		/// <param name="off"></param>
 		public static implicit operator Distance(Offset off) {
-			// Converts to the absolute magnitude; negating NegInfinity gives Infinity, whose
-			// int.MaxValue is a finite Distance, not Distance.Infinity.
+			// Converts to the absolute magnitude; either infinite Offset becomes Distance.Infinity.
+			if (off == Offset.Infinity || off == Offset.NegInfinity)
+				return Distance.Infinity;
 			if (off < Offset.Zero)
 				return new Distance((-off).Value);
 			else
