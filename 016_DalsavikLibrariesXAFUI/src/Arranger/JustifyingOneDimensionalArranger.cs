@@ -124,7 +124,7 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 			// leftOfBaseline, by their minimum.
 			for (int i = childInfo.Length; --i >= 0; ) {
 				if (childInfo[i].Baseline != Distance.Infinity) {
-					rightOfBaseline.SetMax(childInfo[i].Maximum + (childBaseline - childInfo[i].Baseline));
+					rightOfBaseline.SetMax(childInfo[i].Minimum + (childBaseline - childInfo[i].Baseline));
 				} else {
 					leftOfBaseline.SetMax(childInfo[i].Minimum);
 				}
