@@ -186,9 +186,14 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 				case C.NP:
 					return Offset.NegInfinity;
 				default:
-					// Finite product is unchecked, so an out-of-range result wraps instead of
-					// saturating, e.g. a large Value times 3 may change sign.
-					return new Offset(a.Value*multiplier);
+					// Finite product is widened to long, so an out-of-range result saturates
+					// to the infinity of its sign.
+					long product = (long)a.Value*multiplier;
+					if (product >= int.MaxValue)
+						return Offset.Infinity;
+					if (product <= int.MinValue)
+						return Offset.NegInfinity;
+					return new Offset((int)product);
 			}
 		}
 		/// <summary>
@@ -212,9 +217,10 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 				case C.NN:
 					return Offset.Infinity;
 				case C.PF:
+					// Case labels classify a zero divisor, so an infinity divided by zero keeps its sign.
+					return Offset.Infinity;
 				case C.NF:
-					// Case labels classify a zero divisor, so Infinity divided by zero gives Zero.
-					return Zero;
+					return Offset.NegInfinity;
 				case C.FF:
 					if (a > Zero)
 						return Offset.Infinity;
