@@ -149,10 +149,9 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 		/// <param name="a"></param>
 		/// <param name="b"></param>
 		public static Offset operator -(Position a, Position b) {
-			// The uint difference is taken first; whether a smaller a yields a negative Offset or
-			// throws depends on the checked context, e.g. 4 - 10 computed in uint wraps before the
-			// Int32 cast.
-			return new Offset(checked((Int32)(a.Value - b.Value)));
+			// Widening to Int64 lets a smaller a yield a negative Offset, e.g. 4 - 10 gives -6;
+			// differences outside the Int32 range throw.
+			return new Offset(checked((Int32)(unchecked((Int64)a.Value) - b.Value)));
 		}
 
 		/// <summary>
