@@ -93,14 +93,14 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 			ApportioningArranger.Gutters = new VirtualArray<OneDimensionalArrangerInformation>(outerCountProvider, new OneDimensionalArrangerInformation(0), 1);
 			OuterPanelCountProvider = outerCountProvider;
 			// When the child count changes, both adjustment arrays are reallocated as zero. Until
-			// then they stay empty, so arranging before that event would index past them.
+			// then they keep the size allocated below.
 			OuterPanelCountProvider.InfoChanged += ChildCountProviderInfoChanged;
 			OuterPanelAIProvider = outerAIProvider;
 			ChildSizeProvider = childSizeProvider;
 			ContainerDistanceProvider = containerDistanceProvider;
 			// Start with an empty set of adjustments (one member per panel)
-			SizeAdjustments = new Offset[0];
-			NormalizedSizeAdjustments = new Offset[0];
+			SizeAdjustments = new Offset[(int)OuterPanelCountProvider.Count];
+			NormalizedSizeAdjustments = new Offset[(int)OuterPanelCountProvider.Count];
 		}
 		private void ChildCountProviderInfoChanged() {
 			SizeAdjustments = new Offset[(int)OuterPanelCountProvider.Count];
