@@ -23,8 +23,8 @@ namespace Dalsavik.Libraries.XAF.UI {
 		private TypeInfo.TypeInfo sourceType;
 
 		/// <summary>
-		/// Enabled starts false and stays false until the source raises its first notification,
-		/// because nothing checks the value here.
+		/// Enabled is computed from the source's current value here, and re-checked on every
+		/// source notification.
 		/// </summary>
 		public CommandRequiringValue(TypeInfo.TypeInfo typeInfo, NotifyingSource source) {
 			sourceType = typeInfo;
@@ -32,6 +32,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 			// This is a strong subscription, so the source keeps this command alive for as long as
 			// the source lives.
 			Source.Notify += new Notification(Source_Notify);
+			Source_Notify();
 		}
 		/// <summary>
 		/// This holds a Key in the cases where the explanation is more elaborate than the Tip
@@ -71,8 +72,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 		/// </summary>
 		/// <propertyName>Tip</propertyName>
 		public Key Tip {
-			// Falls back to EnabledTip when disabled with no failure message recorded, which is
-			// the case before any notification has arrived.
+			// Falls back to EnabledTip when disabled with no failure message recorded.
 			get { return (Enabled || pDisabledTip == null) ? EnabledTip : pDisabledTip; }
 		}
 		/// <summary>
