@@ -200,6 +200,10 @@ namespace Dalsavik.Libraries.DataFlow {
 		/// <param name="nValue"></param>
 		public NotifyingValueControl(NotifyingValue nValue) {
 			pNotifyingValue = nValue;
+			nValue.Notify += delegate () {
+				if (!pSuppressNotification && Notify != null)
+					Notify();
+			};
 		}
 
 		#region Implementation details
@@ -436,6 +440,7 @@ namespace Dalsavik.Libraries.DataFlow {
 					// The extra record is appended before the data rows, and its constant values
 					// are pushed straight to their targets instead of through the channels.
 					Control.Append(ExtraRecordId);	//	Add a new row at the beginning of the list with the ExtraRecordId provided
+					itemsToDelete.Remove(ExtraRecordId);
 					int i = ExtraRecordValues.Count;
 					while (--i >= 0) {
 						//	Send the value of the new row. We are setting the attributes of the columns here.
