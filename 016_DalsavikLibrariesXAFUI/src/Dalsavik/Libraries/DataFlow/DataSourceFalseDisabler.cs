@@ -26,12 +26,12 @@ namespace Dalsavik.Libraries.DataFlow {
 		}
 
 		/// <summary>
-		/// A non-null value that is not a bool makes the cast throw; null counts as enabled.
+		/// A non-null value that is not a bool counts as enabled; null counts as enabled.
 		/// </summary>
 		void ReEvaluate() {
 			var v = Source.GetValue();
 			// Generously accept otherwise errant values, forcing them to 'true' when we need to make a decision
-			var newEnabled = v == null || ((bool)v);
+			var newEnabled = v == null || !(v is bool) || ((bool)v);
 			// The event is raised only on a real change, so the first evaluation in the
 			// constructor fires it only when the source starts out false.
 			if (newEnabled != pEnabled) {
