@@ -42,9 +42,9 @@ namespace Dalsavik.Libraries.XAF.UI {
 		public void Add(IDisablerProperties dp) {
 			SubscribeTo(dp);
 			Disablers.Add(dp);
-			// Only the case of an enabled entry joining a disabled group triggers a recalculation;
-			// a disabled entry added to an enabled group leaves it enabled.
-			if (dp.Enabled && !Enabled)
+			// An entry whose state differs from the group's triggers a recalculation; an entry
+			// matching the group's state leaves it as it is.
+			if (dp.Enabled != Enabled)
 				// If a disabler was disabled and then we added an enabled one, be sure
 				// to compute the enabled bit again, because we can't just assume indpendent actions:
 				// we must consider the first already-disabled command to the last one in our list.
