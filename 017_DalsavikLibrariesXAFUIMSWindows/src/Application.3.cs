@@ -232,12 +232,17 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
                     // While a next application exists, the RemoveVisibleForm calls triggered by
                     // each Close must not call Application.Exit.
                     this.KeepMainMessageLoopAlive = nextApplication != null;
-                    // Each pass must shrink VisibleForms. Close is expected to reach
-                    // RemoveVisibleForm, and forms without a handle are dropped here directly.
+                    // Close is expected to reach RemoveVisibleForm; a form that stays listed had its
+                    // close cancelled and ends the teardown. Forms without a handle are dropped here directly.
                     while (this.VisibleForms.Count > 0)
                     {
                         if (this.VisibleForms[0].IsHandleCreated)
-                            this.VisibleForms[0].Close();
+                        {
+                            System.Windows.Forms.Form f = this.VisibleForms[0];
+                            f.Close();
+                            if (this.VisibleForms.Contains(f))
+                                break; // A Closing handler declined the close
+                        }
                         else
                             this.VisibleForms.RemoveAt(0); // Don't assume that a close() will work if the Window handle was not created
                     }
