@@ -61,8 +61,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// Show the Shield icon on the button and set the padding.
 				// We detect 'elevated' command by the RunElevated property.
 				// This only works with Windows Vista and above, but is mostly harmless on earlier platforms.
-				SetShieldIcon(CurrentRendition.Command.RunElevated);
-				ResetArrangerSize(CurrentRendition.Command.RunElevated);
+				SetShieldIcon(CurrentRendition.Command != null && CurrentRendition.Command.RunElevated);
+				ResetArrangerSize(CurrentRendition.Command != null && CurrentRendition.Command.RunElevated);
 			}
 		}
 		/// <summary>
