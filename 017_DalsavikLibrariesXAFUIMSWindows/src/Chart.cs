@@ -260,7 +260,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		public void Update(object id) {
 			if (id == null) {
-				// presumably there is no row to be the current one
+				// A null id is tracked separately from the dictionary
+				CurrentRow = NullIdRow;
 				return;
 			}
 			// The indexer throws if the id was never inserted or appended.
@@ -372,7 +373,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 						// The X value of a row that was never set is null, and the DateTime and
 						// integral mappers cast it; for a string abscissa ValueMapper is null and
 						// this call throws.
-						series.Points.AddXY(ValueMapper(((Row)Owner.RowDictionaryByIndex[i]).XValue), 0D);
+						series.Points.AddXY(Owner.AbscissaColumn.ValueMapper(((Row)Owner.RowDictionaryByIndex[i]).XValue), 0D);
 					}
 				}
 			}
