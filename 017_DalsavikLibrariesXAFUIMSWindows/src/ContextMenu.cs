@@ -218,7 +218,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 
 		public void AddAllFrom (IMenuItemContainer otherContainer) {
-			foreach (MenuItem i in ((System.Windows.Forms.Menu) otherContainer).MenuItems) {
+			foreach (MenuItem i in new System.Collections.ArrayList (((System.Windows.Forms.Menu) otherContainer).MenuItems)) {
 				base.MenuItems.Add (i);
 			}
 		}

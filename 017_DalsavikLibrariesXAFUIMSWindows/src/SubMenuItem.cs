@@ -37,7 +37,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			MenuItemsForSubMenu.Add((MenuItem)item);
 		}
 		public void AddAllFrom(IMenuItemContainer otherContainer) {
-			foreach (MenuItem item in ((Menu)otherContainer).MenuItems)
+			foreach (MenuItem item in new System.Collections.ArrayList(((Menu)otherContainer).MenuItems))
 				MenuItemsForSubMenu.Add(item);
 		}
 		public void CopyAllFromAsMenuItem(IMenuItemContainer otherContainer) {
