@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 using Dalsavik.Libraries.Translation;
@@ -206,7 +207,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// otherContainer must actually be a MenuStrip; anything else makes this cast throw.
 		/// </summary>
 		public void AddAllFrom (IMenuItemContainer otherContainer) {
-			foreach (ToolStripMenuItem t in ((System.Windows.Forms.MenuStrip) otherContainer).Items) {
+			foreach (ToolStripMenuItem t in ((System.Windows.Forms.MenuStrip) otherContainer).Items.Cast<ToolStripMenuItem> ().ToArray ()) {
 				base.Items.Add (t);
 			}
 		}

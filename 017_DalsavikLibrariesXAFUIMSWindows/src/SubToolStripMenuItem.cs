@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Dalsavik.Libraries.XAF.UI.MSWindows {
@@ -31,7 +32,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 
 		public void AddAllFrom (IMenuItemContainer otherContainer) {
-			foreach (ToolStripMenuItem t in ((System.Windows.Forms.MenuStrip) otherContainer).Items) {
+			foreach (ToolStripMenuItem t in ((System.Windows.Forms.MenuStrip) otherContainer).Items.Cast<ToolStripMenuItem> ().ToArray ()) {
 				MenuItemsForSubMenu.Add (t);
 			}
 		}
