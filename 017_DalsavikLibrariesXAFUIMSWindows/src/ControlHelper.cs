@@ -50,7 +50,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				cm.ShowForControlHelper(Helpee, new System.Drawing.Point(Helpee.ClientSize.Width / 2, Helpee.ClientSize.Height / 2));
 			} else {
 				// Compute Helpee relative coordinates for the menu
-				System.Drawing.Point p = Helpee.PointToClient(new System.Drawing.Point(unchecked((short)(int)msg.LParam), ((int)msg.LParam) >> 16));
+				System.Drawing.Point p = Helpee.PointToClient(new System.Drawing.Point(unchecked((short)(long)msg.LParam), unchecked((short)((long)msg.LParam >> 16))));
 				// Clicks outside the client area, such as on the border, show no menu and the
 				// message is left unhandled.
 				if (Helpee.ClientRectangle.Contains(p))
