@@ -487,7 +487,7 @@ namespace Dalsavik.Libraries.DataFlow
                     case DataChangedEvent.DeletedRecord:
                         n = (Node)NodeFromListId(idOfAffectedRecord);
                         if (n != null)
-                            n.Parent.Children.Remove(n);
+                            n.Container.Remove(n);
                         break;
 
                     case DataChangedEvent.DiscardAll:
