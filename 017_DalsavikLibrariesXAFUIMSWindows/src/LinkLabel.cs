@@ -117,9 +117,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			var fnt = NetStyle;
 			if (fnt != null) {
 				// With a target control, the style facet is the target's own facet plus ".Label",
-				// so the link is styled as a label of that control; the cast fails if the target
-				// is not an ITopLevelControl.
-				Control.HonourControlStyleFont(this, fnt, Target == null ? StyleFacet : ((ITopLevelControl)Target).StyleFacet + GeneralKeyBuilder.I(".Label"));
+				// so the link is styled as a label of that control.
+				Control.HonourControlStyleFont(this, fnt, Target == null ? StyleFacet : Target.StyleFacet + GeneralKeyBuilder.I(".Label"));
 			}
 		}
 		protected override void OnParentChanged(System.EventArgs e) {
