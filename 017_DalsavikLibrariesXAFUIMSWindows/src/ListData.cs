@@ -864,7 +864,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					fore = SystemColors.HighlightText;
 					foreBrush = new SolidBrush(fore);
 					back = SystemColors.Highlight;
-					gr.FillRectangle(new SolidBrush(back), boundsAfterWing);
+					using (Brush backBrush = new SolidBrush(back))
+						gr.FillRectangle(backBrush, boundsAfterWing);
 				}
 				Rectangle nibble = new Rectangle(0, bounds.Top, 0, bounds.Height);
 				// Go through batch-wise by column number - each column will be indented (or positioned by alignment etc.)
@@ -900,10 +901,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 							// When selected, only the tree part to the left of the data is filled,
 							// so the highlight starts after the bars, checkbox and image.
 							r.Width = architectureWidthLeftToDraw;
-							gr.FillRectangle(new SolidBrush(back), r);
+							using (Brush backBrush = new SolidBrush(back))
+								gr.FillRectangle(backBrush, r);
 						}
 						else {
-							gr.FillRectangle(new SolidBrush(back), nibble);
+							using (Brush backBrush = new SolidBrush(back))
+								gr.FillRectangle(backBrush, nibble);
 							// For a selected row, fore and foreBrush keep the highlight text
 							// colour set above. For an unselected row they are set from the first
 							// column drawn, so the next column starts with that value.
@@ -914,6 +917,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 								fore = c.ForeColor;
 							if (fore.IsEmpty)
 								fore = Rows.ForeColor;
+							if (foreBrush != null)
+								foreBrush.Dispose();
 							foreBrush = new SolidBrush(fore);
 						}
 					}
@@ -921,7 +926,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					// later columns or the focus rectangle clipped to this column.
 					Region saveClip = gr.Clip;
 					try {
-						gr.Clip = new Region(nibble);
+						gr.SetClip(nibble);
 						// if column 0 consume the architecture space with vertical lines and possible horizontal lines to last column.
 						if (i == 0) {
 							if (originalColumnOffset > 0) { // We are working in columns 1,2,3... which need bars drawn
@@ -952,7 +957,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 										{
 											Rectangle glyph = new Rectangle(centralPoint, Size.Empty);
 											glyph.Inflate(new Size(halfGlyphSize, halfGlyphSize));
-											gr.FillRectangle(new SolidBrush(back), glyph);
+											using (Brush backBrush = new SolidBrush(back))
+												gr.FillRectangle(backBrush, glyph);
 											gr.DrawRectangle(pen, glyph);
 											gr.DrawLine(penBlack, centralPoint.X, centralPoint.Y - (halfGlyphSize - 2), centralPoint.X, centralPoint.Y + (halfGlyphSize - 2));
 											gr.DrawLine(penBlack, centralPoint.X - (halfGlyphSize - 2), centralPoint.Y, centralPoint.X + (halfGlyphSize - 2), centralPoint.Y);
@@ -962,7 +968,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 										{
 											Rectangle glyph = new Rectangle(centralPoint, Size.Empty);
 											glyph.Inflate(new Size(halfGlyphSize, halfGlyphSize));
-											gr.FillRectangle(new SolidBrush(back), glyph);
+											using (Brush backBrush = new SolidBrush(back))
+												gr.FillRectangle(backBrush, glyph);
 											gr.DrawRectangle(pen, glyph);
 											gr.DrawLine(penBlack, centralPoint.X - (halfGlyphSize - 2), centralPoint.Y, centralPoint.X + (halfGlyphSize - 2), centralPoint.Y);
 											break;
@@ -1007,8 +1014,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					}
 					finally {
 						gr.Clip = saveClip;
+						saveClip.Dispose();
 					}
 				}
+				if (foreBrush != null)
+					foreBrush.Dispose();
 				// Draw the row's focus cue. Owner landing in this row being considered a "focus" cue
 				if ((state & DrawItemState.Focus) != 0) {
 					// We do this to get means used by the shell, which on reflection, contrasts nicely.
@@ -1061,7 +1071,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					return (int)HitTestResult.Background;
 				}
 				// In the data area - allow for guide wings, Reset origin of client area test to just after the end of all the bars...
-				pt.X -= halfBarWidth * 2 * bars;
+				pt.X -= halfBarWidth * 2 * (bars + ExtraDepth);
+				if (pt.X < 0)
+					return (int)HitTestResult.Background;
 				if (Rows.pShowChecks != ShowChecksStyle.Never) {
 					if (pt.X < CheckedGlyph.Width) {
 						int rowcenter = MeasureRow(null);
