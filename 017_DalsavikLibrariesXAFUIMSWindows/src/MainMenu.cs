@@ -42,7 +42,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		public void AddAllFrom(IMenuItemContainer otherContainer) {
 			// The source must be a classic Menu. Each item is added here directly, so a MenuItem
 			// ends up in only one menu.
-			foreach (MenuItem item in ((Menu)otherContainer).MenuItems)
+			foreach (MenuItem item in ((Menu)otherContainer).MenuItems.Cast<MenuItem>().ToArray())
 				base.MenuItems.Add(item);
 		}
 		public void CopyAllFromAsMenuItem(IMenuItemContainer otherContainer) {
