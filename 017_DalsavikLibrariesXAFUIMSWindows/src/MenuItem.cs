@@ -35,9 +35,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		#region Overrides
 		public override System.Windows.Forms.MenuItem CloneMenu() {
-			// The base clone copies only what Windows Forms knows about, so it does not copy
-			// TextKey, Popup or anything added in subclasses.
-			return base.CloneMenu();
+			// The clone keeps TextKey and Popup; the Windows Forms properties and sub-items are
+			// copied by the base copy. Anything added in subclasses is not copied.
+			MenuItem clone = new MenuItem(TextKey);
+			clone.CloneMenu(this);
+			clone.Popup = Popup;
+			return clone;
 		}
 
 		protected override void OnPopup(EventArgs e) {
