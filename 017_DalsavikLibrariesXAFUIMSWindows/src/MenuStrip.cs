@@ -42,7 +42,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		public void AddAllFrom(IMenuItemContainer otherContainer) {
 			// AddAllFrom moves the items rather than copying them: adding a ToolStripItem to this
 			// collection takes it out of the other strip's collection.
-			foreach (ToolStripMenuItem item in ((System.Windows.Forms.MenuStrip)otherContainer).Items)
+			foreach (ToolStripMenuItem item in ((System.Windows.Forms.MenuStrip)otherContainer).Items.Cast<ToolStripMenuItem>().ToArray())
 				Items.Add(item);
 		}
 		public void CopyAllFromAsMenuItem(IMenuItemContainer otherContainer) {
