@@ -172,7 +172,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                     // If we're retrieving a value we need to provide a new byte-array because the user may manipulate it in using some other names
                     try {
                         var memoryStream = new MemoryStream();
-                        Image.Save(memoryStream, Image.RawFormat);
+                        var format = Image.RawFormat.Guid == global::System.Drawing.Imaging.ImageFormat.MemoryBmp.Guid ? global::System.Drawing.Imaging.ImageFormat.Png : Image.RawFormat;
+                        Image.Save(memoryStream, format);
                         pValue = memoryStream.ToArray();
                     } catch (System.Exception x) {
                         pValueStatus = x;
