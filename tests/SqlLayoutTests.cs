@@ -88,6 +88,31 @@ namespace Dalsavik.Tests
 		}
 
 		[UIFact]
+		public void LinkOverSeveralFieldsPairsEachFieldWithItsTarget()
+		{
+			var db = Load(@"<?xml version=""1.0"" encoding=""utf-8""?>
+<database name=""Parts"" xmlns=""http://www.dalsavik.ca/XmlNamespaces/XAF"">
+	<table name=""Part"">
+		<field name=""X"" type=""integer(min 0, max 9)""/>
+		<field name=""Y"" type=""integer(min 0, max 9)""/>
+		<field name=""Z"" type=""integer(min 0, max 9)""/>
+	</table>
+	<table name=""Use"">
+		<field name=""A"" type=""link(nonnull, field Part.Y)""/>
+		<field name=""B"" type=""link(nonnull, field Part.Z)""/>
+		<field name=""C"" type=""link(nonnull, field Part.X)""/>
+		<link link=""Part""><field name=""A"" link=""Y""/><field name=""B"" link=""Z""/><field name=""C"" link=""X""/></link>
+	</table>
+	<complete/>
+</database>");
+			Layout.Table use = db.Tables["Use"];
+			foreach (var pair in new[] { "A=Y", "B=Z", "C=X" }) {
+				Layout.Field f = use.Fields[pair.Substring(0, 1)];
+				Assert.Equal(pair, f.Name + "=" + f.FConstrainedBy.Target.ConstrainedFields[f.FConstrainedByIndex].Name);
+			}
+		}
+
+		[UIFact]
 		public void ComputedColumnParsesAgainstItsTable()
 		{
 			var siblings = Load(Sample).Tables["Unit"].Fields["Siblings"];
@@ -132,6 +157,15 @@ namespace Dalsavik.Tests
 		{
 			var unit = Load(Sample).Tables["Unit"];
 			Assert.Equal(tree, Dump(new Layout.Calculation(unit.Fields["Code"], sql).ParsedContents));
+		}
+
+		/// <summary>A type with parameters written with a space before its parenthesis, as people write it.</summary>
+		[UIFact]
+		public void ACastTypeMayHaveASpaceBeforeItsParameters()
+		{
+			var unit = Load(Sample).Tables["Unit"];
+			var cast = Assert.IsType<CastScalarNode>(new Layout.Calculation(unit.Fields["Code"], "CAST(unit.siblings AS integer (min 0, max 9))").ParsedContents);
+			Assert.Equal(9L, Convert.ToInt64(((Dalsavik.Libraries.TypeInfo.IntegralTypeInfo)cast.CastResultType).NativeMaxLimit(typeof(long))));
 		}
 
 		[UIFact]
