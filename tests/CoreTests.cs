@@ -37,6 +37,12 @@ namespace Dalsavik.Tests
 		}
 
 		[UIFact]
+		public void FormatControlMayHoldColons()
+		{
+			Assert.Equal("Due at 14:30", Dalsavik.Libraries.Strings.Format(French, KB.K("Due at {0:HH:mm}"), new System.DateTime(2024, 3, 15, 14, 30, 0)));
+		}
+
+		[UIFact]
 		public void RegisteredTranslationIsUsedOnlyForItsKeyAndCulture()
 		{
 			var translator = new SimpleTranslator();

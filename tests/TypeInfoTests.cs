@@ -46,12 +46,29 @@ namespace Dalsavik.Tests
 		}
 
 		[UIFact]
+		public void NumbersAreGroupedAsTheCultureSays()
+		{
+			var ci = (CultureInfo)US.Clone();
+			ci.NumberFormat.NumberGroupSizes = new[] { 3, 0 };
+			var number = new FixedPointTypeInfo(0.01m, null, null, false);
+			Assert.Equal("1234567,890.00", ((TypeTextConversionProvider)number).GetTypeFormatter(ci).Format(1234567890m));
+		}
+
+		[UIFact]
 		public void UnreadableTextIsRejected()
 		{
 			var date = new DateTimeTypeInfo(new TimeSpan(0, 1, 0), null, null, false).GetTypeEditTextHandler(US);
 			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => date.ParseEditText("no such day"));
 			var duration = new IntervalTypeInfo(new TimeSpan(0, 0, 1), null, null, false).GetTypeEditTextHandler(US);
 			Assert.Throws<FormatException>(() => duration.ParseEditText("soon"));
+		}
+
+		[UIFact]
+		public void ImpossibleDayOrOverlongNumberIsRejected()
+		{
+			var date = new DateTimeTypeInfo(new TimeSpan(0, 1, 0), null, null, false).GetTypeEditTextHandler(US);
+			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => date.ParseEditText("Wednesday, April 31, 2024 2:30 PM"));
+			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => date.ParseEditText("9999999999 Jan 5"));
 		}
 	}
 }
