@@ -15,7 +15,7 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// The RDL a TblDrivenReport builds for a two-column table grouped on one column, in the order the report viewer drives it.
 		/// </summary>
-		static XDocument BuildRdl(bool withChildren = false) {
+		static XDocument BuildRdl(bool withChildren = false, TblLeafNode[] mainRecordGroupings = null) {
 			if (Dalsavik.Libraries.Application.Instance == null)
 				OrganizationWindowTests.NewOrganizationApplication();
 			var table = new DBI_Database { Name = "Shop" }.Tables.Add("Item");
@@ -28,7 +28,7 @@ namespace Dalsavik.Tests {
 			TblLeafNode Column(string label, DBI_Path p) => TblColumnNode.New(GeneralKeyBuilder.T(label), p);
 			var rtbl = !withChildren ? new RTblBase() : new RTblBase(RTblBase.SetPrimaryRecord(new DBI_PathToRow(table), Column("Code", code)),
 				RTblBase.SetParentChildInformation(GeneralKeyBuilder.T("Stock"), RTblBase.ColumnsRowType.JoinWithChildren, quantity,
-					new TblLayoutNodeArray(Column("Code", code), Column("Quantity on hand", quantity)), sortingPaths: new[] { quantity }));
+					new TblLayoutNodeArray(Column("Code", code), Column("Quantity on hand", quantity)), mainRecordGroupings, new[] { quantity }));
 			var tbl = new Tbl(table, Tbl.TblIdentification.None, new Tbl.IAttr[] { rtbl }, new TblLayoutNodeArray(Column("Code", code), Column("Quantity", quantity)));
 			var logic = ReportViewLogic.Create(null, null, tbl, new Settings.Container(null), null);
 			var rdl = new RDL.Report();
@@ -87,6 +87,15 @@ namespace Dalsavik.Tests {
 			Assert.Contains(all, e => e.Name.LocalName == "Hidden" && e.Value == "=(Count(Fields!Item_Quantity.Value) = 0)");
 			Assert.Contains(all, e => e.Name.LocalName == "Hidden" && e.Value == "=IsNothing(Fields!Item_Quantity.Value)");
 			Assert.Contains(all, e => e.Name.LocalName == "SortExpression" && e.Value == "=Fields!Item_Quantity.Value");
+		}
+
+		/// <summary>
+		/// An empty list of main record groupings groups as none does: the records still sort and group on the chosen Code.
+		/// </summary>
+		[UIFact]
+		public void ChildRecordsWithNoMainRecordGroupingsKeepTheChosenGrouping() {
+			var all = BuildRdl(true, new TblLeafNode[0]).Descendants().ToList();
+			Assert.Contains(all, e => e.Name.LocalName == "SortExpression" && e.Value.Contains("=Fields!Item_Code.Value"));
 		}
 	}
 }

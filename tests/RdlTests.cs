@@ -45,6 +45,33 @@ namespace Dalsavik.Tests
 		}
 
 		[UIFact]
+		public void StyledTextboxWithoutParagraphsIsWritten()
+		{
+			var r = new Report();
+			var rule = new Textbox();
+			rule.Style.TopBorder.Style = BorderStyle.Solid;
+			r.AddSection().Body.AddReportItem(rule);
+
+			XmlDocument d = r.ValueAsXmlDocument;
+			Assert.NotNull(d.SelectSingleNode("//r:Textbox/r:Style/r:TopBorder", Ns(d)));
+		}
+
+		[UIFact]
+		public void AutoSizeRectangleKeepsFixedWidthsAndSharesTheRest()
+		{
+			var fixedBox = new Textbox(Expression.Field<StringExpr>("Code")) { Width = new Size(2, Size.Units.Inches) };
+			var freeBox = new Textbox(Expression.Field<StringExpr>("Description"));
+			var rectangle = new AutoSizeRectangle();
+			rectangle.AddReportItem(fixedBox);
+			rectangle.AddReportItem(freeBox);
+
+			rectangle.SetWidth(new Size(6, Size.Units.Inches));
+			Assert.Equal(2, fixedBox.Width.Value.Value);
+			Assert.Equal(4, freeBox.Width.Value.Value);
+			Assert.Equal(2, freeBox.Left.Value.Value);
+		}
+
+		[UIFact]
 		public void ExpressionsWriteFunctionsAndOperators()
 		{
 			var category = Expression.Field<LongExpr>("Category");
