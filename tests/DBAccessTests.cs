@@ -287,6 +287,22 @@ namespace Dalsavik.Tests
 			return schema;
 		}
 
+		/// <summary>Rolling back to a checkpoint brings back a row deleted since, with its values.</summary>
+		[UIFact]
+		public void RollingBackACheckpointBringsBackADeletedRow()
+		{
+			var table = new DataTable();
+			table.Columns.Add("Code", typeof(string));
+			DataRow pump = table.Rows.Add("Pump");
+			table.AcceptChanges();
+			var checkpointer = new DataTableCheckpointer(table);
+			var checkpoint = checkpointer.Checkpoint();
+			pump.Delete();
+			checkpointer.Rollback(checkpoint);
+			Assert.NotEqual(DataRowState.Deleted, pump.RowState);
+			Assert.Equal("Pump", Assert.Single(table.Rows.Cast<DataRow>())["Code"]);
+		}
+
 #pragma warning disable CS0618
 		/// <summary>A browser shows columns of linked rows, and of a derived record's base row (TelvaLix's PostalAddress, User, Demand... and their base tables).</summary>
 		[UIFact]
@@ -325,6 +341,28 @@ namespace Dalsavik.Tests
 					browser.SetAllKeepUpdated(true);
 					browser.CurrentPosition = browser.PositionOfId(pump);
 					Assert.Equal("North", code.GetValue());
+				}
+			}
+			finally {
+				db.CloseDatabase();
+			}
+		}
+		/// <summary>A column asked of a browser that is already kept up to date is filled (TelvaLix's browsers adding a column).</summary>
+		[UIFact]
+		public void AColumnAddedToAnUpdatedBrowserIsFilled()
+		{
+			var schema = new ShopSchema();
+			var connection = NewConnection();
+			connection.CreateServer().CreateDatabase(connection, schema).CloseDatabase();
+			var db = new XAFClient(new DBClient.Connection(connection, schema));
+			try {
+				object pump = AddRow(db, schema.Unit, "Pump", 7);
+				using (var browser = new FlattenedNonSchemaPopulatingCursorManager(db, schema.Unit)) {
+					browser.SetRootFilters(SqlExpression.Constant(true));
+					browser.SetAllKeepUpdated(true);
+					var code = browser.GetPathSource(new DBI_Path(schema.Unit.Columns["Code"]));
+					browser.CurrentPosition = browser.PositionOfId(pump);
+					Assert.Equal("Pump", code.GetValue());
 				}
 			}
 			finally {

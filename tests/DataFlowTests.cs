@@ -86,6 +86,20 @@ namespace Dalsavik.Tests
 		}
 
 		[UIFact]
+		public void RowDroppedAtAResetComesBackWhenItPassesAgain()
+		{
+			int least = 2;
+			Browser.FilterSource = new TransformingSource(BoolTypeInfo.Universe, Amount, v => v != null && (int)v > least);
+			least = 6;
+			Sorter.KeyProvider = new KeyProviderFromSources(Name);
+			Assert.Equal("bravo,charlie", Shown());
+			Assert.Null(Browser.PositionOfId(1));
+			Table.Rows.Find(1)["amount"] = 8;
+			Table.AcceptChanges();
+			Assert.Equal("bravo,charlie,delta", Shown());
+		}
+
+		[UIFact]
 		public void KeySearchFindsRunsOfEqualKeys()
 		{
 			Table.Rows.Add(5, null, 3);
