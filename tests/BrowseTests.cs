@@ -25,5 +25,17 @@ namespace Dalsavik.Tests {
 			Assert.Empty(SqlExpression.CompareExpressions(condition, (SqlExpression)control.Value));
 			Assert.Contains("%B%", control.SearchExpressionLongDescription);
 		}
+		/// <summary>
+		/// A single condition, not ended by And true, reads into a row too.
+		/// </summary>
+		[UIFact]
+		public void SearchControlReadsASingleCondition() {
+			var app = OrganizationWindowTests.NewOrganizationApplication();
+			var code = new SearchValue(GeneralKeyBuilder.T("Code"), null, new Libraries.TypeInfo.StringTypeInfo(1, 50, 0, false, false, false));
+			var control = new SearchExpressionControl(app.GetInterface<UIFactory>(), null, new SearchValueProvider(new[] { code }), SearchExpressionControl.Context.Server);
+			control.Value = SqlExpression.CustomLeafNode(code).Like(SqlExpression.Constant("%B%"));
+			Assert.Null(control.ValueStatus);
+			Assert.Contains("%B%", control.SearchExpressionLongDescription);
+		}
 	}
 }
