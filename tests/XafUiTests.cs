@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
@@ -97,6 +98,35 @@ namespace Dalsavik.Tests
 			finally {
 				window.Close();
 			}
+		}
+		/// <summary>
+		/// A group of entries that are all disabled is disabled, with each entry's tip.
+		/// </summary>
+		[UIFact]
+		public void AGroupOfDisabledEntriesIsDisabled()
+		{
+			OrganizationWindowTests.NewOrganizationApplication();
+			var group = new MultiDisablerIfAnyEnabled(new SettableDisablerProperties(null, GeneralKeyBuilder.T("No right"), false), new SettableDisablerProperties(null, GeneralKeyBuilder.T("Not personal"), false));
+			Assert.False(group.Enabled);
+			Assert.NotNull(group.Tip);
+		}
+		/// <summary>
+		/// AddAllFrom takes every item of the other menu, into a context menu and into a submenu.
+		/// </summary>
+		[UIFact]
+		public void AddAllFromTakesEveryItemOfTheOtherMenu()
+		{
+			OrganizationWindowTests.NewOrganizationApplication();
+			var from = new ContextMenu();
+			from.Add(new MenuItem(GeneralKeyBuilder.T("One")));
+			from.Add(new MenuItem(GeneralKeyBuilder.T("Two")));
+			from.Add(new MenuItem(GeneralKeyBuilder.T("Three")));
+			var menu = new ContextMenu();
+			menu.AddAllFrom(from);
+			Assert.Equal(3u, menu.Count);
+			var sub = new SubMenuItem(GeneralKeyBuilder.T("Sub"));
+			sub.AddAllFrom(menu);
+			Assert.Equal(3u, sub.Count);
 		}
 	}
 }
