@@ -27,6 +27,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					progressForm = new ProgressForm(title, nsteps, progressFormInitialized, canCancel);
 					// Open the form and wait for it to be closed
 					progressForm.ShowAppModalAndWait();
+					// However the form was closed, release any thread waiting in Complete
+					progressForm.CompleteEvent.Set();
 					// Dispose of the form once it is closed (in this thread not the parent thread)
 					progressForm.Dispose();
 				});
