@@ -44,7 +44,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 
 		public void CopyAllFromAsToolStripMenuItem (IMenuItemContainer otherContainer) {
-			foreach (ToolStripMenuItem i in ((System.Windows.Forms.MenuStrip) otherContainer).Items) {
+			System.Collections.IEnumerable items = otherContainer is SubToolStripMenuItem
+				? (System.Collections.IEnumerable) ((SubToolStripMenuItem) otherContainer).MenuItemsForSubMenu
+				: ((System.Windows.Forms.MenuStrip) otherContainer).Items;
+			foreach (ToolStripMenuItem i in items) {
 				MenuItemsForSubMenu.Add ((ToolStripMenuItem) i.MakeAsToolStripMenuItem ());
 			}
 		}
