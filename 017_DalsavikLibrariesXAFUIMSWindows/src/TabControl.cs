@@ -444,7 +444,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			var e = new CancelEventArgs();
 			OnSelectionChanging(e);
 			//"When an application processes the TCN_SELCHANGING notification message, the return value determines whether the user can select the tab. Return zero to allow the selection to change or return 1 to prevent the selection from changing." //
-			m.Result = e.Cancel ? IntPtr.Zero : new IntPtr(1);
+			m.Result = e.Cancel ? new IntPtr(1) : IntPtr.Zero;
 		}
 
 		public delegate void SelectionChangingEvent(object sender, CancelEventArgs ea);
