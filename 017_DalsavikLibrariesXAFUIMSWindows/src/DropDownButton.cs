@@ -195,10 +195,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 
 		public System.Drawing.FontFamily FontFamily {
-			// Unlike the other font members, this uses the panel's own font rather than the main
-			// button's.
-			get { return this.Font.FontFamily; }
-			set { this.Font = new Font(value, this.Font.SizeInPoints, this.Font.Style, GraphicsUnit.Point, 0); }
+			get { return this.MainButton.Font.FontFamily; }
+			set { this.MainButton.Font = new Font(value, this.MainButton.Font.SizeInPoints, this.MainButton.Font.Style, GraphicsUnit.Point, 0); }
 		}
 
 		public System.Drawing.Color ForegroundColour {

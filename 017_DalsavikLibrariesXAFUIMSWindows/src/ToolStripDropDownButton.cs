@@ -182,10 +182,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			set => MainButton.Font = new Font(MainButton.Font.FontFamily, value, MainButton.Font.Style, GraphicsUnit.Point, 0);
 		}
 		public FontFamily FontFamily {
-			get => Font.FontFamily;
+			get => MainButton.Font.FontFamily;
 
-			// This sets the panel's own font, whereas size and style are set on MainButton.
-			set => Font = new Font(value, Font.SizeInPoints, Font.Style, GraphicsUnit.Point, 0);
+			// This sets the font of MainButton, as size and style do.
+			set => MainButton.Font = new Font(value, MainButton.Font.SizeInPoints, MainButton.Font.Style, GraphicsUnit.Point, 0);
 		}
 		public Color ForegroundColour {
 			get => MainButton.ForeColor;
