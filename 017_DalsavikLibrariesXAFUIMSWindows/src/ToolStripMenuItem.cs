@@ -51,9 +51,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			return new ToolStripMenuItem(TextKey, Image);
 		}
 		new public ContextMenuStrip GetCurrentParent() {
-			// This cast throws if the current parent is a ToolStrip that is not a
+			// This yields null if the current parent is a ToolStrip that is not a
 			// ContextMenuStrip.
-			return (ContextMenuStrip)base.GetCurrentParent();
+			return base.GetCurrentParent() as ContextMenuStrip;
 		}
 
 		public IMenuItemContainer GetContainer() {
