@@ -147,7 +147,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 						value.Owner.Children = null;
 					pChildren = value;
 					if (pChildren != null) {
-						pChildren.SetManager(Manager, Bars);
+						if (Manager != null)
+							pChildren.SetManager(Manager, Bars);
 						pChildren.Owner = this;
 						if (ShouldBeVisible && Expanded)
 							pChildren.OnVisibleChanged();
@@ -291,6 +292,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 			internal bool ShouldBeVisible {
 				get {
+					if (Manager == null)
+						return false;
 					Node node = this;
 					Node parent = node.Parent;
 					do {
