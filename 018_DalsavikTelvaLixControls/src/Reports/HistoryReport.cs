@@ -71,7 +71,7 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 			if (inflationParameter == null) {
 				// The null check keeps a single Inflation parameter on the Report even if
 				// setupColumns runs again. The value is a fraction, so the default .02 means 2%.
-				inflationParameter = new ReportParameter<double>(Report, "Inflation").SetNullable(false).SetDefaultValue(.02).SetPrompt(KB.K("Inflation rate (%)"));
+				inflationParameter = new ReportParameter<double>(Report, "Inflation").SetNullable(false).SetDefaultValue(.02).SetPrompt(KB.K("Inflation rate (fraction, e.g. 0.02 for 2%)"));
 			}
 			// The header multiplies the rate by 100, so the parameter 0.02 prints as "Inflation
 			// rate = 2%".
