@@ -85,7 +85,7 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 				new StandardReportColumn(KB.K("Priority"), T.LaborOutsideHistoryReport.F.WorkOrderPriority, 100).SetStrikeOutOn(T.LaborOutsideHistoryReport.F.WorkOrderPriorityHidden).SetDefaultHidden(true),
 				new StandardReportColumn(KB.K("Access Code"), T.LaborOutsideHistoryReport.F.WorkOrderAccessCode, 100).SetStrikeOutOn(T.LaborOutsideHistoryReport.F.WorkOrderAccessCodeHidden).SetDefaultHidden(true),
 				new StandardReportColumn(KB.K("Work Category"), T.LaborOutsideHistoryReport.F.WorkOrderWorkCategory, 100).SetStrikeOutOn(T.LaborOutsideHistoryReport.F.WorkOrderWorkCategoryHidden).SetDefaultHidden(true),
-				new StandardReportColumn(KB.K("Project"), T.LaborInsideHistoryReport.F.WorkOrderProject, 100).SetStrikeOutOn(T.LaborOutsideHistoryReport.F.WorkOrderProjectHidden).SetDefaultHidden(true),
+				new StandardReportColumn(KB.K("Project"), T.LaborOutsideHistoryReport.F.WorkOrderProject, 100).SetStrikeOutOn(T.LaborOutsideHistoryReport.F.WorkOrderProjectHidden).SetDefaultHidden(true),
 				new StandardReportColumn(KB.K("Closing Code"), T.LaborOutsideHistoryReport.F.WorkOrderCloseCode, 100).SetStrikeOutOn(T.LaborOutsideHistoryReport.F.WorkOrderCloseCodeHidden).SetDefaultHidden(true),
 				new StandardReportColumn(KB.K("Expense Model"), T.LaborOutsideHistoryReport.F.WorkOrderWorkOrderExpenseModel, 100).SetStrikeOutOn(T.LaborOutsideHistoryReport.F.WorkOrderWorkOrderExpenseModelHidden).SetDefaultHidden(true),
 				new StandardReportColumn(KB.K("Start Date"), T.LaborOutsideHistoryReport.F.WorkOrderStartDateEstimate, 100).SetDefaultHidden(true),
