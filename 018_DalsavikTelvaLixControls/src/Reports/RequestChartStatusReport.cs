@@ -8,7 +8,7 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 		protected override void MakeChartTemplates() {
 			var previousHistory = dsMB.Path.T.RequestStateHistory.F.Id.L.RequestStateHistoryReport.PreviousRequestStateHistoryID.F.RequestStateHistoryID.F.EffectiveDate;
 			// The X value is the interval from this history record's effective date to the
-			// previous record's. Coalesce uses the current time when no previous record exists.
+			// next record's. Coalesce uses the current time when no next record exists.
 			MakeStatusChart(
 				statusGroupingValue: TabularReport.MakeSearchValueFromPath(dsMB.Path.T.RequestStateHistory.F.RequestStateHistoryStatusID), // Defines the Series that will be plotted on the Chart
 				intervalCalculation: TIReports.IntervalDifferenceQueryExpression(new SqlExpression(dsMB.Path.T.RequestStateHistory.F.EffectiveDate), SqlExpression.Coalesce(new SqlExpression(previousHistory), SqlExpression.Now(previousHistory.ReferencedColumn.EffectiveType))) // Defines the X-Axis
