@@ -54,7 +54,7 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 			rightInfoTable.AddRow(KB.K("Make"), Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.UnitMake).SetStrikeOutOn(Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.UnitHidden);
 			rightInfoTable.AddRow(KB.K("Model"), Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.UnitModel).SetStrikeOutOn(Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.UnitHidden);
 			rightInfoTable.AddRow(KB.K("Serial Number"), Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.UnitSerial).SetStrikeOutOn(Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.UnitHidden);
-			rightInfoTable.AddRow(KB.K("Schedule"), Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.ScheduledWorkOrderSchedule).SetStrikeOutOn(Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.ScheduledWorkOrderSchedule);
+			rightInfoTable.AddRow(KB.K("Schedule"), Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.ScheduledWorkOrderSchedule).SetStrikeOutOn(Dalsavik.TelvaLix.Database.dsMB.Schema.T.ScheduledWorkOrderDetailedReport.F.ScheduledWorkOrderScheduleHidden);
 		}
 		#endregion "Basic Report Layout"
 
