@@ -36,8 +36,9 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 					// A null variable means no logo was configured. Skip decoding rather than
 					// build a stream over no bytes.
 					if (ds.V.CompanyLogo.IsNull == false) {
-						using (var stream = new MemoryStream(ds.V.CompanyLogo.Value))
-							return Image.FromStream(stream);
+						// The image reads from this stream for its whole lifetime, so it stays open.
+						var stream = new MemoryStream(ds.V.CompanyLogo.Value);
+						return Image.FromStream(stream);
 					}
 				}
 				return null;
