@@ -122,7 +122,7 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 				effectiveDateAndCategoryHorizontalList.AddCell(TablixCell.Blank(), 200);
 
 				footerrow = new TableRow(report.PerElementGrouping.Body, new TablixCell(effectiveDateAndCategoryHorizontalList, -1));
-				footerrow.Visibility.Hidden = IsDemand_ & !cond_ & !showDurationEstimates.FirstValue | !cond_ & quantity_.IsNull;
+				footerrow.Visibility.Hidden = IsDemand_ & cond_ & !showDurationEstimates.FirstValue | !cond_ & quantity_.IsNull;
 				effectiveDateAndCategoryHorizontalList.Filters.Add(new Filter(Field<Expression>(dsMB.Schema.T.WorkOrderFormReport.F.ResourceCategory), Relation.NotEqual, Expression.Null));
 			}
 #endif
