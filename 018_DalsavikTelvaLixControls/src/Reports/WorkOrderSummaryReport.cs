@@ -37,7 +37,7 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 				new StandardReport.StandardReportColumn(KB.K("Unit Description"), dsMB.Schema.T.WorkOrderFormReport.F.UnitDesc, 300).SetStrikeOutOn(dsMB.Schema.T.WorkOrderFormReport.F.UnitHidden).SetDefaultHidden(true),
 				new StandardReport.StandardReportColumn(KB.K("Unit Category"), dsMB.Schema.T.WorkOrderFormReport.F.UnitCategory, 100).SetStrikeOutOn(dsMB.Schema.T.WorkOrderFormReport.F.UnitCategoryHidden).SetDefaultHidden(true),
 				new StandardReport.StandardReportColumn(KB.K("Unit Comments"), dsMB.Schema.T.WorkOrderFormReport.F.UnitComment, 300).SetDefaultHidden(true),
-				new StandardReport.StandardReportColumn(KB.K("Unit Access Code"), dsMB.Schema.T.WorkOrderFormReport.F.UnitAssetCode, 100).SetStrikeOutOn(dsMB.Schema.T.WorkOrderFormReport.F.UnitAccessCodeHidden).SetDefaultHidden(true),
+				new StandardReport.StandardReportColumn(KB.K("Unit Access Code"), dsMB.Schema.T.WorkOrderFormReport.F.UnitAccessCode, 100).SetStrikeOutOn(dsMB.Schema.T.WorkOrderFormReport.F.UnitAccessCodeHidden).SetDefaultHidden(true),
 				new StandardReport.StandardReportColumn(KB.K("Unit Tag"), dsMB.Schema.T.WorkOrderFormReport.F.UnitExternalTag, 100).SetDefaultHidden(true),
 				new StandardReport.StandardReportColumn(KB.K("Description"), dsMB.Schema.T.WorkOrderFormReport.F.WorkOrderDescription, 300).SetDefaultHidden(true),
 				new StandardReport.StandardReportColumn(KB.K("State"), dsMB.Schema.T.WorkOrderFormReport.F.WorkOrderCurrentState, 100).SetStrikeOutOn(dsMB.Schema.T.WorkOrderFormReport.F.WorkOrderCurrentStateHidden),
