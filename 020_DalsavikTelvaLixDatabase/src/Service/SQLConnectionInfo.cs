@@ -182,7 +182,7 @@ namespace Dalsavik.TelvaLix.Database.Service {
         private static string globalName(string ds) {  //sanitize data source
             int commaIndex = ds.IndexOf(',');  // port must be proceeded by Server\Instance,Port eg server23,1434
             int instanceIndex = ds.IndexOf('\\');  // find the instance separator eg \SQLExpress
-            int serverEndIndex = commaIndex < 0 ? instanceIndex : commaIndex;//if comma index found, use that instead
+            int serverEndIndex = (instanceIndex >= 0 && (commaIndex < 0 || instanceIndex < commaIndex)) ? instanceIndex : commaIndex;//use whichever separator comes first
             serverEndIndex = serverEndIndex < 0 ? ds.Length : serverEndIndex;  //not found, so use the entire string length
 
             // With no colon, IndexOf returns -1, so the start becomes 0.
