@@ -27,7 +27,7 @@ namespace Dalsavik.TelvaLix.Database.Service {
 		public SQLConnectionInfo ConnectionInfo;
 
 		/// <summary>
-		/// Comparisons ignore case, so an incoming value differing only in letter case leaves the
+		/// Comparisons other than the password's ignore case, so an incoming value differing only in letter case leaves the
 		/// current one in place. Returns a copy of this struct after the update.
 		/// </summary>
 		public ServiceParms UpdateWith(ServiceParms n) {
@@ -39,7 +39,7 @@ namespace Dalsavik.TelvaLix.Database.Service {
 				MBVersion = n.MBVersion;
 			if (string.Compare(ServiceUserid, n.ServiceUserid, true) != 0)
 				ServiceUserid = n.ServiceUserid;
-			if (string.Compare(ServicePassword, n.ServicePassword, true) != 0)
+			if (string.CompareOrdinal(ServicePassword, n.ServicePassword) != 0)
 				ServicePassword = n.ServicePassword;
 			// When ConnectionInfo is already set, n.ConnectionInfo must be non-null.
 			if (ConnectionInfo == null || ConnectionInfo.ConnectionString != n.ConnectionInfo.ConnectionString)
