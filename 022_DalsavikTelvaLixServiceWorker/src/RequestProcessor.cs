@@ -552,11 +552,12 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 							rsm.Rollback(rollback);
 
 							InterpretedDbException exI = ex as InterpretedDbException;
-							// The row is marked PNoRequestors before retrying. If all attempts hit
-							// conflicts, that state is what the final Update saves.
+							// If all attempts hit conflicts, the last one marks the row PNoRequestors
+							// and queues the reply, and the final Update saves that state.
 							if (exI != null && exI.InterpretedErrorCode == InterpretedDbExceptionCodes.ViolationUniqueConstraint) {
 								// Remain ready to re-try this in case of a request number conflict
-								SetNoRequestor(emailRequestRow, fromAddress.Address, message, ex);
+								if (retryCount <= 1)
+									SetNoRequestor(emailRequestRow, fromAddress.Address, message, ex);
 								continue;
 							}
 							emailRequestRow.SetRequestIDNull();
