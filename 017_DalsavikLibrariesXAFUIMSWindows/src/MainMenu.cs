@@ -68,7 +68,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				if (value != uint.MaxValue && base.MenuItems[(int)value].DefaultItem)
 					return;
 				for (int i = base.MenuItems.Count; --i >= 0;)
-					((CommandMenuItem)base.MenuItems[i]).DefaultItem = false;
+					base.MenuItems[i].DefaultItem = false;
 				if (value != uint.MaxValue)
 					base.MenuItems[(int)value].DefaultItem = true;
 			}

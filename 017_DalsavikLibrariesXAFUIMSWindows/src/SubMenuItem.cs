@@ -45,9 +45,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				MenuItemsForSubMenu.Add((MenuItem)item.MakeAsMenuItem());
 		}
 		public void CopyAllFromAsToolStripMenuItem(IMenuItemContainer otherContainer) {
-			// The source must be a Windows Forms MenuStrip, and each strip item is converted to a
+			// The source is a Windows Forms MenuStrip or strip submenu, and each strip item is converted to a
 			// classic item.
-			foreach (ToolStripMenuItem item in ((System.Windows.Forms.MenuStrip)otherContainer).Items)
+			foreach (ToolStripMenuItem item in (otherContainer is ToolStripDropDownItem
+					? ((ToolStripDropDownItem)otherContainer).DropDownItems
+					: ((System.Windows.Forms.MenuStrip)otherContainer).Items))
 				MenuItemsForSubMenu.Add((MenuItem)item.MakeAsMenuItem());
 		}
 		public uint Count {
@@ -60,12 +62,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		public uint DefaultItemIndex {
 			set {
-				// uint.MaxValue clears the default. Every child must be a CommandMenuItem, or the
-				// reset loop throws.
+				// uint.MaxValue clears the default.
 				if (value != uint.MaxValue && MenuItemsForSubMenu[(int)value].DefaultItem)
 					return;
 				for (int i = MenuItemsForSubMenu.Count; --i >= 0; )
-					((CommandMenuItem)MenuItemsForSubMenu[i]).DefaultItem = false;
+					MenuItemsForSubMenu[i].DefaultItem = false;
 				if (value != uint.MaxValue)
 					MenuItemsForSubMenu[(int)value].DefaultItem = true;
 			}
