@@ -44,10 +44,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 
 		public void CopyAllFromAsToolStripMenuItem (IMenuItemContainer otherContainer) {
-			System.Collections.IEnumerable items = otherContainer is SubToolStripMenuItem
-				? (System.Collections.IEnumerable) ((SubToolStripMenuItem) otherContainer).MenuItemsForSubMenu
-				: ((System.Windows.Forms.MenuStrip) otherContainer).Items;
-			foreach (ToolStripMenuItem i in items) {
+			foreach (ToolStripMenuItem i in (otherContainer is SubToolStripMenuItem
+					? ((SubToolStripMenuItem) otherContainer).MenuItemsForSubMenu
+					: ((System.Windows.Forms.MenuStrip) otherContainer).Items)) {
 				MenuItemsForSubMenu.Add ((ToolStripMenuItem) i.MakeAsToolStripMenuItem ());
 			}
 		}

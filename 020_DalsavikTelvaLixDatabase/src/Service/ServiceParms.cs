@@ -27,8 +27,8 @@ namespace Dalsavik.TelvaLix.Database.Service {
 		public SQLConnectionInfo ConnectionInfo;
 
 		/// <summary>
-		/// Comparisons other than the password's ignore case, so an incoming value differing only in letter case leaves the
-		/// current one in place. Returns a copy of this struct after the update.
+		/// Comparisons other than the password's ignore case, so an incoming value differing only in
+		/// letter case leaves the current one in place. Returns a copy of this struct after the update.
 		/// </summary>
 		public ServiceParms UpdateWith(ServiceParms n) {
 			if (string.Compare(ServiceComputer, n.ServiceComputer, true) != 0)
