@@ -9,7 +9,7 @@ using Dalsavik.TelvaLix.Database;
 namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
 	/// The state history of a kind of record as its editors and browsers show it (TIWorkOrder.WorkOrderHistoryTable is the
-	/// work orders' one, which TIWorkOrder.10.cs builds): the history table, the state flag that lets a record's own fields be changed,
+	/// work orders' one, which TIWorkOrder.Initialization.cs builds): the history table, the state flag that lets a record's own fields be changed,
 	/// and the editors of a new history record and of the one that closes the record.
 	/// </summary>
 	public class StateHistoryUITable {

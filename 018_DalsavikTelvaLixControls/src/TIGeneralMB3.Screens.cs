@@ -54,7 +54,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		/// <summary>
 		/// A saved set of settings (a user's or the default ones) under its settings name (the settings panel of
-		/// TIGeneralMB3.8's UserSettingsTbl tree, which takes its place once .8 builds).
+		/// TIGeneralMB3.Administration.cs's UserSettingsTbl tree, which takes its place once that file builds).
 		/// </summary>
 		static Tbl SettingsTbl() {
 			return new Tbl(dsMB.Schema.T.Settings, TId.Settings, new Tbl.IAttr[] { AdminGroup,
@@ -69,7 +69,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		}
 		/// <summary>
 		/// The database history: each upgrade, backup and maintenance run with what it reported (the editor of
-		/// TIGeneralMB3.8's DatabaseHistoryTbl, which takes its place once .8 builds).
+		/// TIGeneralMB3.Administration.cs's DatabaseHistoryTbl, which takes its place once that file builds).
 		/// </summary>
 		static Tbl DatabaseManagementTbl() {
 			return new Tbl(dsMB.Schema.T.DatabaseHistory, TId.DatabaseManagement, new Tbl.IAttr[] { AdminGroup,

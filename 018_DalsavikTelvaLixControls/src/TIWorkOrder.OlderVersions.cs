@@ -20,7 +20,7 @@ namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
 	/// The older version of TIWorkOrder's creators and list columns: field initializers through the TelvaLixViewInfo screen
 	/// factory and the older list column API (ListColumnLabeller, ListColumnSource...). TIWorkOrder's static constructor
-	/// (TIWorkOrder.10.cs) assigns the same fields with the current API; this text is kept, left out of the build.
+	/// (TIWorkOrder.Initialization.cs) assigns the same fields with the current API; this text is kept, left out of the build.
 	/// </summary>
 	public partial class TIWorkOrder : TIGeneralMB3 {
 		public static

@@ -11,7 +11,7 @@ using static Dalsavik.TelvaLix.Database.dsMB;
 namespace Dalsavik.TelvaLix.Controls {
 	/// <summary>
 	/// The work order screens' factory that TIWorkOrder's first-commit initializers name (TIWorkOrder.OlderVersions.cs): the creators
-	/// of the TIWorkOrder fields that its static constructor (TIWorkOrder.10.cs) does not assign.
+	/// of the TIWorkOrder fields that its static constructor (TIWorkOrder.Initialization.cs) does not assign.
 	/// </summary>
 	public static class TelvaLixViewInfo {
 		static SqlExpression StateIs(DBI_Path filterFlag) {
@@ -58,7 +58,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		};
 		/// <summary>
 		/// The cost the demand editor calculates for a new demand of template t: its quantity (one for a miscellaneous cost) at the resource's rate
-		/// (TIWorkOrder.5, .6), or for an item what its storage assignment has available at the on hand value and the rest at the item's price (TIWorkOrder.4).
+		/// (TIWorkOrder.DemandLaborAndOtherWorkEditors.cs, TIWorkOrder.ChargebackLineAndDemandEditors.cs), or for an item what its storage assignment has available at the on hand value and the rest at the item's price (TIWorkOrder.DemandItemEditor.cs).
 		/// </summary>
 		decimal? Estimate(DBI_Table template, DBI_Path rate, System.Data.DataRow t) {
 			var L = Path.T.DemandItemTemplate.F.ItemLocationID.F;
@@ -173,7 +173,7 @@ namespace Dalsavik.TelvaLix.Controls {
 				), actions);
 		}
 		/// <summary>
-		/// A work order's demands, each kind edited in the demand editor the program registers (TIWorkOrder.10.cs), by its resource's code.
+		/// A work order's demands, each kind edited in the demand editor the program registers (TIWorkOrder.Initialization.cs), by its resource's code.
 		/// </summary>
 		static readonly DelayedCreateTbl WorkOrderResourceDemandTbl = new DelayedCreateTbl(() => {
 			object codeId = KB.I("WorkOrderResourceDemandCodeId");
@@ -227,7 +227,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			return new Tbl(Schema.T.WorkOrderTemplate, TId.Task, new Tbl.IAttr[] { xyzzy.SchedulingGroup, new ETbl() }, new TblLayoutNodeArray(DetailsTabNode.New(nodes.ToArray())), inits);
 		}
 		/// <summary>
-		/// A new state history record of a work order (close: moving it to the Closed state), dated now: TIWorkOrder.16's editor.
+		/// A new state history record of a work order (close: moving it to the Closed state), dated now: TIWorkOrder.AssignedBrowsersAndTasks.cs's editor.
 		/// </summary>
 		static Tbl WorkOrderStateHistoryEditTbl(TblLayoutNodeArray nodes, bool close) {
 			return WorkOrderStateHistory(nodes, close);

@@ -10,7 +10,7 @@ using Dalsavik.Libraries.XAF.UI;
 using Dalsavik.TelvaLix.Database;
 
 namespace Dalsavik.TelvaLix.Controls {
-	// Left out of the build for good: TIWorkOrder.7.cs from ChargebackEditTbl on, written on another UI framework version (TCol, TblAttr,
+	// Left out of the build for good: TIWorkOrder.DemandTemplateEditors.cs's older text from ChargebackEditTbl on, written on another UI framework version (TCol, TblAttr,
 	// StringsArea*, BlockTbl, Browsette, ObjectTranslations) and on schema fields the schema lacks; the first commit's text, moved aside.
 	public partial class TIWorkOrder : TIGeneralMB3 {
 
