@@ -38,7 +38,6 @@ namespace Dalsavik.TelvaLix.Controls {
 		#endregion
 
 		#region SelectBy, colorsets, and Layouts for various node types
-		// EGP 1582
 		private static Key StateHistoryKey = KB.K( "State History" );
 		public static readonly TIReports.FieldSelect ShowXID=new TIReports.FieldSelect(KI.ID, !AsFilter, false);
 		/// <summary>
@@ -50,7 +49,6 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static readonly TIReports.FieldSelect ShowAll= new TIReports.FieldSelect(new KeyValuePair<Key, bool>(KI.AllDetails, true), !AsFilter, true);
 		private static readonly TIReports.FieldSelect ShowXIDAndUOM=new TIReports.FieldSelect(KI.UOM, !AsFilter, false, KI.ID);
 		private static readonly TIReports.FieldSelect ShowXIDAndOnHand=new TIReports.FieldSelect(KI.OnHand, !AsFilter, false, KI.ID);
-		// EGP 1582
 		private static readonly TIReports.FieldSelect ShowXIDAndCurrentStateHistoryState = new TIReports.FieldSelect( new KeyValuePair<Key, bool>[] { new KeyValuePair<Key, bool>( KI.ID, true ), new KeyValuePair<Key, bool>( KI.CurrentStateHistoryState, true ), new KeyValuePair<Key, bool>( StateHistoryKey, true ) }, !AsFilter, true, !throughCombiningWithOr );
 		private static readonly TIReports.FieldSelect ShowSalesContactBusPhoneEmail=new TIReports.FieldSelect(new KeyValuePair<Key, bool>[] {new KeyValuePair<Key, bool>(KI.SalesContact, true), new KeyValuePair<Key, bool>(KI.SalesBusinessPhone, true), new KeyValuePair<Key, bool>(KI.SalesEmail, true)}, !AsFilter, true, false, !throughCombiningWithOr);
 		private static readonly TIReports.FieldSelect ShowServiceContactBusPhoneEmail=new TIReports.FieldSelect(new KeyValuePair<Key, bool>[] {new KeyValuePair<Key, bool>(KI.ServiceContact, true), new KeyValuePair<Key, bool>(KI.ServiceBusinessPhone, true), new KeyValuePair<Key, bool>(KI.ServiceEmail, true)}, !AsFilter, true, false, !throughCombiningWithOr);
@@ -112,8 +110,8 @@ namespace Dalsavik.TelvaLix.Controls {
 		supplied to the CreateReport method to distinguish among multiple possible versions of the Report.
 		*/
 
-		//MB-59 Request reports and charts
-		static public Tbl RequestFormReport;	// Request Form obsolete EGP12190
+		//Request reports and charts
+		static public Tbl RequestFormReport;	// Request Form obsolete
 		public static Tbl RequestNewFormReport;
 		public static Tbl RequestInProgressFormReport;
 		public static Tbl RequestInProgressAndAssignedFormReport;
@@ -134,28 +132,27 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl RequestChartCount;
 		public static Tbl RequestChartAverageDuration;
 		public static Tbl RequestChartLifetime;
-		// EGP 1582
 		public static Tbl RequestStateHistory;
 		public static Tbl RequestStateHistorySummary;
 		public static Tbl RequestChartStatus;
 
-		//MB-58 Unit reports (Replacement Report #1).
+		//Unit reports (Replacement Report #1).
 		public static DelayedCreateTbl UnitReport;
 		public static DelayedCreateTbl UnitSummary;
 		// Report to show active cost-tracked (non-meter) parts on a hierarchic unit (Replacement Report #2)
 		public static Tbl UnitParts;
 		// Report to show active meters on a hierarchic unit (Replacement Report #2)
-		public static Tbl UnitMeters;		// EGP12191 Obsoleted (use UnitMeter with a MeterClass restriction)
-		public static Tbl MeterReadingHistory;	// EGP12170
+		public static Tbl UnitMeters;		// Obsoleted (use UnitMeter with a MeterClass restriction)
+		public static Tbl MeterReadingHistory;
 		// Report to show maintenance history of selected unites
-		public static Tbl UnitMaintenanceHistory;	// EGP12183
+		public static Tbl UnitMaintenanceHistory;
 		public static Tbl MeterClassReport;
 
 		//Service Contract Reports
 		public static Tbl ServiceContractReport;		// list details of all working contracts
 		public static Tbl ServiceContractSummaryReport;	// OBSOLETE: Service Contract summary
 
-		//MB-59 Specifications and Purchase Order reports and charts
+		//Specifications and Purchase Order reports and charts
 		public static Tbl SpecificationFormReport;	// single ItemPrice form
 		public static Tbl PurchaseOrderFormReport;
 		public static Tbl PurchaseOrderDraftFormReport;
@@ -175,7 +172,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl POChartCount;
 		public static Tbl POChartAverageDuration;
 		public static Tbl POChartLifetime;
-		public static Tbl MiscellaneousReport;	// Miscellaneous Reports: removed EGP1567 - all related work done in EGP461
+		public static Tbl MiscellaneousReport;	// Miscellaneous Reports: removed
 		public static Tbl PurchaseOrderTemplateReport;	// obsolete!
 		public static Tbl InventoryOnOrder;	// Inventory on Order to list quantities by storage location for POs that have not been fulfilled (by closure, void, or receipt of delivery)
 
@@ -191,7 +188,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl POStateHistory;
 		public static Tbl POStateHistorySummary;
 
-		//MB-64 Item reports and charts
+		//Item reports and charts
 		public static Tbl POChartStatus;
 		public static Tbl ItemReport;
 		public static Tbl ItemPricing;
@@ -206,7 +203,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl ItemAdjustmentCodeReport;
 		public static Tbl InventoryIssue;
 		public static Tbl ItemIssueCodeReport;
-		//MB-65 Forecasting Reports and Charts
+		//Forecasting Reports and Charts
 
 		public static Tbl MaintenanceTimings;
 		public static Tbl ScheduledWorkOrderReport;	// Report work orders in the forecast
@@ -216,7 +213,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl MaintenanceForecast;
 		public static DelayedCreateTbl UnitReplacementSchedule;	// #3
 
-		//MB-60 Work Order reports and charts
+		//Work Order reports and charts
 		public static Tbl WorkOrderFormReport;
 		public static Tbl WorkOrderDraftFormReport;
 		public static Tbl WorkOrderOpenFormReport;	//actually OpenAndOpened
@@ -302,8 +299,8 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl BillableRequestorReport;
 		//Legacy Reports
 		public static Tbl LocationReport;	// OBSOLETE??
-		public static Tbl PermanentStorageReport;	// MB-380
-		public static Tbl TemporaryStorageReport;	// MB-380
+		public static Tbl PermanentStorageReport;
+		public static Tbl TemporaryStorageReport;
 		public static Tbl ContactReport;	// OBSOLETE??
 		public static Tbl VendorReport;	// OBSOLETE??
 		// Email Requests
@@ -318,13 +315,12 @@ namespace Dalsavik.TelvaLix.Controls {
 		public static Tbl BackupFileReport;
 
 		//Admin Reports
-		public static Tbl ExpenseCategoryReport;	// MB-55
-		public static Tbl ExpenseModelReport;	// MB-54
+		public static Tbl ExpenseCategoryReport;
+		public static Tbl ExpenseModelReport;
 		//Accounting reports
 		public static Tbl AccountingLedgerReport;
 		public static Tbl AccountingTransactionReport;
 
-		// MB-524 - EGP 8196
 		// Helper functions to use when coding per-Report lists of child records to show.
 
 		//! Produce a TblLayoutNode that implements the standard HHMM column style
@@ -336,7 +332,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			return TblColumnNode.New(p, attr.ToArray());
 		}
 		/// <summary>
-		/// Map the given UnitOfMeasure text to a value possibly representing two correlated quantities (EGP356)
+		/// Map the given UnitOfMeasure text to a value possibly representing two correlated quantities
 		/// with the combination of their UOM.
 		/// </summary>
 		/// <param name="longQuantityExpression">The expression for the secondary quantity, e.g. Miles, Km</param>
@@ -356,7 +352,7 @@ namespace Dalsavik.TelvaLix.Controls {
 
 		/// <summary>
 		/// Return a TblLeafNode that correctly forms the two-payload value from the given two quantities
-		/// of different base units, omitting any UOM (EGP356).
+		/// of different base units, omitting any UOM.
 		/// </summary>
 		/// <param name="label">The Key for the label for the column for the quantity</param>
 		/// <param name="longQuantityExpression">The secondary quantity, e.g. Miles, Km</param>
@@ -403,7 +399,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// Return a TblLeafNode that correctly forms the two-payload unit cost value from the given two quantities
 		/// of different base units divided into the given costCalculation (which presumably relates to a cost of
 		/// a quantity of the longQuantityExpression, and which is formatted according to the cost type), omitting any
-		/// UOM (EGP356) which may be accompanied by a /unit of the longQuantityExpression.
+		/// UOM which may be accompanied by a /unit of the longQuantityExpression.
 		/// E.g. Cost $X.XX / Time and/or Cost $X.XX / LongQuantity
 		/// Omits any division by zero errors that would otherwise occur from rates.
 		/// </summary>
