@@ -15,7 +15,7 @@ using dbiMB = Dalsavik.TelvaLix.Database.dsMB;
 // All of the Tbl entities for TIGeneralMB3
 namespace Dalsavik.TelvaLix.Controls {
 	public partial class TIGeneralMB3 : xyzzy {
-		private sealed partial class aw {
+		private sealed partial class AssignmentOverview {
 			/// <summary>
 			/// Dashboard table over AttentionStatus, narrowed to the row whose UserID equals the
 			/// signed-in user. It holds three tiles, one each for requests, work orders and
@@ -27,7 +27,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			/// charts are wrapped in DelayedCreateTbl, so each histogram table is built only when
 			/// its browsette needs it, not when this dashboard table is built.
 			/// </summary>
-			internal global::Dalsavik.Libraries.Presentation.Tbl wc( ) => new global::Dalsavik.Libraries.Presentation.Tbl( dbiMB.Schema.T.AttentionStatus, TId.MyAssignmentOverview,
+			internal global::Dalsavik.Libraries.Presentation.Tbl MyAssignmentOverviewTbl( ) => new global::Dalsavik.Libraries.Presentation.Tbl( dbiMB.Schema.T.AttentionStatus, TId.MyAssignmentOverview,
 			new global::Dalsavik.Libraries.Presentation.Tbl.IAttr[ ] {
 			xyzzy.AssignmentsGroup, new global::Dalsavik.Libraries.Presentation.BTbl(
 												BTbl.ExpressionFilter( new SqlExpression( dbiMB.Path.T.AttentionStatus.F.UserID ).Eq(

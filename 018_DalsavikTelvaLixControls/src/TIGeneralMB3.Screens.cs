@@ -12,7 +12,7 @@ namespace Dalsavik.TelvaLix.Controls {
 		/// The signed-in user's assignment status: the My Assignment Overview dashboard.
 		/// </summary>
 		static Tbl AssignmentStatusTbl() {
-			return new aw().wc();
+			return new AssignmentOverview().MyAssignmentOverviewTbl();
 		}
 		/// <summary>
 		/// A group charting the work orders of the histogram table by work end date: preventive and corrective, each with
