@@ -41,22 +41,22 @@ namespace Dalsavik.TelvaLix.Controls {
 			// the inflation columns as fractions.
 			SqlExpression one = SqlExpression.Constant(1.0m, new PercentTypeInfo(1.0m, 1.0m, false));
 			// This is the yearly growth factor, one plus the chosen rate.
-			SqlExpression oneAndHalfPercent = one
+			SqlExpression growthFactor = one
 				.Plus(SqlExpression.CustomLeafNode(percentParam));
 			// The exponent is elapsed time since the cost basis divided by a year of 365 days 6
 			// hours (365.25 days), so partial years compound fractionally. At 2% over two years
 			// the factor is 1.02^2 = 1.0404.
-			SqlExpression inflateLifetIme = SqlExpression.Call(PowerCallee.Instance, oneAndHalfPercent, SqlExpression.Call(IntervalRatioCallee.Instance, new SqlExpression(T.Unit.F.Id.L.UnitReport.UnitID.F.TimeSinceCostBasis), SqlExpression.Constant(new TimeSpan(365, 6, 0, 0))));
+			SqlExpression inflateLifetime = SqlExpression.Call(PowerCallee.Instance, growthFactor, SqlExpression.Call(IntervalRatioCallee.Instance, new SqlExpression(T.Unit.F.Id.L.UnitReport.UnitID.F.TimeSinceCostBasis), SqlExpression.Constant(new TimeSpan(365, 6, 0, 0))));
 			// This uses the same compounding as the line above, but over the life remaining after
 			// the cost basis, which projects the cost to end of life.
-			SqlExpression inflateEOL = SqlExpression.Call(PowerCallee.Instance, oneAndHalfPercent, SqlExpression.Call(IntervalRatioCallee.Instance, new SqlExpression(T.Unit.F.Id.L.UnitReport.UnitID.F.LifetimeAfterCostBasis), SqlExpression.Constant(new TimeSpan(365, 6, 0, 0))));
+			SqlExpression inflateEOL = SqlExpression.Call(PowerCallee.Instance, growthFactor, SqlExpression.Call(IntervalRatioCallee.Instance, new SqlExpression(T.Unit.F.Id.L.UnitReport.UnitID.F.LifetimeAfterCostBasis), SqlExpression.Constant(new TimeSpan(365, 6, 0, 0))));
 			// The end-of-life cost is cast to the cost basis type for the same reason as the
 			// current replacement cost.
 			SqlExpression inflationEOL = inflateEOL.Times(new SqlExpression(T.Unit.F.Id.L.UnitReport.UnitID.F.CostBasis)).Cast(Schema.T.UnitReport.F.CostBasis.EffectiveType);
 			// The cost basis is scaled by the to-date factor and cast back to the cost basis type,
 			// so the result keeps currency formatting and sums in the footer. For example, 1000 ×
 			// 1.0404 gives 1040.40.
-			SqlExpression inflationToDate = inflateLifetIme.Times(new SqlExpression(T.Unit.F.Id.L.UnitReport.UnitID.F.CostBasis)).Cast(Schema.T.UnitReport.F.CostBasis.EffectiveType);
+			SqlExpression inflationToDate = inflateLifetime.Times(new SqlExpression(T.Unit.F.Id.L.UnitReport.UnitID.F.CostBasis)).Cast(Schema.T.UnitReport.F.CostBasis.EffectiveType);
 			// The bar-code column shares the external tag's key context, so it is labelled and
 			// grouped with that tag.
 			SameKeyContextAs unitSorting = new SameKeyContextAs(T.Unit.F.RelativeLocationID.F.ExternalTag.Key());
@@ -98,7 +98,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					, TblColumnNode.New(T.Unit.F.Id.L.UnitReport.UnitID.F.EndOfLife, DefaultShowInDetailsCol.Show())
 					, TblColumnNode.New(T.Unit.F.TypicalLife)
 					, TblColumnNode.New(T.Unit.F.Id.L.UnitReport.UnitID.F.LifetimeAfterCostBasis)
-					, TblServerExprNode.New((KB.K("Inflation to date")), inflateLifetIme.Minus(one))
+					, TblServerExprNode.New((KB.K("Inflation to date")), inflateLifetime.Minus(one))
 					, TblServerExprNode.New((KB.K("Inflation to end of life")), inflateEOL.Minus(one))
 					, TblServerExprNode.New((KB.K("Current replacement cost")), inflationToDate, DefaultShowInDetailsCol.Show(), FooterAggregateCol.Sum())
 					, TblServerExprNode.New((KB.K("End of life replacement cost")), inflationEOL, DefaultShowInDetailsCol.Show(), FooterAggregateCol.Sum())
