@@ -552,7 +552,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// The section holds a single row, labelled Current, that carries every requested state
 			// history field.
 			Presentation.TblRowNode[] HistoryFields = new Presentation.TblRowNode[] {
-				Presentation.TblRowNode.New((Key)KB.K("Current"), new Presentation.TblLayoutNode.ICtorArg[] { Presentation.DCol.Normal, Presentation.ECol.Normal }, stateHistoryDetails.ToArray())
+				Presentation.TblRowNode.New(KB.K("Current"), new Presentation.TblLayoutNode.ICtorArg[] { Presentation.DCol.Normal, Presentation.ECol.Normal }, stateHistoryDetails.ToArray())
 			};
 			return Presentation.TblMultiColumnNode.New(resultArgs, resultColHeaders, HistoryFields);
 

@@ -226,14 +226,14 @@ namespace Dalsavik.TelvaLix.Controls {
 			// labelled Built-in. A row linked through CustomRoleID is labelled Custom.
 			var sec = new RecordTypeClassifierByLinkages(true,
 					new Tuple<DBI_Path, Key>(SecurityRoleAndUserRoleReport.F.RolePrincipalID.F.RoleID, /*RES <Role>*/
-							(Key)KB.K("Built-in")),
+							KB.K("Built-in")),
 					new Tuple<DBI_Path, Key>(SecurityRoleAndUserRoleReport.F.RolePrincipalID.F.CustomRoleID,/*RES <Role>*/
-							(Key)KB.K("Custom"))
+							KB.K("Custom"))
 			);
 			// The "Type" label is built in the same key context as the RoleID path. This keeps the
 			// column's caption consistent with the other role columns.
 			return TblServerExprNode.New(
-						TIReports.SameKeyContextAs.K(/*RES <Role>*/(Key)KB.K("Type"), SecurityRoleAndUserRoleReport.F.RolePrincipalID.F.RoleID),
+						TIReports.SameKeyContextAs.K(/*RES <Role>*/KB.K("Type"), SecurityRoleAndUserRoleReport.F.RolePrincipalID.F.RoleID),
 						sec.RecordTypeExpression, Fmt.SetEnumText(sec.EnumValueProvider), effect.ShowIfOneOf(ShowAll)
 			);
 		}

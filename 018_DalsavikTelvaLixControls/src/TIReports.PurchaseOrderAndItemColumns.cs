@@ -120,7 +120,7 @@ namespace Dalsavik.TelvaLix.Controls {
 						  PurchaseOrderStateHistoryColumns(purchaseOrder.F.CurrentPurchaseOrderStateHistoryID),
 						  CodeDescColumnBuilder.New(purchaseOrder.F.ShippingModeID, FieldSelectMethods.XIDIfOneOf(effect, ShowForPurchaseOrder)),
 						  TblQueryValueNode.New(
-							   ((DBI_Path)purchaseOrder.F.ShipToLocationID).Key(),
+							   purchaseOrder.F.ShipToLocationID.Key(),
 							   LocationDetailExpression(purchaseOrder.F.ShipToLocationID.PathToReferencedRow, true),
 							   Fmt.SetFontStyle(FontStyle.Bold),
 							   FieldSelectMethods.ShowIfOneOf(effect, ShowForPurchaseOrder)

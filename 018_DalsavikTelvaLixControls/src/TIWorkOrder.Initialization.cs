@@ -222,11 +222,11 @@ namespace Dalsavik.TelvaLix.Controls {
 
 			// These keys are derived from the column paths, so each of these list columns is
 			// identified by the key of the field it shows.
-			DemandedColumnKey = ((DBI_Path)Database.dsMB.Path.T.DemandItem.F.Quantity).Key();
-			OrderedQuantityColumnKey = ((DBI_Path)Database.dsMB.Path.T.DemandLaborOutside.F.OrderQuantity).Key();
-			DemandedCostColumnKey = ((DBI_Path)Database.dsMB.Path.T.Demand.F.CostEstimate).Key();
-			ActualColumnKey = ((DBI_Path)Database.dsMB.Path.T.Demand.F.DemandItemID.F.ActualQuantity).Key();
-			ActualCostColumnKey = ((DBI_Path)Database.dsMB.Path.T.Demand.F.ActualCost).Key();
+			DemandedColumnKey = Database.dsMB.Path.T.DemandItem.F.Quantity.Key();
+			OrderedQuantityColumnKey = Database.dsMB.Path.T.DemandLaborOutside.F.OrderQuantity.Key();
+			DemandedCostColumnKey = Database.dsMB.Path.T.Demand.F.CostEstimate.Key();
+			ActualColumnKey = Database.dsMB.Path.T.Demand.F.DemandItemID.F.ActualQuantity.Key();
+			ActualCostColumnKey = Database.dsMB.Path.T.Demand.F.ActualCost.Key();
 			WorkOrderExpenseModelId = GeneralKeyBuilder.I("WorkOrderExpenseModelId");
 			UseUnitWorkOrderExpenseModel = KB.K("Use Expense Model from Unit");
 			BecauseUsingUnitWorkOrderExpenseModel = KB.K("Readonly because Unit's Expense Model is being used");
@@ -288,7 +288,7 @@ namespace Dalsavik.TelvaLix.Controls {
 			// kept out of the selectable contexts, and WorkOrderPriorityListColumn below is the
 			// one that shows the code.
 			WorkOrderPriorityListColumnSortValue = BTbl.ListColumn(
-				((DBI_Path)Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Code).Key(),
+				Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Code.Key(),
 				Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Rank,
 				BTbl.ListColumnArg.Contexts.RemoveRemoval | BTbl.ListColumnArg.Contexts.TaggedValueProvider | BTbl.ListColumnArg.Contexts.SortNormal,
 				BTbl.ListColumnArg.WrapSource(delegate(Source originalSource) {
@@ -297,7 +297,7 @@ namespace Dalsavik.TelvaLix.Controls {
 					// null because subtracting 1 from it would wrap around to int.MaxValue. Any
 					// other rank is lowered by one, so rank 1 gives 0 and rank 5 gives 4, and the
 					// order between ranks stays the same.
-					return new ConvertingSource<int?, int?>(originalSource, ((DBI_Path)Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Rank).ReferencedColumn.EffectiveType, delegate(int? value) {
+					return new ConvertingSource<int?, int?>(originalSource, Database.dsMB.Path.T.WorkOrder.F.WorkOrderPriorityID.F.Rank.ReferencedColumn.EffectiveType, delegate(int? value) {
 						if(!value.HasValue)
 							return int.MaxValue;
 						return value == int.MinValue ? default(int?) : value - 1;
