@@ -164,7 +164,7 @@ namespace Dalsavik.TelvaLix.Database {
 							deletedRow.F.Hidden = DateTime.Now;
 							actionDetails.AppendLine();
 							actionDetails.AppendLine(Strings.Format(KB.K("Deleted the user record for User '{0}', Scope '{1}'"), deletedRow.F.UserName, deletedRow.F.ScopeName));
-							db.Update(ds, 0);
+							db.Update(ds, UpdateOptions.Normal);
 							deletedRow.AcceptChanges();
 						}
 						// The new record gets the login's scope and name taken from the split.
@@ -201,7 +201,7 @@ namespace Dalsavik.TelvaLix.Database {
 					}
 					// Saves the user changes and the permission changes together, inside the
 					// single transaction.
-					db.Update(ds, 0);
+					db.Update(ds, UpdateOptions.Normal);
 				}
 			});
 			return actionDetails.ToString();
@@ -269,7 +269,7 @@ namespace Dalsavik.TelvaLix.Database {
 							deletedRow.F.Hidden = DateTime.Now;
 							actionDetails.AppendLine();
 							actionDetails.AppendLine(Strings.Format(KB.K("Deleted the user record for User '{0}', Scope '{1}'"), deletedRow.F.UserName, deletedRow.F.ScopeName));
-							db.Update(ds, 0);
+							db.Update(ds, UpdateOptions.Normal);
 							deletedRow.AcceptChanges();
 						}
 						currentRow = (dsBreakIn_1_0_4_14.UserRow)db.AddNewRowAndBases(ds, dsBreakIn_1_0_4_14.Schema.T.User);
@@ -299,7 +299,7 @@ namespace Dalsavik.TelvaLix.Database {
 						// against what is already assigned.
 						db.ViewAdditionalRows(ds, dsBreakIn_1_0_4_14.Schema.T.UserRole, new SqlExpression(dsBreakIn_1_0_4_14.Path.T.UserRole.F.UserID).Eq(SqlExpression.Constant(currentRow.F.Id)));
 						SecurityCreation.GrantBreakInAccess_1_0_4_14(ds, currentRow.F.Id, SecurityCreation.RightSetLocation);
-						db.Update(ds, 0);
+						db.Update(ds, UpdateOptions.Normal);
 					}
 				}
 			});
@@ -367,7 +367,7 @@ namespace Dalsavik.TelvaLix.Database {
 							deletedRow.F.Hidden = DateTime.Now;
 							actionDetails.AppendLine();
 							actionDetails.AppendLine(Strings.Format(KB.K("Deleted the user record for User '{0}', Scope '{1}'"), deletedRow.F.UserName, deletedRow.F.ScopeName));
-							db.Update(ds, 0);
+							db.Update(ds, UpdateOptions.Normal);
 							deletedRow.AcceptChanges();
 						}
 						currentRow = (dsBreakIn_1_0_10_16.UserRow)db.AddNewRowAndBases(ds, dsBreakIn_1_0_10_16.Schema.T.User);
@@ -396,7 +396,7 @@ namespace Dalsavik.TelvaLix.Database {
 						// against what is already assigned.
 						db.ViewAdditionalRows(ds, dsBreakIn_1_0_10_16.Schema.T.UserRole, new SqlExpression(dsBreakIn_1_0_10_16.Path.T.UserRole.F.UserID).Eq(SqlExpression.Constant(currentRow.F.Id)));
 						SecurityCreation.GrantBreakInAccess_1_0_10_16(ds, currentRow.F.Id, SecurityCreation.RightSetLocation);
-						db.Update(ds, 0);
+						db.Update(ds, UpdateOptions.Normal);
 					}
 				}
 			});
@@ -426,7 +426,7 @@ namespace Dalsavik.TelvaLix.Database {
 						if (currentRow != null && T.User.F.Hidden[currentRow] == null) {
 							T.User.F.Hidden[currentRow] = DateTime.Now;
 							actionDetails.AppendLine(Strings.Format(KB.K("Deleted the user record for '{0}'"), T.User.F.AuthenticationCredential[currentRow]));
-							db.Update(ds, 0);
+							db.Update(ds, UpdateOptions.Normal);
 							currentRow.AcceptChanges();
 						}
 						DataRow cic = db.AddNewRowAndBases(ds, T.Contact);
@@ -443,7 +443,7 @@ namespace Dalsavik.TelvaLix.Database {
 					if (currentRow != null) {
 						db.ViewAdditionalRows(ds, T.UserRole, new SqlExpression(new DBI_Path(T.UserRole.F.UserID)).Eq(SqlExpression.Constant(T.User.F.Id[currentRow])));
 						SecurityCreation.GrantBreakInAccess_1_1_4_2(ds, (Guid)T.User.F.Id[currentRow], SecurityCreation.RightSetLocation);
-						db.Update(ds, 0);
+						db.Update(ds, UpdateOptions.Normal);
 					}
 				}
 			});

@@ -30,7 +30,7 @@ namespace Dalsavik.TelvaLix.Database {
 				// back.
 				db.ViewAdditionalRows(ds, dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable, new SqlExpression(new DBI_Path(dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.VariablesTable.F.Name)).Eq(SqlExpression.Constant(dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.V.DBVersion.Name)));
 				ds.V.DBVersion.Value = CurrentVersion.ToString();
-				db.Update(ds, 0);
+				db.Update(ds, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Normal);
 			}
 		}
 		protected override Version LocalGetDBServerVersion(DBClient db) {
@@ -46,7 +46,7 @@ namespace Dalsavik.TelvaLix.Database {
 				if (text != null)
 					dsUpgrade_1_0_0_1_To_1_0_4_13.Schema.T.DatabaseHistory.F.Description[r] = text;
 				r.EndEdit();
-				db.Update(ds, 0);
+				db.Update(ds, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Normal);
 			}
 		}
 		protected override List<Dalsavik.Libraries.Licensing.License> LocalGetLicenses(DBClient db) {

@@ -110,7 +110,7 @@ namespace Dalsavik.TelvaLix.Database
 				xInfoRow.F.OrganizationName=o.DisplayName;
 				// The Id is read from the row after Update, so the returned organization carries
 				// the identifier of the stored row.
-				xInfo.DB.Update(xInfo, 0);
+				xInfo.DB.Update(xInfo, UpdateOptions.Normal);
 				return new NamedOrganization(xInfoRow.F.Id, o.DisplayName, o.ConnectionDefinition);
 			}
 		}
@@ -172,7 +172,7 @@ namespace Dalsavik.TelvaLix.Database
 				// Assumes the row exists; a cast of a missing row would make Delete fail.
 				var xInfoRow = (dsSavedOrganizations.OrganizationsRow)xInfo.DB.EditSingleRow(xInfo, dsSavedOrganizations.Schema.T.Organizations, new SqlExpression(dsSavedOrganizations.Path.T.Organizations.F.Id).Eq(SqlExpression.Constant(o.Id)));
 				xInfoRow.Delete();
-				xInfo.DB.Update(xInfo, 0);
+				xInfo.DB.Update(xInfo, UpdateOptions.Normal);
 			}
 		}
 		/// <summary>
@@ -214,7 +214,7 @@ namespace Dalsavik.TelvaLix.Database
 							xInfo.V.PreferredOrganization.SetNull();
 						else
 							xInfo.V.PreferredOrganization.Value=value.Value;
-						xInfo.DB.Update(xInfo, 0);
+						xInfo.DB.Update(xInfo, UpdateOptions.Normal);
 					}
 				}
 				catch {

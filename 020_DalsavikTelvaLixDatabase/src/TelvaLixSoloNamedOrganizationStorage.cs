@@ -40,7 +40,7 @@ namespace Dalsavik.TelvaLix.Database
 				// Overwrites any earlier solo id, so the most recently saved organization becomes
 				// the single one.
 				xInfo.V.SoloOrganization.Value=result.Id.Value;
-				xInfo.DB.Update(xInfo, 0);
+				xInfo.DB.Update(xInfo, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Normal);
 			}
 			return result;
 		}
@@ -56,7 +56,7 @@ namespace Dalsavik.TelvaLix.Database
 			using (var xInfo = new dsSavedOrganizations(Session)) {
 				xInfo.DB.EditVariable(xInfo, dsSavedOrganizations.Schema.V.SoloOrganization);
 				xInfo.V.SoloOrganization.SetNull();
-				xInfo.DB.Update(xInfo, 0);
+				xInfo.DB.Update(xInfo, Dalsavik.Libraries.DBILibrary.Server.UpdateOptions.Normal);
 			}
 		}
 	}
