@@ -213,11 +213,9 @@ namespace Dalsavik.TelvaLix.Database {
 			db.PerformTransaction(true, delegate {
 				using (dsBreakIn_1_0_4_14 ds = new dsBreakIn_1_0_4_14(db)) {
 					// Find the default domain of the server
-					MSSqlLiteralCommandSpecification specdomain = new MSSqlLiteralCommandSpecification(findDomain);
 					// The server's domain or machine name, from the findDomain query.
-					string domain = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, specdomain), typeof(string));
-					MSSqlLiteralCommandSpecification spec = new MSSqlLiteralCommandSpecification("select Suser_Sname()");
-					string userName = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, spec), typeof(string));
+					string domain = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, new MSSqlLiteralCommandSpecification(findDomain)), typeof(string));
+					string userName = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, new MSSqlLiteralCommandSpecification("select Suser_Sname()")), typeof(string));
 					string[] user = userName.ToLower().Split('\\');
 					if (user.Length != 2) {
 						throw new GeneralException(KB.K("The name of the current user \"{0}\" is not in the expected form \"SCOPE\\USER\""), Application.Instance.UserName);
@@ -312,10 +310,8 @@ namespace Dalsavik.TelvaLix.Database {
 			db.PerformTransaction(true, delegate {
 				using (dsBreakIn_1_0_10_16 ds = new dsBreakIn_1_0_10_16(db)) {
 					// Find the default domain of the server
-					MSSqlLiteralCommandSpecification specdomain = new MSSqlLiteralCommandSpecification(findDomain);
-					string domain = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, specdomain), typeof(string));
-					MSSqlLiteralCommandSpecification spec = new MSSqlLiteralCommandSpecification("select Suser_Sname()");
-					string userName = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, spec), typeof(string));
+					string domain = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, new MSSqlLiteralCommandSpecification(findDomain)), typeof(string));
+					string userName = (string)StringTypeInfo.AsNativeType(db.Session.ExecuteCommandReturningScalar(MSSqlServer.SERVERPROPERTY_Text_TypeInfo, new MSSqlLiteralCommandSpecification("select Suser_Sname()")), typeof(string));
 					string[] user = userName.ToLower().Split('\\');
 					if (user.Length != 2) {
 						throw new GeneralException(KB.K("The name of the current user \"{0}\" is not in the expected form \"SCOPE\\USER\""), Application.Instance.UserName);
