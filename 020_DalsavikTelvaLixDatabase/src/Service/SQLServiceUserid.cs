@@ -122,8 +122,7 @@ namespace Dalsavik.TelvaLix.Database.Service {
 			MB3Client dbconn = null;
 			try {
 				dbconn = new MB3Client(DBConnection);
-				MSSqlLiteralCommandSpecification idb = new MSSqlLiteralCommandSpecification(Strings.IFormat("exec [mbsp_AddDataBaseUser] {0};", SqlUtilities.SqlLiteral(WorkingUserid)));
-				dbconn.Session.ExecuteCommand(idb, null);
+				dbconn.Session.ExecuteCommand(new MSSqlLiteralCommandSpecification(Strings.IFormat("exec [mbsp_AddDataBaseUser] {0};", SqlUtilities.SqlLiteral(WorkingUserid))), null);
 				// Updates the cached answer so a later HasAccessToDatabase call reports Yes
 				// without querying.
 				hasAccessToDatabase = AccessToDatabase.Yes;
