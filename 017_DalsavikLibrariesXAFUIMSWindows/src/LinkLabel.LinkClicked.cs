@@ -11,7 +11,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 	/// A LinkLabel is a visible link that opens its Url when clicked.
 	/// </summary>
 	internal partial class LinkLabel 	{
-		private void de(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void HandleLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			ClickLink();
 		}

@@ -22,7 +22,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 			Url = url;
 			Text = displayText.Translate();
 			// Clicking anywhere on the link routes through ClickLink.
-			LinkClicked += de;
+			LinkClicked += HandleLinkClicked;
 		}
 		/// <summary>
 		/// Constructor
@@ -149,7 +149,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 		/// A LinkLabel has no IDisablerProperties.
 		/// </summary>
 		public IDisablerProperties DisablerProperties { get { return null; } }
-		private void de(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+		private void HandleLinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
 			ClickLink();
 		}
