@@ -85,7 +85,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		// Another possible issue is if the user changes the border style, in which case the system is too slow to
 		// get in there nad change it back.
 		protected override void OnBorderStyleChanged(System.EventArgs e) {
-			// See bug 390264 - because of the banded border, we now have to do some trickery when the handle is not yet created if our bounds were
+			// Because of the banded border, we now have to do some trickery when the handle is not yet created if our bounds were
 			// not set, as the band changes size on us.
 			if (!IsHandleCreated)
 				this.UpdateBounds(Left, Top, Width, Height); // Adapt our Width/Height to new border settings.
