@@ -180,7 +180,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
             /// <param name="app">The Application.</param>
             /// <param name="oldWay">Set this to false if running the main message loop can be left running when the new Application is installed.</param>
             public ApplicationExecution(Dalsavik.Libraries.Application app, bool oldWay)
-                : base((GroupedInterface<IApplicationInterfaceGroup>)app)
+                : base(app)
             {
                 this.VisibleForms = new List<System.Windows.Forms.Form>();
                 // With oldWay true, closing the last visible form exits the message loop. With

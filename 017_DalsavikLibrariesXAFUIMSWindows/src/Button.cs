@@ -41,17 +41,17 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 			set {
 				if (CurrentRendition != null && CurrentRendition.Command != null) {
-					((IDisablerProperties)this.CurrentRendition.Command).EnabledChanged -= new IEnabledChangedEvent(this.Command_EnabledChanged);
+					this.CurrentRendition.Command.EnabledChanged -= new IEnabledChangedEvent(this.Command_EnabledChanged);
 				}
 				this.pCurrentRenditionIndex = value;
 				// The index is stored before the lookup, so an out-of-range value leaves the index
 				// changed while CurrentRendition still holds the previous rendition.
 				this.CurrentRendition = this.Renditions[unchecked((int)value)];
 				if (CurrentRendition.Command != null) {
-					((IDisablerProperties)this.CurrentRendition.Command).EnabledChanged += new IEnabledChangedEvent(this.Command_EnabledChanged);
+					this.CurrentRendition.Command.EnabledChanged += new IEnabledChangedEvent(this.Command_EnabledChanged);
 					// The button mirrors the command's Enabled state; a rendition with no command
 					// is always enabled.
-					this.Enabled = ((IDisablerProperties)this.CurrentRendition.Command).Enabled;
+					this.Enabled = this.CurrentRendition.Command.Enabled;
 				} else {
 					this.Enabled = true;
 				}
@@ -92,7 +92,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					if (AutoSelectNotificationSubscriber != null) {
 						// Stop monitoring all Renditions
 						for (int i = Renditions.Count; --i >= 0; ) {
-							((IDisablerProperties)Renditions[i].Command).EnabledChanged -= AutoSelectNotificationSubscriber;
+							Renditions[i].Command.EnabledChanged -= AutoSelectNotificationSubscriber;
 						}
 					}
 				}
@@ -114,7 +114,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return;
 			}
 			for (int i = 0; i < Renditions.Count; ++i) {
-				if (((IDisablerProperties)Renditions[i].Command).Enabled) {
+				if (Renditions[i].Command.Enabled) {
 					CurrentRenditionIndex = unchecked((uint)i);
 					return;
 				}
@@ -144,12 +144,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				};
 			}
 			// When the rendition's enabling state changes reevaluate which to select.
-			((IDisablerProperties)command).EnabledChanged += AutoSelectNotificationSubscriber;
+			command.EnabledChanged += AutoSelectNotificationSubscriber;
 
-			if (((IDisablerProperties)command).Enabled) {
+			if (command.Enabled) {
 				// An enabled command takes over only when the current rendition has no usable,
 				// enabled command; otherwise the current choice stands.
-				if (CurrentRendition == null || CurrentRendition.Command == null || !((IDisablerProperties)CurrentRendition.Command).Enabled) {
+				if (CurrentRendition == null || CurrentRendition.Command == null || !CurrentRendition.Command.Enabled) {
 					// No rendition is selected or the selections command is not enabled, make this one selected.
 					AutoSelectRendition();
 				}
@@ -266,7 +266,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		#region Command_EnabledChanged
 		private void Command_EnabledChanged() {
-			this.Enabled = ((IDisablerProperties)this.CurrentRendition.Command).Enabled;
+			this.Enabled = this.CurrentRendition.Command.Enabled;
 		}
 		#endregion
 

@@ -104,7 +104,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				get { return TypeInfo; }
 			}
 			public void SetValueIntoClosedControl() {
-				((IBasicDataControl)Owner.Closed).Value = ValueStatus == null ? Value : new Dalsavik.Libraries.Collections.Set<object>();
+				Owner.Closed.Value = ValueStatus == null ? Value : new Dalsavik.Libraries.Collections.Set<object>();
 			}
 		}
 

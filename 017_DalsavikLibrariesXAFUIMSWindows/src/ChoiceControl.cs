@@ -525,7 +525,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		}
 		public void AddChoices(EnumValueTextRepresentations choices) {
 			for (int i = 0; i < choices.Labels.Length; ++i)
-				AddChoice(choices.Labels[i], ((object[])choices.Values)[i], choices.Tips == null ? null : choices.Tips[i]);
+				AddChoice(choices.Labels[i], choices.Values[i], choices.Tips == null ? null : choices.Tips[i]);
 		}
 		#region IContainable
 		public new IContainer Parent {
@@ -609,7 +609,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				this.pValueStatus = ex;
 			}
 			if (this.pClearCommand != null)
-				((SettableDisablerProperties)this.pClearCommand).Enabled = this.pValue != null;
+				this.pClearCommand.Enabled = this.pValue != null;
 			// With no value no radio button is checked, so the first child becomes a tab stop so
 			// the group can still be reached with the keyboard.
 			if (this.pValue == null && this.Controls.Count > 0)

@@ -185,7 +185,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 			// A row the keys move to in the open list is taken when the list closes (Enter, a click, leaving it), so its owner
 			// acts once, on the row picked, and not on each row passed (a report's grouping term changes its own list).
-			((IBasicDataControl)List).Notify += delegate {
+			List.Notify += delegate {
 				if (!(keyedRowPending = InKeystrokeForwarding))
 					SyncValueFromList();
 				valueChangedSinceOpen = true;
@@ -198,7 +198,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// The arrow button is enabled only while every disabler in its multi-disabler is
 			// enabled, so a read-only combo cannot be opened by the button.
 			if (pChangeEnabler != null)
-				((MultiDisablerIfAllEnabled)ArrowButton.Command).Add(pChangeEnabler);
+				ArrowButton.Command.Add(pChangeEnabler);
 		}
 		/// <summary>
 		/// <see cref="Dalsavik.Libraries.XAF.UI.MSWindows.IListComboControl.AddColumn"/>
@@ -215,13 +215,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <see cref="Dalsavik.Libraries.XAF.UI.MSWindows.IListComboControl.AddColumn"/>
 		/// </summary>
 		public IListColumn AddDroppedColumn(TypeFormatter tf, [System.ComponentModel.Localizable(false)]Dalsavik.Libraries.Translation.Key caption = null, bool sortable = false) {
-			return ((IListComboControl)List).AddColumn(tf, caption, sortable);
+			return List.AddColumn(tf, caption, sortable);
 		}
 		/// <summary>
 		/// <see cref="Dalsavik.Libraries.XAF.UI.MSWindows.IListComboControl.AddColumn"/>
 		/// </summary>
 		public IListColumn AddClosedColumn(TypeFormatter tf) {
-			return ((IListComboControl)Closed).AddColumn(tf, null, false);
+			return Closed.AddColumn(tf, null, false);
 		}
 		/// <summary>
 		/// Holds a pair of column classes to implement the sum of their interfaces
@@ -396,7 +396,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public uint MinLineCount {
 			set {
-				((IListComboControl)List).MinLineCount = value;
+				List.MinLineCount = value;
 			}
 		}
 		/// <summary>
@@ -404,7 +404,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public uint PreferredLineCount {
 			set {
-				((IListComboControl)List).PreferredLineCount = value;
+				List.PreferredLineCount = value;
 			}
 		}
 		/// <summary>
@@ -412,7 +412,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public uint MaxLineCount {
 			set {
-				((IListComboControl)List).MaxLineCount = value;
+				List.MaxLineCount = value;
 			}
 		}
 
@@ -564,10 +564,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public event AddContextMenuCommandsHandler AddContextMenuCommands {
 			add {
-				((IListComboControl)List).AddContextMenuCommands += value;
+				List.AddContextMenuCommands += value;
 			}
 			remove {
-				((IListComboControl)List).AddContextMenuCommands -= value;
+				List.AddContextMenuCommands -= value;
 			}
 		}
 		/// <summary>
@@ -757,63 +757,63 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		public int RowFontIndex {
 			set {
-				((IListComboControl)List).RowFontIndex = value;
+				List.RowFontIndex = value;
 			}
 		}
 
 		public Color RowForeColor {
 			set {
-				((IListComboControl)List).RowForeColor = value;
+				List.RowForeColor = value;
 			}
 		}
 
 		public Color RowBackColor {
 			set {
-				((IListComboControl)List).RowBackColor = value;
+				List.RowBackColor = value;
 			}
 		}
 
 		public int RowExtraDepth {
 			set {
-				((ITreeStructuredListComboControl)List).RowExtraDepth = value;
+				List.RowExtraDepth = value;
 			}
 		}
 
 		public BitArray RowBars {
 			set {
-				((ITreeStructuredListComboControl)List).RowBars = value;
+				List.RowBars = value;
 			}
 		}
 
 		public TreeChildVisibility RowGlyph {
 			set {
-				((ITreeStructuredListComboControl)List).RowGlyph = value;
+				List.RowGlyph = value;
 			}
 		}
 
 		public IDisablerProperties RowEnabler {
 			set {
-				((IListComboControl)List).RowEnabler = value;
+				List.RowEnabler = value;
 			}
 		}
 
 		public IContextMenuContributor RowContextMenuContributor {
 			set {
-				((IListComboControl)List).RowContextMenuContributor = value;
+				List.RowContextMenuContributor = value;
 			}
 		}
 
 		public int RowImageIndex {
 			set {
-				((IListComboControl)List).RowImageIndex = value;
-				((IListComboControl)Closed).RowImageIndex = value;
+				List.RowImageIndex = value;
+				Closed.RowImageIndex = value;
 			}
 		}
 
 		public bool RowVisible {
 			set {
-				((IListComboControl)List).RowVisible = value;
-				((IListComboControl)Closed).RowVisible = value;
+				List.RowVisible = value;
+				Closed.RowVisible = value;
 			}
 		}
 		/// <summary>
@@ -821,10 +821,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public event TreeShowChangeHandler TreeShowOpen {
 			add {
-				((ITreeStructuredListComboControl)List).TreeShowOpen += value;
+				List.TreeShowOpen += value;
 			}
 			remove {
-				((ITreeStructuredListComboControl)List).TreeShowOpen -= value;
+				List.TreeShowOpen -= value;
 			}
 		}
 		/// <summary>
@@ -832,29 +832,29 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public event TreeShowChangeHandler TreeShowClose {
 			add {
-				((ITreeStructuredListComboControl)List).TreeShowClose += value;
+				List.TreeShowClose += value;
 			}
 			remove {
-				((ITreeStructuredListComboControl)List).TreeShowClose -= value;
+				List.TreeShowClose -= value;
 			}
 		}
 		/// <summary>
 		/// See <see cref="ITreeStructuredListComboControl.PreserveScrollPosition"/>
 		/// </summary>
 		public void PreserveScrollPosition(object id) {
-			((ITreeStructuredListComboControl)List).PreserveScrollPosition(id);
+			List.PreserveScrollPosition(id);
 		}
 
 		public bool TidyFirstLevelNodes {
 			set {
-				((ITreeStructuredListComboControl)List).TidyFirstLevelNodes = value;
+				List.TidyFirstLevelNodes = value;
 			}
 		}
 
 		public ImageList ImageList {
 			set {
-				((IListComboControl)List).ImageList = value;
-				((IListComboControl)Closed).ImageList = value;
+				List.ImageList = value;
+				Closed.ImageList = value;
 			}
 		}
 
@@ -862,26 +862,26 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 		public Font[] FontList {
 			set {
-				((IListComboControl)Closed).FontList = value;
-				((IListComboControl)List).FontList = value;
+				Closed.FontList = value;
+				List.FontList = value;
 			}
 		}
 
 		public uint PreferredDepth {
 			set {
-				((ITreeStructuredListComboControl)List).PreferredDepth = value;
+				List.PreferredDepth = value;
 			}
 		}
 
 		public uint MaximumDepth {
 			set {
-				((ITreeStructuredListComboControl)List).MaximumDepth = value;
+				List.MaximumDepth = value;
 			}
 		}
 
 		public uint MinimumDepth {
 			set {
-				((ITreeStructuredListComboControl)List).MinimumDepth = value;
+				List.MinimumDepth = value;
 			}
 		}
 		#endregion

@@ -14,13 +14,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// <summary>
 		/// The command doubles as the disabler, so its enablement drives the item's enablement.
 		/// </summary>
-		public CommandMenuItem(Key menuText, ICommand? command, Shortcut shortcut = Shortcut.None, Image? image = null) : base(menuText, (IDisablerProperties?)command, image) {
+		public CommandMenuItem(Key menuText, ICommand? command, Shortcut shortcut = Shortcut.None, Image? image = null) : base(menuText, command, image) {
 			this.Shortcut = shortcut;
 		}
 		protected CommandMenuItem() {
 		}
 
-		public override IContainableMenuItem MakeAsMenuItem() => new CommandMenuItem(this.TextKey, this.Command, this.Shortcut, (Image?)this.Image);
+		public override IContainableMenuItem MakeAsMenuItem() => new CommandMenuItem(this.TextKey, this.Command, this.Shortcut, this.Image);
 
 		public override IContainableMenuItem MakeAsToolStripMenuItem() => new CommandToolStripMenuItem(this.TextKey, this.Image, this.Command, (Keys)this.Shortcut);
 

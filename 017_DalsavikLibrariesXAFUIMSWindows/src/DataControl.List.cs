@@ -24,7 +24,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			pTip=tipKey;
 		}
 		public void Execute() {
-			((IBasicDataControl)Target).Value=Value;
+			Target.Value=Value;
 		}
 
 		public bool RunElevated { get { return false; } }

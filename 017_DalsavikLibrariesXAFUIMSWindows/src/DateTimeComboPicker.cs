@@ -53,12 +53,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// The picker has changed the underlying value - update our displayed version
 				// The CloseCommand is only enabled while the picker holds a valid value.
 				if (Picker.ValueStatus == null) {
-					((SettableDisablerProperties)CloseCommand).Enabled = true;
+					CloseCommand.Enabled = true;
 					// The display is updated only for a valid picker value, so it keeps showing
 					// the last good value while input is not valid.
 					Display.Value = Picker.Value;
 				} else
-					((SettableDisablerProperties)CloseCommand).Enabled = false;
+					CloseCommand.Enabled = false;
 			}
 			private DateTimeComboPicker Owner;
 			private TextDisplay Display;
@@ -117,7 +117,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			pChangeEnabler = changeEnabler;
 			if (pChangeEnabler != null) {
 				// Have the "open" button enabled only if neither it nor changeenabler is disabled
-				((MultiDisablerIfAllEnabled)ArrowButton.Command).Add(pChangeEnabler);
+				ArrowButton.Command.Add(pChangeEnabler);
 				pChangeEnabler.EnabledChanged += delegate () {
 					ReevaluateKeyRouting();
 				};
@@ -133,7 +133,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			if (Closed.ValueStatus == null && Closed.Value != null)
 				Popup.Picker.Value = Closed.Value;
 			else
-				Popup.Picker.Value = (object)SuggestedPopupValue;
+				Popup.Picker.Value = SuggestedPopupValue;
 			Popup.Picker.SetFocus();
 		}
 

@@ -318,7 +318,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
         private void SetValueAndStatusThenNotify() {
             SetValueAndStatus();
             // Clear should be enabled only when there is a value or an error
-            ((SettableDisablerProperties)ClearCommand).Enabled = pValueStatus != null || pValue != null;
+            ClearCommand.Enabled = pValueStatus != null || pValue != null;
             // And only then notify our client
             if (!pSuppressNotification)
                 Notify?.Invoke();

@@ -58,7 +58,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		public FeedbackProvider(IControl geometricCtrl, IBasicDataControl valueCtrl) : base(Icons[0].Size + new System.Drawing.Size(IconPadding, 0)) {
 			this.ValueCtrl = valueCtrl;
-			this.ErrorProviderTarget = (System.Windows.Forms.Control)((IContainable)geometricCtrl).RawUIObject!;
+			this.ErrorProviderTarget = (System.Windows.Forms.Control)geometricCtrl.RawUIObject!;
 			this.Disabler = geometricCtrl.DisablerProperties;
 			if (this.Disabler != null) {
 				// Re-applies the message when enablement changes, so a disabled control shows no

@@ -29,7 +29,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
             private readonly TypedValueWrapper<string, FilePickerControl> Source;
             public OpenDocumentCommand(FilePickerControl source) {
                 Source = new TypedValueWrapper<string, FilePickerControl>(source);
-                Source.Target.Notify += new ControlNotification((ControlNotification)delegate () {
+                Source.Target.Notify += new ControlNotification(delegate () {
                     // Need to update what our state is since the contained string value has changed. The choose-file dialog
                     // will be enabled all the time, but this depends on valid contents and being data complete
                     EnabledChanged?.Invoke();

@@ -841,7 +841,7 @@ partial             class DisablerClass : IDisablerProperties
             // Menu is cleared after disposal so base.Dispose does not dispose it again.
             if (disposing && Menu != null)
             {
-                ((IDisposable)Menu).Dispose();
+                Menu.Dispose();
                 Menu = null;     // Avoid disposing of it twice
             }
             base.Dispose(disposing);
@@ -939,11 +939,11 @@ partial             class DisablerClass : IDisablerProperties
         public UIDialogResult DialogResult { get { return MSWindowsUIFactoryHelper.FromDialogResult(base.DialogResult); } }
         public UIButton AcceptButton
         {
-            set { base.AcceptButton = (IButtonControl)((IClickTarget)value).ClickTarget; }
+            set { base.AcceptButton = ((IClickTarget)value).ClickTarget; }
         }
         public UIButton CancelButton
         {
-            set { base.CancelButton = (IButtonControl)((IClickTarget)value).ClickTarget; }
+            set { base.CancelButton = ((IClickTarget)value).ClickTarget; }
         }
         public FormProxy Proxy { get; set; }
         protected override void OnShown(EventArgs e)
@@ -978,9 +978,9 @@ partial             class DisablerClass : IDisablerProperties
             set
             {
                 if (value is MenuStrip)
-                    this.MainMenuStrip = (System.Windows.Forms.MenuStrip)(MenuStrip)value;
+                    this.MainMenuStrip = (MenuStrip)value;
                 else
-                    base.Menu = (System.Windows.Forms.MainMenu)(MainMenu)value;
+                    base.Menu = (MainMenu)value;
             }
         }
 

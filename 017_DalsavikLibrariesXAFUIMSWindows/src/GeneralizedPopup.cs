@@ -190,7 +190,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			protected override void WndProc(ref Message m) {
 				switch (m.Msg) {
 				// Clicking in the popup must not activate it.
-				case (int)WinUser.WM_MOUSEACTIVATE:
+				case WinUser.WM_MOUSEACTIVATE:
 					// MA_NOACTIVATE lets the click reach the popup while focus stays in the master
 					// field.
 					m.Result = new IntPtr(WinUser.MA_NOACTIVATE);
@@ -229,7 +229,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			protected override void WndProc(ref Message m) {
 				switch (m.Msg) {
 				// Catch window activation, if it's deactivated then close it
-				case (int)WinUser.WM_ACTIVATE:
+				case WinUser.WM_ACTIVATE:
 					// The low word of wParam holds the activation state. Losing activation to any
 					// other window closes the popup.
 					if ((m.WParam.ToInt32() & 0xFFFF) == WinUser.WA_INACTIVE)
@@ -440,7 +440,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// The user provided a custom component on the left, fix it here.
 			pMaster = master;
 			Controls.Add((System.Windows.Forms.Control)master.RawUIObject);
-			((IArrangeableProvider)master).Arranger.HorizontalInfiniteGrowth = true;
+			master.Arranger.HorizontalInfiniteGrowth = true;
 			// Add the arrow button
 			ArrowButton = new PopupButton(this, ArrowButtonGlyph);
 			Controls.Add(ArrowButton);
@@ -517,12 +517,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// Note that Toolbar events bubble up to all their parents, not only through *their* parents, so
 			// we need to check for these being in our popup and ignoring the event rather than to see if someone
 			// is clicking a child of another form that is not us.
-			case (int)WinUser.WM_NCLBUTTONDOWN:
-			case (int)WinUser.WM_NCRBUTTONDOWN:
-			case (int)WinUser.WM_RBUTTONDOWN:
-			case (int)WinUser.WM_LBUTTONDOWN:
-			case (int)WinUser.WM_MBUTTONDOWN:
-			case (int)WinUser.WM_NCMBUTTONDOWN:
+			case WinUser.WM_NCLBUTTONDOWN:
+			case WinUser.WM_NCRBUTTONDOWN:
+			case WinUser.WM_RBUTTONDOWN:
+			case WinUser.WM_LBUTTONDOWN:
+			case WinUser.WM_MBUTTONDOWN:
+			case WinUser.WM_NCMBUTTONDOWN:
 				// FromChildHandle finds the owning .NET control for a native child window. When it
 				// returns null, the click is outside any managed control and falls through to the
 				// close.
@@ -815,7 +815,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		bool ProcessKeyPreviewLocal(ref Message m) {
 			RoutingAction routing = null;
 			switch (m.Msg) {
-			case (int)WinUser.WM_KEYDOWN:
+			case WinUser.WM_KEYDOWN:
 				// F4 with no modifiers always opens a closed popup, independent of the routing
 				// rules.
 				if ((Keys)m.WParam == Keys.F4 && Control.ModifierKeys == Keys.None && !SlaveContainer.Visible) {
@@ -827,7 +827,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// sides' ignore masks.
 				routing = GetKeyDownRoutingAction(FromHandle(m.HWnd), (Keys)m.WParam | Control.ModifierKeys);
 				break;
-			case (int)WinUser.WM_CHAR:
+			case WinUser.WM_CHAR:
 				routing = GetCharRoutingAction(FromHandle(m.HWnd), (char)m.WParam);
 				break;
 			}

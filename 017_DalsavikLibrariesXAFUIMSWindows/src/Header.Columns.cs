@@ -54,7 +54,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				CommCtrl.HDITEM hi = new CommCtrl.HDITEM();
 				hi.mask = (uint)CommCtrl.HDITEM.Mask.HDI_WIDTH;
 				hi.cxy = (int)pWidth;
-				CommCtrl.SendMessage(Owner.Handle, (int)CommCtrl.HDM_SETITEMW, new IntPtr(HwndIndex), ref hi);
+				CommCtrl.SendMessage(Owner.Handle, CommCtrl.HDM_SETITEMW, new IntPtr(HwndIndex), ref hi);
 			}
 		}
 		#endregion

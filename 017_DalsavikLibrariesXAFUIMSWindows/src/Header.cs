@@ -77,7 +77,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				CreateParams cp = base.CreateParams;
 				// MFC Uses SysHeader32 and doesn't include Tab Stop as a style
 				cp.ClassName = GeneralKeyBuilder.I("SysHeader32");
-				cp.Style |= (int) CommCtrl.HDS_BUTTONS;
+				cp.Style |= CommCtrl.HDS_BUTTONS;
 				return cp;
 			}
 		}
@@ -115,8 +115,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				IOneDimensionalArrangerEngine first = new SplitterPanelOneDimensionalArranger(helper, true, false);
 				IOneDimensionalArrangerEngine second = new JustifyingOneDimensionalArranger();
 				((JustifyingOneDimensionalArranger)second).Justification = new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(helper.ChildCount, default(JustifyingOneDimensionalArranger.Justifications), 0);
-				((MSWindowsContainerHelper)helper).Engine = new IndependentDimensionArranger(helper, first, second);
-				return (Arrangeable)helper;
+				helper.Engine = new IndependentDimensionArranger(helper, first, second);
+				return helper;
 			} else { //OR we can be told not to mess with the existing column arrangement and to provide our fixed, unarrangeable size as a standard basis to be assigned to arrangableHwnd's size
 				return new HeaderArranger(this);
 			}
@@ -154,7 +154,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 						System.Runtime.InteropServices.Marshal.StructureToPtr(rect, layout.prc, false);
 						// The RECT and WINDOWPOS buffers must stay allocated until PtrToStructure
 						// has copied the result; the finally block frees them only after that.
-						CommCtrl.SendMessage(Handle, (Int32) HDM_LAYOUT, IntPtr.Zero, ref layout);
+						CommCtrl.SendMessage(Handle, HDM_LAYOUT, IntPtr.Zero, ref layout);
 						// Copy the output from the WINDOWPOS-structure-allocated memory into a structure we can use and are required to free with FreeHGlobal.
 						wpos = (WINDOWPOS) System.Runtime.InteropServices.Marshal.PtrToStructure(layout.pwpos, typeof(WINDOWPOS));
 					} finally {
@@ -177,20 +177,20 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		protected override void WndProc(ref Message m) {
 			switch (m.Msg) {
-			case (int) WM_NOTIFY + ReflectedMessageOffset:
+			case WM_NOTIFY + ReflectedMessageOffset:
 				this.WmNotify(ref m);
 				return;
-			case (int) WM_LBUTTONDOWN:
+			case WM_LBUTTONDOWN:
 				if (this.WmLButtonDown(ref m)) {
 					return;
 				}
 				break;
-			case (int) WM_LBUTTONUP:
+			case WM_LBUTTONUP:
 				if (this.WmLButtonUp(ref m)) {
 					return;
 				}
 				break;
-			case (int) WM_MOUSEMOVE:
+			case WM_MOUSEMOVE:
 				if (this.WmMouseMove(ref m)) {
 					return;
 				}
@@ -207,7 +207,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			case unchecked((uint) HDN_ITEMCLICKW):
 				// nm.iItem is a position in the native control, so it indexes HwndColumns, not
 				// Columns; hidden columns are absent there.
-				this.OnItemClick(this.HwndColumns[(int) nm.iItem]);
+				this.OnItemClick(this.HwndColumns[nm.iItem]);
 				break;
 			default:
 				break;
@@ -312,7 +312,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 			item.mask = (uint) mask;
 			item.fmt = (int) format;
-			CommCtrl.SendMessage(this.Handle, (Int32) HDM_SETITEMA, new IntPtr(c.HwndIndex), ref item);
+			CommCtrl.SendMessage(this.Handle, HDM_SETITEMA, new IntPtr(c.HwndIndex), ref item);
 		}
 
 		protected override void OnSizeChanged(System.EventArgs e) {
@@ -410,11 +410,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			HDHITTESTINFO hdHitTestInfo = new HDHITTESTINFO();
 			hdHitTestInfo.pt.x = pt.X;
 			hdHitTestInfo.pt.y = pt.Y;
-			CommCtrl.SendMessage(this.Handle, (Int32) HDM_HITTEST, IntPtr.Zero, ref hdHitTestInfo);
-			if (hdHitTestInfo.flags == (uint) HHT_ONDIVIDER) {
+			CommCtrl.SendMessage(this.Handle, HDM_HITTEST, IntPtr.Zero, ref hdHitTestInfo);
+			if (hdHitTestInfo.flags == HHT_ONDIVIDER) {
 				//What's on the splitter is at iItem
 				if (hdHitTestInfo.iItem < this.HwndColumns.Count - 1) {
-					return this.HwndColumns[(int) hdHitTestInfo.iItem].Index;
+					return this.HwndColumns[hdHitTestInfo.iItem].Index;
 				} else {
 					return -1;
 				}
@@ -486,11 +486,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		public bool PreFilterMessage(ref Message msg) {
 			// Only WM_KEYFIRST through WM_UNICHAR are considered. All of them are swallowed while
 			// tracking, so keys never reach the focused control during a drag.
-			if (msg.Msg < (Int32) WM_KEYFIRST || msg.Msg > LastKeyboardMessage) {
+			if (msg.Msg < WM_KEYFIRST || msg.Msg > LastKeyboardMessage) {
 				// We're only interested in keyboard messages
 				return false;
 			} else {
-				if ((msg.Msg == (Int32) WM_KEYDOWN) && ((Int32) msg.WParam == (Int32) Keys.Escape)) {
+				if ((msg.Msg == WM_KEYDOWN) && ((Int32) msg.WParam == (Int32) Keys.Escape)) {
 					// We're interested in the ESC key
 					this.SplitbarEnd(false);
 				}
@@ -613,7 +613,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				item.cxy = (int) this.pWidth;
 				item.pszText = Helper.RemoveMnemonics(this.Caption);
 				item.fmt = (int) this.Alignment | (int) HDITEM.Format.HDF_STRING;
-				CommCtrl.SendMessage(this.Owner.Handle, (Int32) HDM_INSERTITEMW, new IntPtr(this.HwndIndex), ref item);
+				CommCtrl.SendMessage(this.Owner.Handle, HDM_INSERTITEMW, new IntPtr(this.HwndIndex), ref item);
 				if (this == this.Owner.CurrentSortGlyphColumn)
 					this.Owner.UpdateColumn(this);
 			}
@@ -623,7 +623,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			internal void RemoveFromHWnd() {
 				if (!this.Owner.IsHandleCreated || this.HwndIndex < 0)
 					return;
-				WinUser.SendMessage(this.Owner.Handle, (Int32) HDM_DELETEITEM, new IntPtr(this.HwndIndex), IntPtr.Zero);
+				WinUser.SendMessage(this.Owner.Handle, HDM_DELETEITEM, new IntPtr(this.HwndIndex), IntPtr.Zero);
 				// Shift the native positions of the columns that follow us
 				int i = this.Owner.HwndColumns.Count;
 				// Only columns after the removed one shift down; the removed column ends at -1,
@@ -680,7 +680,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				HDITEM item = new HDITEM();
 				item.mask = (uint) HDITEM.Mask.HDI_WIDTH;
 				item.cxy = (int) this.pWidth;
-				CommCtrl.SendMessage(this.Owner.Handle, (Int32) HDM_SETITEMW, new IntPtr(this.HwndIndex), ref item);
+				CommCtrl.SendMessage(this.Owner.Handle, HDM_SETITEMW, new IntPtr(this.HwndIndex), ref item);
 			}
 			public override Distance Width {
 				get { return this.pWidth; }

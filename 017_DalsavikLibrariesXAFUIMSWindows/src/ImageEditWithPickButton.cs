@@ -40,7 +40,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
             Add(btnPick);
 
             // There is a gutter between the PictureBox and the download button, since the PictureBox stores its own gutter internally.
-            var lap = new PanelHelper.RowPanelArrangerData((Arranger.IArrangeableProvider)this);
+            var lap = new PanelHelper.RowPanelArrangerData(this);
             // A 5-unit gap is placed only before the button, because the picture box keeps its own
             // gutter.
             lap.HorizontalGutters.SetException(1, new OneDimensionalArrangerInformation(5));

@@ -66,7 +66,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			}
 			// A preferred height of more than one line makes the box multiline with a vertical
 			// scrollbar; otherwise it is a single-line box with no scrollbars.
-			if (((FormatterProperties)TextFormatter).SizingInformation.PreferredHeight > (Drawing.Distance)1u) {
+			if (TextFormatter.SizingInformation.PreferredHeight > (Drawing.Distance)1u) {
 				this.ScrollBars = ScrollBars.Vertical;
 				this.Multiline = true;
 			} else {
@@ -299,7 +299,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			set {
 				// Default is drawn as FixedSingle; every other border value is cast numerically to
 				// the matching BorderStyle.
-				BorderStyle = (UIBorders)value == UIBorders.Default ? System.Windows.Forms.BorderStyle.FixedSingle : (System.Windows.Forms.BorderStyle)(int)value;
+				BorderStyle = value == UIBorders.Default ? System.Windows.Forms.BorderStyle.FixedSingle : (System.Windows.Forms.BorderStyle)(int)value;
 			}
 		}
 

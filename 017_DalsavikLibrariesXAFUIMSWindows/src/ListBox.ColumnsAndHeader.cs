@@ -146,7 +146,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 			#region Resizing Column Support
 			#endregion
 			internal Header.Column HeaderColumnFromListColumn(ListBox.ListData.Column col) {
-				return (Header.Column)Columns[col.Index];
+				return Columns[col.Index];
 			}
 
 		}
@@ -159,7 +159,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 			#region Key Stroke Searching Support
 
 			private IntPtr SendMessage(int msg, IntPtr wParam, IntPtr lParam) {
-				return (IntPtr)WinUser.SendMessage(Handle, msg, wParam, lParam);
+				return WinUser.SendMessage(Handle, msg, wParam, lParam);
 			}
 
 			#endregion //Key Stroke Searching Support

@@ -89,13 +89,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// will occupy.
 				int headerSite = container.Children.Count;
 				headerColumn = Header.AddColumn(caption, sortable);
-				((UIHorizontalAlignment)headerColumn).HorizontalAlignment = ((FormatterProperties)tf).PreferredAlignment;
+				headerColumn.HorizontalAlignment = tf.PreferredAlignment;
 				container.Add((IArrangeableProvider)headerColumn);
 				engine.Sites[0, columnIndex] = headerSite;
 			}
 			ListData.Column column = Data.AddColumn(tf, headerColumn);
 			int columnSite = container.Children.Count;
-			container.Add((Arrangeable)column);
+			container.Add(column);
 			// The contents go in matrix row 1 when there is a header, else row 0.
 			engine.Sites[Header == null ? 0 : 1, columnIndex] = columnSite;
 			return column;
@@ -333,7 +333,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			return NewEmptySetValue(TypeInfo);
 		}
 		protected static Set<object> NewEmptySetValue(Dalsavik.Libraries.TypeInfo.TypeInfo valueType) {
-			return new Set<object>((IEqualityComparer<object>)((SetTypeInfo)valueType).ElementType);
+			return new Set<object>(((SetTypeInfo)valueType).ElementType);
 		}
 		public ICommand DoubleClick {
 			private get;
@@ -464,16 +464,16 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					// callback does not convert it back and overwrite pSortKey.
 					ConvertChangedHeaderSortKey = false;
 					if (pSortKey == null) {
-						((ISortSpecifyingControl)Header).SortKey = null;
+						Header.SortKey = null;
 						return;
 					}
 					SortKey<IListSortColumn>[] headerKey = (SortKey<IListSortColumn>[])pSortKey.Clone();
 					for (int i = headerKey.Length; --i >= 0; ) {
 						// List columns are mapped to header columns by Index, and back in
 						// OnSortKeyChanged, so both share column indices.
-						headerKey[i] = new SortKey<IListSortColumn>((IListSortColumn)Header.ColumnFromIndex(((ListData.Column)headerKey[i].Value).Index), headerKey[i].Descending);
+						headerKey[i] = new SortKey<IListSortColumn>(Header.ColumnFromIndex(((ListData.Column)headerKey[i].Value).Index), headerKey[i].Descending);
 					}
-					((ISortSpecifyingControl)Header).SortKey = headerKey;
+					Header.SortKey = headerKey;
 				}
 				finally {
 					ConvertChangedHeaderSortKey = true;
@@ -483,11 +483,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		public event ControlNotification SortKeyChanged;
 		protected virtual void OnSortKeyChanged() {
 			if (ConvertChangedHeaderSortKey) {
-				if (((ISortSpecifyingControl)Header).SortKey == null) {
+				if (Header.SortKey == null) {
 					pSortKey = null;
 				}
 				else {
-					pSortKey = (SortKey<IListSortColumn>[])((ISortSpecifyingControl)Header).SortKey.Clone();
+					pSortKey = (SortKey<IListSortColumn>[])Header.SortKey.Clone();
 					for (int i = pSortKey.Length; --i >= 0; ) {
 						pSortKey[i] = new SortKey<IListSortColumn>(Data.ColumnFromIndex(((Header.Column)pSortKey[i].Value).Index), pSortKey[i].Descending);
 					}
@@ -1675,7 +1675,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				if (((ListEngine)Engine).RowCount == 1)
 					((ListEngine)Engine).CreateRows(0, 1, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(((ListEngine)Engine).ColumnCountProvider, 0, 0)));
 				((ListEngine)Engine).HeaderIndex = Children.Count;
-				this.Control.Controls.Add((System.Windows.Forms.Control)((IContainable)header).RawUIObject);
+				this.Control.Controls.Add((System.Windows.Forms.Control)header.RawUIObject);
 			}
 		}
 		/// <summary>
@@ -1765,7 +1765,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				// Compensate for HelperList not increasing the preferred size for the vertical scrollbar.
 				elementRect.Width += SystemInformation.VerticalScrollBarWidth;
 				if (HeaderIndex >= 0) {
-					MatrixArrangerInformation mInfo = (MatrixArrangerInformation)((Arrangeable)ArrangedContainer).Info;
+					MatrixArrangerInformation mInfo = (MatrixArrangerInformation)ArrangedContainer.Info;
 					Distance height = mInfo.RowVerticalInfo[0].Preferred;
 					// The header gets its preferred height at the top and the list takes the
 					// remainder.

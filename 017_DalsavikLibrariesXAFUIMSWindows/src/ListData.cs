@@ -115,7 +115,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				if (System.Type.GetType("Mono.Runtime") == null)
 					DrawStringFormat.FormatFlags |= StringFormatFlags.LineLimit;  // Don't set NoWrap - then long words don't show tails
 				DrawStringFormat.Trimming = StringTrimming.EllipsisCharacter;
-				DrawStringFormat.Alignment = ((FormatterProperties)Formatter).PreferredAlignment;
+				DrawStringFormat.Alignment = Formatter.PreferredAlignment;
 			}
 			internal static Column NewColumn(ListData rows, TypeFormatter tf) {
 				return new Column(rows, tf);
@@ -174,16 +174,16 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 
 				// Character widths come from the column's font, and columns get a height from the
 				// average character height.
-				FontMeasurement fm = DrawingHelper.GetFontMeasurement(((FormatterProperties)Formatter).SizingInformation, Owner.GetFontByIndex(FontIndex), Owner.MeasureString);
+				FontMeasurement fm = DrawingHelper.GetFontMeasurement(Formatter.SizingInformation, Owner.GetFontByIndex(FontIndex), Owner.MeasureString);
 
 				Distance extraHeight;
-				if (((FormatterProperties)Formatter).SizingInformation.FormattingCollection != null) {
+				if (Formatter.SizingInformation.FormattingCollection != null) {
 					FontMeasurement fm2 = new FontMeasurement();
 					Font f = Owner.GetFontByIndex(FontIndex);
 					minWidth = Distance.Infinity;
 					// When a fixed set of possible values is given, min and max widths come from
 					// the shortest and longest values, and the preferred width is their midpoint.
-					foreach (string v in ((FormatterProperties)Formatter).SizingInformation.FormattingCollection) {
+					foreach (string v in Formatter.SizingInformation.FormattingCollection) {
 						fm2 = FontMeasurement.New(v, f, Owner.MeasureString);
 						var numCharactersInPossibleValue = (uint)v.Length;
 						minWidth.SetMin(DrawingHelper.TextWidthToCharWidth((Distance)numCharactersInPossibleValue, fm2.MaximumCharacterSize.Width, ExtraWidth, 0));
@@ -192,9 +192,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					prefWidth = (minWidth + maxWidth) / 2;
 				}
 				else {
-					maxWidth = ((FormatterProperties)Formatter).SizingInformation.MaxWidth;
-					prefWidth = ((FormatterProperties)Formatter).SizingInformation.PreferredWidth;
-					minWidth = ((FormatterProperties)Formatter).SizingInformation.MinWidth;
+					maxWidth = Formatter.SizingInformation.MaxWidth;
+					prefWidth = Formatter.SizingInformation.PreferredWidth;
+					minWidth = Formatter.SizingInformation.MinWidth;
 					// An unbounded maximum falls back to DefaultWidthInCharacters, which is 72
 					// unless changed. Preferred and minimum widths are capped at that same count.
 					if (maxWidth == Distance.Infinity)
@@ -274,7 +274,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				if (Index == Owner.Columns.Count - 1) {
 					// The last column always goes to the right edge of the arranged group (which
 					// may be wider than the columns themselves!)
-					oldRight = Position.Zero + ((Arrangeable)Parent).Width;
+					oldRight = Position.Zero + Parent.Width;
 				}
 				if (oldRight < right)
 					oldRight = right;

@@ -599,8 +599,8 @@ partial 	class MultipleSelectionListLineDisplay : ListLineDisplayBase {
 			// rows.
 			Set<object> result = new Set<object>();
 			for (ListData.Row i = (ListData.Row)Data.Start; i != null; i = (ListData.Row)i.Next) {
-				if (((ListData.Row)i).Selected)
-					result.Add(((ListData.Row)i).Id);
+				if (i.Selected)
+					result.Add(i.Id);
 			}
 			return result;
 		}
@@ -611,7 +611,7 @@ partial 	class MultipleSelectionListLineDisplay : ListLineDisplayBase {
 		/// </summary>
 		protected override void NeverNotifyingSetListFromValue(object val) {
 			for (ListData.Row i = (ListData.Row)Data.Start; i != null; i = (ListData.Row)i.Next)
-				((ListData.Row)i).Selected = false;
+				i.Selected = false;
 			foreach (object i in (System.Collections.IEnumerable)val) {
 				ListData.Row r = (ListData.Row)Data[i];
 				if (r != null)

@@ -119,7 +119,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				return;
 			// The background colour is read from the style property named by StyleFacet plus
 			// ".Background", for example "MenuStrip.Control.Background".
-			BackColor = (Color)((IFacet)purple).Properties[StyleFacet + ".Background"];
+			BackColor = (Color)purple.Properties[StyleFacet + ".Background"];
 		}
 		protected override void OnParentChanged(EventArgs e) {
 			base.OnParentChanged(e);

@@ -510,7 +510,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			renderingBeginEventHandler = delegate(Object sender, System.ComponentModel.CancelEventArgs ea) {
 				RenderingBegin -= renderingBeginEventHandler;
 				RenderingComplete += printButtonRenderingCompleteEventHandler;
-				((SettableDisablerProperties)pCancelRenderingCommand).Enabled = true;
+				pCancelRenderingCommand.Enabled = true;
 				pDuringRenderingDisabler.Enabled = false;
 				renderingStarted = true;
 			};
@@ -540,7 +540,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 							failedRenderHandler();
 						});
 				}
-				((SettableDisablerProperties)pCancelRenderingCommand).Enabled = false;
+				pCancelRenderingCommand.Enabled = false;
 				pDuringRenderingDisabler.Enabled = true;
 			};
 			// Rendering of a report may require fetching data from a database so we need it to run on separate threads

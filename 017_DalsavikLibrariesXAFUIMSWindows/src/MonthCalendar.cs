@@ -14,10 +14,10 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			Object o;
 			// The limits are applied only when the TypeInfo provides them; otherwise the
 			// calendar's own range stays in force.
-			o = ((OrderedTypeInfo)typeInfo).NativeMinLimit(typeof(DateTime));
+			o = typeInfo.NativeMinLimit(typeof(DateTime));
 			if (o != null)
 				MinDate = (DateTime)o;
-			o = ((OrderedTypeInfo)typeInfo).NativeMaxLimit(typeof(DateTime));
+			o = typeInfo.NativeMaxLimit(typeof(DateTime));
 			if (o != null)
 				MaxDate = (DateTime)o;
 			MaxSelectionCount = 1;
@@ -29,7 +29,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				cellFormat.FormatFlags &= ~System.Drawing.StringFormatFlags.LineLimit;
 			// Accepts only types whose step is exactly one day, since a date cell cannot represent
 			// any time of day.
-			if ((TimeSpan)((OrderedContinuousTypeInfo)typeInfo).NativeEpsilon(typeof(TimeSpan)) != TimeSpan.FromDays(1))
+			if ((TimeSpan)typeInfo.NativeEpsilon(typeof(TimeSpan)) != TimeSpan.FromDays(1))
 				throw new GeneralException(KB.K("MonthCalendar control can only represent exact-day values"));
 			// Whichever disabler is present is used on its own; when both are present, the control
 			// is enabled only if both enable it.
@@ -74,7 +74,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			set {
 				// The TypeInfo may move the value, for example into the allowed range; the control
 				// shows that adjusted value rather than the one passed in.
-				Object closest = ((ObjectTypeInfo)pTypeInfo).ClosestValueTo(value);
+				Object closest = pTypeInfo.ClosestValueTo(value);
 				bool prev = InSetValue;
 				try {
 					// The flag stops OnDateChanged from notifying in the middle of this set. The

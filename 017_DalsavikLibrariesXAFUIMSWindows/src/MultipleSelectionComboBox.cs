@@ -91,7 +91,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			/// the invalid value.
 			/// </summary>
 			public void SetValueIntoClosedControl() {
-				((IBasicDataControl)Owner.Closed).Value = ValueStatus == null ? Value : new Set<object>();
+				Owner.Closed.Value = ValueStatus == null ? Value : new Set<object>();
 			}
 			/// <summary>
 			/// This is the MultipleSelectionComboBbx control for which we are the dropdown list.

@@ -27,8 +27,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// later close is posted back to that UI thread.
 			UITaskFactory = new TaskFactory (TaskScheduler.FromCurrentSynchronizationContext ());
 			UIImageDisplay w = new PictureBox ();
-			((IBasicDataControl) w).Value = Resources.Images.WaitingAnimation;
-			((UIImagePositioning) w).ImagePosition = UIImagePosition.Centered;
+			w.Value = Resources.Images.WaitingAnimation;
+			w.ImagePosition = UIImagePosition.Centered;
 			infoLabel = new Label ();
 
 			// Set the gxcgap in the vertex of the column defining the form to 10

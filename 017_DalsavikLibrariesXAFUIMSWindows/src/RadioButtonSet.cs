@@ -96,7 +96,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				AddChoice(choices.Labels[i], choices.Tips == null ? null : choices.Tips[i], choices.Values[i]);
 		}
 
-		public IContainer Parent { get { return (IContainer)base.Parent; } }
+		public IContainer Parent { get { return base.Parent; } }
 
 		public object Value {
 			get {

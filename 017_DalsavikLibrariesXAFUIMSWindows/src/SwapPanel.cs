@@ -7,13 +7,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		private readonly UIParkingArea ParkingPanel;
 		public SwapPanel() : base() {
 			ParkingPanel = new HiddenParkingPanel(null);
-			Add((IContainable)ParkingPanel);
+			Add(ParkingPanel);
 		}
 		/// <summary>
 		/// Detach from the parking panel before adding here so the child never has two parents.
 		/// </summary>
 		protected override void ShowChild(IContainable child) {
-			((IMultiContainer)ParkingPanel).Remove(child);
+			ParkingPanel.Remove(child);
 			Add(child);
 		}
 		/// <summary>
@@ -21,7 +21,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// </summary>
 		protected override void HideChild(IContainable child) {
 			Remove(child);
-			((IMultiContainer)ParkingPanel).Add(child);
+			ParkingPanel.Add(child);
 		}
 	}
 }
