@@ -318,8 +318,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			using (Graphics g = CreateGraphicsForMetrics(c)) {
 				// A zero layout size means no wrapping. With HotkeyPrefix.Show, an "&" is measured
 				// as an underline rather than as a visible character.
-				SizeF sz = g.MeasureString(text, f, new SizeF(0, 0), MeasuringFormat);
-				return Size.Ceiling(sz);
+				return Size.Ceiling(g.MeasureString(text, f, new SizeF(0, 0), MeasuringFormat));
 			}
 		}
 		/// <summary>

@@ -122,8 +122,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// This lets users apply fonts to Master without needing to worry about poking it into the SlaveContainerClass.
 			public override Font Font {
 				get {
-					Font f = pFont;
-					return f ?? (Master == null ? base.Font : Master.Font);
+					return pFont ?? (Master == null ? base.Font : Master.Font);
 				}
 				set {
 					pFont = value;
@@ -622,8 +621,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			allowVerticalMovement = true;
 			var clientPoint = new WinUser.POINT(master.Right, master.Top);
 			WinUser.ClientToScreen(((System.Windows.Forms.Control)master).Parent.Handle, ref clientPoint);
-			var r = new Rectangle(clientPoint.ToPoint(), popupSize);
-			return r;
+			return new Rectangle(clientPoint.ToPoint(), popupSize);
 		}
 		#region Slave popups
 		/// <summary>

@@ -55,8 +55,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		/// Add type-specific detail to the default information from our base class.
 		/// </summary>
 		public override string DebuggingIdentifier { get {
-			string result = base.DebuggingIdentifier;
-			return result;
+			return base.DebuggingIdentifier;
 		} }
 		private readonly PictureBox Control;
 		private Size pImageSize = Size.Empty;

@@ -1252,8 +1252,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				}
 			}
 			protected override AccessibleObject CreateAccessibilityInstance() {
-				MyAccessibleObject v = new MyAccessibleObject(this);
-				return v;
+				return new MyAccessibleObject(this);
 			}
 			private void WmLButtonDblClk(ref Message m) {
 				Point p = new Point((int)m.LParam);
@@ -1617,8 +1616,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				}
 				public override AccessibleRole Role {
 					get {
-						var r = base.Role;
-						return r;
+						return base.Role;
 					}
 				}
 				private void OwnerHandleCreated(object sender, EventArgs ea) {
