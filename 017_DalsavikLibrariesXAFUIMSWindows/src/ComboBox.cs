@@ -64,7 +64,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				if (buttons == System.Windows.Forms.MouseButtons.Left) {
 					if (List.ClientRectangle.Contains(l)) {
 						// Make the list think the left button is down so that selection follows the drag
-						WinUser.PostMessage(List.Handle, Constants.WM_LBUTTONDOWN, new IntPtr(1)/*MK_LBUTTON*/, new IntPtr((l.Y << 16) | (0xffff & l.X)));
+						WinUser.PostMessage(List.Handle, Constants.WM_LBUTTONDOWN, new IntPtr(WinUser.MK_LBUTTON), new IntPtr((l.Y << 16) | (0xffff & l.X)));
 						// Button capture is released so the list, not the arrow button, gets the
 						// rest of the drag.
 						Owner.CancelButtonCapture();

@@ -112,7 +112,7 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 		protected override bool ProcessCmdKey(ref Message msg, Keys keyData) {
 			// Only key-down messages (value 256) are handled here, so the Up and Down arrows open
 			// the menu instead of moving focus.
-			if (msg.Msg == 256) {
+			if (msg.Msg == NativeMethods.WM_KEYDOWN) {
 				if (keyData == Keys.Up || keyData == Keys.Down) {
 					// Mimic arrow-key navigation, i.e.: pop-up the menu
 					if (PopupMenu.Count >= 1) {
