@@ -641,7 +641,7 @@ end function
 			public string FormatPictureForUnformattedValue;
 			public string FormatPictureForFormattedValue;
 			/// <summary>
-			/// This column demands a full row to itself. XAF Issue #3529
+			/// This column demands a full row to itself.
 			/// </summary>
 			public bool Wide;
 			public TypeInfo.TypeInfo FormatTypeInfo;

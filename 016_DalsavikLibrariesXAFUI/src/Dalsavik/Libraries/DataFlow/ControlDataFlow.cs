@@ -536,7 +536,7 @@ namespace Dalsavik.Libraries.DataFlow {
 					break;
 				}
 			case DataChangedEvent.Changed:
-				// Don't Remove and Re-Add here since that can change the head of the list (or the row selected in mulrow listbox views) in weird ways such as reflected in bug 26293
+				// Don't Remove and Re-Add here since that can change the head of the list (or the row selected in mulrow listbox views) in weird ways
 				{
 					Position savedPosition = Data.CurrentPosition;
 					try {
