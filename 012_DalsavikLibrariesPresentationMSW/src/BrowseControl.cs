@@ -587,7 +587,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 							new TblUnboundControlNode[] { /* no specific node context */ }
 							);
 					}
-					BrowserLogic.CreateLocalNewCommands(CommandExportTarget == null, (object sender, EditLogic.SavedEventArgs ea) => EditorSavedRecord((object[])ea.Ids), ChangeEnabler);
+					BrowserLogic.CreateLocalNewCommands(CommandExportTarget == null, (object sender, EditLogic.SavedEventArgs ea) => EditorSavedRecord(ea.Ids), ChangeEnabler);
 					// The SelectedRecord command node has no UI creation handler itself, just contains commands
 					CommonLogicBase.CommandNode selectedCommandNode = LogicObject.Commands.CreateNestedNode(CommandContext.K("Selected Record"), null);
 					if (BrowserLogic.RequireEditMode(EdtMode.Edit))
@@ -961,7 +961,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			if (UserFilterEnablerControls != null) {
 				// Place the filter enabling controls below the list
 				foreach (var control in UserFilterEnablerControls.Values)
-					listplace.Add((IContainable)control);
+					listplace.Add(control);
 			}
 
 			// A filter row exists only if a list was created and the layout has command buttons,
@@ -1006,8 +1006,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				// The checkbox's enabled tip is later set to the long filter description.
 				ApplyUserFilterCheckboxDisabler = new SettableDisablerProperties();
 				ApplyUserFilterCheckbox = UIFactory.CreateCheckBoxControl(BoolTypeInfo.NonNullUniverse, ApplyUserFilterCheckboxDisabler, null, ApplyFilterCheckboxKey);
-				((XAF.UI.Arranger.IArrangeableProvider)ApplyUserFilterCheckbox).Arranger.HorizontalInfiniteGrowth = true;
-				((XAF.UI.Arranger.IArrangeableProvider)ApplyUserFilterCheckbox).Arranger.HorizontalAllowShrink = true;
+				ApplyUserFilterCheckbox.Arranger.HorizontalInfiniteGrowth = true;
+				ApplyUserFilterCheckbox.Arranger.HorizontalAllowShrink = true;
 				FilterControlRow.Add(ApplyUserFilterCheckbox);
 				ApplyUserFilterCheckbox.Notify += delegate () {
 					// A checked box with no user filter defined unchecks itself without
@@ -1065,7 +1065,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					SettingsSerialization.DefaultToWriter(writer, t.Item3);
 					filterStreamer.ToWriter(writer, t.Item2);
 				});
-				((UISavedSetting)ApplyUserFilterCheckbox).IndicateSavedSetting();
+				ApplyUserFilterCheckbox.IndicateSavedSetting();
 			}
 			IContainable listWrp = null;
 			// The list and side panel share a row with a splitter when both exist. Otherwise
@@ -1309,8 +1309,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 									messagePanel.Add(UIFactory.CreateLabel(editTblDisabler.Tip));
 								}
 								var messagePanel2 = PanelHelper.NewCenterOverlayPanel(UIFactory, null);
-								((XAF.UI.Arranger.IArrangeableProvider)messagePanel2).Arranger.HorizontalInfiniteGrowth = true;
-								((XAF.UI.Arranger.IArrangeableProvider)messagePanel2).Arranger.VerticalInfiniteGrowth = true;
+								messagePanel2.Arranger.HorizontalInfiniteGrowth = true;
+								messagePanel2.Arranger.VerticalInfiniteGrowth = true;
 								messagePanel2.Add(messagePanel);
 								panelControl = messagePanel2;
 							}
@@ -1562,21 +1562,21 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						// Only nodes of the whole browser (view index below 0) or of views that
 						// may show primary records become searchable.
 						if ((o.ViewIndex < 0 || BrowserLogic.ViewMightShowPrimaryRecords[o.ViewIndex])) {
-							Key identification = ((CommonLogicBase.TblLayoutNodeInfoBase)o).UniqueLabel;
-							if (identification != null && !duplicateFilter.Contains(identification) && ((CommonLogicBase.TblLayoutNodeInfo)o).BoundSource != null && o.NeedsContext) {
-								var col = ((CommonLogicBase.TblLayoutNodeInfoBase)o).tblLayoutNode as TblColumnNode;
+							Key identification = o.UniqueLabel;
+							if (identification != null && !duplicateFilter.Contains(identification) && o.BoundSource != null && o.NeedsContext) {
+								var col = o.tblLayoutNode as TblColumnNode;
 								// Only columns of the current record carry a path. That path lets
 								// their ancestor rows, deletion and update values, be added as
 								// well.
 								if (col == null || col.RecordSet != 0) {
-									AddSearchValue(identification, ((CommonLogicBase.TblLayoutNodeInfo)o).BoundSource, o.ControlFmt);
+									AddSearchValue(identification, o.BoundSource, o.ControlFmt);
 								} else {
 									// Fields of the current record also record their path
 									DBI_Path path = col.Path;
 									var displayPath = Fmt.GetDisplayPath(TblLayoutNode.GetDCol(col));
 									if (displayPath != null)
 										path = new DBI_Path(path.PathToReferencedRow, displayPath);
-									AddSearchValue(identification, ((CommonLogicBase.TblLayoutNodeInfo)o).BoundSource, o.ControlFmt, path, o.ViewIndex);
+									AddSearchValue(identification, o.BoundSource, o.ControlFmt, path, o.ViewIndex);
 								}
 							}
 						}
@@ -1589,7 +1589,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						int viewIndex = pair.Value.ViewIndex;
 						// Only entries whose label equals their path key are expanded. Those
 						// labels encode the path context by context.
-						if (path == null || ((Key)fullKey) != path.Key())
+						if (path == null || fullKey != path.Key())
 							continue;
 						for (; ; ) {
 							// Strips the innermost context off the label on each pass. When none
@@ -1860,7 +1860,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						Browser.UserFilterCompactDescription = null;
 						Browser.UserFilterLongDescription = null;
 						Browser.ApplyUserFilterCheckbox.Value = false;
-						((SettableDisablerProperties)ApplyFilterCommand).Enabled = false;
+						ApplyFilterCommand.Enabled = false;
 					}
 				}, false);
 				ExpressionControl.Notify += SetApplyFilterCommandEnabling;
@@ -1923,13 +1923,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			/// condition, or when a filter exists that an empty condition would clear.
 			/// </summary>
 			private void SetApplyFilterCommandEnabling() {
-				((SettableDisablerProperties)ApplyFilterCommand).Enabled = ExpressionControl.ValueStatus != null || !((SqlExpression)ExpressionControl.Value).IsConstant(true) || Browser.UserFilterExpression != null;
+				ApplyFilterCommand.Enabled = ExpressionControl.ValueStatus != null || !((SqlExpression)ExpressionControl.Value).IsConstant(true) || Browser.UserFilterExpression != null;
 			}
 			private void SetIncludeSearchExpressionCommandEnabling() {
-				((SettableDisablerProperties)IncludeSearchExpressionCommand).Enabled = ExpressionControl.ValueStatus != null || Browser.SearchExpression != null;
+				IncludeSearchExpressionCommand.Enabled = ExpressionControl.ValueStatus != null || Browser.SearchExpression != null;
 			}
 			private void SetDisableFilterCommandEnabling() {
-				((SettableDisablerProperties)DisableFilterCommand).Enabled = Browser.ApplyUserFilterCheckbox.ValueStatus != null || (bool)Browser.ApplyUserFilterCheckbox.Value;
+				DisableFilterCommand.Enabled = Browser.ApplyUserFilterCheckbox.ValueStatus != null || (bool)Browser.ApplyUserFilterCheckbox.Value;
 			}
 			internal static void CalleeToStream(BinaryWriter writer, SqlExpression.ICallable callable) {
 				SearchExpressionControl.CalleeToStream(writer, callable);
@@ -2449,7 +2449,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
 				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplaySingleSelect, Owner.ChangeEnabler);
-				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
+				dd.Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return dd;
 			}
@@ -2481,7 +2481,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
 				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplayMultiSelect, Owner.ChangeEnabler);
-				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
+				dd.Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return dd;
 			}
@@ -2511,7 +2511,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
 				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.DisplayMultiValues, Owner.ChangeEnabler);
-				((XAF.UI.Arranger.IArrangeableProvider)list).Arranger.HorizontalInfiniteGrowth = true;
+				list.Arranger.HorizontalInfiniteGrowth = true;
 				Owner.CreateListRelatedCommands();
 				return list;
 			}
@@ -2567,7 +2567,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
 				var dd = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.Line | UIListStyles.DisplaySingleSelect, null);
-				((XAF.UI.Arranger.IArrangeableProvider)dd).Arranger.HorizontalInfiniteGrowth = true;
+				dd.Arranger.HorizontalInfiniteGrowth = true;
 				return dd;
 			}
 			/// <summary>
@@ -2583,7 +2583,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			#region Processing Code
 			protected override IListComboControl CreateBareControl(BrowseControl browser) {
 				var list = browser.UIFactory.CreateList(TypeInfo, null, UIListStyles.Showing | UIListStyles.Line | UIListStyles.DisplayMultiSelect, null);
-				((XAF.UI.Arranger.IArrangeableProvider)list).Arranger.HorizontalInfiniteGrowth = true;
+				list.Arranger.HorizontalInfiniteGrowth = true;
 				return list;
 			}
 			/// <summary>
@@ -3164,7 +3164,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		public void Activate() {}
 		public virtual void IndicateSavedSetting() {
 			if (ApplyUserFilterCheckbox != null)
-				((UISavedSetting)ApplyUserFilterCheckbox).IndicateSavedSetting();
+				ApplyUserFilterCheckbox.IndicateSavedSetting();
 		}
 		/// <summary>
 		/// Request that the browser contents be refreshed.
@@ -3187,7 +3187,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					if (o.ViewIndex != CompositeRecordType.Value)
 						continue;
 				}
-				var col = ((CommonLogicBase.TblLayoutNodeInfoBase)o).tblLayoutNode as TblColumnNode;
+				var col = o.tblLayoutNode as TblColumnNode;
 				if (col != null && col.Label != null) {
 					for (int i = paths.Count; --i >= 0;) {
 						if (paths[i] == col.Path)
@@ -3313,7 +3313,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				var tfmt = new Fmt(Fmt.SetUsage(DBI_Value.UsageType.Normal));
 				// The default list-query formatter gets the column's format attributes added on
 				// top.
-				tf = XAFGetTypeFormatter.FromTypeInfoAndFmt(colSource.TypeInfo, (Fmt)((CtorArgCollection)tfmt).CloneWithChanges(((CtorArgCollection)fmt).AllAttributes.ToArray()));
+				tf = XAFGetTypeFormatter.FromTypeInfoAndFmt(colSource.TypeInfo, (Fmt)tfmt.CloneWithChanges(fmt.AllAttributes.ToArray()));
 			}
 			if (tf == null)
 				return null;// We don't know anything about the type of this data source
@@ -3371,13 +3371,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				// Added once per call, even when the checkbox already existed, so every filter
 				// with this description follows it.
 				checker.Notify += delegate () {
-					((NotifyingStoredValue)filter.EnabledParameter).SetValue(!((bool)checker.Value));
+					filter.EnabledParameter.SetValue(!((bool)checker.Value));
 				};
 
 			}
 		}
 		public override bool HandleConcurrencyError(XAFClient db, DBConcurrencyException e) {
-			return ConcurrencyError.Show(db, e, ((CommonLogic)BrowserLogic)) == UIDialogResult.Yes;
+			return ConcurrencyError.Show(db, e, BrowserLogic) == UIDialogResult.Yes;
 		}
 
 		public override NotifyingSource GetControlNotifyingSource(object Id, out bool needsContext) {

@@ -39,7 +39,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		private readonly XAFClient DB;
 		private readonly UIFactory UIFactory;
 		public BrowseExplorer(UIFactory uiFactory, Guid id, XAFClient db, SettableValueManager.IDefaultProvider defaultProvider)
-			: base(((Tbl)defaultProvider.TblInfo).Identification.Compose("ViewBrowse {0}"), new MultiDisablerIfAllEnabled()) {
+			: base(defaultProvider.TblInfo.Identification.Compose("ViewBrowse {0}"), new MultiDisablerIfAllEnabled()) {
 			UIFactory = uiFactory;
 			Id = id;
 			DB = db;

@@ -76,7 +76,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 							// joins the same all-enabled gate.
 							if (!(c is MultiCommandIfAllEnabled))
 								c = new MultiCommandIfAllEnabled(c);
-							((MultiDisablerIfAllEnabled)(MultiCommandIfAllEnabled)c).Add(new ValueStatusDisabler(xinput));
+							((MultiCommandIfAllEnabled)c).Add(new ValueStatusDisabler(xinput));
 						}
 					}
 					if (ddb == null)

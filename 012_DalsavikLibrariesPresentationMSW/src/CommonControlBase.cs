@@ -76,7 +76,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		public virtual CommonLogicBase.TblLayoutNodeInfoBase CreateControl(TblLeafNode leafNode, TypeInfo.TypeInfo referencedType, Fmt fmt, Settings.Container settingsContainer, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler, Key labelContext, Key labelSuffix = null) {
 			// The suffix is prefixed before the context is stripped, so the stripping sees the
 			// combined key.
-			Key label = ((TblLayoutNode)leafNode).Label;
+			Key label = leafNode.Label;
 			if (labelSuffix != null)
 				label = XKey.New(labelSuffix, label);
 			label = XKey.StripContext(label, labelContext);
@@ -162,18 +162,18 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		public CommonLogicBase.TblLayoutNodeInfoBase CreateInfoForEmptyControl(TblLeafNode leafNode) {
 			CommonLogicBase.TblLayoutNodeInfoBase v = CreateTblLayoutNodeInfo(leafNode, null, null, null, null);
-			v.Label = ((TblLayoutNode)leafNode).Label;
+			v.Label = leafNode.Label;
 			v.InLine = false;
 			v.BareControl = null;
 			return v;
 		}
 		public CommonLogicBase.TblLayoutNodeInfoBase CreateGroupBox(CommonLogicBase.ContainerNodeContent contents, Key labelContext) {
-			return CreateInfoForContainer(contents.Node, UIFactory.CreateGroupBox(XKey.StripContext(((TblLayoutNode)contents.Node).Label, labelContext), CreateGroupContent(contents)));
+			return CreateInfoForContainer(contents.Node, UIFactory.CreateGroupBox(XKey.StripContext(contents.Node.Label, labelContext), CreateGroupContent(contents)));
 		}
 		public CommonLogicBase.TblLayoutNodeInfoBase CreateTabControl(List<CommonLogicBase.ContainerNodeContent> tabList, Key labelContext) {
 			UITabControl tabControl = UIFactory.CreateTabControl();
 			foreach (CommonLogicBase.ContainerNodeContent tab in tabList)
-				tabControl.AddPage(XKey.StripContext(((TblLayoutNode)tab.Node).Label, labelContext), CreateGroupContent(tab), new SettableDisablerProperties(((TblTabNode)tab.Node).Tooltip));
+				tabControl.AddPage(XKey.StripContext(tab.Node.Label, labelContext), CreateGroupContent(tab), new SettableDisablerProperties(((TblTabNode)tab.Node).Tooltip));
 			// Tab and splitter infos have no node, so they carry no label of their own.
 			return CreateInfoForContainer(null, tabControl);
 		}
@@ -190,7 +190,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			CommonLogicBase.TblLayoutNodeInfoBase info = CreateRowTblLayoutNodeInfo(contents);
 			switch (Fmt.GetLabelPositioning(contents.Node) ?? Fmt.LabelPositioning.LabelOnSide) {
 				case Fmt.LabelPositioning.LabelOnSide:
-					info.Label = XKey.StripContext(((TblLayoutNode)contents.Node).Label, labelContext);
+					info.Label = XKey.StripContext(contents.Node.Label, labelContext);
 					info.InLine = false;
 					break;
 				case Fmt.LabelPositioning.BlankOnSide:
@@ -202,7 +202,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					info.InLine = true;
 					break;
 				case Fmt.LabelPositioning.ExtendControlLabelAbove:
-					info.Label = XKey.StripContext(((TblLayoutNode)contents.Node).Label, labelContext);
+					info.Label = XKey.StripContext(contents.Node.Label, labelContext);
 					info.InLine = true;
 					break;
 			}

@@ -113,7 +113,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					rti = (TblLayoutNodeInfo)CreateTblLayoutNodeInfo(leafNode, fmt, p, writeableDisabler, MockupDisabler);
 					switch (Fmt.GetLabelPositioning(fmt) ?? Fmt.LabelPositioning.LabelOnSide) {
 					case Fmt.LabelPositioning.ExtendControlLabelAbove:
-						rti.Label = XKey.StripContext(((TblLayoutNode)leafNode).Label, labelContext);
+						rti.Label = XKey.StripContext(leafNode.Label, labelContext);
 						rti.InLine = false;
 						break;
 					case Fmt.LabelPositioning.ExtendControlNoLabel:
@@ -125,7 +125,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						rti.InLine = true;
 						break;
 					case Fmt.LabelPositioning.LabelOnSide:
-						rti.Label = XKey.StripContext(((TblLayoutNode)leafNode).Label, labelContext);
+						rti.Label = XKey.StripContext(leafNode.Label, labelContext);
 						rti.InLine = true;
 						break;
 					default:

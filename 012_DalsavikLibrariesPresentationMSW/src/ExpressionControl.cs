@@ -374,7 +374,7 @@ namespace Dalsavik.Libraries {
 				}
 				else {
 					var t = (SqlExpression)analysis[rootIndex + 1];
-					var f = ((TypeTextConversionProvider)t.ResultType).GetTypeFormatter(System.Globalization.CultureInfo.CurrentCulture);
+					var f = t.ResultType.GetTypeFormatter(System.Globalization.CultureInfo.CurrentCulture);
 					if (f != null) {
 						result.Append(f.Format(t.ConstantVal));
 					}

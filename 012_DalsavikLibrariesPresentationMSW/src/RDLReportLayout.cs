@@ -321,7 +321,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			var cell = new TablixCell((ReportItem)(object)container);
 			MainTable.TablixBody.TablixRows[insertAt].TablixCells.Add(cell);
 			// Row height is the container's preferred vertical size, taken in points.
-			MainTable.TablixBody.TablixRows[insertAt].Height = new Size(((XAF.UI.Arranger.IArrangeableProvider)container).Arranger.Info.Vertical.Preferred.Value, Size.Units.Point);
+			MainTable.TablixBody.TablixRows[insertAt].Height = new Size(container.Arranger.Info.Vertical.Preferred.Value, Size.Units.Point);
 		}
 
 		public void SetMapText(int groupLevel, SqlExpression textExpression) {

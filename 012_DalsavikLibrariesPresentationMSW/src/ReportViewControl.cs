@@ -429,7 +429,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 						SearchValue keyValue = key.Op == SqlExpression.OpName.Path ? SortingGroupingValueProviderObject.FindSearchValueFromPath(key.Path)
 							: key.Op == SqlExpression.OpName.CustomLeafNode ? SortingGroupingValueProviderObject.FindSearchValueFromNodeId(key.CustomLeafValue)
 							: null;
-						return new SortingGrouping(keyValue == null ? SqlExpression.CustomLeafNode(null, key.ResultType) : SqlExpression.CustomLeafNode((SqlExpression.ITypedCustomLeafValue)keyValue), sg.SortingGrouping.Ordering, sg.SortingGrouping.DocumentMapEntry, false, sg.SortingGrouping.Header, false, false, sg.SortingGrouping.Footer, false);
+						return new SortingGrouping(keyValue == null ? SqlExpression.CustomLeafNode(null, key.ResultType) : SqlExpression.CustomLeafNode(keyValue), sg.SortingGrouping.Ordering, sg.SortingGrouping.DocumentMapEntry, false, sg.SortingGrouping.Header, false, false, sg.SortingGrouping.Footer, false);
 					}))
 					.Concat(new SortingGrouping[] { GroupingControl.IndividualRecordTermValue() }).ToArray();
 			new Settings.Value(ReportViewerLogic.SettingsContainer, "Grouping", defaultValue,
@@ -831,7 +831,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows
 					// value.
 					var data5 = from n in data4 orderby n select n;
 					// Max character lengths must be sorted small to high
-					int i2 = (int)data5.Count();
+					int i2 = data5.Count();
 					if (i2 > 0) {
 						// Picks the value at the 80th percentile of the sorted lengths, since
 						// dividing by 1.25 equals multiplying by 0.8. With 10 lengths the index is

@@ -89,7 +89,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						SqlExpressionTypeInfo exprtinfo = tinfo as SqlExpressionTypeInfo;
 						if (exprtinfo != null)
 							return new ExpressionControl(uiFactory, null, null, exprtinfo);
-						return XAFControls.CreateXAFControl(uiFactory, DB, tinfo, null, null, ref errorKey, (Fmt)fmt?.CloneWithChanges(Fmt.SetUseChecks(true)), null);
+						return XAFControls.CreateXAFControl(uiFactory, DB, tinfo, null, null, ref errorKey, fmt?.CloneWithChanges(Fmt.SetUseChecks(true)), null);
 					};
 				}
 				public ParameterInfoNode(TypeInfo typeInfo, ParameterValidator validator = null, ParameterExprBuilder exprBuilder = null, ParameterExprRecognizer exprRecognizer = null, ParameterValueExtractor parameterExtractor = null, ParameterFormatter formatter = null, PoolingTokenTester poolingTester = null, ControlMaker controlMaker = null)
@@ -106,8 +106,8 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 						return ((Set<object>)p).Select(ip => GetFormattedParameter(ip, stinfo.ElementType, enumValues)).Aggregate((string)null, (prev, curr) => prev == null ? Strings.IFormat("{0}", curr) : Strings.IFormat("{0}, {1}", prev, curr));
 					}
 					if (enumValues != null) {
-						for (int i = ((object[])enumValues.Values).Length; --i >= 0; ) {
-							if (tinfo.GenericEquals(p, ((object[])enumValues.Values)[i]))
+						for (int i = enumValues.Values.Length; --i >= 0; ) {
+							if (tinfo.GenericEquals(p, enumValues.Values[i]))
 								return enumValues.Labels[i].Translate();
 						}
 					}
@@ -1110,7 +1110,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			EnumValueTextRepresentations enumValues = Fmt.GetEnumText(searchValue.ParameterFmt);
 			if (enumValues == null)
 				return false;
-			foreach (object v in (object[])enumValues.Values) {
+			foreach (object v in enumValues.Values) {
 				if (searchValue.TypeInfo.CheckMembership(v) != null)
 					return false;
 			}

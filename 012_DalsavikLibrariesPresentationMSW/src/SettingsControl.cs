@@ -284,7 +284,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(this.UIFactory, null, SaveNewSettingsEditLogic.SaveAsTbl(this), EdtMode.New, new object[][] { new object[] { null } }, NoSubsequentModes, new List<TblActionNode>[] { new List<TblActionNode>() }, this.ContainingForm, true, delegate(object sender, EditLogic.SavedEventArgs ea) {
 				// The new set's id comes from SaveRecord. It is selected first so that DoSave
 				// writes the current settings to that set.
-				this.FillListAndSetValueWithoutNotification(((object[])ea.Ids)[0]);
+				this.FillListAndSetValueWithoutNotification(ea.Ids[0]);
 				// and then save right away
 				this.DoSave();
 			});
@@ -422,7 +422,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				foreach (Settings.ISettableValue setting in controlGroup.EnumerateSettableValues()) {
 					// The identifying name serves as both the control id and the target of its
 					// OnLoad init, so names within a group must be unique.
-					string controlName = (string)setting.UIIdentification.IdentifyingName;
+					string controlName = setting.UIIdentification.IdentifyingName;
 					if (setting.ValueType == typeof(Color))
 						controls.Add(TblUnboundControlNode.New(setting.UIIdentification, ObjectTypeInfo.Universe
 							, new ECol(ECol.NormalAccess, ECol.SetUserChangeNotify(), Fmt.SetCreator(delegate(CommonLogic logicObject, TblLeafNode leafNode, TypeInfo.TypeInfo controlTypeInfo, IDisablerProperties enabledDisabler, IDisablerProperties writeableDisabler, ref Key label, Fmt fmt, Settings.Container settingsContainer) {

@@ -53,7 +53,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			ArrangerData.Engine.CreateColumns(0, 2, new JustifyingOneDimensionalArranger(new VirtualArray<JustifyingOneDimensionalArranger.Justifications>(ArrangerData.Engine.RowCountProvider, JustifyingOneDimensionalArranger.Justifications.Center, 0))); // Initial setup as if there were no rows
 			ArrangerData.RowGapProvider.DefaultValue = new OneDimensionalArrangerInformation(4);
 			ArrangerData.ColumnGapProvider.DefaultValue = new OneDimensionalArrangerInformation(4);
-			((Arrangeable)ArrangerData.Arranger).HorizontalInfiniteGrowth = true;
+			ArrangerData.Arranger.HorizontalInfiniteGrowth = true;
 			// This makes Terms[0] the overall term. Every later index calculation treats index 0
 			// as the at-record term and starts user terms at 1.
 			CreateAtRecordTerm();
@@ -624,16 +624,16 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					return new UIHandler(sv => {
 								if (!(sv.TypeInfo is DateTimeTypeInfo sourceTypeInfo))
 									return false;
-								if (IntegralTypeInfo.AcceptedNativeType(((OrderedContinuousTypeInfo) sourceTypeInfo).Epsilon.GetType())) {
+								if (IntegralTypeInfo.AcceptedNativeType(sourceTypeInfo.Epsilon.GetType())) {
 									// MonthSpans and TimeSpans are smaller than any int.
 									return true;
 								}
 								// Since it is not an int, it must be a TimeSpan or MonthSpan
-								if (((OrderedContinuousTypeInfo) sourceTypeInfo).Epsilon is TimeSpan) {
+								if (sourceTypeInfo.Epsilon is TimeSpan) {
 									return true;
 								}
 								// Allow us to discriminate by Months or Weeks, but not Days, Hours, MSec, Ticks (there cannot be an EmpiricalUnitSpan.Epsilon)
-								return ((MonthSpan) ((OrderedContinuousTypeInfo) sourceTypeInfo).Epsilon).Ticks < ((MonthSpan) epsilon).Ticks;
+								return ((MonthSpan) sourceTypeInfo.Epsilon).Ticks < ((MonthSpan) epsilon).Ticks;
 							},
 						name, SqlExpression.Call(DateTimeMonthlyClassifier, UIHandler.SourcePlaceholder, SqlExpression.Constant(epsilon))
 						);
@@ -645,13 +645,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				return new UIHandler(sv => {
 						if (!(sv.TypeInfo is DateTimeTypeInfo sourceTypeInfo))
 							return false;
-						if (IntegralTypeInfo.AcceptedNativeType(((OrderedContinuousTypeInfo) sourceTypeInfo).Epsilon.GetType())) {
+						if (IntegralTypeInfo.AcceptedNativeType(sourceTypeInfo.Epsilon.GetType())) {
 							// MonthSpans and TimeSpans are smaller than any int.
 							return true;
 						}
 						// Since it is not an int, it must be a TimeSpan or MonthSpan
 						// Allow us to discriminate by Hours, but not Months, Days, MSec, Ticks or EmpiricalUnitSpan.Epsilon
-						return ((OrderedContinuousTypeInfo) sourceTypeInfo).Epsilon is TimeSpan ts && ts.Ticks < ((TimeSpan) epsilon).Ticks;
+						return sourceTypeInfo.Epsilon is TimeSpan ts && ts.Ticks < ((TimeSpan) epsilon).Ticks;
 					},
 					name, SqlExpression.Call(DateTimeTimeClassifier, UIHandler.SourcePlaceholder, SqlExpression.Constant(epsilon))
 					);
@@ -999,7 +999,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 									DeleteGroupingCheckbox(ref ShowFooterControl);
 									DeleteGroupingCheckbox(ref ShowInColumnsControl);
 								}
-								CurrentSelectedUIHandler = (UIHandler) ((IBasicDataControl) ClassificationControl).Value;
+								CurrentSelectedUIHandler = (UIHandler) ClassificationControl.Value;
 								// A direction control exists only when sorting applies. Result and
 								// SetResult read it under the same condition, so the two
 								// conditions must stay the same.
@@ -1007,9 +1007,9 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 									// The direction defaults to Ascending.
 									SortingDirectionControl = Outer.UIFactory.CreateChoiceControl(SortingDirectionTypeInfo, null, null, 1);
 									SortingDirectionControl.AddChoices(SortingDirectionChoices);
-									((IBasicDataControl) SortingDirectionControl).Value = SortingGrouping.Orderings.Ascending;
+									SortingDirectionControl.Value = SortingGrouping.Orderings.Ascending;
 
-									((IBasicDataControl) SortingDirectionControl).Notify += ValidateOverall;
+									SortingDirectionControl.Notify += ValidateOverall;
 									Add(SortingDirectionControl);
 								}
 								// Only Modern and GroupingWithPageBreaks create checkboxes. The
@@ -1066,7 +1066,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 								DropTermDisabler.Enabled = true;
 								outer.CreateTerm();
 							}
-							((IBasicDataControl) ClassificationControl).Value = searchValueDefaultUIHandlers[CurrentSelectedNode.SearchValueText];
+							ClassificationControl.Value = searchValueDefaultUIHandlers[CurrentSelectedNode.SearchValueText];
 						}
 					} else {
 						// While the picker is invalid, the handler is cleared, so ValidateOverall
@@ -1148,7 +1148,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 					}
 					// A field or handler that cannot be sorted gives Unordered. In that case the
 					// direction control does not exist and must not be read.
-					SortingGrouping.Orderings LocalOrdering = CurrentSelectedUIHandler.SupportsSorting && (CurrentSelectedValue.Contexts & SearchValue.SortingContext) != 0 ? (SortingGrouping.Orderings) ((IBasicDataControl) SortingDirectionControl).Value : SortingGrouping.Orderings.Unordered;
+					SortingGrouping.Orderings LocalOrdering = CurrentSelectedUIHandler.SupportsSorting && (CurrentSelectedValue.Contexts & SearchValue.SortingContext) != 0 ? (SortingGrouping.Orderings) SortingDirectionControl.Value : SortingGrouping.Orderings.Unordered;
 					if (CurrentSelectedNode == IndividualRecordNode)
 						return Outer.IndividualRecordTermValue();
 					// The no-subcontents choice contributes nothing. TermsChanged then drops it
@@ -1220,11 +1220,11 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 							// classification control and may append a trailing term. The control
 							// must exist before the classification below is set.
 							FieldPickerControl.Value = t;
-							((IBasicDataControl) ClassificationControl).Value = UIHandlers[i];
+							ClassificationControl.Value = UIHandlers[i];
 							// Unordered is not written, so the direction control keeps its
 							// Ascending default.
 							if (CurrentSelectedUIHandler.SupportsSorting && (CurrentSelectedValue.Contexts & SearchValue.SortingContext) != 0 && value.Ordering != SortingGrouping.Orderings.Unordered) {
-								((IBasicDataControl) SortingDirectionControl).Value = value.Ordering;
+								SortingDirectionControl.Value = value.Ordering;
 							}
 							if (CurrentSelectedUIHandler.SupportsGrouping && (CurrentSelectedValue.Contexts & SearchValue.GroupingContext) != 0) {
 								// In GroupingWithPageBreaks only the page-break checkbox exists.
