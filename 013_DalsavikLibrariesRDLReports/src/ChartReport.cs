@@ -97,7 +97,7 @@ namespace Dalsavik.Libraries.RDLReports {
 						filterContainer.Filters=i.Filters;
 						filterContainer.AddReportItem(i.Chart, 100);
 					}
-					var t=new TableRow(summaryRow, new TablixCell(filterContainer !=null ? filterContainer : (ReportItem)i.Chart, -1));
+					var t=new TableRow(summaryRow, new TablixCell(filterContainer !=null ? filterContainer : i.Chart, -1));
 					// The row copies the chart's hidden state so a hidden chart leaves no empty
 					// row, and KeepTogether stops a chart from splitting across pages.
 					t.Visibility.Hidden=i.Chart.Visibility.Hidden;
@@ -105,7 +105,7 @@ namespace Dalsavik.Libraries.RDLReports {
 				}
 			}
 			ModifyGroupHeader(summaryRow);
-			((TableEdge<TableRow>)groupings[currentGroupingIndex].where.Body).InsertChild(0, summaryRow);
+			groupings[currentGroupingIndex].where.Body.InsertChild(0, summaryRow);
 		}
 
 		protected virtual void ModifyGroupHeader(TableRow headerRow) {

@@ -36,7 +36,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			if (categoryGrouping == null)
 				return new StandardChart(this, ungroupedTitle, ChartsShowWhere.InGroups);
 			else
-				return new StandardChart(this, ((Key)new ComposedKey(KB.K("{0} grouped by {1}"), ungroupedTitle, categoryGrouping.Key)), ChartsShowWhere.InDetail|ChartsShowWhere.InGroups);
+				return new StandardChart(this, new ComposedKey(KB.K("{0} grouped by {1}"), ungroupedTitle, categoryGrouping.Key), ChartsShowWhere.InDetail|ChartsShowWhere.InGroups);
 		}
 		StandardChartCategoryAxis MakeCategoryAxis(StandardChart chart, SearchValueWithData<GroupingValueExtraData> categoryGrouping) {
 			if (categoryGrouping == null)
@@ -98,7 +98,7 @@ namespace Dalsavik.Libraries.RDLReports {
 		/// date, and each stage stacks after it, in order, with its length in days.
 		/// </summary>
 		protected void MakeTimelineChart(Dalsavik.Libraries.RDL2010.DateTimeExpr startExpr, Key objectName, Key legendTitle, params TimelineStage[] stages) {
-			StringExpr xColumnTitle=(StringExpr)(Key)KB.K("Date");
+			StringExpr xColumnTitle=(StringExpr)KB.K("Date");
 			StringExpr title= new ComposedKey(KB.K("{0} lifetime"), objectName);
 			var chart=new StandardChart(this, title, ChartsShowWhere.InDetail);
 			chart.AddLegend(legendTitle);
@@ -106,7 +106,7 @@ namespace Dalsavik.Libraries.RDLReports {
 
 			// The transparent series offsets the visible stages so that they begin at the record's
 			// start date.
-			new StandardChartData(chart, category, chart.AddSeries(null, xColumnTitle, (Key)T(" "), Expression.Min(startExpr, null), null), ChartType.Bar, ChartSubtype.Stacked).AddData(startExpr, null, null, null, null, null, null, null, null, null, Color.Transparent);
+			new StandardChartData(chart, category, chart.AddSeries(null, xColumnTitle, T(" "), Expression.Min(startExpr, null), null), ChartType.Bar, ChartSubtype.Stacked).AddData(startExpr, null, null, null, null, null, null, null, null, null, Color.Transparent);
 
 			foreach (var s in stages) {
 				new StandardChartData(chart, category, chart.AddSeries(null, xColumnTitle, s.LabelExpr, null, null), ChartType.Bar, ChartSubtype.Stacked).AddData(GetIntervalAsDays(s.DurationExpr), null, null, null, null, null, null, null, null, null, s.Color);

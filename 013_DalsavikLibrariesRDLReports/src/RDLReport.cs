@@ -507,7 +507,7 @@ end function
 				private readonly Presentation.ReportViewLogic Logic;
 				public DBILibrary.SqlExpression CustomLeafNode(object customLeafValue, TypeInfo.TypeInfo resultType, int currentScopeDepth) {
 					if (customLeafValue is Presentation.RTblBase.ReportParameterArg rpa) {
-						return DBILibrary.SqlExpression.Constant(Logic.GetBoxedParameterValue((Presentation.TblLeafNode)rpa.ControlNode), rpa.TypeInfo);
+						return DBILibrary.SqlExpression.Constant(Logic.GetBoxedParameterValue(rpa.ControlNode), rpa.TypeInfo);
 					}
 					if (customLeafValue is Presentation.RTblBase.ReportShowFieldParameterArg sfp) {
 						if (sfp.FeatureGroup != null && sfp.FeatureGroup.GeneralVisibility != Presentation.Tbl.Visibilities.Visible)
@@ -1101,7 +1101,7 @@ end function
 			else {
 				if (ty == null)
 					return RDL2010.TextAlignment.Default;
-				TypeFormatter formatter = ((TypeInfo.TypeTextConversionProvider)ty).GetTypeFormatter(Application.InstanceFormatCultureInfo);
+				TypeFormatter formatter = ty.GetTypeFormatter(Application.InstanceFormatCultureInfo);
 				if (formatter == null)
 					alignment = ty is TypeInfo.BlobTypeInfo ? StringAlignment.Center : StringAlignment.Near;
 				else
@@ -1121,7 +1121,7 @@ end function
 			var leftstuff = this.Logic.RTbl.ReportRecordHeaderLeft;
 			var rightstuff = this.Logic.RTbl.ReportRecordHeaderRight;
 			var centerstuff = this.Logic.RTbl.ReportRecordHeaderCenter;
-			var title = leftstuff == null ? this.ValueTextbox((RDL2010.Expression)(Key)GeneralKeyBuilder.T(this.Logic.Title))
+			var title = leftstuff == null ? this.ValueTextbox((RDL2010.Expression)GeneralKeyBuilder.T(this.Logic.Title))
 				.SetFontPointSize(new RDL2010.Size(this.Logic.TitleProportionalFontSize, RDL2010.Size.Units.Point))
 				.SetFontWeight(RDL2010.FontWeighting.Bold) : this.GetAnalyzedColumnInformation(leftstuff, out RDL2010.Expression re, false
 			, defaultValueAlignment: StringAlignment.Near).ValueFormatting.MakeTextbox(this, new RDL2010.TextRun(re))
@@ -1153,7 +1153,7 @@ end function
 			this.Report.LastSection.Page.PageFooter.PrintOnLastPage = true;
 		}
 		public static RDL2010.Expression PageNumberExpression()
-			=> RDL2010.Expression.Concat((Key)KB.K("Page"), " ", RDL2010.Expression.PageNumber, " ", (Key)KB.K("of"), " ", RDL2010.Expression.TotalPages);
+			=> RDL2010.Expression.Concat(KB.K("Page"), " ", RDL2010.Expression.PageNumber, " ", KB.K("of"), " ", RDL2010.Expression.TotalPages);
 
 		public readonly RDL2010.Report Report;
 		public readonly Presentation.ReportViewLogic Logic;
@@ -1381,7 +1381,7 @@ end function
 					bool wasAlreadySet = base.SetInvariant(o);
 					if (!wasAlreadySet) {
 						// See if the rowpath to the o column is made unique by this component column
-						XAF.Database.Layout.UniqueConstraint thisrunits = ((XAF.Database.Layout.Field)o.ReferencedColumn).UConstrainedBy;
+						XAF.Database.Layout.UniqueConstraint thisrunits = o.ReferencedColumn.UConstrainedBy;
 						if (thisrunits != null && thisrunits.Unique && thisrunits.WhereAttribute == null) {
 							// This is the rowpath
 							var prt = o.PathToContainingRow;

@@ -111,7 +111,7 @@ namespace Dalsavik.Libraries.RDLReports {
 				var cell = row.TablixCells[i];
 				// A cell with no span counts as 1, and a negative span (span to the end) also
 				// counts as 1. This running total is compared against skipColumns.
-				var cs = (int?)cell.ColSpan ?? 1;
+				var cs = cell.ColSpan ?? 1;
 				colcount += cs < 0 ? 1 : cs;
 				if (colcount >= skipColumns) {
 					if (cell.CellContents != null) {
@@ -237,7 +237,7 @@ namespace Dalsavik.Libraries.RDLReports {
 				else {
 					RDL2010.Textbox valueTextbox;
 					valueTextbox = ci.ValueFormatting.MakeTextbox(this, new RDL2010.TextRun(val));
-					v = new TablixCell((ReportItem)valueTextbox);
+					v = new TablixCell(valueTextbox);
 					valueTextbox.Style.Format = ci.FormatPictureForUnformattedValue;
 					if (ci.UriValueExpression != null)
 						v.SetHyperLink(ci.UriValueExpression);

@@ -26,7 +26,7 @@ namespace Dalsavik.Libraries.RDLReports {
 					// All groupings but the last become ordinary ascending sort/group levels; the
 					// last one is held back as the page-break level, so with three groupings two
 					// are added here and the third drives the record break.
-					base.StartDataSchemaGeneration(grouping.Concat(groupings.Take(count - 1).Select(ln => new SortingGrouping(SqlExpression.CustomLeafNode((SqlExpression.ITypedCustomLeafValue)MakeSearchValueFromNode(ln)), SortingGrouping.Orderings.Ascending, true, false, false, false, false, false, false))));
+					base.StartDataSchemaGeneration(grouping.Concat(groupings.Take(count - 1).Select(ln => new SortingGrouping(SqlExpression.CustomLeafNode(MakeSearchValueFromNode(ln)), SortingGrouping.Orderings.Ascending, true, false, false, false, false, false, false))));
 					pageBreakNode = groupings.Last();
 				}
 			}
@@ -34,7 +34,7 @@ namespace Dalsavik.Libraries.RDLReports {
 			// last-grouping value) starts a new group, with a page break when
 			// WantPageBreakOnEachMainRecord is true.
 			if (pageBreakNode != null)
-				SetupChildParentGrouping(new SortingGrouping(SqlExpression.CustomLeafNode((SqlExpression.ITypedCustomLeafValue)MakeSearchValueFromNode(pageBreakNode)), SortingGrouping.Orderings.Ascending, true, WantPageBreakOnEachMainRecord, false, false, false, true, false));
+				SetupChildParentGrouping(new SortingGrouping(SqlExpression.CustomLeafNode(MakeSearchValueFromNode(pageBreakNode)), SortingGrouping.Orderings.Ascending, true, WantPageBreakOnEachMainRecord, false, false, false, true, false));
 			if (Logic.RTbl.PrimaryRecordHeaderNode != null)
 				PreAnalyzeColumn(Logic.RTbl.PrimaryRecordHeaderNode);
 			if (Logic.RTbl.ReportRecordHeaderLeft != null)

@@ -56,7 +56,7 @@ namespace Dalsavik.Libraries.RDLReports {
 				if (p.Where == RTblBase.Location.ChildRowSelection)
 					continue;
 				var value = Logic.GetBoxedParameterValue(p.ControlNode);
-				var formatter = ((TypeInfo.TypeTextConversionProvider)p.TypeInfo).GetTypeFormatter(Application.InstanceFormatCultureInfo);
+				var formatter = p.TypeInfo.GetTypeFormatter(Application.InstanceFormatCultureInfo);
 				var hl = new HorizontalList(100);
 				hl.AddCell(LabelTablixCell(p.ControlNode.Label, 1, TextAlignment.Right), 30);
 				hl.AddCell(ValueTablixCell(value == null ? null : formatter.Format(value)), 70);

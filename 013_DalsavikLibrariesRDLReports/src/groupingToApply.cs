@@ -85,7 +85,7 @@ namespace Dalsavik.Libraries.RDLReports
             {
                 // Reads only the first group expression; any further expressions in the list are
                 // ignored here.
-                return HasExpressions ? (Expression)GroupExpressions[0] : null;
+                return HasExpressions ? GroupExpressions[0] : null;
             }
             set
             {
