@@ -322,9 +322,9 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			}
 			public override string SqlTypeStr(TypeInfo.TypeInfo ty) {
 				var sti = (StringTypeInfo)GetLinkedToType(ty);
-				if (((ObjectTypeInfo)sti.SizeType).AnyGreaterThan(4000))
+				if (sti.SizeType.AnyGreaterThan(4000))
 					return KB.I("NVARCHAR(MAX)");
-				return Strings.IFormat("NVARCHAR ({0})", (uint)((OrderedTypeInfo)sti.SizeType).NativeMaxLimit(typeof(uint)));
+				return Strings.IFormat("NVARCHAR ({0})", (uint)sti.SizeType.NativeMaxLimit(typeof(uint)));
 			}
 			public static byte[] Encode(Object trueValue) {
 				if (trueValue == null)
@@ -384,9 +384,9 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			}
 			public override string SqlTypeStr(TypeInfo.TypeInfo ty) {
 				var bti = (BlobTypeInfo)GetLinkedToType(ty);
-				if (((ObjectTypeInfo)bti.SizeType).AnyGreaterThan(4000))
+				if (bti.SizeType.AnyGreaterThan(4000))
 					return KB.I("VARBINARY(MAX)");
-				return Strings.IFormat("VARBINARY({0})", (uint)((OrderedTypeInfo)bti.SizeType).NativeMaxLimit(typeof(uint)));
+				return Strings.IFormat("VARBINARY({0})", (uint)bti.SizeType.NativeMaxLimit(typeof(uint)));
 			}
 			public override string GetServerSideEncoder(TypeInfo.TypeInfo tinfo, string o) {
 				return o;

@@ -951,7 +951,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				// A blob Id begins with the encoded Guid and is padded with zero bytes up to the
 				// size type's minimum length. When the encoded Guid is already at least that long,
 				// it is used unchanged.
-				int goalMinLimitLen = (int)((OrderedTypeInfo)((ArrayTypeInfo)(BlobTypeInfo)idType).SizeType).NativeMinLimit(typeof(int));
+				int goalMinLimitLen = (int)((BlobTypeInfo)idType).SizeType.NativeMinLimit(typeof(int));
 				byte[] guidBytes = (byte[])GuidEncoder.Encode(GetGuidId());
 				if (goalMinLimitLen <= guidBytes.Length)
 					idValue = guidBytes;
