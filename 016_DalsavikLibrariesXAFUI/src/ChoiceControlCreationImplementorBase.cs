@@ -129,7 +129,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 		/// </summary>
 		public void AddChoices(EnumValueTextRepresentations choices) {
 			for (int i2 = 0; i2 < choices.Labels.Length; i2++)
-				AddChoice(choices.Labels[i2], null, ((object[])choices.Values)[i2]);
+				AddChoice(choices.Labels[i2], null, choices.Values[i2]);
 		}
 		public void AddChoice(System.Drawing.Bitmap icon, Key caption, Key tip, object choiceValue) {
 			// Dictionary.Add throws on a value that is already present, so each value can be added

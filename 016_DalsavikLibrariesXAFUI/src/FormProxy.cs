@@ -44,16 +44,16 @@ namespace Dalsavik.Libraries.XAF.UI {
 		/// </summary>
 		public IDisablerProperties DisablerProperties {
 			get {
-				return ((ITopLevelControl)ProxyTarget).DisablerProperties;
+				return ProxyTarget.DisablerProperties;
 			}
 		}
 		public string StyleFacet {
 			get {
-				return ((ITopLevelControl)ProxyTarget).StyleFacet;
+				return ProxyTarget.StyleFacet;
 			}
 		}
 		public Dalsavik.Libraries.Style.IStyle NetStyle {
-			get {				return ((ITopLevelControl)ProxyTarget).NetStyle;			}
+			get {				return ProxyTarget.NetStyle;			}
 		}
 		/// <summary>
 		/// The UI object containing this one
@@ -71,16 +71,16 @@ namespace Dalsavik.Libraries.XAF.UI {
 			get {
 				// This throws an invalid cast if the target does not implement
 				// IArrangeableProvider.
-				return ((IArrangeableProvider)ProxyTarget).Arranger;
+				return ProxyTarget.Arranger;
 			}
 		}
 		/// <summary>
 		/// This allows us to work with the external description of objects in Dalsavik's Virtual LAyout package
 		/// </summary>
-		public Dalsavik.Libraries.XAF.UI.IContainable Liner { get { return ((ISingleContainer)ProxyTarget).Liner; } }
+		public Dalsavik.Libraries.XAF.UI.IContainable Liner { get { return ProxyTarget.Liner; } }
 
 		public void VisitChildren<T>(VisitDelegate<T> visitor) where T:class {
-			((IContainer)ProxyTarget).VisitChildren<T>(visitor);
+			ProxyTarget.VisitChildren<T>(visitor);
 		}
 
 		#region Object Disposal

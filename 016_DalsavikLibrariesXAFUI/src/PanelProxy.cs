@@ -39,46 +39,46 @@ namespace Dalsavik.Libraries.XAF.UI
 		{
 			get
 			{
-				return ((IContainable)ProxyTarget).Parent;
+				return ProxyTarget.Parent;
 			}
 		}
 		public IRawUIObject RawUIObject
 		{
 			get
 			{
-				return ((IContainable)ProxyTarget).RawUIObject;
+				return ProxyTarget.RawUIObject;
 			}
 		}
 		public Arrangeable Arranger
 		{
 			get
 			{
-				return ((IArrangeableProvider)ProxyTarget).Arranger;
+				return ProxyTarget.Arranger;
 			}
 		}
 		public void OnParentStyleChanged()
 		{
-			((IControl)ProxyTarget).OnParentStyleChanged();
+			ProxyTarget.OnParentStyleChanged();
 		}
 		public IDisablerProperties DisablerProperties
 		{
 			get
 			{
-				return ((ITopLevelControl)ProxyTarget).DisablerProperties;
+				return ProxyTarget.DisablerProperties;
 			}
 		}
 		public string StyleFacet
 		{
 			get
 			{
-				return ((ITopLevelControl)ProxyTarget).StyleFacet;
+				return ProxyTarget.StyleFacet;
 			}
 		}
 		public Dalsavik.Libraries.Style.IStyle NetStyle
 		{
 			get
 			{
-				return ((ITopLevelControl)ProxyTarget).NetStyle;
+				return ProxyTarget.NetStyle;
 			}
 		}
 		/// <summary>
@@ -221,29 +221,29 @@ namespace Dalsavik.Libraries.XAF.UI
 		{
 			get
 			{
-				return ((UIBackgroundColour)ProxyTarget).BackgroundColour;
+				return ProxyTarget.BackgroundColour;
 			}
 			set
 			{
-				((UIBackgroundColour)ProxyTarget).BackgroundColour = value;
+				ProxyTarget.BackgroundColour = value;
 			}
 		}
 		public UIBorders Border
 		{
 			get
 			{
-				return ((UIBorder)ProxyTarget).Border;
+				return ProxyTarget.Border;
 			}
 			set
 			{
-				((UIBorder)ProxyTarget).Border = value;
+				ProxyTarget.Border = value;
 			}
 		}
 		public UIForm ContainingForm
 		{
 			get
 			{
-				return ((ITopLevelControl)ProxyTarget).ContainingForm;
+				return ProxyTarget.ContainingForm;
 			}
 		}
 		public bool Visible
@@ -263,27 +263,27 @@ namespace Dalsavik.Libraries.XAF.UI
 		public void VisitChildren<T>(VisitDelegate<T> visitor)
 	where T : class
 		{
-			((IContainer)ProxyTarget).VisitChildren<T>(visitor);
+			ProxyTarget.VisitChildren<T>(visitor);
 		}
 		public void Add(IContainable child)
 		{
-			((IMultiContainer)ProxyTarget).Add(child);
+			ProxyTarget.Add(child);
 		}
 		public void Add(Arrangeable child)
 		{
-			((IMultiContainer)ProxyTarget).Add(child);
+			ProxyTarget.Add(child);
 		}
 		public void Remove(IContainable child)
 		{
-			((IMultiContainer)ProxyTarget).Remove(child);
+			ProxyTarget.Remove(child);
 		}
 		public void Remove(Arrangeable child)
 		{
-			((IMultiContainer)ProxyTarget).Remove(child);
+			ProxyTarget.Remove(child);
 		}
 		public void Clear()
 		{
-			((IMultiContainer)ProxyTarget).Clear();
+			ProxyTarget.Clear();
 		}
 		/// <summary>
 		/// A proxy is its own proxy; setting it is refused because the link is fixed at

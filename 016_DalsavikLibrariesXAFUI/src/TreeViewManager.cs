@@ -670,7 +670,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 			ManagedControl.TreeShowOpen += OnTreeShowOpen;
 			ManagedControl.TreeShowClose += OnTreeShowClose;
 			ManagedControl.ValueChange += List_ValueChange;
-			((IFilledDataControl)ManagedControl).SuspendValueMembershipCheckChange += List_SuspendValueMembershipCheckChange;
+			ManagedControl.SuspendValueMembershipCheckChange += List_SuspendValueMembershipCheckChange;
 			RootNode = new Node(this);
 			// The root starts expanded so top-level nodes are visible as soon as they are added.
 			RootNode.Expanded = true;
@@ -691,7 +691,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 		}
 		private void List_ValueChange(object newValue) {
 			// While value membership checking is suspended the value is not forced into view.
-			if (!((IFilledDataControl)ManagedControl).SuspendValueMembershipCheck)
+			if (!ManagedControl.SuspendValueMembershipCheck)
 				ForceValueVisible(newValue);
 		}
 		/// <summary>
@@ -716,7 +716,7 @@ namespace Dalsavik.Libraries.XAF.UI {
 			// Only the first call has effect; a later type is ignored. The type must also
 			// implement IEqualityComparer of object or the cast throws.
 			if (NodeDictionary == null)
-				NodeDictionary = new Dictionary<object, Node>((IEqualityComparer<object>)listIdType);
+				NodeDictionary = new Dictionary<object, Node>(listIdType);
 		}
 
 		/// <summary>
