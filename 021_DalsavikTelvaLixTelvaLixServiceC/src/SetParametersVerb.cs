@@ -23,7 +23,7 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration
 		{
 			// The connection is built with a null machine name; the table's custom session below
 			// connects to the local machine for the actual edit.
-			var provider = new DBClient.Connection((IConnectionInformation)new ServiceSession.Connection(null), dsServiceController.Schema);
+			var provider = new DBClient.Connection(new ServiceSession.Connection(null), dsServiceController.Schema);
 			var access = new XAFClient(provider, new ServiceSession(provider.ConnectionInformation, provider.ConnectionInformation.CreateServer()));
 			var initActions = new List<TblActionNode> {
 						Init.OnLoad(new PathTarget(dsServiceController.Path.T.ServiceController.F.DataBaseServer), new ConstantValue(Options.DataBaseServer.Value)),
@@ -32,7 +32,7 @@ namespace Dalsavik.TelvaLix.TelvaLixServiceConfiguration
 			};
 			// Opens the service record keyed by the service name in edit mode, applies the three
 			// init values on load, and saves it without showing any UI.
-			using (var uiControl = new SaveRecordNoUIControl(access, (Tbl)TelvaLixServiceControlTblCreator.Tbl, EdtMode.Edit, new object[][] { new object[] { ServiceSession.ServiceId(Options.ServiceCodeOption.Value) } }, new bool[9], null, new List<TblActionNode>[] { initActions }))
+			using (var uiControl = new SaveRecordNoUIControl(access, TelvaLixServiceControlTblCreator.Tbl, EdtMode.Edit, new object[][] { new object[] { ServiceSession.ServiceId(Options.ServiceCodeOption.Value) } }, new bool[9], null, new List<TblActionNode>[] { initActions }))
 				uiControl.EditorLogic.SaveBeforeCloseAction();
 			// Closing the session after the save keeps the connection from staying open once the
 			// verb finishes.
