@@ -284,7 +284,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 					smc = new BriderixIMapAdapter(tracing, Security.StartTLS);
 					break;
 				default:
-					throw ((TelvaLixServiceWorkerException)new TelvaLixServiceWorkerException(KB.K("The incoming mail server type is not supported.")))
+					throw new TelvaLixServiceWorkerException(KB.K("The incoming mail server type is not supported."))
 						.WithContext(new MessageExceptionContext(KB.K("Mail Server Type: {0}"), ServiceConfiguration.MailServerType));
 				}
 				// Port 0 means the protocol default. For example, POP3 over SSL uses 995 and IMAP
@@ -328,7 +328,7 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 					// reaches DeleteMessage below, so it is dropped from the mailbox.
 					if (string.IsNullOrEmpty(fromAddress.Address)) {
 						(serviceBase.Service).DisplayError(Dalsavik.Libraries.Exception.FullMessage(
-							((GeneralException)new GeneralException(KB.K("Missing From address in message"))).WithContext(new MessageExceptionContext(KB.K("Message {0}"), message))));
+							new GeneralException(KB.K("Missing From address in message")).WithContext(new MessageExceptionContext(KB.K("Message {0}"), message))));
 					}
 					else {
 						serviceBase.log(ServiceBase.MsgLevel.Verbose, Strings.Format(KB.K("Retrieved message from '{0}'"), fromAddress.Address));
@@ -354,15 +354,14 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 				throw e.WithContext(new MessageExceptionContext(KB.K("{0} Server '{1}' on port {2}"), clientType, ServiceConfiguration.MailServer, port));
 			}
 			catch (System.Exception e) {
-				Dalsavik.Libraries.Exception ex = ((GeneralException)new TelvaLixServiceWorkerException(e, KB.K("Error during retrieval of E-mail requests")))
+				Dalsavik.Libraries.Exception ex = new TelvaLixServiceWorkerException(e, KB.K("Error during retrieval of E-mail requests"))
 					.WithContext(new MessageExceptionContext(KB.K("{0} Server '{1}' on port {2}"), clientType, ServiceConfiguration.MailServer, port));
 				// The trace is only collected at Verbose logging.
 				throw ex.WithContext(new MessageExceptionContext(KB.K("Trace:{0}"), tracing && smc != null ? smc.TraceContent.ToString() : KB.K("require Maximum logging for trace").Translate()));
 			}
 			finally {
-				// The cast relies on the adapter's Briderix base being disposable.
 				if (smc != null)
-					((IDisposable)smc).Dispose();
+					smc.Dispose();
 			}
 		}
 		struct RejectionMessage {
