@@ -183,7 +183,7 @@ public class Translator {
 	/// <summary>A SELECT statement, with its common table expressions (WITH ...).</summary>
 	public string Select(SelectStatement s, out List<OutCol> cols) {
 		var with = new List<string>();
-		foreach (var c in s.WithCtesAndXmlNamespaces?.CommonTableExpressions ?? (IList<CommonTableExpression>)Array.Empty<CommonTableExpression>()) {
+		foreach (var c in s.WithCtesAndXmlNamespaces?.CommonTableExpressions ?? Array.Empty<CommonTableExpression>()) {
 			var name = c.ExpressionName.Value;
 			if (c.QueryExpression is BinaryQueryExpression b) { Select(b.FirstQueryExpression, out var anchor); Ctes[name] = anchor.Select((a, i) => (c.Columns.Count > i ? c.Columns[i].Value : a.Column.Name, a.Column.Type)).ToList(); } // a recursive one refers to itself
 			var sql = Select(c.QueryExpression, out var ccols);
