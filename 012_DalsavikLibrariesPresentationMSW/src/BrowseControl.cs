@@ -3061,8 +3061,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 		#endregion
 		protected override IControl CreateBrowsette(TblLeafNode leafNode, Fmt.ShowReferencesArg browsetteArg, ref Key label, Tbl tbl, Settings.Container settingsContainer, XAFClient db, bool takeDBCustody, IDisablerProperties disabler, bool doExport) {
-			var typedBrowserLogic = NewBrowserBrowsette(UIFactory, tbl, settingsContainer, db, takeDBCustody, disabler, doExport ? BrowserLogic : null, LogicObject.CallEditorsModally);
-			return typedBrowserLogic;
+			return NewBrowserBrowsette(UIFactory, tbl, settingsContainer, db, takeDBCustody, disabler, doExport ? BrowserLogic : null, LogicObject.CallEditorsModally);
 		}
 		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, IControl geometricControl, MultiDisablerIfAllEnabled writeableDisabler, MultiDisablerIfAllEnabled enabledDisabler) {
 			return new TblLayoutNodeInfo(leafNode, fmt);

@@ -259,8 +259,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			return tln;
 		}
 		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(CommonLogicBase.ContainerNodeContent contents) {
-			TblLayoutNodeInfo tln = new TblLayoutNodeInfo(contents);
-			return tln;
+			return new TblLayoutNodeInfo(contents);
 		}
 		public void ProcessDelayedControlNotifications() {
 			Application.Instance.GetInterface<IIdleCallback>()

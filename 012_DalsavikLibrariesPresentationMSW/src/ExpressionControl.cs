@@ -188,8 +188,7 @@ namespace Dalsavik.Libraries {
 
 				}
 				public virtual TypeInfo[] OperandTypesForResultType(SqlExpressionTypeInfo t) {
-					var result = this.TypeDeterminer(t);
-					return result;
+					return this.TypeDeterminer(t);
 				}
 			}
 			/// <summary>

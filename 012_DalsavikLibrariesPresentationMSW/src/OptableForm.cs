@@ -40,8 +40,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		private RegistryKey regkey;
 		private object GetValue([Invariant]string name) {
 			// Returns null when the value is absent, which the callers treat as no saved setting.
-			object val = regkey.GetValue(name, null);
-			return val;
+			return regkey.GetValue(name, null);
 		}
 		private void SetValue([Invariant]string name, object value) {
 			// A null control value deletes the stored value, so the caller's default applies on

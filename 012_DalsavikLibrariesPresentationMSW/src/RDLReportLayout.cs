@@ -238,8 +238,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
 		public Stream RDLStream {
 			get {
-				MemoryStream stream = LayoutObject.ValueAsStream(Encoding.UTF8);
-				return stream;
+				return LayoutObject.ValueAsStream(Encoding.UTF8);
 			}
 		}
 		public string Name { get { return LayoutObject.DataSets[0].Name; } }
@@ -383,13 +382,11 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		}
 
 		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateTblLayoutNodeInfo(TblLayoutNode leafNode, Fmt fmt, XAF.UI.IControl geometricControl, XAF.UI.MultiDisablerIfAllEnabled writeableDisabler, XAF.UI.MultiDisablerIfAllEnabled enabledDisabler) {
-			TblLayoutNodeInfo info = new TblLayoutNodeInfo(leafNode);
-			return info;
+			return new TblLayoutNodeInfo(leafNode);
 		}
 
 		protected override CommonLogicBase.TblLayoutNodeInfoBase CreateRowTblLayoutNodeInfo(CommonLogicBase.ContainerNodeContent contents) {
-			TblLayoutNodeInfo info = new TblLayoutNodeInfo(contents);
-			return info;
+			return new TblLayoutNodeInfo(contents);
 		}
 
 		public class TblLayoutNodeInfo : CommonLogicBase.TblLayoutNodeInfoBase {

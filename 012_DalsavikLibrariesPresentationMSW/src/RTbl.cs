@@ -21,8 +21,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				try {
 					// The report class needs a public constructor taking exactly (Report,
 					// ReportViewLogic); otherwise GetConstructor returns null and Invoke fails.
-					RDLReport r = (RDLReport)reportClass.GetConstructor(RDLReportClassCtorSigTypes).Invoke(new object[] { report, viewLogic });
-					return r;
+					return (RDLReport)reportClass.GetConstructor(RDLReportClassCtorSigTypes).Invoke(new object[] { report, viewLogic });
 				}
 				catch (TargetInvocationException ex) {
 					// Unwrapping the reflection wrapper lets callers see the exception the

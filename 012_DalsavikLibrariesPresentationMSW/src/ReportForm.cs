@@ -43,8 +43,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		public static SettingsControl CreateSettingsControl(UIFactory uiFactory, Tbl t, ICommand? formCustomizationCommand) {
 			// The settings title uses the table's visibility identification, e.g. "Report"
 			// followed by that name.
-			SettingsControl r = new SettingsControl(uiFactory, Strings.IFormat("Report {0}", t.Identification.VisibilityIdentification), null, formCustomizationCommand);
-			return r;
+			return new SettingsControl(uiFactory, Strings.IFormat("Report {0}", t.Identification.VisibilityIdentification), null, formCustomizationCommand);
 		}
 
 		public static ReportForm NewReportForm(UIFactory uiFactory, XAFClient db, Tbl tbl, SqlExpression? filterExpression) {

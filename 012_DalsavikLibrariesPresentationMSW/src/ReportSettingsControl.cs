@@ -342,8 +342,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 
 		public IEnumerable<IDisablerProperties> SuppressCostPermissions {
 			get {
-				var reason = new List<IDisablerProperties>();
-				return reason;
+				return new List<IDisablerProperties>();
 			}
 		}
 

@@ -40,15 +40,13 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 		});
 
 		public static SettingsControl CreateSettingsControl(UIFactory uiFactory, Tbl t, ICommand formCustomizationCommand) {
-			SettingsControl sc = new SettingsControl(uiFactory, Strings.IFormat("Browse {0}", t.Identification.VisibilityIdentification), null, formCustomizationCommand);
-			return sc;
+			return new SettingsControl(uiFactory, Strings.IFormat("Browse {0}", t.Identification.VisibilityIdentification), null, formCustomizationCommand);
 		}
 
 		public static BrowseForm NewBrowseForm(UIFactory uiFactory, XAFClient db, Tbl tbl) {
 			var sc = CreateSettingsControl(uiFactory, tbl, CustomizeFormCommand(uiFactory, tbl));
 			var bc = BrowseControl.NewBrowser(uiFactory, tbl, sc.Root, db, true, null);
-			var result = new BrowseForm(bc, sc, null, "ViewBrowse {0}", BTbl.Find(tbl).CloseExitCommandIdentification ?? new CommandIdentification(null, CommandContext.K("Close"), KB.K("Close this form")));
-			return result;
+			return new BrowseForm(bc, sc, null, "ViewBrowse {0}", BTbl.Find(tbl).CloseExitCommandIdentification ?? new CommandIdentification(null, CommandContext.K("Close"), KB.K("Close this form")));
 		}
 		public static BrowseForm NewBrowseForm(UIFactory uiFactory, XAFClient db, BrowseControlWithValue callingBrowser) {
 			Tbl tbl = callingBrowser.TInfo;
@@ -57,8 +55,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			// The new window starts from the calling browser's position and filters.
 			bc.SetState(callingBrowser.GetState());
 			bc.CopyFiltersFromExistingBrowser(callingBrowser);
-			var result = new BrowseForm(bc, sc, callingBrowser, "ViewBrowse {0}", BTbl.Find(tbl).CloseExitCommandIdentification ?? new CommandIdentification(null, CommandContext.K("Close"), KB.K("Close this form")));
-			return result;
+			return new BrowseForm(bc, sc, callingBrowser, "ViewBrowse {0}", BTbl.Find(tbl).CloseExitCommandIdentification ?? new CommandIdentification(null, CommandContext.K("Close"), KB.K("Close this form")));
 		}
 		public override string GetHelpContext() => HelpTopicComposer.Compose("Browse.{0}", MainBrowseControl.TblIdentification);
 	}
@@ -96,8 +93,7 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 			var bc = BrowseControlWithValue.NewFullBrowserPicker(uiFactory, tbl, sc.Root, db, callingBrowser.TypeInfo, distinctValueAndSelection, null, null);
 			bc.SetState(callingBrowser.GetState());
 			bc.CopyFiltersFromExistingBrowser(callingBrowser);
-			var result = new SelectRecordsForm(bc, sc, callingBrowser, (callingBrowser.TypeInfo is SetTypeInfo) ? "Select multiple {0}" : "Select {0}", BTbl.Find(tbl).CloseExitCommandIdentification ?? new CommandIdentification(null, CommandContext.K("Cancel"), KB.K("Return to edit form leaving selection unchanged")));
-			return result;
+			return new SelectRecordsForm(bc, sc, callingBrowser, (callingBrowser.TypeInfo is SetTypeInfo) ? "Select multiple {0}" : "Select {0}", BTbl.Find(tbl).CloseExitCommandIdentification ?? new CommandIdentification(null, CommandContext.K("Cancel"), KB.K("Return to edit form leaving selection unchanged")));
 		}
 		/// <summary>
 		/// Runs from the base constructor, before this class's constructor body, so the disablers
