@@ -714,7 +714,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 				TimeSpan ts = ((DateTime)trueValue) - SqlDateEpoch;
 				int days = (int) Math.Truncate(ts.TotalDays);
 				ts -= new TimeSpan(days, 0, 0, 0);
-				long seconds = ts.Ticks * SqlDateTimeSecondsDenominator / 10000000;	// Floor and not round as less than 3.33ms still belongs to that 3.33ms interval
+				long seconds = ts.Ticks * SqlDateTimeSecondsDenominator / TimeSpan.TicksPerSecond;	// Floor and not round as less than 3.33ms still belongs to that 3.33ms interval
 				if (seconds<0) {
 					--days;
 					seconds+= 3600*24*SqlDateTimeSecondsDenominator;	// 3600*24 is 1 day in seconds.
@@ -726,7 +726,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 		private static DateTime DateTimeUnEncoder(byte[] encodedValue) {
 			int days = encodedValue[0]<<24 | encodedValue[1]<<16 | encodedValue[2]<<8 | encodedValue[3];
 			long seconds = encodedValue[4]<<24 | encodedValue[5]<<16 | encodedValue[6]<<8 | encodedValue[7];
-			return (SqlDateEpoch + new TimeSpan(days,0,0,0) + new TimeSpan(seconds*10000000/SqlDateTimeSecondsDenominator));
+			return (SqlDateEpoch + new TimeSpan(days,0,0,0) + new TimeSpan(seconds*TimeSpan.TicksPerSecond/SqlDateTimeSecondsDenominator));
 		}
 
 		private static byte[] IntegralEncoder(object trueValue, int byteCount) {

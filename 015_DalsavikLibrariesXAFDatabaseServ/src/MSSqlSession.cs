@@ -377,7 +377,7 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 					"DATETIME", // the SQL name of the DateTimeUniverse
 					"BIGINT", // the SQL Type String of TimeSpanNativeType
 					dateepochsql,
-					300
+					MSSqlServer.SqlDateTimeSecondsDenominator
 				);
 				// The result is the day difference plus the difference of the times of day, and
 				// that sum may be negative. The comment above notes that DATEDIFF(day) on its own
