@@ -518,11 +518,11 @@ namespace Dalsavik.TelvaLix.ServiceWorker {
 							// attachment of the outgoing email). Perhaps ideally we would go through all the "MIME parts" of the incoming email and parse all the
 							// plain/text and HTML fragments, building a composite description out of that. Of course we would have to strip the HTML and try to preserve
 							// a degree of formatting too.
-							string messago = GetTextDescription(message);
+							string messageText = GetTextDescription(message);
 							// If the body is not an XML request, the whole text becomes the
 							// description.
-							if (!XmlRequest.SetRequest(request, messago)) {
-								request.F.Description = messago;
+							if (!XmlRequest.SetRequest(request, messageText)) {
+								request.F.Description = messageText;
 							}
 							if (string.IsNullOrEmpty(request.F.Number)) {
 								request.F.Number = rsm.GetFormattedFirstReservedSequence();
