@@ -319,13 +319,13 @@ namespace Dalsavik.Libraries.Presentation {
 							if (lca.SourceWrapper != null)
 								dataSource = lca.SourceWrapper(dataSource);
 						} else if (valueArg != null) {
-							dataSource = valueArg.Value.GetSourceForInit(this, -1, out bool junk);
+							dataSource = valueArg.Value.GetSourceForInit(this, -1, out bool _);
 							// Value type already resolved from the Value endpoint in the declaration.
 							formatValue = new Fmt(dataSource.TypeInfo, null, new CtorArgCollection[] {
 								attrs
 							});
 							if (valueArg.HiddenValue != null)
-								hiddenSource = valueArg.HiddenValue.GetSourceForInit(this, -1, out bool junk2);
+								hiddenSource = valueArg.HiddenValue.GetSourceForInit(this, -1, out bool _);
 						} else if (perViewArg != null) {
 							BTbl.ListColumnArg[] perViewLCAsThisReference;
 							// A per-view column that no visible view defines is skipped entirely.
@@ -363,7 +363,7 @@ namespace Dalsavik.Libraries.Presentation {
 
 									return source;
 								} else if (valueArg1 != null) {
-									return valueArg1.Value.GetSourceForInit(this, viewIndex, out bool junk);
+									return valueArg1.Value.GetSourceForInit(this, viewIndex, out bool _);
 								}
 								return null;
 							});
@@ -376,7 +376,7 @@ namespace Dalsavik.Libraries.Presentation {
 									return GetHiddenSourceIfFromDifferentRecord(MapContextPathToTblPath(pathArg1.Path, 0), perViewHiddenPaths[viewIndex], viewIndex);
 								} else if (valueArg1 != null) {
 									if (valueArg1.HiddenValue != null)
-										return valueArg1.HiddenValue.GetSourceForInit(this, viewIndex, out bool junk);
+										return valueArg1.HiddenValue.GetSourceForInit(this, viewIndex, out bool _);
 									else
 										return null;
 								}
@@ -657,13 +657,13 @@ namespace Dalsavik.Libraries.Presentation {
 			foreach (var bssf in TblLayoutNode.GetBrowsetteValueBinds(node)) {
 				var ctl = (CommonLogicBase.TblLayoutNodeInfo)browsette.TblLeafNodeInfoCollection.FindById(bssf.LayoutNodeId);
 				if (ctl != null) {
-					RecordChangedChannel.Add(new CopyChannel(bssf.BrowserSource.GetSourceForInit(this, viewIndex, out bool junk), ctl.CheckedControlNotifyingValue));
+					RecordChangedChannel.Add(new CopyChannel(bssf.BrowserSource.GetSourceForInit(this, viewIndex, out bool _), ctl.CheckedControlNotifyingValue));
 				}
 			}
 			foreach (var bsf in TblLayoutNode.GetBrowsetteFilterBinds(node)) {
 				var f = browsette.TaggedFilters[bsf.FilterId];
 				if (f != null) {
-					RecordChangedChannel.Add(new CopyChannel(bsf.BrowserSource.GetSourceForInit(this, viewIndex, out bool junk), f));
+					RecordChangedChannel.Add(new CopyChannel(bsf.BrowserSource.GetSourceForInit(this, viewIndex, out bool _), f));
 				}
 			}
 		}
