@@ -379,7 +379,7 @@ namespace Dalsavik.Libraries.Presentation {
 			}, ref multiCommand.Notification);
 			if (baseCommand == null)
 				return null;
-			((MultiDisablerIfAllEnabled)baseCommand).Add(new NeedNonDeletedRecordClass(this, ref multiCommand.Notification));
+			baseCommand.Add(new NeedNonDeletedRecordClass(this, ref multiCommand.Notification));
 			multiCommand.ContextualSingleRecordEditCommand = baseCommand;
 			ICommand c = CreateBasicBrowserContextualCommand(multiCommand);
 			site.AddCommand(BrowseUI.EditBitmap, CommandContext.K("Edit"), c, null);
@@ -431,7 +431,7 @@ namespace Dalsavik.Libraries.Presentation {
 			}, ref multiCommand.Notification);
 			if (baseCommand == null)
 				return null;
-			((MultiDisablerIfAllEnabled)baseCommand).Add(new NeedDeletedRecordClass(this, ref multiCommand.Notification));
+			baseCommand.Add(new NeedDeletedRecordClass(this, ref multiCommand.Notification));
 			multiCommand.ContextualSingleRecordEditCommand = baseCommand;
 			ICommand c = CreateBasicBrowserContextualCommand(multiCommand);
 			site.AddCommand(BrowseUI.RestoreBitmap, CommandContext.K("Restore"), c, null);
@@ -455,7 +455,7 @@ namespace Dalsavik.Libraries.Presentation {
 						// A Disabled edit table still gets its command, but the command is kept
 						// disabled and shows the view's tip.
 						if (v.EditTblVisibility == Tbl.Visibilities.Disabled)
-							((MultiDisablerIfAllEnabled)f).Add(new SettableDisablerProperties(null, v.EditTblTipWhenNotVisible, false));
+							f.Add(new SettableDisablerProperties(null, v.EditTblTipWhenNotVisible, false));
 						if (p == null)
 							p = new PerViewCommand(this, ref notifier);
 						p.AddCommand(f, i);
@@ -538,9 +538,9 @@ namespace Dalsavik.Libraries.Presentation {
 										MultiCommandIfAllEnabled okToCall = new MultiCommandIfAllEnabled(final);
 										if (newCommandArgs.Conditions != null) {
 											foreach (CompositeView.Condition condition in newCommandArgs.Conditions)
-												((MultiDisablerIfAllEnabled)okToCall).Add(new ExpressionConditionDisabler(this, GetTblPathExpressionMappedToSources(condition.Expr, tIndex), condition.FailedConditionTip, ref contextualMultiCommand.Notification));
+												okToCall.Add(new ExpressionConditionDisabler(this, GetTblPathExpressionMappedToSources(condition.Expr, tIndex), condition.FailedConditionTip, ref contextualMultiCommand.Notification));
 										}
-										((MultiDisablerIfAllEnabled)okToCall).Add(view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Create));
+										okToCall.Add(view.EditTbl.GetPermissionBasedDisabler(DB.Session, TableOperationRightsGroup.TableOperation.Create));
 										if (anyContextual == null)
 											anyContextual = new PerViewCommand(this, ref contextualMultiCommand.Notification);
 										anyContextual.AddCommand(okToCall, tIndex);

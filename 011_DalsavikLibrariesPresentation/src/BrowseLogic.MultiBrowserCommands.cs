@@ -466,7 +466,7 @@ namespace Dalsavik.Libraries.Presentation {
 			/// <param name="editIdList">A list of the record IDs to edit</param>
 			/// <param name="initLists">A list of any additional initialization actions to take when the editor opens.</param>
 			protected virtual void CallEditor(object[][] editIdList, List<TblActionNode>[] initLists) {
-				((GroupedInterface<IApplicationInterfaceGroup>)Application.Instance).GetInterface<ITblDrivenApplication>().PerformMultiEdit(Browser.CommonUI.UIFactory, Browser.DB, EditTbl, Mode, editIdList, SubsequentModes, initLists, Browser.BrowseUI.Form, Browser.CallEditorsModally, SavedHandler);
+				Application.Instance.GetInterface<ITblDrivenApplication>().PerformMultiEdit(Browser.CommonUI.UIFactory, Browser.DB, EditTbl, Mode, editIdList, SubsequentModes, initLists, Browser.BrowseUI.Form, Browser.CallEditorsModally, SavedHandler);
 			}
 
 			/// <summary>
@@ -584,7 +584,7 @@ namespace Dalsavik.Libraries.Presentation {
 							break;
 					}
 					// Check permissions first. This may require a download of the permission from the server.
-					_ = d.Add(mmv.EditTbl.GetPermissionBasedDisabler(((DBClient)browser.DB).Session, TableOperationRightsGroup.TableOperation.Edit));
+					_ = d.Add(mmv.EditTbl.GetPermissionBasedDisabler(browser.DB.Session, TableOperationRightsGroup.TableOperation.Edit));
 					Disablers[i] = d;
 				}
 				// Called last, once all the arrays are filled, because AnalyzeSingleRecord reads
@@ -649,7 +649,7 @@ namespace Dalsavik.Libraries.Presentation {
 						viewIndex = Browser.CompositeRecordType.Value;
 					count++;
 					if (viewIndex < EditTbls.Length) {
-						IUIModifyingRecord modifier = ((GroupedInterface<IApplicationInterfaceGroup>)Application.Instance).GetInterface<ITblDrivenApplication>().FindRecordModifier(new object[] { Browser.CompositeRecordEditIDSource.GetValue() }, new DBI_Table[] { EditTbls[viewIndex].Schema }, null);
+						IUIModifyingRecord modifier = Application.Instance.GetInterface<ITblDrivenApplication>().FindRecordModifier(new object[] { Browser.CompositeRecordEditIDSource.GetValue() }, new DBI_Table[] { EditTbls[viewIndex].Schema }, null);
 						if (modifier != null) {
 							if (Ask.Question(KB.K("Cannot delete because a record is currently being modified in another form. Do you want to switch to that form?").Translate()) == Ask.Result.Yes)
 								modifier.Activate();

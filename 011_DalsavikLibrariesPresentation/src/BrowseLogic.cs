@@ -217,11 +217,11 @@ namespace Dalsavik.Libraries.Presentation {
 			// The selection set compares ids with the id column's own type equality, so two ids
 			// that are equal in value count as one entry. Without a schema, a universe comparer is
 			// used.
-			pContextSelectionIds=new Set<object>((IEqualityComparer<object>)(TblSchema==null?NullTypeInfo.NonNullUniverse:((TypedObject)TblSchema.InternalIdColumn).EffectiveType));
+			pContextSelectionIds=new Set<object>(TblSchema==null?NullTypeInfo.NonNullUniverse:TblSchema.InternalIdColumn.EffectiveType);
 			var baseTblManager = TblSchema == null ? (IPopulatingCursorManager)new EmptyCursorManager(DB, DB.Schema) : new FlattenedNonSchemaPopulatingCursorManager(DB, TblSchema);
 			Cursors = baseTblManager;
 			ObjectsToDispose.Add((IDisposable)Cursors);
-			AugmentedCursors = new AdditionalValuesPositioner((Positioner)Cursors);
+			AugmentedCursors = new AdditionalValuesPositioner(Cursors);
 
 			// When not every record is treated as primary, the primary flag comes from a data
 			// column of the flattened manager. The cast relies on a schema being present in that
@@ -250,7 +250,7 @@ namespace Dalsavik.Libraries.Presentation {
 			// Highest record-type value the RecordType column can hold as an int; views with a
 			// larger index cannot be recognised from that column alone. Without a RecordType there
 			// is a single view, index 0, so the limit is 0.
-			int maxViewWithBuiltinIndex = RecordType==null?0: (int)(((TypedObject)RecordType.ReferencedColumn).EffectiveType as OrderedTypeInfo).NativeMaxLimit(typeof(int));
+			int maxViewWithBuiltinIndex = RecordType==null?0: (int)(RecordType.ReferencedColumn.EffectiveType as OrderedTypeInfo).NativeMaxLimit(typeof(int));
 			ViewFilterOutCondition = new SqlExpression[NTotalCompositeViews];
 			ViewMightShowRecords = new bool[NTotalCompositeViews];
 			ViewMightShowPrimaryRecords = new bool[NTotalCompositeViews];
@@ -361,7 +361,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// in the position that depends on the order of the pairs. The reversal is
 				// compensated by Length - index - 1, so each condition stays paired with its own
 				// view index.
-				var RecordTypeExpr = SqlExpression.Select(((IEnumerable<SqlExpression>)AllViewRecognitionConditions).Reverse().SelectMany((SqlExpression expr, int index) => new[] { expr.TransformLeafNodes(mapper), SqlExpression.Constant(AllViewRecognitionConditions.Length - index - 1) }).ToArray());
+				var RecordTypeExpr = SqlExpression.Select(AllViewRecognitionConditions.Reverse().SelectMany((SqlExpression expr, int index) => new[] { expr.TransformLeafNodes(mapper), SqlExpression.Constant(AllViewRecognitionConditions.Length - index - 1) }).ToArray());
 				CompositeRecordTypeSource = AugmentedCursors.AddValue(RecordTypeExpr.ResultType, () => RecordTypeExpr.Evaluate());
 			} else if (RecordType == null)
 				CompositeRecordTypeSource = new ConstantIfSelection(Cursors, new IntegralTypeInfo(true, 0, 0), 0);
@@ -427,7 +427,7 @@ namespace Dalsavik.Libraries.Presentation {
 
 				// We add an additional positioner layer to select the record with proper parent links earlier in the order than
 				// the one we'll use to figure out which result row is the selected one.
-				ParentLinkSortingPositioner = new SortingPositioner(AugmentedCursors, new KeyProviderFromSources(new[] { (Source)ParentSource }));
+				ParentLinkSortingPositioner = new SortingPositioner(AugmentedCursors, new KeyProviderFromSources(new[] { ParentSource }));
 			} else {
 				BrowserFilteringPositioner = new FilteringPositioner(BrowserSortingPositioner, null);
 			}

@@ -115,9 +115,9 @@ namespace Dalsavik.Libraries.Presentation {
 			// whose custody was passed in; the custom session is closed first, before the
 			// connection it was built on.
 			if (CloseDBOnDispose)
-				((DBClient)DB).CloseDatabase();
+				DB.CloseDatabase();
 			if (CloseOriginalDBOnDispose)
-				((DBClient)OriginalDB).CloseDatabase();
+				OriginalDB.CloseDatabase();
 			// Owned objects are disposed after the connections are closed; the list is then
 			// cleared so a second Dispose call does not dispose them again.
 			foreach (IDisposable o in this.ObjectsToDispose) {

@@ -659,7 +659,7 @@ namespace Dalsavik.Libraries.Presentation
 					// The command is enabled only while every disabler allows it. The permission
 					// disabler comes first, and the condition disabler below is added to it.
 					var viewCommand = new MultiCommandIfAllEnabled(new BrowseLogic.AdditionalEditCommand(browserLogic, viewIndex, tip, initialMode, additionalMode, tbl, linkagePath), new Dalsavik.Libraries.XAF.UI.IDisablerProperties[] {
-							tbl.GetPermissionBasedDisabler( ((DBClient)browserLogic.DB).Session, permissionsOp )
+							tbl.GetPermissionBasedDisabler( browserLogic.DB.Session, permissionsOp )
 						});
 					if (condition != null) {
 						// The condition is written against tbl paths. It is remapped to browser

@@ -200,7 +200,7 @@ namespace Dalsavik.Libraries.Presentation
 		public static CompositeView ImpossibleView {
 			get {
 				if (pImpossibleView == null)
-					pImpossibleView = new CompositeView(new DelayedCreateTbl(new Tbl((DBI_Table)null, Tbl.TblIdentification.None, new Tbl.IAttr[] { new SettableFeatureGroup() }, new TblLayoutNodeArray(Array.Empty<TblLayoutNode>()), Array.Empty<TblActionNode>())));
+					pImpossibleView = new CompositeView(new DelayedCreateTbl(new Tbl(null, Tbl.TblIdentification.None, new Tbl.IAttr[] { new SettableFeatureGroup() }, new TblLayoutNodeArray(Array.Empty<TblLayoutNode>()), Array.Empty<TblActionNode>())));
 				return pImpossibleView;
 			}
 		}
@@ -294,7 +294,7 @@ namespace Dalsavik.Libraries.Presentation
 					return null;
 				// A simple path points at the table itself, so its InternalId is the linkage.
 				if (pLinkToParentRow.IsSimple)
-					return ((DBI_PathGeneric)pLinkToParentRow).Table.InternalId;
+					return pLinkToParentRow.Table.InternalId;
 				// If the path already ends at the InternalId column, the referencing column is
 				// used so the same column is not appended twice.
 				if (pLinkToParentRow.LastReferencedColumn == pLinkToParentRow.ReferencedTable.InternalIdColumn)

@@ -454,7 +454,7 @@ namespace Dalsavik.Libraries.Presentation {
 				if (control != null) {
 					NotifyingSource source = valBind.EditSource.GetNotifyingSource(this);
 					// notify on the single instance of that control, transfer immediately
-					DataAction binding = new BindingOrInitDataAction(this, source, (Value)control.CheckedControlNotifyingValue, null, null, -1);
+					DataAction binding = new BindingOrInitDataAction(this, source, control.CheckedControlNotifyingValue, null, null, -1);
 					AddDynamicInit(binding);
 				}
 			}

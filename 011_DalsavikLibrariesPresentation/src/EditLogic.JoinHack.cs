@@ -70,9 +70,7 @@ namespace Dalsavik.Libraries.Presentation {
 		}
 
 		public TypeInfo.TypeInfo TypeInfo { get {
-				// ReferencedColumn must be a TypedObject, or this cast throws
-				// InvalidCastException.
-				return ((Dalsavik.Libraries.XAF.Database.Layout.TypedObject)(Path.ReferencedColumn)).EffectiveType;
+				return Path.ReferencedColumn.EffectiveType;
 			} }
 		public NotifyingSource GetNotifyingSource(EditLogic ec) {
 			return ec.GetPathNotifyingSource(Path, RecordSet);
@@ -143,7 +141,7 @@ namespace Dalsavik.Libraries.Presentation {
 		}
 
 		public TypeInfo.TypeInfo TypeInfo { get {
-				return ((Dalsavik.Libraries.XAF.Database.Layout.TypedObject)(Path.ReferencedColumn)).EffectiveType;
+				return Path.ReferencedColumn.EffectiveType;
 			} }
 
 		/// <summary>
@@ -241,7 +239,7 @@ namespace Dalsavik.Libraries.Presentation {
 		}
 
 		public TypeInfo.TypeInfo TypeInfo { get {
-				return ((Dalsavik.Libraries.XAF.Database.Layout.TypedObject)(Variable)).EffectiveType;
+				return Variable.EffectiveType;
 			} }
 
 		public NotifyingSource GetNotifyingSourceForInit(BrowseLogic bl, int viewIndex) {

@@ -341,7 +341,7 @@ namespace Dalsavik.Libraries.Presentation {
 			// Also the EditDefaults case needs to be disabled anyway for a roview-only database. This was the original intent
 			// of the code we replaced. We fix the Restore command by using the Restored    rights to pick the mode, could
 			// do similarly for the EditDefaults/ViewDefaults mode.
-			HashSet<EditorState> fromStates = (HashSet<EditorState>)ReachableStates.Clone();
+			HashSet<EditorState> fromStates = ReachableStates.Clone();
 			fromStates.IntersectWith(directCommand.TransitionsByFrom.Keys);
 
 			// Avoid enabling if no start state actually maps as near as we can tell to given permission state? This handles

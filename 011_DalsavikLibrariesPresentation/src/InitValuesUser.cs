@@ -22,7 +22,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public object GetValue() {
 			// The id is read again on every call, so it follows a change of signed-in user rather
 			// than being fixed when the source is created.
-			return ((GroupedInterface<IApplicationInterfaceGroup>)Application.Instance).GetInterface<IApplicationWithSingleDatabaseConnection>().UserRecordID;
+			return Application.Instance.GetInterface<IApplicationWithSingleDatabaseConnection>().UserRecordID;
 		}
 		/// <summary>
 		/// Return the <see cref="IdTypeInfo"/> representing the type of the value value.

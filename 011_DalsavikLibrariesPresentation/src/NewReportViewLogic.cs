@@ -294,7 +294,7 @@ namespace Dalsavik.Libraries.Presentation
 			// assumed to come from SearchValueProvider and hold a TblColumnNode, and the cast
 			// fails otherwise.
 			if (object.ReferenceEquals(sv, IndividualRecordSearchValue))
-				return (DBI_Path)((SearchValueWithData<DBI_Path>)sv).Data;
+				return ((SearchValueWithData<DBI_Path>)sv).Data;
 			else
 				return ((SearchValueWithData<TblColumnNode>)sv).Data.Path;
 		}
@@ -604,7 +604,7 @@ namespace Dalsavik.Libraries.Presentation
 						} else {
 							// A boolean control maps true to 1 and false to 0, which is the index
 							// into the filter array.
-							return ((bool)(object)Control.Value)? 1: 0;
+							return ((bool)Control.Value)? 1: 0;
 						}
 					}
 				}

@@ -507,9 +507,8 @@ namespace Dalsavik.Libraries.Presentation {
 		}
 		public static Expr.Map GetFormatMap(CtorArgCollection collection) {
 			FormatCol col = collection.GetSingleAttributeWithDefaulting<FormatCol>(FormatCol.OrganizationObject);
-			// The explicit cast converts the mapper to Expr.Map; when no FormatCol is attached the
-			// result is null.
-			return col != null ? (Expr.Map)col.Mapper : null;
+			// When no FormatCol is attached the result is null.
+			return col != null ? col.Mapper : null;
 		}
 		public static IEnumerable<RDL2010.Expression.Function> GetFooterAggregateFunctions(CtorArgCollection collection) {
 			// Returns an empty sequence rather than null when no footer aggregates are attached,
@@ -535,7 +534,7 @@ namespace Dalsavik.Libraries.Presentation {
 		public static bool? DefaultShow(CtorArgCollection collection) {
 			DefaultShowInDetailsCol col = collection.GetSingleAttributeWithDefaulting<DefaultShowInDetailsCol>(DefaultShowInDetailsCol.OrganizationObject);
 			// Null means no default was given, which is distinct from an explicit false.
-			return col != null ? col.DefaultShow : (bool?)null;
+			return col != null ? col.DefaultShow : null;
 		}
 		#endregion
 		public RFmt() : base() { }

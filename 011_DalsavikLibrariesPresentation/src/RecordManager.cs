@@ -829,7 +829,7 @@ namespace Dalsavik.Libraries.Presentation {
 					// Any change in the referencing column refetches this node, unless
 					// LoadOperation is NoAutoFetch.
 					LinkSource.Notify += delegate {
-						FetchRow(((Source)LinkSource).GetValue());
+						FetchRow(LinkSource.GetValue());
 					};
 					// When the link targets a column other than the internal id, a positioner
 					// sorted on that column is needed to find the row for a link value.

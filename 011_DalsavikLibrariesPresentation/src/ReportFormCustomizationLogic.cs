@@ -22,7 +22,7 @@ namespace Dalsavik.Libraries.Presentation {
             return new ReportFormCustomizationLogic(reportUI, tbl);
         }
         readonly MultiDisablerIfAllEnabled SharedControlDisabler = new MultiDisablerIfAllEnabled(new SettableDisablerProperties());
-        readonly MultiDisablerIfAllEnabled ReadonlySharedWriteableDisabler = new MultiDisablerIfAllEnabled(new SettableDisablerProperties((Key)null, (Key)KB.K("This control cannot be hidden"), false));
+        readonly MultiDisablerIfAllEnabled ReadonlySharedWriteableDisabler = new MultiDisablerIfAllEnabled(new SettableDisablerProperties(null, KB.K("This control cannot be hidden"), false));
         Dictionary<string, TblLayoutNodeInfo> ControlsByPath = new Dictionary<string, TblLayoutNodeInfo>();
 
         public ContainerNodeContent SetupControls() {

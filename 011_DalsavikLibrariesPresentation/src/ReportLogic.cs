@@ -59,7 +59,7 @@ namespace Dalsavik.Libraries.Presentation {
 				// FirstOrDefault returns null only when every constrained field is already grouped
 				// under the same parent row. The table's hidden column is exempt from that check.
 				// An empty constraint field list also gives null.
-				if (((XAF.Database.Layout.Constraint)groupingPath.ReferencedColumn.UConstrainedBy).ConstrainedFields.Cast<DBI_Column>().FirstOrDefault(element => ((!groupedPaths.Contains(new DBI_Path(pathToParent, element)) && new DBI_Path(element) != groupingPath.ReferencedTable.PathToHiddenColumn))) == null) {
+				if (groupingPath.ReferencedColumn.UConstrainedBy.ConstrainedFields.Cast<DBI_Column>().FirstOrDefault(element => ((!groupedPaths.Contains(new DBI_Path(pathToParent, element)) && new DBI_Path(element) != groupingPath.ReferencedTable.PathToHiddenColumn))) == null) {
 					// If we reach here we have grouped by all the constrainedfields, so we should group by the constraining field as well
 					// Then we check if any paths that important the constrained field can be removed because we are grouping by the constraining field
 					AugmentGroupedPaths(groupedPaths, pathToParent.PathToReferencingColumn);

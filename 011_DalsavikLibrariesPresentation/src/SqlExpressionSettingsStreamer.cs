@@ -350,11 +350,10 @@ namespace Dalsavik.Libraries.Presentation {
 				case StreamedOp.NewId:
 					return SqlExpression.NewId();
 				case StreamedOp.OldCountRows:
-					return SqlExpression.CountRows((DBI_Table)null);
+					return SqlExpression.CountRows(null);
 				case StreamedOp.OldCountRows2:    // like OldCountRows but has path-to-row argument
-					// The path is deserialized generically and cast to DBI_PathGeneric. Only its
-					// table is kept.
-					return SqlExpression.CountRows(((DBI_PathGeneric)DBI_PathToRow.DeSerialize(Schema, reader.ReadString())).Table);
+					// The path is deserialized generically. Only its table is kept.
+					return SqlExpression.CountRows(DBI_PathToRow.DeSerialize(Schema, reader.ReadString()).Table);
 				case StreamedOp.CountRows:    // Same as OldCountRows2 but argument treated as a DBI_Table
 					string tableName = reader.ReadString();
 					return SqlExpression.CountRows(string.IsNullOrEmpty(tableName)?null: Schema.Tables[tableName]);

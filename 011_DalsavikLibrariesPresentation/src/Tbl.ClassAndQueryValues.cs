@@ -367,7 +367,7 @@ namespace Dalsavik.Libraries.Presentation
 							// disabler, so the wrapper starts from the table disabler.
 							if (multi == null)
 								multi = new MultiDisablerIfAllEnabled(disabler);
-							multi.Add((IDisablerProperties)(PermissionDisabler)Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager.GetPermission(attrW.ViewCostRight));
+							multi.Add((PermissionDisabler)Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager.GetPermission(attrW.ViewCostRight));
 						}
 					}
 					}
@@ -582,10 +582,10 @@ namespace Dalsavik.Libraries.Presentation
 				throw new NotImplementedException(Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("TblIdentification.ToString should never be called"));
 			}
 
-			public static readonly TblIdentification CultureInformation = new TblIdentification("Culture Information", /* no value */(System.Drawing.Icon)null, /* no value */(System.Drawing.Icon)null);
-			public static readonly TblIdentification UserPrincipalInformation = new TblIdentification("User Principal", /* no value */(System.Drawing.Icon)null, /* no value */(System.Drawing.Icon)null);
-			public static readonly TblIdentification GroupPrincipalInformation = new TblIdentification("Group Principal", /* no value */(System.Drawing.Icon)null, /* no value */(System.Drawing.Icon)null);
-			public static readonly TblIdentification None = new TblIdentification("", /* no value */(System.Drawing.Icon)null, /* no value */(System.Drawing.Icon)null);
+			public static readonly TblIdentification CultureInformation = new TblIdentification("Culture Information", /* no value */null, /* no value */null);
+			public static readonly TblIdentification UserPrincipalInformation = new TblIdentification("User Principal", /* no value */null, /* no value */null);
+			public static readonly TblIdentification GroupPrincipalInformation = new TblIdentification("Group Principal", /* no value */null, /* no value */null);
+			public static readonly TblIdentification None = new TblIdentification("", /* no value */null, /* no value */null);
 		}
 	}
 

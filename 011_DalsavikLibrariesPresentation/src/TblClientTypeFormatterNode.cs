@@ -18,16 +18,15 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <param name="p">Value that will be shown in the list control</param>
 		/// <param name="attrs">Attributes for the node (NonDefaultCol(), ...)</param>
 		public static TblClientTypeFormatterNode New(DBI_Path p, params TblLayoutNode.ICtorArg[] attrs) {
-			// The cast throws if the path's type is not a TypeTextConversionProvider. The culture
-			// is read once here, so the formatter keeps it for the node's lifetime.
-			TypeFormatter tf = ((TypeTextConversionProvider)p.ReferencedType).GetTypeFormatter(Application.InstanceFormatCultureInfo);
+			// The culture is read once here, so the formatter keeps it for the node's lifetime.
+			TypeFormatter tf = p.ReferencedType.GetTypeFormatter(Application.InstanceFormatCultureInfo);
 			return new TblClientTypeFormatterNode(
 				p,
 				new TblQueryCalculation(delegate(object[] inputs) {
 					// inputs[0] comes from the one TblQueryPath for p in the inputs array.
 					return tf.Format(inputs[0]);
 				}
-				, new StringTypeInfo(0, ((FormatterProperties)tf).SizingInformation.PreferredWidth.Value, 1, true, true, true), new TblQueryValue[] {new TblQueryPath(p) }),
+				, new StringTypeInfo(0, tf.SizingInformation.PreferredWidth.Value, 1, true, true, true), new TblQueryValue[] {new TblQueryPath(p) }),
 				attrs);
 		}
 

@@ -261,8 +261,7 @@ namespace Dalsavik.Libraries.Presentation {
 		}
 		public IDisablerProperties Disabler {
 			get {
-				PermissionDisabler disabler = (PermissionDisabler)Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager.GetPermission(viewRight);
-				return disabler as IDisablerProperties;
+				return (PermissionDisabler)Application.Instance.GetInterface<ITblDrivenApplication>().PermissionsManager.GetPermission(viewRight);
 			}
 		}
 		public object Clone() {

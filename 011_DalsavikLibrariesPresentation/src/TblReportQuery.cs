@@ -184,9 +184,7 @@ namespace Dalsavik.Libraries.Presentation {
 	/// </summary>
 	public class TblReportClientTypeFormatterNode : TblReportQueryValueNode {
 		public static TblReportClientTypeFormatterNode New(DBI_Path p, params ICtorArg[] attrs) {
-			// The cast throws unless the path's referenced type can convert to text, so only such
-			// paths can use this node.
-			TypeFormatter tf = ((TypeTextConversionProvider)p.ReferencedType).GetTypeFormatter(Application.InstanceFormatCultureInfo);
+			TypeFormatter tf = p.ReferencedType.GetTypeFormatter(Application.InstanceFormatCultureInfo);
 			return new TblReportClientTypeFormatterNode(p, 
 				new TblReportQueryCalculation(delegate(ReportViewLogic rl) {
 					// The formatter is resolved once when the node is built, with the application

@@ -73,9 +73,9 @@ namespace Dalsavik.Libraries.Presentation.CommonUI {
 				// There are copy channels in both directions; CopyIfDifferent stops the pair
 				// notifying each other endlessly.
 				var cToCTc = new CopyIfDifferentChannel(tni.CheckedControlNotifyingValue, couldBeEquivalentControl.CheckedControlNotifyingValue);
-				((NotifyingSource)tni.CheckedControlNotifyingValue).Notify += delegate () { cToCTc.Transfer(); };
+				tni.CheckedControlNotifyingValue.Notify += delegate () { cToCTc.Transfer(); };
 				var cTocC = new CopyIfDifferentChannel(couldBeEquivalentControl.CheckedControlNotifyingValue, tni.CheckedControlNotifyingValue);
-				((NotifyingSource)couldBeEquivalentControl.CheckedControlNotifyingValue).Notify += delegate () { cTocC.Transfer(); };
+				couldBeEquivalentControl.CheckedControlNotifyingValue.Notify += delegate () { cTocC.Transfer(); };
 			} else {
 				tni.NodeHidingPath = hidingPath;
 				ControlsByPath.Add(tni.NodeHidingPath, tni);
