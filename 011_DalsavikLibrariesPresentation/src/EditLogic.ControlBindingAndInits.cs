@@ -249,8 +249,7 @@ namespace Dalsavik.Libraries.Presentation {
 			// A multi-picker applies if explicitly specified, or otherwise either it is explicitly allowed or the simpler picker not explicitly specified.
 			ETbl.MultiSelectNewModeBehaviours? localMultiSelectNewModeBehaviour = ETbl.MultiSelectNewModeBehaviour(colE);
 			// A column-level setting overrides the table-level one, which defaults to Automatic.
-			ETbl.MultiSelectNewModeBehaviours layMultiSelectNewModeBehaviour = localMultiSelectNewModeBehaviour.HasValue ? localMultiSelectNewModeBehaviour.GetValueOrDefault() : ETbl.MultiSelectNewModeBehaviour(ETbl).GetValueOrDefault(ETbl.MultiSelectNewModeBehaviours.Automatic);
-			multiSelectNewModeBehaviour = layMultiSelectNewModeBehaviour;
+			multiSelectNewModeBehaviour = localMultiSelectNewModeBehaviour.HasValue ? localMultiSelectNewModeBehaviour.GetValueOrDefault() : ETbl.MultiSelectNewModeBehaviour(ETbl).GetValueOrDefault(ETbl.MultiSelectNewModeBehaviours.Automatic);
 
 			if (multiSelectNewModeBehaviour == ETbl.MultiSelectNewModeBehaviours.Automatic) {
 				multiSelectNewModeBehaviour = ETbl.MultiSelectNewModeBehaviours.Single;

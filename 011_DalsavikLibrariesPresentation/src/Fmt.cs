@@ -1035,8 +1035,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// <returns></returns>
 		public static EnumValueTextRepresentations GetEnumText(CtorArgCollection collection) {
 			// A null result means the normal enum description is used.
-			var setting = collection == null ? null : collection.GetSingleAttributeWithDefaulting<EnumTextArg>(EnumTextArg.OrganizationObject)?.Setting;
-			return setting;
+			return collection == null ? null : collection.GetSingleAttributeWithDefaulting<EnumTextArg>(EnumTextArg.OrganizationObject)?.Setting;
 		}
 
 		/// <summary>
