@@ -128,7 +128,7 @@ namespace Dalsavik.Libraries.Presentation {
 		/// Nine entries, all true, indexed by EdtMode value, meaning every mode is allowed after a
 		/// save. The array is public and mutable, so a change made by any caller affects all users.
 		/// </summary>
-		public static bool [] NoModeRestrictions = Enumerable.ToArray(Enumerable.Repeat(true, 9));
+		public static bool [] NoModeRestrictions = Enumerable.ToArray(Enumerable.Repeat(true, (int)EdtMode.Max));
 
 		public abstract class AlreadyBeingEditedDisabler : SettableDisablerProperties {
 			protected readonly DBI_Table Schema;

@@ -498,7 +498,7 @@ namespace Dalsavik.Libraries.Presentation
 					// afterwards.
 					if (pBasisAccessMask == null || global != null) {
 						// Setting our base global value OVERRIDES any other pBasisAccessMask
-						pAccessMask = new bool[9];
+						pAccessMask = new bool[(int)EdtMode.Max];
 						var i = pAccessMask.Length;
 						while (--i >= 0) {
 							pAccessMask[i] = global == null || global.Accessible;

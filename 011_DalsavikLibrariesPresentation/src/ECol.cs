@@ -114,9 +114,9 @@ namespace Dalsavik.Libraries.Presentation {
 					if(pBasisAccess == null) {
 						// The DEFAULT if no BasisAccess was Cloned:
 						// the first five edit modes are writeable, the remaining ones readable.
-						pAccess = new TblLeafNode.Access[9];
-						int i = 9;
-						while((i -= 1) > 4)
+						pAccess = new TblLeafNode.Access[(int)EdtMode.Max];
+						int i = (int)EdtMode.Max;
+						while((i -= 1) > (int)EdtMode.MaxWriteableMode)
 							pAccess[i] = TblLeafNode.Access.Readable;
 						for(; i >= 0; i -= 1)
 							pAccess[i] = TblLeafNode.Access.Writeable;
@@ -147,8 +147,8 @@ namespace Dalsavik.Libraries.Presentation {
 			/// must match the nine-slot size used by the Access getter.
 			/// </summary>
 			static AccessArg() {
-				AllEdtModes = new EdtMode[9];
-				for(int i = 9; (i -= 1) >= 0;)
+				AllEdtModes = new EdtMode[(int)EdtMode.Max];
+				for(int i = (int)EdtMode.Max; (i -= 1) >= 0;)
 					AllEdtModes[i] = (EdtMode)i;
 			}
 			public CtorArgCollection.ICtorArgOrganization CtorArgOrganization => OrganizationObject;
