@@ -496,14 +496,14 @@ namespace Dalsavik.Libraries.Presentation {
 			pTypeInfo = resultType;
 		}
 
-		protected class MySource : NotifyingSource {
+		protected class CalculatedSource : NotifyingSource {
 			readonly CalculatedInitValueBase Basis;
 			readonly Source[] Inputs;
 			/// <summary>
 			/// The editor path casts every input to EditorInitValue. An input of any other kind
 			/// throws InvalidCastException here.
 			/// </summary>
-			public MySource(CalculatedInitValueBase basis, EditLogic ec) {
+			public CalculatedSource(CalculatedInitValueBase basis, EditLogic ec) {
 				Basis = basis;
 				Inputs = new NotifyingSource[Basis.Inputs.Length];
 				// Filled from the last index down. Each slot is independent, so the direction has
@@ -524,13 +524,12 @@ namespace Dalsavik.Libraries.Presentation {
 			/// The combined value needs row context as soon as any single input does. With no
 			/// inputs it stays false.
 			/// </summary>
-			public MySource(CalculatedInitValueBase basis, BrowseLogic ec, int viewIndex, out bool needsContext) {
+			public CalculatedSource(CalculatedInitValueBase basis, BrowseLogic ec, int viewIndex, out bool needsContext) {
 				Basis = basis;
 				needsContext = false;
 				Inputs = new Source[Basis.Inputs.Length];
 				for (int i = Inputs.Length; --i >= 0; ) {
-					var c = ((BrowserInitValue)Basis.Inputs[i]).GetSourceForInit(ec, viewIndex, out var subNeedsContext);
-					Inputs[i] = c;
+					Inputs[i] = ((BrowserInitValue)Basis.Inputs[i]).GetSourceForInit(ec, viewIndex, out var subNeedsContext);
 					if (subNeedsContext)
 						needsContext = true;
 				}
@@ -539,7 +538,7 @@ namespace Dalsavik.Libraries.Presentation {
 			/// Same as the editor constructor, but inputs must be BrowserInitValues and are fetched
 			/// for viewIndex.
 			/// </summary>
-			public MySource(CalculatedInitValueBase basis, BrowseLogic ec, int viewIndex) {
+			public CalculatedSource(CalculatedInitValueBase basis, BrowseLogic ec, int viewIndex) {
 				Basis = basis;
 				Inputs = new Source[Basis.Inputs.Length];
 				for (int i = Inputs.Length; --i >= 0; ) {
@@ -587,7 +586,7 @@ namespace Dalsavik.Libraries.Presentation {
 			: base(resultType, calculation, inputs) {
 		}
 		public NotifyingSource GetNotifyingSource(EditLogic ec) {
-			return new MySource(this, ec);
+			return new CalculatedSource(this, ec);
 		}
 	}
 
@@ -602,10 +601,10 @@ namespace Dalsavik.Libraries.Presentation {
 			: base(resultType, calculation, inputs) {
 		}
 		public Source GetSourceForInit(BrowseLogic bl, int viewIndex, out bool needsContext) {
-			return new MySource(this, bl, viewIndex, out needsContext);
+			return new CalculatedSource(this, bl, viewIndex, out needsContext);
 		}
 		public NotifyingSource GetNotifyingSourceForInit(BrowseLogic bl, int viewIndex) {
-			return new MySource(this, bl, viewIndex);
+			return new CalculatedSource(this, bl, viewIndex);
 		}
 	}
 
@@ -620,19 +619,19 @@ namespace Dalsavik.Libraries.Presentation {
 	[DebuggerDisplay("{DebugName}")]
 	public class DualCalculatedInitValue : CalculatedInitValueBase, DualInitValue {
 		/// <summary>
-		/// Inputs must serve both editors and browsers, so either MySource path can cast them.
+		/// Inputs must serve both editors and browsers, so either CalculatedSource path can cast them.
 		/// </summary>
 		public DualCalculatedInitValue(TypeInfo.TypeInfo resultType, CalculationDelegate calculation, params DualInitValue[] inputs)
 			: base(resultType, calculation, inputs) {
 		}
 		public NotifyingSource GetNotifyingSource(EditLogic ec) {
-			return new MySource(this, ec);
+			return new CalculatedSource(this, ec);
 		}
 		public Source GetSourceForInit(BrowseLogic bl, int viewIndex, out bool needsContext) {
-			return new MySource(this, bl, viewIndex, out needsContext);
+			return new CalculatedSource(this, bl, viewIndex, out needsContext);
 		}
 		public NotifyingSource GetNotifyingSourceForInit(BrowseLogic bl, int viewIndex) {
-			return new MySource(this, bl, viewIndex);
+			return new CalculatedSource(this, bl, viewIndex);
 		}
 	}
 }
