@@ -1222,22 +1222,22 @@ namespace Dalsavik.Libraries.DateParser {
 									case Tenses.Future:
 										return fitMonthToWeekday(ref Year, ref Month, 1);
 									case Tenses.Present:
-										int p9, p8;
-										int Month8 = Month;
-										p9 = Year;
-										if (!fitMonthToWeekday(ref p9, ref Month8, -1)) {
+										int pastYear, futureYear;
+										int pastMonth = Month;
+										pastYear = Year;
+										if (!fitMonthToWeekday(ref pastYear, ref pastMonth, -1)) {
 											// The backward search failed, so search forward.
 											return fitMonthToWeekday(ref Year, ref Month, 1);
 										}
-										int Month9 = Month;
-										p8 = Year;
-										if (!fitMonthToWeekday(ref p8, ref Month9, 1)) {
+										int futureMonth = Month;
+										futureYear = Year;
+										if (!fitMonthToWeekday(ref futureYear, ref futureMonth, 1)) {
 											// The forward search failed, so use the backward result.
-											Year = p9;
-											Month = Month8;
+											Year = pastYear;
+											Month = pastMonth;
 											return true;
 										}
-										setClosest(p9, Month8, p8, Month9);
+										setClosest(pastYear, pastMonth, futureYear, futureMonth);
 										return true;
 								}
 							}
@@ -1248,18 +1248,18 @@ namespace Dalsavik.Libraries.DateParser {
 									case Tenses.Future:
 										return fitYearToWeekday(ref Year, Month, 1);
 									case Tenses.Present:
-										int p8, p9;
-										p9 = Year;
-										if (!fitYearToWeekday(ref p9, Month, -1)) {
+										int futureYear, pastYear;
+										pastYear = Year;
+										if (!fitYearToWeekday(ref pastYear, Month, -1)) {
 											// See above for explanation of remainder
 											return fitYearToWeekday(ref Year, Month, 1);
 										}
-										p8 = Year;
-										if (!fitYearToWeekday(ref p8, Month, 1)) {
-											Year = p9;
+										futureYear = Year;
+										if (!fitYearToWeekday(ref futureYear, Month, 1)) {
+											Year = pastYear;
 											return true;
 										}
-										setClosest(p9, p8);
+										setClosest(pastYear, futureYear);
 										return true;
 								}
 							}
@@ -1270,24 +1270,24 @@ namespace Dalsavik.Libraries.DateParser {
 									case Tenses.Future:
 										return fitMonthToWeekday(ref Year, ref Month, 1);
 									case Tenses.Present:
-										int p8, p9;
-										int Month8 = Month;
-										p9 = Year;
+										int futureYear, pastYear;
+										int pastMonth = Month;
+										pastYear = Year;
 										// With the year fixed, a backward search that crosses into
 										// another year counts as a failure.
-										if (!fitMonthToWeekday(ref p9, ref Month8, -1) || p9 != Year) {
+										if (!fitMonthToWeekday(ref pastYear, ref pastMonth, -1) || pastYear != Year) {
 											// The backward search left the year, so search forward.
 											return fitMonthToWeekday(ref Year, ref Month, 1);
 										}
-										int Month9 = Month;
-										p8 = Year;
-										if (!fitMonthToWeekday(ref p8, ref Month9, 1) || p8 != Year) {
+										int futureMonth = Month;
+										futureYear = Year;
+										if (!fitMonthToWeekday(ref futureYear, ref futureMonth, 1) || futureYear != Year) {
 											// The forward search left the year, so use the backward result.
-											Year = p9;
-											Month = Month8;
+											Year = pastYear;
+											Month = pastMonth;
 											return true;
 										}
-										setClosest(Year, Month8, Year, Month9);
+										setClosest(Year, pastMonth, Year, futureMonth);
 										return true;
 								}
 							}

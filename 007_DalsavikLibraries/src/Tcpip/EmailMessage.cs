@@ -252,9 +252,9 @@ namespace Dalsavik.Libraries.Tcpip {
 				Regex r = new Regex(GeneralKeyBuilder.I("^(?<key>\\S+):(\\r\\n)?(?<value>([ \\t]+.*\\n)*)"), RegexOptions.Multiline);
 				// Joins parameter lists folded after a semicolon back onto one line so their
 				// values stay together.
-				string foo = Regex.Replace(message.Substring(pheader.First, pheader.Second), GeneralKeyBuilder.I(";\\s*\\r\\n\\s*"), ";");
+				string headerText = Regex.Replace(message.Substring(pheader.First, pheader.Second), GeneralKeyBuilder.I(";\\s*\\r\\n\\s*"), ";");
 				// The added newline lets the last header line match the pattern's line ending.
-				MatchCollection mc = r.Matches(foo + "\n");
+				MatchCollection mc = r.Matches(headerText + "\n");
 				foreach (Match match in mc) {
 					string fldName = match.Groups[GeneralKeyBuilder.I("key")].Value.Trim().ToLower();
 					// Repeated names are stored as "name(1)", "name(1)(2)" and so on, because the
