@@ -99,7 +99,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 						// Inside the calculation we have no concept of aliasing the Owner
 						p.CurrentScope = new ExposingTableNode((ExposingTableNode)null);
 						p.CurrentScope.MergeOperandScope(new TableReferenceNode(new ExplicitTableNode(new ParseTreeGenerator.TableAdaptor((Table)Owner.Container.Owner)), null, null));
-						((TableNode)p.CurrentScope).Columns = new ColumnNode[0];
+						p.CurrentScope.Columns = new ColumnNode[0];
 						pParsedContents=p.ParseScalarExpression(Contents, 1);
 					}
 					catch (Exception e) {

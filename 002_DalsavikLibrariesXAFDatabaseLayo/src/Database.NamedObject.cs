@@ -85,7 +85,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 					string? nm = ResolvedLabelKey;
 					// Computed once and cached; needs the object to be in a container reaching a
 					// Database. A null local part gives no key.
-					pLabelKey = nm == (string?)null ? null : BuildLabelKey(Container.Database.LabelContextReference, nm);
+					pLabelKey = nm == null ? null : BuildLabelKey(Container.Database.LabelContextReference, nm);
 				}
 				return pLabelKey;
 			}
@@ -98,7 +98,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 			get {
 				// null override means use the default (the name); an empty override means no label
 				// at all; anything else is the key part to use.
-				return LabelKeyOverride == null ? LabelKeyDefault : (string?)LabelKeyOverride == string.Empty ? null : LabelKeyOverride;
+				return LabelKeyOverride == null ? LabelKeyDefault : LabelKeyOverride == string.Empty ? null : LabelKeyOverride;
 			}
 		}
 		/// <summary>

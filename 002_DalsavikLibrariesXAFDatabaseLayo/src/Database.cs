@@ -308,7 +308,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 						else
 							throw new GeneralException(KB.K("Type is a <simple_type> that is a <restriction> of {0}:{1} but has unknown facet '{2}'"), "http://www.w3.org/2001/XMLSchema", basename, xsf.GetType());
 					}
-					return ((IntegralTypeInfo)XmlIntegralTypeAttributes[i].Type).IntersectCompatible(new IntegralTypeInfo(true, min, max));
+					return XmlIntegralTypeAttributes[i].Type.IntersectCompatible(new IntegralTypeInfo(true, min, max));
 				}
 			}
 			if (facets == null)
@@ -386,7 +386,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 					if (stype.QualifiedName.Namespace != schema.TargetNamespace)
 						continue;
 					string name;
-					if (Types[name = (string)stype.Name] == null) {
+					if (Types[name = stype.Name] == null) {
 						TypeInfo t = null;
 						try {
 							t = GetXmlSchemaType(null, stype, schema);
@@ -638,9 +638,9 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 							if (t.SubtypeOf(XmlIntegralTypeAttributes[i].Type))
 								break;
 						typename = XmlIntegralTypeAttributes[i].Name;
-						if (((ObjectTypeInfo)XmlIntegralTypeAttributes[i].Type).AnyLessThan(dt.NativeMinLimit(null)))
+						if (XmlIntegralTypeAttributes[i].Type.AnyLessThan(dt.NativeMinLimit(null)))
 							minval = dt.NativeMinLimit(null);
-						if (((ObjectTypeInfo)XmlIntegralTypeAttributes[i].Type).AnyGreaterThan(dt.NativeMaxLimit(null)))
+						if (XmlIntegralTypeAttributes[i].Type.AnyGreaterThan(dt.NativeMaxLimit(null)))
 							maxval = dt.NativeMaxLimit(null);
 					} else if (t is DateTimeTypeInfo) {
 						object epsilon = ((OrderedContinuousTypeInfo)t).Epsilon;

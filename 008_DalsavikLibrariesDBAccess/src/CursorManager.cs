@@ -57,7 +57,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			var c=CursorIndex.GetNode(path);
 			// The referenced column is looked up by name in the DataTable of the node at the end
 			// of the path, so that column must exist in that table.
-			return c.Positioner.GetDataColumnSource(c.Table.Columns[((NamedObject)path.ReferencedColumn).Name]);
+			return c.Positioner.GetDataColumnSource(c.Table.Columns[path.ReferencedColumn.Name]);
 		}
 		protected virtual DataTablePositionerBase CreateTablePositioner(System.Data.DataTable t) {
 			return new DataTablePositioner(t);
@@ -309,7 +309,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					// as a slave of its parent, using the parent's last referencing column as the
 					// value to follow, which links the tree together.
 					if (ReferencingRowNode!=null)
-						ReferencingRowNode.Master.AddSlave(ReferencingRowNode.Positioner.GetDataColumnSource(ReferencingRowNode.Table.Columns[((NamedObject)Path.LastReferencingColumn).Name]), Master);
+						ReferencingRowNode.Master.AddSlave(ReferencingRowNode.Positioner.GetDataColumnSource(ReferencingRowNode.Table.Columns[Path.LastReferencingColumn.Name]), Master);
 				}
 				public readonly System.Data.DataTable Table;
 				public readonly DataTablePositionerBase Positioner;

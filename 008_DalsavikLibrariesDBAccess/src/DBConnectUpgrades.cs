@@ -44,7 +44,7 @@ namespace Dalsavik.Libraries.DBAccess
 				// Tables with query text are skipped, so constraints are created only on tables
 				// that have no SqlQueryText.
 				if (t.SqlQueryText == null) {
-					foreach (Constraint c in ((Table)t).Constraints) {
+					foreach (Constraint c in t.Constraints) {
 						UniqueConstraint uc = c as UniqueConstraint;
 						if (uc != null && uc.WhereAttribute != null) {
 							session.CreateUniqueConstraint(uc);

@@ -51,7 +51,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			/// </summary>
 			internal void UpdatedToDB(DataSet changes) {
 				foreach (DataTable t in changes.Tables)
-					ChangesToPerform.AddChange((DBI_Table)((DBIDataSet)dbDataSet).DBISchema.Tables[t.TableName], t);
+					ChangesToPerform.AddChange(((DBIDataSet)dbDataSet).DBISchema.Tables[t.TableName], t);
 				SchedulePropagate();
 			}
 		}

@@ -153,7 +153,7 @@ namespace Dalsavik.Libraries.DBAccess {
                 // Guid gives 16 bytes, so a minimum of 20 returns a 20-byte array with the Guid in
                 // the first 16 bytes and zeros after. If the minimum is 16 or less, the 16 Guid
                 // bytes are returned unchanged.
-                int requiredLength = (int)((OrderedTypeInfo)((ArrayTypeInfo)(BlobTypeInfo)typ).SizeType).NativeMinLimit(typeof(int));
+                int requiredLength = (int)((BlobTypeInfo)typ).SizeType.NativeMinLimit(typeof(int));
                 byte[] returnarray = GetGuidId().ToByteArray();
                 if (requiredLength <= returnarray.Length)
                     return returnarray;

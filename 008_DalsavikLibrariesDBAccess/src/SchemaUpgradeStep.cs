@@ -32,7 +32,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				if (constraint != null)
 					RemoveUniqueConstraintFromSchema(schema, constraint, extractSchema);
 			}
-			((NamedObjectCollection)table.Container).Remove(table);
+			table.Container.Remove(table);
 		}
 
 		/// <summary>
@@ -90,7 +90,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				RemoveForeignConstraintFromSchema(schema, (DBI_Relation)column.FConstrainedBy, extractSchema);
 			if (column.UConstrainedBy != null)
 				RemoveUniqueConstraintFromSchema(schema, column.UConstrainedBy, extractSchema);
-			((NamedObjectCollection)column.Container).Remove(column);
+			column.Container.Remove(column);
 		}
 
 		protected static void RemoveVariableFromSchema(DBI_Database schema, string variableName, DBI_Database extractSchema) {
@@ -98,7 +98,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			if (extractSchema != null)
 				// copy variable into extraction schema
 				AddVariableToSchema(extractSchema, variableName, schema);
-			((NamedObjectCollection)variable.Container).Remove(variable);
+			variable.Container.Remove(variable);
 		}
 
 		protected static void RemoveExtensionObjectFromSchema(DBI_Database schema, string extensionName, DBI_Database extractSchema) {
@@ -106,7 +106,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			if (extractSchema != null)
 				// copy extension into extraction schema
 				AddExtensionObjectToSchema(extractSchema, extensionName, schema);
-			((NamedObjectCollection)extension.Container).Remove(extension);
+			extension.Container.Remove(extension);
 		}
 
 		protected static void RemoveUniqueConstraintFromSchema(DBI_Database schema, UniqueConstraint constraint, DBI_Database extractSchema) {
@@ -222,7 +222,7 @@ namespace Dalsavik.Libraries.DBAccess {
 		protected static void AddUniqueConstraintToSchema(DBI_Database schema, UniqueConstraint constraint, DBI_Database sourceSchema) {
 			// Returns quietly when the owning table is not in the target schema, so callers can
 			// copy constraints whose tables were never brought over.
-			Table table = schema.Tables[((Table)constraint.Container.Owner).Name];
+			Table table = schema.Tables[constraint.Container.Owner.Name];
 			if (table == null)
 				// doesn't exist in target schema
 				return;
@@ -232,7 +232,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				// need to make an explicit copy
 				ArrayList fields = new ArrayList();
 				for (int i = 0; i < constraint.ConstrainedFields.Count; ++i) {
-					Field field = table.Fields[((Field)constraint.ConstrainedFields[i]).Name];
+					Field field = table.Fields[constraint.ConstrainedFields[i].Name];
 					// If any constrained field is missing, the whole constraint is skipped rather
 					// than created with only some of its columns.
 					if (field == null)
@@ -257,10 +257,10 @@ namespace Dalsavik.Libraries.DBAccess {
 			if (constraint.Explicit) {
 				// need to make an explicit copy
 				// we create the table if it is not there as we will need to add an explicit copy of this constraint here
-				Table table = AddEmptyTableToSchema(schema, ((Table)constraint.Container.Owner).Name, sourceSchema);
+				Table table = AddEmptyTableToSchema(schema, constraint.Container.Owner.Name, sourceSchema);
 				ArrayList fields = new ArrayList();
 				for (int i = 0; i < constraint.ConstrainedFields.Count; ++i) {
-					fields.Add(AddColumnToSchemaWithoutConstraints(schema, ((Field)constraint.ConstrainedFields[i]).FullName, sourceSchema));
+					fields.Add(AddColumnToSchemaWithoutConstraints(schema, constraint.ConstrainedFields[i].FullName, sourceSchema));
 				}
 				UniqueConstraint newConstraint = table.Constraints.AddUnique(constraint.Unique, constraint.WhereAttribute, fields);
 				newConstraint.Name = constraint.Name;
@@ -280,8 +280,8 @@ namespace Dalsavik.Libraries.DBAccess {
 		/// nothing is added.
 		/// </summary>
 		protected static void AddForeignConstraintToSchema(DBI_Database schema, DBI_Relation constraint, DBI_Database sourceSchema) {
-			Table table = schema.Tables[((Table)constraint.Container.Owner).Name];
-			Table referencedTable = schema.Tables[((Table)constraint.Target.Container.Owner).Name];
+			Table table = schema.Tables[constraint.Container.Owner.Name];
+			Table referencedTable = schema.Tables[constraint.Target.Container.Owner.Name];
 			if (table == null || referencedTable == null)
 				// doesn't exist in target schema
 				return;
@@ -290,7 +290,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			// points at the referenced table. Otherwise fields are paired by index with the target
 			// constraint's fields.
 			if (constraint.Target.IsPrimary) {
-				Field field = table.Fields[((Field)constraint.ConstrainedFields[0]).Name];
+				Field field = table.Fields[constraint.ConstrainedFields[0].Name];
 				if (field == null)
 					// doesn't exist in target schema
 					return;
@@ -302,13 +302,13 @@ namespace Dalsavik.Libraries.DBAccess {
 				ArrayList referencedFields = new ArrayList();
 				ArrayList fields = new ArrayList();
 				for (int i = 0; i < constraint.ConstrainedFields.Count; ++i) {
-					Field referencedField = referencedTable.Fields[((Field)constraint.Target.ConstrainedFields[i]).Name];
+					Field referencedField = referencedTable.Fields[constraint.Target.ConstrainedFields[i].Name];
 					if (referencedField == null)
 						// doesn't exist in target schema
 						return;
 					referencedFields.Add(referencedField);
 
-					Field field = table.Fields[((Field)constraint.ConstrainedFields[i]).Name];
+					Field field = table.Fields[constraint.ConstrainedFields[i].Name];
 					if (field == null)
 						// doesn't exist in target schema
 						return;
@@ -322,9 +322,9 @@ namespace Dalsavik.Libraries.DBAccess {
 		}
 
 		protected static void AddForeignConstraintAndFieldsToExtractionSchema(DBI_Database schema, DBI_Relation constraint, DBI_Database sourceSchema) {
-			Table table = AddEmptyTableToSchema(schema, ((Table)constraint.Container.Owner).Name, sourceSchema);
+			Table table = AddEmptyTableToSchema(schema, constraint.Container.Owner.Name, sourceSchema);
 			// We also need to create the referenced table even though we are going to add in the reference to the target unique constraint later
-			Table referencedTable = AddEmptyTableToSchema(schema, ((Table)constraint.Target.Container.Owner).Name, sourceSchema);
+			Table referencedTable = AddEmptyTableToSchema(schema, constraint.Target.Container.Owner.Name, sourceSchema);
 
 			// Now that the tables exist in the target schema, we can add the foreign constraint
 			DBI_Relation newConstraint;
@@ -332,15 +332,15 @@ namespace Dalsavik.Libraries.DBAccess {
 				ArrayList fields = new ArrayList();
 				// Columns are added as bare names only; their definitions are not merged from the
 				// source here.
-				fields.Add(table.Fields.Add(((Field)constraint.ConstrainedFields[0]).Name));
+				fields.Add(table.Fields.Add(constraint.ConstrainedFields[0].Name));
 				// we don't need to give it a name as we append an explicit copy to the schema
 				newConstraint = (DBI_Relation)table.Constraints.AddForeign(((ForeignConstraint)constraint).LinkageType, fields, referencedTable);
 			} else {
 				ArrayList referencedFields = new ArrayList();
 				ArrayList fields = new ArrayList();
 				for (int i = 0; i < constraint.ConstrainedFields.Count; ++i) {
-					referencedFields.Add(referencedTable.Fields.Add(((Field)constraint.Target.ConstrainedFields[i]).Name));
-					fields.Add(table.Fields.Add(((Field)constraint.ConstrainedFields[i]).Name));
+					referencedFields.Add(referencedTable.Fields.Add(constraint.Target.ConstrainedFields[i].Name));
+					fields.Add(table.Fields.Add(constraint.ConstrainedFields[i].Name));
 				}
 				// we don't need to give it a name as we append an explicit copy to the schema
 				newConstraint = (DBI_Relation)table.Constraints.AddForeign(((ForeignConstraint)constraint).LinkageType, fields, referencedFields);

@@ -321,7 +321,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					Owner=owner;
 					// The dictionary compares keys using the id column's effective type, so ids of
 					// equal value but different boxed types are treated as the same row.
-					RowChangeTypes=new Dictionary<object, Session.RowChangeTypes>(((TypedObject)table.Id).EffectiveType);
+					RowChangeTypes=new Dictionary<object, Session.RowChangeTypes>(table.Id.EffectiveType);
 					NAddedOrDeleted=0;
 					NChanged=0;
 				}

@@ -32,7 +32,7 @@ namespace Dalsavik.Libraries.DBAccess {
 				// after the table is cleared and refilled.
 				if (_Row == null || _Row.RowState == DataRowState.Detached) {
 					// Lost our row, go get another
-					DataRow[] rows = _Variables.Select(Strings.IFormat("[Name] = '{0}'", ((NamedObject)Schema).Name));
+					DataRow[] rows = _Variables.Select(Strings.IFormat("[Name] = '{0}'", Schema.Name));
 					// With no matching row, Row is null; reads then return null, and writes or
 					// edits will throw.
 					_Row = rows.Length > 0 ? rows[0] : null;
@@ -247,7 +247,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			// Converts the decoded value to T; for a value type T a null decoded value cannot be
 			// cast.
 			get { return (T)Schema.EffectiveType.GenericAsNativeType(base.Value, typeof(T)); }
-			set { base.Value = (object)value; }
+			set { base.Value = value; }
 		}
 	}
 	/// <summary>
@@ -261,7 +261,7 @@ namespace Dalsavik.Libraries.DBAccess {
 
 		public new T Value {
 			get { return (T)Schema.EffectiveType.GenericAsNativeType(base.Value, typeof(T)); }
-			set { base.Value = (object)value; }
+			set { base.Value = value; }
 		}
 	}
 

@@ -66,7 +66,7 @@ namespace Dalsavik.Libraries.DBILibrary
 			// UInt32.MaxValue.
 			MaxLength = -1;
 			if (str != null) {
-				object size = ((OrderedTypeInfo)str.SizeType).NativeMaxLimit(typeof(UInt32));
+				object size = str.SizeType.NativeMaxLimit(typeof(UInt32));
 				if (size != null) {
 					if ((UInt32)size < UInt32.MaxValue)
 						MaxLength = (int)(UInt32)size;

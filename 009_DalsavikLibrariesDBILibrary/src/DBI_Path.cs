@@ -319,7 +319,7 @@ namespace Dalsavik.Libraries.DBILibrary
 					// create a path from the :
 					// 1 - base path to but not inclusive of the last link
 					// 2 - hardconnect the link to the final link being the ID of the base table
-						pAllButLastLinkWithDerivedLinkages = new DBI_Path(new DBI_PathToRow(RootTableSchema, TrimColumnArray(pColumns, 0, pColumns.Length - 2)), ((DBI_Column)(referencedTable.InternalIdColumn)));
+						pAllButLastLinkWithDerivedLinkages = new DBI_Path(new DBI_PathToRow(RootTableSchema, TrimColumnArray(pColumns, 0, pColumns.Length - 2)), referencedTable.InternalIdColumn);
 					else
 						pAllButLastLinkWithDerivedLinkages = AllButLastLink;
 				}

@@ -358,7 +358,7 @@ namespace Dalsavik.Libraries.DBILibrary
 					SqlExpression sqlExpression = new SqlExpression(new DBI_Path(pColumns[i + 1]));
 					// If no row matches, [0] throws instead of returning null; if several match,
 					// only the first is used.
-					currentRow = new DataView((DataTable)(pColumns[i + 1].Table.GetDataTable(dataSet)), unparser.UnParse(sqlExpression.Eq(SqlExpression.Constant(pColumns[i][currentRow]))), null, DataViewRowState.CurrentRows)[0].Row;
+					currentRow = new DataView(pColumns[i + 1].Table.GetDataTable(dataSet), unparser.UnParse(sqlExpression.Eq(SqlExpression.Constant(pColumns[i][currentRow]))), null, DataViewRowState.CurrentRows)[0].Row;
 				}
 			}
 			return currentRow;

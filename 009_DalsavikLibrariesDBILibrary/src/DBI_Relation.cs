@@ -10,7 +10,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 	public class DBI_Relation:ForeignConstraint {
 		public DBI_Column Parent {
 			get {
-				return ((DBI_Column)((Constraint)Target).ConstrainedFields[0]);
+				return ((DBI_Column)Target.ConstrainedFields[0]);
 			}
 		}
 		public DBI_Column Child {

@@ -62,7 +62,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 				if (c is ForeignConstraint fc) {
 					// The parent table is looked up by name in the data set, and a relation is
 					// added only when that table is already present.
-					DataTable parent = ds.Tables[((NamedObject)fc.Target.Container.Owner).Name];
+					DataTable parent = ds.Tables[fc.Target.Container.Owner.Name];
 					if (parent != null)
 						AddRelation(ds, parent, t, fc);
 				}
@@ -71,7 +71,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 			foreach (Constraint c in Constraints) {
 				if (c is UniqueConstraint uc) {
 					foreach (ForeignConstraint fc in uc.References) {
-						DataTable child = ds.Tables[((NamedObject)fc.Container.Owner).Name];
+						DataTable child = ds.Tables[fc.Container.Owner.Name];
 						DataTable child2 = child;
 						// The check on t skips self-referencing constraints, which the first loop
 						// has already added as our own foreign relations.
@@ -791,7 +791,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		/// </summary>
 		private DBI_Column HiddenColumn {
 			get {
-				return (DBI_Column)Columns[KB.I("Hidden")];
+				return Columns[KB.I("Hidden")];
 			}
 		}
 		public DBI_Path PathToHiddenColumn {
@@ -1055,7 +1055,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		/// <returns>The Table</returns>
 		public DBI_Table ReferenceInOtherDatabase(DBI_Database otherDatabase) {
 			// The lookup is by name only, in the other database's table collection.
-			return (DBI_Table)otherDatabase.Tables.Reference(Name);
+			return otherDatabase.Tables.Reference(Name);
 		}
 		private static int constraintCounter = 1;
 		/// <summary>

@@ -65,7 +65,7 @@ namespace Dalsavik.Libraries.DBILibrary
         {
             // Assumes the value is constrained; with FConstrainedBy null this throws instead of
             // returning null.
-            get { return (DBI_Column)((Constraint)FConstrainedBy.Target).ConstrainedFields[FConstrainedByIndex]; }
+            get { return (DBI_Column)FConstrainedBy.Target.ConstrainedFields[FConstrainedByIndex]; }
         }
 
         public DBI_Relation.LinkageTypes LinkageType

@@ -28,7 +28,7 @@ namespace Dalsavik.Libraries.DBILibrary
 		}
 		public DataSchemaBuilder(string schemaIdentification) {
 			Schema = new DBI_Database();
-			TableSchema = (DBI_Table)Schema.Tables.Add(SimpleIdentifier(schemaIdentification));
+			TableSchema = Schema.Tables.Add(SimpleIdentifier(schemaIdentification));
 			TableSchema.SetIdName(GeneralKeyBuilder.I("Id"));
 			TableSchema.Id.ReadType = IdTypeInfo.NonNullUniverse;
 			TableSchema.Id.WriteType = NullTypeInfo.NonNullUniverse;

@@ -217,7 +217,7 @@ namespace Dalsavik.Libraries.DBILibrary {
 		/// expression type over any object result.
 		/// </summary>
 		private static readonly ObjectTypeInfo.AcceptedNativeTypeInformation[] pAcceptedTypes = {
-				new ObjectTypeInfo.AcceptedNativeTypeInformation((TypeInfo) new SqlExpressionTypeInfo(true, ObjectTypeInfo.Universe), typeof(SqlExpression))
+				new ObjectTypeInfo.AcceptedNativeTypeInformation(new SqlExpressionTypeInfo(true, ObjectTypeInfo.Universe), typeof(SqlExpression))
 			};
 
 		// The Builder for this class.

@@ -2502,7 +2502,7 @@ namespace Dalsavik.Libraries.DBILibrary.MSSql {
 								and (select count(*) from sys.index_columns as ccols where ccols.object_id = ndxs.object_id and ccols.index_id = ndxs.index_id) = 1
 								and schemas.name = 'dbo'
 						for xml path(''), TYPE).value('.','varchar(max)')
-					if @cmd is not null exec sp_executesql @cmd;", ((Field)c).Container.OwnerTable.Name, c.Name, indexFilterPredicate));
+					if @cmd is not null exec sp_executesql @cmd;", c.Container.OwnerTable.Name, c.Name, indexFilterPredicate));
 			}
 		}
 

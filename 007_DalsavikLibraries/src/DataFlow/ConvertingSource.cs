@@ -59,7 +59,7 @@ namespace Dalsavik.Libraries.DataFlow {
 		private static ConvertingSource<T, string>.ConverterDelegate MakeConverter(Source source, ulong maxLen, bool padLeft) {
 			// The formatter is chosen once at construction, so a later change to
 			// Application.InstanceFormatCultureInfo does not affect this source.
-			TypeFormatter formatter = ((TypeInfo.TypeTextConversionProvider)source.TypeInfo).GetTypeFormatter(Application.InstanceFormatCultureInfo);
+			TypeFormatter formatter = source.TypeInfo.GetTypeFormatter(Application.InstanceFormatCultureInfo);
 			if (padLeft)
 				return delegate(T toConvert) {
 					// The cast to int wraps for maxLen above int.MaxValue and PadLeft then throws;

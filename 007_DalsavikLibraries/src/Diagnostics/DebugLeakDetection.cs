@@ -526,7 +526,7 @@ namespace Dalsavik.Libraries.Diagnostics {
 					case ContainerType.Boring:
 						throw new System.Exception("FindLivePathFromType: Should have popped a Boring object from stack");
 					case ContainerType.ClassInstanceFields:
-						iterObject = (Object)firstHolder[cur];
+						iterObject = firstHolder[cur];
 						index=(int)fieldNumOpaque[cur];
 						iterFields = (FieldInfo[])fieldsOpaque[cur];
 						break;

@@ -188,7 +188,7 @@ namespace Dalsavik.Libraries.Drawing {
 		}
 		#endregion
 
-		public static readonly Distance Infinity = new Distance((uint)uint.MaxValue);
+		public static readonly Distance Infinity = new Distance(uint.MaxValue);
 		public static readonly Distance Zero = new Distance(0);
 
 		public static explicit operator int(Distance v) {

@@ -32,7 +32,7 @@ namespace Dalsavik.Libraries.GIS {
 		// Format this GIS into a URL
 		public static string Format(GISMap f) {
 			string location;
-			if ((GeoPoint)f.Location != null) {
+			if (f.Location != null) {
 				// y fills the first cp slot and x the second, giving "cp=y~x"; slot 3 (z) is
 				// passed but not used.
 				return Strings.IFormat(System.Globalization.CultureInfo.InvariantCulture, BingFormatGIS, Escape(f.Title), f.Location.y, f.Location.x, f.Location.z, f.Zoom??DefaultZoom);

@@ -41,7 +41,7 @@ namespace Dalsavik.Libraries.GIS {
 		// Format this GIS into a URL
 		public static string Format(GISMap f) {
 			string location;
-			if ((GeoPoint)f.Location == null) {
+			if (f.Location == null) {
 				location = Strings.IFormat("{0},{1},{2},{3},{4},{5}", Escape(f.Address1), Escape(f.Address2), Escape(f.City), Escape(f.Territory), Escape(f.Country), Escape(f.PostalCode));
 				location = Strings.IFormat(GoogleFormatAddress, location, f.Zoom??DefaultZoom);
 			} else {

@@ -431,13 +431,13 @@ namespace Dalsavik.Libraries.RDL2010 {
 				pDataElementOutput = other.pDataElementOutput;
 			}
 			if(other.pHideIfNoRows != null) {
-				pHideIfNoRows = (bool)(other.pHideIfNoRows.GetValueOrDefault() | pHideIfNoRows.GetValueOrDefault());
+				pHideIfNoRows = other.pHideIfNoRows.GetValueOrDefault() | pHideIfNoRows.GetValueOrDefault();
 			}
 			if(other.pRepeatOnNewPage != null) {
-				pRepeatOnNewPage = (bool)(other.pRepeatOnNewPage.GetValueOrDefault() | pRepeatOnNewPage.GetValueOrDefault());
+				pRepeatOnNewPage = other.pRepeatOnNewPage.GetValueOrDefault() | pRepeatOnNewPage.GetValueOrDefault();
 			}
 			if(other.pKeepTogether != null) {
-				pKeepTogether = (bool)(other.pKeepTogether.GetValueOrDefault() | pKeepTogether.GetValueOrDefault());
+				pKeepTogether = other.pKeepTogether.GetValueOrDefault() | pKeepTogether.GetValueOrDefault();
 			}
 			if(other.pVisibility != null) {
 				Visibility.Hidden &= other.pVisibility.Hidden;

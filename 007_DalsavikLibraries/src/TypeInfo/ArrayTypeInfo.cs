@@ -232,7 +232,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			/// <summary>
 			/// Placeholder object to represent the character '*' in MaxSize as a placeholder, indicating that the 'maximum' of <see cref="MaxSize"/> is unlimited.
 			/// </summary>
-			private static readonly Object StarPlaceholder = (Object)42;
+			private static readonly Object StarPlaceholder = 42;
 
 
 

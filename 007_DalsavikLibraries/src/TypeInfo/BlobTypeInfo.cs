@@ -33,7 +33,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// <param name="maxlen">The maximum size of the array</param>
 		/// <param name="allow_null">Permits <c>null</c> values</param>
 		public BlobTypeInfo(Object minlen, Object maxlen, bool allow_null)
-			: base(allow_null, new IntegralTypeInfo(false, (byte)0, (byte)byte.MaxValue), minlen, maxlen) {
+			: base(allow_null, new IntegralTypeInfo(false, (byte)0, byte.MaxValue), minlen, maxlen) {
 		}
 
 		/// <summary>
@@ -228,14 +228,14 @@ namespace Dalsavik.Libraries.TypeInfo {
             // Only the shared prefix is compared byte by byte. The bytes are unsigned, so 0x80 is
             // greater than 0x7F.
             int cmplength = afirst.Length;
-            if (asecond.Length < (int)cmplength)
+            if (asecond.Length < cmplength)
                 cmplength = asecond.Length;
             int ix;
             for (ix = 0; ix < cmplength; ++ix)
                 if (afirst[ix] != asecond[ix])
                     break;
             // If we got differing bytes, the most significant one counts
-            if (ix < (int)cmplength)
+            if (ix < cmplength)
                 return afirst[ix] > asecond[ix];
             // Otherwise we might have had a shorter buffer, which also means less.
             return afirst.Length > cmplength;

@@ -255,7 +255,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				return NullTypeInfo.FormatValue(null, cultureInfo);
             // This uses bool.ToString, which gives "True" or "False" in every culture, so
             // cultureInfo affects only how null is formatted.
-            return ((bool?)Widen(val)).Value.ToString();
+            return Widen(val).Value.ToString();
 		}
 
 		/// <summary>

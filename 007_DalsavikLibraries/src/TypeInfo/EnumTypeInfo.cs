@@ -592,7 +592,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 					// type is used that does not allow null and has no bounds.
 					if (ValueType == null)
 						ValueType = new IntegralTypeInfo(false, null, null);
-					Parser = ((TypeTextConversionProvider)(TypeInfo)ValueType).GetTypeEditTextHandler(CultureInfo.InvariantCulture);
+					Parser = ((TypeInfo)ValueType).GetTypeEditTextHandler(CultureInfo.InvariantCulture);
 					if (Parser == null)
 						throw new GeneralException(KB.K("Value type constants cannot be read from textual input"));
 				}
@@ -757,7 +757,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				bool previous_is_in_nextrange = false;
 				TypeEditTextHandler textFormatter = null;
 				if (!integral) {
-					textFormatter = ((TypeTextConversionProvider)ElementType).GetTypeEditTextHandler(CultureInfo.InvariantCulture);
+					textFormatter = ElementType.GetTypeEditTextHandler(CultureInfo.InvariantCulture);
 					if (textFormatter == null)
 						throw new GeneralException(KB.K("Unable to format values of enumerated type"));
 				}

@@ -556,7 +556,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			/// <summary>
 			/// A placeholder value to use to indicate an explicit null object is requested.
 			/// </summary>
-			protected static readonly object ExplicitNullValuePlaceholder = (int)42;
+			protected static readonly object ExplicitNullValuePlaceholder = 42;
 			/// <summary>
 			/// Construct a builder with a prototype and context.
 			/// </summary>

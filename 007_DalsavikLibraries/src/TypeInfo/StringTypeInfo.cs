@@ -261,7 +261,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 				 *
 				 * We then need to handle the attempts for internal consistency checks (e.g. ClosestValueTo(a) is a member of the class). That's the next two if statements.
 				 */
-				if ((Boolean)AllowNull)
+				if (AllowNull)
 					return bav;
 				// When null is not allowed, the empty string is the closest member only if the
 				// length minimum is zero; otherwise the null is handed back, marking it as outside
@@ -444,7 +444,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 					string sampleText = KB.I("01234 56789 -ABCD EFGHI JKLMN OPQRS TUVWX YZaaa aaaaa aaaaa bbbcc cccdd ddddd eeeee eeeee eeeee eeeee ffffg gghhh hhhhh iiiii iiiii iijkl lllll lmmmm mnnnn nnnnn nnooo ooooo ooopp pqrrr rrrrr rrsss sssss ssstt ttttt ttttt ttuuu uuuvv wwwwx yyyyz ");	// contains all printable characters, with a space every few and lots of repetition
 					Distance maxHorizLimit;
 					// A size type that can exceed uint is treated as having an infinite width.
-					if (pSizeType.AnyGreaterThan((uint)uint.MaxValue))
+					if (pSizeType.AnyGreaterThan(uint.MaxValue))
 						maxHorizLimit = Distance.Infinity;
 					else
 						maxHorizLimit = (Distance)(uint)pSizeType.NativeMaxLimit(typeof(uint));
@@ -589,7 +589,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			protected object/*?*/ MaxLines;
 			protected object/*?*/ LTrim;
 			protected object/*?*/ TTrim;
-			private readonly static object StarPlaceholder = (object)42;
+			private readonly static object StarPlaceholder = 42;
 		}
 
 		/// <summary>

@@ -506,19 +506,19 @@ namespace Dalsavik.Libraries.TypeInfo {
 
 		#region ITypeFormatters
 		public TypeFormatter GetTypeFormatter(CultureInfo ci) {
-			return ((TypeTextConversionProvider)BaseType).GetTypeFormatter(ci);
+			return BaseType.GetTypeFormatter(ci);
 		}
 
 		public TypeFormatter GetTypeFormatter(IStyle options) {
-			return ((TypeTextConversionProvider)BaseType).GetTypeFormatter(options);
+			return BaseType.GetTypeFormatter(options);
 		}
 
 		public TypeEditTextHandler GetTypeEditTextHandler(CultureInfo ci) {
-			return ((TypeTextConversionProvider)BaseType).GetTypeEditTextHandler(ci);
+			return BaseType.GetTypeEditTextHandler(ci);
 		}
 
 		public TypeEditTextHandler GetTypeEditTextHandler(IStyle options) {
-			return ((TypeTextConversionProvider)BaseType).GetTypeEditTextHandler(options);
+			return BaseType.GetTypeEditTextHandler(options);
 		}
 		#endregion
 		#endregion
