@@ -148,8 +148,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 					return uc;
 				}
 			}
-			UniqueConstraint newc = Owner.CreateUniqueConstraint(this, true, null, flds);
-			return newc;
+			return Owner.CreateUniqueConstraint(this, true, null, flds);
 		}
 		/// <summary>
 		/// Create a new ForeignConstraint with the given values.
@@ -184,8 +183,7 @@ namespace Dalsavik.Libraries.XAF.Database.Layout {
 				throw new GeneralException(KB.K("Foreign Constraints must use at least one field."));
 			// The referenced side is an implied unique constraint on the table that owns the first
 			// referenced field, created there if absent.
-			ForeignConstraint newc = Owner.CreateForeignConstraint(this, linkageType, cflds , ((Table)((Field)rflds[0]).Container.Owner).Constraints.AddImpliedUnique(rflds));
-			return newc;
+			return Owner.CreateForeignConstraint(this, linkageType, cflds , ((Table)((Field)rflds[0]).Container.Owner).Constraints.AddImpliedUnique(rflds));
 		}
 		/// <summary>
 		/// Create a new ForeignConstraint with the given values, referencing the Id field of the given table.

@@ -611,8 +611,7 @@ namespace Dalsavik.Libraries
 			if (work.expand > 0) {
 				StringBuilder output = new StringBuilder();
 				doformat(output, fi, work, work.doubled);
-				string returnableText = output.ToString();
-				return returnableText;
+				return output.ToString();
 			} else if (work.doubled != null) {
 				StringBuilder output = new StringBuilder();
 				// found is a struct, so moving work.start here does not affect the caller's range.

@@ -109,8 +109,7 @@ namespace Dalsavik.Libraries.DBAccess {
 			// The key comes from the dictionary count, so each new expression column gets a
 			// distinct name such as Expr0, then Expr1.
 			string key = Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("Expr") + ExpressionDictionary.Count.ToString();
-			Source result = new ExpressionInfo(this, key, expr).Source;
-			return result;
+			return new ExpressionInfo(this, key, expr).Source;
 		}
 		public void AlterColumnExpression(Source source, SqlExpression expr) {
 			ExpressionDictionary[source].AlterExpression(expr);
@@ -781,8 +780,7 @@ namespace Dalsavik.Libraries.DBAccess {
 					if (ContainedColumnInfos[i].Schema == c) {
 						return ContainedColumnInfos[i];
 					}
-				var newPath = new ColumnInfo(Owner, this, new DBI_Path(PathToRow, c));
-				return newPath;
+				return new ColumnInfo(Owner, this, new DBI_Path(PathToRow, c));
 			}
 			public DBI_PathToRow PathToRow {
 				get {

@@ -181,16 +181,14 @@ namespace Dalsavik.Libraries.RDL2010
 		{
 			if (ColumnHierarchy == null)
 				ColumnHierarchy = new TableColumn(null, 100);
-			var sub = new TableColumn(ColumnHierarchy, width, label);
-			return sub;
+			return new TableColumn(ColumnHierarchy, width, label);
 		}
 
 		public virtual TableColumn AddColumn(double percentWidth = 100, Expression label = null)
 		{
 			if (ColumnHierarchy == null)
 				ColumnHierarchy = new TableColumn(null, 100);
-			var sub = new TableColumn(ColumnHierarchy, percentWidth, label);
-			return sub;
+			return new TableColumn(ColumnHierarchy, percentWidth, label);
 		}		
 
 		protected override void AddProperties(XmlElement node)

@@ -57,8 +57,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			// Only a boxed bool is accepted. Strings such as "true" and numbers such as 1 are
 			// rejected and are not converted.
 			if (to_convert is bool) {
-				bool b = (bool)to_convert;
-				return b;
+				return (bool)to_convert;
 			}
 			ex = new InvalidCastException(Strings.Format(KB.K("Type '{0}' is not acceptable to BoolTypeInfo methods"), to_convert.GetType()));
 			return null;

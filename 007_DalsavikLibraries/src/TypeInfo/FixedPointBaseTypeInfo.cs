@@ -63,8 +63,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			// Only a boxed decimal is accepted. Other numeric types such as int or double are
 			// rejected rather than converted.
 			if (to_convert is decimal) {
-				decimal ret = (decimal)to_convert;
-				return ret;
+				return (decimal)to_convert;
 			}
 			ex = ValueTypeError(to_convert, typeof(FixedPointBaseTypeInfo));
 			return null;

@@ -107,8 +107,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 					if (!NullIncluded && this.BaseType.AllowNull) {
 						return this.BaseType.IntersectCompatible(ObjectTypeInfo.NonNullUniverse);
 					} else {
-						var copy = BaseType;
-						return copy;
+						return BaseType;
 					}
 				} else
 					return base.FinishedObject();

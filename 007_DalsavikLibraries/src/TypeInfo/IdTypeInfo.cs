@@ -25,8 +25,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			if (to_convert == null) {
 				return null;
 			} else if (to_convert is Guid) {
-				Guid val = (Guid)to_convert;
-				return val;
+				return (Guid)to_convert;
 			}
 			ex = new InvalidCastException(Strings.Format(KB.K("Type '{0}' is not acceptable to IdTypeInfo methods"), to_convert.GetType()));
 			return null;

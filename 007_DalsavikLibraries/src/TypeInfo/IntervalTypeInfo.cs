@@ -104,8 +104,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			if (to_convert == null)
 				return null;
 			if (to_convert is TimeSpan) {
-				TimeSpan val = (TimeSpan)to_convert;
-				return val;
+				return (TimeSpan)to_convert;
 			}
 			ex = ValueTypeError(to_convert, typeof(IntervalTypeInfo));
 			return null;

@@ -81,8 +81,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			// Only a boxed decimal is accepted; a boxed double or int is rejected even though its
 			// value would fit.
 			if (to_convert is decimal) {
-				decimal result = (decimal)to_convert;
-				return result;
+				return (decimal)to_convert;
 			} else
 				ex = ValueTypeError(to_convert, typeof(PercentTypeInfo));
 			// Reached only on failure; ex is set, so a null result here never means a null input.
