@@ -8,7 +8,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 	[Serializable]
 	public class GeographyTypeInfo : GeometryTypeInfo, TypeEditTextHandler {
 		public GeographyTypeInfo()
-			: this(true, 4326, false, false) {
+			: this(true, Dalsavik.Libraries.GIS.GeoGeography.DefaultSRID, false, false) {
 		}
 		public GeographyTypeInfo(bool allow_null, int srid, bool? is3D, bool? isMeasured)
 			: base(allow_null, srid, is3D, isMeasured) {

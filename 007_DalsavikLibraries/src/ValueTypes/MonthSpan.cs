@@ -59,7 +59,7 @@ namespace Dalsavik.Libraries.ValueTypes
             // The checked context makes years beyond about 178 million, or a sum past int range,
             // throw OverflowException instead of wrapping. For example, 2 years and 3 months gives
             // 12 * 2 + 3 = 27 months.
-            MonthCount = checked(12 * years + months);
+            MonthCount = checked(TicksPerYear * years + months);
         }
 
 #pragma warning disable GR0022 // A valuetype with unexpected instance members
@@ -328,7 +328,7 @@ namespace Dalsavik.Libraries.ValueTypes
                 if ((s[divider] == 'y') || (s[divider] == 'Y')) {
                     // From here on, "years" holds a month count whenever the unit was y. For
                     // "1y1m" it becomes 12 before the trailing months are added.
-                    years = checked(years * 12);
+                    years = checked(years * TicksPerYear);
                 }
 
                 // A string that ends right at the unit letter is a single-unit form. "10y" gives
