@@ -4,7 +4,7 @@
 import os, re, subprocess, sys
 root = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 dirs = {d[:3]: d for d in os.listdir(root) if d[:3].isdigit()}
-MARK = "  <!-- Files that do not compile yet; each part's issue empties this list. -->\n  <ItemGroup>\n"
+MARK = "  <!-- Files that do not compile yet. -->\n  <ItemGroup>\n"
 for part in sys.argv[1:]:
     d = os.path.join(root, dirs[part])
     proj = [f for f in os.listdir(d) if f.endswith('.csproj')][0]
