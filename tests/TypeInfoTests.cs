@@ -1,5 +1,7 @@
 using System;
 using System.Globalization;
+using System.Text;
+using Dalsavik.Libraries;
 using Dalsavik.Libraries.TypeInfo;
 using Xunit;
 
@@ -69,6 +71,17 @@ namespace Dalsavik.Tests
 			var date = new DateTimeTypeInfo(new TimeSpan(0, 1, 0), null, null, false).GetTypeEditTextHandler(US);
 			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => date.ParseEditText("Wednesday, April 31, 2024 2:30 PM"));
 			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => date.ParseEditText("9999999999 Jan 5"));
+		}
+
+		[UIFact]
+		public void OptionalFractionOfSecondMayBeLeftOut()
+		{
+			var f = DateTimeFormatter.CreateFromMSFormat(US, "yyyy-MM-dd HH:mm:ssFFF");
+			var text = new StringBuilder();
+			f.AppendFormatted(text, new DateTime(2024, 3, 15, 14, 30, 0), DateTimeFormatterInsertion.FieldIndex.Second);
+			Assert.Equal("2024-03-15 14:30:00", text.ToString());
+			Assert.Null(new UnformattingParser(f).TryUnformat("2024-03-15 14:30:00", out DateTime when));
+			Assert.Equal(new DateTime(2024, 3, 15, 14, 30, 0), when);
 		}
 	}
 }

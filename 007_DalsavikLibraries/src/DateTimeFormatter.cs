@@ -135,7 +135,7 @@ public class DateTimeFormatter : DateTimeFormatterInsertion {
 					while (i + inc < format.Length && inc < 7 && format[i + inc] == 'f') {
 						inc++;
 					}
-					fraccnt = inc;
+					fraccnt = nextFormat == 'f' ? inc : 0;
 					while (i + inc < format.Length && inc < 7 && format[i + inc] == 'F') {
 						inc++;
 					}
