@@ -83,5 +83,19 @@ namespace Dalsavik.Tests
 			Assert.Null(new UnformattingParser(f).TryUnformat("2024-03-15 14:30:00", out DateTime when));
 			Assert.Equal(new DateTime(2024, 3, 15, 14, 30, 0), when);
 		}
+
+		[UIFact]
+		public void DurationsReadInTheirOwnCultureWhenAnotherCultureWasUsedBetween()
+		{
+			var ti = new IntervalTypeInfo(new TimeSpan(0, 0, 1), null, null, false);
+			var span = new TimeSpan(1, 2, 30, 15);
+			TypeEditTextHandler us = ti.GetTypeEditTextHandler(US);
+			Assert.Equal(span, us.ParseEditText("26:30:15"));
+			var dotted = (CultureInfo)US.Clone();
+			dotted.DateTimeFormat.TimeSeparator = ".";
+			dotted.NumberFormat.NumberDecimalSeparator = ",";
+			Assert.Equal(span, ti.GetTypeEditTextHandler(dotted).ParseEditText("26.30.15"));
+			Assert.Equal(span, us.ParseEditText("26:30:15"));
+		}
 	}
 }

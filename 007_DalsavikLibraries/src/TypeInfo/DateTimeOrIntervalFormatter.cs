@@ -82,13 +82,13 @@ namespace Dalsavik.Libraries.TypeInfo {
 			else
 				SaneTimeSeparator = TimeSeparator;
 		}
-		static Regex PatternMSF;
-		static Regex PatternHMorMS;
-		static Regex PatternHMSF;
-		static Regex PatternHForSF;
-		static Regex PatternN;
-		static Regex PatternDHMSF;
-		static Regex PatternDHM;
+		Regex PatternMSF;
+		Regex PatternHMorMS;
+		Regex PatternHMSF;
+		Regex PatternHForSF;
+		Regex PatternN;
+		Regex PatternDHMSF;
+		Regex PatternDHM;
 		protected override void StripInfo() {
 			base.StripInfo();
 			string esep = DateTimeFormatterInsertion.EscapeForRegex(SaneTimeSeparator);
@@ -148,7 +148,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		/// two-part and bare-number input counts as hours or minutes/seconds. Requires StripInfo to
 		/// have run.
 		/// </summary>
-		protected static TimeSpan ParseBareSpan(string str, int start, int len, DateTimeFormatterInsertion.FieldIndex rangeIndex, object epsilon) {
+		protected TimeSpan ParseBareSpan(string str, int start, int len, DateTimeFormatterInsertion.FieldIndex rangeIndex, object epsilon) {
 			Match m;
 
 			// Minutes:Seconds.Whatever
