@@ -1,7 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
 using Dalsavik.Libraries;
+using Dalsavik.Libraries.Style;
 using Dalsavik.Libraries.TypeInfo;
 using Xunit;
 
@@ -96,6 +98,34 @@ namespace Dalsavik.Tests
 			dotted.NumberFormat.NumberDecimalSeparator = ",";
 			Assert.Equal(span, ti.GetTypeEditTextHandler(dotted).ParseEditText("26.30.15"));
 			Assert.Equal(span, us.ParseEditText("26:30:15"));
+		}
+
+		/// <summary>
+		/// A style showing numbers with at most two fraction digits.
+		/// </summary>
+		class TwoDigitNumberStyle : IStyle, IPropertiesCollection, IFacetsCollection
+		{
+			readonly Dictionary<string, object> values = new Dictionary<string, object> {
+				["NegativeSign"] = "-", ["PositiveSign"] = "+", ["NegativePattern"] = PresentationDecoration.Before, ["PositivePattern"] = PresentationDecoration.None,
+				["GroupMark"] = ",", ["GroupSizes"] = new uint[] { 3 }, ["RadixMark"] = ".", ["MinimumFractionDigits"] = 0u, ["MaximumFractionDigits"] = 2u,
+				["ElideRadixMark"] = true, ["ElideZeroUnits"] = false };
+			public object this[string name] => values[name];
+			IFacet IFacetsCollection.this[string name] => this;
+			public IPropertiesCollection Properties => this;
+			public IFacetsCollection Facets => this;
+			public string Name { get; set; }
+			public IStyle FindNamedDerivedStyle(string name) => this;
+			public IStyle GetStyle(string styleref, bool forceDerivation) => this;
+			IFacet IFacet.GetStyle(string styleref, bool forceDerivation) => this;
+			public object GetFormat(Type formatType) => null;
+		}
+
+		[UIFact]
+		public void EditTextKeepsTheDigitsTheEpsilonNeeds()
+		{
+			TypeEditTextHandler h = new FixedPointTypeInfo(0.0001m, null, null, false).GetTypeEditTextHandler(new TwoDigitNumberStyle());
+			Assert.Equal("1.2345", h.FormatForEdit(1.2345m));
+			Assert.Equal(1.2345m, h.ParseEditText("1.2345"));
 		}
 	}
 }

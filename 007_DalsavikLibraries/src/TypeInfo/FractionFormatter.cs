@@ -128,7 +128,8 @@ namespace Dalsavik.Libraries.TypeInfo {
 		protected override void SanitizeInfo() {
 			base.SanitizeInfo();
 
-			SaneMaximumFractionDigits = MaximumFractionDigits;
+			// A derived formatter may already have raised SaneMaximumFractionDigits before calling here; keep the larger.
+			SaneMaximumFractionDigits = Math.Max(SaneMaximumFractionDigits, MaximumFractionDigits);
 			SaneDigitGeneratorFormat = GetMaxPrecisionFormatString(SaneMaximumFractionDigits);
 
 			SaneRadixMark = RadixMark;
@@ -298,11 +299,12 @@ namespace Dalsavik.Libraries.TypeInfo {
 			}
 
 			// Excess digits are cut, not rounded; the generator format already rounded to
-			// MaximumFractionDigits, so this only matters when the minimum exceeds it.
-			if (scale > MaximumFractionDigits) {
-				int len = (int)(scale - MaximumFractionDigits);
+			// MaximumFractionDigits (SaneMaximumFractionDigits for edit text), so this only matters when the minimum exceeds it.
+			uint maximumFractionDigits = whichMarks == WhichMarks.Sanitized ? SaneMaximumFractionDigits : MaximumFractionDigits;
+			if (scale > maximumFractionDigits) {
+				int len = (int)(scale - maximumFractionDigits);
 				sb.Remove(sb.Length -len, len);
-				scale = (int)MaximumFractionDigits;
+				scale = (int)maximumFractionDigits;
 			}
 
 			// When the digits do not reach past the mark, zeros are added in front: "5" scale 2
