@@ -95,4 +95,14 @@ namespace Dalsavik.Tests
 				new[] { new[] { new LicenseRequirement(Inventory) } }, new ILicenseEnabledFeature[0], null, new[] { Subscription(1, 100) }, null, 30, new System.Text.StringBuilder()));
 		}
 	}
+
+	public class CoreUtilityTests
+	{
+		[UIFact]
+		public void DisplayNameWithCommentBeforeBareAddressIsSplitOff()
+		{
+			System.Net.Mail.MailAddress a = Dalsavik.Libraries.Mail.MailAddress(@"John\ (the ""Q"" one) Smith jsmith@example.com");
+			Assert.Equal("jsmith@example.com", a.Address);
+		}
+	}
 }

@@ -21,7 +21,7 @@ namespace Dalsavik.Libraries
 
 				int index = 0;
 				char currentChar = ' ', previousVisibleChar = ' ';
-				int lastMalformedCommentBegin = 0;
+				int lastMalformedCommentBegin = 0, lastMalformedCommentBeginIndex = 0;
 
 				StringBuilder sb = new StringBuilder();
 
@@ -83,6 +83,7 @@ namespace Dalsavik.Libraries
 					if (currentChar == ' ' && previousVisibleChar != ' ')
 					{
 						lastMalformedCommentBegin = sb.Length;
+						lastMalformedCommentBeginIndex = index;
 					}
 
 					// we're out of escaped character mode at this point
@@ -104,7 +105,7 @@ namespace Dalsavik.Libraries
 				if (currentChar == '@')
 				{
 					sb.Length = lastMalformedCommentBegin;
-					index = lastMalformedCommentBegin;
+					index = lastMalformedCommentBeginIndex;
 				}
 
 				// remove the comment component from the string
