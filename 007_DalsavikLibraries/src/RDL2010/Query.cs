@@ -13,11 +13,12 @@ namespace Dalsavik.Libraries.RDL2010 {
 			Helpers.AddProperty(Cardinality.Required, node, "DataSourceName", pDataSourceName);
 			Helpers.AddStringExpressionProperty(Cardinality.Required, node, "CommandText", pCommandText);
 			Helpers.AddProperty(Cardinality.Optional, node, "CommandType", pCommandType);
+			Helpers.AddNestedProperties(Cardinality.Optional, node, "QueryParameters", pQueryParameters);
 			Helpers.AddProperty(Cardinality.Optional, node, "Timeout", pTimeout);
 		}
 		internal override bool HasContent {
 			get {
-				// Query parameters count toward content but are not written by AddProperties.
+				// Query parameters count toward content.
 				hasContent = hasContent || pDataSourceName != null || pCommandType != null || pCommandText != null || RdlBase.IsUsed(pQueryParameters) || pTimeout != null;
 				return hasContent;
 			}
