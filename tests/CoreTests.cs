@@ -122,5 +122,13 @@ namespace Dalsavik.Tests
 			Assert.Equal("@Code", p.GetAttribute("Name"));
 			Assert.Equal("A1", p.SelectSingleNode("r:Value", ns).InnerText);
 		}
+
+		[UIFact]
+		public void NamedPipeConnectionNamesItsServer()
+		{
+			var c = new Dalsavik.Libraries.SQLConnectionInfo(@"np:\\10.1.2.3\pipe\sql\query");
+			Assert.Equal("10.1.2.3", c.Server);
+			Assert.Equal(@"np:\\10.1.2.3\pipe\sql\query", c.Connection);
+		}
 	}
 }

@@ -26,7 +26,7 @@ namespace Dalsavik.Libraries {
 				Server = Connection.Trim();
 			} else if(Connection[divider] == ':') {
 				if(Connection.ToLowerInvariant().StartsWith(Dalsavik.Libraries.Translation.GeneralKeyBuilder.I("np:\\"))) {
-					portlen = divider + 2;
+					portlen = divider + 3;
 					serverend = Connection.IndexOf('\\', portlen);
 					if(serverend < 0) {
 						serverend = Connection.Length;
