@@ -307,12 +307,12 @@ namespace Dalsavik.Libraries.Presentation.MSWindows {
 				insertAt = groupLevelIndex * 3 + 2;
 				break;
 			case GroupSections.GroupContentHeader:
-				// For example with 2 sections and level index 0, page eject goes in row 9 and the
-				// footer hider in row 10.
-				insertAt = GroupContentSections.Count * 5 - groupLevelIndex * 2 - 1;
+				// For example with 2 grouping levels (11 rows) and level index 0, page eject goes in
+				// row 9 and the footer hider in row 10.
+				insertAt = GroupContentSections.Count * 5 - groupLevelIndex * 2 - 6;
 				break;
 			case GroupSections.GroupIdentificationForSummaries:
-				insertAt = GroupContentSections.Count * 5 - groupLevelIndex * 2;
+				insertAt = GroupContentSections.Count * 5 - groupLevelIndex * 2 - 5;
 				break;
 			}
 			var container = CreateGroupContent(contents);
