@@ -193,12 +193,12 @@ namespace Dalsavik.Libraries.RDLReports {
 		}
 		protected TablixCell addInfo(TableRow parent, Key label, Expression value) {
 			HorizontalList tableHorizontal = new HorizontalList(100);
-			var cell1 = ValueTablixCell(label, 1);
+			var cell1 = ValueTablixCell(value, 1);
 			// The label takes a quarter of the width and the value three quarters.
-			tableHorizontal.AddCell(cell1, 0.25);
-			tableHorizontal.AddCell(LabelTablixCell(value, 1, TextAlignment.Left), .75);
+			tableHorizontal.AddCell(LabelTablixCell(label, 1, TextAlignment.Left), 0.25);
+			tableHorizontal.AddCell(cell1, .75);
 			TableRowWithHiding(parent, label, value.IsNull, new TablixCell[]{
-				new TablixCell(label, colSpan: -1),
+				new TablixCell(tableHorizontal, colSpan: -1),
 			});
 
 			return cell1;
