@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Xml;
+using Dalsavik.Libraries.Collections;
 using Dalsavik.Libraries.DBILibrary;
+using Dalsavik.Libraries.TypeInfo;
+using Dalsavik.Libraries.ValueTypes;
 using Dalsavik.Libraries.XAF.Database.Service.MSSql;
 using Xunit;
 using Layout = Dalsavik.Libraries.XAF.Database.Layout;
@@ -72,6 +75,21 @@ namespace Dalsavik.Tests {
 				"ALTER TABLE dbo.\"Unit\" ADD FOREIGN KEY ( \"Location\" ) REFERENCES dbo.\"Location\" ON UPDATE NO ACTION ON DELETE NO ACTION",
 				"ALTER TABLE dbo.\"_DUnit\" ADD FOREIGN KEY ( \"Location\" ) REFERENCES dbo.\"Location\" ON UPDATE NO ACTION ON DELETE NO ACTION",
 			}, sql);
+		}
+
+		/// <summary>
+		/// A set, stored as a VARBINARY(MAX) column or variable, reads back as it was written, whether a Set&lt;object&gt; or the Set&lt;string&gt;
+		/// a set-of-strings variable is given; stored bytes naming a type that no TypeInfo holds natively (here a Version) are refused on reading.
+		/// </summary>
+		[UIFact]
+		public void StoredSetReadsBackOnlyItsElementTypes() {
+			var encoder = MSSqlServer.GetValueEncoder(new SetTypeInfo(true, ObjectTypeInfo.Universe));
+			var values = new Set<object> { "Bold", 3, 4L, new Guid("00000000-0000-0000-0000-000000000002"), new DateTime(2024, 5, 1), new MonthSpan(3) };
+			Assert.True(values.SetEquals((Set<object>)encoder.UnEncode(encoder.Encode(values))));
+			var names = new Set<string> { "Bold", "Italic" };
+			Assert.True(names.SetEquals((Set<string>)encoder.UnEncode(encoder.Encode(names))));
+			var stored = encoder.Encode(new Set<object> { new Version(1, 2) });
+			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => encoder.UnEncode(stored));
 		}
 	}
 }

@@ -1,6 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 using Dalsavik.Libraries;
@@ -766,10 +769,30 @@ namespace Dalsavik.Libraries.XAF.Database.Service.MSSql {
 			b.Serialize(out1, val);
 			return out1.ToArray();
 		}
+		/// <summary>
+		/// Binds only the types SetEncoder writes for a set: a Set of one of the element types the TypeInfos hold natively, that Set's
+		/// default equality comparer, and the element types themselves. Any other type named by the stored bytes is refused, not made.
+		/// </summary>
+		private class SetBinder : SerializationBinder {
+			private static readonly Type[] ElementTypes = new Type[] {
+				typeof(object), typeof(string), typeof(bool), typeof(char), typeof(sbyte), typeof(byte), typeof(short), typeof(ushort), typeof(int), typeof(uint),
+				typeof(long), typeof(ulong), typeof(float), typeof(double), typeof(decimal), typeof(DateTime), typeof(TimeSpan), typeof(Guid), typeof(MonthSpan), typeof(byte[])
+			};
+			private static readonly Set<Type> AllowedTypes = new Set<Type>(ElementTypes.SelectMany(t => new Type[] {
+				t, typeof(Set<>).MakeGenericType(t), typeof(EqualityComparer<>).MakeGenericType(t).GetProperty(KB.I("Default")).GetValue(null, null).GetType()
+			}));
+			public override Type BindToType(string assemblyName, string typeName) {
+				Type t = Type.GetType(Strings.IFormat("{0}, {1}", typeName, assemblyName));
+				if (t == null || !AllowedTypes.Contains(t))
+					throw new GeneralException(KB.K("Type '{0}' cannot be read from a stored set"), typeName);
+				return t;
+			}
+		}
 		private static object SetUnEncoder(byte[] encodedValue) {
 			if (encodedValue == null)
 				return null;
 			BinaryFormatter b = new BinaryFormatter();
+			b.Binder = new SetBinder();
 			MemoryStream in1 = new MemoryStream(encodedValue);
 			return b.Deserialize(in1);
 		}
