@@ -38,9 +38,9 @@ namespace Dalsavik.TelvaLix.Controls.Reports {
 									new StandardReportColumn(KB.K("Cost"), dsMB.Schema.T.ItemLocationReport.F.Cost, 15).SetMoney(SuppressCosts).SetSum(),
 									new StandardReportColumn(KB.K("Physical Count"), KB.I("_____"), 15).SetAlignment(TextAlignment.AlignTextCenter).SetDefaultHidden(true)
 									);
-			// The on-hand quantity is read as a string expression here, yet the filter below
-			// compares it with the long value 0.
-			StringExpr cnt = XAFReport.Field<StringExpr>(dsMB.Schema.T.ItemLocationReport.F.OnHandQTY);
+			// The on-hand quantity is read as a long so it can be compared with 0L in the filter
+			// below.
+			LongExpr cnt = XAFReport.Field<LongExpr>(dsMB.Schema.T.ItemLocationReport.F.OnHandQTY);
 			// Groups by item first and then by storeroom; the item's hidden flag is passed so
 			// hidden items are marked.
 			RecordElementGrouping(dsMB.Schema.T.ItemLocationReport.F.ItemCode, dsMB.Schema.T.ItemLocationReport.F.ItemHidden, null, null, null, null, true, false);
