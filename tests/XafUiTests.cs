@@ -128,5 +128,22 @@ namespace Dalsavik.Tests
 			sub.AddAllFrom(menu);
 			Assert.Equal(3u, sub.Count);
 		}
+			/// <summary>
+		/// A series added after rows exist starts with each row's abscissa: a string abscissa as the point's axis label.
+		/// </summary>
+		[UIFact]
+		public void ASeriesAddedAfterRowsTakesTheirAbscissa()
+		{
+			OrganizationWindowTests.NewOrganizationApplication();
+			var chart = new Chart(IntegralTypeInfo.NonNullUniverse, null, false, System.Windows.Forms.DataVisualization.Charting.SeriesChartType.StackedColumn);
+			var count = IntegralTypeInfo.NonNullUniverse.GetTypeFormatter(CultureInfo.InvariantCulture);
+			IListColumn month = chart.AddColumn(StringTypeInfo.Universe.GetTypeFormatter(CultureInfo.InvariantCulture));
+			IListColumn first = chart.AddColumn(count);
+			chart.Append(1);
+			month.SetValue("May");
+			first.SetValue(3);
+			chart.AddColumn(count);
+			Assert.Equal("May", chart.Series[1].Points[0].AxisLabel);
+		}
 	}
 }

@@ -371,9 +371,13 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					// Initialize all the previous rows with 0 values, so when we call AddXY with 0 for the column, it will work already
 					for (int i = 0; i < Owner.RowDictionaryByIndex.Count; i++) {
 						// The X value of a row that was never set is null, and the DateTime and
-						// integral mappers cast it; for a string abscissa ValueMapper is null and
-						// this call throws.
-						series.Points.AddXY(Owner.AbscissaColumn.ValueMapper(((Row)Owner.RowDictionaryByIndex[i]).XValue), 0D);
+						// integral mappers cast it; a string abscissa has no mapper, so its text
+						// becomes the point's axis label, as SetValue does.
+						var xValue = ((Row)Owner.RowDictionaryByIndex[i]).XValue;
+						if (Owner.AbscissaColumn.ValueMapper == null)
+							series.Points[series.Points.AddXY(0D, 0D)].AxisLabel = (string)xValue;
+						else
+							series.Points.AddXY(Owner.AbscissaColumn.ValueMapper(xValue), 0D);
 					}
 				}
 			}

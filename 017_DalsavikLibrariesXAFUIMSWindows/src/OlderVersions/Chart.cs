@@ -214,8 +214,14 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					// Add the columns for existing rows
 					for (int rowIndex = 0; rowIndex < Owner.RowDictionaryByIndex.Count; ++rowIndex) {
 						// Back-fills one point per existing row so the new series has as many
-						// points as there are rows; Y starts at 0.0.
-						s.Points.AddXY(ValueMapper(((Row)Owner.RowDictionaryByIndex[rowIndex]).XValue), 0.0);
+						// points as there are rows; Y starts at 0.0. The X value is the row's
+						// abscissa value, mapped as the abscissa column maps it; a string abscissa
+						// (no mapper) becomes the point's axis label, as in SetValue.
+						object xValue = ((Row)Owner.RowDictionaryByIndex[rowIndex]).XValue;
+						if (Owner.AbscissaColumn.ValueMapper == null)
+							s.Points[s.Points.AddXY(0.0, 0.0)].AxisLabel = (string)xValue;
+						else
+							s.Points.AddXY(Owner.AbscissaColumn.ValueMapper(xValue), 0.0);
 					}
 				}
 			}
