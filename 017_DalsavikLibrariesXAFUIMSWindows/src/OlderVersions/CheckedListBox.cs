@@ -322,9 +322,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			// Keep the old set, because SetSelectionAndStatus replaces pSelection with a new set
 			// built from what the list really selected. Ids with no row drop out, so a stored {A,
 			// B, X} where X has no row comes back as {A, B}, and only then is SelectionNotify
-			// raised.
+			// raised. With no stored selection yet (none was ever assigned) the list keeps what
+			// the user selected, and the stored set is built from it.
 			object prevSelect = pSelection;
-			SetListFromSelection(pSelection);
+			if (pSelection != null)
+				SetListFromSelection(pSelection);
 			SetSelectionAndStatus();
 			if (!this.TypeInfo.GenericEquals(pSelection, prevSelect) && SelectionNotify != null)
 				SelectionNotify();
