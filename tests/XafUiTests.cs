@@ -145,5 +145,19 @@ namespace Dalsavik.Tests
 			chart.AddColumn(count);
 			Assert.Equal("May", chart.Series[1].Points[0].AxisLabel);
 		}
+		/// <summary>
+		/// Asking for a system bitmap with its background made transparent leaves the plain bitmap, which the cache keeps, opaque.
+		/// </summary>
+		[UIFact]
+		public void ATransparentSystemBitmapLeavesThePlainOneOpaque()
+		{
+			OrganizationWindowTests.NewOrganizationApplication();
+			const int checkBoxes = 32759;
+			Control.GetSystemBitmap(checkBoxes, Control.TrimStyle.Transparency);
+			var plain = Control.GetSystemBitmap(checkBoxes, Control.TrimStyle.None);
+			for (int y = 0; y < plain.Height; ++y)
+				for (int x = 0; x < plain.Width; ++x)
+					Assert.Equal(255, plain.GetPixel(x, y).A);
+		}
 	}
 }

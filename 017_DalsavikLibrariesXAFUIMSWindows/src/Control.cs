@@ -416,11 +416,12 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 			if (trimStyle != TrimStyle.None) {
 				// These modify the image we get back and save in cache so we don't do the costly operations too often.
 				Bitmap image = GetSystemBitmap(bitmapIdentifier, TrimStyle.None, nColumns, nRows, colNum, rowNum);
-				// The untrimmed image comes from the cache, so MakeTransparent in the Transparency
-				// case changes that cached instance in place.
+				// The untrimmed image comes from the cache, so each case works on a copy of it and
+				// leaves the cached instance as it is.
 				switch (trimStyle) {
 				case TrimStyle.Transparency:
 					// Use the assumed background color to make transparency
+					image = (Bitmap)image.Clone();
 					image.MakeTransparent(AssumedBackgroundColor);
 					break;
 				case TrimStyle.Trim:	// Trim background-colored edges (we assume always opaque images)
