@@ -159,5 +159,19 @@ namespace Dalsavik.Tests
 				for (int x = 0; x < plain.Width; ++x)
 					Assert.Equal(255, plain.GetPixel(x, y).A);
 		}
+		/// <summary>
+		/// A time picker whose precision gives fewer choices than its columns offers each of them: half past with a half-hour
+		/// precision, noon with a half-day one.
+		/// </summary>
+		[UIFact]
+		public void ATimePickerOffersEveryChoiceOfItsPrecision()
+		{
+			OrganizationWindowTests.NewOrganizationApplication();
+			foreach (var (precision, time) in new[] { (TimeSpan.FromMinutes(30), new DateTime(2024, 3, 15, 10, 30, 0)), (TimeSpan.FromHours(12), new DateTime(2024, 3, 15, 12, 0, 0)) }) {
+				var picker = new DateTimePicker(new DateTimeTypeInfo(precision, null, null, true), null, null);
+				picker.Value = time;
+				Assert.Equal(time, picker.Value);
+			}
+		}
 	}
 }

@@ -78,6 +78,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                     uint spread = 4;
                     if (count % 3 == 0 && count % 4 != 0)
                         spread = 3;
+                    // Every column must hold the same number of choices, so take fewer columns when these do not divide them.
+                    while (count % spread != 0)
+                        --spread;
                     HourPicker = new ChoiceControl(HourTInfo, null, pChangeEnabler, spread);
                     HourPicker.Notify += new ControlNotification(ControlNotify);
                     DateTimeFormatter dtf = DateTimeFormatter.CreateFromMSFormat(Dalsavik.Libraries.Application.InstanceFormatCultureInfo, "t");
@@ -133,6 +136,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
                     // Choose a spread factor to make the matrix of choices look symmetric.
                     if (count % 3 == 0 && count % 4 != 0)
                         spread = 3;
+                    // Every column must hold the same number of choices, so take fewer columns when these do not divide them.
+                    while (count % spread != 0)
+                        --spread;
                     MinuteTInfo = new IntegralTypeInfo(tinfo.AllowNull, 0, TimeSpan.TicksPerHour - 1);
                     MinutePicker = new ChoiceControl(MinuteTInfo, null, pChangeEnabler, spread);
                     MinutePicker.Notify += new ControlNotification(MinuteControlNotify);

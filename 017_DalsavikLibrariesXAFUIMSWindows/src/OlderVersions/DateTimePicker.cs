@@ -67,6 +67,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 					uint numCols = 4;
 					if (EpsilonPerDay % 3 == 0 && EpsilonPerDay % 4 != 0)
 						numCols = 3;
+					// Every column must hold the same number of choices, so take fewer columns when these do not divide them.
+					while (EpsilonPerDay % numCols != 0)
+						--numCols;
 					HourPicker = new RadioButtonSet(HourTInfo, null, pChangeEnabler, numCols);
 					HourPicker.Notify += ControlNotify;
 					DateTimeFormatter dtFormatter = DateTimeFormatter.CreateFromMSFormat(Dalsavik.Libraries.Application.UserCultureInfo, "t");
@@ -114,6 +117,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 						uint numCols = 4;
 						if (minutesPerHour % 3 == 0 && minutesPerHour % 4 != 0)
 							numCols = 3;
+						// Every column must hold the same number of choices, so take fewer columns when these do not divide them.
+						while (minutesPerHour % numCols != 0)
+							--numCols;
 						// Define a tinfo for the minutes
 						MinuteTInfo = new IntegralTypeInfo(tinfo.AllowNull, 0, TimeSpan.TicksPerHour-1);
 						MinutePicker = new RadioButtonSet(MinuteTInfo, null, pChangeEnabler, numCols);
