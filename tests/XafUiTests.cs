@@ -173,5 +173,19 @@ namespace Dalsavik.Tests
 				Assert.Equal(time, picker.Value);
 			}
 		}
+		/// <summary>
+		/// An HTML display set while its notification is suppressed does not notify.
+		/// </summary>
+		[UIFact]
+		public void AnHtmlDisplayHonoursSuppressNotification()
+		{
+			OrganizationWindowTests.NewOrganizationApplication();
+			IDataControl html = new HtmlDisplay(new HtmlDisplaySettings(null) { ValueIsURI = false });
+			int notified = 0;
+			html.Notify += () => notified++;
+			html.SuppressNotification = true;
+			html.Value = "<p>Shown</p>";
+			Assert.Equal(0, notified);
+		}
 	}
 }

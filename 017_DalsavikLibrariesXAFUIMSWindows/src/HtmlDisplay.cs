@@ -25,9 +25,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				Url = (System.Uri)v;
 			else
 				DocumentText = (string)v;
-			// Notify fires on every set, including the initial value from the constructor, and
-			// this control does not consult SuppressNotification.
-			if (Notify != null)
+			// Notify fires on every set, including the initial value from the constructor, unless
+			// SuppressNotification is set.
+			if (Notify != null && !pSuppressNotification)
 				Notify();
 		}
 		TypeInfo.TypeInfo IBasicDataControl.TypeInfo {
