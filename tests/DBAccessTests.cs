@@ -80,6 +80,22 @@ namespace Dalsavik.Tests
 			}
 		}
 
+		/// <summary>Exposes a path's column trimming.</summary>
+		class PathColumns : DBI_Path
+		{
+			PathColumns(DBI_Column column) : base(column) { }
+			public static DBI_Column[] Trim(DBI_Column[] columns, int first, int last) => TrimColumnArray(columns, first, last);
+		}
+
+		/// <summary>A path's columns trimmed to a last column past their end keep just the columns there are, up to the end.</summary>
+		[Fact]
+		public void TrimmingAPathsColumnsPastTheirEndKeepsTheColumnsToTheEnd()
+		{
+			var schema = new ShopSchema();
+			var columns = new[] { schema.Unit.Columns["LocationID"], schema.Location.InternalIdColumn, schema.Location.Columns["Code"] };
+			Assert.Equal(new[] { columns[1], columns[2] }, PathColumns.Trim(columns, 1, 4));
+		}
+
 		[UIFact]
 		public void RowsWrittenThroughDBClientReadBackAndADuplicateKeyIsAUniqueViolation()
 		{

@@ -207,9 +207,9 @@ namespace Dalsavik.Libraries.DBILibrary {
 		/// first and last are both inclusive, so 2 and 4 give three columns.
 		/// </summary>
 		static protected DBI_Column[] TrimColumnArray(DBI_Column[] columns, int first, int last) {
-			DBI_Column[] result = new DBI_Column[last - first + 1];
 			if (last >= columns.Length)
 				last = columns.Length - 1;
+			DBI_Column[] result = new DBI_Column[last - first + 1];
 			Array.Copy(columns, first, result, 0, last - first + 1);
 			return result;
 		}
