@@ -236,10 +236,6 @@ namespace Dalsavik.Libraries.Presentation {
 			for (int m = (int)EdtMode.Max; --m >= 0; )
 				if (!subsequentModeRestrictions[m])
 					TransitionToModeAllowed[m] = false;
-			// Clone is disallowed here after the caller restrictions are applied, so no
-			// combination of ReachableAccessModes and subsequentModeRestrictions can make Clone a
-			// transition target.
-			TransitionToModeAllowed[(int)EdtMode.Clone] = false;
 
 			// SetupStates reads TransitionToModeAllowed to choose the post-save states, so the
 			// mode flags must be final before this call.
@@ -249,7 +245,7 @@ namespace Dalsavik.Libraries.Presentation {
 			SetupCancelTransitions();
 			// Multi-record editing needs more than one initial record set, or a way to create
 			// records (New or Clone) plus Edit to keep working on them. Editing defaults always
-			// turns it off. Because Clone was forced off above, that flag adds nothing here.
+			// turns it off.
 			AllowMultiRecordEditing = ETbl.AllowMultiRecordEditing && !WillBeEditingDefaults && (EditingHistory.Count > 1 || ((TransitionToModeAllowed[(int)EdtMode.New] || TransitionToModeAllowed[(int)EdtMode.Clone]) && TransitionToModeAllowed[(int)EdtMode.Edit]));
 			SetupCommands();
 			PruneImpossibleCommands();
