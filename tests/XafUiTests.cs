@@ -128,7 +128,7 @@ namespace Dalsavik.Tests
 			sub.AddAllFrom(menu);
 			Assert.Equal(3u, sub.Count);
 		}
-			/// <summary>
+		/// <summary>
 		/// A series added after rows exist starts with each row's abscissa: a string abscissa as the point's axis label.
 		/// </summary>
 		[UIFact]
