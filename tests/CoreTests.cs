@@ -1,7 +1,5 @@
 using System.Globalization;
 using System.Reflection;
-using System.Xml;
-using Dalsavik.Libraries.RDL2010;
 using Dalsavik.Libraries.Licensing;
 using Dalsavik.Libraries.Translation;
 using Xunit;
@@ -105,22 +103,6 @@ namespace Dalsavik.Tests
 		{
 			System.Net.Mail.MailAddress a = Dalsavik.Libraries.Mail.MailAddress(@"John\ (the ""Q"" one) Smith jsmith@example.com");
 			Assert.Equal("jsmith@example.com", a.Address);
-		}
-
-		[UIFact]
-		public void QueryParametersAreWritten()
-		{
-			var q = new Query { DataSourceName = "Main", CommandText = "select Code from Unit where Code = @Code" };
-			q.QueryParameters.Add(new QueryParameter { Name = "@Code", Value = "A1" });
-			var r = new Report();
-			r.DataSets.Add(new DataSet(q));
-			XmlDocument d = r.ValueAsXmlDocument;
-			var ns = new XmlNamespaceManager(d.NameTable);
-			ns.AddNamespace("r", Report.XmlNamespace);
-			var p = (XmlElement)d.SelectSingleNode("//r:DataSet/r:Query/r:QueryParameters/r:QueryParameter", ns);
-			Assert.NotNull(p);
-			Assert.Equal("@Code", p.GetAttribute("Name"));
-			Assert.Equal("A1", p.SelectSingleNode("r:Value", ns).InnerText);
 		}
 
 		[UIFact]

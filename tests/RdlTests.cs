@@ -57,6 +57,20 @@ namespace Dalsavik.Tests
 		}
 
 		[UIFact]
+		public void QueryParametersAreWritten()
+		{
+			var q = new Query { DataSourceName = "Main", CommandText = "select Code from Unit where Code = @Code" };
+			q.QueryParameters.Add(new QueryParameter { Name = "@Code", Value = "A1" });
+			var r = new Report();
+			r.DataSets.Add(new DataSet(q));
+			XmlDocument d = r.ValueAsXmlDocument;
+			var p = (XmlElement)d.SelectSingleNode("//r:DataSet/r:Query/r:QueryParameters/r:QueryParameter", Ns(d));
+			Assert.NotNull(p);
+			Assert.Equal("@Code", p.GetAttribute("Name"));
+			Assert.Equal("A1", p.SelectSingleNode("r:Value", Ns(d)).InnerText);
+		}
+
+		[UIFact]
 		public void AutoSizeRectangleKeepsFixedWidthsAndSharesTheRest()
 		{
 			var fixedBox = new Textbox(Expression.Field<StringExpr>("Code")) { Width = new Size(2, Size.Units.Inches) };

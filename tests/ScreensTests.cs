@@ -422,5 +422,38 @@ namespace Dalsavik.Tests {
 				Assert.Equal(new[] { "Plant", "Plant upkeep" }, new[] { row.F.Code, row.F.Desc });
 			}
 		}
+
+		/// <summary>
+		/// Coding Definitions > Work Order Priority, opened on a saved priority: Clone loads a new record with its values, which saved
+		/// with its code and rank changed is a second priority beside the first.
+		/// </summary>
+		[UIFact]
+		public void AnEditorClonesItsRecord() {
+			var db = Open(out UIFactory ui);
+			object p1;
+			using (var ds = new dsMB(db)) {
+				ds.EnsureDataTableExists(dsMB.Schema.T.WorkOrderPriority);
+				var row = ds.T.WorkOrderPriority.AddNewWorkOrderPriorityRow();
+				row.F.Code = "P1";
+				row.F.Rank = 1;
+				db.Update(ds);
+				p1 = row.F.Id;
+			}
+			var form = Edit(ui, db, Screen("Coding Definitions", "Work Order Priority"), EdtMode.Edit, p1);
+			SaveAndClose(form, () => {
+				var logic = form.EditControl.EditorLogic;
+				var clone = logic.GetWrappedCommand(Assert.Single(logic.CloneCommandGroup.OfType<EditLogic.CommandDeclaration>(), c => c.Caption.IdentifyingName == "Clone"));
+				Assert.True(clone.Enabled);
+				clone.Execute();
+				var inputs = Inputs(form);
+				Assert.Equal("P1", inputs[0].Value);
+				inputs[0].Value = "P2";
+				inputs[2].Value = (short)2;
+			});
+			using (var ds = new dsMB(db)) {
+				db.ViewOnlyRows(ds, dsMB.Schema.T.WorkOrderPriority, null, null, null);
+				Assert.Equal(new[] { "P1:1", "P2:2" }, ds.T.WorkOrderPriority.Rows.Cast<dsMB.WorkOrderPriorityRow>().Select(r => r.F.Code + ":" + r.F.Rank).OrderBy(c => c));
+			}
+		}
 	}
 }
