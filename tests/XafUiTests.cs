@@ -3,6 +3,7 @@ using System.Globalization;
 using Dalsavik.Libraries.Translation;
 using Dalsavik.Libraries.TypeInfo;
 using Dalsavik.Libraries.XAF.UI;
+using Dalsavik.Libraries.XAF.UI.Arranger;
 using Dalsavik.Libraries.XAF.UI.MSWindows;
 using Xunit;
 using WinForms = System.Windows.Forms;
@@ -127,6 +128,17 @@ namespace Dalsavik.Tests
 			var sub = new SubMenuItem(GeneralKeyBuilder.T("Sub"));
 			sub.AddAllFrom(menu);
 			Assert.Equal(3u, sub.Count);
+		}
+		/// <summary>
+		/// An arranger with no Justification puts a child without baseline that is smaller than its space at the start.
+		/// </summary>
+		[Fact]
+		public void AnArrangerWithNoJustificationPutsASmallChildAtTheStart()
+		{
+			var arranger = new JustifyingOneDimensionalArranger();
+			var place = arranger.CalculateChildArrangement(100, new[] { new OneDimensionalArrangerInformation(30u) });
+			Assert.Equal(0, (int)place[0]);
+			Assert.Equal(30, (int)place[1]);
 		}
 		/// <summary>
 		/// A series added after rows exist starts with each row's abscissa: a string abscissa as the point's axis label.

@@ -290,9 +290,8 @@ namespace Dalsavik.Libraries.XAF.UI.Arranger {
 					size = childInfo[i].Maximum;
 				Position startp = (Position.Zero + start);
 				// Per-child justification applies only to children without a baseline, and only
-				// when they don't fill the remaining space. Justification must be set, or this
-				// indexer throws.
-				if (size < totalRemaining && childInfo[i].Baseline == Distance.Infinity)
+				// when they don't fill the remaining space. With no Justification set, JustifyToStart is used.
+				if (size < totalRemaining && childInfo[i].Baseline == Distance.Infinity && Justification != null)
 					switch (Justification[i]) {
 					case Justifications.JustifyToStart:
 						break;
