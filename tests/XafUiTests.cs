@@ -130,6 +130,19 @@ namespace Dalsavik.Tests
 			Assert.Equal(3u, sub.Count);
 		}
 		/// <summary>
+		/// A main menu copies a menu strip's items as classic items.
+		/// </summary>
+		[UIFact]
+		public void AMainMenuCopiesAStripsItems()
+		{
+			OrganizationWindowTests.NewOrganizationApplication();
+			var strip = new MenuStrip(new ToolStripMenuItem(GeneralKeyBuilder.T("One"), null), new ToolStripMenuItem(GeneralKeyBuilder.T("Two"), null));
+			var menu = new MainMenu();
+			menu.CopyAllFromAsToolStripMenuItem(strip);
+			Assert.Equal(2u, menu.Count);
+			Assert.IsType<MenuItem>(menu[1]);
+		}
+		/// <summary>
 		/// An arranger with no Justification puts a child without baseline that is smaller than its space at the start.
 		/// </summary>
 		[Fact]

@@ -50,8 +50,8 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 				base.MenuItems.Add((MenuItem)item.CloneMenu());
 		}
 		public void CopyAllFromAsToolStripMenuItem(IMenuItemContainer otherContainer) {
-			foreach (MenuItem item in ((Menu)otherContainer).MenuItems)
-				base.MenuItems.Add((MenuItem)item.CloneMenu());
+			foreach (ToolStripMenuItem item in ((System.Windows.Forms.MenuStrip)otherContainer).Items)
+				base.MenuItems.Add((MenuItem)item.MakeAsMenuItem());
 		}
 		public uint Count {
 			get {
