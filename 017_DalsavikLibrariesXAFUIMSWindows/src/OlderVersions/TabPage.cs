@@ -54,8 +54,9 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows
 			// Caption must not be null here, unlike the group box; mnemonic markers are stripped
 			// from the translated text.
 			Text = removeAmpersands.Replace(caption.Translate(), GeneralKeyBuilder.I("${c}"), -1);
-			// A null liner is passed straight to the collection when no initial child is given.
-			Controls.Add((System.Windows.Forms.Control)initialLiner);
+			// A null liner leaves the page empty, and Liner then returns null.
+			if (initialLiner != null)
+				Controls.Add((System.Windows.Forms.Control)initialLiner);
 			// Unlike the group box, Enabled is not set here; enabling is handled by the parent tab
 			// control when the properties change.
 			SetDisablerProperties(commandProperties);
