@@ -37,14 +37,11 @@ namespace Dalsavik.Libraries.XAF.UI.MSWindows {
 									new CallDelegateCommand.Delegate(
 											() => {
 												using (System.Windows.Forms.FontDialog dlg = new System.Windows.Forms.FontDialog()) {
+													dlg.FixedPitchOnly = FixedFontOnly;
 													// try to highlight the typeface in the list.  
 													if (ValueStatus == null) {
 														try {
 															dlg.Font = new Font(TypedValue, 10);
-															// FixedPitchOnly is set only when the Font
-															// constructor succeeds, so the restriction is lost
-															// for an invalid or absent face name.
-															dlg.FixedPitchOnly = FixedFontOnly;
 														} catch (ArgumentException) {
 															// Illegal font, force the font list to open up
 														}
