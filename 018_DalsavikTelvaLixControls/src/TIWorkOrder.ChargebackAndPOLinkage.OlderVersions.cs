@@ -54,7 +54,7 @@ namespace Dalsavik.TelvaLix.Controls {
 
 					// The local column shows labour, material and expense, then a separator, then
 					// the total, then another separator, and finally two computed rows. The 0.1
-					// factor applies to the total formula.
+					// factor applies to the material formula.
 					costPanelStringColumns[0].RowStrings.Add(new[] {
 						new StringsAreaRow(Captions.LaborRowCaption, new StringsAreaCell(laborLocalArgs)),
 						new StringsAreaRow(Captions.MaterialRowCaption, new StringsAreaCell(materialLocalArgs)),
@@ -62,8 +62,8 @@ namespace Dalsavik.TelvaLix.Controls {
 						new StringsAreaRow(TblAttr.NoCaption, new StringsAreaCell(), TblAttr.Separator),
 						new StringsAreaRow(Captions.TotalRowCaption, new StringsAreaCell(totalLocalArgs)),
 						new StringsAreaRow(TblAttr.NoCaption, new StringsAreaCell(), TblAttr.Separator),
-						new StringsAreaRow(Captions.LaborRowCaption, new StringsAreaCell(TIAmount.BaseCaption, expenseLocalArgs), new StringsAreaCell()),
-						new StringsAreaRow(Captions.MaterialRowCaption, new StringsAreaCell(TIAmount.BaseCaption, totalLocalArgs, 0.1M), new StringsAreaCell())
+						new StringsAreaRow(Captions.LaborRowCaption, new StringsAreaCell(TIAmount.BaseCaption, laborLocalArgs), new StringsAreaCell()),
+						new StringsAreaRow(Captions.MaterialRowCaption, new StringsAreaCell(TIAmount.BaseCaption, materialLocalArgs, 0.1M), new StringsAreaCell())
 					});
 
 					// The distribution rows have to stay in the same order as the local rows
