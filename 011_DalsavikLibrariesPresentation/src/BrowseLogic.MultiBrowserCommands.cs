@@ -696,15 +696,15 @@ namespace Dalsavik.Libraries.Presentation {
 						return true;
 					});
 					// The first attempt uses Normal; after a concurrency error the handler
-					// accepts, one retry with NoConcurrencyCheck is made. A second concurrency
-					// error, or one the handler declines, ends the loop without rethrowing.
+					// accepts, one retry with NoConcurrencyCheck is made. One the handler declines
+					// ends the loop without rethrowing; a concurrency error on the retry is rethrown.
 					var options = Server.UpdateOptions.Normal;
 					while (true) {
 						try {
 							dsDel.DB.Update(dsDel, options);
 							break;
 						}
-						catch (System.Data.DBConcurrencyException dce) {
+						catch (System.Data.DBConcurrencyException dce) when (options == Server.UpdateOptions.Normal) {
 							if (options == Server.UpdateOptions.Normal && Browser.BrowseUI.HandleConcurrencyError(Browser.DB, dce)) {
 								options = Server.UpdateOptions.NoConcurrencyCheck;
 								continue;
