@@ -118,5 +118,19 @@ namespace Dalsavik.Tests {
 			Assert.Throws<Dalsavik.Libraries.GeneralException>(() => handler.IdentifyUser(db));
 			db.CloseDatabase();
 		}
+		// BreakIn on a 1.0.1.0 database (Permission rows per User) with no user record for this login, not forced to create
+		// one: it makes and reports nothing.
+		[UIFact]
+		public void OldBreakInWithNoUserRecordMakesNothing() {
+			var sa = new Dalsavik.Libraries.DBILibrary.MSSql.SqlClient.Connection("127.0.0.1," + Fixture.Port, "Org" + Guid.NewGuid().ToString("N"), null,
+				new AuthenticationCredentials(AuthenticationMethod.SQLPassword, "sa", "pw"));
+			sa.CreateServer().CreateDatabase(sa, dsPermission_1_0_0_1_To_1_0_4_13.Schema).CloseDatabase();
+			var db = new Dalsavik.Libraries.DBAccess.XAFClient(new Dalsavik.Libraries.DBAccess.DBClient.Connection(sa, dsPermission_1_0_0_1_To_1_0_4_13.Schema));
+			Assert.Equal("", new BreakIn(null).AsCreateAfterRestore(db, new Dalsavik.Libraries.DBAccess.DBVersionHandler { CurrentVersion = new Version(1, 0, 1, 0) }));
+			using (var c = Fixture.Open(sa.DBName))
+			using (var cmd = new System.Data.SqlClient.SqlCommand("SELECT COUNT(*) FROM \"Permission\"", c))
+				Assert.Equal(0, cmd.ExecuteScalar());
+			db.CloseDatabase();
+		}
 	}
 }

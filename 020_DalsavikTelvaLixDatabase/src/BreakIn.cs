@@ -173,7 +173,7 @@ namespace Dalsavik.TelvaLix.Database {
 						currentRow.F.ScopeName = userName[0];
 						currentRow.F.IsGroup = false;
 						actionDetails.AppendLine(Strings.Format(KB.K("Created a user record for User '{0}', Scope '{1}'"), userName[1], userName[0]));
-					} else {
+					} else if (currentRow != null) {
 						// Undelete the user (if deleted).
 						if (currentRow.F.Hidden.HasValue) {
 							currentRow.F.Hidden = null;
@@ -187,21 +187,23 @@ namespace Dalsavik.TelvaLix.Database {
 						}
 					}
 					// Create (if needed) a permission to administer and make sure it is granted
-					db.ViewAdditionalRows(ds, dsPermission_1_0_0_1_To_1_0_4_13.Schema.T.Permission, new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.Permission.F.UserID).Eq(SqlExpression.Constant(currentRow.F.Id)).And(new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.Permission.F.PermissionPathPattern).Eq(SqlExpression.Constant("Action.Administration"))));
-					// When no matching permission exists, a new granted one is created for this
-					// user.
-					if (ds.T.Permission.Rows.Count == 1) {
-						// The permission already exists; make sure it is granted
-						((dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow)ds.T.Permission.Rows[0]).F.Grant = true;
-					} else {
-						dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow row = (dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow)db.AddNewRowAndBases(ds, dsPermission_1_0_0_1_To_1_0_4_13.Schema.T.Permission);
-						row.F.Grant = true;
-						row.F.UserID = currentRow.F.Id;
-						row.F.PermissionPathPattern = GeneralKeyBuilder.I("Action.Administration");
+					if (currentRow != null) {
+						db.ViewAdditionalRows(ds, dsPermission_1_0_0_1_To_1_0_4_13.Schema.T.Permission, new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.Permission.F.UserID).Eq(SqlExpression.Constant(currentRow.F.Id)).And(new SqlExpression(dsPermission_1_0_0_1_To_1_0_4_13.Path.T.Permission.F.PermissionPathPattern).Eq(SqlExpression.Constant("Action.Administration"))));
+						// When no matching permission exists, a new granted one is created for this
+						// user.
+						if (ds.T.Permission.Rows.Count == 1) {
+							// The permission already exists; make sure it is granted
+							((dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow)ds.T.Permission.Rows[0]).F.Grant = true;
+						} else {
+							dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow row = (dsPermission_1_0_0_1_To_1_0_4_13.PermissionRow)db.AddNewRowAndBases(ds, dsPermission_1_0_0_1_To_1_0_4_13.Schema.T.Permission);
+							row.F.Grant = true;
+							row.F.UserID = currentRow.F.Id;
+							row.F.PermissionPathPattern = GeneralKeyBuilder.I("Action.Administration");
+						}
+						// Saves the user changes and the permission changes together, inside the
+						// single transaction.
+						db.Update(ds, UpdateOptions.Normal);
 					}
-					// Saves the user changes and the permission changes together, inside the
-					// single transaction.
-					db.Update(ds, UpdateOptions.Normal);
 				}
 			});
 			return actionDetails.ToString();
