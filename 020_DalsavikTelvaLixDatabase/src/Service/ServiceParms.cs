@@ -86,10 +86,10 @@ namespace Dalsavik.TelvaLix.Database.Service {
 					return serviceEffectiveUserid;
 			}
 		}
-		private static string getExternalMachineUserid(string u) {
+		private string getExternalMachineUserid(string u) {
 			var domain = DomainAndIP.GetDomainName();
-			// Form is "domain\machine$", or null outside a domain.
-			return domain == null ? null : Strings.IFormat("{0}\\{1}$", domain, System.Environment.MachineName);
+			// Form is "domain\machine$" with the service computer's machine name (the part of its DNS name before the first dot), or null outside a domain.
+			return domain == null ? null : Strings.IFormat("{0}\\{1}$", domain, ServiceComputer == null || DomainAndIP.IsThisComputer(ServiceComputer) ? System.Environment.MachineName : ServiceComputer.Split('.')[0]);
 		}
 		// Until we figure out how .TranslateToSid is supposed to work, we need the explicit test for the
 		// builtin accounts.
