@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using System.Xml;
 using Dalsavik.Libraries.Sql;
 using Xunit;
@@ -166,6 +167,23 @@ namespace Dalsavik.Tests
 			var unit = Load(Sample).Tables["Unit"];
 			var cast = Assert.IsType<CastScalarNode>(new Layout.Calculation(unit.Fields["Code"], "CAST(unit.siblings AS integer (min 0, max 9))").ParsedContents);
 			Assert.Equal(9L, Convert.ToInt64(((Dalsavik.Libraries.TypeInfo.IntegralTypeInfo)cast.CastResultType).NativeMaxLimit(typeof(long))));
+		}
+
+		/// <summary>A &lt;Replace&gt; whose pattern can match the empty string replaces as Regex.Replace does, rather than rendering for ever.</summary>
+		[UIFact]
+		public void ReplaceWithAnEmptyMatchRendersLikeRegexReplace()
+		{
+			var db = Load(Sample);
+			string path = Path.GetTempFileName();
+			try {
+				File.WriteAllText(path, @"<DataSet xmlns=""http://www.dalsavik.ca/TextTemplate.xsd""><DataSetName><Replace Pattern=""x*"">-</Replace></DataSetName>|<DataSetName><Replace Pattern=""^""/></DataSetName></DataSet>");
+				var render = Task.Run(() => db.RenderText(new Uri(path).AbsoluteUri, new XmlUrlResolver(), null, null));
+				Assert.True(render.Wait(TimeSpan.FromSeconds(10)), "rendering did not finish");
+				Assert.Equal("-S-a-m-p-l-e-|Sample", render.Result);
+			}
+			finally {
+				File.Delete(path);
+			}
 		}
 
 		[UIFact]

@@ -2107,8 +2107,8 @@ namespace Dalsavik.Libraries.XAF.Database.Layout
 					if (occurance != null)
 						throw new GeneralException(KB.K("Occurrence attribute of <Replace> element not supported yet"));
 					int start = 0;
-					while ((m = re.Match(text, start)).Success) {
-						start = m.Index + repllen;
+					while (start <= text.Length && (m = re.Match(text, start)).Success) {
+						start = m.Index + repllen + (m.Length == 0 ? 1 : 0);
 						text = text.Substring(0, m.Index) + replacement + text.Substring(m.Index + m.Length);
 					}
 				}
