@@ -772,7 +772,7 @@ namespace Dalsavik.Libraries.Sql {
 							{ yyval.Scalar=new OperationScalarNode(Generator.GetFunctionObject(KwdToID(yystack[yys-5].Value.Token)),new ScalarNode[] {yystack[yys-3].Value.Scalar,yystack[yys-1].Value.Scalar});}
 							break;
 						case 172:
-							{ yyval.Scalar=new OperationScalarNode(Generator.GetFunctionObject(KwdToID(yystack[yys-5].Value.Token)),new ScalarNode[] {new ConstantScalarNode(new IntegralTypeInfo(false,yystack[yys-3].Value.Token,yystack[yys-3].Value.Token),yystack[yys-3].Value.Token),yystack[yys-1].Value.Scalar});}
+							{ yyval.Scalar=new OperationScalarNode(Generator.GetFunctionObject(KwdToID(yystack[yys-5].Value.Token)),new ScalarNode[] {new ConstantScalarNode(new IntegralTypeInfo(false,(uint)yystack[yys-3].Value.Token,(uint)yystack[yys-3].Value.Token),(uint)yystack[yys-3].Value.Token),yystack[yys-1].Value.Scalar});}
 							break;
 						case 173:
 							{ yyval.Scalar=new OperationScalarNode(Generator.GetFunctionObject(KwdToID(yystack[yys-7].Value.Token)),new ScalarNode[] {yystack[yys-5].Value.Scalar,yystack[yys-3].Value.Scalar,yystack[yys-1].Value.Scalar});}
