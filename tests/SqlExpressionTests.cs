@@ -43,6 +43,8 @@ namespace Dalsavik.Tests {
 			Assert.Equal("9", selected(code.IsNull()));
 			Assert.Equal("7,9", selected(code.Like(SqlExpression.Constant("Sm%")).Or(quantity.Gt(SqlExpression.Constant(8)))));
 			Assert.Equal("7", selected(Field("Since").GEq(SqlExpression.Constant(new DateTime(2024, 3, 16)))));
+			Assert.Equal("5", selected(Field("Since").Eq(SqlExpression.Constant(new DateTime(2024, 3, 15, 10, 0, 0)))));
+			Assert.Equal("7", selected(Field("Since").Gt(SqlExpression.Constant(new DateTime(2024, 3, 15, 10, 0, 0).AddTicks(1)))));
 			Assert.Equal("7", selected(code.Eq(SqlExpression.Constant("O'Neil")).Not().And(code.IsNotNull())));
 		}
 

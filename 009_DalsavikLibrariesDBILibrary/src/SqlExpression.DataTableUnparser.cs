@@ -36,9 +36,9 @@ namespace Dalsavik.Libraries.DBILibrary {
 				}
 				if (expr.ResultType is DateTimeTypeInfo) {
 					output.Append("#");
-					// Invariant "d" format gives only the date, e.g. 03/15/2024; the time of day
-					// is dropped.
-					output.Append(((DateTime)expr.ConstantVal).ToString("d", CultureInfo.InvariantCulture));
+					// The date and the time of day to the tick, e.g. 03/15/2024 10:00:00.0000000, which
+					// DataTable expressions parse invariantly.
+					output.Append(((DateTime)expr.ConstantVal).ToString("MM/dd/yyyy HH:mm:ss.fffffff", CultureInfo.InvariantCulture));
 					output.Append("#");
 				} else if (expr.ResultType is IdTypeInfo) {
 					output.Append("'");
