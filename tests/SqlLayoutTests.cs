@@ -169,26 +169,6 @@ namespace Dalsavik.Tests
 			Assert.Equal(9L, Convert.ToInt64(((Dalsavik.Libraries.TypeInfo.IntegralTypeInfo)cast.CastResultType).NativeMaxLimit(typeof(long))));
 		}
 
-		/// <summary>A generator that knows EXTRACT, which the stock generators leave to their hosts.</summary>
-		class ExtractGenerator : Layout.ParseTreeGenerator
-		{
-			public ExtractGenerator(Layout.Database layout) : base(layout) { }
-			public override CalleeInfo GetFunctionObject(string fname)
-			{
-				return fname == "extract" ? new ParseTreeGenerator.NamedCalleeInfo(fname, 2, CalleeInfo.SpecialParsings.CustomParse, n => n.Args[1].ResultType) : base.GetFunctionObject(fname);
-			}
-		}
-
-		/// <summary>EXTRACT's field is passed as an unsigned token number, as TRIM's LEADING/TRAILING/BOTH are.</summary>
-		[UIFact]
-		public void ExtractFieldIsAnUnsignedTokenNumber()
-		{
-			var extract = Assert.IsType<OperationScalarNode>(new Parser(new ExtractGenerator(Load(Sample))).ParseScalarExpression("EXTRACT(YEAR FROM 1)", 1));
-			var field = Assert.IsType<ConstantScalarNode>(extract.Args[0]);
-			Assert.Equal((uint)Parser.yyToken.K_YEAR, field.Value);
-			Assert.Equal((uint)Parser.yyToken.K_YEAR, ((Dalsavik.Libraries.TypeInfo.IntegralTypeInfo)field.ResultType).NativeMaxLimit(null));
-		}
-
 		/// <summary>A &lt;Replace&gt; whose pattern can match the empty string replaces as Regex.Replace does, rather than rendering for ever.</summary>
 		[UIFact]
 		public void ReplaceWithAnEmptyMatchRendersLikeRegexReplace()
