@@ -1,6 +1,7 @@
 using System.Xml;
 using Dalsavik.Libraries.RDL2010;
 using Xunit;
+using Rdl2005 = Dalsavik.Libraries.RDL;
 
 namespace Dalsavik.Tests
 {
@@ -68,6 +69,19 @@ namespace Dalsavik.Tests
 			Assert.NotNull(p);
 			Assert.Equal("@Code", p.GetAttribute("Name"));
 			Assert.Equal("A1", p.SelectSingleNode("r:Value", Ns(d)).InnerText);
+		}
+
+		[UIFact]
+		public void MatrixRowGroupingWritesDynamicRows()
+		{
+			var rows = new Rdl2005.RowGrouping();
+			rows.DynamicRows.Visibility.Hidden = Expression.Field<BoolExpr>("Done");
+			var matrix = new Rdl2005.Matrix();
+			matrix.RowGroupings.Add(rows);
+			var d = new XmlDocument();
+			XmlNode body = d.AppendChild(d.CreateElement("Body", Rdl2005.Report.XmlNamespace));
+			Rdl2005.Helpers.AddProperty(Rdl2005.Cardinality.Required, body, matrix);
+			Assert.Equal("DynamicRows", d.GetElementsByTagName("RowGrouping")[0].FirstChild.Name);
 		}
 
 		[UIFact]

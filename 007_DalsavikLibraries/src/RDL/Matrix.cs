@@ -274,10 +274,10 @@ namespace Dalsavik.Libraries.RDL {
 	public class RowGrouping : RdlBase {
 		private Size pWidth;
 		/// <summary>
-		/// The dynamic rows are held as DynamicColumns, so they are written under that type's
+		/// The dynamic rows are held as DynamicRows, so they are written under that type's
 		/// element name.
 		/// </summary>
-		private DynamicColumns pDynamicRows;
+		private DynamicRows pDynamicRows;
 		private List<ReportItem> pStaticRows;
 		private bool? pFixedHeader;
 		protected override void AddProperties(XmlElement node) {
@@ -306,10 +306,10 @@ namespace Dalsavik.Libraries.RDL {
 				pWidth = value;
 			}
 		}
-		public DynamicColumns DynamicRows {
+		public DynamicRows DynamicRows {
 			get {
 				if (pDynamicRows == null)
-					pDynamicRows = new DynamicColumns();
+					pDynamicRows = new DynamicRows();
 				return pDynamicRows;
 			}
 			set {
