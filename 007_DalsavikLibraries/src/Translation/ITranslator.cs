@@ -203,8 +203,9 @@ namespace Dalsavik.Libraries.Translation {
 
 		static List<ITranslator> AllRegisteredTranslators = new List<ITranslator>();
 
-		// This is a dictionary, indexed by culture to a dictionary, indexed by context to a list of translators in preference order
-		static Dictionary<CultureInfo, Dictionary<string, List<ITranslator>>> IndexedTranslators = new Dictionary<CultureInfo, Dictionary<string, List<ITranslator>>>();
+		// This is a dictionary, indexed by culture to a dictionary, indexed by context to a list of translators in preference order.
+		// It is replaced, never changed, when a culture is added (see Translate).
+		static volatile Dictionary<CultureInfo, Dictionary<string, List<ITranslator>>> IndexedTranslators = new Dictionary<CultureInfo, Dictionary<string, List<ITranslator>>>();
 		#endregion Class data
 		#region Translate
 
@@ -217,14 +218,19 @@ namespace Dalsavik.Libraries.Translation {
 			CultureInfo culture = Application.InstanceMessageCultureInfo;
 			Dictionary<string, List<ITranslator>> contextTranslators;
 			// Double-checked: the first TryGetValue runs without the lock, and the second runs
-			// under it, so a culture is indexed only once.
+			// under it, so a culture is indexed only once. The culture's index is filled first and
+			// then published in a new copy of IndexedTranslators, so a reader without the lock
+			// never sees a half-built index or a dictionary being changed.
 			if (!IndexedTranslators.TryGetValue(culture, out contextTranslators)) {
 				lock (AllRegisteredTranslators) {
 					if (!IndexedTranslators.TryGetValue(culture, out contextTranslators)) {
-						IndexedTranslators.Add(culture, contextTranslators = new Dictionary<string, List<ITranslator>>());
+						contextTranslators = new Dictionary<string, List<ITranslator>>();
 						foreach (ITranslator v in AllRegisteredTranslators) {
 							RegisterContexts(contextTranslators, v.GetContexts(culture), v);
 						}
+						Dictionary<CultureInfo, Dictionary<string, List<ITranslator>>> indexed = new Dictionary<CultureInfo, Dictionary<string, List<ITranslator>>>(IndexedTranslators);
+						indexed.Add(culture, contextTranslators);
+						IndexedTranslators = indexed;
 					}
 				}
 			}
