@@ -46,7 +46,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 			}
 		}
 		public static bool AcceptedNativeType(Type to_test) {
-			return ObjectTypeInfo.AcceptedNativeType(to_test, pAcceptedTypes);
+			return ObjectTypeInfo.AcceptedNativeType(to_test, Universe.AcceptedTypes);
 		}
 		public override object GenericAsNativeType(object to_convert, Type convert_to) {
 			return AsNativeType(to_convert, convert_to);
