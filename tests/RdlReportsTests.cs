@@ -15,11 +15,11 @@ namespace Dalsavik.Tests {
 		/// <summary>
 		/// The RDL a TblDrivenReport builds for a two-column table grouped on one column, in the order the report viewer drives it.
 		/// </summary>
-		static XDocument BuildRdl(bool withChildren = false, TblLeafNode[] mainRecordGroupings = null) {
+		static XDocument BuildRdl(bool withChildren = false, TblLeafNode[] mainRecordGroupings = null, System.Func<DBI_Table, TypeInfo> quantityType = null) {
 			if (Dalsavik.Libraries.Application.Instance == null)
 				OrganizationWindowTests.NewOrganizationApplication();
 			var table = new DBI_Database { Name = "Shop" }.Tables.Add("Item");
-			foreach (var f in new[] { ("Code", (TypeInfo)new StringTypeInfo(1, 20, 0, false, true, true)), ("Quantity", new IntegralTypeInfo(true, 0, 1000)) }) {
+			foreach (var f in new[] { ("Code", (TypeInfo)new StringTypeInfo(1, 20, 0, false, true, true)), ("Quantity", quantityType?.Invoke(table) ?? new IntegralTypeInfo(true, 0, 1000)) }) {
 				var c = table.Fields.Add(f.Item1);
 				c.ReadType = c.WriteType = f.Item2;
 			}
@@ -87,6 +87,19 @@ namespace Dalsavik.Tests {
 			Assert.Contains(all, e => e.Name.LocalName == "Hidden" && e.Value == "=(Count(Fields!Item_Quantity.Value) = 0)");
 			Assert.Contains(all, e => e.Name.LocalName == "Hidden" && e.Value == "=IsNothing(Fields!Item_Quantity.Value)");
 			Assert.Contains(all, e => e.Name.LocalName == "SortExpression" && e.Value == "=Fields!Item_Quantity.Value");
+		}
+
+		/// <summary>
+		/// A column whose type links to a duration field is formatted as that duration, here in whole days with the sign written out.
+		/// </summary>
+		[UIFact]
+		public void LinkedDurationColumnIsFormattedAsTheDuration() {
+			var doc = BuildRdl(quantityType: t => {
+				var days = t.Fields.Add("Days");
+				days.ReadType = days.WriteType = new IntervalTypeInfo(new System.TimeSpan(1, 0, 0, 0), null, null, true);
+				return new LinkedTypeInfo(true, days);
+			});
+			Assert.Contains(doc.Descendants(), e => e.Name.LocalName == "Value" && e.Value.Contains("Fields!Item_Quantity.Value") && e.Value.Contains("\\-%d"));
 		}
 
 		/// <summary>

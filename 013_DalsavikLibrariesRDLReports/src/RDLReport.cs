@@ -722,7 +722,7 @@ end function
 				if (ft is TypeInfo.IntegralTypeInfo)
 					result.FormatPictureForUnformattedValue = GeneralKeyBuilder.I("0");
 				else if (ft is TypeInfo.IntervalTypeInfo) {
-					TypeInfo.IntervalTypeInfo it = result.FormatTypeInfo as TypeInfo.IntervalTypeInfo;
+					TypeInfo.IntervalTypeInfo it = ft as TypeInfo.IntervalTypeInfo;
 					if (it.Epsilon == null)
 						result.FormatPictureForUnformattedValue = GeneralKeyBuilder.I("");
 					else if (it.EpsilonType is TypeInfo.IntervalTypeInfo) {
