@@ -138,7 +138,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		static public bool AcceptedNativeType(Type to_test) {
 			// This reads the backing field directly, not the AcceptedTypes property. It will be
 			// null until AcceptedTypes has been read at least once.
-			return ObjectTypeInfo.AcceptedNativeType(to_test, pAcceptedTypes);
+			return ObjectTypeInfo.AcceptedNativeType(to_test, Universe.AcceptedTypes);
 		}
 
 		#endregion

@@ -129,7 +129,7 @@ namespace Dalsavik.Libraries.TypeInfo {
 		static public bool AcceptedNativeType(System.Type to_test) {
 			// This reads the static field directly, so it sees null until the AcceptedTypes getter
 			// has run once on some instance.
-			return ObjectTypeInfo.AcceptedNativeType(to_test, pAcceptedTypes);
+			return ObjectTypeInfo.AcceptedNativeType(to_test, Universe.AcceptedTypes);
 		}
 
 		public override object GenericAsNativeType(object to_convert, Type convert_to) {
