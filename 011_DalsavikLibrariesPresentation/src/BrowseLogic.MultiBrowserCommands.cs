@@ -705,7 +705,7 @@ namespace Dalsavik.Libraries.Presentation {
 							break;
 						}
 						catch (System.Data.DBConcurrencyException dce) when (options == Server.UpdateOptions.Normal) {
-							if (options == Server.UpdateOptions.Normal && Browser.BrowseUI.HandleConcurrencyError(Browser.DB, dce)) {
+							if (Browser.BrowseUI.HandleConcurrencyError(Browser.DB, dce)) {
 								options = Server.UpdateOptions.NoConcurrencyCheck;
 								continue;
 							}
