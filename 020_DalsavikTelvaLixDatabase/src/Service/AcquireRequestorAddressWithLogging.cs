@@ -61,8 +61,8 @@ namespace Dalsavik.TelvaLix.Database.Service {
 				// Keep any exception already recorded, since it is the first cause.
 				if (Exception == null)
 					Exception = ex;
-				// Any failure must reach the requestor as an error, never as NoError.
-				if (ErrorToRequestor == ErrorToRequestor.NoError)
+				// Any failure must reach the requestor as an error, never as None.
+				if (ErrorToRequestor == ErrorToRequestor.None)
 					ErrorToRequestor = ErrorToRequestor.Unknown;
 			}
 			// At most one log row is written, with precedence error, then warning, then
